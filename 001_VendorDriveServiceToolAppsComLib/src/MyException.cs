@@ -1,0 +1,60 @@
+using System;
+using System.Security.Permissions;
+using Vendor.DriveServiceTool.Interfaces;
+
+namespace Vendor.DriveServiceTool.Apps.ComLib
+{
+    /// <summary>
+    /// The message and additional info are held in private fields and returned by the interface
+    /// members.
+    /// </summary>
+    [Serializable]
+    class MyException : Exception, IException
+    {
+        private IDmObject errorObject;
+        private string msg = "";
+        private string addInfo = "";
+        public MyException(string Msg, IDmObject ErrorObject)
+        {
+            msg = Msg;
+            errorObject = ErrorObject;
+        }
+        public MyException(string Msg, IDmObject ErrorObject, string AdditionalInfo):this(Msg, ErrorObject)
+        {
+            addInfo = AdditionalInfo;
+        }
+        public string AdditionalInfo
+        {
+            get { return addInfo; }
+        }
+        /// <summary>
+        /// Always MyDummyError.AnyError, whatever the message.
+        /// </summary>
+        public Enum Error
+        {
+            get { return MyDummyError.AnyError; }
+        }
+
+        public IDmObject ErrorObject
+        {
+            get { return errorObject; }
+        }
+
+        /// <summary>
+        /// Declared without override, so code that holds this object as Exception reads the base
+        /// Message, not msg.
+        /// </summary>
+        public string Message
+        {
+            get { return msg; }
+        }
+
+        /// <summary>
+        /// Always Unspecific.
+        /// </summary>
+        public ExceptionClassification ErrorType
+        {
+            get { return ExceptionClassification.Unspecific; }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    /// <summary>
+    /// Enum that defines the image view directions.
+    /// </summary>
+    public enum DeviceImageViewDirection
+    {
+        Front,
+        Top,
+        /// <summary>
+        /// The spelling is kept as it stands, since renaming the member breaks callers that use its
+        /// name.
+        /// </summary>
+        Buttom,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    /// <summary>
+    /// Selects whether a signal is matched by its id, by its name, or by either.
+    /// </summary>
+    public enum DigitalScopeSignalAdjustmentRestoreStrategy
+    {
+        DetermineSignalById,
+        DetermineSignalByName,
+        DetermineSignalByNameOrId,
+    }
+}

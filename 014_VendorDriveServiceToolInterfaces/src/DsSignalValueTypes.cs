@@ -1,0 +1,21 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    /// <summary>
+    /// Enum that defines the channel value types.
+    /// </summary>
+    public enum DsSignalValueTypes
+    {
+        /// <summary>
+        /// This mirrors SignalValueType_Type up to F32 but has no F64, so an F64 value has no
+        /// member here.
+        /// </summary>
+        None,
+        U8,
+        U16,
+        U32,
+        I8,
+        I16,
+        I32,
+        F32
+    };
+}

@@ -1,0 +1,20 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    /// <summary>
+    /// Enum that defines the trigger modes.
+    /// </summary>
+    public enum DsTriggerModes
+    {
+        /// <summary>
+        /// The implicit values run 0 to 6 in the same order as TriggerMode_type, so a cast maps
+        /// each mode to its namesake.
+        /// </summary>
+        Auto = 0,
+        FallingEdge,
+        RisingEdge,
+        Both,
+        FallingEdgeSymmetrical,
+        RisingEdgeSymmetrical,
+        BothSymmetrical,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    /// <summary>
+    /// Unknown is -1 so that it stays apart from every real status.
+    /// </summary>
+    public enum PLC_Status { Unknown = -1, Off = 0, Go = 1, Break = 2 }
+  }

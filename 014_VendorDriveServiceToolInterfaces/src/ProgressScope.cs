@@ -1,0 +1,4 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    public delegate void ProgressScope(int ProgressInPercent, IDmObject obj);
+}

@@ -1,0 +1,11 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    public enum ShowTypes
+    {
+        Default,
+        Binary,
+        Hexadecimal,
+        Decimal,
+        List
+    }
+}

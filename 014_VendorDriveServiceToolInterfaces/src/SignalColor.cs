@@ -1,0 +1,10 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    public enum SignalColor
+    {
+        /// <summary>
+        /// The unchecked cast stores the opaque black ARGB value as a negative int.
+        /// </summary>
+        DefaultBlack = unchecked((int)0xFF000000),
+    }
+}

@@ -1,0 +1,10 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    public enum SignalThickness
+    {
+        /// <summary>
+        /// A thickness of one is the default line width.
+        /// </summary>
+        DefaultOne = 1
+    }
+}

@@ -1,0 +1,4 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    public delegate void SimpleHistorySubParaChange(ISimpleParaChangeHistory history,IParaChange change);
+}

@@ -1,0 +1,14 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    /// <summary>
+    /// Ordered from least to most mature, so the values can be compared.
+    /// </summary>
+    public enum SoftwareStatus
+    {
+        PreAlpha,
+        Alpha,
+        Beta,
+        ReleaseCandidate,
+        Release
+    }
+}

@@ -1,0 +1,4 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    public delegate void StartSequence(string text, bool isMarquee);
+}

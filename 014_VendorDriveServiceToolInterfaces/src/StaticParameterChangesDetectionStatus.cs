@@ -1,0 +1,9 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    public enum StaticParameterChangesDetectionStatus
+    {
+        Automatic,
+        Off,
+        On
+    }
+}

@@ -1,0 +1,12 @@
+namespace Vendor.DriveServiceTool.Interfaces
+{
+    /// <summary>
+    /// Ordered from least to most thorough.
+    /// </summary>
+    public enum TestEffort
+    {
+        Quick,
+        Medium,
+        Detailed
+    }
+}

@@ -1,0 +1,586 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Vendor.DriveServiceTool.ParaControlBasics;
+using Vendor.DriveServiceTool.ParaControlLibrary;
+
+
+namespace Vendor.DriveServiceTool.clineDevice
+{
+    partial class ServoC_DigitalInputs
+    {
+        private System.Windows.Forms.Timer timer_ActivateAllowedChecker;
+        private System.ComponentModel.IContainer components;
+
+        #region Component Designer generated code
+
+        private void timer_ActivateAllowedChecker_Tick(object sender, EventArgs e)
+        {
+            if (ActivateAllowedTimer == null ||
+                ActivateAllowedTimer.Stop() == false)
+            { return; }
+
+            try
+            {
+            }
+
+            finally
+            {
+                if (ActivateAllowedTimer != null)
+                { ActivateAllowedTimer.Start(); }
+            }
+        }
+        /// <summary>
+        /// Release all used resources.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ServoC_DigitalInputs));
+            this.paraView1 = new ParaView();
+            this.panel1 = new Panel();
+            this.subParaOptionButton5 = new SubParaOptionButton();
+            this.subParaOptionButton6 = new SubParaOptionButton();
+            this.subParaOptionButton7 = new SubParaOptionButton();
+            this.subParaFullTextBox5 = new SubParaFullTextBox();
+            this.label2 = new Label();
+            this.subParaComboBox5 = new SubParaComboBox();
+            this.subParaFullTextBox6 = new SubParaFullTextBox();
+            this.label8 = new Label();
+            this.subParaComboBox6 = new SubParaComboBox();
+            this.subParaFullTextBox7 = new SubParaFullTextBox();
+            this.label9 = new Label();
+            this.subParaComboBox7 = new SubParaComboBox();
+            this.subParaOptionButton4 = new SubParaOptionButton();
+            this.subParaOptionButton3 = new SubParaOptionButton();
+            this.subParaOptionButton2 = new SubParaOptionButton();
+            this.subParaOptionButton1 = new SubParaOptionButton();
+            this.callParaAppli_OwnDrawButton5 = new CallParaAppli_OwnDrawButton();
+            this.callParaAppli_OwnDrawButton3 = new CallParaAppli_OwnDrawButton();
+            this.callParaAppli_OwnDrawButton1 = new CallParaAppli_OwnDrawButton();
+            this.subParaFullTextBox4 = new SubParaFullTextBox();
+            this.label7 = new Label();
+            this.subParaComboBox4 = new SubParaComboBox();
+            this.subParaFullTextBox3 = new SubParaFullTextBox();
+            this.label6 = new Label();
+            this.subParaComboBox3 = new SubParaComboBox();
+            this.subParaFullTextBox2 = new SubParaFullTextBox();
+            this.label5 = new Label();
+            this.subParaComboBox2 = new SubParaComboBox();
+            this.subParaFullTextBox1 = new SubParaFullTextBox();
+            this.label4 = new Label();
+            this.label3 = new Label();
+            this.subParaComboBox1 = new SubParaComboBox();
+            this.label1 = new Label();
+            this.timer_ActivateAllowedChecker = new System.Windows.Forms.Timer(this.components);
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+
+            this.paraView1.BackColor = System.Drawing.Color.Red;
+            this.paraView1.LinkObject = null;
+            resources.ApplyResources(this.paraView1, "paraView1");
+            this.paraView1.Name = "paraView1";
+
+            resources.ApplyResources(this.panel1, "panel1");
+            this.panel1.Controls.Add(this.subParaOptionButton5);
+            this.panel1.Controls.Add(this.subParaOptionButton6);
+            this.panel1.Controls.Add(this.subParaOptionButton7);
+            this.panel1.Controls.Add(this.subParaFullTextBox5);
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.subParaComboBox5);
+            this.panel1.Controls.Add(this.subParaFullTextBox6);
+            this.panel1.Controls.Add(this.label8);
+            this.panel1.Controls.Add(this.subParaComboBox6);
+            this.panel1.Controls.Add(this.subParaFullTextBox7);
+            this.panel1.Controls.Add(this.label9);
+            this.panel1.Controls.Add(this.subParaComboBox7);
+            this.panel1.Controls.Add(this.subParaOptionButton4);
+            this.panel1.Controls.Add(this.subParaOptionButton3);
+            this.panel1.Controls.Add(this.subParaOptionButton2);
+            this.panel1.Controls.Add(this.subParaOptionButton1);
+            this.panel1.Controls.Add(this.callParaAppli_OwnDrawButton5);
+            this.panel1.Controls.Add(this.callParaAppli_OwnDrawButton3);
+            this.panel1.Controls.Add(this.callParaAppli_OwnDrawButton1);
+            this.panel1.Controls.Add(this.subParaFullTextBox4);
+            this.panel1.Controls.Add(this.label7);
+            this.panel1.Controls.Add(this.subParaComboBox4);
+            this.panel1.Controls.Add(this.subParaFullTextBox3);
+            this.panel1.Controls.Add(this.label6);
+            this.panel1.Controls.Add(this.subParaComboBox3);
+            this.panel1.Controls.Add(this.subParaFullTextBox2);
+            this.panel1.Controls.Add(this.label5);
+            this.panel1.Controls.Add(this.subParaComboBox2);
+            this.panel1.Controls.Add(this.subParaFullTextBox1);
+            this.panel1.Controls.Add(this.label4);
+            this.panel1.Controls.Add(this.label3);
+            this.panel1.Controls.Add(this.subParaComboBox1);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Name = "panel1";
+
+            this.subParaOptionButton5.BackColor = System.Drawing.SystemColors.Control;
+            this.subParaOptionButton5.F1Enable = true;
+            this.subParaOptionButton5.IdPara = "226";
+            this.subParaOptionButton5.IdSubPara = "0";
+            resources.ApplyResources(this.subParaOptionButton5, "subParaOptionButton5");
+            this.subParaOptionButton5.Name = "subParaOptionButton5";
+            this.subParaOptionButton5.ParaId = ((uint)(226u));
+            this.subParaOptionButton5.ParaSubId = ((uint)(0u));
+            this.subParaOptionButton5.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaOptionButton5};
+            this.subParaOptionButton5.ToolTipEnable = true;
+
+            this.subParaOptionButton6.BackColor = System.Drawing.SystemColors.Control;
+            this.subParaOptionButton6.F1Enable = true;
+            this.subParaOptionButton6.IdPara = "225";
+            this.subParaOptionButton6.IdSubPara = "0";
+            resources.ApplyResources(this.subParaOptionButton6, "subParaOptionButton6");
+            this.subParaOptionButton6.Name = "subParaOptionButton6";
+            this.subParaOptionButton6.ParaId = ((uint)(225u));
+            this.subParaOptionButton6.ParaSubId = ((uint)(0u));
+            this.subParaOptionButton6.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaOptionButton6};
+            this.subParaOptionButton6.ToolTipEnable = true;
+
+            this.subParaOptionButton7.BackColor = System.Drawing.SystemColors.Control;
+            this.subParaOptionButton7.F1Enable = true;
+            this.subParaOptionButton7.IdPara = "224";
+            this.subParaOptionButton7.IdSubPara = "0";
+            resources.ApplyResources(this.subParaOptionButton7, "subParaOptionButton7");
+            this.subParaOptionButton7.Name = "subParaOptionButton7";
+            this.subParaOptionButton7.ParaId = ((uint)(224u));
+            this.subParaOptionButton7.ParaSubId = ((uint)(0u));
+            this.subParaOptionButton7.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaOptionButton7};
+            this.subParaOptionButton7.ToolTipEnable = true;
+
+            this.subParaFullTextBox5.F1Enable = true;
+            this.subParaFullTextBox5.IdPara = "259";
+            this.subParaFullTextBox5.IdSubPara = "6";
+            resources.ApplyResources(this.subParaFullTextBox5, "subParaFullTextBox5");
+            this.subParaFullTextBox5.Name = "subParaFullTextBox5";
+            this.subParaFullTextBox5.ParaId = ((uint)(259u));
+            this.subParaFullTextBox5.ParameterChangesDetectionEnabled = true;
+            this.subParaFullTextBox5.ParaSubId = ((uint)(6u));
+            this.subParaFullTextBox5.TextBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaFullTextBox5.TextBox.Dock")));
+            this.subParaFullTextBox5.TextBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaFullTextBox5.TextBox.Location")));
+            this.subParaFullTextBox5.TextBox.Name = "textBox1";
+            this.subParaFullTextBox5.TextBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaFullTextBox5.TextBox.Size")));
+            this.subParaFullTextBox5.TextBox.TabIndex = ((int)(resources.GetObject("subParaFullTextBox5.TextBox.TabIndex")));
+            this.subParaFullTextBox5.TextBox.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("subParaFullTextBox5.TextBox.TextAlign")));
+            this.subParaFullTextBox5.Timer_Enabled = false;
+            this.subParaFullTextBox5.ToolTipEnable = true;
+
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+
+            this.subParaComboBox5.ComboBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaComboBox5.ComboBox.Dock")));
+            this.subParaComboBox5.ComboBox.FormattingEnabled = true;
+            this.subParaComboBox5.ComboBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaComboBox5.ComboBox.Location")));
+            this.subParaComboBox5.ComboBox.Name = "comboBox1";
+            this.subParaComboBox5.ComboBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaComboBox5.ComboBox.Size")));
+            this.subParaComboBox5.ComboBox.TabIndex = ((int)(resources.GetObject("subParaComboBox5.ComboBox.TabIndex")));
+            this.subParaComboBox5.F1Enable = true;
+            this.subParaComboBox5.IdPara = "226";
+            this.subParaComboBox5.IdSubPara = "0";
+            resources.ApplyResources(this.subParaComboBox5, "subParaComboBox5");
+            this.subParaComboBox5.Name = "subParaComboBox5";
+            this.subParaComboBox5.ParaId = ((uint)(226u));
+            this.subParaComboBox5.ParaSubId = ((uint)(0u));
+            this.subParaComboBox5.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaComboBox5,
+        this.subParaComboBox5.ComboBox};
+            this.subParaComboBox5.ToolTipEnable = true;
+
+            this.subParaFullTextBox6.F1Enable = true;
+            this.subParaFullTextBox6.IdPara = "259";
+            this.subParaFullTextBox6.IdSubPara = "5";
+            resources.ApplyResources(this.subParaFullTextBox6, "subParaFullTextBox6");
+            this.subParaFullTextBox6.Name = "subParaFullTextBox6";
+            this.subParaFullTextBox6.ParaId = ((uint)(259u));
+            this.subParaFullTextBox6.ParameterChangesDetectionEnabled = true;
+            this.subParaFullTextBox6.ParaSubId = ((uint)(5u));
+            this.subParaFullTextBox6.TextBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaFullTextBox6.TextBox.Dock")));
+            this.subParaFullTextBox6.TextBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaFullTextBox6.TextBox.Location")));
+            this.subParaFullTextBox6.TextBox.Name = "textBox1";
+            this.subParaFullTextBox6.TextBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaFullTextBox6.TextBox.Size")));
+            this.subParaFullTextBox6.TextBox.TabIndex = ((int)(resources.GetObject("subParaFullTextBox6.TextBox.TabIndex")));
+            this.subParaFullTextBox6.TextBox.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("subParaFullTextBox6.TextBox.TextAlign")));
+            this.subParaFullTextBox6.Timer_Enabled = false;
+            this.subParaFullTextBox6.ToolTipEnable = true;
+
+            resources.ApplyResources(this.label8, "label8");
+            this.label8.Name = "label8";
+
+            this.subParaComboBox6.ComboBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaComboBox6.ComboBox.Dock")));
+            this.subParaComboBox6.ComboBox.FormattingEnabled = true;
+            this.subParaComboBox6.ComboBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaComboBox6.ComboBox.Location")));
+            this.subParaComboBox6.ComboBox.Name = "comboBox1";
+            this.subParaComboBox6.ComboBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaComboBox6.ComboBox.Size")));
+            this.subParaComboBox6.ComboBox.TabIndex = ((int)(resources.GetObject("subParaComboBox6.ComboBox.TabIndex")));
+            this.subParaComboBox6.F1Enable = true;
+            this.subParaComboBox6.IdPara = "225";
+            this.subParaComboBox6.IdSubPara = "0";
+            resources.ApplyResources(this.subParaComboBox6, "subParaComboBox6");
+            this.subParaComboBox6.Name = "subParaComboBox6";
+            this.subParaComboBox6.ParaId = ((uint)(225u));
+            this.subParaComboBox6.ParaSubId = ((uint)(0u));
+            this.subParaComboBox6.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaComboBox6,
+        this.subParaComboBox6.ComboBox};
+            this.subParaComboBox6.ToolTipEnable = true;
+
+            this.subParaFullTextBox7.F1Enable = true;
+            this.subParaFullTextBox7.IdPara = "259";
+            this.subParaFullTextBox7.IdSubPara = "4";
+            resources.ApplyResources(this.subParaFullTextBox7, "subParaFullTextBox7");
+            this.subParaFullTextBox7.Name = "subParaFullTextBox7";
+            this.subParaFullTextBox7.ParaId = ((uint)(259u));
+            this.subParaFullTextBox7.ParameterChangesDetectionEnabled = true;
+            this.subParaFullTextBox7.ParaSubId = ((uint)(4u));
+            this.subParaFullTextBox7.TextBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaFullTextBox7.TextBox.Dock")));
+            this.subParaFullTextBox7.TextBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaFullTextBox7.TextBox.Location")));
+            this.subParaFullTextBox7.TextBox.Name = "textBox1";
+            this.subParaFullTextBox7.TextBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaFullTextBox7.TextBox.Size")));
+            this.subParaFullTextBox7.TextBox.TabIndex = ((int)(resources.GetObject("subParaFullTextBox7.TextBox.TabIndex")));
+            this.subParaFullTextBox7.TextBox.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("subParaFullTextBox7.TextBox.TextAlign")));
+            this.subParaFullTextBox7.Timer_Enabled = false;
+            this.subParaFullTextBox7.ToolTipEnable = true;
+
+            resources.ApplyResources(this.label9, "label9");
+            this.label9.Name = "label9";
+
+            this.subParaComboBox7.ComboBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaComboBox7.ComboBox.Dock")));
+            this.subParaComboBox7.ComboBox.FormattingEnabled = true;
+            this.subParaComboBox7.ComboBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaComboBox7.ComboBox.Location")));
+            this.subParaComboBox7.ComboBox.Name = "comboBox1";
+            this.subParaComboBox7.ComboBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaComboBox7.ComboBox.Size")));
+            this.subParaComboBox7.ComboBox.TabIndex = ((int)(resources.GetObject("subParaComboBox7.ComboBox.TabIndex")));
+            this.subParaComboBox7.F1Enable = true;
+            this.subParaComboBox7.IdPara = "224";
+            this.subParaComboBox7.IdSubPara = "0";
+            resources.ApplyResources(this.subParaComboBox7, "subParaComboBox7");
+            this.subParaComboBox7.Name = "subParaComboBox7";
+            this.subParaComboBox7.ParaId = ((uint)(224u));
+            this.subParaComboBox7.ParaSubId = ((uint)(0u));
+            this.subParaComboBox7.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaComboBox7,
+        this.subParaComboBox7.ComboBox};
+            this.subParaComboBox7.ToolTipEnable = true;
+
+            this.subParaOptionButton4.BackColor = System.Drawing.SystemColors.Control;
+            this.subParaOptionButton4.F1Enable = true;
+            this.subParaOptionButton4.IdPara = "213";
+            this.subParaOptionButton4.IdSubPara = "0";
+            resources.ApplyResources(this.subParaOptionButton4, "subParaOptionButton4");
+            this.subParaOptionButton4.Name = "subParaOptionButton4";
+            this.subParaOptionButton4.ParaId = ((uint)(213u));
+            this.subParaOptionButton4.ParaSubId = ((uint)(0u));
+            this.subParaOptionButton4.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaOptionButton4};
+            this.subParaOptionButton4.ToolTipEnable = true;
+
+            this.subParaOptionButton3.BackColor = System.Drawing.SystemColors.Control;
+            this.subParaOptionButton3.F1Enable = true;
+            this.subParaOptionButton3.IdPara = "212";
+            this.subParaOptionButton3.IdSubPara = "0";
+            resources.ApplyResources(this.subParaOptionButton3, "subParaOptionButton3");
+            this.subParaOptionButton3.Name = "subParaOptionButton3";
+            this.subParaOptionButton3.ParaId = ((uint)(212u));
+            this.subParaOptionButton3.ParaSubId = ((uint)(0u));
+            this.subParaOptionButton3.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaOptionButton3};
+            this.subParaOptionButton3.ToolTipEnable = true;
+
+            this.subParaOptionButton2.BackColor = System.Drawing.SystemColors.Control;
+            this.subParaOptionButton2.F1Enable = true;
+            this.subParaOptionButton2.IdPara = "211";
+            this.subParaOptionButton2.IdSubPara = "0";
+            resources.ApplyResources(this.subParaOptionButton2, "subParaOptionButton2");
+            this.subParaOptionButton2.Name = "subParaOptionButton2";
+            this.subParaOptionButton2.ParaId = ((uint)(211u));
+            this.subParaOptionButton2.ParaSubId = ((uint)(0u));
+            this.subParaOptionButton2.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaOptionButton2};
+            this.subParaOptionButton2.ToolTipEnable = true;
+
+            this.subParaOptionButton1.BackColor = System.Drawing.SystemColors.Control;
+            this.subParaOptionButton1.F1Enable = true;
+            this.subParaOptionButton1.IdPara = "210";
+            this.subParaOptionButton1.IdSubPara = "0";
+            resources.ApplyResources(this.subParaOptionButton1, "subParaOptionButton1");
+            this.subParaOptionButton1.Name = "subParaOptionButton1";
+            this.subParaOptionButton1.ParaId = ((uint)(210u));
+            this.subParaOptionButton1.ParaSubId = ((uint)(0u));
+            this.subParaOptionButton1.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaOptionButton1};
+            this.subParaOptionButton1.ToolTipEnable = true;
+
+            this.callParaAppli_OwnDrawButton5.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Sunken;
+            this.callParaAppli_OwnDrawButton5.BorderWidth = 8;
+            this.callParaAppli_OwnDrawButton5.ButtonColor = System.Drawing.Color.Silver;
+            this.callParaAppli_OwnDrawButton5.ButtonImage = null;
+            this.callParaAppli_OwnDrawButton5.FocusColor = System.Drawing.Color.Empty;
+            this.callParaAppli_OwnDrawButton5.GlowingColor = System.Drawing.Color.Aqua;
+            this.callParaAppli_OwnDrawButton5.Guid = "b18eb4f5-da6e-40a8-a673-6947c0299c24";
+            this.callParaAppli_OwnDrawButton5.ImagePosition = new System.Drawing.Point(0, 0);
+            this.callParaAppli_OwnDrawButton5.LightEdgeColor = System.Drawing.Color.White;
+            resources.ApplyResources(this.callParaAppli_OwnDrawButton5, "callParaAppli_OwnDrawButton5");
+            this.callParaAppli_OwnDrawButton5.Name = "callParaAppli_OwnDrawButton5";
+            this.callParaAppli_OwnDrawButton5.ShadowColor = System.Drawing.Color.DarkGray;
+            this.callParaAppli_OwnDrawButton5.ShadowEdgeColor = System.Drawing.Color.Black;
+            this.callParaAppli_OwnDrawButton5.TextPosition = new System.Drawing.Point(9, 9);
+
+            this.callParaAppli_OwnDrawButton3.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Sunken;
+            this.callParaAppli_OwnDrawButton3.BorderWidth = 8;
+            this.callParaAppli_OwnDrawButton3.ButtonColor = System.Drawing.Color.Silver;
+            this.callParaAppli_OwnDrawButton3.ButtonImage = null;
+            resources.ApplyResources(this.callParaAppli_OwnDrawButton3, "callParaAppli_OwnDrawButton3");
+            this.callParaAppli_OwnDrawButton3.FocusColor = System.Drawing.Color.Empty;
+            this.callParaAppli_OwnDrawButton3.GlowingColor = System.Drawing.Color.Aqua;
+            this.callParaAppli_OwnDrawButton3.Guid = "4177e4ee-7a34-4ee7-8b93-df0681e6bc27";
+            this.callParaAppli_OwnDrawButton3.ImagePosition = new System.Drawing.Point(0, 0);
+            this.callParaAppli_OwnDrawButton3.LightEdgeColor = System.Drawing.Color.White;
+            this.callParaAppli_OwnDrawButton3.Name = "callParaAppli_OwnDrawButton3";
+            this.callParaAppli_OwnDrawButton3.ShadowColor = System.Drawing.Color.DarkGray;
+            this.callParaAppli_OwnDrawButton3.ShadowEdgeColor = System.Drawing.Color.Black;
+            this.callParaAppli_OwnDrawButton3.TextPosition = new System.Drawing.Point(9, 9);
+
+            this.callParaAppli_OwnDrawButton1.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Sunken;
+            this.callParaAppli_OwnDrawButton1.BorderWidth = 8;
+            this.callParaAppli_OwnDrawButton1.ButtonColor = System.Drawing.Color.Silver;
+            this.callParaAppli_OwnDrawButton1.ButtonImage = null;
+            this.callParaAppli_OwnDrawButton1.FocusColor = System.Drawing.Color.Empty;
+            this.callParaAppli_OwnDrawButton1.GlowingColor = System.Drawing.Color.Aqua;
+            this.callParaAppli_OwnDrawButton1.Guid = "a2475c33-19bf-4ccf-862a-20ec725bf307";
+            this.callParaAppli_OwnDrawButton1.ImagePosition = new System.Drawing.Point(0, 0);
+            this.callParaAppli_OwnDrawButton1.LightEdgeColor = System.Drawing.Color.White;
+            resources.ApplyResources(this.callParaAppli_OwnDrawButton1, "callParaAppli_OwnDrawButton1");
+            this.callParaAppli_OwnDrawButton1.Name = "callParaAppli_OwnDrawButton1";
+            this.callParaAppli_OwnDrawButton1.ShadowColor = System.Drawing.Color.DarkGray;
+            this.callParaAppli_OwnDrawButton1.ShadowEdgeColor = System.Drawing.Color.Black;
+            this.callParaAppli_OwnDrawButton1.TextPosition = new System.Drawing.Point(9, 9);
+
+            this.subParaFullTextBox4.F1Enable = true;
+            this.subParaFullTextBox4.IdPara = "259";
+            this.subParaFullTextBox4.IdSubPara = "3";
+            resources.ApplyResources(this.subParaFullTextBox4, "subParaFullTextBox4");
+            this.subParaFullTextBox4.Name = "subParaFullTextBox4";
+            this.subParaFullTextBox4.ParaId = ((uint)(259u));
+            this.subParaFullTextBox4.ParameterChangesDetectionEnabled = true;
+            this.subParaFullTextBox4.ParaSubId = ((uint)(3u));
+            this.subParaFullTextBox4.TextBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaFullTextBox4.TextBox.Dock")));
+            this.subParaFullTextBox4.TextBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaFullTextBox4.TextBox.Location")));
+            this.subParaFullTextBox4.TextBox.Name = "textBox1";
+            this.subParaFullTextBox4.TextBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaFullTextBox4.TextBox.Size")));
+            this.subParaFullTextBox4.TextBox.TabIndex = ((int)(resources.GetObject("subParaFullTextBox4.TextBox.TabIndex")));
+            this.subParaFullTextBox4.TextBox.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("subParaFullTextBox4.TextBox.TextAlign")));
+            this.subParaFullTextBox4.Timer_Enabled = false;
+            this.subParaFullTextBox4.ToolTipEnable = true;
+
+            resources.ApplyResources(this.label7, "label7");
+            this.label7.Name = "label7";
+
+            this.subParaComboBox4.ComboBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaComboBox4.ComboBox.Dock")));
+            this.subParaComboBox4.ComboBox.FormattingEnabled = true;
+            this.subParaComboBox4.ComboBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaComboBox4.ComboBox.Location")));
+            this.subParaComboBox4.ComboBox.Name = "comboBox1";
+            this.subParaComboBox4.ComboBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaComboBox4.ComboBox.Size")));
+            this.subParaComboBox4.ComboBox.TabIndex = ((int)(resources.GetObject("subParaComboBox4.ComboBox.TabIndex")));
+            this.subParaComboBox4.F1Enable = true;
+            this.subParaComboBox4.IdPara = "213";
+            this.subParaComboBox4.IdSubPara = "0";
+            resources.ApplyResources(this.subParaComboBox4, "subParaComboBox4");
+            this.subParaComboBox4.Name = "subParaComboBox4";
+            this.subParaComboBox4.ParaId = ((uint)(213u));
+            this.subParaComboBox4.ParaSubId = ((uint)(0u));
+            this.subParaComboBox4.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaComboBox4,
+        this.subParaComboBox4.ComboBox};
+            this.subParaComboBox4.ToolTipEnable = true;
+
+            this.subParaFullTextBox3.F1Enable = true;
+            this.subParaFullTextBox3.IdPara = "259";
+            this.subParaFullTextBox3.IdSubPara = "2";
+            resources.ApplyResources(this.subParaFullTextBox3, "subParaFullTextBox3");
+            this.subParaFullTextBox3.Name = "subParaFullTextBox3";
+            this.subParaFullTextBox3.ParaId = ((uint)(259u));
+            this.subParaFullTextBox3.ParameterChangesDetectionEnabled = true;
+            this.subParaFullTextBox3.ParaSubId = ((uint)(2u));
+            this.subParaFullTextBox3.TextBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaFullTextBox3.TextBox.Dock")));
+            this.subParaFullTextBox3.TextBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaFullTextBox3.TextBox.Location")));
+            this.subParaFullTextBox3.TextBox.Name = "textBox1";
+            this.subParaFullTextBox3.TextBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaFullTextBox3.TextBox.Size")));
+            this.subParaFullTextBox3.TextBox.TabIndex = ((int)(resources.GetObject("subParaFullTextBox3.TextBox.TabIndex")));
+            this.subParaFullTextBox3.TextBox.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("subParaFullTextBox3.TextBox.TextAlign")));
+            this.subParaFullTextBox3.Timer_Enabled = false;
+            this.subParaFullTextBox3.ToolTipEnable = true;
+
+            resources.ApplyResources(this.label6, "label6");
+            this.label6.Name = "label6";
+
+            this.subParaComboBox3.ComboBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaComboBox3.ComboBox.Dock")));
+            this.subParaComboBox3.ComboBox.FormattingEnabled = true;
+            this.subParaComboBox3.ComboBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaComboBox3.ComboBox.Location")));
+            this.subParaComboBox3.ComboBox.Name = "comboBox1";
+            this.subParaComboBox3.ComboBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaComboBox3.ComboBox.Size")));
+            this.subParaComboBox3.ComboBox.TabIndex = ((int)(resources.GetObject("subParaComboBox3.ComboBox.TabIndex")));
+            this.subParaComboBox3.F1Enable = true;
+            this.subParaComboBox3.IdPara = "212";
+            this.subParaComboBox3.IdSubPara = "0";
+            resources.ApplyResources(this.subParaComboBox3, "subParaComboBox3");
+            this.subParaComboBox3.Name = "subParaComboBox3";
+            this.subParaComboBox3.ParaId = ((uint)(212u));
+            this.subParaComboBox3.ParaSubId = ((uint)(0u));
+            this.subParaComboBox3.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaComboBox3,
+        this.subParaComboBox3.ComboBox};
+            this.subParaComboBox3.ToolTipEnable = true;
+
+            this.subParaFullTextBox2.F1Enable = true;
+            this.subParaFullTextBox2.IdPara = "259";
+            this.subParaFullTextBox2.IdSubPara = "1";
+            resources.ApplyResources(this.subParaFullTextBox2, "subParaFullTextBox2");
+            this.subParaFullTextBox2.Name = "subParaFullTextBox2";
+            this.subParaFullTextBox2.ParaId = ((uint)(259u));
+            this.subParaFullTextBox2.ParameterChangesDetectionEnabled = true;
+            this.subParaFullTextBox2.ParaSubId = ((uint)(1u));
+            this.subParaFullTextBox2.TextBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaFullTextBox2.TextBox.Dock")));
+            this.subParaFullTextBox2.TextBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaFullTextBox2.TextBox.Location")));
+            this.subParaFullTextBox2.TextBox.Name = "textBox1";
+            this.subParaFullTextBox2.TextBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaFullTextBox2.TextBox.Size")));
+            this.subParaFullTextBox2.TextBox.TabIndex = ((int)(resources.GetObject("subParaFullTextBox2.TextBox.TabIndex")));
+            this.subParaFullTextBox2.TextBox.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("subParaFullTextBox2.TextBox.TextAlign")));
+            this.subParaFullTextBox2.Timer_Enabled = false;
+            this.subParaFullTextBox2.ToolTipEnable = true;
+
+            resources.ApplyResources(this.label5, "label5");
+            this.label5.Name = "label5";
+
+            this.subParaComboBox2.ComboBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaComboBox2.ComboBox.Dock")));
+            this.subParaComboBox2.ComboBox.FormattingEnabled = true;
+            this.subParaComboBox2.ComboBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaComboBox2.ComboBox.Location")));
+            this.subParaComboBox2.ComboBox.Name = "comboBox1";
+            this.subParaComboBox2.ComboBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaComboBox2.ComboBox.Size")));
+            this.subParaComboBox2.ComboBox.TabIndex = ((int)(resources.GetObject("subParaComboBox2.ComboBox.TabIndex")));
+            this.subParaComboBox2.F1Enable = true;
+            this.subParaComboBox2.IdPara = "211";
+            this.subParaComboBox2.IdSubPara = "0";
+            resources.ApplyResources(this.subParaComboBox2, "subParaComboBox2");
+            this.subParaComboBox2.Name = "subParaComboBox2";
+            this.subParaComboBox2.ParaId = ((uint)(211u));
+            this.subParaComboBox2.ParaSubId = ((uint)(0u));
+            this.subParaComboBox2.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaComboBox2,
+        this.subParaComboBox2.ComboBox};
+            this.subParaComboBox2.ToolTipEnable = true;
+
+            this.subParaFullTextBox1.F1Enable = true;
+            this.subParaFullTextBox1.IdPara = "259";
+            this.subParaFullTextBox1.IdSubPara = "0";
+            resources.ApplyResources(this.subParaFullTextBox1, "subParaFullTextBox1");
+            this.subParaFullTextBox1.Name = "subParaFullTextBox1";
+            this.subParaFullTextBox1.ParaId = ((uint)(259u));
+            this.subParaFullTextBox1.ParameterChangesDetectionEnabled = true;
+            this.subParaFullTextBox1.ParaSubId = ((uint)(0u));
+            this.subParaFullTextBox1.TextBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaFullTextBox1.TextBox.Dock")));
+            this.subParaFullTextBox1.TextBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaFullTextBox1.TextBox.Location")));
+            this.subParaFullTextBox1.TextBox.Name = "textBox1";
+            this.subParaFullTextBox1.TextBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaFullTextBox1.TextBox.Size")));
+            this.subParaFullTextBox1.TextBox.TabIndex = ((int)(resources.GetObject("subParaFullTextBox1.TextBox.TabIndex")));
+            this.subParaFullTextBox1.TextBox.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("subParaFullTextBox1.TextBox.TextAlign")));
+            this.subParaFullTextBox1.Timer_Enabled = false;
+            this.subParaFullTextBox1.ToolTipEnable = true;
+
+            resources.ApplyResources(this.label4, "label4");
+            this.label4.Name = "label4";
+
+            resources.ApplyResources(this.label3, "label3");
+            this.label3.Name = "label3";
+
+            this.subParaComboBox1.ComboBox.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaComboBox1.ComboBox.Dock")));
+            this.subParaComboBox1.ComboBox.FormattingEnabled = true;
+            this.subParaComboBox1.ComboBox.Location = ((System.Drawing.Point)(resources.GetObject("subParaComboBox1.ComboBox.Location")));
+            this.subParaComboBox1.ComboBox.Name = "comboBox1";
+            this.subParaComboBox1.ComboBox.Size = ((System.Drawing.Size)(resources.GetObject("subParaComboBox1.ComboBox.Size")));
+            this.subParaComboBox1.ComboBox.TabIndex = ((int)(resources.GetObject("subParaComboBox1.ComboBox.TabIndex")));
+            this.subParaComboBox1.F1Enable = true;
+            this.subParaComboBox1.IdPara = "210";
+            this.subParaComboBox1.IdSubPara = "0";
+            resources.ApplyResources(this.subParaComboBox1, "subParaComboBox1");
+            this.subParaComboBox1.Name = "subParaComboBox1";
+            this.subParaComboBox1.ParaId = ((uint)(210u));
+            this.subParaComboBox1.ParaSubId = ((uint)(0u));
+            this.subParaComboBox1.ToolTipControls = new System.Windows.Forms.Control[] {
+        this.subParaComboBox1,
+        this.subParaComboBox1.ComboBox};
+            this.subParaComboBox1.ToolTipEnable = true;
+
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+
+            this.timer_ActivateAllowedChecker.Interval = 1000;
+            this.timer_ActivateAllowedChecker.Tick += new System.EventHandler(this.timer_ActivateAllowedChecker_Tick);
+
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.paraView1);
+            this.Description = "Digital inputs for ServoC.";
+            this.DesignedBy = "Alex Sample";
+            this.DesignedFor = "ServoC";
+            this.Guid = new System.Guid("b09f0e4e-0015-431c-a7bf-102bb12bd16c");
+            this.Name = "ServoC_DigitalInputs";
+            resources.ApplyResources(this, "$this");
+            this.Controls.SetChildIndex(this.paraView1, 0);
+            this.Controls.SetChildIndex(this.panel1, 0);
+            this.panel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+        #endregion
+
+        private ParaView paraView1;
+        private Panel panel1;
+        private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton4;
+        private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton3;
+        private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton2;
+        private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton1;
+        private CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton5;
+        private CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton3;
+        private CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton1;
+        private SubParaFullTextBox subParaFullTextBox4;
+        private Label label7;
+        private SubParaComboBox subParaComboBox4;
+        private SubParaFullTextBox subParaFullTextBox3;
+        private Label label6;
+        private SubParaComboBox subParaComboBox3;
+        private SubParaFullTextBox subParaFullTextBox2;
+        private Label label5;
+        private SubParaComboBox subParaComboBox2;
+        private SubParaFullTextBox subParaFullTextBox1;
+        private Label label4;
+        private Label label3;
+        private SubParaComboBox subParaComboBox1;
+        private Label label1;
+        private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton5;
+        private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton6;
+        private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton7;
+        private SubParaFullTextBox subParaFullTextBox5;
+        private Label label2;
+        private SubParaComboBox subParaComboBox5;
+        private SubParaFullTextBox subParaFullTextBox6;
+        private Label label8;
+        private SubParaComboBox subParaComboBox6;
+        private SubParaFullTextBox subParaFullTextBox7;
+        private Label label9;
+        private SubParaComboBox subParaComboBox7;
+
+    }
+}

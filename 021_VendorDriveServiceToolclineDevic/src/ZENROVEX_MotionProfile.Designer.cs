@@ -1,0 +1,530 @@
+namespace Vendor.DriveServiceTool.clineDevice
+{
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Drawing;
+    using System.Text;
+    using System.Windows.Forms;
+
+    using Abstracts = Vendor.DriveServiceTool.Abstracts;
+    using Controls = Vendor.DriveServiceTool.Controls;
+    using DS_Applications = Vendor.DriveServiceTool.Applications;
+    using ALVERO_Applications = Vendor.DriveServiceTool.ParaApplications;
+    using DSTools = Vendor.DriveServiceTool.Tools;
+    using GeneralRessources = Vendor.DriveServiceTool.GeneralRessources;
+    using IFrame = Vendor.DriveServiceTool.IFrame;
+    using Interfaces = Vendor.DriveServiceTool.Interfaces;
+    using ParaControlLibrary = Vendor.DriveServiceTool.ParaControlLibrary;
+    using ParaInstrumentsLibrary = Vendor.DriveServiceTool.ParaInstrumentsLibrary;
+
+    partial class ZENROVEX_MotionProfile
+    {
+        /// <summary> 
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Verwendete Ressourcen bereinigen.
+        /// </summary>
+        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vom Komponenten-Designer generierter Code
+
+        /// <summary> 
+        /// Erforderliche Methode für die Designerunterstützung.
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ZENROVEX_MotionProfile));
+            this.paraView1 = new ParaControlLibrary.ParaView();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.positionProfile_callParaAppli_Button = new ParaControlLibrary.CallParaAppli_Button();
+            this.label5 = new System.Windows.Forms.Label();
+            this.speedProfileOpenLoop_callParaAppli_Button9 = new ParaControlLibrary.CallParaAppli_Button();
+            this.fixValuesOpenLoop_callParaAppli_Button1 = new ParaControlLibrary.CallParaAppli_Button();
+            this.setpointTable_callParaAppli_Button5 = new ParaControlLibrary.CallParaAppli_Button();
+            this.speedProfile_callParaAppli_Button9 = new ParaControlLibrary.CallParaAppli_Button();
+            this.subParaValueLabel3 = new ParaControlLibrary.SubParaValueLabel();
+            this.subParaValueLabel2 = new ParaControlLibrary.SubParaValueLabel();
+            this.subParaValueLabel1 = new ParaControlLibrary.SubParaValueLabel();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.limitations_callParaAppli_Button7 = new ParaControlLibrary.CallParaAppli_Button();
+            this.encoderMaster_callParaAppli_Button6 = new ParaControlLibrary.CallParaAppli_Button();
+            this.fixValues_callParaAppli_Button10 = new ParaControlLibrary.CallParaAppli_Button();
+            this.subParaValueDescriptionLabel4 = new ParaControlLibrary.SubParaValueDescriptionLabel();
+            this.subParaValueDescriptionLabel3 = new ParaControlLibrary.SubParaValueDescriptionLabel();
+            this.subParaValueDescriptionLabel2 = new ParaControlLibrary.SubParaValueDescriptionLabel();
+            this.subParaValueDescriptionLabel1 = new ParaControlLibrary.SubParaValueDescriptionLabel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.homing_callParaAppli_Button4 = new ParaControlLibrary.CallParaAppli_Button();
+            this.stopRamps_callParaAppli_Button3 = new ParaControlLibrary.CallParaAppli_Button();
+            this.basicSettings_callParaAppli_Button2 = new ParaControlLibrary.CallParaAppli_Button();
+            this.standardisation_callParaAppli_Button1 = new ParaControlLibrary.CallParaAppli_Button();
+            this.timer_ActivateAllowedChecker = new System.Windows.Forms.Timer(this.components);
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // paraView1
+            // 
+            resources.ApplyResources(this.paraView1, "paraView1");
+            this.paraView1.BackColor = System.Drawing.Color.Red;
+            this.paraView1.LinkObject = null;
+            this.paraView1.Name = "paraView1";
+            // 
+            // panel1
+            // 
+            resources.ApplyResources(this.panel1, "panel1");
+            this.panel1.Controls.Add(this.positionProfile_callParaAppli_Button);
+            this.panel1.Controls.Add(this.label5);
+            this.panel1.Controls.Add(this.speedProfileOpenLoop_callParaAppli_Button9);
+            this.panel1.Controls.Add(this.fixValuesOpenLoop_callParaAppli_Button1);
+            this.panel1.Controls.Add(this.setpointTable_callParaAppli_Button5);
+            this.panel1.Controls.Add(this.speedProfile_callParaAppli_Button9);
+            this.panel1.Controls.Add(this.subParaValueLabel3);
+            this.panel1.Controls.Add(this.subParaValueLabel2);
+            this.panel1.Controls.Add(this.subParaValueLabel1);
+            this.panel1.Controls.Add(this.label6);
+            this.panel1.Controls.Add(this.label7);
+            this.panel1.Controls.Add(this.label8);
+            this.panel1.Controls.Add(this.limitations_callParaAppli_Button7);
+            this.panel1.Controls.Add(this.encoderMaster_callParaAppli_Button6);
+            this.panel1.Controls.Add(this.fixValues_callParaAppli_Button10);
+            this.panel1.Controls.Add(this.subParaValueDescriptionLabel4);
+            this.panel1.Controls.Add(this.subParaValueDescriptionLabel3);
+            this.panel1.Controls.Add(this.subParaValueDescriptionLabel2);
+            this.panel1.Controls.Add(this.subParaValueDescriptionLabel1);
+            this.panel1.Controls.Add(this.label4);
+            this.panel1.Controls.Add(this.label3);
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.homing_callParaAppli_Button4);
+            this.panel1.Controls.Add(this.stopRamps_callParaAppli_Button3);
+            this.panel1.Controls.Add(this.basicSettings_callParaAppli_Button2);
+            this.panel1.Controls.Add(this.standardisation_callParaAppli_Button1);
+            this.panel1.Name = "panel1";
+            // 
+            // positionProfile_callParaAppli_Button
+            // 
+            resources.ApplyResources(this.positionProfile_callParaAppli_Button, "positionProfile_callParaAppli_Button");
+            this.positionProfile_callParaAppli_Button.BackColor = System.Drawing.SystemColors.Control;
+            this.positionProfile_callParaAppli_Button.Guid = "c2283e63-a8d2-4d35-97f1-6bac01bbf322";
+            this.positionProfile_callParaAppli_Button.Name = "positionProfile_callParaAppli_Button";
+            // 
+            // label5
+            // 
+            resources.ApplyResources(this.label5, "label5");
+            this.label5.Name = "label5";
+            // 
+            // speedProfileOpenLoop_callParaAppli_Button9
+            // 
+            resources.ApplyResources(this.speedProfileOpenLoop_callParaAppli_Button9, "speedProfileOpenLoop_callParaAppli_Button9");
+            this.speedProfileOpenLoop_callParaAppli_Button9.BackColor = System.Drawing.SystemColors.Control;
+            this.speedProfileOpenLoop_callParaAppli_Button9.Guid = "5e147b8c-1dc5-4571-ba67-d5278ecff111";
+            this.speedProfileOpenLoop_callParaAppli_Button9.Name = "speedProfileOpenLoop_callParaAppli_Button9";
+            // 
+            // fixValuesOpenLoop_callParaAppli_Button1
+            // 
+            resources.ApplyResources(this.fixValuesOpenLoop_callParaAppli_Button1, "fixValuesOpenLoop_callParaAppli_Button1");
+            this.fixValuesOpenLoop_callParaAppli_Button1.BackColor = System.Drawing.SystemColors.Control;
+            this.fixValuesOpenLoop_callParaAppli_Button1.Guid = "f40e7334-7a0b-4909-a048-c914ed273ff7";
+            this.fixValuesOpenLoop_callParaAppli_Button1.Name = "fixValuesOpenLoop_callParaAppli_Button1";
+            // 
+            // setpointTable_callParaAppli_Button5
+            // 
+            resources.ApplyResources(this.setpointTable_callParaAppli_Button5, "setpointTable_callParaAppli_Button5");
+            this.setpointTable_callParaAppli_Button5.BackColor = System.Drawing.SystemColors.Control;
+            this.setpointTable_callParaAppli_Button5.Guid = "22ae2883-4fe7-4b6f-9ac2-2e8d9b9d96d2";
+            this.setpointTable_callParaAppli_Button5.Name = "setpointTable_callParaAppli_Button5";
+            // 
+            // speedProfile_callParaAppli_Button9
+            // 
+            resources.ApplyResources(this.speedProfile_callParaAppli_Button9, "speedProfile_callParaAppli_Button9");
+            this.speedProfile_callParaAppli_Button9.BackColor = System.Drawing.SystemColors.Control;
+            this.speedProfile_callParaAppli_Button9.Guid = "8c097cfd-3841-46fc-a83a-4bd24dd4fcca";
+            this.speedProfile_callParaAppli_Button9.Name = "speedProfile_callParaAppli_Button9";
+            // 
+            // subParaValueLabel3
+            // 
+            resources.ApplyResources(this.subParaValueLabel3, "subParaValueLabel3");
+            this.subParaValueLabel3.AutoEllipsis = true;
+            this.subParaValueLabel3.F1Enable = true;
+            this.subParaValueLabel3.IdPara = "796";
+            this.subParaValueLabel3.IdSubPara = "0";
+            this.subParaValueLabel3.Label.AccessibleDescription = resources.GetString("subParaValueLabel3.Label.AccessibleDescription");
+            this.subParaValueLabel3.Label.AccessibleName = resources.GetString("subParaValueLabel3.Label.AccessibleName");
+            this.subParaValueLabel3.Label.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("subParaValueLabel3.Label.Anchor")));
+            this.subParaValueLabel3.Label.AutoEllipsis = true;
+            this.subParaValueLabel3.Label.AutoSize = ((bool)(resources.GetObject("subParaValueLabel3.Label.AutoSize")));
+            this.subParaValueLabel3.Label.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)(resources.GetObject("subParaValueLabel3.Label.BackgroundImageLayout")));
+            this.subParaValueLabel3.Label.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaValueLabel3.Label.Dock")));
+            this.subParaValueLabel3.Label.Font = ((System.Drawing.Font)(resources.GetObject("subParaValueLabel3.Label.Font")));
+            this.subParaValueLabel3.Label.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueLabel3.Label.ImageAlign")));
+            this.subParaValueLabel3.Label.ImageIndex = ((int)(resources.GetObject("subParaValueLabel3.Label.ImageIndex")));
+            this.subParaValueLabel3.Label.ImageKey = resources.GetString("subParaValueLabel3.Label.ImageKey");
+            this.subParaValueLabel3.Label.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("subParaValueLabel3.Label.ImeMode")));
+            this.subParaValueLabel3.Label.Location = ((System.Drawing.Point)(resources.GetObject("subParaValueLabel3.Label.Location")));
+            this.subParaValueLabel3.Label.MaximumSize = ((System.Drawing.Size)(resources.GetObject("subParaValueLabel3.Label.MaximumSize")));
+            this.subParaValueLabel3.Label.Name = "label1";
+            this.subParaValueLabel3.Label.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("subParaValueLabel3.Label.RightToLeft")));
+            this.subParaValueLabel3.Label.Size = ((System.Drawing.Size)(resources.GetObject("subParaValueLabel3.Label.Size")));
+            this.subParaValueLabel3.Label.TabIndex = ((int)(resources.GetObject("subParaValueLabel3.Label.TabIndex")));
+            this.subParaValueLabel3.Label.Text = resources.GetString("subParaValueLabel3.Label.Text");
+            this.subParaValueLabel3.Label.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueLabel3.Label.TextAlign")));
+            this.subParaValueLabel3.Mask = "FFFFFFFFFFFFFFFFh";
+            this.subParaValueLabel3.Name = "subParaValueLabel3";
+            this.subParaValueLabel3.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.subParaValueLabel3.ToolTipEnable = true;
+            // 
+            // subParaValueLabel2
+            // 
+            resources.ApplyResources(this.subParaValueLabel2, "subParaValueLabel2");
+            this.subParaValueLabel2.AutoEllipsis = true;
+            this.subParaValueLabel2.F1Enable = true;
+            this.subParaValueLabel2.IdPara = "793";
+            this.subParaValueLabel2.IdSubPara = "0";
+            this.subParaValueLabel2.Label.AccessibleDescription = resources.GetString("subParaValueLabel2.Label.AccessibleDescription");
+            this.subParaValueLabel2.Label.AccessibleName = resources.GetString("subParaValueLabel2.Label.AccessibleName");
+            this.subParaValueLabel2.Label.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("subParaValueLabel2.Label.Anchor")));
+            this.subParaValueLabel2.Label.AutoEllipsis = true;
+            this.subParaValueLabel2.Label.AutoSize = ((bool)(resources.GetObject("subParaValueLabel2.Label.AutoSize")));
+            this.subParaValueLabel2.Label.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)(resources.GetObject("subParaValueLabel2.Label.BackgroundImageLayout")));
+            this.subParaValueLabel2.Label.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaValueLabel2.Label.Dock")));
+            this.subParaValueLabel2.Label.Font = ((System.Drawing.Font)(resources.GetObject("subParaValueLabel2.Label.Font")));
+            this.subParaValueLabel2.Label.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueLabel2.Label.ImageAlign")));
+            this.subParaValueLabel2.Label.ImageIndex = ((int)(resources.GetObject("subParaValueLabel2.Label.ImageIndex")));
+            this.subParaValueLabel2.Label.ImageKey = resources.GetString("subParaValueLabel2.Label.ImageKey");
+            this.subParaValueLabel2.Label.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("subParaValueLabel2.Label.ImeMode")));
+            this.subParaValueLabel2.Label.Location = ((System.Drawing.Point)(resources.GetObject("subParaValueLabel2.Label.Location")));
+            this.subParaValueLabel2.Label.MaximumSize = ((System.Drawing.Size)(resources.GetObject("subParaValueLabel2.Label.MaximumSize")));
+            this.subParaValueLabel2.Label.Name = "label1";
+            this.subParaValueLabel2.Label.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("subParaValueLabel2.Label.RightToLeft")));
+            this.subParaValueLabel2.Label.Size = ((System.Drawing.Size)(resources.GetObject("subParaValueLabel2.Label.Size")));
+            this.subParaValueLabel2.Label.TabIndex = ((int)(resources.GetObject("subParaValueLabel2.Label.TabIndex")));
+            this.subParaValueLabel2.Label.Text = resources.GetString("subParaValueLabel2.Label.Text");
+            this.subParaValueLabel2.Label.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueLabel2.Label.TextAlign")));
+            this.subParaValueLabel2.Mask = "FFFFFFFFFFFFFFFFh";
+            this.subParaValueLabel2.Name = "subParaValueLabel2";
+            this.subParaValueLabel2.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.subParaValueLabel2.ToolTipEnable = true;
+            // 
+            // subParaValueLabel1
+            // 
+            resources.ApplyResources(this.subParaValueLabel1, "subParaValueLabel1");
+            this.subParaValueLabel1.AutoEllipsis = true;
+            this.subParaValueLabel1.F1Enable = true;
+            this.subParaValueLabel1.IdPara = "792";
+            this.subParaValueLabel1.IdSubPara = "0";
+            this.subParaValueLabel1.Label.AccessibleDescription = resources.GetString("subParaValueLabel1.Label.AccessibleDescription");
+            this.subParaValueLabel1.Label.AccessibleName = resources.GetString("subParaValueLabel1.Label.AccessibleName");
+            this.subParaValueLabel1.Label.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("subParaValueLabel1.Label.Anchor")));
+            this.subParaValueLabel1.Label.AutoEllipsis = true;
+            this.subParaValueLabel1.Label.AutoSize = ((bool)(resources.GetObject("subParaValueLabel1.Label.AutoSize")));
+            this.subParaValueLabel1.Label.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)(resources.GetObject("subParaValueLabel1.Label.BackgroundImageLayout")));
+            this.subParaValueLabel1.Label.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaValueLabel1.Label.Dock")));
+            this.subParaValueLabel1.Label.Font = ((System.Drawing.Font)(resources.GetObject("subParaValueLabel1.Label.Font")));
+            this.subParaValueLabel1.Label.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueLabel1.Label.ImageAlign")));
+            this.subParaValueLabel1.Label.ImageIndex = ((int)(resources.GetObject("subParaValueLabel1.Label.ImageIndex")));
+            this.subParaValueLabel1.Label.ImageKey = resources.GetString("subParaValueLabel1.Label.ImageKey");
+            this.subParaValueLabel1.Label.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("subParaValueLabel1.Label.ImeMode")));
+            this.subParaValueLabel1.Label.Location = ((System.Drawing.Point)(resources.GetObject("subParaValueLabel1.Label.Location")));
+            this.subParaValueLabel1.Label.MaximumSize = ((System.Drawing.Size)(resources.GetObject("subParaValueLabel1.Label.MaximumSize")));
+            this.subParaValueLabel1.Label.Name = "label1";
+            this.subParaValueLabel1.Label.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("subParaValueLabel1.Label.RightToLeft")));
+            this.subParaValueLabel1.Label.Size = ((System.Drawing.Size)(resources.GetObject("subParaValueLabel1.Label.Size")));
+            this.subParaValueLabel1.Label.TabIndex = ((int)(resources.GetObject("subParaValueLabel1.Label.TabIndex")));
+            this.subParaValueLabel1.Label.Text = resources.GetString("subParaValueLabel1.Label.Text");
+            this.subParaValueLabel1.Label.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueLabel1.Label.TextAlign")));
+            this.subParaValueLabel1.Mask = "FFFFFFFFFFFFFFFFh";
+            this.subParaValueLabel1.Name = "subParaValueLabel1";
+            this.subParaValueLabel1.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.subParaValueLabel1.ToolTipEnable = true;
+            // 
+            // label6
+            // 
+            resources.ApplyResources(this.label6, "label6");
+            this.label6.AutoEllipsis = true;
+            this.label6.Name = "label6";
+            // 
+            // label7
+            // 
+            resources.ApplyResources(this.label7, "label7");
+            this.label7.AutoEllipsis = true;
+            this.label7.Name = "label7";
+            // 
+            // label8
+            // 
+            resources.ApplyResources(this.label8, "label8");
+            this.label8.AutoEllipsis = true;
+            this.label8.Name = "label8";
+            // 
+            // limitations_callParaAppli_Button7
+            // 
+            resources.ApplyResources(this.limitations_callParaAppli_Button7, "limitations_callParaAppli_Button7");
+            this.limitations_callParaAppli_Button7.BackColor = System.Drawing.SystemColors.Control;
+            this.limitations_callParaAppli_Button7.Guid = "5db78e95-0531-46df-90da-ec77734c19e1";
+            this.limitations_callParaAppli_Button7.Name = "limitations_callParaAppli_Button7";
+            // 
+            // encoderMaster_callParaAppli_Button6
+            // 
+            resources.ApplyResources(this.encoderMaster_callParaAppli_Button6, "encoderMaster_callParaAppli_Button6");
+            this.encoderMaster_callParaAppli_Button6.BackColor = System.Drawing.SystemColors.Control;
+            this.encoderMaster_callParaAppli_Button6.Guid = "5beb4ef7-fb1c-4fdf-b2cc-c7e52b9fe621";
+            this.encoderMaster_callParaAppli_Button6.Name = "encoderMaster_callParaAppli_Button6";
+            // 
+            // fixValues_callParaAppli_Button10
+            // 
+            resources.ApplyResources(this.fixValues_callParaAppli_Button10, "fixValues_callParaAppli_Button10");
+            this.fixValues_callParaAppli_Button10.BackColor = System.Drawing.SystemColors.Control;
+            this.fixValues_callParaAppli_Button10.Guid = "38e2766a-0469-466f-b621-477202d4865f";
+            this.fixValues_callParaAppli_Button10.Name = "fixValues_callParaAppli_Button10";
+            // 
+            // subParaValueDescriptionLabel4
+            // 
+            resources.ApplyResources(this.subParaValueDescriptionLabel4, "subParaValueDescriptionLabel4");
+            this.subParaValueDescriptionLabel4.AutoEllipsis = true;
+            this.subParaValueDescriptionLabel4.F1Enable = true;
+            this.subParaValueDescriptionLabel4.IdPara = "260";
+            this.subParaValueDescriptionLabel4.IdSubPara = "0";
+            this.subParaValueDescriptionLabel4.Label.AccessibleDescription = resources.GetString("subParaValueDescriptionLabel4.Label.AccessibleDescription");
+            this.subParaValueDescriptionLabel4.Label.AccessibleName = resources.GetString("subParaValueDescriptionLabel4.Label.AccessibleName");
+            this.subParaValueDescriptionLabel4.Label.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("subParaValueDescriptionLabel4.Label.Anchor")));
+            this.subParaValueDescriptionLabel4.Label.AutoEllipsis = true;
+            this.subParaValueDescriptionLabel4.Label.AutoSize = ((bool)(resources.GetObject("subParaValueDescriptionLabel4.Label.AutoSize")));
+            this.subParaValueDescriptionLabel4.Label.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)(resources.GetObject("subParaValueDescriptionLabel4.Label.BackgroundImageLayout")));
+            this.subParaValueDescriptionLabel4.Label.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaValueDescriptionLabel4.Label.Dock")));
+            this.subParaValueDescriptionLabel4.Label.Font = ((System.Drawing.Font)(resources.GetObject("subParaValueDescriptionLabel4.Label.Font")));
+            this.subParaValueDescriptionLabel4.Label.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueDescriptionLabel4.Label.ImageAlign")));
+            this.subParaValueDescriptionLabel4.Label.ImageIndex = ((int)(resources.GetObject("subParaValueDescriptionLabel4.Label.ImageIndex")));
+            this.subParaValueDescriptionLabel4.Label.ImageKey = resources.GetString("subParaValueDescriptionLabel4.Label.ImageKey");
+            this.subParaValueDescriptionLabel4.Label.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("subParaValueDescriptionLabel4.Label.ImeMode")));
+            this.subParaValueDescriptionLabel4.Label.Location = ((System.Drawing.Point)(resources.GetObject("subParaValueDescriptionLabel4.Label.Location")));
+            this.subParaValueDescriptionLabel4.Label.MaximumSize = ((System.Drawing.Size)(resources.GetObject("subParaValueDescriptionLabel4.Label.MaximumSize")));
+            this.subParaValueDescriptionLabel4.Label.Name = "label1";
+            this.subParaValueDescriptionLabel4.Label.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("subParaValueDescriptionLabel4.Label.RightToLeft")));
+            this.subParaValueDescriptionLabel4.Label.Size = ((System.Drawing.Size)(resources.GetObject("subParaValueDescriptionLabel4.Label.Size")));
+            this.subParaValueDescriptionLabel4.Label.TabIndex = ((int)(resources.GetObject("subParaValueDescriptionLabel4.Label.TabIndex")));
+            this.subParaValueDescriptionLabel4.Label.Text = resources.GetString("subParaValueDescriptionLabel4.Label.Text");
+            this.subParaValueDescriptionLabel4.Label.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueDescriptionLabel4.Label.TextAlign")));
+            this.subParaValueDescriptionLabel4.Mask = "FFFFFFFFFFFFFFFFh";
+            this.subParaValueDescriptionLabel4.Name = "subParaValueDescriptionLabel4";
+            this.subParaValueDescriptionLabel4.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.subParaValueDescriptionLabel4.ToolTipEnable = true;
+            // 
+            // subParaValueDescriptionLabel3
+            // 
+            resources.ApplyResources(this.subParaValueDescriptionLabel3, "subParaValueDescriptionLabel3");
+            this.subParaValueDescriptionLabel3.AutoEllipsis = true;
+            this.subParaValueDescriptionLabel3.F1Enable = true;
+            this.subParaValueDescriptionLabel3.IdPara = "280";
+            this.subParaValueDescriptionLabel3.IdSubPara = "0";
+            this.subParaValueDescriptionLabel3.Label.AccessibleDescription = resources.GetString("subParaValueDescriptionLabel3.Label.AccessibleDescription");
+            this.subParaValueDescriptionLabel3.Label.AccessibleName = resources.GetString("subParaValueDescriptionLabel3.Label.AccessibleName");
+            this.subParaValueDescriptionLabel3.Label.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("subParaValueDescriptionLabel3.Label.Anchor")));
+            this.subParaValueDescriptionLabel3.Label.AutoEllipsis = true;
+            this.subParaValueDescriptionLabel3.Label.AutoSize = ((bool)(resources.GetObject("subParaValueDescriptionLabel3.Label.AutoSize")));
+            this.subParaValueDescriptionLabel3.Label.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)(resources.GetObject("subParaValueDescriptionLabel3.Label.BackgroundImageLayout")));
+            this.subParaValueDescriptionLabel3.Label.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaValueDescriptionLabel3.Label.Dock")));
+            this.subParaValueDescriptionLabel3.Label.Font = ((System.Drawing.Font)(resources.GetObject("subParaValueDescriptionLabel3.Label.Font")));
+            this.subParaValueDescriptionLabel3.Label.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueDescriptionLabel3.Label.ImageAlign")));
+            this.subParaValueDescriptionLabel3.Label.ImageIndex = ((int)(resources.GetObject("subParaValueDescriptionLabel3.Label.ImageIndex")));
+            this.subParaValueDescriptionLabel3.Label.ImageKey = resources.GetString("subParaValueDescriptionLabel3.Label.ImageKey");
+            this.subParaValueDescriptionLabel3.Label.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("subParaValueDescriptionLabel3.Label.ImeMode")));
+            this.subParaValueDescriptionLabel3.Label.Location = ((System.Drawing.Point)(resources.GetObject("subParaValueDescriptionLabel3.Label.Location")));
+            this.subParaValueDescriptionLabel3.Label.MaximumSize = ((System.Drawing.Size)(resources.GetObject("subParaValueDescriptionLabel3.Label.MaximumSize")));
+            this.subParaValueDescriptionLabel3.Label.Name = "label1";
+            this.subParaValueDescriptionLabel3.Label.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("subParaValueDescriptionLabel3.Label.RightToLeft")));
+            this.subParaValueDescriptionLabel3.Label.Size = ((System.Drawing.Size)(resources.GetObject("subParaValueDescriptionLabel3.Label.Size")));
+            this.subParaValueDescriptionLabel3.Label.TabIndex = ((int)(resources.GetObject("subParaValueDescriptionLabel3.Label.TabIndex")));
+            this.subParaValueDescriptionLabel3.Label.Text = resources.GetString("subParaValueDescriptionLabel3.Label.Text");
+            this.subParaValueDescriptionLabel3.Label.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueDescriptionLabel3.Label.TextAlign")));
+            this.subParaValueDescriptionLabel3.Mask = "FFFFFFFFFFFFFFFFh";
+            this.subParaValueDescriptionLabel3.Name = "subParaValueDescriptionLabel3";
+            this.subParaValueDescriptionLabel3.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.subParaValueDescriptionLabel3.ToolTipEnable = true;
+            // 
+            // subParaValueDescriptionLabel2
+            // 
+            resources.ApplyResources(this.subParaValueDescriptionLabel2, "subParaValueDescriptionLabel2");
+            this.subParaValueDescriptionLabel2.AutoEllipsis = true;
+            this.subParaValueDescriptionLabel2.F1Enable = true;
+            this.subParaValueDescriptionLabel2.IdPara = "281";
+            this.subParaValueDescriptionLabel2.IdSubPara = "0";
+            this.subParaValueDescriptionLabel2.Label.AccessibleDescription = resources.GetString("subParaValueDescriptionLabel2.Label.AccessibleDescription");
+            this.subParaValueDescriptionLabel2.Label.AccessibleName = resources.GetString("subParaValueDescriptionLabel2.Label.AccessibleName");
+            this.subParaValueDescriptionLabel2.Label.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("subParaValueDescriptionLabel2.Label.Anchor")));
+            this.subParaValueDescriptionLabel2.Label.AutoEllipsis = true;
+            this.subParaValueDescriptionLabel2.Label.AutoSize = ((bool)(resources.GetObject("subParaValueDescriptionLabel2.Label.AutoSize")));
+            this.subParaValueDescriptionLabel2.Label.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)(resources.GetObject("subParaValueDescriptionLabel2.Label.BackgroundImageLayout")));
+            this.subParaValueDescriptionLabel2.Label.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaValueDescriptionLabel2.Label.Dock")));
+            this.subParaValueDescriptionLabel2.Label.Font = ((System.Drawing.Font)(resources.GetObject("subParaValueDescriptionLabel2.Label.Font")));
+            this.subParaValueDescriptionLabel2.Label.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueDescriptionLabel2.Label.ImageAlign")));
+            this.subParaValueDescriptionLabel2.Label.ImageIndex = ((int)(resources.GetObject("subParaValueDescriptionLabel2.Label.ImageIndex")));
+            this.subParaValueDescriptionLabel2.Label.ImageKey = resources.GetString("subParaValueDescriptionLabel2.Label.ImageKey");
+            this.subParaValueDescriptionLabel2.Label.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("subParaValueDescriptionLabel2.Label.ImeMode")));
+            this.subParaValueDescriptionLabel2.Label.Location = ((System.Drawing.Point)(resources.GetObject("subParaValueDescriptionLabel2.Label.Location")));
+            this.subParaValueDescriptionLabel2.Label.MaximumSize = ((System.Drawing.Size)(resources.GetObject("subParaValueDescriptionLabel2.Label.MaximumSize")));
+            this.subParaValueDescriptionLabel2.Label.Name = "label1";
+            this.subParaValueDescriptionLabel2.Label.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("subParaValueDescriptionLabel2.Label.RightToLeft")));
+            this.subParaValueDescriptionLabel2.Label.Size = ((System.Drawing.Size)(resources.GetObject("subParaValueDescriptionLabel2.Label.Size")));
+            this.subParaValueDescriptionLabel2.Label.TabIndex = ((int)(resources.GetObject("subParaValueDescriptionLabel2.Label.TabIndex")));
+            this.subParaValueDescriptionLabel2.Label.Text = resources.GetString("subParaValueDescriptionLabel2.Label.Text");
+            this.subParaValueDescriptionLabel2.Label.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueDescriptionLabel2.Label.TextAlign")));
+            this.subParaValueDescriptionLabel2.Mask = "FFFFFFFFFFFFFFFFh";
+            this.subParaValueDescriptionLabel2.Name = "subParaValueDescriptionLabel2";
+            this.subParaValueDescriptionLabel2.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.subParaValueDescriptionLabel2.ToolTipEnable = true;
+            // 
+            // subParaValueDescriptionLabel1
+            // 
+            resources.ApplyResources(this.subParaValueDescriptionLabel1, "subParaValueDescriptionLabel1");
+            this.subParaValueDescriptionLabel1.AutoEllipsis = true;
+            this.subParaValueDescriptionLabel1.F1Enable = true;
+            this.subParaValueDescriptionLabel1.IdPara = "730";
+            this.subParaValueDescriptionLabel1.IdSubPara = "0";
+            this.subParaValueDescriptionLabel1.Label.AccessibleDescription = resources.GetString("subParaValueDescriptionLabel1.Label.AccessibleDescription");
+            this.subParaValueDescriptionLabel1.Label.AccessibleName = resources.GetString("subParaValueDescriptionLabel1.Label.AccessibleName");
+            this.subParaValueDescriptionLabel1.Label.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("subParaValueDescriptionLabel1.Label.Anchor")));
+            this.subParaValueDescriptionLabel1.Label.AutoEllipsis = true;
+            this.subParaValueDescriptionLabel1.Label.AutoSize = ((bool)(resources.GetObject("subParaValueDescriptionLabel1.Label.AutoSize")));
+            this.subParaValueDescriptionLabel1.Label.BackgroundImageLayout = ((System.Windows.Forms.ImageLayout)(resources.GetObject("subParaValueDescriptionLabel1.Label.BackgroundImageLayout")));
+            this.subParaValueDescriptionLabel1.Label.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("subParaValueDescriptionLabel1.Label.Dock")));
+            this.subParaValueDescriptionLabel1.Label.Font = ((System.Drawing.Font)(resources.GetObject("subParaValueDescriptionLabel1.Label.Font")));
+            this.subParaValueDescriptionLabel1.Label.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueDescriptionLabel1.Label.ImageAlign")));
+            this.subParaValueDescriptionLabel1.Label.ImageIndex = ((int)(resources.GetObject("subParaValueDescriptionLabel1.Label.ImageIndex")));
+            this.subParaValueDescriptionLabel1.Label.ImageKey = resources.GetString("subParaValueDescriptionLabel1.Label.ImageKey");
+            this.subParaValueDescriptionLabel1.Label.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("subParaValueDescriptionLabel1.Label.ImeMode")));
+            this.subParaValueDescriptionLabel1.Label.Location = ((System.Drawing.Point)(resources.GetObject("subParaValueDescriptionLabel1.Label.Location")));
+            this.subParaValueDescriptionLabel1.Label.MaximumSize = ((System.Drawing.Size)(resources.GetObject("subParaValueDescriptionLabel1.Label.MaximumSize")));
+            this.subParaValueDescriptionLabel1.Label.Name = "label1";
+            this.subParaValueDescriptionLabel1.Label.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("subParaValueDescriptionLabel1.Label.RightToLeft")));
+            this.subParaValueDescriptionLabel1.Label.Size = ((System.Drawing.Size)(resources.GetObject("subParaValueDescriptionLabel1.Label.Size")));
+            this.subParaValueDescriptionLabel1.Label.TabIndex = ((int)(resources.GetObject("subParaValueDescriptionLabel1.Label.TabIndex")));
+            this.subParaValueDescriptionLabel1.Label.Text = resources.GetString("subParaValueDescriptionLabel1.Label.Text");
+            this.subParaValueDescriptionLabel1.Label.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("subParaValueDescriptionLabel1.Label.TextAlign")));
+            this.subParaValueDescriptionLabel1.Mask = "FFFFFFFFFFFFFFFFh";
+            this.subParaValueDescriptionLabel1.Name = "subParaValueDescriptionLabel1";
+            this.subParaValueDescriptionLabel1.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.subParaValueDescriptionLabel1.ToolTipEnable = true;
+            // 
+            // label4
+            // 
+            resources.ApplyResources(this.label4, "label4");
+            this.label4.Name = "label4";
+            // 
+            // label3
+            // 
+            resources.ApplyResources(this.label3, "label3");
+            this.label3.Name = "label3";
+            // 
+            // label2
+            // 
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+            // 
+            // homing_callParaAppli_Button4
+            // 
+            resources.ApplyResources(this.homing_callParaAppli_Button4, "homing_callParaAppli_Button4");
+            this.homing_callParaAppli_Button4.BackColor = System.Drawing.SystemColors.Control;
+            this.homing_callParaAppli_Button4.Guid = "d5cb9f2e-b5d3-406e-ab76-ddb8e3dd2768";
+            this.homing_callParaAppli_Button4.Name = "homing_callParaAppli_Button4";
+            // 
+            // stopRamps_callParaAppli_Button3
+            // 
+            resources.ApplyResources(this.stopRamps_callParaAppli_Button3, "stopRamps_callParaAppli_Button3");
+            this.stopRamps_callParaAppli_Button3.BackColor = System.Drawing.SystemColors.Control;
+            this.stopRamps_callParaAppli_Button3.Guid = "96123cf4-b926-47a0-a5b8-86f4966fb0a3";
+            this.stopRamps_callParaAppli_Button3.Name = "stopRamps_callParaAppli_Button3";
+            // 
+            // basicSettings_callParaAppli_Button2
+            // 
+            resources.ApplyResources(this.basicSettings_callParaAppli_Button2, "basicSettings_callParaAppli_Button2");
+            this.basicSettings_callParaAppli_Button2.BackColor = System.Drawing.SystemColors.Control;
+            this.basicSettings_callParaAppli_Button2.Guid = "dbfa595d-3c71-4343-9b56-6ef5b851bdbd";
+            this.basicSettings_callParaAppli_Button2.Name = "basicSettings_callParaAppli_Button2";
+            // 
+            // standardisation_callParaAppli_Button1
+            // 
+            resources.ApplyResources(this.standardisation_callParaAppli_Button1, "standardisation_callParaAppli_Button1");
+            this.standardisation_callParaAppli_Button1.BackColor = System.Drawing.SystemColors.Control;
+            this.standardisation_callParaAppli_Button1.Guid = "c249751f-33c2-48fa-a7cd-242f209053f7";
+            this.standardisation_callParaAppli_Button1.Name = "standardisation_callParaAppli_Button1";
+            // 
+            // timer_ActivateAllowedChecker
+            // 
+            this.timer_ActivateAllowedChecker.Interval = 1000;
+            this.timer_ActivateAllowedChecker.Tick += new System.EventHandler(this.timer_ActivateAllowedChecker_Tick);
+            // 
+            // ZENROVEX_MotionProfile
+            // 
+            resources.ApplyResources(this, "$this");
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.paraView1);
+            this.Description = "Motion profile entry mask for ZENROVEX.";
+            this.DesignedBy = "Alex Sample";
+            this.DesignedFor = "ZENROVEX";
+            this.Guid = new System.Guid("a0160807-77f3-4a41-b6f0-004671417758");
+            this.Name = "ZENROVEX_MotionProfile";
+            this.Controls.SetChildIndex(this.paraView1, 0);
+            this.Controls.SetChildIndex(this.panel1, 0);
+            this.panel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+        private ParaControlLibrary.ParaView paraView1;
+        private Panel panel1;
+
+        private ParaControlLibrary.SubParaValueLabel subParaValueLabel3;
+        private ParaControlLibrary.SubParaValueLabel subParaValueLabel2;
+        private ParaControlLibrary.SubParaValueLabel subParaValueLabel1;
+        private System.Windows.Forms.Label label6;
+        private Label label7;
+        private Label label8;
+        private ParaControlLibrary.CallParaAppli_Button limitations_callParaAppli_Button7;
+        private ParaControlLibrary.CallParaAppli_Button encoderMaster_callParaAppli_Button6;
+        private ParaControlLibrary.CallParaAppli_Button fixValues_callParaAppli_Button10;
+        private ParaControlLibrary.SubParaValueDescriptionLabel subParaValueDescriptionLabel4;
+        private ParaControlLibrary.SubParaValueDescriptionLabel subParaValueDescriptionLabel3;
+        private ParaControlLibrary.SubParaValueDescriptionLabel subParaValueDescriptionLabel2;
+        private ParaControlLibrary.SubParaValueDescriptionLabel subParaValueDescriptionLabel1;
+        private Label label4;
+        private Label label3;
+        private Label label2;
+        private Label label1;
+        private ParaControlLibrary.CallParaAppli_Button homing_callParaAppli_Button4;
+        private ParaControlLibrary.CallParaAppli_Button stopRamps_callParaAppli_Button3;
+        private ParaControlLibrary.CallParaAppli_Button basicSettings_callParaAppli_Button2;
+        private ParaControlLibrary.CallParaAppli_Button standardisation_callParaAppli_Button1;
+        private ParaControlLibrary.CallParaAppli_Button speedProfile_callParaAppli_Button9;
+        private ParaControlLibrary.CallParaAppli_Button setpointTable_callParaAppli_Button5;
+        private ParaControlLibrary.CallParaAppli_Button speedProfileOpenLoop_callParaAppli_Button9;
+        private ParaControlLibrary.CallParaAppli_Button fixValuesOpenLoop_callParaAppli_Button1;
+        private Timer timer_ActivateAllowedChecker;
+        private Label label5;
+        private ParaControlLibrary.CallParaAppli_Button positionProfile_callParaAppli_Button;
+    }
+}

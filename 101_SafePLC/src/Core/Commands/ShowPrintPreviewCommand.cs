@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Input;
+using SafePLC.MVVM.ViewModel;
+using SafePLC.MVVM.ViewModel.Document;
+using Microsoft.Win32;
+using SafePLC.MVVM.Model;
+using SafePLC.Configuration;
+using SafePLC.Core.Utilities;
+
+namespace SafePLC.Core.Commands
+{
+    sealed class ShowPrintPreviewCommand : BaseCommand
+    {
+        private double[] _zooms;
+
+        public ShowPrintPreviewCommand()
+        {
+            Gesture = new KeyGesture(Key.P, ModifierKeys.Control, LocalizationMgr.GetString("IDS_Key_Ctrl") + "+P");
+        }
+
+        protected override bool OnExecute(object parameter)
+        {
+            // The parameter selects direction: true shows the preview and false hides it.
+            var show = Convert.ToBoolean(parameter);
+
+            var schemes = ActiveDocument.Schemes.Cast<SchemeVM>()
+                .Where(scheme => scheme.IsVisible && scheme.IsIncludedInPrintPreview);
+
+            var sheets = schemes.SelectMany(scheme => scheme.ChildrenVM).ToList();
+
+            if (show)
+            {
+                // Stores each sheet's zoom so that hiding the preview can restore it. Every sheet
+                // is then set to 75%.
+                _zooms = sheets.Select(t => ((SheetVM)t).Zoom).ToArray();
+                sheets.ForEach(t => ((SheetVM)t).Zoom = 0.75);
+                MainVM.IsPrintPreviewVisible = true;
+            }
+            else
+            {
+                MainVM.PrintPreviewDocument = null;
+                MainVM.IsPrintPreviewVisible = false;
+                ActiveSheet.RefreshVisualItems();
+                // Restores the zooms by position. This assumes the visible, included sheet list is
+                // unchanged since the preview was shown.
+                if (_zooms != null)
+                {
+                    for (int i = 0; i < sheets.Count; i++)
+                    {
+                        ((SheetVM)sheets[i]).Zoom = _zooms[i];
+                    }
+
+                    _zooms = null;
+                }
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace SafePLC.Core.Interfaces
+{
+	/// <summary>
+	/// Full log text.
+	/// </summary>
+	public interface ILogVM
+	{
+		string Text
+		{
+			get;
+		}
+	}
+}

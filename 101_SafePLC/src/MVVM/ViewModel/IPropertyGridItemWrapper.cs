@@ -1,0 +1,18 @@
+using Xceed.Wpf.Toolkit.PropertyGrid;
+
+namespace SafePLC.MVVM.ViewModel
+{
+	/// <summary>
+	/// Adds dynamic properties by name on top of the property grid item.
+	/// </summary>
+	internal interface IPropertyGridItemWrapper : IPropertyGridItem
+	{
+		object GetDynamicProperty(string propertyName);
+
+		object this[string key]
+		{
+			get;
+			set;
+		}
+	}
+}

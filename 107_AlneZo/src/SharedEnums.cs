@@ -1,0 +1,32 @@
+using System.ComponentModel;
+
+namespace AlneZo
+{
+    public class SharedEnums
+    {
+        public SharedEnums()
+        {
+        }
+
+        /// <summary>
+        /// Descriptions give the short tag shown for each kind, e.g. "[W]" for Warning.
+        /// </summary>
+        public enum MessageKind
+        {
+            [Description("[None]")]
+            None,
+            [Description("[A]")]
+            Action,
+            [Description("[W]")]
+            Warning,
+            [Description("[E]")]
+            Error
+        }
+
+        public enum ReportFileType
+        {
+            Pdf,
+            Excel
+        }
+    }
+}
