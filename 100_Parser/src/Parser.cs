@@ -229,15 +229,16 @@ namespace Parser
 		/// </summary>
 		void Setup()
 		{
-			// All of these take automatic priorities 0 to 16 in this order. During evaluation the
-			// smaller number runs first, so "%" binds tightest and the bitwise words bind loosest.
+			// All of these take automatic priorities in this order, except "-", which shares the
+			// priority of "+" so that "a-b+c" runs left to right. During evaluation the smaller
+			// number runs first, so "%" binds tightest and the bitwise words bind loosest.
 			AddOperator ("%", (arg1,arg2) => arg1 % arg2, -1);
 			AddOperator ("^", (arg1,arg2) => Math.Pow (arg1, arg2), -1);
 			AddOperator (":", (arg1,arg2) => arg1 / arg2, -1);
 			AddOperator ("/", (arg1,arg2) => arg1 / arg2, -1);
 			AddOperator ("*", (arg1,arg2) => arg1 * arg2, -1);
 			AddOperator ("+", (arg1,arg2) => arg1 + arg2, (arg1) => arg1, -1);
-			AddOperator ("-", (arg1,arg2) => arg1 - arg2, (arg1) => -arg1, -1);
+			AddOperator ("-", (arg1,arg2) => arg1 - arg2, (arg1) => -arg1, _mapOperators["+"].Priority);
 			// Comparisons yield 1 or 0, which "if" treats as true or false.
 			AddOperator (">", (arg1,arg2) => (arg1 > arg2) ? 1 : 0, -1);
 			AddOperator ("<", (arg1,arg2) => (arg1 < arg2) ? 1 : 0, -1);

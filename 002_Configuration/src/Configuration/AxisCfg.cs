@@ -49,7 +49,8 @@ namespace Configuration
         public enum MVMTTYP
         {
             eLinear = 0,
-            eRotatory = 1
+            eRotatory = 1,
+            Linear = eLinear
         };
 
         public enum SAFETYTYP
@@ -96,7 +97,9 @@ namespace Configuration
         public enum UNITTYP
         {
             eMM = 1,
-            eU_Min = 5
+            eU_Min = 5,
+            // Unit codes 1..5 as EINHEIT_MM, _M, _MGRAD, _U_SEC, _U_MIN in smx_cfg.
+            eMILLIMETER = eMM, eRADIUS = 2, eDEGREE = 3, eIMPULSE = 4, eMINUTEN = eU_Min
         }
 
         /// <summary>

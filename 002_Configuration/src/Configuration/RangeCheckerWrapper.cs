@@ -1,5 +1,5 @@
-using LorbeRex_Conf.smx_cfg;
-using LorbeRex_Conf.Config;
+using static LorbeRex_Conf.smx_cfg;
+using static LorbeRex_Conf.Config;
 
 namespace Configuration
 {

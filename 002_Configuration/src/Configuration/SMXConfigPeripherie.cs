@@ -1,5 +1,5 @@
 using Configuration;
-using LorbeRex_Conf.Config;
+using static LorbeRex_Conf.Config;
 
 namespace Configuration
 {

@@ -38,7 +38,7 @@ namespace Utils
 		public static Object BinaryStringToByte(IDictionary<string, Object> variables)
 		{
 			String value = null;
-			if (!RangeCalculator.GetValue("_BinaryString", variables, out value))
+			if (!RangeCalculator.GetValue("_BinaryString", variables, ref value))
 			{
 				return 0;
 			}
@@ -70,7 +70,7 @@ namespace Utils
 		public static Object BinaryStringToByteAdaptationFunction(IDictionary<string, Object> variables)
 		{
 			String value = "";
-			if (!RangeCalculator.GetValue("Value", variables, out value))
+			if (!RangeCalculator.GetValue("Value", variables, ref value))
 			{
 				return null;
 			}
@@ -129,7 +129,7 @@ namespace Utils
 		public static Object HexStringToInt(IDictionary<string, Object> variables)
 		{
 			String hexString = null;
-			if (!RangeCalculator.GetValue("_HexString", variables, out hexString))
+			if (!RangeCalculator.GetValue("_HexString", variables, ref hexString))
 			{
 				return 0;
 			}
@@ -160,7 +160,7 @@ namespace Utils
 		public static Object HexStringToIntAdaptationFunction(IDictionary<string, Object> variables)
 		{
 			String hexString = "";
-			if (!RangeCalculator.GetValue("Value", variables, out hexString))
+			if (!RangeCalculator.GetValue("Value", variables, ref hexString))
 			{
 				return null;
 			}
@@ -213,12 +213,12 @@ namespace Utils
 		public static Object IntegerAdaptationFunction(IDictionary<string, Object> variables)
 		{
 			Double originalValue = 0;
-			if (!RangeCalculator.GetValue("Value", variables, out originalValue))
+			if (!RangeCalculator.GetValue("Value", variables, ref originalValue))
 			{
 				return null;
 			}
 			String unit = "";
-			if (!RangeCalculator.GetValue("Unit", variables, out unit))
+			if (!RangeCalculator.GetValue("Unit", variables, ref unit))
 			{
 				return null;
 			}
@@ -235,7 +235,7 @@ namespace Utils
 		public static Object ReverseFloat(IDictionary<string, Object> variables)
 		{
 			Double doubleValue = 0;
-			if (!RangeCalculator.GetValue("_FloatValue", variables, out doubleValue))
+			if (!RangeCalculator.GetValue("_FloatValue", variables, ref doubleValue))
 			{
 				return null;
 			}
@@ -268,7 +268,7 @@ namespace Utils
 		public static Object Cos(IDictionary<string, Object> variables)
 		{
 			Double value = 0;
-			if (!RangeCalculator.GetValue("_Value", variables, out value))
+			if (!RangeCalculator.GetValue("_Value", variables, ref value))
 			{
 				return null;
 			}
@@ -289,12 +289,12 @@ namespace Utils
 		public static Object SimpleRound(IDictionary<string, Object> variables)
 		{
 			Double value = 0;
-			if (!RangeCalculator.GetValue("_Value", variables, out value))
+			if (!RangeCalculator.GetValue("_Value", variables, ref value))
 			{
 				return null;
 			}
 			Double decimalPlaces = 0;
-			if (!RangeCalculator.GetValue("_DecimalPlaces", variables, out decimalPlaces))
+			if (!RangeCalculator.GetValue("_DecimalPlaces", variables, ref decimalPlaces))
 			{
 				return null;
 			}
@@ -323,7 +323,7 @@ namespace Utils
 		public static String EpochTimeToString(IDictionary<string, Object> variables)
 		{
 			uint epochTime = 0;
-			if (!RangeCalculator.GetValue("_Value", variables, out epochTime))
+			if (!RangeCalculator.GetValue("_Value", variables, ref epochTime))
 			{
 				return null;
 			}
