@@ -273,7 +273,7 @@ namespace SignalLab
 	}
 }
 
-namespace LocalImports
+namespace SignalLab.LocalImports
 {
 	internal class DualReals
 	{

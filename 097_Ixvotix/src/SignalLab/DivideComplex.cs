@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using OpenWire;
+using Proxy = OpenWire.Proxy;
 using System.Drawing.Design;
 
 //$!TD_START_INS ns_ref

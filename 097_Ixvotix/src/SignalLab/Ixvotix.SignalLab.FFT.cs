@@ -6,9 +6,6 @@ using OpenWire;
 using System.Runtime.InteropServices;
 using Vcl;
 using Ixvotix.PlatformInterop;
-using LocalMarshal = Ixvotix.SignalLab.LocalImports.Marshal;
-using LocalMarshalAs = Ixvotix.SignalLab.LocalImports.MarshalAs;
-using LocalUnmanagedType = Ixvotix.SignalLab.LocalImports.UnmanagedType;
 using LocalImports = Ixvotix.SignalLab.LocalImports;
 
 namespace Ixvotix.SignalLab

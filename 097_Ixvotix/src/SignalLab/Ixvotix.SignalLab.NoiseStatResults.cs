@@ -5,9 +5,6 @@ using Vcl;
 using System.Runtime.InteropServices;
 using OpenWire;
 using Ixvotix.PlatformInterop;
-using LocalMarshal = Ixvotix.SignalLab.LocalImports.Marshal;
-using LocalMarshalAs = Ixvotix.SignalLab.LocalImports.MarshalAs;
-using LocalUnmanagedType = Ixvotix.SignalLab.LocalImports.UnmanagedType;
 
 namespace Ixvotix.SignalLab
 {

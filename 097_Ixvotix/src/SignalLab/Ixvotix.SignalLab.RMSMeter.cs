@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using OpenWire;
+using Proxy = OpenWire.Proxy;
 using OpenWire.Design;
 using Vcl;
 using Vcl.Design;

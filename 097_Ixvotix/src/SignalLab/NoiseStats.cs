@@ -11,7 +11,6 @@ using Microsoft.Win32;
 using Vcl;
 namespace Ixvotix.SignalLab
 {
-using LocalImports = Ixvotix.SignalLab.LocalImports;
 /// <summary>Calculates the noise stats of a signal.</summary>
 [System.ComponentModel.Designer( "Ixvotix.Design.SignalLab.LocalComponentDesigner, Ixvotix.SignalLab.Design" ) ]
 [System.ComponentModel.ToolboxItem( true )]

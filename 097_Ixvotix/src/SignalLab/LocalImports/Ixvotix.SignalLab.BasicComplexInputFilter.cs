@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using OpenWire;
+using Proxy = OpenWire.Proxy;
 using OpenWire.Design;
 using Vcl;
 using Vcl.Design;

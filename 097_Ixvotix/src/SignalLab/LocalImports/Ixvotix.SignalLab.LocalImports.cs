@@ -29,10 +29,10 @@ namespace Ixvotix.SignalLab.LocalImports
 		public static extern void SLPlayer_o_TSLPlayer_o_SetProperty_o_ProgressPin(global::System.IntPtr _Instance, global::System.IntPtr _Value);
 		
 		[global::System.Runtime.InteropServices.DllImport("VSSignalLabPkgD16.bpl", SetLastError = true)]
-		public static extern global::Ixvotix.SignalLab.Player.PlayerMode SLPlayer_o_TSLPlayer_o_GetProperty_o_Mode(global::System.IntPtr _Instance);
+		public static extern global::Ixvotix.SignalLab.PlayerMode SLPlayer_o_TSLPlayer_o_GetProperty_o_Mode(global::System.IntPtr _Instance);
 		
 		[global::System.Runtime.InteropServices.DllImport("VSSignalLabPkgD16.bpl", SetLastError = true)]
-		public static extern void SLPlayer_o_TSLPlayer_o_SetProperty_o_Mode(global::System.IntPtr _Instance, global::Ixvotix.SignalLab.Player.PlayerMode _Value);
+		public static extern void SLPlayer_o_TSLPlayer_o_SetProperty_o_Mode(global::System.IntPtr _Instance, global::Ixvotix.SignalLab.PlayerMode _Value);
 		
 		[global::System.Runtime.InteropServices.DllImport("VSSignalLabPkgD16.bpl", SetLastError = true)]
 		public static extern global::System.IntPtr SLPlayer_o_TSLPlayer_o_GetProperty_o_FileName(global::System.IntPtr _Instance);
