@@ -178,8 +178,6 @@ namespace ConnectionClassLibrary
 
 #region -------- Delegate/Events Definition --------
 		//--------------Event------------------
-		public delegate void GotoStopEventHandler();
-		public delegate void GotorunEventHandler();
 #endregion
 
 #region -------- Class "Public" Vars and Structures --------
@@ -269,6 +267,7 @@ namespace ConnectionClassLibrary
         [STAThread]
         static void Main(string[] args)
         {
+            DiDynData.Load();
             ConnectClass connectClass = new ConnectClass(null, true);
             connectClass.StartDialog();
             connectClass.Dispose();

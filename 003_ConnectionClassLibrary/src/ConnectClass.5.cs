@@ -687,11 +687,11 @@ namespace ConnectionClassLibrary
             // a type-7 packet brings both CRCs.
             if ( SendCommand(ref Cmd) == DynEnums.ValueOf("Command_State.Success", DeviceId) ) // start to send debug packets
             {
+                TimeSpan EndCRCSpan;
                 do
                 {
                     DateTime HalfCRCStart;
                     DateTime EndCRCStart;
-                    TimeSpan EndCRCSpan;
                     Cmd = new Command(ConnectedDeviceType, DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", DeviceId), 0, CurrentSendMode, DeviceId);
                     Cmd.StopModeSendPacket.Data[0] = (byte)7;// Debug Packet, PRF
                     HalfCRCStart = DateTime.Now;

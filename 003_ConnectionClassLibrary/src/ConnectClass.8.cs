@@ -106,7 +106,7 @@ namespace ConnectionClassLibrary
         /// object has already been disposed by the other overload, so only fields that stay valid
         /// after Dispose should be read.
         /// </summary>
-        public ConnectionConfig.Command SendCommand(Int32 Command, Byte MaxRetry, Int32 ForceMode = 0)
+        public ConnectionConfig.Command SendCommand(Int32 Command, Byte MaxRetry = 0, Int32 ForceMode = 0)
         {
             ConnectionConfig.Command Cmd = new ConnectionConfig.Command(this.ConnectedDeviceType, Command, MaxRetry, ForceMode, DeviceId);
             this.SendCommand(ref Cmd);

@@ -305,7 +305,7 @@ namespace ConnectionClassLibrary
                     // The handler is copied to a local first, so a concurrent unsubscribe cannot
                     // null it between the check and the call. It is raised after the device type
                     // has been fixed, but before the verify flags are set.
-                    EventHandler handler = p;
+                    EventHandler handler = OnConnect;
                     if (handler != null)
                     {
                         handler(this, EventArgs.Empty);

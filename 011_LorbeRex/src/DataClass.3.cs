@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using ConnectionClassLibrary;
-using ConnectionClassLibrary.ConnectionConfig;
+using static ConnectionClassLibrary.ConnectionConfig;
 using Diagnosis;
 using LibSMXReport;
 using Simple.Packager;
-using smx100_cfg;
-using smx_cfg;
+using static LorbeRex.smx100_cfg;
+using static LorbeRex_Conf.smx_cfg;
 using LorbeRex;
 using AlneZo;
 

@@ -9,7 +9,7 @@ using System.Drawing.Text;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using System.Globalization;
-using smx_cfg;
+using static LorbeRex_Conf.smx_cfg;
 using Tools;
 using SimplePackage;
 using AlneZo;

@@ -10,7 +10,7 @@ using System.ComponentModel;
 
 using AlneZo;
 using ConnectionClassLibrary;
-using ConnectionClassLibrary.ConnectionConfig;
+using static ConnectionClassLibrary.ConnectionConfig;
 using LibSMXReport;
 
 namespace LorbeRex
@@ -268,7 +268,6 @@ namespace LorbeRex
             Timer.Reload();
         }
 
-        public enum UploadState { None, Success, Error, NotCompatible }
         public UploadState SendSMF(bool ShowSuccess = true, bool warn = true)
         {
             if (MyParentClass.SMF == null)

@@ -8,7 +8,7 @@ using DiagnosisClass;
 using ConnectionClassLibrary;
 using ScopeClass;
 using LibSMXReport;
-using smx_cfg;
+using static LorbeRex_Conf.smx_cfg;
 using AlneZo;
 
 namespace LorbeRex

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using diagram = Syncfusion.Windows.Forms.Diagram;
 using System.IO;
 using System.Xml;
-using DataClass;
+using static LorbeRex.DataClass;
 using ConnectionClassLibrary;
 using InfoClass;
 using Keys = System.Windows.Forms.Keys;

@@ -9,9 +9,9 @@ using AlneZo;
 using SimplePackage;
 using LorbeRex.Properties;
 using ConnectionClassLibrary;
-using DataClass;
+using static LorbeRex.DataClass;
 using LibSMXReport;
-using LibSMXReport.ReportGenerator;
+using static LibSMXReport.ReportGenerator;
 using ConnectionConfig = ConnectionClassLibrary.ConnectionConfig;
 
 using HMXDeviceInterface;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using DataClass;
+using static LorbeRex.DataClass;
 using SMDiag;
 using System.Xml.Schema;
 using System.Threading;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Diagnosis;
 using ConnectionClassLibrary;
 using System.Threading;
-using ConnectionClassLibrary.ConnectionConfig;
+using static ConnectionClassLibrary.ConnectionConfig;
 using AlneZo;
 
 namespace Diagnosis

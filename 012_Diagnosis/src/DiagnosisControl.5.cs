@@ -9,7 +9,7 @@ using System.Threading;
 
 using ConnectionClassLibrary;
 using ConnectionConfig = ConnectionClassLibrary.ConnectionConfig;
-using DiagnosisControl.Properties;
+using Diagnosis.Properties;
 
 
 namespace Diagnosis
@@ -19,7 +19,7 @@ namespace Diagnosis
         private short CurrentEnheit = 1;
 
         #region Consolidate
-        public int InitCase = Connected_Device_Type.Unknown;
+        public int InitCase = AlneZo.DynEnums.ValueOf("Connected_Device_Type.Unknown", null);
 
         /// <summary>
         /// Maps device type codes to model names. Both 0 and 5000 map to "None". A code not in the
@@ -113,8 +113,6 @@ namespace Diagnosis
         public bool Hold = true;
         #endregion
         #region Refresh Thread
-        Thread DiagRefresh;
-        int CLanguageID;
         #endregion
 
         #region Constructor

@@ -5,7 +5,7 @@ public partial class DiagnosisControl : System.Windows.Forms.UserControl, System
  public void init_Compact_Text() {
 #region initialize Listview
             ProcesssplitContainer.Panel2Collapsed = true;
-            InitCase = (Connected_Device_Type.Compact);
+            InitCase = AlneZo.DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId);
             PAEdataGridView.Rows.Clear();
             this.PAEdataGridView.Rows.Add(1, FastTranslate.Translate("Config ID", CLanguageID), "-");
             this.PAEdataGridView.Rows.Add(2, FastTranslate.Translate("DriveBASE", CLanguageID), "-");

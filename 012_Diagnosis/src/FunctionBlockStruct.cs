@@ -12,7 +12,7 @@ namespace Diagnosis
         public int BlockID;
         public string SymbolAddress;
         public string Description;
-        public UInt32 Connector;
+        public UInt32 pCnctr;
         /// <summary>
         /// This is a signed 16-bit value, ranging from -32768 to 32767.
         /// </summary>

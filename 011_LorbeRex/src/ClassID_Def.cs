@@ -1,0 +1,50 @@
+// Written for a gap of this part: one entry of the CLASSID_DEF section of the PMT description
+// (class id of a TOC struct, its names in the description, and its sub-structs).
+using System.Collections.Generic;
+
+namespace LorbeRex
+{
+    public class ClassID_Def
+    {
+        public int ID;
+        public string Name = "";
+        public string PMT_name = "";
+        public string PMT_Cat = "";
+        public string CStruct = "";
+        public List<ClassID_Def> Sub_Struct = new List<ClassID_Def>();
+    }
+
+    /// <summary>The configuration image the tool edits, as loaded from the controller or a file.</summary>
+    public class BinFileHandler
+    {
+        public byte[] Data { get; private set; }
+
+        public BinFileHandler(byte[] data)
+        {
+            Data = data;
+        }
+    }
+
+    /// <summary>Binary data attached to a parameter.</summary>
+    public class BinData
+    {
+        public byte[] Data;
+    }
+
+    /// <summary>Tab control of the main form.</summary>
+    public class FixedTabControl : System.Windows.Forms.TabControl
+    {
+    }
+
+    public partial class DialogForm
+    {
+        /// <summary>State of the password check that unlocks device commands.</summary>
+        public enum Authenticate_States
+        {
+            None,
+            Check,
+            Allow,
+            Deny
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System.Net;
+using System.Net.Sockets;
+using AlneZo;
+using ConnectionClassLibrary;
+using SmxDevice;
+using Xunit;
+
+namespace Smx.Tests
+{
+    /// <summary>The connection class: its saved settings and opening a TCP link.</summary>
+    [Collection("DynEnums")]
+    public class ConnectionTests
+    {
+        public ConnectionTests()
+        {
+            Assert.Equal(string.Empty, DiDynData.Load());
+        }
+
+        [Fact]
+        public void Settings_AreSavedOnDisposeAndReadByTheNextInstance()
+        {
+            ConnectClass first = new ConnectClass(null, false);
+            first.IP = "127.0.0.1";
+            first.Connection_Media = DynEnums.ValueOf("Connect_Media.TCP", null);
+            first.Timeout_Interval = 1200;
+            first.Dispose();
+
+            ConnectClass second = new ConnectClass(null, false);
+            try
+            {
+                Assert.Equal("127.0.0.1", second.IP);
+                Assert.Equal(DynEnums.ValueOf("Connect_Media.TCP", null), second.Connection_Media);
+                Assert.Equal(1200, second.Timeout_Interval);
+            }
+            finally
+            {
+                second.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Connect_ReachesTheControllerAndDisconnects()
+        {
+            using (new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                ConnectClass cc = new ConnectClass(null, false);
+                try
+                {
+                    cc.Connection_Media = DynEnums.ValueOf("Connect_Media.TCP", null);
+                    cc.Timeout_Interval = 2000;
+                    cc.IP = "127.0.0.1";
+                    Assert.True(cc.Connect(), cc.ErrorMessage);
+                    Assert.Equal(DynEnums.ValueOf("Connect_State.Connected", null), cc.Connection_State);
+                    Assert.Equal(DynEnums.ValueOf("Connected_Device_Type.Compact", null), cc.ConnectedDeviceType);
+                    Assert.Equal(DynEnums.ValueOf("Device_State.Stop", null), cc.Device_State);
+
+                    cc.Disconnect();
+                    Assert.Equal(DynEnums.ValueOf("Connect_State.Disconnected", null), cc.Connection_State);
+                }
+                finally
+                {
+                    cc.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void Connect_RefusesAnAddressWhereNothingListens()
+        {
+            ConnectClass cc = new ConnectClass(null, false);
+            try
+            {
+                cc.Connection_Media = DynEnums.ValueOf("Connect_Media.TCP", null);
+                cc.Timeout_Interval = 1000;
+                cc.IP = "127.0.0.1";   // nothing listens on the device port 50000 here
+                Assert.False(cc.Connect());
+                Assert.Equal(DynEnums.ValueOf("Connect_State.Disconnected", null), cc.Connection_State);
+
+                cc.IP = "not an address";
+                Assert.False(cc.Connect());
+                Assert.Equal(DynEnums.ValueOf("Connect_State.Disconnected", null), cc.Connection_State);
+
+                // an RPC connection dll that does not exist
+                cc.Connection_Media = DynEnums.ValueOf("Connect_Media.RPC", null);
+                cc.RPCDLL = "/nonexistent/rpc.dll";
+                Assert.False(cc.CheckDllInterface(cc.RPCDLL));
+                Assert.False(cc.Connect());
+                Assert.Equal(DynEnums.ValueOf("Connect_State.Disconnected", null), cc.Connection_State);
+            }
+            finally
+            {
+                cc.Dispose();
+            }
+        }
+    }
+}
