@@ -12,5 +12,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// name.
         /// </summary>
         Buttom,
+        // Further names the callers use.
+        FRONT, UnknownView, e_frontView, left,
     }
 }

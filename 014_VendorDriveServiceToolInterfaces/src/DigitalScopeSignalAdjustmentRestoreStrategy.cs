@@ -8,5 +8,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         DetermineSignalById,
         DetermineSignalByName,
         DetermineSignalByNameOrId,
+        // Further names the callers use.
+        IdOnlyWhileGetLastRecord, NameAndIdUsage, NameOnlyWhileGetLastRecord,
     }
 }

@@ -9,6 +9,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// The two modes of a connector that serves both buses.
         /// </summary>
         FieldBus,
-        ServiceBus
+        ServiceBus,
+        // Further names the callers use.
+        BelsaBexMode, EtherCATMode,
     }
 }

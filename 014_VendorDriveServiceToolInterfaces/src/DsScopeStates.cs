@@ -23,6 +23,12 @@ namespace Vendor.DriveServiceTool.Interfaces
         FillingPostTrigger = 4,
         Recording = 5,
         Converting = 6,
-        Ready = 7
+        Ready = 7,
+        // Further names the callers use.
+        Completed, DONTKNOWN, Done, FatalError, Idle, InTimeTriggerTime, Inactive, Invalid,
+        MemReset, ReadyToBeTriggered, Running, WaitForTrigger, WaitForTriggerMode, dsPostDriveStop,
+        dsPreDriveStop, dsRestart, dsSuspended, dssBusy, dssReadoutOrfError, dssReady,
+        dssReadyForRecording, dssRunning, dssTriggered, dssUnknown, recordPosttrigger,
+        recordPretrigger, recordStart,
     }
 }

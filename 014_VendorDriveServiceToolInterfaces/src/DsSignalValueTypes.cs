@@ -16,6 +16,9 @@ namespace Vendor.DriveServiceTool.Interfaces
         I8,
         I16,
         I32,
-        F32
+        F32,
+        // Further names the callers use.
+        BoS16, BoU32, BoU8, DINT, DWORD, Double, FLOAT32, Int16, Int32, Int8, REAL, Real, SINT,
+        UINT, UInt16, UInt32, UInt8, USINT, Undefined, WORD, raw,
     };
 }

@@ -16,5 +16,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         FallingEdgeSymmetrical,
         RisingEdgeSymmetrical,
         BothSymmetrical,
+        // Further names the callers use.
+        @event, DsTrigger_No, Rising, Single, all, automatic, both, dstrDirect, dstrSignal,
+        falling, levelTouch, rising, tmTime,
     }
 }

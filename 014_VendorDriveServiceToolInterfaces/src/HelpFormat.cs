@@ -24,5 +24,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// help files are provided as PDF files
         /// </summary>
         PDF = 3,
+        // Further names the callers use.
+        CCHM, Frame, HTML, MadCap, MadCapXDoc, MadCapXml, MadCapXmlBook, MsonlineHelpProtected,
+        none,
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 namespace Vendor.DriveServiceTool.Interfaces
 {
-	public delegate void DmObjectHandler(IDmObject Sender);
 
 	/// <summary>
 	/// A node of the device object tree; every node has at most one parent and reaches the same

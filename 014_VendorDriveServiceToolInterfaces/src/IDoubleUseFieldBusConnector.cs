@@ -15,5 +15,10 @@ namespace Vendor.DriveServiceTool.Interfaces
 			set;
 			get;
 		}
+		bool RequestToIgnoreAutoSwitchNextTimeGoingOffline
+		{
+			set;
+			get;
+		}
 	}
 }

@@ -16,5 +16,10 @@ namespace Vendor.DriveServiceTool.Interfaces
 		{
 			get;
 		}
+		int Timeout
+		{
+			get;
+			set;
+		}
 	}
 }

@@ -8,7 +8,12 @@ namespace Vendor.DriveServiceTool.Interfaces
     /// The order runs from least to most severe, and the detailed enum repeats these first five in
     /// the same order.
     /// </summary>
-    public enum MessageSewerage { Log, Information, Warning, Error, FatalError }
+    public enum MessageSewerage { Log, Information, Warning, Error, FatalError,
+        // Further names the callers use.
+        All, AssertFailed, Collector, ComLoggerWrite, Critical, Debug, DeviceAlarm, DeviceMessage,
+        ERROR, Exception, FsmState, Info, Infrastructure, Note, Owner, Projector, Quantity,
+        Responsible, SESSION, Status_Fatal, SystemError, User, Workflow, exception, info, warrning,
+    }
     /// <summary>
     /// The first five values match MessageSewerage by ordinal, and the internal and device levels
     /// follow after them.
@@ -16,5 +21,9 @@ namespace Vendor.DriveServiceTool.Interfaces
     public enum MessageSewerageDetailed { Log, Information, Warning, Error, FatalError,
         InternalWarning,
         DeviceInformation, DeviceWarning, DeviceError, DeviceFatalError,
+        ServiceInformation, ServiceWarning, ServiceError,
+        Test, TestExecutionErrors, DetectedTestErrorBehavior, TestRob, TestDegradationsErrors, Dbazl,
+        // Further names the callers use.
+        Exception, SESSION_ABORT, SESSION_REQUEST,
     }
 }

@@ -4,7 +4,6 @@ using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.Interfaces
 {
-    public delegate void AxisEvent(object Sender);
 	/// <summary>
 	/// Axes are organizational units that group various parameters. Analogous to real axes of PLC
 	/// devices, an axis is identified via the axis ID. More precisely, an axis is no hardware

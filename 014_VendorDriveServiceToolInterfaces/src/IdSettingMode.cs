@@ -4,6 +4,8 @@ namespace Vendor.DriveServiceTool.Interfaces
     {
         None,
         Manually,
-        ByIndex
+        ByIndex,
+        // Further names the callers use.
+        Auto, Direct, ID, Manual, PresetId,
     }
 }

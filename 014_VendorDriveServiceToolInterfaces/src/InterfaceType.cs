@@ -13,5 +13,11 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// </summary>
         USB = InterfaceType.USB_COM + 1,
         UDP = 4,
+        // Further names the callers use.
+        Any, Can, DoNothing, EthCAT, Ethernet, InterfaceTypeCOM, InterfaceTypeTCP,
+        InterfaceTypeUDP, InterfaceTypeUSB, InterfaceType_Ethernet, LocalLink, NONE,
+        NULL_INTERFACE, None, NotSet, Port, RS232, RS485, RemoteInterface, Serial, TCP, TCPIP,
+        TCP_NetworkConnection, UDPIP, UDP_NetworkConnection, UNKNOWN, USBCAN, USBSIO, USB_SIO, Udp,
+        UsbConnection, VirtualCOMPortConnection, inf_USB,
     }
 }

@@ -15,5 +15,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         LoadDeviceCommissioningFile,
         FirmwareLoader,
         AdministrationProfile,
+        // Further names the callers use.
+        administration,
     }
 }

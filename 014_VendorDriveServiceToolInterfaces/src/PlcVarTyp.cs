@@ -12,5 +12,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         Counter = 3,
         Float = 4,
         TabPosition = 5,
+        // Further names the callers use.
+        Flag, Int, TablePos, bi, ca, ii, ti, vr,
     }
 }

@@ -8,6 +8,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         Invalid = 0,
         Full = 1,
         Extension = 2,
-        Correction = 3
+        Correction = 3,
+        // Further names the callers use.
+        ChildPlugIn, GrandChildPlugIn, KernelDefinedPlugIn, System,
     }
 }

@@ -25,5 +25,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         UpdateParameterDescription,
         /// <summary>Devicenode: Display channels ist changed to normal/advanced</summary>
         RebuildDeviceNode,
+        // Further names the callers use.
+        Cancel, CancelAll, DoNothing, OfflineDevice, OfflineProject, ReconnectDevice,
+        ReconnectProject, success,
     }
 }

@@ -6,6 +6,10 @@ namespace Vendor.DriveServiceTool.Interfaces
         Binary,
         Hexadecimal,
         Decimal,
-        List
+        List,
+        // Further names the callers use.
+        BITVECTOR, Bin, BitText, Boolean, Dec, Fixpoint16, Float, Hex, Hexa, IDLIST, IEC_61131_3,
+        IntegerList, IntegerUndefined, ListEnum, Normal, Standard, Symbol, TRIGGER_BITS, Text,
+        TextList, VALUE, VALUE_SUBST, ValueList, ValueSubst,
     }
 }

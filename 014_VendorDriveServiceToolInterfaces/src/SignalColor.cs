@@ -6,5 +6,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// The unchecked cast stores the opaque black ARGB value as a negative int.
         /// </summary>
         DefaultBlack = unchecked((int)0xFF000000),
+        // Further names the callers use.
+        Black, UndefinedColor,
     }
 }

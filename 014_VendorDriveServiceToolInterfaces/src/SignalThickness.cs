@@ -5,6 +5,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// <summary>
         /// A thickness of one is the default line width.
         /// </summary>
-        DefaultOne = 1
+        DefaultOne = 1,
+        // Further names the callers use.
+        Mid, T1, Thick,
     }
 }

@@ -9,6 +9,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         Alpha,
         Beta,
         ReleaseCandidate,
-        Release
+        Release,
+        // Further names the callers use.
+        Development, Valid,
     }
 }

@@ -4,6 +4,8 @@ namespace Vendor.DriveServiceTool.Interfaces
     {
         Automatic,
         Off,
-        On
+        On,
+        // Further names the callers use.
+        OFF, ON, REVISION_ANALYSIS, RuntimeMode, ValueRegistration,
     }
 }

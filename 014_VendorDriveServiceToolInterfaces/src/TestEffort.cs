@@ -7,6 +7,8 @@ namespace Vendor.DriveServiceTool.Interfaces
     {
         Quick,
         Medium,
-        Detailed
+        Detailed,
+        // Further names the callers use.
+        Basic, High, Low, Mid, Sample, Thorough,
     }
 }

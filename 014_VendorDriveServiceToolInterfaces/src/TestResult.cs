@@ -13,6 +13,13 @@ namespace Vendor.DriveServiceTool.Interfaces
         Warning,        // sehr selten
         Failed,         // showstoppende Fehler
         LocalError,     // TestFehler welcher für sich alleine steht und die Testreihe verlässt, i.d.R. nur an der Stelle wo aufgetreten
-        Error           // Folgefehler zumeist (d.h. woanders aufgetreten, Fehler des Systems - Bisher nicht beseitigt wie Zeitzahlungen)
+        Error,           // Folgefehler zumeist (d.h. woanders aufgetreten, Fehler des Systems - Bisher nicht beseitigt wie Zeitzahlungen)
+        // Further names the callers use.
+        AbortTest, AllTestsPassed, CommunicationError, ErrorInterfaceNotFullfilled,
+        ErrorParametersTestWarningsPassed, ErrorTestPanic, ErrorsTestWarningsPassed, Executing,
+        FailureHappenedInTheProcessOfTestExecution, FatalError, LimitsCheckError,
+        NoAnswerWithNoResultPossible, NotExecuted, Passed, PhysicalError, SystemError,
+        TestCaseFailed, TestCaseSuccess, TestFailed, TestHasNotBeenOpenedOrAlreadyFree, TestIsOk,
+        TestNotAccomplishedWithNoResults, Timeout, Unknown,
     }
 }

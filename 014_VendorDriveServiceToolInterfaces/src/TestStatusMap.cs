@@ -22,5 +22,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// </summary>
         ReInitialized,     // Cache des erfolgreichen lade vorganges bereits mindeste einmal angesprochen
         ReInitializing,
+        // Further names the callers use.
+        InClosingTest, PerformingOnce, TestFree, TestInReinit, TestObjectImportFinished, TestOpen,
+        TestOpenPropsotOpen, TestPerformed, TestPerforming, TestReloadet,
     }
 }

@@ -10,5 +10,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         Crash_Sync,
         Memory_Sync,
         Memory_Async,
+        // Further names the callers use.
+        AutomaticTest, DataSet, Realtime, RegisterTest, Scan, Systembus, Undefined, XScope,
     }
 }

@@ -365,7 +365,7 @@ namespace Vendor.DriveServiceTool.BaseTools
 		{
 			try
 			{
-				Add(MessageSewerage.CriticalError, MessageSewerageDetailed.DeviceCriticalError, Description, Device, Position);
+				Add(MessageSewerage.FatalError, MessageSewerageDetailed.DeviceFatalError, Description, Device, Position);
 			}
 			catch (Exception){}
 		}
@@ -400,7 +400,7 @@ namespace Vendor.DriveServiceTool.BaseTools
 		{
 			try
 			{
-				Add(MessageSewerage.CriticalError, MessageSewerageDetailed.DeviceCriticalError, Description, Object, Position);
+				Add(MessageSewerage.FatalError, MessageSewerageDetailed.DeviceFatalError, Description, Object, Position);
 			}
 			catch (Exception){}
 		}

@@ -38,6 +38,9 @@ namespace Vendor.DriveServiceTool.OEM_Resources
         public static Image belsabexChannel16x16 { get { return Resources.belsabexChannel16x16; } }
         public static Image belsabexDevice16x16 { get { return Resources.belsabexDevice16x16; } }
         public static Image belsabexDevice50x60 { get { return Resources.belsabexDevice50x60; } }
+        public static Image belsabexFamily400x150 { get { return Resources.belsabexFamily400x150; } }
+        public static Image ServoOneCMDevice16x16 { get { return Resources.ServoOneCMDevice16x16; } }
+        public static Image ServoOneCMDevice50x60 { get { return Resources.ServoOneCMDevice50x60; } }
 
         public static Image InitialCommissioningTitle { get { return Resources.InitialCommissioning_Title; } }
 

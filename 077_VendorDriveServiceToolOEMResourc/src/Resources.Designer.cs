@@ -382,6 +382,36 @@ namespace Vendor.DriveServiceTool.OEM_Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap ServoOneCMDevice16x16 {
+            get {
+                object obj = ResourceManager.GetObject("ServoOneCMDevice16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap ServoOneCMDevice50x60 {
+            get {
+                object obj = ResourceManager.GetObject("ServoOneCMDevice50x60", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap belsabexFamily400x150 {
+            get {
+                object obj = ResourceManager.GetObject("belsabexFamily400x150", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap belsabexChannel16x16 {
             get {
                 object obj = ResourceManager.GetObject("belsabexChannel16x16", resourceCulture);

@@ -32,14 +32,17 @@ namespace InstallerBase
             /// <summary>
             /// application without GUI but with silent mode
             /// </summary>
-            Silent
+            Silent,
+            // the name the setup manager's command line uses
+            Normal = GUI
         };
 
         public enum AutoStartModes
         {
             None,
             Install,
-            Uninstall
+            Uninstall,
+            Manually = None
         }
 
         public enum OfferedFunctionalities
@@ -47,8 +50,21 @@ namespace InstallerBase
             All,
             Uninstall,
             Install,
-            None
+            None,
+            // the names the setup manager's command line uses
+            Both = All,
+            Uninstaller = Uninstall,
+            Installer = Install
         }
+
+        /// <summary>Exit codes of the setup; ShowException records 1 for a failure.</summary>
+        public enum ErrorLevels
+        {
+            Success = 0,
+            GeneralError = 1
+        }
+
+        public static bool LogFileNameIsStatic = false;
 
         public const string ResourceFolderName = "Resources";
 
@@ -95,6 +111,15 @@ namespace InstallerBase
         public static bool Is64BitOperatingSystem
         {
             get { return System.Environment.Is64BitOperatingSystem; }
+        }
+
+        // The package being (un)installed, as the data model of the main view builds it.
+        private static IC_Package _currentPackageComponent = null;
+
+        public static IC_Package CurrentPackageComponent
+        {
+            get { return _currentPackageComponent; }
+            set { _currentPackageComponent = value; }
         }
 
         public static Helper_ComponentList Components
@@ -543,6 +568,12 @@ namespace InstallerBase
         /// </summary>
         static string _logFolder = Path.Combine(new string[] { Environment.GetFolderPath(Environment.SpecialFolder.Personal)});
         static bool _isLoggerInitialized = false;
+
+        public static bool IsLoggerInitialized
+        {
+            get { return _isLoggerInitialized; }
+            set { _isLoggerInitialized = value; }
+        }
 
         public static string LogFolder
         {

@@ -18,7 +18,7 @@ namespace InstallerBase
         private string _info = null;
         protected Level_type _enterpriseLevel = null;
         private bool _onWin64System = false;
-        private ProgramType_type _programType = null;
+        private ProgramType_type _programType = ProgramType_type.any;
         private string _orgName = null;
         public string IconFileName
         {

@@ -28,7 +28,7 @@ namespace InstallerBase
         #endregion
 
         #region Events
-        public override event InstallerComponentDelegate AfterNewerVersionDetected;
+        public override event InstallerComponentNewDelegate AfterNewerVersionDetected;
         #endregion
 
         #region Constructors
@@ -121,7 +121,7 @@ namespace InstallerBase
                         detectedComponent.ClearInstallDir();
                         // The newer installed version is only reported to subscribers; this setup
                         // itself still counts as not installed.
-                        AfterNewerVersionDetected(detectedComponent);
+                        AfterNewerVersionDetected(this, detectedComponent);
                     }
                 }
             }

@@ -20,9 +20,9 @@ using System.Runtime.InteropServices;
 using System.DirectoryServices;
 
 using C1.C1Zip;
+using ControlApp_GeneratorSchema;
 
-using PridaZaLib.Funk;
-using PridaZaLib.Diagnostics;
+// PridaZaLib.Funk and PridaZaLib.Diagnostics: their AnyVersion, MessageLogger and LogLevel are InstallerBase's own here.
 
 
 namespace InstallerBase
@@ -109,7 +109,7 @@ namespace InstallerBase
             else
             {
                 // to catch a version number fom log files
-                if (!_loggerDirValid && PackageName != "Package" && PackageVersion != new PridaZaLib.Funk.AnyVersion("0.0"))
+                if (!_loggerDirValid && PackageName != "Package" && PackageVersion != new AnyVersion("0.0"))
                 {
                     SpecialFolder["[Logger_Directory]"] = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), loggerErrorDir);
                     _loggerDirValid = true;
@@ -1123,9 +1123,9 @@ namespace InstallerBase
 
                     AppEnv.Logger.DoLog = LoggerOn;
 
-                    PridaZaLib.Diagnostics.MessageLogger.LoggerAppend = LoggerAppend;
+                    MessageLogger.LoggerAppend = LoggerAppend;
                     AppEnv.Logger.Details = LogDetails;
-                    AppEnv.Logger.AddLog(PridaZaLib.Diagnostics.LogLevel.Debug, "*** Initializing data model ...  ***");
+                    AppEnv.Logger.AddLog(LogLevel.Debug, "*** Initializing data model ...  ***");
                     AppEnv.AutoMode = AutoMode;
                     // possible incompatibilities
                     AppEnv.DesktopShortCut_CommonFolder = CommonFolderShortCut_Desktop_Enabled;
@@ -1146,8 +1146,8 @@ namespace InstallerBase
 
             // Runs only after a successful read. Any failure above is wrapped and thrown, so the
             // exceptions out parameter is always returned empty and never carries read errors.
-            PridaZaLib.Diagnostics.MessageLogger.TracerActive = Info.ConsoleListener;
-            logs.Add(string.Format("Trace mode is {0}", PridaZaLib.Diagnostics.MessageLogger.TracerActive));
+            MessageLogger.TracerActive = Info.ConsoleListener;
+            logs.Add(string.Format("Trace mode is {0}", MessageLogger.TracerActive));
         }
 
         // service layer to infoHelper ------------------------------

@@ -11,6 +11,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
 using C1.C1Zip;
+using ControlApp_GeneratorSchema;
 using System.DirectoryServices;
 
 using System.Security.AccessControl;
@@ -32,7 +33,7 @@ namespace InstallerBase
         //called when uninstallation is finished - to register this event use {post-uninstallation}
         public virtual event InstallerComponentStatusDelegate AfterUninstallation;
 
-        public virtual event InstallerComponentDelegate AfterNewerVersionDetected;
+        public virtual event InstallerComponentNewDelegate AfterNewerVersionDetected;
 
         protected void OnBeforeInstallation()
         {
@@ -772,7 +773,7 @@ namespace InstallerBase
             if (IsinstalledProfile.CallType == InstallerCall_type.SpecialCall)          //user wants to use program in another location
                 command = IsinstalledProfile.Call;
             else 
-                if (IsinstalledProfile.CallType == InstallerCall_type.SourceCall)       //default to use "internal" component
+                if (IsinstalledProfile.CallType == InstallerCall_type.SourceFileCall)       //default to use "internal" component
                     command = SourceFile;
                 else
                     if (IsinstalledProfile.CallType == InstallerCall_type.RegistryCall)     //try to use registry but use given "call" when failed
@@ -992,7 +993,7 @@ namespace InstallerBase
             string command = "";
             if (UninstallerProfile.CallType == InstallerCall_type.SpecialCall)          //user wants to use program in another location
                 command = UninstallerProfile.Call;
-            else if (UninstallerProfile.CallType == InstallerCall_type.SourceCall)               //default to use "internal" component
+            else if (UninstallerProfile.CallType == InstallerCall_type.SourceFileCall)               //default to use "internal" component
                 command = SourceFile;
             else if (UninstallerProfile.CallType == InstallerCall_type.RegistryCall)        //try to use registry but use given "Call" when failed
             {
@@ -1226,7 +1227,7 @@ namespace InstallerBase
             string command = "";
             if (InstallerProfile.CallType == InstallerCall_type.SpecialCall)          //user wants to use program in another location
                 command = InstallerProfile.Call;
-            else if (InstallerProfile.CallType == InstallerCall_type.SourceCall)               //default to use "internal" component
+            else if (InstallerProfile.CallType == InstallerCall_type.SourceFileCall)               //default to use "internal" component
                 command = SourceFile;
             else if (InstallerProfile.CallType == InstallerCall_type.RegistryCall)        //try to use registry but use given "Call" when failed
             {

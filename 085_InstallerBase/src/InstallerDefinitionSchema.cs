@@ -1,3 +1,4 @@
+using ControlApp_GeneratorSchema;
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -890,6 +891,8 @@ public class LevelList_type {
     }
 }
 
+// Vendor_type, CommonFolder_type and Package_type stand in 034's CommonControlFile.cs too; the fuller copies there are built.
+#if INSTALLERBASE_085_SCHEMA_COPIES
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1179,3 +1182,4 @@ public class Package_type {
         }
     }
 }
+#endif

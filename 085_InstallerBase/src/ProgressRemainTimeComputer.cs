@@ -24,6 +24,12 @@ namespace InstallerBase
         /// </summary>
         private TimeSpan _measureInterval = new TimeSpan(0, 0, 10);
 
+        public TimeSpan MeasureInterval
+        {
+            get { return _measureInterval; }
+            set { _measureInterval = value; }
+        }
+
         /// <summary>
         /// Ab diesem Fortschritt wird die Berechnung abgebrochen und das Label auf Empty gesetzt.
         /// </summary>

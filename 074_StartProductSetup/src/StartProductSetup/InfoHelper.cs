@@ -10,6 +10,8 @@ using System.Windows.Media;
 using System.Xml;
 using System.Xml.Serialization;
 using Microsoft.VisualBasic;
+using AppUpdateManagement.SetupEngine;
+using setup;
 
 namespace StartProductSetup
 {

@@ -1,3 +1,4 @@
+using AppUpdateManagement.SetupEngine;
 #pragma warning disable 1591
 
 namespace setup {

@@ -1,3 +1,5 @@
+using StartProductSetup;
+using setup;
 namespace AppUpdateManagement.SetupEngine {
     using System.Xml.Serialization;
     
