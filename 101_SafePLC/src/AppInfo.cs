@@ -55,7 +55,7 @@ namespace SafePLC
     {
       get
       {
-        return SafePLCBase.Core.Utilities.Utils.GetAssemblyName();
+        return SafePLC.Utils.GetAssemblyName();
       }
     }
 

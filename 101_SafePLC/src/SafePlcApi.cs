@@ -1,3 +1,4 @@
+using UserManagementAPI;
 using SafePLC;
 using SafePLC.Core;
 using SafePLC.Core.Commands;

@@ -20,7 +20,10 @@ namespace AlneZo
             [Description("[W]")]
             Warning,
             [Description("[E]")]
-            Error
+            Error,
+            [Description("[I]")]
+            Information,
+            Info = Information
         }
 
         public enum ReportFileType

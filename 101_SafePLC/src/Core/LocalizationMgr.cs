@@ -54,7 +54,7 @@ namespace SafePLC.Core
         /// a file. An explicit culture also falls back to defaultCultureName. When both are missing
         /// it only shows a message, and CurrentCultureName stays null.
         /// </summary>
-        public LocalizationMgr(Application app, string cultureName, string defaultCultureName)
+        public LocalizationMgr(Application app, string cultureName, string defaultCultureName = Settings.MainSettings.DefaultCulture)
         {
             _app = app;
             if (cultureName == "(Default)")
@@ -212,7 +212,7 @@ namespace SafePLC.Core
             return GetString(SafePlcApi.Current.MainVM.LibraryVM.GetAllConnectorTypes()[connectorType]);
         }
 
-        public void ReloadLanguage(string newDeviceGroup)
+        public void ReloadLanguage(string newDeviceGroup = null)
         {
             // Only a change of the branded file path triggers a reload. A device group that
             // changes only the default path leaves the loaded dictionaries in place.

@@ -1,7 +1,7 @@
 using SafePLC.Core.Utilities;
 using SafePLC.MVVM.ViewModel;
 using SafePLCBase.Core.Utilities;
-using AlneZo.SharedEnums;
+using static AlneZo.SharedEnums;
 using System.Linq;
 using System.Windows;
 using SafePLC.MVVM.ViewModel.Document;

@@ -19,6 +19,10 @@ namespace SafePLC.Core
 		PanMode = 1,
 		DrawingConnectionMode = 2,
 		PastingMode = 3,
+		InsertMode = 4,
+		Drag = 5,
+		NormalMode = None,
+		Selection = None,
 	}
 	
 	internal enum ActionSubModes
@@ -234,7 +238,8 @@ namespace SafePLC.Core
 		Normal = 0,
 		Add = 1,
 		Remove = 2,
-		Reverse = 3
+		Reverse = 3,
+		RubberBand = 4
 	}
 
 

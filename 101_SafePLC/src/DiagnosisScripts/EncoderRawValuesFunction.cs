@@ -1,7 +1,7 @@
 using System;
 using ConnectionClassLibrary;
 using AlneZo;
-using ConnectionClassLibrary.ConnectionConfig;
+using static ConnectionClassLibrary.ConnectionConfig;
 
 namespace DiagnosisScripts
 {

@@ -1,7 +1,7 @@
 using SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis;
 using SafePLC.MVVM.Model.Library.Categories;
 using ConnectionClassLibrary;
-using ConnectionClassLibrary.ConnectionConfig;
+using static ConnectionClassLibrary.ConnectionConfig;
 using LorbeRex;
 using LorbeRex.Commands;
 using Diagnosis;

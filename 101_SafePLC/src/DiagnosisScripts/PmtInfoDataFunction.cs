@@ -1,6 +1,6 @@
 using ConnectionClassLibrary;
 using AlneZo;
-using SafePLC.MVVM.ViewModel.DeviceInterfaceVM;
+using SafePLC.Core.Diag;
 
 namespace DiagnosisScripts
 {

@@ -1,3 +1,4 @@
+using SafePLC.MVVM.ViewModel.Document.Base;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

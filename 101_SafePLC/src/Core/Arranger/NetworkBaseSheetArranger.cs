@@ -29,7 +29,7 @@ namespace SafePLC.Core.Arranger
     protected NetworkBaseSheetArranger(SheetVM sheet)
       : base(sheet)
     {
-      Debug.Assert(sheet is SfSheetVM, "network node arranger must be used for safety sheet only");
+      Debug.Assert(sheet is SheetVM, "network node arranger must be used for safety sheet only");
     }
     #endregion
     #region Methods (Override)

@@ -29,7 +29,7 @@ namespace SafePLC.Core.Commands
 				MainVM.DocVM.ActiveRealDeviceInterfaceVM.AddFunctionBlockConnector(symCon);
 			}
 			// Clearing the selection afterwards means a second run needs a fresh selection.
-			MainVM.DocVM.ClearSelSet(null);
+			MainVM.DocVM.ClearSelSet();
 			return true;
 		}
 	}

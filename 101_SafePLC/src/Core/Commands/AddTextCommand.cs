@@ -21,7 +21,7 @@ namespace SafePLC.Core.Commands
         public override bool CanExecute(object parameter)
         {
             return MainVM != null && ActiveSheet != null
-                          && MainVM.ActionMode == ActionModeM.Select
+                          && MainVM.ActionMode == ActionModes.Selection
                           && ActiveSheet.CanWrite;
         }
 

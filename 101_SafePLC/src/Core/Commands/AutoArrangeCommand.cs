@@ -1,7 +1,7 @@
 using SafePLC.Core.UndoFw;
 using SafePLC.MVVM.Model;
 using SafePLC.MVVM.ViewModel;
-using AlneZo.SharedEnums;
+using static AlneZo.SharedEnums;
 
 namespace SafePLC.Core.Commands
 {

@@ -65,7 +65,7 @@ namespace SafePLC.Core.Commands
         /// </summary>
         /// <param name="parameter">parameter</param>
         /// <returns>success</returns>
-        public virtual bool TryExecute(object parameter)
+        public virtual bool TryExecute(object parameter = null)
         {
             // If OnActivate fails, the command returns before pre-execute, so no post-execute runs
             // either.

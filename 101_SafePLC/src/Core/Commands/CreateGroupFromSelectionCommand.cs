@@ -28,8 +28,8 @@ namespace SafePLC.Core.Commands {
 		protected override bool OnExecute(object parameter) {
             // Get library object used to create Group input/output nodes.
             var parseError = default(string);
-			var libraryObjectI = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(SpecialNames.IDE_GroupInput, out parseError);
-			var libraryObjectO = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(SpecialNames.IDE_GroupOutput, out parseError);
+			var libraryObjectI = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(SpecialNames.IDE_GroupInput, ref parseError);
+			var libraryObjectO = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(SpecialNames.IDE_GroupOutput, ref parseError);
 			if (libraryObjectI == null || libraryObjectO == null) {
 				// Can't find group input/output. Do nothing.
 				return false;

@@ -2,7 +2,6 @@ using System.Linq;
 using SafePLC.Core.Arranger;
 using SafePLC.Core.Observers;
 using SafePLC.MVVM.ViewModel.Document;
-using Document = SafePLC.MVVM.Model.Document.Document;
 
 namespace SafePLC.Core.Commands
 {

@@ -16,7 +16,7 @@ namespace SafePLC.Core.Commands
             DropByClickEventArgs itemToDropArgs = (DropByClickEventArgs)parameter;
 
             // Drop-by-click only works in normal action mode.
-            if ((new ViewModelLocator().MainVM.ActionMode != ActionMode.Normal) || !(itemToDropArgs.DraggableObj is ObjectVM))
+            if ((new ViewModelLocator().MainVM.ActionMode != ActionModes.NormalMode) || !(itemToDropArgs.DraggableObj is ObjectVM))
             {
                 return false;
             }

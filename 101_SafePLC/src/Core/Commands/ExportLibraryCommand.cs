@@ -68,7 +68,7 @@ namespace SafePLC.Core.Commands
       var saveDialog = new SaveFileDialog
                          {
                            Title = LocalizationMgr.GetString("IDS_Export_Library", true),
-                           Filter = SafePLCBase.Core.Utilities.Utils.GetExportLibraryFilterString(false),
+                           Filter = SafePLC.Utils.GetExportLibraryFilterString(false),
                            InitialDirectory = directory,
                            FileName = fileName
                          };

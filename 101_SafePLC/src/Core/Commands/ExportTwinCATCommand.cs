@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Collections;
 using SafePLC.Core.Utilities;
-using SMXCLR = SafePLC.Core.Integration;
 using SafePLC.Core;
 using SafePLC.Core.Enums;
 using SafePLC.Core.TreeNodes;

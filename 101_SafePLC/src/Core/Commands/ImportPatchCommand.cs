@@ -48,7 +48,7 @@ namespace SafePLC.Core.Commands
             // A default folder that does not exist falls back to the dialog's own default.
             if (!Directory.Exists(InitialDirectory) ) { InitialDirectory = ""; }
             //Setup the open file dialog
-            string filter = SafePLCBase.Core.Utilities.Utils.GetImportPatchFilterString(false);
+            string filter = SafePLC.Utils.GetImportPatchFilterString(false);
             filter = filter + "|XML Files|*.xml";
             var fileDialog = new OpenFileDialog()
             {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows;
 using SafePLC.Core.PerformanceTesting;
 using SafePLC.Core.UndoFw;
-using SafePLC.Core.Utils;
+using SafePLC.Core.Utilities;
 using SafePLC.MVVM.Localization;
 using SafePLC.MVVM.Model;
 using SafePLC.MVVM.Model.Schemes;

@@ -100,10 +100,10 @@ namespace SafePLC.Core.Commands
         {
             // The dialog preselects the filter for the current file's extension, or for the save
             // setting when no file is open.
-            string defExtenson = SafePLC.Core.Utilities.Utils.SaveDocumentSettingsToExtension(PropertiesProvider.SaveDocumentSetting);
+            string defExtenson = SafePLC.Utils.SaveDocumentSettingsToExtension(PropertiesProvider.SaveDocumentSetting);
             if (!String.IsNullOrEmpty(MainVM.CurrentFilePath))
             {
-                defExtenson = SafePLC.Core.Utilities.Utils.GetFileNameExtension(MainVM.CurrentFilePath);
+                defExtenson = SafePLC.Utils.GetFileNameExtension(MainVM.CurrentFilePath);
             }
 
             OpenFileDialog openFileDialog = new OpenFileDialog()
@@ -111,7 +111,7 @@ namespace SafePLC.Core.Commands
                 Title = LocalizationMgr.GetString("IDS_Open_SafePLC2_Document"),
                 DefaultExt = Utils.GetDocumentLabelAndExtension(PropertiesProvider.SaveDocumentSetting),
                 Filter = Utils.GetDocumentFilterString(false),
-                FilterIndex = SafePLC.Core.Utilities.Utils.GetFilterIndexForFileDialog(defExtenson, false),
+                FilterIndex = SafePLC.Utils.GetFilterIndexForFileDialog(defExtenson, false),
                 InitialDirectory = AppInfo.SettingFile.RecentFilesSettings.DefaultDocumentPath
             };
 

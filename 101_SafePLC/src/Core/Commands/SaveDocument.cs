@@ -25,7 +25,6 @@ using SafePLCBase.Core.Utilities;
 using SafePLCBase.Services;
 using ZipLib;
 
-using Document = SafePLC.MVVM.Model.Document.Document;
 
 namespace SafePLC.Core.Commands
 {

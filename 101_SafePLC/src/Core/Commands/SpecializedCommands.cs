@@ -4,7 +4,7 @@ namespace SafePLC.Core.Commands
     using System.Windows;
     using ConnectionClassLibrary;
 
-    using SafePLC.Core.Commands.Commands;
+    using static SafePLC.Core.Commands.Commands;
     using SafePLC.MVVM.Model;
     using SafePLC.MVVM.ViewModel;
     using SafePLC.MVVM.ViewModel.Document;
@@ -69,7 +69,7 @@ namespace SafePLC.Core.Commands
             // the clipboard is reset. The mode and drop object are reset in every case.
             if (MainVM.ActionMode == ActionModes.Selection && MainVM.IsAnyActiveSheet())
             {
-                ActiveDocument.ClearSelSet(null);
+                ActiveDocument.ClearSelSet();
                 ActiveDocument.ActiveSchemeVM.ActiveSheetVM.IsSelected = true;
                 ClipboardHelper.ResetClipboard(ActiveDocument);
             }
@@ -106,7 +106,7 @@ namespace SafePLC.Core.Commands
         }
         protected override bool OnExecute(object parameter)
         {
-            ActiveDocument.ClearSelSet(null);
+            ActiveDocument.ClearSelSet();
             var owner = (LogicalElementVM)ActiveSheet.Owner;
             var terms = owner.GetAllDescendantsAs<LogicalElementVM>().ToList();
             // The owner is placed first so it is restructured and arranged along with its

@@ -3,7 +3,7 @@ using SafePLC.Core.Crypto;
 using SafePLC.Core.Document;
 using SafePLC.Core.Interfaces;
 using SafePLC.Core.Utilities;
-using SafePLC.Core.Utilities.ZipLib;
+using ZipLib;
 using SafePLC.Core.Utilities.ZipLib.Zip;
 using SafePLC.MVVM.ViewModel;
 using System;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using GalaSoft.MvvmLight;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SafePLC.Core.Commands;
 using SafePLC.Core.Interfaces;
 using SafePLC.Core.Utilities;
@@ -14,6 +14,8 @@ using SafePLC.MVVM.ViewModel.Document;
 using SafePLCBase.Core.Utilities;
 using LorbeRex;
 using AlneZo;
+using LorbeRex_Conf;
+using static AlneZo.SharedEnums;
 using AlneZo.Library;
 using SafePLC.MVVM.Model;
 using SafePLC.MVVM.Model.DeviceInterface.Diagnosis;
@@ -40,7 +42,7 @@ namespace SafePLC.Core.Diag
     /// <summary>
     /// DeviceInterface view-model implementation.
     /// </summary>
-    internal class DeviceInterfaceVM : ViewModelBase, SafePLC.Core.Interfaces.IDeviceInterfaceVM
+    internal class DeviceInterfaceVM : SafePLC.MVVM.ViewModel.ViewModelBase, SafePLC.Core.Interfaces.IDeviceInterfaceVM
     {
         #region Interaction with SMX's Device Interface
 
@@ -490,7 +492,7 @@ namespace SafePLC.Core.Diag
 
         #region Report
 
-        public IEnumerable<ReportFileType> ReportFileTypes { get { return SafePLCBase.Core.Utilities.Utils.GetValuesOfEnum<ReportFileType>(); } }
+        public IEnumerable<ReportFileType> ReportFileTypes { get { return SafePLC.Utils.GetValuesOfEnum<ReportFileType>(); } }
 
         public ReportFileType SelectedReportFileType
         {
@@ -660,7 +662,7 @@ namespace SafePLC.Core.Diag
             string error = null;
             // The cast is direct and the error output is ignored, so a diagnosis id that does not
             // resolve to a LibraryDiagnosisWindow fails here.
-            LibraryDiagnosisWindow mdwLib = (LibraryDiagnosisWindow)SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(diagId, out error);
+            LibraryDiagnosisWindow mdwLib = (LibraryDiagnosisWindow)SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(diagId, ref error);
             DiagnosisM diagM = mdwLib.CreateInstance() as DiagnosisM;
             DiagnosisVM = new DiagnosisVM(diagM, canEscapeLock: false, deviceInterfaceVM: this, dialogForm: DialogFormInst, connectClassInstance: ConnectClassInstance);
             DiagnosisV = new DiagnosisV { DataContext = DiagnosisVM };
@@ -1789,7 +1791,7 @@ namespace SafePLC.Core.Diag
                 Description = item.Name,
                 pCnctr = code,
                 SymbolAddress = symbolAdress,
-                OldSymbolAddress = SafePLC.Core.Utilities.Utils.SymbolAddressToOldSymbolAddress(symbolAdress, con.ParentVisualElementVMWithLogElement.LogicalElementVM.RootAsMasterDevice.ConnectorMap)
+                OldSymbolAddress = SafePLC.Utils.SymbolAddressToOldSymbolAddress(symbolAdress, con.ParentVisualElementVMWithLogElement.LogicalElementVM.RootAsMasterDevice.ConnectorMap)
             };
             return block;
         }
@@ -2021,7 +2023,7 @@ namespace SafePLC.Core.Diag
 
                 Stream stream1 = libSystem.GetStream(
                         myQueryStringDispatch, out dispatch);
-                SafePLCBase.Core.Utilities.Utils.CopyStreamToFile(
+                SafePLC.Utils.CopyStreamToFile(
                         stream1,
                         Path.Combine(_dispatchTempDir, "Dispatch.xml"));
 
@@ -2066,7 +2068,7 @@ namespace SafePLC.Core.Diag
                     Stream stream = libSystem.GetStream(xmlFile, out xml);
                     // The library-relative path is kept under the temp folder, so the copy mirrors
                     // the library layout and matches Config.ReportDir below.
-                    SafePLCBase.Core.Utilities.Utils.CopyStreamToFile(stream, Path.Combine(_reportTempDir, xmlFile));
+                    SafePLC.Utils.CopyStreamToFile(stream, Path.Combine(_reportTempDir, xmlFile));
                 }
 
                 // Process directories in the root folder of the categories path
@@ -2081,7 +2083,7 @@ namespace SafePLC.Core.Diag
                         string report = null;
 
                         Stream stream = libSystem.GetStream(reportFile, out report);
-                        SafePLCBase.Core.Utilities.Utils.CopyStreamToFile(stream, Path.Combine(_reportTempDir, reportFile));
+                        SafePLC.Utils.CopyStreamToFile(stream, Path.Combine(_reportTempDir, reportFile));
                     }
                 }
 

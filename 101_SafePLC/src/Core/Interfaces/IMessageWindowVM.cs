@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using AlneZo.SharedEnums;
+using static AlneZo.SharedEnums;
 using System.Windows.Documents;
 
 namespace SafePLC.Core.Interfaces
@@ -10,7 +10,7 @@ namespace SafePLC.Core.Interfaces
 	/// </summary>
 	public interface IMessageWindowVM
 	{
-		void AddApplicationLine(string text, MessageKind kind);
+		void AddApplicationLine(string text, MessageKind kind = MessageKind.None);
 
 		/// <summary>
 		/// Compilation content is replaced as a whole, not appended.

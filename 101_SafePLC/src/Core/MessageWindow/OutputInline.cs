@@ -3,7 +3,7 @@ namespace SafePLC.Core.MessageWindow
     using System.Windows;
     using System.Windows.Documents;
 
-    using AlneZo.SharedEnums;
+    using static AlneZo.SharedEnums;
 
     class OutputInline : Run
     {

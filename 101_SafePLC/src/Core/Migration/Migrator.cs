@@ -54,7 +54,7 @@ namespace SafePLC.Core.Migration
 
             if (!isSucceeded)
             {
-                SafePLC.Core.SafePlcApi.Current.SimpleDialogProvider.ShowError($"Migration failed: {Environment.NewLine}{_log}", true);
+                SafePlcApi.Current.SimpleDialogProvider.ShowError($"Migration failed: {Environment.NewLine}{_log}", true);
             }
 
             return isSucceeded;

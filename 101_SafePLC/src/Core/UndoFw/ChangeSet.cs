@@ -94,12 +94,12 @@ namespace SafePLC.Core.UndoFw
             {
                 // The flags are only ever set to true here. Undo and Redo use them to mark the
                 // document again.
-                _makeDocumentDirty = Core.SafePlcApi.Current.Main.Document.IsDocumentDirty = true;
+                _makeDocumentDirty = SafePlcApi.Current.Main.Document.IsDocumentDirty = true;
             }
 
             if (makeCompilationDirty)
             {
-                _makeCompilationDirty = Core.SafePlcApi.Current.Main.Document.IsCompilationDirty = true;
+                _makeCompilationDirty = SafePlcApi.Current.Main.Document.IsCompilationDirty = true;
             }
 
             return true;
@@ -127,12 +127,12 @@ namespace SafePLC.Core.UndoFw
             // Undoing also changes the saved state, so the document is marked dirty, not clean.
             if (_makeDocumentDirty)
             {
-                Core.SafePlcApi.Current.Main.Document.IsDocumentDirty = true;
+                SafePlcApi.Current.Main.Document.IsDocumentDirty = true;
             }
 
             if (_makeCompilationDirty)
             {
-                Core.SafePlcApi.Current.Main.Document.IsCompilationDirty = true;
+                SafePlcApi.Current.Main.Document.IsCompilationDirty = true;
             }
 
         }
@@ -156,12 +156,12 @@ namespace SafePLC.Core.UndoFw
 
             if (_makeDocumentDirty)
             {
-                Core.SafePlcApi.Current.Main.Document.IsDocumentDirty = true;
+                SafePlcApi.Current.Main.Document.IsDocumentDirty = true;
             }
 
             if (_makeCompilationDirty)
             {
-                Core.SafePlcApi.Current.Main.Document.IsCompilationDirty = true;
+                SafePlcApi.Current.Main.Document.IsCompilationDirty = true;
             }
 
         }

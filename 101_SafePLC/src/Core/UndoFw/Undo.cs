@@ -4,7 +4,7 @@ namespace SafePLC.Core.UndoFw
 	/// Every entry point does nothing while undo or redo is replaying or when undo is disabled, so
 	/// replayed changes never record new commands.
 	/// </summary>
-	internal static class Undo
+	internal static partial class Undo
 	{
 		public static void NewUndoCommand(string idsCommandName)
 		{

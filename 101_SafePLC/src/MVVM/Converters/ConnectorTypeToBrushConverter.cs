@@ -22,7 +22,7 @@ namespace SafePLC.MVVM.Converters
             // Falls back from the type-specific brush to NoConnectionTypeColor, and then to dim
             // gray. Nothing here checks that the NoConnectionTypeColor resource is a brush.
             return System.Windows.Application.Current.TryFindResource(
-                    SafePLC.Core.Utilities.Utils.GetColorKeyForConnectorType((string)value, isOutput)) as System.Windows.Media.Brush ??
+                    SafePLC.Utils.GetColorKeyForConnectorType((string)value, isOutput)) as System.Windows.Media.Brush ??
                 System.Windows.Application.Current.TryFindResource("NoConnectionTypeColor") ??
                 new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.DimGray);
         }

@@ -1,3 +1,4 @@
+using SafePLC.MVVM.ViewModel.Document.SchematicDocument;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -73,7 +73,7 @@ namespace SafePLC.MVVM.Model
         #endregion
 
         #region Ctor
-        public ConnectionM(ConnectionManagerM owner)
+        public ConnectionM(ConnectionManagerM owner = null)
         {
             _owner = owner;
             _style = ConnectionStyle.eDefault;

@@ -1,3 +1,4 @@
+using SafePLC.MVVM.ViewModel.Document.SchematicDocument;
 using System.Collections.Generic;
 using System.Windows;
 using System.Collections.ObjectModel;

@@ -257,7 +257,7 @@ namespace SafePLC.MVVM.Model
             }
 
             // Any property whose key starts with "NETWORK_" also triggers a connection update.
-            foreach (KeyValuePair<string, BaseProperty> prop in PropertiesM.Where(prop => prop.Key.StartsWith("NETWORK_")))
+            foreach (KeyValuePair<string, BaseProperty> prop in ElementData.Properties.Where(prop => prop.Key.StartsWith("NETWORK_")))
             {
                 yield return prop.Key;
             }

@@ -187,7 +187,7 @@ namespace SafePLC.MVVM.Model
         /// Returns false for models that cannot be locked; otherwise the lock state here is copied
         /// from the model.
         /// </summary>
-        public bool SetLockUnlockOnDeserializedObj(bool isLocked, string newPassword, string lockedBy)
+        public bool SetLockUnlockOnDeserializedObj(bool isLocked, string newPassword = null, string lockedBy = null)
         {
             if (!(_deserializedObj is ILockableObjectM))
                 return false;

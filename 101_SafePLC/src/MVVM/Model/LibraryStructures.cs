@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using SafePLC.Configuration.Management;
 using SafePLC.Configuration.Management.LibraryStructures.Custom;
 using SafePLC.Core;
-using SafePLC.Core.Constants;
+using static SafePLC.Core.Constants;
 using SafePLC.Core.Utilities;
 using SafePLC.Core.Xml;
 using SafePLC.MVVM.Model.Undoable;

@@ -64,7 +64,7 @@ namespace SafePLC.MVVM.Model
         {
             // A request for a scheme the element does not list is refused; an empty drop list or
             // None accepts any scheme.
-            if (requestTo != SchemeTypeM.None &&
+            if (requestTo != SchemeTypeM.NotDefined &&
                     !IsDropSchemesNullOrEmpty() &&
                     !IsInDropSchemes(requestTo))
             {
@@ -75,7 +75,7 @@ namespace SafePLC.MVVM.Model
             // With no requested scheme the first listed drop scheme becomes the target, e.g. None
             // with drop list [A, B] gives A.
             SchemeTypeM dropTarget = 
-                requestTo == SchemeTypeM.None
+                requestTo == SchemeTypeM.NotDefined
                     ? GetFirstDropSchemeType()
                     : requestTo;
 

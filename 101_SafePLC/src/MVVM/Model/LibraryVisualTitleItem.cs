@@ -27,7 +27,7 @@ namespace SafePLC.MVVM.Model
             ChildCategory childCat,
             LogicalDeviceVM activeMaster)
         {
-            if (requestTo != SchemeTypeM.None &&
+            if (requestTo != SchemeTypeM.NotDefined &&
                 !IsDropSchemesNullOrEmpty() &&
                 !IsInDropSchemes(requestTo))
             {

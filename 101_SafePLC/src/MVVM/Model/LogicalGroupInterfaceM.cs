@@ -3,7 +3,7 @@ using SafePLC.MVVM.ViewModel.Document.Base;
 using SafePLC.Core;
 using System.Runtime.Serialization;
 using SafePLC.Core.Xml;
-using SafePLC.Core.Undo;
+using SafePLC.Core.UndoFw;
 using SafePLC.Core.Convertors;
 using SafePLC.Core.Configuration;
 using SafePLC.Core.UndoFw;

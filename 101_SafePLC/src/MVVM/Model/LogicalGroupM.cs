@@ -194,7 +194,7 @@ namespace SafePLC.MVVM.Model
                 string error = null;
 
                 // If the lookup fails, the icons stay unchanged; the error text is not used.
-                LibraryStoredObject myLibPlcObj = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(CreatedFromLibStoredObjectId, out error) as LibraryStoredObject;
+                LibraryStoredObject myLibPlcObj = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(CreatedFromLibStoredObjectId, ref error) as LibraryStoredObject;
 
                 if (myLibPlcObj != null)
                 {

@@ -651,10 +651,10 @@ namespace SafePLC.MVVM.Model
         {
             if (ElementData != null && ElementData.LibraryObjectId != null)
             {
-                string errorMsg;
+                string errorMsg = null;
                 // Any parse error is reported to the message window, but the parsed object is
                 // still returned.
-                var libraryObject = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(ElementData.LibraryObjectId, out errorMsg);
+                var libraryObject = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(ElementData.LibraryObjectId, ref errorMsg);
                 if (!string.IsNullOrEmpty(errorMsg)) { SafePlcApi.Current.Main.MessageWindow.AddApplicationLine(errorMsg); }
                 return libraryObject;
             }
@@ -846,7 +846,7 @@ namespace SafePLC.MVVM.Model
             }
         }
 
-        public static IEnumerable<ObjectM> CreateInstances(string defId, System.Windows.Point mousePoint, SchemeTypeM requestTo, bool preview, ObjectM logicalParent, ObjectM visualParent, ChildCategory childCat, MVVM.ViewModel.Document.LogicalDeviceVM activeMaster)
+        public static IEnumerable<ObjectM> CreateInstances(string defId, System.Windows.Point mousePoint, SchemeTypeM requestTo, bool preview, ObjectM logicalParent = null, ObjectM visualParent = null, ChildCategory childCat = null, MVVM.ViewModel.Document.LogicalDeviceVM activeMaster = null)
         {
             //Get coorect pallete group definition
             var definition = SafePlcApi.Current.LibraryProvider.GetLibraryObject(defId);
@@ -861,8 +861,8 @@ namespace SafePLC.MVVM.Model
                 return null;
             }
 
-            string errorMsg;
-            if (!SafePlcApi.Current.LibraryProvider.IsFullyParsed(definition, out errorMsg))
+            string errorMsg = null;
+            if (!SafePlcApi.Current.LibraryProvider.IsFullyParsed(definition, ref errorMsg))
             {
                 return null;
             }

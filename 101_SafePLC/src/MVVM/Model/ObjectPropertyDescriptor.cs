@@ -34,7 +34,7 @@ namespace SafePLC.MVVM.Model
         /// objectReference must not be null, because ToString() is called on it before the body
         /// runs.
         /// </summary>
-        public ObjectPropertyDescriptor(object objectReference, BaseCategory baseCategory, bool readOnly, object defaultValue) : base(objectReference.ToString(), new Attribute[0])
+        public ObjectPropertyDescriptor(object objectReference, BaseCategory baseCategory, bool readOnly, object defaultValue = null) : base(objectReference.ToString(), new Attribute[0])
         {
             _object = objectReference;
             _baseCategory = baseCategory;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using SafePLC.Core.Undo;
+using SafePLC.Core.UndoFw;
 using System.Windows;
 using SafePLC.Core;
 using SafePLC.Core.Xml;

@@ -1,3 +1,4 @@
+using SafePLC.MVVM.ViewModel.Document.SchematicDocument;
 using System.Collections.ObjectModel;
 using System.Linq;
 using SafePLC.MVVM.ViewModel.Document.Base;

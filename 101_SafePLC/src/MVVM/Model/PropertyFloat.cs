@@ -204,7 +204,7 @@ namespace SafePLC.MVVM.Model
         /// <param name="value">input</param>
         /// <param name="msg">string describting evaluation</param>
         /// <returns>PropState</returns>
-        public override PropState InputValidation(object value, out string msg, PropertyToEvaluate pto = PropertyToEvaluate.DefaultValue)
+        public override PropState InputValidation(object value, out string msg, PropertyToEvaluate pto)
         {
             if (value == null)
             {

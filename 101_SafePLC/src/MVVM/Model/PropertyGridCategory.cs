@@ -28,7 +28,7 @@ namespace SafePLC.MVVM.Model
                     return;
 
                 // Undo is recorded before assignment so the previous state is kept.
-                UndoFw.Undo.OnChangingField(this, "_expanded", _expanded, value, true, true);
+                SafePLC.Core.UndoFw.Undo.OnChangingField(this, "_expanded", _expanded, value, true, true);
                 _expanded = value;
             }
         }

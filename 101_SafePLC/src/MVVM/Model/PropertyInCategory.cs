@@ -27,7 +27,7 @@ namespace SafePLC.MVVM.Model
 
                 // Recorded before assignment so the old value is captured; the name string must
                 // match the field.
-                UndoFw.Undo.OnChangingField(this, "_propertyId", _propertyId, value, true, true);
+                SafePLC.Core.UndoFw.Undo.OnChangingField(this, "_propertyId", _propertyId, value, true, true);
                 _propertyId = value;
             }
         }
@@ -39,7 +39,7 @@ namespace SafePLC.MVVM.Model
                 if (_readOnly == value)
                     return;
 
-                UndoFw.Undo.OnChangingField(this, "_readOnly", _readOnly, value, true, true);
+                SafePLC.Core.UndoFw.Undo.OnChangingField(this, "_readOnly", _readOnly, value, true, true);
                 _readOnly = value;
             }
         }

@@ -27,12 +27,12 @@ namespace SafePLC.MVVM.Model
 
             // A message returned by InputValidation takes precedence over the generic localized
             // text for its state.
-            if (error != BaseProperty.PropState.ENoError && !string.IsNullOrEmpty(errors))
+            if (error != BaseProperty.PropState.EValid && !string.IsNullOrEmpty(errors))
                 return new ValidationResult(false, errors);
 
             switch(error)
             {
-                case BaseProperty.PropState.ENoError:
+                case BaseProperty.PropState.EValid:
                     return ValidationResult.ValidResult;
                 case BaseProperty.PropState.EInvalidValue:
                     return new ValidationResult(false, LocalizationMgr.GetString("IDS_PropStat_InvalidValue", true));

@@ -89,7 +89,7 @@ namespace SafePLC.MVVM.Model
         return null;
 
       string unrecognizedType = null;
-      if (!SafePlcApi.Current.LibraryProvider.IsFullyParsed(libraryObject, out unrecognizedType, required: true))
+      if (!SafePlcApi.Current.LibraryProvider.IsFullyParsed(libraryObject, ref unrecognizedType, parse: true))
         return null;
 
       LibraryVisualConnector connector = libraryObject as LibraryVisualConnector;

@@ -24,7 +24,7 @@ namespace SafePLC.MVVM.Model
         [DataMember]
         private PositionData _positionData = new PositionData();
 
-        public VisualData(ICloneableObj owner)
+        public VisualData(ICloneableObj owner = null)
         {
             _owner = owner;
             _hidden = false;

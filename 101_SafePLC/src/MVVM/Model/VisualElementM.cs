@@ -1,6 +1,6 @@
 using System;
 using SafePLC.Core;
-using SafePLC.Core.Constants;
+using static SafePLC.Core.Constants;
 using SafePLC.Core.UndoFw;
 using SafePLC.MVVM.Model.CleanMechanism;
 using SafePLC.MVVM.ViewModel.Document.Base;

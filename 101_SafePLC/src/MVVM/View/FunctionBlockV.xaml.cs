@@ -7,7 +7,7 @@ using SafePLC.MVVM.View.Canvas;
 using SafePLC.MVVM.View.Resources;
 using SafePLC.MVVM.ViewModel.Document;
 using SafePLC.MVVM.ViewModel.Document.Base;
-using SafePLC.MVVM.ViewModel.MainVM;
+using static SafePLC.MVVM.ViewModel.MainVM;
 using SafePLC.SettingsModification;
 
 namespace SafePLC.MVVM.View

@@ -11,7 +11,7 @@ namespace SafePLC.MVVM.ViewModel
     using ConnectionClassLibrary;
     using SafePLC.MVVM.ViewModel.Document;
     using SafePLC.Core;
-    using SafePLC.Core.Commands.Commands;
+    using static SafePLC.Core.Commands.Commands;
     using SafePLC.Core.Interfaces;
     using SafePLC.MVVM.ViewModel.Document.Base;
     using GalaSoft.MvvmLight;

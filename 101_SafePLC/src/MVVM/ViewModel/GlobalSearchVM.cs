@@ -435,7 +435,7 @@ namespace SafePLC.MVVM.ViewModel
         // Navigates first, then clears the selection and selects the logical element, so the hit
         // ends up alone in the selection.
         docVM.NavigateToLogElement(visItemVM.LogicalElementVM, false, visItemVM.ParentSheetVM.SchemeType);
-        docVM.ClearSelSet(null);
+        docVM.ClearSelSet();
         visItemVM.LogicalElementVM.IsSelected = true;
       }
       else

@@ -9,6 +9,10 @@ namespace SafePLC.MVVM.ViewModel
 	{
 		object GetDynamicProperty(string propertyName);
 
+		System.Collections.Generic.List<System.ComponentModel.PropertyDescriptor> GetPropertyGridProperties();
+
+		System.ComponentModel.PropertyDescriptorCollection GetStaticPropertyGridProperties();
+
 		object this[string key]
 		{
 			get;

@@ -85,7 +85,7 @@ namespace SafePLC.MVVM.ViewModel
             // null here; the setter's null check skips it, and the browser gets the document
             // through its constructor below.
             DocVM = new DocumentVM(LibraryVM);
-            ((NewDocumentCommand)Commands.Commands.NewDocumentCommand).WriteNewDocumentCommandToScript();
+            ((NewDocumentCommand)SafePLC.Core.Commands.Commands.NewDocumentCommand).WriteNewDocumentCommandToScript();
             _browserVM = new BrowserVM(DocVM);
             _messageWindowVM = new MessageWindowVM();
             _globalSearchVM = new GlobalSearchVM();
@@ -776,9 +776,9 @@ namespace SafePLC.MVVM.ViewModel
                 _isAutoRecoveryBlocked = value;
                 // On unblocking, a save that was held back while blocked runs at once if the
                 // command allows it.
-                if (!_isAutoRecoveryBlocked && IsAutoRecoveryPending && Commands.Commands.CreateAutoRecoveryFileCommand.CanExecute(null))
+                if (!_isAutoRecoveryBlocked && IsAutoRecoveryPending && SafePLC.Core.Commands.Commands.CreateAutoRecoveryFileCommand.CanExecute(null))
                 {
-                    Commands.Commands.CreateAutoRecoveryFileCommand.Execute(null);
+                    SafePLC.Core.Commands.Commands.CreateAutoRecoveryFileCommand.Execute(null);
                 }
             }
         }
@@ -844,7 +844,7 @@ namespace SafePLC.MVVM.ViewModel
             // mode.
             if (key == Key.Escape)
             {
-                Commands.Commands.CancelActionModeCommand.Execute(null);
+                SafePLC.Core.Commands.Commands.CancelActionModeCommand.Execute(null);
             }
         }
 
@@ -918,7 +918,7 @@ namespace SafePLC.MVVM.ViewModel
                 {
                     // If the login dialog leaves no user set, the current database user is used;
                     // with none there, the application shuts down.
-                    Commands.Commands.ShowUserLoginDialogCommand.Execute(null);
+                    SafePLC.Core.Commands.Commands.ShowUserLoginDialogCommand.Execute(null);
 
                     if (CurrentUser == null)
                     {
@@ -1006,9 +1006,9 @@ namespace SafePLC.MVVM.ViewModel
             {
                 return;
             }
-            if (Commands.Commands.CreateAutoRecoveryFileCommand.CanExecute(null))
+            if (SafePLC.Core.Commands.Commands.CreateAutoRecoveryFileCommand.CanExecute(null))
             {
-                Commands.Commands.CreateAutoRecoveryFileCommand.Execute(null);
+                SafePLC.Core.Commands.Commands.CreateAutoRecoveryFileCommand.Execute(null);
             }
         }
     }

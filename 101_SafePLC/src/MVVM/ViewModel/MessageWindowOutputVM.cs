@@ -8,7 +8,7 @@ using SafePLC.Core;
 using SafePLC.Core.UndoFw;
 using SafePLC.Core.Utilities;
 using SafePLC.Core.MessageWindow;
-using AlneZo.SharedEnums;
+using static AlneZo.SharedEnums;
 
 namespace SafePLC.MVVM.ViewModel
 {
@@ -121,7 +121,7 @@ namespace SafePLC.MVVM.ViewModel
 				VerticalScrollBarVisibility = ScrollBarVisibility.Disabled
 			};
 
-			FdScrollViewer.ContextMenu = new ContextMenu
+			FdScrollViewer.ContextMenu = new System.Windows.Controls.ContextMenu
 			{
 				ItemsSource = contextMenuItems,
 				ItemContainerStyle = Application.Current.TryFindResource("ContextMenuItemStyle") as Style

@@ -13,7 +13,7 @@ using SafePLC.Core;
 using SafePLC.Core.Interfaces;
 using SafePLC.Core.Utilities;
 using SafePLC.MVVM.ViewModel.ContextMenu;
-using AlneZo.SharedEnums;
+using static AlneZo.SharedEnums;
 using SafePLCBase.Core.Utilities;
 
 namespace SafePLC.MVVM.ViewModel
@@ -158,7 +158,7 @@ namespace SafePLC.MVVM.ViewModel
 
             // One output per enum value, in enum order; the fixed tabs for application,
             // compilation and device interface are looked up by Type, not by index.
-            SafePLCBase.Core.Utilities.Utils.GetValuesOfEnum<MessageWindowOutputType>().ForEach(t => OutputsVM.Add(new MessageWindowOutputVM(t, GetContextMenu())));
+            SafePLC.Utils.GetValuesOfEnum<MessageWindowOutputType>().ForEach(t => OutputsVM.Add(new MessageWindowOutputVM(t, GetContextMenu())));
             // Falls back to the first output through the getter if the stored type matches none.
             SelectedOutputVM = OutputsVM.FirstOrDefault(o => o.Type == PropertiesProvider.MessageWindowOutputType);
             if (SelectedOutputVM != null)

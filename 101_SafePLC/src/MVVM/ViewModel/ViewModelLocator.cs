@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight.Ioc;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SafePLC.Core.Interfaces;
 using SafePLC.MVVM.ViewModel.DebugVM;
 using System;

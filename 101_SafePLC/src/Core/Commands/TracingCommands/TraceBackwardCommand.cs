@@ -21,7 +21,7 @@ namespace SafePLC.Core.Commands.TracingCommands
             // current selection.
             if (itemToTrace == null && parameter as string == "GlobalKeybinding")
             {
-                 itemToTrace = Utilities.Utils.GetVisEleFromSelectionForTrace();
+                 itemToTrace = SafePLC.Utils.GetVisEleFromSelectionForTrace();
             }
 
             // Tracing is allowed only for an element that reports that it can be traced.
@@ -36,7 +36,7 @@ namespace SafePLC.Core.Commands.TracingCommands
             // key-binding marker rather than an element.
             if (itemToTrace == null && parameter as string == "GlobalKeybinding")
             {
-                itemToTrace = Utilities.Utils.GetVisEleFromSelectionForTrace();
+                itemToTrace = SafePLC.Utils.GetVisEleFromSelectionForTrace();
             }
 
             if (itemToTrace == null)

@@ -1,13 +1,14 @@
+using SafePLC.Core.UndoFw;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Reflection;
-using DranoVex.Core.UndoFw;
-using DranoVex.Core.Utilities;
+using SafePLC.Core.UndoFw;
+using SafePLC.Core.Utilities;
 
-namespace DranoVex.Core.UndoFw
+namespace SafePLC.Core.UndoFw
 {
     /// <summary>
     /// Represents a change to an ObservableCollection that was initiated via the CollectionChanged event.

@@ -4,9 +4,9 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 
-namespace DranoVex.Core.Utilities
+namespace SafePLC.Core.Utilities
 {
-    internal static class MathUtils
+    internal static partial class MathUtils
     {
         // ReSharper disable once InconsistentNaming
         private static readonly double Square = 60; // 1 square = 60 pixel (this is fixed)
@@ -39,7 +39,7 @@ namespace DranoVex.Core.Utilities
         /// <summary>
         /// Floors the value to a multiple of the square size.
         /// </summary>
-        public static double FloorToSquareSize(double value)
+        public static double FloorToSquareSize(this double value)
         {
             double fSquare = Math.Floor(value / Square);
             return fSquare * Square;
@@ -57,7 +57,7 @@ namespace DranoVex.Core.Utilities
         /// <summary>
         /// Signed offset needed to snap onto the grid: 50 gives 10, and 70 gives -10.
         /// </summary>
-        public static double GetDifToSquareSize(double value)
+        public static double GetDifToSquareSize(this double value)
         {
             double diff = RoundToSquareSize(value);
             return (diff - value);

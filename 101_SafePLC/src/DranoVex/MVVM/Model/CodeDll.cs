@@ -1,13 +1,14 @@
+using SafePLC.MVVM.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 
-using DranoVex.Core.Configuration;
-using DranoVex.Core.Utilities;
-using DranoVex.Core.Xml;
+using SafePLC.Core.Configuration;
+using SafePLC.Core.Utilities;
+using SafePLC.Core.Xml;
 
-namespace DranoVex.MVVM.Model
+namespace SafePLC.MVVM.Model
 {
     #region For
 

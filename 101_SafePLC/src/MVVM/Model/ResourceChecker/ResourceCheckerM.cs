@@ -91,7 +91,7 @@ namespace SafePLC.MVVM.Model.ResourceChecker
 		/// Adds new resource or adds free slots of given owner to existing resource with the same name and type
 		/// </summary>
 		/// <returns>True if something was added</returns>
-		public bool AddNewResource(ObjectM owner, string name, string type, int numberOfFreeSlots, string conditionPropertyId, bool isMultiUser, bool canHaveOneUserPerDevice, bool defragmentingAllowed, bool defragSlot, IEnumerable<string> customSlotNames, bool callChangedNotification = true)
+		public bool AddNewResource(ObjectM owner, string name, string type, int numberOfFreeSlots, string conditionPropertyId = null, bool isMultiUser = false, bool canHaveOneUserPerDevice = false, bool defragmentingAllowed = false, bool defragSlot = false, IEnumerable<string> customSlotNames = null, bool callChangedNotification = true)
 		{
 			var added = false;
 			// A resource is identified by name and type together. Two resources with the same name
@@ -1334,7 +1334,7 @@ namespace SafePLC.MVVM.Model.ResourceChecker
 			/// <param name="slotCount">How many slots to connect</param>
 			/// <param name="disconnectBefore">Disconnect before connecting or not</param>
 			/// <param name="callChangedNotification">Call changed notification</param>
-			public bool ConnectUser(ObjectM user, int slotPosition, int slotCount, bool disconnectBefore,
+			public bool ConnectUser(ObjectM user, int slotPosition, int slotCount = 1, bool disconnectBefore = false,
 					bool callChangedNotification = true)
 			{
 				if (slotPosition < 0 || slotPosition >= OwnerUserSlots.Count)

@@ -17,7 +17,6 @@
     using SafePLC.MVVM.ViewModel.Document;
     using SafePLC.MVVM.ViewModel.Document.Base;
     using SafePLC.Properties;
-    using Path = SafePLC.Functional.Logic.Base.Path;
     using Point = System.Windows.Point;
 
 

@@ -993,7 +993,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         /// deselected and removed, missing ones are created, and with fullSync the segments that
         /// already exist are refreshed as well. Ends by recomputing visibility.
         /// </summary>
-        public void Synchronize(bool fullSync)
+        public void Synchronize(bool fullSync = false)
         {
             List<ConSegmentM> modelSegments = ModelAsConnectionM.Segments;
             List<IConPoint> modelVisPoints = ModelAsConnectionM.VisiblePoints;

@@ -10,7 +10,7 @@ using System.Windows;
 using System.Windows.Media;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using SafePLC.Core;
 using SafePLC.Core.DeviceInterface;
 using SafePLC.Core.Diag;

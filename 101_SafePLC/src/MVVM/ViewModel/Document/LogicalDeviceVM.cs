@@ -69,7 +69,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         }
 
         //construct from library
-        public LogicalDeviceVM(DocumentVM parentDocVM, LogicalDeviceM model, Dictionary<ICloneableObj, IObjectVM> modelToViewModelMap, bool addNewSheets, bool isPreview)
+        public LogicalDeviceVM(DocumentVM parentDocVM, LogicalDeviceM model, Dictionary<ICloneableObj, IObjectVM> modelToViewModelMap, bool addNewSheets, bool isPreview = false)
             : base(model, modelToViewModelMap, isPreview)
         {
             IsRenamingAllowed = true;

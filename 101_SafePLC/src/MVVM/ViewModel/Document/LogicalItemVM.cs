@@ -7,7 +7,7 @@ using SafePLC.Core;
 using SafePLC.Core.Utilities;
 using SafePLC.MVVM.Model;
 using SafePLC.MVVM.ViewModel.Document.Base;
-using SafePLC.Core.MathUtils;
+using SafePLC.Core.Utilities;
 using SafePLC.Core.Configuration;
 using SafePLC.Core.Observers;
 using SafePLCBase.Core.Utilities;
@@ -835,7 +835,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         {
             // Reloading during undo or redo would write property values and get in the way of the
             // recorded history.
-            if (propertyName == nameof(IsSelected) && IsSelected && !UndoFw.UndoRoot.Current.IsUndoingOrRedoing)
+            if (propertyName == nameof(IsSelected) && IsSelected && !SafePLC.Core.UndoFw.UndoRoot.Current.IsUndoingOrRedoing)
             {
                 ReloadSignalEnumsProperties();
                 ReloadEMUSignalEnumsProperties();

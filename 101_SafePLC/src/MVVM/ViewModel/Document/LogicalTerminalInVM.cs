@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Media;
 using SafePLC.Core.Attributes;
-using SafePLC.Core.Commands.Commands;
+using static SafePLC.Core.Commands.Commands;
 using SafePLC.Core.Observers;
 using SafePLC.Core.Arranger;
 using SafePLC.MVVM.Model;
@@ -187,7 +187,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                 if (!string.IsNullOrEmpty(id) && SafePlcApi.Current.LibraryProvider.ContainsLibraryObjectId(id))
                 {
                     string errorMsg = null;
-                    var parsedObject = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(id, out errorMsg);
+                    var parsedObject = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(id, ref errorMsg);
                     if (parsedObject is LibraryLogicalElement)
                     {
                         return (LibraryLogicalElement)parsedObject;

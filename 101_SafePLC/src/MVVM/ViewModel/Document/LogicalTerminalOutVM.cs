@@ -10,7 +10,7 @@ using System.Windows;
 using SafePLC.Core.Commands;
 using SafePLC.Core.Arranger;
 using SafePLC.Core.Observers;
-using SafePLC.Core.Commands.Commands;
+using static SafePLC.Core.Commands.Commands;
 using SafePLC.Core.UndoFw;
 
 namespace SafePLC.MVVM.ViewModel.Document

@@ -1726,7 +1726,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         /// <summary>
         /// Creates new instance of the corresponding ViewModel for the given model
         /// </summary>
-        public static ObjectVM CreateInstance(ModelClasses.ObjectM model, ObjectVM parentVM, Dictionary<ICloneableObj, IObjectVM> modelToViewModelMap, bool isPreview)
+        public static ObjectVM CreateInstance(ModelClasses.ObjectM model, ObjectVM parentVM = null, Dictionary<ICloneableObj, IObjectVM> modelToViewModelMap = null, bool isPreview = false)
         {
             Type type = model.GetType();
 

@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight;
 using System.Collections.Generic;
 using System.Linq;
 using SafePLC.Core.UndoFw;

@@ -12,7 +12,6 @@ using SafePLC.MVVM.Model;
 using SafePLC.MVVM.Model.ResourceChecker;
 using SafePLC.MVVM.Model.Scope;
 using SafePLC.MVVM.ViewModel.Document.Base;
-using SafePLC.Scope;
 
 #endregion
 

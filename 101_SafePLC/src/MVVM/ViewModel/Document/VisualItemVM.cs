@@ -284,7 +284,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         /// replay, so connections follow the final position. Connector absolute positions are
         /// refreshed last, after everything else has settled.
         /// </summary>
-        public override void SetFinalPosition(Point? pos)
+        public override void SetFinalPosition(Point? pos = null)
         {
             bool movingStarted = false;
             if(pos != null)

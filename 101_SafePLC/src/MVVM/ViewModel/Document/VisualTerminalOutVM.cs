@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using SafePLC.Application;
 using SafePLC.Core;
 using SafePLC.Core.Interfaces;
 using SafePLC.Core.Utilities;

@@ -299,11 +299,11 @@ namespace SafePLC.MVVM.ViewModel.Library
         {
             get
             {
-                string gigoError;
+                string gigoError = null;
                 // The preview is built from the parsed library object looked up by Id, not from
                 // the object this VM wraps. When parsing yields null, or no scheme is active, the
                 // result is null.
-                LibraryObject parsedLibraryObj = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(Id, out gigoError);
+                LibraryObject parsedLibraryObj = SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(Id, ref gigoError);
                 var libEle = parsedLibraryObj as LibraryElement;
                 var activeScheme = (new ViewModelLocator()).MainVM.DocVM.ActiveSchemeVM;
 

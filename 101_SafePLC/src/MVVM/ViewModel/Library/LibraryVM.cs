@@ -237,10 +237,10 @@ namespace SafePLC.MVVM.ViewModel.Library
             return res;
         }
 
-        public void SetDescriptionContent(FrameworkElement content, bool clearSelSet)
+        public void SetDescriptionContent(FrameworkElement content, bool clearSelSet = false)
         {
             if (clearSelSet)
-                SafePlcApi.Current.MainVM.DocVM.ClearSelSet(null);
+                SafePlcApi.Current.MainVM.DocVM.ClearSelSet();
             DescriptionContent = content;
         }
 

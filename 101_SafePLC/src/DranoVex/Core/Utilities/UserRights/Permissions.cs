@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using System.Windows;
 
-namespace DranoVex.Core.Utilities.UserRights
+namespace SafePLC.Core.Utilities.UserRights
 {
     /// <summary>
     /// Permissions

@@ -6,7 +6,7 @@ namespace SafePLC.MVVM.Model.DeviceInterface.Diagnosis
 {
     class DiagnosisM : ElementObjectM
     {
-        public DiagnosisM(ElementData elementData, params Library.LibraryObject[] tabObjects)
+        public DiagnosisM(ElementData elementData, params LibraryObject[] tabObjects)
             : base(0, elementData)
         {
 

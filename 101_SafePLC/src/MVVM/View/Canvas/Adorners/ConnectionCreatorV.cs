@@ -454,10 +454,10 @@ namespace SafePLC.MVVM.View.Canvas.Adorners
 
         if (conItem.ConnectionM != null)
         {
-          var sheet = conItem.ConnectionM.Owner.GetFirstAncestorAs<SchemeM>(includeSelf: false);
+          var sheet = conItem.ConnectionM.Owner.GetFirstAncestorAs<SchemeM>(orThis: false);
           if (sheet.SchemeTypeM == SchemeTypeM.Wiring) //on a wiring scheme only
           {
-            var logCons = conItem.ConnectionM.Connectors.Select(obj => (obj.GetFirstAncestorAs<VisualItemM>(includeSelf: false))).Where(obj => obj != null).Select(obj => (obj.LogicalElementM as LogicalItemM));
+            var logCons = conItem.ConnectionM.Connectors.Select(obj => (obj.GetFirstAncestorAs<VisualItemM>(orThis: false))).Where(obj => obj != null).Select(obj => (obj.LogicalElementM as LogicalItemM));
             // On wiring schemes, a link that touches a terminal in or out item is marked manual,
             // and the attribute is added only once.
             if (logCons.Any(obj => obj is LogicalTerminalInM || obj is LogicalTerminalOutM))

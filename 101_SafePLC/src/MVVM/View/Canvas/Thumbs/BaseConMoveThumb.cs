@@ -18,7 +18,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GalaSoft.MvvmLight.Ioc.Platform;
 using GalaSoft.MvvmLight.Ioc;
 
@@ -269,7 +269,7 @@ namespace SafePLC.MVVM.View.Canvas.Thumbs {
 
             // Clearing with a null filter leaves this segment as the only selected object, which
             // the delete item acts on.
-            SegmentVM.Parent.ConnectionManagerVM.RootDocument.ClearSelSet(null);
+            SegmentVM.Parent.ConnectionManagerVM.RootDocument.ClearSelSet();
             SegmentVM.IsSelected = true;
             ContextMenu = new System.Windows.Controls.ContextMenu {
                 ItemsSource = GetContextMenuItems(),

@@ -20,7 +20,7 @@ namespace SafePLC.MVVM.View.Canvas.Thumbs
         {
             // Forwards the drag only when an item exists, the canvas is in Drag mode and the
             // middle button is up. A middle-button press pauses resizing.
-            if (GetBaseItem() != null && GetCanvasV().ActionMode == ActionMode.Drag && Mouse.MiddleButton != MouseButtonState.Pressed)
+            if (GetBaseItem() != null && GetCanvasV().ActionMode == Core.ActionModes.Drag && Mouse.MiddleButton != MouseButtonState.Pressed)
             {
                 base.OnDragDelta(sender, e);
             }

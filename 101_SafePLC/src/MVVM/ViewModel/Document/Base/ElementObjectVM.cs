@@ -16,7 +16,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
     using Library;
     using Model;
     using Model.Document.Properties;
-    using Utilities;
+    using static SafePLC.MVVM.Utilities;
     using SafePLC.MVVM.ViewModel.Document.NetworkElements;
 
     /// <summary>
@@ -542,7 +542,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
         /// <summary>
         /// Add property notification dependence to other element objectVM that makes reference to one of my properties.
         /// </summary>
-        public PropertyNotificationVM AddPropertyNotification(string sourceProperty, ElementObjectVM destinationObjectVM, string destinationProperty, bool overrideProperty)
+        public PropertyNotificationVM AddPropertyNotification(string sourceProperty, ElementObjectVM destinationObjectVM, string destinationProperty, bool overrideProperty = false)
         {
             // During undo and redo, notifications are restored by the undo framework itself.
             // Adding new ones here would create duplicates, so null is returned.
@@ -908,7 +908,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
         /// This function must be used to notify to the current object that something has
         /// changed on it's property dependences.
         /// </summary>
-        public virtual void UpdateProperties(bool withChildrenArrayChildNumberFix)
+        public virtual void UpdateProperties(bool withChildrenArrayChildNumberFix = false)
         {
             // The order is: re-register dependencies, evaluate, optionally fix array order
             // numbers, and finally apply overrides. Overrides use the order numbers to select
@@ -1320,7 +1320,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
         /// <summary>
         /// Retrieves the property pointed by the specified path, and the owner object.
         /// </summary>
-        public virtual SafePLC.MVVM.Model.BaseProperty GetPropertyFromPropertyPath(string path, out ElementObjectVM owner, bool showAssert)
+        public virtual SafePLC.MVVM.Model.BaseProperty GetPropertyFromPropertyPath(string path, out ElementObjectVM owner, bool showAssert = false)
         {
             string innerPath;
             owner = GetElementObjectFromPropertyPath(path, out innerPath, showAssert);

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SafePLC.Core;
 using SafePLC.Core.Configuration;
-using DocumentXInfo = SafePLC.MVVM.ViewModel.Document.LibraryPart.DocumentXInfo;
 using SafePLC.MVVM.ViewModel.Document.Base;
 using SafePLC.Core.UndoFw;
 using SafePLC.Core.Utilities;
@@ -387,6 +386,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             }
         }
 
+#if PART7_HOLDS_GETMYRESOURCESWITHCONNECTORS // built once: the fuller copy is in LogicalElementVM.7.cs
         public IEnumerable<LibraryResource> GetMyResourcesWithConnectors(LogicalDeviceM masterOrComplexDev, bool includeChildrenResources = false)
         {
             // Return resource along with free position of this element
@@ -418,6 +418,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
 
         }
 
+#endif
         public object GetLogicalChildAccordingInstanceId(string childInstanceId)
         {
             foreach (var child in ChildrenVM.OfType<ElementObjectVM>())

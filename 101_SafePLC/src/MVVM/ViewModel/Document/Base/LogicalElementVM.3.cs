@@ -2,7 +2,6 @@ using SafePLC.Core;
 using SafePLC.Core.Utilities;
 using SafePLC.MVVM.Model;
 using SafePLC.MVVM.Model.ResourceChecker;
-using SafePLC.MVVM.ViewModel.Document.Action;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -53,7 +53,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
         /// <param name="secondElement"></param>
         /// <param name="schemeType"></param>
         /// <param name="skipConnectors"></param>
-        private void UpdateRequirementsDefinedByConnection(LogicalElementVM secondElement, SchemeTypeM schemeType, IEnumerable<VisualConnectorVM> skipConnectors)
+        private void UpdateRequirementsDefinedByConnection(LogicalElementVM secondElement, SchemeTypeM schemeType, IEnumerable<VisualConnectorVM> skipConnectors = null)
         {
             //better update req than res, because better to change check flag than having to always move parked resources
 
@@ -462,8 +462,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
         /// <param name="resChecker">device resource checker</param>
         /// <param name="resCheckerChanges">list of resource checker changes</param>
         /// <returns>true if req count is changed</returns>
-        private bool UpdateRequirementCount(LibraryRequirement requirement, ResourceCheckerM resChecker, 
-                IList<ResourceCheckerM.ResourceCheckerChangeType> resCheckerChanges)
+        private bool UpdateRequirementCount(LibraryRequirement requirement, ResourceCheckerM resChecker, IList<ResourceCheckerM.ResourceCheckerChangeType> resCheckerChanges = null)
         {
             if (resChecker == null) return false;
             bool reqEnabled = true;

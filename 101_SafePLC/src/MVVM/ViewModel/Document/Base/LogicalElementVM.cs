@@ -21,7 +21,6 @@ using SafePLC.Localization;
 using SafePLC.MVVM.ViewModel.Document.Base.PropertyGridSupport;
 using SafePLC.MVVM.Message;
 using SafePLC.XmlStoreableCollection;
-using SafePLC.Scope;
 using GalaSoft.MvvmLight.Ioc;
 using ConnectionClassLibrary.Model;
 

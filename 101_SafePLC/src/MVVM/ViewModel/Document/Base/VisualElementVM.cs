@@ -1440,7 +1440,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
         /// Sets the final position of this visual view model.
         /// </summary>
         /// <param name="pos">The final position, or <c>null</c> to keep the current position</param>
-        public virtual void SetFinalPosition(Point? pos)
+        public virtual void SetFinalPosition(Point? pos = null)
         {
             // When pos is null the current coordinate is kept, but it is still snapped to the grid
             // for snapped elements.
@@ -1578,7 +1578,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             return null;
         }
 
-        public override BaseProperty GetPropertyFromPropertyPath(string path, out ElementObjectVM owner, bool showAssert)
+        public override BaseProperty GetPropertyFromPropertyPath(string path, out ElementObjectVM owner, bool showAssert = false)
         {
             var res = base.GetPropertyFromPropertyPath(path, out owner, showAssert);
             if (res != null)

@@ -1,7 +1,7 @@
 using SafePLC.Core.UndoFw;
 using SafePLC.Core.Utilities;
 using SafePLC.MVVM.Model.Library.Export;
-using SafePLC.MVVM.Utilities;
+using static SafePLC.MVVM.Utilities;
 using System;
 using System.Linq;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -6,38 +7,38 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using GalaSoft.MvvmLight.Command;
-using DranoVex.Core;
+using SafePLC.Core;
 using System.ComponentModel;
-using DranoVex.Core.UndoFw;
+using SafePLC.Core.UndoFw;
 using System.Collections;
-using DranoVex.MVVM.Model;
-using DranoVex.MVVM.Model.ValueMgr.ValueType;
-using DranoVex.MVVM.View.LibraryBrowser;
-using DranoVex.MVVM.View.PropertiesPanel;
-using DranoVex.MVVM.ViewModel.Document.Validation;
+using SafePLC.MVVM.Model;
+using SafePLC.MVVM.Model.ValueMgr.ValueType;
+using SafePLC.MVVM.View.LibraryBrowser;
+using SafePLC.MVVM.View.PropertiesPanel;
+using SafePLC.MVVM.ViewModel.Document.Validation;
 using Ivh.XmlPackaging.Impl;
-using DranoVex.Core.DataMapper;
-using DranoVex.MVVM.View.Document.DevicePanel.LogicalTree;
-using DranoVex.Core.HMI.GuiBACompiler;
-using DranoVex.VisualInspector;
-using DranoVex.VisualInspector.Impl;
-using DranoVex.MVVM.View.Document.Validation;
-using DranoVex.Core.Windows;
-using DranoVex.MVVM.Model.ResourceChecker.ResourceCheckerM;
-using DranoVex.MVVM.ViewModel.Document.DevicePanel.DataMonitor;
-using DranoVex.MVVM.ViewModel.Document.DevicePanel;
-using DranoVex.MVVM.ViewModel.Exchange.OPC.OpcView;
-using DranoVex.MVVM.ViewModel.Exchange.OPC.BrowserControl;
-using DranoVex.MVVM.ViewModel.Browser;
-using DranoVex.Core.Utilities;
-using DranoVex.MVVM.Model.elements.components;
-using DranoVex.MVVM.Model.elements;
+using SafePLC.Core.DataMapper;
+using SafePLC.MVVM.View.Document.DevicePanel.LogicalTree;
+using SafePLC.Core.HMI.GuiBACompiler;
+using SafePLC.VisualInspector;
+using SafePLC.VisualInspector.Impl;
+using SafePLC.MVVM.View.Document.Validation;
+using SafePLC.Core.Windows;
+using static SafePLC.MVVM.Model.ResourceChecker.ResourceCheckerM;
+using SafePLC.MVVM.ViewModel.Document.DevicePanel.DataMonitor;
+using SafePLC.MVVM.ViewModel.Document.DevicePanel;
+using SafePLC.MVVM.ViewModel.Exchange.OPC.OpcView;
+using SafePLC.MVVM.ViewModel.Exchange.OPC.BrowserControl;
+using SafePLC.MVVM.ViewModel.Browser;
+using SafePLC.Core.Utilities;
+using SafePLC.MVVM.Model.elements.components;
+using SafePLC.MVVM.Model.elements;
 using GalaSoft.MvvmLight.Messaging;
 using ConnectionClassLibrary;
 using AlneZo.Interface;
-using DranoVex.MVVM.ViewModel.Document.DevicePanel.Scope;
+using SafePLC.MVVM.ViewModel.Document.DevicePanel.Scope;
 
-namespace DranoVex.MVVM.ViewModel.Document.Base
+namespace SafePLC.MVVM.ViewModel.Document.Base
 {
     /// <summary>
     /// Common ViewModel for elements from logical trees (IDE, network, groups ...).
@@ -807,7 +808,7 @@ namespace DranoVex.MVVM.ViewModel.Document.Base
         /// Updates the properties.
         /// </summary>
         /// <param name="withChildrenArrayChildNumberFix"></param>
-        public override void UpdateProperties(bool withChildrenArrayChildNumberFix)
+        public override void UpdateProperties(bool withChildrenArrayChildNumberFix = false)
         {
             // Dependencies are updated before the properties, and overrides are applied last,
             // after the shapes have updated.

@@ -1,0 +1,22 @@
+// Types the editor's files use and no first-commit file declares, written from their callers.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+
+namespace SafePLC.Core.Utilities.DragAndDrop
+{
+    internal class DropByClickEventArgs : EventArgs
+    {
+        public DropByClickEventArgs(object draggableObj, Point position)
+        {
+            DraggableObj = draggableObj;
+            Position = position;
+        }
+
+        public object DraggableObj { get; private set; }
+        public Point Position { get; private set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Types the editor's files use and no first-commit file declares, written from their callers.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+
+namespace SafePLC.Core.Interfaces
+{
+    public interface IPropertyGridVM { }
+}

@@ -1,0 +1,43 @@
+using System.IO;
+using System.Runtime.Serialization;
+using SafePLC.MVVM.Model;
+using Xunit;
+
+namespace SafePlc.Tests
+{
+    // A device's configuration blocks are stored with the document by the data-contract serializer.
+    public class ConfigurationTests
+    {
+        [Fact]
+        public void ConfigurationBlocksSurviveWritingAndReadingBack()
+        {
+            var config = new DeviceConfigurationM();
+            config["SMX100"] = new byte[] { 1, 2, 3, 0xFF };
+            config["SMX100"] = new byte[] { 4, 5 };
+            config["Module"] = new byte[] { 9 };
+
+            var serializer = new DataContractSerializer(typeof(DeviceConfigurationM));
+            DeviceConfigurationM read;
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, config);
+                stream.Position = 0;
+                read = (DeviceConfigurationM)serializer.ReadObject(stream);
+            }
+
+            Assert.Equal(new byte[] { 4, 5 }, read["SMX100"]);
+            Assert.Equal(new byte[] { 9 }, read["Module"]);
+        }
+
+        [Fact]
+        public void UnknownOrResetBlocksReadAsNull()
+        {
+            var config = new DeviceConfigurationM();
+            Assert.Null(config["missing"]);
+
+            config["SMX100"] = new byte[] { 1 };
+            config.Reset();
+            Assert.Null(config["SMX100"]);
+        }
+    }
+}
