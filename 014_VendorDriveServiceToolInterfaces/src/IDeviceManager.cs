@@ -13,6 +13,8 @@ namespace Vendor.DriveServiceTool.Interfaces
 		IDeviceTypeSignature[] Entrys { get; }
 		void Add(string AssemblyFileName);
 		void Add(Assembly ass);
+		void Add(ICachedDeviceTypeSignature[] sigs);
+		void Add(IDeviceTypeSignature[] sigs);
 		IList<string> GetVariants(uint DeviceId);
 		IDeviceTypeSignature[] GetDevicesOfAssembly(Assembly ass);
 		ICachedDeviceTypeSignature[] GetDeviceCachesOfAssembly(Assembly ass);

@@ -6,6 +6,9 @@ namespace Vendor.DriveServiceTool.Interfaces
 {	
 	public interface IIPComManager : Vendor.DriveServiceTool.Interfaces.IComManager
 	{		
+		/// <summary>The channel with the given text (its address), or null.</summary>
+		IDmObject this[string textId] { get; }
+
 		int ParaAccess_TimeOut
 		{
 			get;

@@ -440,6 +440,11 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         }
 
+        /// <summary>
+        /// refreshes the project tree view; a service without a tree view has nothing to do
+        /// </summary>
+        public virtual void UpateProjectTreeView() { }
+
 
 
         /// <summary>

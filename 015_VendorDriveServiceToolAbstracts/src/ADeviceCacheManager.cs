@@ -341,14 +341,14 @@ public class ADeviceCacheManager : ICachedDeviceRespository, IDisposable
 					}
 					catch(Exception ex)
 					{
-						IMessageEntryBase warning = BService.Instance.MessageCollection.AddWarning(ex);
+						BService.Instance.MessageCollection.AddWarning(ex);
 						throw new Exception("Cannot change readonly attribute of destination file", ex);
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				IMessageEntryBase warning = BService.Instance.MessageCollection.AddWarning(ex);
+				BService.Instance.MessageCollection.AddWarning(ex);
 				return; // do not throw => if one of the files e.g. in the target repository cannot be deleted => edit an xml => copy => all others wll be copied
 			}
 
@@ -583,7 +583,7 @@ public class ADeviceCacheManager : ICachedDeviceRespository, IDisposable
 					}
 					else
 					{
-						IMessageEntryInformation message = BService.Instance.MessageCollection.AddInformation("Assembly for that device not installed, remove it from cache.",
+						BService.Instance.MessageCollection.AddInformation("Assembly for that device not installed, remove it from cache.",
 							string.Format("family name: {0}\ndevice name: {1}\nfirmware: {2}", row.DeviceFamily, row.DeviceName, row.Firmware));
 						toDelete2.Add(row);
 					}

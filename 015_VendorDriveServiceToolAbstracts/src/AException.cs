@@ -558,7 +558,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// <param name="ex">the exception</param>
         /// <param name="seperator">the separator character</param>
         /// <returns>the complete message</returns>
-        public static string GetUnderlineExceptionMessages(Exception ex, string seperator)
+        public static string GetUnderlineExceptionMessages(Exception ex, string seperator = " ---> ")
         {
             String strRetValue = ex.Message;
             // Appends the inner messages outermost first. With messages "A" and "B" and separator

@@ -23,8 +23,9 @@ namespace Vendor.DriveServiceTool.Abstracts
     /// <summary>
     /// Parameter device (MotionView, IMS, SDD and comparable) CNC DRIVES
     /// </summary>
-    public abstract class AParaDevice : ADmComObject, IxLoaderDevice, IGuiParaDevice
+    public abstract partial class AParaDevice : ADmComObject, IxLoaderDevice, IGuiParaDevice
     {
+#if APARADEVICE_4_DUPLICATES // Name, Icon, HelpId, HelpFileFormat, HelpFileName, DialogGuid: AParaDevice.cs and aparadevice.7.cs hold the built copies
         #region members
         /// <summary>
         /// All parameter devices share this one name, because it is static and taken from a
@@ -58,6 +59,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public string DialogGuid { get { return BServiceConstants.GUID_TBNODE_DEVICE; } }
         #endregion
+#endif
 
         #region static methods
 

@@ -273,13 +273,13 @@ namespace Vendor.DriveServiceTool.Abstracts
                            string aliasName, uint deviceType, double swVersion, string serialNumber, string oEMserialNumber,
                            string vendorName, string articleName)
             : this(id, new BDeviceIdentification(deviceType, swVersion, aliasName, deviceName, OemFamily,
-                   serialNumber, oEMserialNumber, vendorName, articleName, compliant: -1), level)
+                   serialNumber, oEMserialNumber, vendorName, articleName, Compliant: -1), level)
         { }
 
         public AParaDevice(uint id, string OemFamily, string deviceName, string aliasName, uint deviceType,
                                 double swVersion, string serialNumber, string oEMserialNumber, string vendorName, string articleName)
             : this(id, new BDeviceIdentification(deviceType, swVersion, aliasName, deviceName, OemFamily,
-                   serialNumber, oEMserialNumber, vendorName, articleName, compliant: -1))
+                   serialNumber, oEMserialNumber, vendorName, articleName, Compliant: -1))
         { }
 
         public AParaDevice(uint id, IDeviceIdentification ident, uint level) : this(id, ident)

@@ -358,9 +358,9 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// <returns>indicates if the communication is possible</returns>
         private bool IsCommunicationPossible(ICom com, bool testIt = false)
         {
-            bool endIt;
+            bool endIt = false;
             // A pending halt request stops all traffic before the link state is even checked.
-            if (BService.Instance.TryGetHaltCommunication(out endIt))
+            if (BService.Instance.TryGetHaltCommunication(ref endIt))
             {
                 if (endIt)
                     return false;
@@ -440,7 +440,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                         return;
 
                     Com.ReadParaStream(setId, Para.Id, Convert.ToUInt32(subId),
-                        Convert.ToUInt32(subParaCount), out res, prio);
+                        Convert.ToUInt32(subParaCount), ref res, prio);
                     // A null result during a halt request ends the read quietly. Otherwise it goes
                     // through the error handling below like any other failure.
                     if (res == null)

@@ -11,6 +11,7 @@ using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.BaseTools;
 using System.Security.Policy;
 using Vendor.DriveServiceTool.OEM_Resources;
+using InstallerBase;
 
 namespace Vendor.DriveServiceTool.Abstracts
 {

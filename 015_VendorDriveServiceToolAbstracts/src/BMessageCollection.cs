@@ -42,7 +42,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 				// Builds the position from the caller's member, file and line, e.g. "Run in
 				// C:\src\X.cs line 42".
 				String position = String.Format("{0} in {1} line {2}", memberName, sourceFilePath, sourceLineNumber);
-				Add( MessageSewerage.log, MessageSewerageDetailed.log, Description, Object, position );
+				Add( MessageSewerage.Log, MessageSewerageDetailed.Log, Description, Object, position );
 			}
 			catch(Exception){}
 		}
@@ -52,7 +52,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 			try
 			{
 				String position = String.Format("{0} in {1} line {2}", memberName, sourceFilePath, sourceLineNumber);
-				Add( MessageSewerage.information, MessageSewerageDetailed.information, Description, Object, position );
+				Add( MessageSewerage.Information, MessageSewerageDetailed.Information, Description, Object, position );
 			}
 			catch(Exception){}
 		}
@@ -62,7 +62,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 			try
 			{
 				String position = String.Format("{0} in {1} line {2}", memberName, sourceFilePath, sourceLineNumber);
-				Add( MessageSewerage.warning, MessageSewerageDetailed.warning, Description, Object, position );
+				Add( MessageSewerage.Warning, MessageSewerageDetailed.Warning, Description, Object, position );
 			}
 			catch(Exception){}
 		}
@@ -76,7 +76,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 			try
 			{
 				String position = String.Format("{0} in {1} line {2}", memberName, sourceFilePath, sourceLineNumber);
-				Add( MessageSewerage.warning, MessageSewerageDetailed.internalWarning, Description, Object, position );
+				Add( MessageSewerage.Warning, MessageSewerageDetailed.InternalWarning, Description, Object, position );
 			}
 			catch(Exception){}
 		}
@@ -86,7 +86,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 			try
 			{
 				String position = String.Format("{0} in {1} line {2}", memberName, sourceFilePath, sourceLineNumber);
-				Add( MessageSewerage.error, MessageSewerageDetailed.error, Description, Object, position );
+				Add( MessageSewerage.Error, MessageSewerageDetailed.Error, Description, Object, position );
 			}
 			catch(Exception){}
 		}
@@ -96,7 +96,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 			try
 			{
 				String position = String.Format("{0} in {1} line {2}", memberName, sourceFilePath, sourceLineNumber);
-				Add( MessageSewerage.fatalerror, MessageSewerageDetailed.fatalerror, Description, Object, position );
+				Add( MessageSewerage.FatalError, MessageSewerageDetailed.FatalError, Description, Object, position );
 			}
 			catch(Exception){}
 		}
@@ -214,8 +214,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             try
             {
-                MessageSewerage sewer = MessageSewerage.warning;
-                MessageSewerageDetailed serwerdet = MessageSewerageDetailed.warning;
+                MessageSewerage sewer = MessageSewerage.Warning;
+                MessageSewerageDetailed serwerdet = MessageSewerageDetailed.Warning;
 
                 if (isInternal)
                 {
@@ -227,8 +227,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                     // information detail, so listeners on the warning bits do not get them.
                     if (((IBaseService)BService.Instance).GlobalUserLevel < 4)
                     {
-                        sewer = MessageSewerage.log;
-                        serwerdet = MessageSewerageDetailed.information;
+                        sewer = MessageSewerage.Log;
+                        serwerdet = MessageSewerageDetailed.Information;
                     }
                 }
 

@@ -31,6 +31,11 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// </summary>
         private IFS_Node lastNode;
         private bool _disposed;
+        /// <summary>
+        /// Separator of the volume in a device path ("VOL:/a/b"); it is ':' whatever the host
+        /// system uses (Path.VolumeSeparatorChar is '/' on Unix hosts).
+        /// </summary>
+        private const char DeviceVolumeSeparatorChar = ':';
         #endregion
 
         #region Events
@@ -240,8 +245,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                 // that directory with the OS separator, which GetUnderlinedDir also splits on. A
                 // path without the volume separator throws IndexOutOfRangeException, which the
                 // catch below wraps. Text after a second separator is dropped.
-                string dir = Path.GetDirectoryName(FullDevicePath.Split(Path.VolumeSeparatorChar)[1]);
-                string fullDevicDir = string.Format("{0}{1}{2}", FullDevicePath.Split(Path.VolumeSeparatorChar)[0], Path.VolumeSeparatorChar, dir);
+                string dir = Path.GetDirectoryName(FullDevicePath.Split(DeviceVolumeSeparatorChar)[1]);
+                string fullDevicDir = string.Format("{0}{1}{2}", FullDevicePath.Split(DeviceVolumeSeparatorChar)[0], DeviceVolumeSeparatorChar, dir);
                 IFS_Folder deviceFolder = GetAbsolutDir(fullDevicDir);
                 try
                 {
@@ -317,7 +322,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     // An index error here means the path had no volume separator. It is rewrapped
                     // with a readable message.
-                    deviceFsFile = FullDevicePath.Split(Path.VolumeSeparatorChar)[1];
+                    deviceFsFile = FullDevicePath.Split(DeviceVolumeSeparatorChar)[1];
                 }
                 catch (Exception e)
                 {
@@ -328,7 +333,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 string dir = Path.GetDirectoryName(deviceFsFile);
                 // remark: the device file system uses only forward slashes, don´t replace with OS path converter
                 string fileName = Path.GetFileName(deviceFsFile).ToLower(CultureInfo.InvariantCulture);
-                string fullDeviceDir = string.Format("{0}{1}{2}", FullDevicePath.Split(Path.VolumeSeparatorChar)[0], Path.VolumeSeparatorChar, dir);
+                string fullDeviceDir = string.Format("{0}{1}{2}", FullDevicePath.Split(DeviceVolumeSeparatorChar)[0], DeviceVolumeSeparatorChar, dir);
                 IFS_Folder deviceFolder = GetAbsolutDir(fullDeviceDir, false);
 
                 try
@@ -384,14 +389,14 @@ namespace Vendor.DriveServiceTool.Abstracts
                 String innerFolderPath = "";
                 try
                 {
-                    innerFolderPath = FullDevicePath.Split(Path.VolumeSeparatorChar)[1];
+                    innerFolderPath = FullDevicePath.Split(DeviceVolumeSeparatorChar)[1];
                 }
                 catch (Exception e)
                 {
                     throw new Exception(string.Format("Path '{0}' is not a valid internal full device file path", innerFolderPath), e);
                 }
 
-                string fullDeviceDir = string.Format("{0}{1}{2}", FullDevicePath.Split(Path.VolumeSeparatorChar)[0], Path.VolumeSeparatorChar, innerFolderPath);
+                string fullDeviceDir = string.Format("{0}{1}{2}", FullDevicePath.Split(DeviceVolumeSeparatorChar)[0], DeviceVolumeSeparatorChar, innerFolderPath);
                 IFS_Folder deviceFolder = GetAbsolutDir(fullDeviceDir, false);
                 // Subfolders are emptied first, depth-first, through their own full device paths.
                 // Folders themselves are never removed, only files. A failure in a subfolder
@@ -439,7 +444,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 string deviceFsFile = "";
                 try
                 {
-                    deviceFsFile = FullDevicePath.Split(Path.VolumeSeparatorChar)[1];
+                    deviceFsFile = FullDevicePath.Split(DeviceVolumeSeparatorChar)[1];
                 }
                 catch (Exception e)
                 {
@@ -450,7 +455,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 string dir = Path.GetDirectoryName(deviceFsFile);
                 // native device fs uses only slashes, don´t replace with OS path converter
                 string fileName = Path.GetFileName(deviceFsFile).ToLower(CultureInfo.InvariantCulture);
-                string fullDeviceDir = string.Format("{0}{1}{2}", FullDevicePath.Split(Path.VolumeSeparatorChar)[0], Path.VolumeSeparatorChar, dir);
+                string fullDeviceDir = string.Format("{0}{1}{2}", FullDevicePath.Split(DeviceVolumeSeparatorChar)[0], DeviceVolumeSeparatorChar, dir);
                 IFS_Folder deviceFolder = GetAbsolutDir(fullDeviceDir, false);
 
                 try
@@ -513,9 +518,9 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             try
             {
-                string dir = Path.GetDirectoryName(FullDevicePath.Split(Path.VolumeSeparatorChar)[1]);
+                string dir = Path.GetDirectoryName(FullDevicePath.Split(DeviceVolumeSeparatorChar)[1]);
 
-                string fullDeviceDir = string.Format("{0}{1}{2}", FullDevicePath.Split(Path.VolumeSeparatorChar)[0], Path.VolumeSeparatorChar, dir);
+                string fullDeviceDir = string.Format("{0}{1}{2}", FullDevicePath.Split(DeviceVolumeSeparatorChar)[0], DeviceVolumeSeparatorChar, dir);
                 IFS_Folder deviceFolder = GetAbsolutDir(fullDeviceDir);
                 foreach (IFS_File ffile in deviceFolder.FsFiles)
                 {
@@ -715,7 +720,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             // Example: "VOL:/a/b" gives "VOL". Any ADmObject.PathSeperator inside the volume part
             // also cuts it off there.
-            dir = dir.Split(Path.VolumeSeparatorChar)[0];
+            dir = dir.Split(DeviceVolumeSeparatorChar)[0];
             return dir.Split(new string[] { ADmObject.PathSeperator }, StringSplitOptions.None)[0];
         }
         /// <summary>
@@ -739,7 +744,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
             // Attention: DM uses Filepath to internal path (innerFolderPath), os independent path tool isn´t needed
             // which internal folder will be used for writing the content
-            string innerFolderPath = FullDirectoryPath.Split(Path.VolumeSeparatorChar)[1];
+            string innerFolderPath = FullDirectoryPath.Split(DeviceVolumeSeparatorChar)[1];
             return GetUnderlinedDir(deviceVolume, innerFolderPath);
         }
 

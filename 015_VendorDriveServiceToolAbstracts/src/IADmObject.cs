@@ -110,5 +110,20 @@ namespace Vendor.DriveServiceTool.Abstracts
 		/// Removes all relationsips between this object and its children and vice versa, and calls the same method for childs
 		/// </summary>
 		void CutRelations();
+		/// <summary>
+		/// Identity, texts and help of the object, settable for the view builder.
+		/// </summary>
+		new Guid Guid { get; set; }
+		new string Introduction { get; set; }
+		new string HelpId { get; set; }
+		new HelpFormat HelpFileFormat { get; set; }
+		/// <summary>
+		/// Adds an object together with all objects below it.
+		/// </summary>
+		void AddSubTree(IDmObject subTree, bool takeOnlineState = false);
+		/// <summary>
+		/// Writes this object and the objects below it down to the given level.
+		/// </summary>
+		void SerializeInnerObject(System.Xml.XmlWriter writer, int level = int.MaxValue, bool omitChilds = false);
     }
 }

@@ -1250,8 +1250,10 @@ namespace Vendor.DriveServiceTool.Abstracts
 
 
 		#region ISubParaUpdateInformation.IxInt aus Gründen der Kommunikationseffizienz
+#if APARADEVICE_7_DUPLICATES // AParaDevice.2.cs declares these delegates too
 		private delegate void determineUserUnits(string baseUnit);
 		private delegate void updateUserUnit(ref subParaUnit unit, string baseUnit);
+#endif
 		private delegate void deviceUpdater();
 		#endregion
 

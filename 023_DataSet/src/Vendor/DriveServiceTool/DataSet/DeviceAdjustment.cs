@@ -275,9 +275,9 @@ namespace Vendor.DriveServiceTool.DataSet
                 DeviceSettingV0 devSetV0 = new DeviceSettingV0();
                 devSetV0.ReadXml(fileName);
                 BService.Instance.MessageCollection.AddWarning(
-                    MessageText: "Attempt to load older version of device setting! Converter V0.1 to " + ExpectedXmlVersion + " activated.",
-                    DetailedMessage: fileName,
-                    AdditionalInfo: "Actual version = " + ExpectedXmlVersion + "; file version = " + "V0.1");
+                    "Attempt to load older version of device setting! Converter V0.1 to " + ExpectedXmlVersion + " activated.",
+                    fileName,
+                    "Actual version = " + ExpectedXmlVersion + "; file version = " + "V0.1");
 
                 setting = DeviceSettingV1ToV2.ToV2(DeviceSettingV0ToV1.ToV1(devSetV0));
             }

@@ -1,0 +1,61 @@
+using System;
+using System.Windows.Forms;
+using Vendor.DriveServiceTool.IFrame;
+
+namespace Vendor.DriveServiceTool.Abstracts
+{
+    /// <summary>
+    /// Runs a visualisation timer only while the service lets timers run (no halt) and, unless
+    /// told to ignore it, while its container is visible; Close stops it for good.
+    /// </summary>
+    public class TimerController : ITimerController
+    {
+        private readonly BService service;
+        private readonly Timer timer;
+        private readonly Control container;
+        private readonly bool ignoreVisibility;
+        private bool enabled;
+        private bool closed;
+
+        public TimerController(BService service, Timer timer, Control container) : this(service, timer, container, false) { }
+
+        public TimerController(BService service, Timer timer, Control container, bool ignoreVisibility)
+        {
+            this.service = service;
+            this.timer = timer;
+            this.container = container;
+            this.ignoreVisibility = ignoreVisibility;
+            enabled = timer.Enabled;
+            container.VisibleChanged += Container_VisibleChanged;
+            container.Disposed += Container_Disposed;
+            Apply();
+        }
+
+        public bool Enabled { get { return enabled; } set { enabled = value; Apply(); } }
+        public int Interval { get { return timer.Interval; } set { timer.Interval = value; } }
+        public void Start() { Enabled = true; }
+        public void Stop() { Enabled = false; }
+
+        public void Close()
+        {
+            Unregister();
+            timer.Stop();
+            closed = true;
+        }
+
+        public void Unregister()
+        {
+            container.VisibleChanged -= Container_VisibleChanged;
+            container.Disposed -= Container_Disposed;
+        }
+
+        private void Apply()
+        {
+            bool run = enabled && !closed && !service.HaltTimers && (ignoreVisibility || container.Visible);
+            if (run) timer.Start(); else timer.Stop();
+        }
+
+        private void Container_VisibleChanged(object sender, EventArgs e) { Apply(); }
+        private void Container_Disposed(object sender, EventArgs e) { Close(); }
+    }
+}

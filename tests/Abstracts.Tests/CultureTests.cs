@@ -1,0 +1,71 @@
+using System.Globalization;
+using System.IO;
+using C1.C1Excel;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.ImportFilter;
+using Xunit;
+
+namespace Abstracts.Tests
+{
+    public class CultureTests
+    {
+        static string TempFile(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+        }
+
+        [Fact]
+        public void DictionaryFileIsLookedUpForTheCultureAndItsParent()
+        {
+            BDictionary de = new BDictionary(new CultureInfo("de"));
+            de.Add("Speed", "Drehzahl", "parameter name");
+            de.Add("Mode", "", "no translation yet");
+            string file = TempFile(BCultureDictionaryManager.CultureDictonaryFileExtensionWithDot);
+            de.Save(file);
+
+            BCultureDictionaryManager manager = new BCultureDictionaryManager();
+            manager.Add(file);
+
+            Assert.Equal("Drehzahl", manager.Translate("Speed", new CultureInfo("de-DE")));
+            Assert.Equal("Mode", manager.Translate("Mode", new CultureInfo("de")));
+            Assert.Equal("Torque", manager.Translate("Torque", new CultureInfo("de")));
+            Assert.Equal("Speed", manager.Translate("Speed", new CultureInfo("fr-FR")));
+            Assert.Equal("parameter name", manager.Get(new CultureInfo("de")).CommentDictionary["Speed"]);
+        }
+
+        [Fact]
+        public void DictionaryOfAnotherCultureIsRefused()
+        {
+            BDictionary de = new BDictionary(new CultureInfo("de"));
+            BDictionary fr = new BDictionary(new CultureInfo("fr"));
+            fr.Add("Speed", "Vitesse", "");
+            Assert.ThrowsAny<System.Exception>(() => de.Add(fr));
+            Assert.Equal("Speed", de.Translate("Speed"));
+        }
+
+        [Fact]
+        public void ExcelSheetsBecomeCultureDictionaries()
+        {
+            string file = TempFile(".xlsx");
+            using (C1XLBook book = new C1XLBook())
+            {
+                XLSheet sheet = book.Sheets.Add("de");
+                sheet[0, 0].Value = "Key"; sheet[0, 1].Value = "Text"; sheet[0, 2].Value = "Comment";
+                sheet[1, 0].Value = "Speed"; sheet[1, 1].Value = "Drehzahl"; sheet[1, 2].Value = "name";
+                sheet[2, 0].Value = "Mode"; sheet[2, 1].Value = "Betriebsart";
+                XLSheet notes = book.Sheets.Add("Notes of the translator");
+                notes[0, 0].Value = "not a culture";
+                book.Save(file);
+            }
+
+            BDictionary[] dics = ExcelToCultureDicConverter.Convert(file);
+
+            BDictionary dic = Assert.Single(dics);
+            Assert.Equal("de", dic.Culture.Name);
+            Assert.Equal("Drehzahl", dic.Translate("Speed"));
+            Assert.Equal("Betriebsart", dic.Translate("Mode"));
+            Assert.Equal("name", dic.CommentDictionary["Speed"]);
+            Assert.False(dic.Contains("Key"));
+        }
+    }
+}
