@@ -317,6 +317,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                         fs.Read(buffer, 0, 4);
                         fc.UpdateResult = BitConverter.ToUInt32(buffer, 0);
                         fs.Read(buffer, 0, 4);
+                        fc.RepeatCount = BitConverter.ToUInt32(buffer, 0);
                         buffer = new byte[FlowCommand.UPDATE_FLOW_MAX_FILENAME_LENGHT];
                         fs.Read(buffer, 0, FlowCommand.UPDATE_FLOW_MAX_FILENAME_LENGHT);
                         fc.FileName = UTF8Encoding.ASCII.GetString(buffer);

@@ -1,5 +1,6 @@
 // Stand-in for the ComponentOne zip library (assembly C1.C1Zip), used by 074_StartProductSetup and 085_InstallerBase.
-// It reads zip archives with System.IO.Compression: entries, extraction into a folder, a progress event per file.
+// It reads and writes zip archives with System.IO.Compression: entries, their content, extraction into a
+// folder with a progress event per file, and new archives written entry by entry.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,10 +21,25 @@ namespace C1.C1Zip
 
     public class C1ZipEntry
     {
-        internal C1ZipEntry(string fileName) { FileName = fileName; }
+        private readonly C1ZipFile _owner;
+
+        internal C1ZipEntry(C1ZipFile owner, string fileName) { _owner = owner; FileName = fileName; }
 
         /// <summary>The entry's name inside the archive, with forward slashes.</summary>
         public string FileName { get; }
+
+        /// <summary>A stream over the entry's content, readable after the archive is closed.</summary>
+        public Stream OpenReader()
+        {
+            MemoryStream content = new MemoryStream();
+            using (ZipArchive archive = ZipFile.OpenRead(_owner.FileName))
+            using (Stream entry = archive.GetEntry(FileName).Open())
+            {
+                entry.CopyTo(content);
+            }
+            content.Position = 0;
+            return content;
+        }
     }
 
     public class C1ZipEntryCollection : IEnumerable<C1ZipEntry>
@@ -36,11 +52,24 @@ namespace C1.C1Zip
             _owner = owner;
             foreach (string name in names)
             {
-                _entries.Add(new C1ZipEntry(name));
+                _entries.Add(new C1ZipEntry(owner, name));
             }
         }
 
         public int Count { get { return _entries.Count; } }
+
+        /// <summary>Writes the rest of <paramref name="data"/> as a new entry of the archive being created.</summary>
+        public void Add(Stream data, string entryName, DateTime dateTime)
+        {
+            string name = entryName.Replace('\\', '/');
+            ZipArchiveEntry entry = _owner.Archive.CreateEntry(name);
+            entry.LastWriteTime = dateTime;
+            using (Stream target = entry.Open())
+            {
+                data.CopyTo(target);
+            }
+            _entries.Add(new C1ZipEntry(_owner, name));
+        }
 
         /// <summary>Extracts every file entry below <paramref name="folder"/>, raising the owner's Progress for each.</summary>
         public void ExtractFolder(string folder)
@@ -68,6 +97,13 @@ namespace C1.C1Zip
 
     public class C1ZipFile
     {
+        private ZipArchive _archive;
+
+        public C1ZipFile()
+        {
+            Entries = new C1ZipEntryCollection(this, new string[0]);
+        }
+
         public C1ZipFile(string fileName)
         {
             FileName = fileName;
@@ -93,6 +129,21 @@ namespace C1.C1Zip
             Progress?.Invoke(this, new ZipProgressEventArgs(fileName));
         }
 
-        public void Close() { }
+        internal ZipArchive Archive { get { return _archive; } }
+
+        /// <summary>Starts a new, empty archive written to <paramref name="stream"/>; Close finishes it.</summary>
+        public void Create(Stream stream)
+        {
+            _archive = new ZipArchive(stream, ZipArchiveMode.Create, false);
+        }
+
+        public void Close()
+        {
+            if (_archive != null)
+            {
+                _archive.Dispose();
+                _archive = null;
+            }
+        }
     }
 }
