@@ -75,6 +75,9 @@ namespace Vendor.DriveServiceTool.Abstracts
             }
         }
 
+        /// <summary>Reads the description of the package file (see the string overload).</summary>
+        public APlugInDefinition(FileInfo packageFile) : this(packageFile.FullName) { }
+
         private void CopyFrom(APlugInDefinition o)
         {
             Name = o.Name; Introduction = o.Introduction; Vendor = o.Vendor; SWversionString = o.SWversionString;

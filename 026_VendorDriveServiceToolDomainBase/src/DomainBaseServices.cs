@@ -303,7 +303,7 @@ namespace Vendor.DriveServiceTool.DomainBase
                 sTargetPath = Path.GetDirectoryName(sTargetPath).ToLower();
                         
 
-                List<String> plugInAssemblyPath = new PlugInManager.PlugInManager().PlugInAssemblyPathes();
+                List<String> plugInAssemblyPath = new List<String>(new PlugInManager.PlugInManager().PlugInAssemblyPathes());
 
 
                 foreach (String sPath in plugInAssemblyPath)
