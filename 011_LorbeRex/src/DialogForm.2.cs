@@ -130,8 +130,8 @@ namespace LorbeRex
                 this.ScopeControl.CurrentAccessID = 1;
                 this.ScopeControl.CurrentAxis = 1;
                 if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.SCP", this.DeviceId))
-                    this.ScopeControl.CurrentSchema = ScopeControl.ScopeType.SPC_INV;
-                else this.ScopeControl.CurrentSchema = ScopeControl.ScopeType.MotorControl;
+                    this.ScopeControl.CurrentSchema = ScopeControl.ScopeType.eEncoderSCP;
+                else this.ScopeControl.CurrentSchema = ScopeControl.ScopeType.eSpeedEncoder;
                 this.ScopeControl.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.ScopeControl.LanguageID = 0;
                 this.ScopeControl.Location = new System.Drawing.Point(0, 0);

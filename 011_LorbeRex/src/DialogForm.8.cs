@@ -466,8 +466,8 @@ namespace LorbeRex
 			{
 				// Only SLS and SCA elements map an access ID to an axis. The axis ID is 0-based
 				// and the scope axis is 1-based, so axis ID 0 is shown as axis 1.
-				case ScopeControl.ScopeType.SLS : elements = DataDoc.Supervision.Elements.FindAll(item=>item.Name == "SLS"); break;
-				case ScopeControl.ScopeType.SCA : elements = DataDoc.Supervision.Elements.FindAll(item=>item.Name == "SCA"); break;
+				case ScopeControl.ScopeType.eSLS_SCP : elements = DataDoc.Supervision.Elements.FindAll(item=>item.Name == "SLS"); break;
+				case ScopeControl.ScopeType.eSCA_SCP : elements = DataDoc.Supervision.Elements.FindAll(item=>item.Name == "SCA"); break;
 			}
 			if (elements.Exists(item => item.AccessID == AccessID))
 				ScopeControl.CurrentAxis = (byte)(elements.Find(item=>item.AccessID == AccessID).GetAxisID + 1);

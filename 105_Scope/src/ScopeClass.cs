@@ -152,6 +152,7 @@ namespace Scope
         {
             // Passing null makes the class create and own its ConnectClass. Dispose runs only
             // after the modal dialog closes.
+            DiDynData.Load();
             var SC = new ScopeClass(null);
             SC.Monitoring = false;
             SC.StartDialog(true);

@@ -260,8 +260,8 @@ namespace Scope
                 Statustimer.Enabled = true;
 
                 // The handler receives the zero-based index, for example 0 for axis 1.
-                if (this.a != null)
-                    this.a((byte)(CurrentAxisIDValue - 1));
+                if (this.OnAxisChange != null)
+                    this.OnAxisChange((byte)(CurrentAxisIDValue - 1));
             }
         }
         public byte CurrentRelativeAxisSCP
@@ -309,8 +309,8 @@ namespace Scope
                 CurrentAccessIDValue = value;
                 // The handler gets the current schema and the zero-based axis index, not the
                 // access ID that was just set.
-                if (this.d != null)
-                    this.d(this.CurrentSchema, (byte)(CurrentAxisIDValue - 1));
+                if (this.OnAccessIDChange != null)
+                    this.OnAccessIDChange(this.CurrentSchema, (byte)(CurrentAxisIDValue - 1));
             }
         }
 

@@ -11,6 +11,7 @@ namespace Scope
 	public partial class ScopeControl : UserControl
 	{
 
+#if SCOPECONTROL_SECOND_DECLARATIONS // left out: the fuller declarations are in ScopeControl.cs, .2, .3 and .9
 		public ConnectClass ConnectClass;
 		private int CLanguageID;
 
@@ -55,6 +56,7 @@ namespace Scope
 		/// Static, so the sub-ID is shared by every instance of this control.
 		/// </summary>
 		private static string Devicesubid = string.Empty;
+#endif
 
 		/// <summary>
 		/// Fills the schema list for the connected device type. The list is cleared first so

@@ -144,7 +144,7 @@ namespace Scope
 
                             Scope_EncoderSCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_ScopeEncoderSCP(out scope, CurrentRelativeAxisSCP))
+                            if (ConnectClass.Scope_ScopeEncoderSCP(ref scope, CurrentRelativeAxisSCP))
                             {
                                 // The scale factors are sent with every sample, so a change of
                                 // unit configuration on the unit takes effect on the next tick.
@@ -213,7 +213,7 @@ namespace Scope
                         {
                             Scope_SpeedEncoderSCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SpeedEncoderSCP(out scope, CurrentRelativeAxisSCP))
+                            if (ConnectClass.Scope_SpeedEncoderSCP(ref scope, CurrentRelativeAxisSCP))
                             {
                                 // This telegram carries only a speed factor. PFactor keeps
                                 // whatever value it had before and is only guarded against 0.
@@ -256,7 +256,7 @@ namespace Scope
                         {
                             Scope_EncoderPass1_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_EncoderPass1SCP(out scope, CurrentRelativeAxisSCP))
+                            if (ConnectClass.Scope_EncoderPass1SCP(ref scope, CurrentRelativeAxisSCP))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -302,7 +302,7 @@ namespace Scope
                         {
                             Scope_EncoderPass1_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_EncoderPass1SCP(out scope, CurrentRelativeAxisSCP))
+                            if (ConnectClass.Scope_EncoderPass1SCP(ref scope, CurrentRelativeAxisSCP))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -356,7 +356,7 @@ namespace Scope
 
                             // The SDI, SLI, SEL, SSX, SLP, SLS, SCA and SOS functions are
                             // addressed by access ID rather than by axis index.
-                            if (ConnectClass.Scope_SDI_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SDI_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -426,7 +426,7 @@ namespace Scope
                         {
                             Scope_SDI_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SDI_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SDI_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -474,7 +474,7 @@ namespace Scope
                         {
                             Scope_SDI_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SDI_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SDI_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -521,7 +521,7 @@ namespace Scope
                         {
                             Scope_SLI_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SLI_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SLI_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -584,7 +584,7 @@ namespace Scope
                         {
                             Scope_SEL_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SEL_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SEL_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -652,7 +652,7 @@ namespace Scope
                         {
                             Scope_SSX_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SSX_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SSX_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -707,7 +707,7 @@ namespace Scope
                         {
                             Scope_SLP_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SLP_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SLP_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -765,7 +765,7 @@ namespace Scope
                         {
                             Scope_SLS_SCA_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SLS_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SLS_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -819,7 +819,7 @@ namespace Scope
                         {
                             Scope_SLS_SCA_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SCA_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SCA_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -871,7 +871,7 @@ namespace Scope
                         {
                             Scope_SCAPos_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SCA_Position_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SCA_Position_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -929,7 +929,7 @@ namespace Scope
                         {
                             Scope_SOS_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SOS_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SOS_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -1003,7 +1003,7 @@ namespace Scope
                         {
                             Scope_SOS_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SOS_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SOS_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -1048,7 +1048,7 @@ namespace Scope
                         {
                             Scope_SOS_SCP_Typ scope = null;
 
-                            if (ConnectClass.Scope_SOS_SCP(out scope, CurrentAccessID))
+                            if (ConnectClass.Scope_SOS_SCP(ref scope, CurrentAccessID))
                             {
                                 PFactor = scope.FaktorPos;
                                 VFactor = scope.FaktorSpeed;
@@ -1093,7 +1093,7 @@ namespace Scope
                         {
                             Scope_RobotAxis_Typ scope = null;
 
-                            if (ConnectClass.Scope_RobotAxis_SCP(out scope))
+                            if (ConnectClass.Scope_RobotAxis_SCP(ref scope))
                             {
                                 // The factors are used without a zero guard here. Values are
                                 // rounded to 2 decimals. For example, pos = 12345, FaktorPos = 100
@@ -1142,7 +1142,7 @@ namespace Scope
                         {
                             Scope_TcpPosition_Typ scope = null;
 
-                            if (ConnectClass.Scope_TcpPosition_SCP(out scope))
+                            if (ConnectClass.Scope_TcpPosition_SCP(ref scope))
                             {
                                 // The vector components are sent with an offset of 2000000 and in
                                 // tenths. For example, VectorX = 2001234 gives 123.4 and 1999000
@@ -1184,7 +1184,7 @@ namespace Scope
                         {
                             Scope_TcpOrientation_Typ scope = null;
 
-                            if (ConnectClass.Scope_TcpOrientation_SCP(out scope))
+                            if (ConnectClass.Scope_TcpOrientation_SCP(ref scope))
                             {
                                 // These defaults of 1 are the values shown when FrameType is
                                 // neither 15 nor 51.
@@ -1292,7 +1292,7 @@ namespace Scope
                         {
                             Scope_Guard_Typ scope = null;
 
-                            if (ConnectClass.Scope_Guard_SCP(out scope))
+                            if (ConnectClass.Scope_Guard_SCP(ref scope))
                             {
                                 // The guard position and speed are byte-reversed floats, rounded
                                 // to 2 decimals for display.
@@ -1327,7 +1327,7 @@ namespace Scope
                         {
                             Scope_SLSc_Typ scope = null;
 
-                            if (ConnectClass.Scope_SLSc_SCP(out scope))
+                            if (ConnectClass.Scope_SLSc_SCP(ref scope))
                             {
                                 LiveValues[(int)ScopeSLScValues.eRelease] = scope.Release;
                                 LiveValues[(int)ScopeSLScValues.eViolatedGuard] = scope.ViolatedGuardID;
@@ -1352,7 +1352,7 @@ namespace Scope
                         {
                             Scope_SZMc_Typ scope = null;
 
-                            if (ConnectClass.Scope_SZMc_SCP(out scope))
+                            if (ConnectClass.Scope_SZMc_SCP(ref scope))
                             {
                                 LiveValues[(int)ScopeSZMcValues.eRelease] = scope.Release;
                                 LiveValues[(int)ScopeSZMcValues.eViolatedGuard] = scope.ViolatedGuardID;
@@ -1380,7 +1380,7 @@ namespace Scope
                         {
                             Scope_SOMc_Typ scope = null;
 
-                            if (ConnectClass.Scope_SOMc_SCP(out scope))
+                            if (ConnectClass.Scope_SOMc_SCP(ref scope))
                             {
                                 // The unit sends cosines. Acos converts them to degrees, so a
                                 // cosine of 0.5 gives 60.0.
@@ -1424,7 +1424,7 @@ namespace Scope
                         {
                             Scope_SCUc_Typ scope = null;
 
-                            if (ConnectClass.Scope_SCUc_SCP(out scope))
+                            if (ConnectClass.Scope_SCUc_SCP(ref scope))
                             {
                                 LiveValues[(int)ScopeSCUcValues.eRelease] = scope.Release;
                                 LiveValues[(int)ScopeSCUcValues.eActToolID] = scope.ActRobotToolID;
@@ -1450,9 +1450,9 @@ namespace Scope
 					// factors of their own.
 					case ScopeType.eEncoder:
 						{
-							Scope_Encoder_Typ Double1;
+							Scope_Encoder_Typ Double1 = null;
 
-							if(ConnectClass.Scope_ScopeEncoder(out Double1, CurrentAxis))
+							if(ConnectClass.Scope_ScopeEncoder(ref Double1, CurrentAxis))
 							{
 								LiveValues[(int)ScopeEncoderValues.ActualAcceleration] = (float)(Double1.acc_system) / (float)VFactor;
 								LiveValues[(int)ScopeEncoderValues.PositionEncoderA] = (float)(Double1.position20A) / (float)PFactor;
@@ -1479,9 +1479,9 @@ namespace Scope
 						}break;
 					case ScopeType.eSpeedEncoder:
 						{
-							Scope_SpeedEncoder_Typ Double1;
+							Scope_SpeedEncoder_Typ Double1 = null;
 
-							if( ConnectClass.Scope_SpeedEncoder( out Double1, CurrentAxis) )
+							if( ConnectClass.Scope_SpeedEncoder( ref Double1, CurrentAxis) )
 							{
 								LiveValues[(int)ScopeSpeedEncoderValues.SpeedEncoderA] = (double)(Double1.vsystemA) / VFactor;
 								LiveValues[(int)ScopeSpeedEncoderValues.SpeedEncoderB] = (double)(Double1.vsystemB) / VFactor;
@@ -1505,9 +1505,9 @@ namespace Scope
 						}break;
 					case ScopeType.eSLA:
 						{
-							Scope_SLA_Typ Double1;
+							Scope_SLA_Typ Double1 = null;
 
-							if(ConnectClass.Scope_SLA(out Double1,CurrentAxis, ExtendedPI))
+							if(ConnectClass.Scope_SLA(ref Double1,CurrentAxis, ExtendedPI))
 							{
 								LiveValues[(int)ScopeSLAValues.ActualValue] = (double)(Double1.SpeedAct) / VFactor;
 								LiveValues[(int)ScopeSLAValues.ForecastSpeed] = (double)(Double1.SpeedFc) / VFactor;
@@ -1539,7 +1539,7 @@ namespace Scope
 					case ScopeType.eESS3:
 					case ScopeType.eESS4:						
 						{
-							Scope_ESS_Typ Double1;
+							Scope_ESS_Typ Double1 = null;
 
 							byte iess=0;
 							// Bestimmen der ESS Kanales
@@ -1552,7 +1552,7 @@ namespace Scope
 							if(CurrentSchemaValue == ScopeType.eESS4)
 								iess = 4;
 
-							if(ConnectClass.Scope_ScopeESS(out Double1, iess, CurrentAxis))
+							if(ConnectClass.Scope_ScopeESS(ref Double1, iess, CurrentAxis))
 							{
 								// Online Datenspeicherung
 								if(!LogIt)
@@ -1595,9 +1595,9 @@ namespace Scope
 						}break;
 					case ScopeType.eELC2:
 						{
-							Scope_ELC_Typ Double1;
+							Scope_ELC_Typ Double1 = null;
 
-							if(ConnectClass.Scope_ScopeELC(out Double1, CurrentAxis))
+							if(ConnectClass.Scope_ScopeELC(ref Double1, CurrentAxis))
 							{
 								// Online Datenspeicherung
 								if(!LogIt)
@@ -1624,9 +1624,9 @@ namespace Scope
 						}break;
 					case ScopeType.eMsc1Filter:
 						{
-							Scope_Filter_Typ Double1;
+							Scope_Filter_Typ Double1 = null;
 
-							if(ConnectClass.Scope_ScopeMSCFilter(out Double1, CurrentAxis))
+							if(ConnectClass.Scope_ScopeMSCFilter(ref Double1, CurrentAxis))
 							{
 								// The integral is divided by 125 for display. With unit 5 it is
 								// divided by a further 60. For example, 7500 gives 60, or 1 with
@@ -1660,9 +1660,9 @@ namespace Scope
 						}break;
 					case ScopeType.ePsc1Filter:
 						{
-							Scope_Filter_Typ Double1;
+							Scope_Filter_Typ Double1 = null;
 
-							if(ConnectClass.Scope_ScopePSCFilter(out Double1, CurrentAxis))
+							if(ConnectClass.Scope_ScopePSCFilter(ref Double1, CurrentAxis))
 							{
 								double DataChannel3 = (double)(Double1.integral / 125.0);
 								if(Einheit == 5) //Wenn Einheit Minuten ist, muss auch integral von us auf min umgerechnet werden
@@ -1697,8 +1697,8 @@ namespace Scope
 					case ScopeType.eAnalogFilter:
 					case ScopeType.eAnalogAdder:
 						{
-							PicEncoderPass1s_Typ Double2;
-							if(ConnectClass.Diag_PicEncoderPass1(out Double2))
+							PicEncoderPass1s_Typ Double2 = null;
+							if(ConnectClass.Diag_PicEncoderPass1( ref Double2))
 							{
 								switch(CurrentSchemaValue)
 								{
@@ -1770,15 +1770,15 @@ namespace Scope
 							// The speed-encoder telegram is only requested for the compact,
 							// modular, Modular200 and SCP unit types. For other types Double1
 							// stays null and no sample is taken.
-							if(ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact"))
+							if(ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
 							{
-								if(!ConnectClass.Scope_SpeedEncoder(out Double1, CurrentAxis)) Double1 = null;
+								if(!ConnectClass.Scope_SpeedEncoder(ref Double1, CurrentAxis)) Double1 = null;
 							}
-							if(ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular") || 
-								ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular200") ||
-								ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.SCP"))
+							if(ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId) || 
+								ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular200", DeviceId) ||
+								ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.SCP", DeviceId))
 							{
-								if(!ConnectClass.Scope_SpeedEncoder(out Double1, CurrentAxis)) Double1 = null;
+								if(!ConnectClass.Scope_SpeedEncoder(ref Double1, CurrentAxis)) Double1 = null;
 							}
 							if(Double1 != null)
 							{
@@ -1801,9 +1801,9 @@ namespace Scope
 						}break;
 					case ScopeType.eAnalog:
 						{
-							Scope_Analog_Typ Double1;
+							Scope_Analog_Typ Double1 = null;
 
-							if(ConnectClass.Scope_ScopeAnalog(out Double1))
+							if(ConnectClass.Scope_ScopeAnalog(ref Double1))
 							{
 								// A successful read can still return no object. In that case the
 								// tick counts as "no sample".
@@ -1834,9 +1834,9 @@ namespace Scope
 						}break;
 					case ScopeType.eEncoderPass1_EncoderBox:
 						{
-							Scope_EncoderPass1_EncoderBox_Typ Double1;
+							Scope_EncoderPass1_EncoderBox_Typ Double1 = null;
 
-							if(ConnectClass.Scope_EncoderPass1_EncoderBox(out Double1))
+							if(ConnectClass.Scope_EncoderPass1_EncoderBox(ref Double1))
 							{
 								// The encoder box sends factors as powers of ten. For example,
 								// FaktorPos = 3 gives PFactor = 1000, so PositionA = 12345 shows
@@ -1873,9 +1873,9 @@ namespace Scope
 						}break;
 					case ScopeType.eEncoderPass2_EncoderBox:
 						{
-							Scope_EncoderPass2_EncoderBox_Typ Double1;
+							Scope_EncoderPass2_EncoderBox_Typ Double1 = null;
 
-							if(ConnectClass.Scope_EncoderPass2_EncoderBox(out Double1))
+							if(ConnectClass.Scope_EncoderPass2_EncoderBox(ref Double1))
 							{
 								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
 								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
@@ -1904,9 +1904,9 @@ namespace Scope
 
 					case ScopeType.eSLA_EncoderBox:
 						{
-							Scope_SLA_EncoderBox_Typ Double1;
+							Scope_SLA_EncoderBox_Typ Double1 = null;
 
-							if(ConnectClass.Scope_SLA_EncoderBox(out Double1))
+							if(ConnectClass.Scope_SLA_EncoderBox(ref Double1))
 							{
 								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
 								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
@@ -1954,9 +1954,9 @@ namespace Scope
 						}break;
 					case ScopeType.eEVCPosition:
 						{
-							Scope_EVCPosition Double1;
+							Scope_EVCPosition Double1 = null;
 
-							if(ConnectClass.Scope_EVCPosition(out Double1))
+							if(ConnectClass.Scope_EVCPosition(ref Double1))
 							{
 								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
 								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
@@ -2004,9 +2004,9 @@ namespace Scope
 						}break;
 					case ScopeType.eEVCSpeed:
 						{
-							Scope_EVCSpeed Double1;
+							Scope_EVCSpeed Double1 = null;
 
-							if(ConnectClass.Scope_EVCSpeed(out Double1))
+							if(ConnectClass.Scope_EVCSpeed(ref Double1))
 							{
 								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
 								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
@@ -2053,11 +2053,11 @@ namespace Scope
 					case ScopeType.eSCU_MPM1:
 					case ScopeType.eSCU_MPM2:
 						{
-							Scope_MPM_Typ Double1;
+							Scope_MPM_Typ Double1 = null;
 							bool result = false;
 
-							if(CurrentSchemaValue == ScopeType.eSCU_MPM1) { result = ConnectClass.Scope_SCU_MPM1(out Double1, (int)CurrentAxis); }
-							else { result = ConnectClass.Scope_SCU_MPM2(out Double1, (int)CurrentAxis); }
+							if(CurrentSchemaValue == ScopeType.eSCU_MPM1) { result = ConnectClass.Scope_SCU_MPM1(ref Double1, (int)CurrentAxis); }
+							else { result = ConnectClass.Scope_SCU_MPM2(ref Double1, (int)CurrentAxis); }
 
 							if(result)
 							{

@@ -11,6 +11,7 @@ namespace Scope
     public partial class ScopeControl : UserControl, IDisposable
     {
         #region Private
+#if SCOPECONTROL_SECOND_DECLARATIONS // left out: ScopeType (all members) and the event delegates are declared in ScopeControl.9.cs
         
         // If the enum's values are modified, the exporting file interface need to change too
         public enum ScopeType
@@ -33,6 +34,7 @@ namespace Scope
 
         //類別       
         private delegate void AccessIDEventHandler();
+#endif
 
         #endregion
 

@@ -19,6 +19,7 @@ namespace Scope
   {
     #region Interfaces
 
+#if SCOPECONTROL_SECOND_DECLARATIONS // left out: the delegates that ScopeForm and the configuration tool use are declared in ScopeControl.9.cs
     /// <summary>
     /// The axis event handler
     /// </summary>
@@ -37,6 +38,7 @@ namespace Scope
     /// <param name="OldValue">The old selected access ID</param>
     /// </summary>
     public delegate void AccessIDEventHandler(int NewValue, int OldValue);
+#endif
 
     #endregion
 

@@ -106,6 +106,7 @@ namespace Scope
             if (MyParentClass.ConnectClass.Connection_State == DynEnums.ValueOf("Connect_State.Connected", DeviceId))
             {
                 Connectbutton.Text = Txt_Connect;
+                ScopeControl.Hold = true;
                 this.MyParentClass.ConnectClass.Disconnect();
             }
             else if (MyParentClass.ConnectClass.Connection_State ==
@@ -113,6 +114,8 @@ namespace Scope
             {
                 Connectbutton.Text = Txt_DisConnect;
                 this.MyParentClass.ConnectClass.Connect(0, 0);
+                // As the hosting tools do when their scope page is shown: the scope reads while connected.
+                ScopeControl.Hold = false;
             }
         }
     }

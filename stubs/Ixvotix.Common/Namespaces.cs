@@ -6,3 +6,4 @@ namespace Ixvotix.Streaming { internal static class NamespaceMarker { } }
 namespace Ixvotix.Components { internal static class NamespaceMarker { } }
 namespace Ixvotix.PascalTypes.RTL { internal static class NamespaceMarker { } }
 namespace Ixvotix.Design { internal static class NamespaceMarker { } }
+namespace Ixvotix.BasicTypes { internal static class NamespaceMarker { } }

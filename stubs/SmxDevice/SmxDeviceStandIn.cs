@@ -82,6 +82,10 @@ namespace SmxDevice
         {
             byte[] reply = new byte[ReplyLength];
             int ack = DynDicts.ValueOf(null, "Command_Ack_Compact", cmd, 0);
+            if (cmd == DynEnums.ValueOf("Command_Code.SYSTEM_GOTORUN", null))
+                DeviceState = DynEnums.ValueOf("Device_State.Run", null);
+            else if (cmd == DynEnums.ValueOf("Command_Code.SYSTEM_GOTOSTOP", null))
+                DeviceState = DynEnums.ValueOf("Device_State.Stop", null);
             if (ack == int.MinValue)
                 ack = cmd;
             counter++;
@@ -90,7 +94,33 @@ namespace SmxDevice
             reply[2] = (byte)(counter >> 8);
             reply[3] = (byte)ack;
             reply[4] = (byte)(DeviceState & 0x0F);
+            if (IsScopeCommand(cmd))
+                FillScopeSample(reply);
             return reply;
+        }
+
+        /// <summary>Scope reads: the FL_ commands that fetch one sample of a monitored function.</summary>
+        private static bool IsScopeCommand(int cmd)
+        {
+            string name = DynEnums.KeyOf("Command_Code", cmd, null);
+            return name.StartsWith("FL_SCOPE") || name.StartsWith("FL_SPEED_ENCODER") || name.StartsWith("FL_SCESS")
+                || name.StartsWith("FL_SCSLA") || name.StartsWith("FL_MSC1") || name.StartsWith("FL_PSC1");
+        }
+
+        /// <summary>
+        /// One scope sample in the data bytes after the 12-byte reply head: 16-bit little-endian
+        /// words, each a sine of the stand-in's running time (period 2 s, amplitude 1000) with its own
+        /// phase, so every field of the sample record the tool reads carries a moving signal.
+        /// </summary>
+        private static void FillScopeSample(byte[] reply)
+        {
+            double t = Environment.TickCount / 1000.0;
+            for (int i = 12, k = 0; i + 1 < reply.Length; i += 2, k++)
+            {
+                short value = (short)Math.Round(1000 * Math.Sin(Math.PI * t + k * Math.PI / 4));
+                reply[i] = (byte)value;
+                reply[i + 1] = (byte)(value >> 8);
+            }
         }
 
         public void Dispose()
@@ -108,6 +138,9 @@ namespace SmxDevice
             int port = args.Length > 1 ? int.Parse(args[1]) : 50000;
             using (SmxDeviceStandIn device = new SmxDeviceStandIn(address, port))
             {
+                // A third argument names the state to start in (a Device_State entry, e.g. Run).
+                if (args.Length > 2)
+                    device.DeviceState = DynEnums.ValueOf("Device_State", args[2], null);
                 Console.WriteLine("SMX device stand-in listening on " + address + ":" + device.Port);
                 Thread.Sleep(Timeout.Infinite);
             }

@@ -1,0 +1,133 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using AlneZo;
+using ConnectionClassLibrary;
+using Scope;
+using SmxDevice;
+using Xunit;
+
+namespace Smx.Tests
+{
+    /// <summary>The scope: it records the channels of a schema from the controller and plots them.</summary>
+    [Collection("DynEnums")]
+    public class ScopeTests
+    {
+        public ScopeTests()
+        {
+            Assert.Equal(string.Empty, DiDynData.Load());
+        }
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        private static void PumpUntil(Func<bool> done, int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Runs a UI test body on its own STA thread with a message loop of its own.</summary>
+        private static void RunOnUiThread(Action body)
+        {
+            Exception error = null;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000), "the UI test did not finish");
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        [Fact]
+        public void Capture_RecordsTheSpeedEncoderChannelsFromTheController()
+        {
+            RunOnUiThread(CaptureSpeedEncoder);
+        }
+
+        [Fact]
+        public void CurrentSchema_TakesOnlySchemasOfferedForTheDeviceAndSizesTheChannels()
+        {
+            RunOnUiThread(() =>
+            {
+                using (Form form = new Form())
+                {
+                    ScopeControl scope = new ScopeControl(true) { Dock = DockStyle.Fill };
+                    form.Controls.Add(scope);
+                    form.Show();
+                    scope.InitSchemaComboBox(true);   // a compact device (the default device type)
+                    Ixvotix.PlotLab.Scope plot = Find<Ixvotix.PlotLab.Scope>(scope, "IxvotixScope");
+
+                    scope.CurrentSchema = ScopeControl.ScopeType.eESS1;
+                    Assert.Equal(ScopeControl.ScopeType.eESS1, scope.CurrentSchema);
+                    Assert.Equal(4, plot.Channels.Count);
+
+                    // an SCP-only schema is not offered for a compact device: the scope falls back
+                    scope.CurrentSchema = ScopeControl.ScopeType.eSOS_SCP;
+                    Assert.Equal(ScopeControl.ScopeType.eSpeedEncoder, scope.CurrentSchema);
+                    Assert.Equal(3, plot.Channels.Count);
+                }
+            });
+        }
+
+        private static void CaptureSpeedEncoder()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                device.DeviceState = DynEnums.ValueOf("Device_State.Run", null);
+                ConnectClass cc = new ConnectClass(null, false);
+                using (Form form = new Form())
+                {
+                    try
+                    {
+                        cc.Connection_Media = DynEnums.ValueOf("Connect_Media.TCP", null);
+                        cc.Timeout_Interval = 2000;
+                        cc.IP = "127.0.0.1";
+                        Assert.True(cc.Connect(), cc.ErrorMessage);
+
+                        ScopeControl scope = new ScopeControl(true) { Dock = DockStyle.Fill };
+                        scope.SetConnection = cc;
+                        scope.Hold = false;   // as the hosting forms do when the scope is shown
+                        form.Size = new System.Drawing.Size(1200, 800);
+                        form.Controls.Add(scope);
+                        form.Show();
+                        scope.InitSchemaComboBox(true);
+                        scope.CurrentSchema = ScopeControl.ScopeType.eSpeedEncoder;
+
+                        Button capture = Find<Button>(scope, "SSbutton");
+                        PumpUntil(() => capture.Enabled, 5000);
+                        Assert.True(capture.Enabled);
+                        capture.PerformClick();
+                        Assert.True(scope.IsCapturing);
+
+                        Ixvotix.PlotLab.Scope plot = Find<Ixvotix.PlotLab.Scope>(scope, "IxvotixScope");
+                        PumpUntil(() => plot.Channels.Count == 3 && plot.Channels[0].Data.Count >= 10, 8000);
+                        Assert.Equal(3, plot.Channels.Count);
+                        double[] speedA = plot.Channels[0].Data.GetYData();
+                        Assert.True(speedA.Length >= 10, "samples: " + speedA.Length);
+                        // the stand-in sends a moving signal: the plotted samples are not all alike
+                        Assert.True(speedA.Distinct().Count() > 1);
+                        double[] times = plot.Channels[0].Data.GetXData();
+                        Assert.True(times.Last() > times.First());
+                    }
+                    finally
+                    {
+                        cc.Dispose();
+                    }
+                }
+            }
+        }
+    }
+}
