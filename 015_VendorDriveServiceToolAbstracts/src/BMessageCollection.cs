@@ -47,7 +47,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 			catch(Exception){}
 		}
 
-		public void AddInformation(String Description, string Object, [CallerMemberName] string memberName = "", [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int sourceLineNumber = 0)
+		public void AddInformation(String Description, string Object = null, [CallerMemberName] string memberName = "", [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int sourceLineNumber = 0)
 		{
 			try
 			{

@@ -10,16 +10,16 @@ namespace Vendor.DriveServiceTool.Abstracts
     /// </summary>
     public class TimerController : ITimerController
     {
-        private readonly BService service;
+        private readonly IService service;
         private readonly Timer timer;
         private readonly Control container;
         private readonly bool ignoreVisibility;
         private bool enabled;
         private bool closed;
 
-        public TimerController(BService service, Timer timer, Control container) : this(service, timer, container, false) { }
+        public TimerController(IService service, Timer timer, Control container) : this(service, timer, container, false) { }
 
-        public TimerController(BService service, Timer timer, Control container, bool ignoreVisibility)
+        public TimerController(IService service, Timer timer, Control container, bool ignoreVisibility)
         {
             this.service = service;
             this.timer = timer;
@@ -34,7 +34,24 @@ namespace Vendor.DriveServiceTool.Abstracts
         public bool Enabled { get { return enabled; } set { enabled = value; Apply(); } }
         public int Interval { get { return timer.Interval; } set { timer.Interval = value; } }
         public void Start() { Enabled = true; }
-        public void Stop() { Enabled = false; }
+        public bool Stop()
+        {
+            bool wasRunning = timer.Enabled && !closed;
+            Enabled = false;
+            return wasRunning;
+        }
+
+        /// <summary>True when the control and all its parents are shown.</summary>
+        public static bool IsObjectVisible(Control control)
+        {
+            return control != null && !control.IsDisposed && control.Visible;
+        }
+
+        /// <summary>True when the control is disposed or no longer sits on a form.</summary>
+        public static bool IsObjectOrphan(Control control)
+        {
+            return control == null || control.IsDisposed || control.FindForm() == null;
+        }
 
         public void Close()
         {

@@ -29,6 +29,8 @@ namespace Vendor.DriveServiceTool.IFrame
 		void StartDeviceArchiveLoader(IParaDevice LoaderDevice);
 		void ShowExceptionDialogRequest(object AnyParent, Form errorDialog);
 		DialogResult ShowExceptionDialogBlocking(object AnyParent, Form errorDialog, string failMessage = null, string failInfo = null);
+		/// <summary>The help window that shows the help books of a device (the device error dialog asks it).</summary>
+		IHtmlHelpBrowse GetHelpBrowser(IParaDevice device);
 	}
 
 	/// <summary>

@@ -8,7 +8,8 @@ namespace Vendor.DriveServiceTool.IFrame
 		bool Enabled { get; set; }
 		int Interval { get; set; }
 		void Start();
-		void Stop();
+		/// <summary>Stops the timer; false when it was not running (another tick is being handled, or it is closed).</summary>
+		bool Stop();
 		void Close();
 		void Unregister();
 	}
