@@ -12,7 +12,8 @@ namespace Vendor.DriveServiceTool.Controls
   /// Signature of the event raised on double-click; line and column arrive as -1 when the message
   /// has none.
   /// </summary>
-  public delegate void CompileMessageOutput( int id, CompileMessageSeverage severage, string description, int line, int column, string objectName, object tag );
+  // Declared once, in CommonDelegates.cs:
+  // public delegate void CompileMessageOutput( int id, CompileMessageSeverage severage, string description, int line, int column, string objectName, object tag );
 
   public partial class CompilerOutputControl : System.Windows.Forms.UserControl
   {

@@ -327,7 +327,7 @@ namespace Vendor.DriveServiceTool.Controls
         /// Joins the messages from the outermost exception to the innermost. An outer "A" with an
         /// inner "B" gives "A\n---&gt; B". Only the outermost stack trace is added.
         /// </summary>
-        static public string GetExceptionInfo(Exception ex, bool AddStack)
+        static public string GetExceptionInfo(Exception ex, bool AddStack = false)
         {
             string retVal = "";
 

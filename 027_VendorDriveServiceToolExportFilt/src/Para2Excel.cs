@@ -1416,7 +1416,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 				{
 					// Bit k of Attributes_Value becomes 1 or 0 under attribute title k. Example: a
 					// value of 5 with three titles gives 1, 0, 1.
-					Sheet[i, (int) x++].SetValue(((para.Attributes_Value & (1 << k)) == 0) ? 0 : 1, Row.Style);
+					Sheet[i, (int) x++].SetValue(((para.Attributes_Value & (1UL << k)) == 0) ? 0 : 1, Row.Style);
 				}
 			}
 			#endregion show BusObject accesses
@@ -1459,7 +1459,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 			_valueList.Add(" ");
 			for (int k = 0; k < para.Attributes_Text.Length; k++)
 			{
-				_valueList.Add(((para.Attributes_Value & (1 << k)) == 0) ? 0 : 1);
+				_valueList.Add(((para.Attributes_Value & (1UL << k)) == 0) ? 0 : 1);
 			}
 		}
 
@@ -1551,7 +1551,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 			{
 				for (int k = 0; k < (subPara.Parent as IPara).Attributes_Text.Length; k++)
 				{
-					_valueList.Add((((subPara.Parent as IPara).Attributes_Value & (1 << k)) == 0) ? 0 : 1);
+					_valueList.Add((((subPara.Parent as IPara).Attributes_Value & (1UL << k)) == 0) ? 0 : 1);
 				}
 			}
 		}
