@@ -23,6 +23,31 @@ namespace LorbeRex
         {
             Data = data;
         }
+
+        /// <summary>length bytes from offset on (zero where the image ends).</summary>
+        public byte[] Getbytes(int offset, int length)
+        {
+            byte[] b = new byte[length];
+            if (Data != null && offset < Data.Length)
+                System.Array.Copy(Data, offset, b, 0, System.Math.Min(length, Data.Length - offset));
+            return b;
+        }
+
+        /// <summary>bitLength bits (at most 32) of the image from byte offset, bit bitOffset on (little endian).</summary>
+        public BitValue GetOffsetBit(int offset, int bitOffset, int bitLength)
+        {
+            ulong raw = 0;
+            byte[] b = Getbytes(offset, 8);
+            for (int i = 7; i >= 0; i--) raw = (raw << 8) | b[i];
+            return new BitValue((uint)((raw >> bitOffset) & ((1UL << bitLength) - 1)));
+        }
+
+        public struct BitValue
+        {
+            public readonly uint Value;
+            public BitValue(uint value) { Value = value; }
+            public bool ToBool() { return Value != 0; }
+        }
     }
 
     /// <summary>Binary data attached to a parameter.</summary>

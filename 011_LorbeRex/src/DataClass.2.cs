@@ -93,14 +93,14 @@ namespace LorbeRex
 
 
 					System.Xml.XmlDocument xdoc = new System.Xml.XmlDocument();
-					if (!System.IO.File.Exists(this.GetReportPath())) {
+					if (!System.IO.File.Exists(GetReportPath())) {
 						error_message = FastTranslate.Translate("Cannot read Report Definition file!", MyParentClass.languageID);
 						if (warn)
 							AlneZo.DiMessageHelper.ShowMessage(error_message, "",
 						System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 						return false;
 					}
-					xdoc.Load(this.GetReportPath());
+					xdoc.Load(GetReportPath());
 
 					// The config type is the vendor ID padded to two digits, so VendorID 7 gives
 					// "OEM07".
@@ -112,10 +112,10 @@ namespace LorbeRex
 					string filesKey = "Files";
 					if (MyParentClass.Device_Type == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId))
 						filesKey += "M";
-					ReportGen.SetTemplate(this.GetReportDirPath() + xdoc["ReportDef"][filesKey]["xlsm"].InnerText);
+					ReportGen.SetTemplate(GetReportDirPath() + xdoc["ReportDef"][filesKey]["xlsm"].InnerText);
 
 
-					ReportGen.SetXML(this.GetReportDirPath() + xdoc["ReportDef"][filesKey]["xmlpmt"].InnerText);
+					ReportGen.SetXML(GetReportDirPath() + xdoc["ReportDef"][filesKey]["xmlpmt"].InnerText);
 					xdoc = null;
 
 

@@ -311,7 +311,7 @@ namespace LorbeRex
             #region  Generate report
 
             XmlDocument xml = new XmlDocument();
-            if (!File.Exists(this.GetReportPath()))
+            if (!File.Exists(GetReportPath()))
             {
                 error_message = FastTranslate.Translate("Cannot read Report Definition file!", MyParentClass.languageID);
                 if (warn)
@@ -321,7 +321,7 @@ namespace LorbeRex
             }
             else
             {
-                xml.Load(this.GetReportPath());
+                xml.Load(GetReportPath());
 
 
                 // The configuration type is the vendor id padded to two digits. For example,
@@ -334,8 +334,8 @@ namespace LorbeRex
                 if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular", this.DeviceId)) C += "M";
                 if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.EncoderBox", this.DeviceId) || MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.SCP", this.DeviceId) ||
                     MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular200", this.DeviceId)) C += "TOC";
-                ReportGen.SetTemplate(this.GetReportDirPath() + xml["ReportDef"][C]["xlsm"].InnerText);
-                ReportGen.SetXML(this.GetReportDirPath() + xml["ReportDef"][C]["xml"].InnerText);
+                ReportGen.SetTemplate(GetReportDirPath() + xml["ReportDef"][C]["xlsm"].InnerText);
+                ReportGen.SetXML(GetReportDirPath() + xml["ReportDef"][C]["xml"].InnerText);
 
                 ReportGen.AddSetting("language", MyParentClass.languageID);
                 // Adding the Firmware verison
@@ -364,9 +364,9 @@ namespace LorbeRex
                 // example, "proj" becomes "proj" + ValidationReport. The extension is added once
                 // the report type is known.
                 if (MyParentClass.outputFilename.Length == 0)
-                    MyParentClass.ValidationReportFileName = this.Config.ValidationReport;
+                    MyParentClass.ValidationReportFileName = Config.ValidationReport;
                 else
-                    MyParentClass.ValidationReportFileName = MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + this.Config.ValidationReport;
+                    MyParentClass.ValidationReportFileName = MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + Config.ValidationReport;
 
 
 
@@ -404,7 +404,7 @@ namespace LorbeRex
 
                 // Set  if PDF or XLSX
 
-                if (this.Config.PDFReport) RType = LibSMXReport.ReportGenerator.ReportType.PDF;
+                if (Config.PDFReport) RType = LibSMXReport.ReportGenerator.ReportType.PDF;
                 // Config.PDFReport overrides the requested type and forces PDF.
                 ReportGen.SetReportType(RType);
 

@@ -919,7 +919,7 @@ namespace LorbeRex
             return (short)Akt_CRC;
         }
 
-        public UInt16 CreateCRC(byte[] Buf, uint aktcrc_pol)
+        public UInt16 CreateCRC(byte[] Buf, uint aktcrc_pol = 0)
         {
             uint[] tabelle = new uint[]
 			{
@@ -2327,7 +2327,7 @@ namespace LorbeRex
                 {
                     if (!Config.SkipCRCChecks)
                     {
-                        AlneZo.DiMessageHelper.ShowMessage(AlneZo.FastTranslate.Translate("There is no CRC file included in this project! This project is not yet validated for export.", this.languageID));
+                        AlneZo.DiMessageHelper.ShowMessage(FastTranslate.Translate("There is no CRC file included in this project! This project is not yet validated for export.", this.languageID));
                         return false;
                     }
                 }
@@ -2399,73 +2399,73 @@ namespace LorbeRex
                         // Values must be exactly "True" to count. Each flag is only ever switched
                         // in one direction, so PreConfig never undoes an earlier setting.
                         if (config["Config"].Attributes["PdfReport"].InnerText.Equals("True"))
-                            LorbeRex.Config.PDFReport = true;
+                            LorbeRex_Conf.Config.PDFReport = true;
                     }
 
                     if (config["Config"].Attributes["PRFDeactive"] != null)
                     {
                         if (config["Config"].Attributes["PRFDeactive"].InnerText.Equals("True"))
-                            LorbeRex.Config.PRFActivate = false;
+                            LorbeRex_Conf.Config.PRFActivate = false;
                     }
                     if (config["Config"].Attributes["PDFDeactive"] != null)
                     {
                         if (config["Config"].Attributes["PDFDeactive"].InnerText.Equals("True"))
-                            LorbeRex.Config.PDFActivate = false;
+                            LorbeRex_Conf.Config.PDFActivate = false;
                     }
                     if (config["Config"].Attributes["SMFDeactive"] != null)
                     {
                         if (config["Config"].Attributes["SMFDeactive"].InnerText.Equals("True"))
-                            LorbeRex.Config.SMFActivate = false;
+                            LorbeRex_Conf.Config.SMFActivate = false;
                     }
                     if (config["Config"].Attributes["AnalogFunctionsDeactivate"] != null)
                     {
                         if (config["Config"].Attributes["AnalogFunctionsDeactivate"].InnerText.Equals("True"))
-                            LorbeRex.Config.AnalogFunctions = false;
+                            LorbeRex_Conf.Config.AnalogFunctions = false;
                     }
                     if (config["Config"].Attributes["FRam_Read"] != null)
                     {
                         if (config["Config"].Attributes["FRam_Read"].InnerText.Equals("True"))
-                            LorbeRex.Config.FRam_Read = true;
+                            LorbeRex_Conf.Config.FRam_Read = true;
                     }
                     if (config["Config"].Attributes["PMTInfoDeactive"] != null)
                     {
                         if (config["Config"].Attributes["PMTInfoDeactive"].InnerText.Equals("True"))
-                            LorbeRex.Config.PMTInfoActivate = false;
+                            LorbeRex_Conf.Config.PMTInfoActivate = false;
                     }
 
 
                     if (config["Config"].Attributes["LockConfigDeactive"] != null)
                     {
                         if (config["Config"].Attributes["LockConfigDeactive"].InnerText.Equals("True"))
-                            LorbeRex.Config.LockConfigActivate = false;
+                            LorbeRex_Conf.Config.LockConfigActivate = false;
                     }
                     if (config["Config"].Attributes["SDDCInfoActivate"] != null)
                     {
                         if (config["Config"].Attributes["SDDCInfoActivate"].InnerText.Equals("True"))
-                            LorbeRex.Config.SDDCInfoActivate = true;
+                            LorbeRex_Conf.Config.SDDCInfoActivate = true;
                     }
                     if (config["Config"].Attributes["BlinkDeviceActivate"] != null)
                     {
                         if (config["Config"].Attributes["BlinkDeviceActivate"].InnerText.Equals("True"))
-                            LorbeRex.Config.BlinkDeviceActivate = true;
+                            LorbeRex_Conf.Config.BlinkDeviceActivate = true;
                     }
 
                     if (config["Config"].Attributes["ShowCase"] != null)
                     {
                         // A ShowCase attribute with a letter other than E, P or D leaves FormCase
                         // at None.
-                        LorbeRex.Config.FormCase = LorbeRex.Config.ShowingCase.None;
+                        LorbeRex_Conf.Config.FormCase = LorbeRex_Conf.Config.ShowingCase.None;
 
                         if (config["Config"].Attributes["ShowCase"].InnerText.Equals("E"))
-                            LorbeRex.Config.FormCase = LorbeRex.Config.ShowingCase.Export;
+                            LorbeRex_Conf.Config.FormCase = LorbeRex_Conf.Config.ShowingCase.Export;
                         if (config["Config"].Attributes["ShowCase"].InnerText.Equals("P"))
-                            LorbeRex.Config.FormCase = LorbeRex.Config.ShowingCase.PMT;
+                            LorbeRex_Conf.Config.FormCase = LorbeRex_Conf.Config.ShowingCase.PMT;
                         if (config["Config"].Attributes["ShowCase"].InnerText.Equals("D"))
-                            LorbeRex.Config.FormCase = LorbeRex.Config.ShowingCase.Device;
+                            LorbeRex_Conf.Config.FormCase = LorbeRex_Conf.Config.ShowingCase.Device;
                     }
                     if (config["Config"].Attributes["SkipCRC"] != null)
                         if (config["Config"].Attributes["SkipCRC"].InnerText.Equals("True"))
-                            LorbeRex.Config.SkipCRCChecks = true;
+                            LorbeRex_Conf.Config.SkipCRCChecks = true;
 
                     // Whenever a Config element exists, dt is reset to Unknown before the Device
                     // element is read, so a caller's type is lost unless Device is C or M.
@@ -2520,6 +2520,8 @@ namespace LorbeRex
         [STAThread]
         static void Main(string[] args)
         {
+            // The protocol tables (Devices/Connection/DiDyn) are loaded before any value is looked up.
+            ConnectionClassLibrary.DiDynData.Load();
             // PMT is the default, set before PreConfig so the config file can override it.
             Config.FormCase = Config.ShowingCase.PMT;
 

@@ -212,8 +212,8 @@ namespace LorbeRex
         {
             // The version dialog is filled with the device's current version and the document's XD
             // version before it is shown.
-            this.Device.Ver.Setting(MyParentClass, this.ConnectClass.GetVersion(), this.DataDoc.XDVersion);
-            this.Device.Ver.ShowDialog();
+            Device.Ver.Setting(MyParentClass, this.ConnectClass.GetVersion(), this.DataDoc.XDVersion);
+            Device.Ver.ShowDialog();
 
         }
 
@@ -488,7 +488,7 @@ namespace LorbeRex
 
             // Hardware compatibility is only checked outside the Device case.
             if (Config.FormCase != Config.ShowingCase.Device)
-                if (this.Device.UnknownStruct)
+                if (Device.UnknownStruct)
                 {
                     InLogTextBox.AppendText(Jetz + FastTranslate.Translate("Hardware is not compatible !", this.MyParentClass.languageID) + Environment.NewLine);
                     return false;

@@ -835,7 +835,7 @@ namespace LorbeRex
         public void ChangeMediaStatus(string status)
         {
             MediatoolStripStatusLabel.Text = status;
-            EventHandler handler = MediaStatusChanged;
+            EventHandler handler = ak;
             if (handler != null)
                 handler(this, EventArgs.Empty);
         }
@@ -859,7 +859,7 @@ namespace LorbeRex
         public void ChangeLockStatus(bool status)
         {
             DLocktoolStripStatusLabel.Visible = status;
-            EventHandler handler = LockStatusChanged;
+            EventHandler handler = an;
             if (handler != null)
                 handler(this, EventArgs.Empty);
         }

@@ -35,13 +35,13 @@ namespace LorbeRex
         }
         public event EventHandler Device_LockChanged
         {
-            add { al += value; }
-            remove { al -= value; }
+            add { DeviceLock_event += value; }
+            remove { DeviceLock_event -= value; }
         }
         public event EventHandler Device_DU_LockChanged
         {
-            add { am += value; }
-            remove { am -= value; }
+            add { Device_DU_Lock_event += value; }
+            remove { Device_DU_Lock_event -= value; }
         }
         public event EventHandler LockStatusChanged
         {

@@ -213,7 +213,7 @@ namespace LorbeRex
 			// before the transfer.
 			if (ConnectClass.GotoStop)
 			{
-				ConnectClass.Wait(1000);
+				ConnectionClassLibrary.ConnectClass.Wait(1000);
 				DataDoc.Boarding = FastTranslate.Translate("Reading Configuration", MyParentClass.languageID);
 				DataDoc.SavefileRequest(ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", DeviceId), 0), "Binary Files|*" + DownloadSuffix, 500, MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + DownloadSuffix);
 			}
@@ -228,7 +228,7 @@ namespace LorbeRex
 				return;
 			if (ConnectClass.GotoStop)
 			{
-				ConnectClass.Wait(1000);
+				ConnectionClassLibrary.ConnectClass.Wait(1000);
 				int a = 0;
 				DataDoc.Boarding = FastTranslate.Translate("Reading PRF", MyParentClass.languageID);
 				DataDoc.SavefileRequest(ConnectClass.Download_PRF(out a), "PRF Files|*.prf", 0, MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + ".PRF");
@@ -240,7 +240,7 @@ namespace LorbeRex
 				return;
 			if (ConnectClass.GotoStop)
 			{
-				ConnectClass.Wait(1000);
+				ConnectionClassLibrary.ConnectClass.Wait(1000);
 				DataDoc.Boarding = FastTranslate.Translate("Reading SMF", MyParentClass.languageID);
 				int a = 0;
 				DataDoc.SavefileRequest(ConnectClass.Download_SMF(out a), "SMF Files|*.smf", 0, MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + ".SMF");
@@ -260,7 +260,7 @@ namespace LorbeRex
 			bool DoSend = true;
 			if (ConnectClass.GotoStop)
 			{
-				ConnectClass.Wait(1000);
+				ConnectionClassLibrary.ConnectClass.Wait(1000);
 				int ret;
 				DataDoc.Boarding = FastTranslate.Translate("Sending Configuration", MyParentClass.languageID);
 				// Modular devices need their flash sector selected before a configuration is
@@ -297,7 +297,7 @@ namespace LorbeRex
 				return;
 			if (ConnectClass.GotoStop)
 			{
-				ConnectClass.Wait(1000);
+				ConnectionClassLibrary.ConnectClass.Wait(1000);
 				int ret;
 				DataDoc.Boarding = FastTranslate.Translate("Sending PRF", MyParentClass.languageID);
 				ret = ConnectClass.Upload(DataDoc.LoadfileRequest("PRF Files|*.prf", 0), DynEnums.ValueOf("UploadCommand.PRF", DeviceId));
@@ -311,7 +311,7 @@ namespace LorbeRex
 				return;
 			if (ConnectClass.GotoStop)
 			{
-				ConnectClass.Wait(1000);
+				ConnectionClassLibrary.ConnectClass.Wait(1000);
 				int ret;
 				DataDoc.Boarding = FastTranslate.Translate("Sending SMF", MyParentClass.languageID);
 				ret = ConnectClass.Upload(DataDoc.LoadfileRequest("SMF Files|*.smf", 0), DynEnums.ValueOf("UploadCommand.SMF", DeviceId));

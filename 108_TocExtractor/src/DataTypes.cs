@@ -17,7 +17,9 @@ namespace TocExtractor
         DataType_ULong,         //6
         DataType_Struct,        //7
         DataType_Array,         //8
-        DataType_Float          //9
+        DataType_Float,         //9
+        STRUCT = DataType_Struct,   // names the configuration tool (011) uses
+        ARRAY = DataType_Array
     }
 
     /// <summary>

@@ -59,7 +59,7 @@ namespace TocExtractor
         }
 
         /// <summary>Reads the head at pos and its entries, and adds every struct element to the report.</summary>
-        public bool ReadRecurently(BinaryReader reader, ReportGenerator Rep, long pos)
+        public bool ReadRecurently(BinaryReader reader, ReportGenerator Rep, long pos = 0)
         {
             reader.BaseStream.Seek(pos, SeekOrigin.Begin);
             if (!ReadHead(reader))

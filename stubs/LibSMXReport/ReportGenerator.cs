@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace LibSMXReport
 {
-    public class ReportGenerator
+    public partial class ReportGenerator
     {
         /// <summary>Output formats of a report (the older names next to the newer ones).</summary>
         public enum ReportType

@@ -849,6 +849,27 @@ namespace LorbeRex_Conf
         public static string password;
         public static Config.ShowingCase FormCase = Config.ShowingCase.None;
         public static bool SkipCRCChecks = false;
+        // Added for the configuration tool (011), which reads them: report file suffixes, the
+        // features a start parameter can switch (Device.Main), and the lowest firmware versions
+        // that support the PMT, PMT-info and PRF/SMF functions.
+        public const string PMTReport = "(PMT)";
+        public const string CompleteReport = "(Complete)";
+        public static bool PDFReport = false;
+        public static bool PRFActivate = true;
+        public static bool PDFActivate = true;
+        public static bool SMFActivate = true;
+        public static bool AnalogFunctions = true;
+        public static bool FRam_Read = false;
+        public static bool PMTInfoActivate = true;
+        public static bool LockConfigActivate = true;
+        public static bool SDDCInfoActivate = false;
+        public static bool BlinkDeviceActivate = false;
+        public static readonly ConnectionClassLibrary.ConnectionConfig.Firmware MinPMTSupportVersion_Compact = new ConnectionClassLibrary.ConnectionConfig.Firmware(4, 8, 0, 0);
+        public static readonly ConnectionClassLibrary.ConnectionConfig.Firmware MinPMTSupportVersion_Modular = new ConnectionClassLibrary.ConnectionConfig.Firmware(1, 0, 0, 0);
+        public static readonly ConnectionClassLibrary.ConnectionConfig.Firmware MinPMTInfoVersion_Compact = new ConnectionClassLibrary.ConnectionConfig.Firmware(4, 9, 0, 0);
+        public static readonly ConnectionClassLibrary.ConnectionConfig.Firmware MinPMTInfoVersion_Modular = new ConnectionClassLibrary.ConnectionConfig.Firmware(1, 1, 0, 0);
+        public static readonly ConnectionClassLibrary.ConnectionConfig.Firmware MinPRFSMFVersion = new ConnectionClassLibrary.ConnectionConfig.Firmware(4, 9, 0, 0);
+
 
         #endregion
 

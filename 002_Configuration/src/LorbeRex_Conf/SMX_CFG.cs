@@ -1439,5 +1439,73 @@ namespace LorbeRex_Conf
             public char Axis;						 // Änderung vom cfg_tool_3.40
             public char free;                              // Änderung vom cfg_tool_3.40
         }; //KlassenID       = 55
+            // Added for the configuration tool (011): the PDF, SMF and firmware images it reads,
+        // written from their users there. Sequential, Pack = 1, like the structs above.
+
+        /// <summary>PDF table: the same frame as PRF_Transfer_Typ (ID, frame CRC, table, table CRC).</summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct PDF_Table_Typ
+        {
+            public Int16 KlassenID;
+            public Int16 General_flags;         // 0: no PDF table in the image
+            public Int16 Used_Pos;
+            public Int16 free;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = ANZAHL_PDF)]
+            public Int32[] Position;
+        }
+
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct PDF_Transfer_Typ
+        {
+            public Int16 ID;
+            public Int16 free;
+            public UInt32 CRC_Frame;
+            public PDF_Table_Typ PDFTable;
+            public UInt32 CRC_PDFTable;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            public Int16[] reserve;
+        }
+
+        /// <summary>The first bytes of every SMF image, enough to see whether a matrix is present.</summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct SMF_Frame_Typ
+        {
+            public Int16 KlassenID;
+            public Int16 General_flags;         // 0: no SMF matrix in the image
+            public UInt32 CRC_Frame;
+            public Int16 Anzahl_X;
+            public Int16 Anzahl_Y;
+        }
+
+        /// <summary>
+        /// SMF image as the program keeps it: a 208-byte head (frame, sizes, reserve) followed by
+        /// the cells, ANZAHL_SMF_X columns of ANZAHL_SMF_Y bytes. A class: callers test it for null.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public class SMF_Transfer_Typ
+        {
+            public const int ANZAHL_SMF_X = 2048;
+            public const int ANZAHL_SMF_Y = 128;
+            public Int16 KlassenID;
+            public Int16 General_flags;
+            public UInt32 CRC_Frame;
+            public Int16 Anzahl_X;
+            public Int16 Anzahl_Y;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 196)]
+            public byte[] reserve = new byte[196];
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = ANZAHL_SMF_X * ANZAHL_SMF_Y)]
+            public byte[] Cellvalue = new byte[ANZAHL_SMF_X * ANZAHL_SMF_Y];
+        }
+
+        /// <summary>Firmware file sent to the controller: its CRC, then the firmware bytes.</summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct Firmware_TYP
+        {
+            public Int16 KlassenID;
+            public Int16 CRC;
+            public Int32 Length;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 0x40000)]
+            public byte[] Data;
+        }
     }
 }

@@ -1,0 +1,53 @@
+// Written for gaps of this part: the members of DialogForm its files use and no file declares.
+using System;
+
+namespace LorbeRex
+{
+    public partial class DialogForm
+    {
+        // Handlers behind the events MediaStatusChanged, Device_LockChanged,
+        // Device_DU_LockChanged and LockStatusChanged (DialogForm.2.cs).
+        private EventHandler ak;
+        private EventHandler DeviceLock_event;
+        private EventHandler Device_DU_Lock_event;
+        private EventHandler an;
+
+        /// <summary>Raised when the progress bar changes (ChangeProgressValue).</summary>
+        public event EventHandler ProgressChanged;
+
+        /// <summary>Units the scope shows for an axis (smx_cfg.Einheit_* index + 1); none = no unit.</summary>
+        public static class Einheit
+        {
+            public const short none = 0;
+        }
+    }
+
+    public partial class DataClass
+    {
+        public partial class Element
+        {
+            /// <summary>Access number of an SLS/SCA function in the scope: its number counted from 1.</summary>
+            public int AccessID
+            {
+                get { return ID + 1; }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Stand-in for the hardlock (licence dongle) the tool asks for the vendor and developer
+    /// rights. There is no dongle here: it always refuses (no vendor, no developer).
+    /// </summary>
+    public static class CHardlock
+    {
+        public static int GetVendor()
+        {
+            return 0;
+        }
+
+        public static bool IsDevelooper()
+        {
+            return false;
+        }
+    }
+}
