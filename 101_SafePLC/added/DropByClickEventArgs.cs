@@ -10,13 +10,13 @@ namespace SafePLC.Core.Utilities.DragAndDrop
 {
     internal class DropByClickEventArgs : EventArgs
     {
-        public DropByClickEventArgs(object draggableObj, Point position)
+        public DropByClickEventArgs(SafePLC.Core.Interfaces.IDraggable draggableObj, Point position)
         {
             DraggableObj = draggableObj;
             Position = position;
         }
 
-        public object DraggableObj { get; private set; }
+        public SafePLC.Core.Interfaces.IDraggable DraggableObj { get; private set; }
         public Point Position { get; private set; }
     }
 }

@@ -214,6 +214,18 @@ namespace SafePLC.MVVM.ViewModel.Document
             return result;
         }
 
+        /// <summary>
+        /// Drops the library object and then lets each new logical element finish its drop with
+        /// the caller's parameters (LogicalElementVM.OnDropped, e.g. the device to connect to).
+        /// </summary>
+        public IEnumerable<ObjectVM> DoLibraryDrop(string libraryId, Point pos, bool select, IDictionary<string, object> customParams)
+        {
+            var result = DoLibraryDrop(libraryId, pos, select).ToList();
+            foreach (var logical in result.OfType<VisualElementVM>().Select(v => v.LogicalElementVM).Where(l => l != null).Distinct().ToList())
+                logical.OnDropped(customParams, true);
+            return result;
+        }
+
         /// <summary>Marks the item, and every item it overlaps, as overlapping.</summary>
         public void CheckOverlapping1ToAll(VisualElementVM item)
         {

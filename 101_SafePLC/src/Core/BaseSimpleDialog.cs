@@ -248,7 +248,7 @@ namespace SafePLC.Core
         /// toggled. The value returned is read from whichever control was visible when the dialog
         /// closed.
         /// </summary>
-        public virtual string ShowPasswordEditBox(string idsTitle, string idsLabel, string defaultText, bool checkboxShowPassword = false)
+        public virtual string ShowPasswordEditBox(string idsTitle, string idsLabel, string defaultText = "", bool checkboxShowPassword = false)
         {
             var title = LocalizationMgr.GetString(idsTitle, true);
 
@@ -577,7 +577,7 @@ namespace SafePLC.Core
         /// Returns the chosen item only if it is not null and CanBeChosen is true. Otherwise
         /// returns null, including when rootItems is null.
         /// </summary>
-        public ISimpleDialogTreeItem ShowTreeView(string idsTitle, string idsLabel, IEnumerable<ISimpleDialogTreeItem> rootItems, ISimpleDialogTreeItem preselectedItem, string itemTemplateName, bool expandAll)
+        public ISimpleDialogTreeItem ShowTreeView(string idsTitle, string idsLabel, IEnumerable<ISimpleDialogTreeItem> rootItems, ISimpleDialogTreeItem preselectedItem = null, string itemTemplateName = null, bool expandAll = false)
         {
             if (rootItems == null)
             {

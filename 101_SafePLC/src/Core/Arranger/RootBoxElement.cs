@@ -52,7 +52,7 @@ namespace SafePLC.Core.Arranger
                 Point elementPosition = sheetAlignElement.Pos;
 
                 // if horizontal allignment is set and not eNone -> set true
-                if(sheetAlignElement.SheetAlignH != BoxHAlignment.eNone)
+                if(sheetAlignElement.SheetAlignH != BoxHAlignment.eUndefined)
                 {
                     accordSheetAlignH = true;
 
@@ -73,7 +73,7 @@ namespace SafePLC.Core.Arranger
                 }
 
                 // if vertical allignment is set and not eNone -> set true
-                if (sheetAlignElement.SheetAlignV != BoxVAlignment.eNone)
+                if (sheetAlignElement.SheetAlignV != BoxVAlignment.eUndefined)
                 {
                     accordSheetAlignV = true;
 
@@ -148,13 +148,13 @@ namespace SafePLC.Core.Arranger
 
                 // One aligned axis is enough for a match; the element's other axis may still be
                 // eNone.
-                if(current.SheetAlignH != BoxHAlignment.eNone)
+                if(current.SheetAlignH != BoxHAlignment.eUndefined)
                 {
                     // found element that has a SheetAlign property that is not eNone
                     return current;
                 }
 
-                if (current.SheetAlignV != BoxVAlignment.eNone)
+                if (current.SheetAlignV != BoxVAlignment.eUndefined)
                 {
                     // found element that has a SheetAlign property that is not eNone
                     return current;

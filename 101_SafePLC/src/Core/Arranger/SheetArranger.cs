@@ -362,13 +362,13 @@ namespace SafePLC.Core.Arranger
 				}
 
 				// The model Harmonize might happen with bad parents
-				foreach (ConnectorSet conSet in conSets.Where(obj => obj.First.ConnectorsVM.First<VisualConnectorVM>().ParentSheetVM != SheetVM))
+				foreach (ConnectorSet conSet in conSets.Where(obj => obj.ConnectorsVM.First<VisualConnectorVM>().ParentSheetVM != SheetVM))
 				{
 					// Any link in the chain to the other sheet's connection manager can be null;
 					// the set is then skipped and the rest still get their call.
 					try
 					{
-						ConnectionManagerM mdlConMan = conSet.First.ConnectorsVM.First<VisualConnectorVM>().ParentSheetVM.ConnectionManagerVM.ModelAsConnectionManager;
+						ConnectionManagerM mdlConMan = conSet.ConnectorsVM.First<VisualConnectorVM>().ParentSheetVM.ConnectionManagerVM.ModelAsConnectionManager;
 						mdlConMan.OnChanged(conSet.Connections.FirstOrDefault<ConnectionM>());
 					}
 					catch (NullReferenceException) { }

@@ -31,15 +31,15 @@ namespace SafePLC.Core.Commands
                 // argument as a document path.
                 if (startupArgs.Any(arg => arg.ToLowerInvariant() == "/opentest"))
                 {
-                    SafePLC.Core.Commands.OpenTestCommand.TryExecute(startupArgs);
+                    SafePLC.Core.Commands.Commands.OpenTestCommand.TryExecute(startupArgs);
                     documentOpened = true;
                 }
                 else
                 {
                     string document = startupArgs[1];
-                    if (File.Exists(document) && SafePLC.Core.Commands.OpenDocumentCommand.CanExecute(document))
+                    if (File.Exists(document) && SafePLC.Core.Commands.Commands.OpenDocumentCommand.CanExecute(document))
                     {
-                        SafePLC.Core.Commands.OpenDocumentCommand.TryExecute(document);
+                        SafePLC.Core.Commands.Commands.OpenDocumentCommand.TryExecute(document);
                         documentOpened = true;
                     }
                 }

@@ -107,7 +107,7 @@ namespace SafePLC.Core.Commands {
 			// Try get library object.
 			object libObj =
 				SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(SpecialNames.IDE_New_Group_Functional,
-				                                                          out parseError);
+				                                                          ref parseError);
 
 
 			// Without the library size the drop point stays at the selection centre.

@@ -8,6 +8,7 @@ using SafePLC.MVVM.Model.Document;
 using SafePLC.MVVM.View.UserControls.Menu;
 using AlneZo;
 using SafePLCBase.Core.Utilities;
+using SafePLC.Core.Utilities;
 
 namespace SafePLC.Core.Commands
 {

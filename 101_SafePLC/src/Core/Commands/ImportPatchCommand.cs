@@ -175,7 +175,7 @@ namespace SafePLC.Core.Commands
             }
 
             int fileStatus = package.LoadPackage(filename, null);
-            if (fileStatus == (int)Package.FILESTATUS.SUCCESSFULLY) // opened package ?
+            if (fileStatus == 1 /* Package.LoadPackage returns 1 on success */) // opened package ?
             {
                 try
                 {

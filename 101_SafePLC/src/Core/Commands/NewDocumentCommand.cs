@@ -34,7 +34,7 @@ namespace SafePLC.Core.Commands
         protected override bool OnExecute(object parameter)
         {
             // If closing the current document is cancelled or fails, no new document is created.
-            if (!Core.Commands.CloseDocumentCommand.TryExecute()) return false;
+            if (!Commands.CloseDocumentCommand.TryExecute(null)) return false;
             
             bool realUndoState = UndoRoot.Current.IsUndoEnabled;
             UndoRoot.Current.IsUndoEnabled = false; //stop undo so we do not uselessly record commands that initiate new Document

@@ -48,7 +48,7 @@ namespace SafePLC.Core.Commands
         {
             // The current document must close first; if the user cancels, the chosen file name is
             // dropped and opening stops.
-            if (!CloseDocumentCommand.TryExecute(null))
+            if (!Commands.CloseDocumentCommand.TryExecute(null))
             {
                 FileName = null;
                 return false;
@@ -437,7 +437,7 @@ namespace SafePLC.Core.Commands
             if (!openedDocument.SetReferencesToLibraryObjects())
             {
                 ActiveDocument.IsDocumentDirty = false;
-                NewDocumentCommand.TryExecute(null);
+                Commands.NewDocumentCommand.TryExecute(null);
                 return;
             }
 

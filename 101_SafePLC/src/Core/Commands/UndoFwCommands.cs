@@ -8,6 +8,7 @@ using SafePLC.MVVM.ViewModel.Library;
 using SafePLC.MVVM.Model;
 using SafePLC.Core.Utilities;
 using SafePLC.MVVM.ViewModel.Browser;
+using SafePLC.MVVM.ViewModel.Document.Base;
 
 namespace SafePLC.Core.Commands
 {
@@ -407,7 +408,7 @@ namespace SafePLC.Core.Commands
                         visual.SetFinalPosition(positionToMove); // direct setting of position
                         // Each following item is placed directly below the previous one.
                         positionToMove.Y += visual.Height;
-                        visual.OnDropped();
+                        visual.LogicalElementVM.OnDropped(null, true);
 
                         DocumentVM docVM = ActiveDocument;
                         if (docVM != null)

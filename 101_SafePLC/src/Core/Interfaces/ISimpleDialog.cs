@@ -17,7 +17,7 @@ namespace SafePLC.Core.Interfaces
 
 		string ShowEditBox(string idsTitle, string idsLabel, string defaultEditboxText);
 
-		string ShowPasswordEditBox(string idsTitle, string idsLabel, string defaultText, bool checkboxShowPassword = false);
+		string ShowPasswordEditBox(string idsTitle, string idsLabel, string defaultText = "", bool checkboxShowPassword = false);
 
 		/// <summary>
 		/// Returns the chosen index, or null when no index is returned.
@@ -34,7 +34,7 @@ namespace SafePLC.Core.Interfaces
 		/// <summary>
 		/// Items with CanBeChosen false are shown but cannot be the result.
 		/// </summary>
-		ISimpleDialogTreeItem ShowTreeView(string idsTitle, string idsLabel, IEnumerable<ISimpleDialogTreeItem> rootItems, ISimpleDialogTreeItem preselectedItem, string itemTemplateName, bool expandAll);
+		ISimpleDialogTreeItem ShowTreeView(string idsTitle, string idsLabel, IEnumerable<ISimpleDialogTreeItem> rootItems, ISimpleDialogTreeItem preselectedItem = null, string itemTemplateName = null, bool expandAll = false);
 
 		/// <summary>
 		/// Each item pairs a name with its time stamp.

@@ -210,7 +210,7 @@ namespace SafePLC.Core.Observers
                 // The owner is inserted at index 0, so it precedes its descendants.
                 foreach (var scheme in AllDirtySheets.Select(obj => obj.ParentAsScheme).Distinct())
                 {
-                    var owner = (LogicalElementVM)scheme.ActiveSheet.Owner;
+                    var owner = (LogicalElementVM)scheme.ActiveSheetVM.Owner;
 
                     // A sheet without an owner has no device tree, so it is left to the normal
                     // arrangers.
@@ -219,7 +219,7 @@ namespace SafePLC.Core.Observers
                         var list = owner.GetAllDescendantsAs<LogicalElementVM>().ToList();
                         list.Insert(0, owner);
 
-                        DeviceRestructure.CompressedArrangeDevToSheet(scheme.ActiveSheet, list);
+                        DeviceRestructure.CompressedArrangeDevToSheet(scheme.ActiveSheetVM, list);
                     }
                 }
             }
@@ -271,15 +271,15 @@ namespace SafePLC.Core.Observers
 
                 foreach (var conSet in _delConSets)
                 {
-                    var element = conSet.ElementsWithLog.FirstOrDefault();
+                    var conElement = conSet.ElementsWithLog.FirstOrDefault();
 
-                    if (element != null)
+                    if (conElement != null)
                     {
-                        var delConHandler = delConHandlers.FirstOrDefault(obj => obj.Scheme == element.ParentSchemeVM);
+                        var delConHandler = delConHandlers.FirstOrDefault(obj => obj.Scheme == conElement.ParentSchemeVM);
 
                         if (delConHandler == null)
                         {
-                            delConHandler = DeleteConHandler.Create(element.ParentSchemeVM);
+                            delConHandler = DeleteConHandler.Create(conElement.ParentSchemeVM);
 
                             if (delConHandler != null)
                                 delConHandlers.Add(delConHandler);

@@ -42,7 +42,7 @@ namespace SafePLC.MVVM.Converters
                 {
                     return null;
                 }
-                var instance = libraryObject.CreateInstances(SafePlcApi.Current.LibraryProvider).FirstOrDefault();
+                var instance = libraryObject.CreateInstances(SafePlcApi.Current.LibraryProvider, default(System.Windows.Point), SchemeTypeM.Functional, true, null, null, null, null).FirstOrDefault();
                 if (instance != null)
                 {
                     var elem = ObjectVM.CreateInstance(instance, null, 

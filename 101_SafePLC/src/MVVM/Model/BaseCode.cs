@@ -546,11 +546,11 @@ namespace SafePLC.MVVM.Model
 			}
 			else if (node.Name.LocalName == "IsNull")
 			{
-				return IsNullProperty.Parse(node, inputs, isNotNull: false, error: ref error);
+				return IsNullProperty.Parse(node, inputs, actAsIsNotNull: false, error: ref error);
 			}
 			else if (node.Name.LocalName == "IsNotNull")
 			{
-				return IsNullProperty.Parse(node, inputs, isNotNull: true, error: ref error);
+				return IsNullProperty.Parse(node, inputs, actAsIsNotNull: true, error: ref error);
 			}
 			else if (node.Name.LocalName == "IsNullOrEmpty")
 			{

@@ -34,7 +34,7 @@ namespace SafePLC.MVVM.Model
         new public static BaseCode Parse(XElement parentNode, Dictionary<string, object> inputs, ref string error)
         {
             // The node location is kept so errors can point back to the xml source.
-            Code code = new Continue();
+            Continue code = new Continue();
             code.NodeLocationInfo = parentNode.GetLocationInfo();
             return code;
         }

@@ -29,6 +29,10 @@ namespace SafePLC.MVVM.Model {
 
     #endregion Defragmentation
 
+        // Floating library resources (free device connectors) have only a name, a type and a count.
+        public LibraryResource(string name, string type, int number)
+            : this(name, type, number, null, null, null, false, false, false, false, false, null, false, false) { }
+
         public LibraryResource(string name, string type, int number, string numberPropertyId, string conditionPropertyId, IEnumerable<string> availableForLogicalTypes,
             Boolean checkAvailabilityOnMaster, Boolean onlyForRootLogicalTree, Boolean isMultiUser, Boolean slotCanHaveOneUserPerDevice, Boolean updateLocalPropertiesOnChange,
             IEnumerable<string> customSlotNames,

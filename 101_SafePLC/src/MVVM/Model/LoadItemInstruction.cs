@@ -84,7 +84,7 @@ namespace SafePLC.MVVM.Model
                     return null;
                 }
 
-                var itemM = ElementObjectM.CreateInstances(_libraryObjectId, default(Point), SchemeTypeM.Functional);
+                var itemM = ElementObjectM.CreateInstances(_libraryObjectId, default(Point), SchemeTypeM.Functional, false);
                 if (itemM == null || itemM.Count() == 0)
                 {
                     AddErrorLine(ref error, "Cannot cannot create instance of library object with id: " + _libraryObjectId + ".");

@@ -163,7 +163,7 @@ namespace SafePLC.MVVM.Model
 
     public Point Pos
     {
-      get { return VisualData.AbsPos; }
+      get { return (Point)VisualData.AbsPos; }
       // The position comes from VisualData and cannot be set through this interface.
       set { throw new Exception("Invalid call!"); }
     }

@@ -236,7 +236,7 @@ namespace SafePLC.MVVM.ViewModel
             if (output != null)
                 SelectedOutputVM = output;
             else
-                SafePlcApi.Current.SimpleDialogProvider.ShowWarning($"Could not find given message window output type: {type}", showIcon: true);
+                SafePlcApi.Current.SimpleDialogProvider.ShowWarning($"Could not find given message window output type: {type}");
         }
         /// <summary>
         /// Copy is enabled only with a non-empty selection in the selected output.
@@ -326,7 +326,7 @@ namespace SafePLC.MVVM.ViewModel
             catch (Exception ex)
             {
                 // All failures, including the dialog and file write, end in this error message.
-                SafePlcApi.Current.SimpleDialogProvider.ShowError($"Could not save output file: {ex.Message}, {ex.StackTrace}", showIcon: true);
+                SafePlcApi.Current.SimpleDialogProvider.ShowError($"Could not save output file: {ex.Message}, {ex.StackTrace}");
             }
         }
         private string GetOutputFileName()
@@ -361,7 +361,7 @@ namespace SafePLC.MVVM.ViewModel
             }
             else
             {
-                SafePlcApi.Current.SimpleDialogProvider.ShowError("Failed to get output directory!", showIcon: true);
+                SafePlcApi.Current.SimpleDialogProvider.ShowError("Failed to get output directory!");
             }
             return null;
         }

@@ -54,12 +54,12 @@ namespace SafePLC.Core.Utilities.DragAndDrop
                 Panel parentPanel = VisualTreeHelper.GetParent(itemContainer) as Panel;
                 StackPanel stackPanel;
                 if ((stackPanel = parentPanel as StackPanel) != null)
-                    hasVerticalOrientation = stackPanel.Orientation == Orientation.Vertical;
+                    hasVerticalOrientation = stackPanel.Orientation == System.Windows.Controls.Orientation.Vertical;
                 else
                 {
                     WrapPanel wrapPanel;
                     if ((wrapPanel = parentPanel as WrapPanel) != null)
-                        hasVerticalOrientation = wrapPanel.Orientation == Orientation.Vertical;
+                        hasVerticalOrientation = wrapPanel.Orientation == System.Windows.Controls.Orientation.Vertical;
                 }
             }
             return hasVerticalOrientation;

@@ -309,6 +309,11 @@ namespace SafePLC.MVVM.Model.ResourceChecker
 		/// <summary>
 		/// Raises changed event
 		/// </summary>
+		public void OnChanged(ResourceCheckerChangeType changeType, IEnumerable<string> changedResourcesNames)
+		{
+			OnChanged(new[] { changeType }, changedResourcesNames);
+		}
+
 		public void OnChanged(IEnumerable<ResourceCheckerChangeType> changesTypes, IEnumerable<string> changedResourcesNames)
 		{
 			// The handler is copied to a local first, so an unsubscribe between the null check and
@@ -1819,7 +1824,12 @@ namespace SafePLC.MVVM.Model.ResourceChecker
 			/// <summary>
 			/// Resource checker has been refreshed. Sensor combinations have been changed
 			/// </summary>
-			FreeSensorCombinationsUpdated
+			FreeSensorCombinationsUpdated,
+
+			/// <summary>
+			/// Assignments of the named resources that are no longer valid have to be removed
+			/// </summary>
+			RemoveInvalidAssignment
 		}
 		#endregion
 	}

@@ -47,6 +47,24 @@ namespace SafePLC.MVVM.ViewModel.Browser {
     #endregion Backing Fields
 
 
+        // The form the device's peripheral and slave folders are made with: logical types of the
+        // children, the collection new children go to, and the schemes the folder is not shown for.
+        public SimpleBrowserFolderVM(
+              LogicalDeviceVM parentDeviceVM,
+              string IDS_Name,
+              string ownName,
+              ImageSource icon = null,
+              int? iconSize = null,
+              UndoObservableCollection<SimpleBrowserFolderVM> foldersChildren = null,
+              IEnumerable<string> types = null,
+              UndoObservableCollection<ObjectVM> targetsToAddChildren = null,
+              SchemeTypeM[] schemeTypesToIgnore = null,
+              int index = 0)
+            : this(parentDeviceVM, IDS_Name, ownName, icon, iconSize, foldersChildren, targetsToAddChildren, types,
+                   ((SchemeTypeM[])Enum.GetValues(typeof(SchemeTypeM))).Where(t => t != SchemeTypeM.NotDefined && (schemeTypesToIgnore == null || !schemeTypesToIgnore.Contains(t))).ToArray(),
+                   null, index) {
+        }
+
         // 1st 3 = _foldersChildren, _logicalChilddren, & childrenFilterLogicalTypes are mutually exclusive (i.e. they shouldn't be non-null at the same time).
         // childrenFilterLogicalTypes is used for functional tree root folders.
         public SimpleBrowserFolderVM(

@@ -397,7 +397,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             {
                 //We need input (connectorVMi) and output (outputVMo) logical connectors
                 connectorVMo = this;
-                connectorVMi = newConnection.GetRealInConnectors(excludeConnectorsWithoutLogConnectors: false, sourceRemovedVisualConnectors: sourceRemovedConnectors).FirstOrDefault()?.LogicalConnectorVM;
+                connectorVMi = newConnection.GetRealInConnectors(skipConnectors: sourceRemovedConnectors).FirstOrDefault()?.LogicalConnectorVM;
             }
 
             if (connectorVMi != null && connectorVMo != null)

@@ -115,7 +115,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                     {
                         foreach (SheetM sheetM in pair.Value)
                         {
-                            schemeVM.AttachChild(new SheetVM(sheetM, modelToViewModelMap), false, undoThisAction: false);
+                            schemeVM.AttachChild(new SheetVM(sheetM, modelToViewModelMap), false);
                         }
                     }
                 }
@@ -585,7 +585,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                     IEnumerable<LogicalItemVM> logItems = this.GetAllDescendantsAs<LogicalItemVM>();
                     foreach (LogicalItemVM logItem in logItems)
                     {
-                        logItem.ReloadEMUSignalEnumsProperties(onLogLinkedConnectorChanged: changedConnector);
+                        logItem.ReloadEMUSignalEnumsProperties(changedConnector: changedConnector);
                     }
                 }
             }
@@ -976,7 +976,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             Resource timeMonReschc = this.ResourceChecker.GetResource("TimeMonitored");
             if (timeMonReschc == null)
                 return 0;
-            return (uint)timeMonReschc.GetNumberOfAllSlots(null, false);
+            return (uint)timeMonReschc.GetNumberOfAllSlots(null);
         }
         internal override string GetValidationResults(bool iterateOverChildren = true)
         {
@@ -1042,7 +1042,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             {
                 this.DetachChild(this.ExportTreeVM);
             }
-            this.AttachChild(exportTreeVM, false, undoThisAction: false);
+            this.AttachChild(exportTreeVM, false);
             RefreshExportTreeFolder();
         }
 
@@ -1732,7 +1732,7 @@ namespace SafePLC.MVVM.ViewModel.Document
 
         private void RefreshExportTreeFolder()
         {
-            BrowserChildren.Remove(item => item is ExportTreeVM);
+            BrowserChildren.Where(item => item is ExportTreeVM).ToList().ForEach(item => BrowserChildren.Remove(item));
             if (ExportTreeVM != null)
             {
                 BrowserChildren.Add(ExportTreeVM);

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Media;
 using SafePLC.Core.Attributes;
 using static SafePLC.Core.Commands.Commands;
+using SafePLC.Core.Commands;
 using SafePLC.Core.Observers;
 using SafePLC.Core.Arranger;
 using SafePLC.MVVM.Model;
@@ -280,7 +281,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                         // connector on this sheet is used.
                         if (logConn == null)
                         {
-                            var visualInConnector = connection.GetRealInConnectors(includeChildSheets: false, excludeHidden: true).FirstOrDefault();
+                            var visualInConnector = connection.GetRealInConnectors().FirstOrDefault();
 
                             if (visualInConnector != null)
                             {
@@ -395,7 +396,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             {
                 // True only while a property command for the signal type is running; the warning
                 // is shown only in that case.
-                bool isUndoRedo = PropChangeCommand.IsExecuting && PropChangeCommand.PropertyName == "IDP_Type_Of_Signal";
+                bool isUndoRedo = PropChangeCommand.IsExecuting && ((BasePropertyChangeCommand)PropChangeCommand).PropertyName == "IDP_Type_Of_Signal";
                 if (_showQuestionDialog)
                 {
                     if(isUndoRedo)
@@ -425,7 +426,7 @@ namespace SafePLC.MVVM.ViewModel.Document
 
             if (propertyName == "IDP_Type_Of_Signal")
             {
-                bool isUndoRedo = PropChangeCommand.IsExecuting && PropChangeCommand.PropertyName == "IDP_Type_Of_Signal";
+                bool isUndoRedo = PropChangeCommand.IsExecuting && ((BasePropertyChangeCommand)PropChangeCommand).PropertyName == "IDP_Type_Of_Signal";
 
                 string newSignalType = this["IDP_Type_Of_Signal"] as string;
                 // During undo or redo the connectors are retyped without being disconnected first.

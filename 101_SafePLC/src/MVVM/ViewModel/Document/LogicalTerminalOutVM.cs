@@ -295,7 +295,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                 {
                     // The terminal in's type is changed only if no connection would be broken by
                     // doing so; otherwise this terminal keeps its type.
-                    if (!termIn.HasAnyConnectionFromMeOrFromTerminalOuts(ignoreMyConnector:false, checkConnector:myVisualConnector))
+                    if (!termIn.HasAnyConnectionFromMeOrFromTerminalOuts(ignoreMyConnector:false, exceptConnector:myVisualConnector))
                     {
                         termIn.SetTypeOfSignal(inConnectorType);
                         return; 

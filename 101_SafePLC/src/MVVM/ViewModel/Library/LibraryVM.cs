@@ -201,7 +201,7 @@ namespace SafePLC.MVVM.ViewModel.Library
                     childVM.DeleteMe();
 
                 var newChildrenVMs = new List<LibraryObjectVM>();
-                LibraryObjectVM.CreateStoredObjectsVM(libObjVM.UserStoredFolderType, LibraryProvider.LibrarySystem.LibDictionary, newChildrenVMs, createParentFolders: true, parentFolder: libObjVM);
+                LibraryObjectVM.CreateStoredObjectsVM(libObjVM.UserStoredFolderType, LibraryProvider.LibrarySystem.LibDictionary, newChildrenVMs, true, libObjVM);
                 libObjVM.AddChildren(newChildrenVMs.ToArray());
             }
 

@@ -167,7 +167,7 @@ namespace SafePLC.MVVM.Model.DeviceInterface.Diagnosis
                     return false;
                 }
 
-                DataFunction = ScriptFunction.Parse(dataFunctionNode.Element("ScriptFunction"), null, ref error);
+                DataFunction = ScriptFunction.Parse(dataFunctionNode.Element("ScriptFunction"), null, ref error) as ScriptFunction;
             }
 
             // Analyze VisibilityFunction node
@@ -179,7 +179,7 @@ namespace SafePLC.MVVM.Model.DeviceInterface.Diagnosis
                     return false;
                 }
 
-                VisibilityFunction = ScriptFunction.Parse(visibilityFunctionNode.Element("ScriptFunction"), null, ref error);
+                VisibilityFunction = ScriptFunction.Parse(visibilityFunctionNode.Element("ScriptFunction"), null, ref error) as ScriptFunction;
             }
 
             // Analyze DataDefinition node

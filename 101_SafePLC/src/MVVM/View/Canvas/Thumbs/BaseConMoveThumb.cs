@@ -352,7 +352,7 @@ namespace SafePLC.MVVM.View.Canvas.Thumbs {
             yield return new ContextMenuItemVM(LocalizationMgr.GetString("IDS_Add_Segment"), SegmentVM.AddSegment, Branding.Icon_AddNewSheet_16, null)
                 { CommandParameter = new ConSegmentContextMenuEventArgs { SegmentVM = SegmentVM, OriginPosition = _contextMenuOrigin  } };
             yield return new ContextMenuItemVM();
-            yield return new ContextMenuItemVM(LocalizationMgr.GetString("IDS_Delete"), Commands.Commands.DeleteSelectedObjectsCommand, Branding.Icon_Delete_16, null);
+            yield return new ContextMenuItemVM(LocalizationMgr.GetString("IDS_Delete"), SafePLC.Core.Commands.Commands.DeleteSelectedObjectsCommand, Branding.Icon_Delete_16, null);
         }
         protected override void OnSelect(SheetVM sheetVM) {
             MainVM mainVM = new ViewModelLocator().MainVM;
@@ -481,7 +481,7 @@ namespace SafePLC.MVVM.View.Canvas.Thumbs {
                 { CommandParameter = new ConSegmentContextMenuEventArgs { SegmentVM = SegmentVM, OriginPosition = _contextMenuOrigin } };
 
             yield return new ContextMenuItemVM();
-            yield return new ContextMenuItemVM(LocalizationMgr.GetString("IDS_Delete"), Commands.Commands.DeleteSelectedObjectsCommand, Branding.Icon_Delete_16, null);
+            yield return new ContextMenuItemVM(LocalizationMgr.GetString("IDS_Delete"), SafePLC.Core.Commands.Commands.DeleteSelectedObjectsCommand, Branding.Icon_Delete_16, null);
         }
         #endregion
     }

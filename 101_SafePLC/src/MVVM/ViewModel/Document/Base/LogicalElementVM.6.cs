@@ -164,7 +164,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                         int slotsCountNeeded = GetNeededResourceSlotsCountFromRequirement(req.ResourceName);
                         if (slotsCountNeeded > 0)
                         {
-                            IList<int> freeSegments = res.GetFreeSegmentsIndexes(slotsCountNeeded, this.Model, secondObject);
+                            IList<int> freeSegments = res.GetFreeSegmentsIndexes(slotsCountNeeded, this.Model, new[] { secondObject });
 
                             if (freeSegments.Any() && res.ConnectUser(this.Model, freeSegments.First(), slotsCountNeeded, false, false))
                             {
@@ -659,7 +659,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                             ObjectM owner = slot.Owner;
 
                             // Segments are searched only within the chosen owner.
-                            IList<int> freeSegments = res.GetFreeSegmentsIndexes(neededCount, this.Model, owner);
+                            IList<int> freeSegments = res.GetFreeSegmentsIndexes(neededCount, this.Model, new[] { owner });
 
                             if (freeSegments.Any())
                             {

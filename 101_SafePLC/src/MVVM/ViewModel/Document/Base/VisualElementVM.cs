@@ -1274,7 +1274,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                 // Middle connectors are those passed through on the way to the real end
                 // connectors; they are left out when gathering the elements to trace further.
                 var connections = this.GetConnectors(false, false).OfType<VisualConnectorVM>().Select(c => c.ConnectionVM).NotNullAndDistinct().ToList();
-                var outConnectors = connections.SelectMany(c => c.GetRealInConnectors(true, middleConnectors: middleConnectors)).ToList();
+                var outConnectors = connections.SelectMany(c => c.GetRealInConnectors(true, outMiddleConnectors: middleConnectors)).ToList();
 
                 var allOtherConnectors = outConnectors.Except(middleConnectors).ToList();
                 var allOtherElements = allOtherConnectors.Select(c => c.ParentVM as VisualElementVM).NotNullAndDistinct().ToList();
@@ -1292,7 +1292,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                 var middleConnectors = new List<VisualConnectorVM>();
                 var inConnectors = this.GetConnectors(true, false).OfType<VisualConnectorVM>().ToList();
                 var connections = inConnectors.Select(c => c.ConnectionVM).NotNullAndDistinct().ToList();
-                var outConnectors = connections.Select(c => c.GetRealOutConnector(middleConnectors: middleConnectors)).ToList();
+                var outConnectors = connections.Select(c => c.GetRealOutConnector(outMiddleConnectors: middleConnectors)).ToList();
                 
                 var allOtherConnectors = outConnectors.Except(middleConnectors).ToList();
                 var allOtherElements = allOtherConnectors.Select(c => c.ParentVM as VisualElementVM).NotNullAndDistinct().ToList();
@@ -1629,7 +1629,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
 
             var middleConnectors = new List<VisualConnectorVM>();
             var connections = this.GetConnectors(false, false).OfType<VisualConnectorVM>().Select(c => c.ConnectionVM).NotNullAndDistinct().ToList();
-            var outConnectors = connections.SelectMany(c => c.GetRealInConnectors(true, middleConnectors: middleConnectors)).ToList();
+            var outConnectors = connections.SelectMany(c => c.GetRealInConnectors(true, outMiddleConnectors: middleConnectors)).ToList();
             
             var allOtherConnectors = outConnectors.Except(middleConnectors).ToList();
             var allOtherElements = allOtherConnectors.Select(c => c.ParentVM as VisualElementVM).NotNullAndDistinct().ToList();
@@ -1666,7 +1666,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             var middleConnectors = new List<VisualConnectorVM>();
             var inConnectors = this.GetConnectors(true, false).OfType<VisualConnectorVM>().ToList();
             var connections = inConnectors.Select(c => c.ConnectionVM).NotNullAndDistinct().ToList();
-            var outConnectors = connections.Select(c => c.GetRealOutConnector(middleConnectors: middleConnectors)).ToList();
+            var outConnectors = connections.Select(c => c.GetRealOutConnector(outMiddleConnectors: middleConnectors)).ToList();
             // Middle connectors are put in front so they are still traced, but removed from the
             // list used to find further elements; the element's own input connectors go first of
             // all.
@@ -2487,7 +2487,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
 
                 var childVMs = (from i in children select ObjectVM.CreateInstance(i, this)).ToList();
 
-                childVMs.ForEach(vm => this.AttachChild(vm, autoPosition: true));
+                childVMs.ForEach(vm => this.AttachChild(vm));
                 return true;
             }
             return false;
