@@ -18,6 +18,13 @@ namespace Vendor.DriveServiceTool.Abstracts
      */
     public abstract class ADsChannel : AScopeObject, IDsChannel
     {
+        /// <summary>As on the trigger: signal settings are read from the device just in time unless
+        /// the service is a register service.</summary>
+        protected static bool DoUpdateJIT
+        {
+            get { return (BService.Instance is IFrame.IRegisterService) == false; }
+        }
+
         private static Image icon
         {
             // A new ResourceManager is built on every read, so each call looks the image up again.

@@ -6,6 +6,9 @@ namespace Vendor.DriveServiceTool.Abstracts
 {
     public abstract class AFS_Node : ADmComObject, IFS_Node
     {
+        /// <summary>The service of the running program, as the file-system classes name it.</summary>
+        protected static Vendor.DriveServiceTool.IFrame.IService Service { get { return BService.Instance; } }
+
         #region InitAndDispose
         #region EventCallbacks
         public virtual event IFS_File_Handler AskForOverwrite;

@@ -9,6 +9,9 @@ namespace Vendor.DriveServiceTool.Abstracts
 	/// </summary>
 	public abstract class AFS_System : ADmComObject, IFS_System
 	{
+        /// <summary>The service of the running program, as the file-system classes name it.</summary>
+        protected static Vendor.DriveServiceTool.IFrame.IService Service { get { return BService.Instance; } }
+
 		/// <summary>
 		/// Delegate for file system requests.
 		/// </summary>

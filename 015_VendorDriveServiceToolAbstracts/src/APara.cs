@@ -27,6 +27,8 @@ namespace Vendor.DriveServiceTool.Abstracts
       NVRAM,
       EEPROM,
       FLASHEPROM,
+      FRAM,
+      OpTime,
     }
 
 		private MemoryTypes memType = MemoryTypes.Unknown;

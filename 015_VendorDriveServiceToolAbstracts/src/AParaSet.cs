@@ -20,7 +20,7 @@ namespace Vendor.DriveServiceTool.Abstracts
     /// Base for a parameter set; keeps an id index and a name index of its parameters, both guarded
     /// by parameterHashSwitchSync.
     /// </summary>
-    public abstract class AParaSet: ADmComObject, IParaSet
+    public abstract class AParaSet: ADmComObject, IParaSet, IAParaSet
 	{
 		private delegate void cacheUpdater();
         public enum Errors

@@ -28,7 +28,9 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         private int serviceFrameSize = 100;
 
-        public enum ServiceId { Info, Para_Read, Para_Write, FileSystem };
+        public enum ServiceId { Info, Para_Read, Para_Write, FileSystem,
+            // Other names of the same services, as the belsabex channels (070) name them.
+            ReadParaStream = Para_Read, WriteParaStream = Para_Write, GetPara_AP = Para_Read, SetPara_AP = Para_Write, FileSystemService = FileSystem };
 
         #endregion
 

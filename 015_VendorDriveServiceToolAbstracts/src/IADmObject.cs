@@ -61,6 +61,10 @@ namespace Vendor.DriveServiceTool.Abstracts
     /// </summary>
     public interface IADmObject : IDmAdminObject
 	{
+		/// <summary>The access level; administrated objects can be given one.</summary>
+		new uint AccessLevel { get; set; }
+		/// <summary>Marks a value changed offline; administrated objects can clear it.</summary>
+		new bool OfflineChanged { get; set; }
 		/// <summary>
 		/// References to the children, which can be serialized separately from the object links
 		/// themselves.

@@ -33,6 +33,8 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public bool Enabled { get { return enabled; } set { enabled = value; Apply(); } }
         public int Interval { get { return timer.Interval; } set { timer.Interval = value; } }
+        /// <summary>The control whose visibility the timer follows.</summary>
+        public Control ParentControl { get { return container; } }
         public void Start() { Enabled = true; }
         public bool Stop()
         {

@@ -518,7 +518,7 @@ namespace Vendor.DriveServiceTool.clineHelper
 
             // First wait some time for controller ID and check if
             // the expected controller was responding correctly.
-            if (this.loaderInfo.ControllerCheck != DeviceLoaderInfo.ControllerChecks.NotUsed)
+            if (this.loaderInfo.ControllerCheck != DeviceLoaderInfo.ControllerChecks.None)
             {
                 byte cl485_controller = 0;
 

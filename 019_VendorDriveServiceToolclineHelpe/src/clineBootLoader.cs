@@ -277,7 +277,7 @@ namespace Vendor.DriveServiceTool.clineHelper
 		/// </summary>
 		public bool StartLoaderSequence(string filePath)
 		{
-			return StartLoaderSequence(filePath, default(InterfaceType), null, null, new LoaderProgress());
+			return StartLoaderSequence(filePath, default(InterfaceType), null, null, new LoaderProgressVisu());
 		}
 
 		/// <summary>
@@ -285,7 +285,7 @@ namespace Vendor.DriveServiceTool.clineHelper
 		/// </summary>
 		public bool StartLoaderSequence(string filePath, InterfaceType itf, string address, string variant)
 		{
-			return StartLoaderSequence(filePath, itf, address, variant, new LoaderProgress());
+			return StartLoaderSequence(filePath, itf, address, variant, new LoaderProgressVisu());
 		}
 		
 		/// <summary>

@@ -323,7 +323,7 @@ namespace Vendor.DriveServiceTool.PLCC
                 case (byte)PLCCMD.SET_H_PARA_XXYY: sCmd = String.Format("N{0:D3} SET H{1:D3} = PARA[{2:D3}, {3:D3}]", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val_U16, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
                 case (byte)PLCCMD.SET_H_PARA_XXX: sCmd = String.Format("N{0:D3} SET H{1:D3} = PARA[{2:D3}]", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val_U16); break;
                 case (byte)PLCCMD.SET_H_F: sCmd = String.Format("N{0:D3} SET H{1:D3} = F{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
-                case (byte)PLCCMD.SET_H_H: sCmd = String.Format("N{0:D3} SET H{1:D3} = H{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
+                case (byte)PLCCMD.SET_H_H2: sCmd = String.Format("N{0:D3} SET H{1:D3} = H{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
                 case (byte)PLCCMD.SET_H_C: sCmd = String.Format("N{0:D3} SET H{1:D3} = C{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
                 case (byte)PLCCMD.SET_H_M: sCmd = String.Format("N{0:D3} SET H{1:D3} = M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
                 case (byte)PLCCMD.SET_H_Z: sCmd = String.Format("N{0:D3} SET H{1:D3} = Z{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
@@ -351,7 +351,7 @@ namespace Vendor.DriveServiceTool.PLCC
                 case (byte)PLCCMD.SET_M_INDIREKT: sCmd = String.Format("N{0:D3} SET M[C{1:D3}] = M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
                 case (byte)PLCCMD.SET_INDIREKT_M: sCmd = String.Format("N{0:D3} SET M{1:D3} = M[C{2:D3}]", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
                 case (byte)PLCCMD.SET_M_M_ZUG_STA_Mxxx: sCmd = String.Format("N{0:D3} SET M{1:D3} {2} STA_{3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8], M_STA_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8]); break;
-                case (byte)PLCCMD.SET_M_M: sCmd = String.Format("N{0:D3} SET M{1:D3} = M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
+                case (byte)PLCCMD.SET_M_M2: sCmd = String.Format("N{0:D3} SET M{1:D3} = M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
                 case (byte)PLCCMD.SET_M_M_ZUG_TP: sCmd = String.Format("N{0:D3} SET M{1:D3} {2} H{3:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8], m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8); break;
                 // Two opcodes share this body. SET_M_I_ZUG_O_Nnn names the operand with isInput
                 // set to true, and SET_M_I_ZUG_I names it with isInput set to false.
@@ -361,7 +361,7 @@ namespace Vendor.DriveServiceTool.PLCC
                     if ((sIO_in = GetDigitalInOutName(isInput, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8)) != null) sCmd = String.Format("N{0:D3} SET M{1:D3} {2} {3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8], sIO_in);
                     else { sCmd = String.Format("ERROR: N{0:D3} SET M{1:D3} =&|^ {2}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, sIO_in); return false; }
                     break;
-                case (byte)PLCCMD.SET_M_M_ZUG_M: sCmd = String.Format("N{0:D3} SET M{1:D3} & M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8); break;
+                case (byte)PLCCMD.SET_M_M_UND_M: sCmd = String.Format("N{0:D3} SET M{1:D3} & M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8); break;
                 case (byte)PLCCMD.SET_M_M_ODER_M: sCmd = String.Format("N{0:D3} SET M{1:D3} | M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8); break;
                 case (byte)PLCCMD.SET_M_M_EXOR_M: sCmd = String.Format("N{0:D3} SET M{1:D3} ^ M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8); break;
                 case (byte)PLCCMD.SET_M_VAL: sCmd = String.Format("N{0:D3} SET M{1:D3} = {2}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;

@@ -5,7 +5,7 @@ namespace Vendor.DriveServiceTool.PLCC
     /// encoder. Many values are written into compiled programs, so changing one breaks the match
     /// with code already built.
     /// </summary>
-    public class PLCCmd
+    public partial class PLCCmd
     {
         public const byte FALSE = 0;
         public const byte TRUE = 1;

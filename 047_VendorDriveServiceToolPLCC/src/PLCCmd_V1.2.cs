@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Vendor.DriveServiceTool.PLCC;
 
+using static Vendor.DriveServiceTool.PLCC.PLCCmd_V3;
 namespace Vendor.DriveServiceTool.PLCC
 {
     public partial class PLCCmd_V1 : IPLCCmd_Binary, IPLCCmdAscii
@@ -525,7 +526,7 @@ namespace Vendor.DriveServiceTool.PLCC
                                     return (PLCerr.ErrorCode.LINESIZE);
                                 return (AddCmdJmp(nLine, (ushort)iValue16, (byte)20, (byte)iValue8, (ushort)jValue16, (byte)jValue8, (byte)0));
                             }
-                            else if ((res = nIsPlcCmd_SET_JMP_M_Tab(JMP_M_Tab, CompStr, ref NameLength, out Ext1, out jValue8, out Ext)) != PLCerr.ErrorCode.NO_NEW_CODE)  /*JMP(M#*/
+                            else if ((res = nIsPlcCmd_SET_JMP_M_Tab(JMP_M_Tab, CompStr, ref NameLength, out Ext1, out jValue8, out Ext)) != default(PLCerr.ErrorCode))  /*JMP(M#*/
                             {
                                 if (res != PLCerr.ErrorCode.NO_ERROR) return res;
                                 if (bIsPlcCmd(CompStr, ref NameLength, ")N"))
@@ -2808,7 +2809,7 @@ namespace Vendor.DriveServiceTool.PLCC
                                 // and the last byte in Ext.
                                 if (CompStr.Length == NameLength)
                                     return (AddCmdSet(nLine, (ushort)iValue16, 96, (byte)iValue8, 0, (byte)jValue8, 0));
-                                else if ((res = nIsPlcCmd_SET_JMP_M_Tab(SET_M_M_Tab,CompStr, ref NameLength, out Ext1, out kValue8, out Ext)) != PLCerr.ErrorCode.NO_NEW_CODE)
+                                else if ((res = nIsPlcCmd_SET_JMP_M_Tab(SET_M_M_Tab,CompStr, ref NameLength, out Ext1, out kValue8, out Ext)) != default(PLCerr.ErrorCode))
                                 {// logical ops for SetM=M
                                     if (res != PLCerr.ErrorCode.NO_ERROR) return res;
                                     if (CompStr.Length != NameLength)
@@ -2819,7 +2820,7 @@ namespace Vendor.DriveServiceTool.PLCC
                                 else
                                     return (PLCerr.ErrorCode.LINESIZE);
                             }
-                            else if ((res = nIsPlcCmd_SET_JMP_M_Tab(SET_M_Tab, CompStr, ref NameLength, out Ext1, out jValue8, out kValue8)) != PLCerr.ErrorCode.NO_NEW_CODE)
+                            else if ((res = nIsPlcCmd_SET_JMP_M_Tab(SET_M_Tab, CompStr, ref NameLength, out Ext1, out jValue8, out kValue8)) != default(PLCerr.ErrorCode))
                             {
                                 // SET_M_Tab is tried after "=M" and before the bare "=". It
                                 // supplies the code and both operand bytes.

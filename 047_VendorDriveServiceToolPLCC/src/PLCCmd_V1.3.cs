@@ -1,5 +1,6 @@
 using Vendor.DriveServiceTool.FrameProcessing;
 
+using static Vendor.DriveServiceTool.PLCC.PLCCmd_V3;
 namespace Vendor.DriveServiceTool.PLCC
 {
 	public partial class PLCCmd_V1 : IPLCCmd_Binary, IPLCCmdAscii

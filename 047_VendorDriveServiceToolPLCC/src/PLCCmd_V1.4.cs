@@ -1,5 +1,6 @@
 using Vendor.DriveServiceTool.Abstracts;
 
+using static Vendor.DriveServiceTool.PLCC.PLCCmd_V3;
 namespace Vendor.DriveServiceTool.PLCC
 {
     /// <summary>

@@ -9,6 +9,7 @@ using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Enums;
 
+using static Vendor.DriveServiceTool.PLCC.PLCCmd_V3;
 namespace Vendor.DriveServiceTool.PLCC
 {
     public partial class PLCCmd_V1 : IPLCCmd_Binary, IPLCCmdAscii

@@ -124,7 +124,7 @@ namespace Vendor.DriveServiceTool.PLCC
 		/// shorter entry's name is listed before it, for example ACTPOSINC (15) before ACTPOS (4)
 		/// and TP0INC before TP0. A first-match scan by prefix then picks the longer name.
 		/// </summary>
-		private static _SPEC_VAL_t_Items H_VAL_Tab = new _SPEC_VAL_t_Items()
+		internal static _SPEC_VAL_t_Items H_VAL_Tab = new _SPEC_VAL_t_Items()
 		{
 			{ "OUTPUT", "OUTPUT", 0 },
 			{ "INPUT", "INPUT", 1 },
@@ -193,7 +193,7 @@ namespace Vendor.DriveServiceTool.PLCC
 		/// <summary>
 		/// Both spellings share index 0, so either name encodes to the same value.
 		/// </summary>
-		private static _SPEC_VAL_t_Items SPEC_VAL_F_Tab = new _SPEC_VAL_t_Items() {
+		internal static _SPEC_VAL_t_Items SPEC_VAL_F_Tab = new _SPEC_VAL_t_Items() {
 			{ "REFVAL", "REFVAL", 0 },
 			{ "REFFRQ", "REFFRQ", 0 }
 			};
@@ -335,7 +335,7 @@ namespace Vendor.DriveServiceTool.PLCC
 		/// The same operand groups with jump opcodes: 21 for inputs, 24 for outputs, 19 for flags
 		/// and 22 for TP. Within each group the four rows differ only in LogOp, 0 to 3.
 		/// </summary>
-		private static _SET_M_t_Items JMP_M_Tab = new _SET_M_t_Items() {
+		internal static _SET_M_t_Items JMP_M_Tab = new _SET_M_t_Items() {
 			{ "=IS", 0, (byte)(IS_List.Length - 1), 21, IS_List, 0, PLCerr.ErrorCode.INOUT_NUMBER },
 			{ "&IS", 0, (byte)(IS_List.Length - 1), 21, IS_List, 1, PLCerr.ErrorCode.INOUT_NUMBER },
 			{ "|IS", 0, (byte)(IS_List.Length - 1), 21, IS_List, 2, PLCerr.ErrorCode.INOUT_NUMBER },
@@ -374,7 +374,7 @@ namespace Vendor.DriveServiceTool.PLCC
 		/// Mirrors SET_M_Tab with its own opcodes (192, 190, 191, 189). Integers stay limited to
 		/// 0..127 and flags to 0..255.
 		/// </summary>
-		private static _SET_M_t_Items SET_M_M_Tab = new _SET_M_t_Items() {
+		internal static _SET_M_t_Items SET_M_M_Tab = new _SET_M_t_Items() {
 			{ "=H", 0, 127, 192, null, 0, PLCerr.ErrorCode.INT_NUMBER },
 			{ "&H", 0, 127, 192, null, 1, PLCerr.ErrorCode.INT_NUMBER },
 			{ "|H", 0, 127, 192, null, 2, PLCerr.ErrorCode.INT_NUMBER },

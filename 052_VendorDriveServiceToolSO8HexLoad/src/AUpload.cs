@@ -3,7 +3,7 @@ using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.SO8HexLoader.Properties;
 using Vendor.DriveServiceTool.belsabex;
-using Vendor.DriveServiceTool.ServoLoader;
+using static Vendor.DriveServiceTool.SO8HexLoader.ServoLoader; // ServoOne_HwIdent is the loader's nested enum
 
 namespace Vendor.DriveServiceTool.SO8HexLoader
 {

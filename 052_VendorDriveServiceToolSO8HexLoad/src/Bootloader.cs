@@ -1,4 +1,4 @@
-using Vendor.DriveServiceTool.ServoLoader;
+using static Vendor.DriveServiceTool.SO8HexLoader.ServoLoader; // ServoOne_HwIdent is the loader's nested enum
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.SO8HexLoader.Properties;

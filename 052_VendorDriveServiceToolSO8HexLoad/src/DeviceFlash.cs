@@ -1,5 +1,5 @@
 using Vendor.DriveServiceTool.Abstracts;
-using Vendor.DriveServiceTool.ServoLoader;
+using static Vendor.DriveServiceTool.SO8HexLoader.ServoLoader; // ServoOne_HwIdent is the loader's nested enum
 
 namespace Vendor.DriveServiceTool.SO8HexLoader
 {
@@ -36,8 +36,8 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 // The Hw bounds are inclusive. Both branches end up with the timings inherited
                 // from ServoJuniorDeviceFlash.
                 case 20006: //SO10- FSO gleich behandeln.
-                    if (Hw >= ServoOne_HwIdent.SONST
-                        && Hw <= ServoOne_HwIdent.FSOD)
+                    if (Hw >= ServoOne_HwIdent.TC_HW_IDENT_SONST_1
+                        && Hw <= ServoOne_HwIdent.TC_HW_IDENT_SONST_3)
                         oDeviceFlash = new ServoOneSonstDeviceFlash();
                     else
                         oDeviceFlash = new ServoOneDeviceFlash();

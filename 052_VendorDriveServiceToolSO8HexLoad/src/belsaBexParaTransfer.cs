@@ -388,10 +388,23 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             oComManager.Online = true;
             oComManager.Open(comArgs);
             IComManager ICM = oComManager;
-            iCom = ICM[0];
+            iCom = ICM.SearchFirst<ICom>();
             BService.Instance.MessageCollection.AddLog("USB communcation channel opened", comArgs);
         }
 
+
+        /// <summary>Reads through the USB channel's parameter access.</summary>
+        public override void ReadStream(uint id, uint subid, uint size, ref byte[] ba)
+        {
+            ((IACom)iCom).ReadParaStream(-1, id, subid, size, ref ba);
+        }
+
+        /// <summary>Writes through the USB channel's parameter access; a failure throws.</summary>
+        public override bool WriteStream(uint id, uint subid, byte[] ba)
+        {
+            ((IACom)iCom).WriteParaStream(-1, id, subid, ba);
+            return true;
+        }
 
         /// <summary>
         /// Only takes the manager offline. The channel object is kept.
@@ -452,7 +465,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             }
 
             string error = "";
-            if (eComType == ServoLoader.COMTYPE.Udp)
+            if (eComType == ServoLoader.COMTYPE.Ethernet)
             {
                 // Up to three attempts, 2 s apart. The pause follows every failed attempt,
                 // including the last, before the last message is thrown.

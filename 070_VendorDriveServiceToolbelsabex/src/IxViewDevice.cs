@@ -3,7 +3,7 @@ using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.belsabex
 {
-    public interface IxViewDevice: IGuiParaDevice
+    public interface IxViewDevice: IGuiParaDevice, IAParaDevice
     {
         /// <summary>
         /// Each entry in saveGroupsText names one save group, and its length sets SaveGroupCount.

@@ -56,6 +56,10 @@ namespace Vendor.DriveServiceTool.belsabex
             }
         }
 
+        /// <summary>The parameter access time-out (IIPInfo).</summary>
+        [XmlIgnore]
+        public virtual int Timeout { get { return ParaAccess_TimeOut; } set { ParaAccess_TimeOut = value; } }
+
         /// <summary>
         /// Constructor
         /// </summary>

@@ -93,7 +93,7 @@ namespace Vendor.DriveServiceTool.belsabex
 					Add(channel);
 					return channel;
 				}
-				else if ((IDevice)BService.Instance.DeviceManager.Entry(dId) != null)
+				else if (BService.Instance.DeviceManager.Entry(dId) != null)
 				{
 					#region create a super belsabex device
 					ITcpConnection con = channel.Connection;
@@ -172,7 +172,7 @@ namespace Vendor.DriveServiceTool.belsabex
 					throw;
 				}
 				#endregion
-				if ((IDevice)BService.Instance.DeviceManager.Entry(dId) != null)
+				if (BService.Instance.DeviceManager.Entry(dId) != null)
 				{
 					#region create a super belsabex device
 					ITcpConnection con = channel.Connection;

@@ -336,7 +336,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
 						readData.AddRange(stxMemoryStream.ToArray());
 						timeout							+= TIMEOUT_Write(writeBuffer.Length);
-						UsbOutputStream.BaseStream.WriteTimeout = timeout;
+						UsbOutputStream.WriteTimeout = timeout;
 						binaryWriter.Write(readData.ToArray());
                         monTx += writeBuffer.Length;
 
@@ -514,7 +514,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
                         readData.AddRange(stxMemoryStream.ToArray());
                         timeout += TIMEOUT_Write(writeBuffer.Length);
-                        UsbOutputStream.BaseStream.WriteTimeout = timeout;
+                        UsbOutputStream.WriteTimeout = timeout;
                         binaryWriter.Write(readData.ToArray());
                         monTx += writeBuffer.Length;
 

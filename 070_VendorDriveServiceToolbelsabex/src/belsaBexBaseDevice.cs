@@ -1274,7 +1274,7 @@ namespace Vendor.DriveServiceTool.belsabex
                 {
                     case belsaBexParaSet.PARA_SetCmd_Status.Error:
                         throw new belsaBexException(ExceptionClassification.SequenceError, Errors.ResetError, this);
-                    case belsaBexParaSet.PARA_SetCmd_Status.Done:
+                    case belsaBexParaSet.PARA_SetCmd_Status.Ready:
                         BService.Instance.MessageCollection.AddInformation("End of reset of device setting to factory setting", this);
                         break;
                     default:
@@ -1327,7 +1327,7 @@ namespace Vendor.DriveServiceTool.belsabex
             {
                 case belsaBexParaSet.PARA_SetCmd_Status.Error:
                     throw new belsaBexException(ExceptionClassification.SequenceError, Errors.SaveError, this);
-                case belsaBexParaSet.PARA_SetCmd_Status.Done:
+                case belsaBexParaSet.PARA_SetCmd_Status.Ready:
                     BService.Instance.MessageCollection.AddLog("End saving device adjustment", this);
                     return true;
                 default:

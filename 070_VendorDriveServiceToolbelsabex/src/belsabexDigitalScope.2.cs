@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Interop.USBIOCOMLib;
 using Vendor.DriveServiceTool.DataSet;
-using Vendor.DriveServiceTool.OEM;
+// using Vendor.DriveServiceTool.OEM; (no such namespace: it would hide the OEM class of OEM_Resources from the other files)
 using Vendor.DriveServiceTool.Scope;
 using Vendor.DriveServiceTool.Toolbox;
 using Vendor.DriveServiceTool.Interfaces;

@@ -1,3 +1,4 @@
+using ParaContainer = Vendor.DriveServiceTool.Abstracts.APara; // the parameter with sub-parameters, under its older name
 namespace Vendor.DriveServiceTool.belsabex
 {
     using Vendor.DriveServiceTool.Abstracts;

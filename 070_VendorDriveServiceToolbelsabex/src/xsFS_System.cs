@@ -340,7 +340,7 @@ namespace Vendor.DriveServiceTool.belsabex
             xsFsAnswer answer = SetCommand(new xsFsCommand("Write", new xsFsArgument(position), new xsFsArgument(data)), false, FTP_TimeoutSec_Extended);
             if (answer.Status == xsFsAnswer.ErrorStatus.FileAlreadyUpToDate)
                 return false;
-            else if (answer.Status != xsFsAnswer.ErrorStatus.none)
+            else if (answer.Status != xsFsAnswer.ErrorStatus.NoError)
                 throw new Exception(string.Format("Error while write access to target file system ({0}): {1}!", answer.Status.ToString(), answer.ErrorText));
             position = Convert.ToInt32(answer.ReturnValues[0].Data);
             return true;
@@ -877,7 +877,7 @@ namespace Vendor.DriveServiceTool.belsabex
                         if (AFS_System.IsEvent_AfterFileSystemCommandDone)
                         {
                             string answerString = "";
-                            if (answer.Status == xsFsAnswer.ErrorStatus.none)
+                            if (answer.Status == xsFsAnswer.ErrorStatus.NoError)
                             {
                                 foreach (xsFsArgument arg in answer.ReturnValues)
                                 {
@@ -913,7 +913,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
                 if (throwIfError)
                 {
-                    if (answer.Status != xsFsAnswer.ErrorStatus.none)
+                    if (answer.Status != xsFsAnswer.ErrorStatus.NoError)
                         throw new Exception(string.Format("Target system notifies file system error ({0}): {1}!", answer.Status.ToString(), answer.ErrorText));
                 }
                 return answer;

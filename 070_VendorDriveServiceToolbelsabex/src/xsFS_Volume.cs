@@ -108,7 +108,7 @@ namespace Vendor.DriveServiceTool.belsabex
         {
             get
             {
-                return name;
+                return AFS_Volume.name;
             }
         }
 
@@ -117,7 +117,7 @@ namespace Vendor.DriveServiceTool.belsabex
         {
             get
             {
-                return icon;
+                return AFS_Volume.icon;
             }
         }
 

@@ -10,6 +10,14 @@ namespace Vendor.DriveServiceTool.SO8.Safety.VisuKernel
   public class PackageManager : IPackage
   {
     /// <summary>
+    /// Status changes are not supported by this plugin and always throw (as in the other kernels' packages).
+    /// </summary>
+    public bool ChangePackageStatus(SoftwareStatus New)
+    {
+      throw new NotImplementedException();
+    }
+
+    /// <summary>
     /// Builds a new definition on every read, so callers never share one instance.
     /// </summary>
     public IPlugInDefinition PlugInfo

@@ -1,0 +1,200 @@
+// Stand-in for a belsabex drive, for the belsabex channels (070) and the kernels on them. It listens
+// on the address and ports given (default 127.0.0.1, TCP 50481, UDP 50482) and answers the channels'
+// service frames: magic 0xA012340A, device id, service, data length, CRC-32 of these 16 bytes, CRC-32
+// of the data, the data (a TCP stream of frames; one frame a UDP datagram). Service 1 (parameter read)
+// carries data set, id, sub id and a 16-bit count and is answered with data set, id, sub id, the count
+// read, an error number (0, or 1 for an unknown parameter) and the data; service 2 (parameter write)
+// carries data set, id, sub id and the data, keeps the value and is answered with data set, id, sub id
+// and the error number. Parameter 1 holds the device type ID, 2 the device name, 4 the software version.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace BelsabexDevice
+{
+    public class BelsabexDeviceStandIn : IDisposable
+    {
+        public const uint Magic = 0xA012340A;
+        public const uint ServiceParaRead = 1, ServiceParaWrite = 2;
+        public const int ParaNotPresent = 1;
+
+        private readonly TcpListener listener;
+        private readonly UdpClient udp;
+        private readonly Dictionary<ulong, byte[]> values = new Dictionary<ulong, byte[]>();
+        private volatile bool running = true;
+
+        public BelsabexDeviceStandIn(IPAddress address, int tcpPort, int udpPort, uint deviceTypeID, string deviceName = "belsabex stand-in", string swVersion = "1.0")
+        {
+            Set(1, 0, BitConverter.GetBytes(deviceTypeID));
+            Set(2, 0, Encoding.ASCII.GetBytes(deviceName + "\0"));
+            Set(4, 0, Encoding.ASCII.GetBytes(swVersion + "\0"));
+            listener = new TcpListener(address, tcpPort);
+            listener.Start();
+            udp = new UdpClient(new IPEndPoint(address, udpPort));
+            new Thread(AcceptLoop) { IsBackground = true }.Start();
+            new Thread(UdpLoop) { IsBackground = true }.Start();
+        }
+
+        private static ulong Key(uint id, uint subId) { return ((ulong)id << 32) | subId; }
+
+        /// <summary>Sets a parameter value as the device holds it.</summary>
+        public void Set(uint id, uint subId, byte[] value) { lock (values) values[Key(id, subId)] = value; }
+
+        /// <summary>The value the device holds, or null.</summary>
+        public byte[] Get(uint id, uint subId)
+        {
+            byte[] v;
+            lock (values) return values.TryGetValue(Key(id, subId), out v) ? v : null;
+        }
+
+        private void AcceptLoop()
+        {
+            while (running)
+            {
+                TcpClient client;
+                try { client = listener.AcceptTcpClient(); }
+                catch { return; }
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
+            }
+        }
+
+        private void Serve(TcpClient client)
+        {
+            using (client)
+            {
+                NetworkStream stream = client.GetStream();
+                BinaryReader br = new BinaryReader(stream);
+                try
+                {
+                    while (running)
+                    {
+                        byte[] header = br.ReadBytes(24);
+                        if (header.Length < 24) return;
+                        int length = BitConverter.ToInt32(header, 12);
+                        byte[] data = br.ReadBytes(length);
+                        byte[] reply = Answer(header, data);
+                        if (reply != null) stream.Write(reply, 0, reply.Length);
+                    }
+                }
+                catch (IOException) { }
+                catch (ObjectDisposedException) { }
+            }
+        }
+
+        private void UdpLoop()
+        {
+            while (running)
+            {
+                try
+                {
+                    IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                    byte[] frame = udp.Receive(ref from);
+                    if (frame.Length < 24) continue;
+                    byte[] header = new byte[24];
+                    Array.Copy(frame, header, 24);
+                    int length = Math.Min(BitConverter.ToInt32(frame, 12), frame.Length - 24);
+                    byte[] data = new byte[Math.Max(length, 0)];
+                    Array.Copy(frame, 24, data, 0, data.Length);
+                    byte[] reply = Answer(header, data);
+                    if (reply != null) udp.Send(reply, reply.Length, from);
+                }
+                catch (SocketException) { if (!running) return; }
+                catch (ObjectDisposedException) { return; }
+            }
+        }
+
+        /// <summary>Checks a request frame and builds the answer frame (null: no answer).</summary>
+        private byte[] Answer(byte[] header, byte[] data)
+        {
+            if (BitConverter.ToUInt32(header, 0) != Magic) return null;
+            if (BitConverter.ToUInt32(header, 16) != Crc32(header, 16) || BitConverter.ToUInt32(header, 20) != Crc32(data, data.Length)) return null;
+            uint deviceId = BitConverter.ToUInt32(header, 4);
+            uint service = BitConverter.ToUInt32(header, 8);
+            BinaryReader req = new BinaryReader(new MemoryStream(data));
+            MemoryStream ms = new MemoryStream();
+            BinaryWriter rep = new BinaryWriter(ms);
+            int dataSet = req.ReadInt32();
+            uint id = req.ReadUInt32();
+            uint subId = req.ReadUInt32();
+            rep.Write(dataSet);
+            rep.Write(id);
+            rep.Write(subId);
+            if (service == ServiceParaRead)
+            {
+                int count = req.ReadUInt16();
+                MemoryStream values = new MemoryStream();
+                int read = 0;
+                for (; read < count; read++)
+                {
+                    byte[] v = Get(id, subId + (uint)read);
+                    if (v == null) break;
+                    values.Write(v, 0, v.Length);
+                }
+                rep.Write(read);
+                rep.Write(read == 0 ? ParaNotPresent : 0);
+                rep.Write((int)values.Length);
+                rep.Write(values.ToArray());
+            }
+            else if (service == ServiceParaWrite)
+            {
+                Set(id, subId, req.ReadBytes(data.Length - 12));
+                rep.Write(0);
+            }
+            else
+            {
+                return null;
+            }
+            return Frame(deviceId, service, ms.ToArray());
+        }
+
+        private static byte[] Frame(uint deviceId, uint service, byte[] data)
+        {
+            MemoryStream ms = new MemoryStream();
+            BinaryWriter bw = new BinaryWriter(ms);
+            bw.Write(Magic);
+            bw.Write(deviceId);
+            bw.Write(service);
+            bw.Write((uint)data.Length);
+            bw.Write(Crc32(ms.ToArray(), 16));
+            bw.Write(Crc32(data, data.Length));
+            bw.Write(data);
+            return ms.ToArray();
+        }
+
+        /// <summary>The usual CRC-32 (reflected polynomial 0xEDB88320).</summary>
+        public static uint Crc32(byte[] data, int length)
+        {
+            uint crc = 0xFFFFFFFF;
+            for (int i = 0; i < length; i++)
+            {
+                crc ^= data[i];
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+            }
+            return ~crc;
+        }
+
+        public void Dispose()
+        {
+            running = false;
+            listener.Stop();
+            udp.Close();
+        }
+
+        public static void Main(string[] args)
+        {
+            IPAddress address = IPAddress.Parse(args.Length > 0 ? args[0] : "127.0.0.1");
+            int tcpPort = args.Length > 1 ? int.Parse(args[1]) : 50481;
+            int udpPort = args.Length > 2 ? int.Parse(args[2]) : 50482;
+            uint type = args.Length > 3 ? uint.Parse(args[3]) : 4711u;
+            using (new BelsabexDeviceStandIn(address, tcpPort, udpPort, type))
+            {
+                Console.WriteLine("belsabex device stand-in on {0}, TCP {1}, UDP {2}, device type {3}; Enter ends.", address, tcpPort, udpPort, type);
+                Console.ReadLine();
+            }
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using Vendor.DriveServiceTool.PLCC;
+using Xunit;
+
+namespace Cline.Tests
+{
+    public class PlcCompilerTests
+    {
+        private static PLCerr.ErrorCode Compile(PLCCmd_V3 plc, string[] program, out uint errorLine)
+        {
+            errorLine = 0;
+            for (uint i = 0; i < program.Length; i++)
+            {
+                uint line = i + 1;
+                PLCerr.ErrorCode rc = plc.ParseLine(program[i], ref line);
+                if (rc != PLCerr.ErrorCode.NO_ERROR)
+                {
+                    errorLine = line;
+                    return rc;
+                }
+            }
+            return plc.CheckSyntax(ref errorLine);
+        }
+
+        [Fact]
+        public void Compiler_translates_a_small_program_and_lists_it_back()
+        {
+            var plc = new PLCCmd_V3();
+            string[] program =
+            {
+                "%P00",
+                "N010 SET H001 = 5",
+                "N020 JMP N010",
+                "END",
+            };
+
+            Assert.Equal(PLCerr.ErrorCode.NO_ERROR, Compile(plc, program, out uint errorLine));
+
+            // the program words hold the code; read back into a fresh compiler they list the same program
+            uint[] words = plc.CreateDataString();
+            var reader = new PLCCmd_V3();
+            reader.ResetData();
+            reader.SetDataString(words);
+            Assert.Equal(PLCerr.ErrorCode.NO_ERROR, reader.PlcGetCodeStart(out string start));
+            var listing = new List<string>();
+            while (listing.Count < 100 && reader.PlcGetCodeText(out string text, out uint nLine, out PLCerr.ErrorCode id))
+                listing.Add(text);
+            string all = string.Join("\n", listing);
+            Assert.Contains("%P00", all);
+            Assert.Contains("SET H001 = 5", all);
+            Assert.Contains("JMP N010", all);
+            Assert.Contains("END", all);
+        }
+
+        [Fact]
+        public void Compiler_reports_a_syntax_error_with_its_line()
+        {
+            var plc = new PLCCmd_V3();
+            string[] program =
+            {
+                "%P00",
+                "N010 SET H001 = 5",
+                "N020 FOO H001",
+                "END",
+            };
+
+            PLCerr.ErrorCode rc = Compile(plc, program, out uint errorLine);
+
+            Assert.Equal(PLCerr.ErrorCode.OPCODE, rc);
+            Assert.Equal(3u, errorLine);
+        }
+    }
+}
