@@ -69,7 +69,8 @@ namespace LorbeRex
             None,
             Check,
             Allow,
-            Deny
+            Deny,
+            Lock
         }
     }
 }

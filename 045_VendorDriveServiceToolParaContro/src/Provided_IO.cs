@@ -260,7 +260,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     ///// </summary>
     private void InitializeComponent()
     {
-      this.functionDescriptor = new Vendor.DriveServiceTool.ParaControlBasics.SubParaProviderPanel();
+      this.functionDescriptor = new Vendor.DriveServiceTool.ParaControlLibrary.SubParaProviderPanel();
       this.provided_LED1 = new Vendor.DriveServiceTool.ParaControlLibrary.Provided_LED();
       this.SuspendLayout();
       // 

@@ -36,5 +36,26 @@ namespace SafePLC.MVVM.ViewModel.DeviceDescription
         public SafePLC.MVVM.ViewModel.Document.Base.ElementObjectVM Owner { get; private set; }
 
         public IEnumerable<DescCategoryVM> Categories { get { return _categories; } }
+
+        /// <summary>
+        /// The fields as the device interface's report and parameter XML take them: text, lock
+        /// (as a string) and the keys they go under.
+        /// </summary>
+        public IEnumerable<LorbeRex.DynamicDescription> GetDynamicDescriptions()
+        {
+            var result = new List<LorbeRex.DynamicDescription>();
+            foreach (var category in _categories)
+            {
+                result.Add(new LorbeRex.DynamicDescription
+                {
+                    Value = Convert.ToString(category.ValueWrapper.Value),
+                    IsLocked = Convert.ToString(category.LockWrapper.Value),
+                    ReportKey = category.ReportKey,
+                    XmlValueKey = category.XmlValueKey,
+                    XmlLockKey = category.XmlLockKey
+                });
+            }
+            return result;
+        }
     }
 }

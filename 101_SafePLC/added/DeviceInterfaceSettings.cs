@@ -14,12 +14,12 @@ namespace SafePLC.Core.Settings
     [DataContract(IsReference = false)]
     public class DeviceInterfaceSettings
     {
-        [DataMember] private bool _bScopeAccessID;
-        [DataMember] private bool _bScopeAxis;
+        [DataMember] private byte _bScopeAccessID;
+        [DataMember] private byte _bScopeAxis;
         [DataMember] private int _iScopeSplitterDistance;
 
-        public bool bScopeAccessID { get { return _bScopeAccessID; } set { _bScopeAccessID = value; } }
-        public bool bScopeAxis { get { return _bScopeAxis; } set { _bScopeAxis = value; } }
+        public byte bScopeAccessID { get { return _bScopeAccessID; } set { _bScopeAccessID = value; } }
+        public byte bScopeAxis { get { return _bScopeAxis; } set { _bScopeAxis = value; } }
         public int iScopeSplitterDistance { get { return _iScopeSplitterDistance; } set { _iScopeSplitterDistance = value; } }
     }
 }

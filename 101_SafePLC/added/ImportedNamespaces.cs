@@ -275,3 +275,4 @@ namespace SafePLC.VisualInspector.Impl { }
 namespace ConnectionClassLibrary.Model { }
 namespace Xceed.Wpf.Toolkit.PropertyGrid.Implementation.Converters { }
 namespace SafePLC.MVVM.View.DeviceInterface { }
+namespace LorbeRex.Commands { }

@@ -141,7 +141,10 @@ namespace Scope
             eSDI_Pos,
             eSDI_Speed,
             eSCU_MPM1,
-            eSCU_MPM2
+            eSCU_MPM2,
+            // Schemas the safety-PLC editor's scope window (101 ScopeForm) selects.
+            CurrentActual,
+            SoftSLSJogging
 
         }
 

@@ -714,6 +714,12 @@ namespace LorbeRex_Conf
                 /// </summary>
                 DE = 1,
                 EN,
+                GERMAN = DE,
+                ENGLISH = EN,
+                SPANISH,
+                FRENSH,
+                ITALIAN,
+                DUTCH,
             }
 
             [ComVisible(true)]
@@ -722,7 +728,9 @@ namespace LorbeRex_Conf
                 None,
                 Export,
                 PMT,
-                Device
+                Device,
+                Online = Device,
+                ExportConfiguration = Export
             }
 
             public enum SyncState
@@ -732,7 +740,13 @@ namespace LorbeRex_Conf
                 NoConfig,
                 ConfigNotSync,
                 ProgramNotSync,
-                Synced
+                Synced,
+                Unknown = None,
+                Not_Initialized = Disconnected,
+                Config_Null = NoConfig,
+                Config_Not_Sync = ConfigNotSync,
+                Program_Not_Sync = ProgramNotSync,
+                Config_Program_Sync = Synced
             }
 
             public enum VENDOR
@@ -747,7 +761,10 @@ namespace LorbeRex_Conf
                 eSELDELIO,
                 eVELDEVIA,
                 eZALLEVIA,
-                eDRASARA
+                eDRASARA,
+                AUTOMATIONWERK,
+                HUT,
+                HUT02
             }
 
             #endregion
@@ -756,8 +773,8 @@ namespace LorbeRex_Conf
 
         #region constants
 
-        public const string ReportDir = "\\Report\\";
-        public const string ReportDefFile = "\\Report\\ReportDef.xml";
+        public static string ReportDir = "\\Report\\";
+        public static string ReportDefFile = "\\Report\\ReportDef.xml";
         public const string CFDExt = ".CFD";
         public const string CFDOriExt = ".CFD_ORI";
         public const string CRCExt = ".CRC";
@@ -775,7 +792,7 @@ namespace LorbeRex_Conf
 
         public const string CompactXmlDescription = "PMT_Compact.xml";
         public const string ModularXmlDescription = "PMT_Modular.xml";
-        public const string DispachXml = "Dispatch.xml";
+        public static string DispachXml = "Dispatch.xml";
 
         public const string PEXMLHeader = "PEX";
         public const string VendorID = "VendorID";

@@ -14,7 +14,7 @@ namespace DiagnosisScripts
         public static bool GetVisibility(DataClass dataDoc, ConnectClass connectClass)
         {
             // Depends only on the global Config flag, and both arguments are ignored.
-            return Config.BlinkDeviceActivate;
+            return LorbeRex_Conf.Config.BlinkDeviceActivate;
         }
     }
 }

@@ -15,9 +15,9 @@ namespace DiagnosisScripts
         /// </summary>
         public static bool GetVisibility(LorbeRex.DataClass dataDoc, ConnectionClassLibrary.ConnectClass connectClass)
         {
-            if (connectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact", connectClass.DeviceId) && dataDoc.IsSupportVersion(LorbeRex.Config.MinPMTInfoVersion_Compact) == 1)
+            if (connectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact", connectClass.DeviceId) && dataDoc.IsSupportVersion(LorbeRex_Conf.Config.MinPMTInfoVersion_Compact) == 1)
                 return true;
-            else if (connectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular", connectClass.DeviceId) && dataDoc.IsSupportVersion(LorbeRex.Config.MinPMTInfoVersion_Modular) == 1)
+            else if (connectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular", connectClass.DeviceId) && dataDoc.IsSupportVersion(LorbeRex_Conf.Config.MinPMTInfoVersion_Modular) == 1)
                 return true;
 
             return false;

@@ -13,7 +13,7 @@ namespace DiagnosisScripts
         /// </summary>
         public static bool GetVisibility(DataClass dataDoc, ConnectClass connectClass)
         {
-            return dataDoc.IsSupportVersion(LorbeRex.Config.MinPRFSMFVersion) == 1;
+            return dataDoc.IsSupportVersion(LorbeRex_Conf.Config.MinPRFSMFVersion) == 1;
         }
     }
 }

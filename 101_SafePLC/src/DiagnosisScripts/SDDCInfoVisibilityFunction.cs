@@ -10,7 +10,7 @@ namespace DiagnosisScripts
         /// </summary>
         public static bool GetVisibility(DataClass dataDoc, ConnectClass connectClass)
         {
-            return Config.SDDCInfoActivate;
+            return LorbeRex_Conf.Config.SDDCInfoActivate;
         }
     }
 }

@@ -498,7 +498,7 @@ namespace SafePLC.Core.Arranger
                 }
 
                 // Bus
-                var busCon = BuildEndConnector(conName, circuitName, new System.Windows.Point(0.5 * Square, Square + order * busSpace * Square), Orientation.Right);
+                var busCon = BuildEndConnector(conName, circuitName, new System.Windows.Point(0.5 * Square, Square + order * busSpace * Square), Orientation.Right, false, false);
                 var busConSet = new ConnectorSet(conName);
                 busConSet.Attribute = attr;
                 busConSet.IsHelper = true;
@@ -619,7 +619,6 @@ namespace SafePLC.Core.Arranger
         {
             #region Bus
 
-            {
                 var busPrimSet = conSets.Where(obj => obj.Name == conType && obj.IsHelper);
                 // Exactly two helper sets are required, the left and right rail ends made by
                 // BuildBusHelper. With any other count no bus is drawn.
@@ -656,7 +655,6 @@ namespace SafePLC.Core.Arranger
                 // Sets with secondary connectors. No ConnectorType == source. 
                 foreach (var set in allSets.Where(obj => !obj.ElementsWithLog.First().IsOutputPeripheral && !obj.ElementsWithLog.First().IsDevice))
                     busCB.AddSet(set);
-            }
 
             #endregion
 

@@ -592,7 +592,7 @@ namespace SafePLC.Core.Diag
         /// </summary>
         static DeviceInterfaceVM()
         {
-            DiMessageHelper.Initialize(HostedExternally: true);
+            DiMessageHelper.Initialize(isLibrary: true);
             DiMessageHelper.ShowMessageBoxRequest += SharedUtilsOnShowMessageBoxRequest;
             DiMessageHelper.ShowMessageRequest += SharedUtilsOnShowMessageRequest;
         }
@@ -664,7 +664,7 @@ namespace SafePLC.Core.Diag
             // resolve to a LibraryDiagnosisWindow fails here.
             LibraryDiagnosisWindow mdwLib = (LibraryDiagnosisWindow)SafePlcApi.Current.LibraryProvider.GetParsedLibraryObject(diagId, ref error);
             DiagnosisM diagM = mdwLib.CreateInstance() as DiagnosisM;
-            DiagnosisVM = new DiagnosisVM(diagM, canEscapeLock: false, deviceInterfaceVM: this, dialogForm: DialogFormInst, connectClassInstance: ConnectClassInstance);
+            DiagnosisVM = new DiagnosisVM(diagM, new Dictionary<SafePLC.Core.ICloneableObj, SafePLC.MVVM.ViewModel.Document.Base.IObjectVM>(), false, this, DialogFormInst, ConnectClassInstance);
             DiagnosisV = new DiagnosisV { DataContext = DiagnosisVM };
         }
         
@@ -848,7 +848,7 @@ namespace SafePLC.Core.Diag
                     // replaced by the parse result before it is checked.
                     DynEnums.Parse((XElement)XmlExtension.LoadXmlWithVersionCheck(null, libPath, out error),
                         libDev.Id,
-                        out error);
+                        ref error);
                     if (!String.IsNullOrEmpty(error))
                     {
                         SafePlcApi.Current.SimpleDialogProvider.ShowError(
@@ -871,7 +871,7 @@ namespace SafePLC.Core.Diag
                     string libPath = libDev.GetDynDictsFullFilePath();
                     DynDicts.Parse((XElement)XmlExtension.LoadXmlWithVersionCheck(null, libPath, out error),
                         libDev.Id,
-                        out error);
+                        ref error);
                     if (!String.IsNullOrEmpty(error))
                     {
                         SafePlcApi.Current.SimpleDialogProvider.ShowError(
@@ -1584,7 +1584,7 @@ namespace SafePLC.Core.Diag
 
         public void AddFunctionBlockConnector(VisualConnectorVM con)
         {
-            LorbeRex.Diagnosis.FunctionBlockStruct block = GetFunctionBlock(con);
+            global::Diagnosis.FunctionBlockStruct block = GetFunctionBlock(con);
             if (DiagnosisVM != null && DiagnosisVM.FunctionBlockVM != null)
             {
                 DiagnosisVM.FunctionBlockVM.AddFunctionBlock(block);
@@ -1779,14 +1779,14 @@ namespace SafePLC.Core.Diag
             }
         }
         
-        private LorbeRex.Diagnosis.FunctionBlockStruct GetFunctionBlock(VisualConnectorVM con)
+        private global::Diagnosis.FunctionBlockStruct GetFunctionBlock(VisualConnectorVM con)
         {
             string symbolAdress = (string)con["IDP_Symbol_Address"];
             // The connector id's hash code serves as the block code, so two connectors whose ids
             // hash the same get the same code.
             uint code = (uint)con.Id.GetHashCode();
             VisualCanvasItemVM item = con.MyCanvasItemVM;
-            LorbeRex.Diagnosis.FunctionBlockStruct block = new LorbeRex.Diagnosis.FunctionBlockStruct
+            global::Diagnosis.FunctionBlockStruct block = new global::Diagnosis.FunctionBlockStruct
             {
                 Description = item.Name,
                 pCnctr = code,
@@ -2022,7 +2022,7 @@ namespace SafePLC.Core.Diag
                 string dispatch = null;
 
                 Stream stream1 = libSystem.GetStream(
-                        myQueryStringDispatch, out dispatch);
+                        myQueryStringDispatch, ref dispatch);
                 SafePLC.Utils.CopyStreamToFile(
                         stream1,
                         Path.Combine(_dispatchTempDir, "Dispatch.xml"));
@@ -2060,12 +2060,12 @@ namespace SafePLC.Core.Diag
                 }
 
                 // Process files in root folder of the categories path
-                foreach (string file in libSystem.EnumerateFiles(myQueryStringToFiles))
+                foreach (string file in libSystem.EnumerateFiles(myQueryStringToFiles, "", "*"))
                 {
                     string xmlFile = Path.Combine(myQueryStringToFiles, file);
                     string xml = null;
 
-                    Stream stream = libSystem.GetStream(xmlFile, out xml);
+                    Stream stream = libSystem.GetStream(xmlFile, ref xml);
                     // The library-relative path is kept under the temp folder, so the copy mirrors
                     // the library layout and matches Config.ReportDir below.
                     SafePLC.Utils.CopyStreamToFile(stream, Path.Combine(_reportTempDir, xmlFile));
@@ -2076,13 +2076,13 @@ namespace SafePLC.Core.Diag
                 foreach (string subDirectory in directories)
                 {
                     string subDirectoryPath = Path.Combine(myQueryStringToFiles, subDirectory);
-                    List<string> subDirectories = libSystem.EnumerateFiles(subDirectoryPath);
+                    List<string> subDirectories = libSystem.EnumerateFiles(subDirectoryPath, "", "*");
                     foreach (string file in subDirectories)
                     {
                         string reportFile = Path.Combine(subDirectoryPath, file);
                         string report = null;
 
-                        Stream stream = libSystem.GetStream(reportFile, out report);
+                        Stream stream = libSystem.GetStream(reportFile, ref report);
                         SafePLC.Utils.CopyStreamToFile(stream, Path.Combine(_reportTempDir, reportFile));
                     }
                 }
@@ -2242,16 +2242,16 @@ namespace SafePLC.Core.Diag
             }
         }
 
-        public class FunctionBlockEvent : LorbeRex.Diagnosis.FunctionBlockEvent
+        public class FunctionBlockEvent : global::Diagnosis.FunctionBlockEvent
         {
             public LogicalDeviceVM MasterVM { get; set; }
 
-            public void OnValueReceive(LorbeRex.Diagnosis.FunctionBlockStruct block)
+            public void OnValueReceive(global::Diagnosis.FunctionBlockStruct block)
             {
                 // Not needed anymore, because we are using environment now.
             }
 
-            public void OnSelectBlock(LorbeRex.Diagnosis.FunctionBlockStruct block)
+            public void OnSelectBlock(global::Diagnosis.FunctionBlockStruct block)
             {
             }
         }

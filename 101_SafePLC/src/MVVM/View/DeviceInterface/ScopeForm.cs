@@ -50,7 +50,7 @@ namespace SafePLC.MVVM.View.DeviceInterface
 				{
 					CurrentAccessID = AppInfo.SettingFile.DeviceInterfaceSettings.bScopeAccessID,
 					CurrentAxis = AppInfo.SettingFile.DeviceInterfaceSettings.bScopeAxis,
-          CurrentSchema = Scope.ScopeControl.ScopeType.Position,
+          CurrentSchema = Scope.ScopeControl.ScopeType.eEncoderPosition,
 					Dock = DockStyle.Fill,
 					LanguageID = (SafePlcApi.Current.LocalizationMgr.CurrentCultureName.Equals("en-US") ? 0 : 1) ,
 					Location = new Point(0, 0),
@@ -129,10 +129,10 @@ namespace SafePLC.MVVM.View.DeviceInterface
 
 			switch (function)
 			{
-				case Scope.ScopeControl.ScopeType.SLS:
+				case Scope.ScopeControl.ScopeType.eSLS_SCP:
 					elementList = _dialogForm.DataDoc.Supervision.Elements.FindAll(item => item.Name == "SLS");
 					break;
-				case Scope.ScopeControl.ScopeType.SCA:
+				case Scope.ScopeControl.ScopeType.eSCA_SCP:
 					elementList = _dialogForm.DataDoc.Supervision.Elements.FindAll(item => item.Name == "SCA");
 					break;
         case Scope.ScopeControl.ScopeType.SoftSLSJogging:
@@ -226,7 +226,7 @@ namespace SafePLC.MVVM.View.DeviceInterface
           // DSMD has no position scope, so it falls back to CurrentActual.
           if (_connectClass.DeviceId == "ID_Dev_DSMD")
           {
-            if (_scopeControl.CurrentSchema == Scope.ScopeControl.ScopeType.Position)
+            if (_scopeControl.CurrentSchema == Scope.ScopeControl.ScopeType.eEncoderPosition)
               _scopeControl.CurrentSchema = Scope.ScopeControl.ScopeType.CurrentActual; // Position not valid!
             else
               _scopeControl.CurrentSchema = _scopeControl.CurrentSchema;

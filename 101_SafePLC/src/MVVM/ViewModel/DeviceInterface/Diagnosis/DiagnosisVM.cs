@@ -160,7 +160,7 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
       }
       // A device-type mismatch is allowed only when the supposed type is Modular200.
       if (ConnectClass.ConnectedDeviceType != ConnectClass.SupposedDeviceType &&
-        ConnectClass.SupposedDeviceType != DynEnums.ValueOf("Connected_Device_Type.Modular200"))
+        ConnectClass.SupposedDeviceType != DynEnums.ValueOf("Connected_Device_Type.Modular200", ConnectClass.DeviceId))
       { 
         return false;
       }
@@ -188,7 +188,7 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
       while (_isBeingUpdated)
       {
         Thread.Sleep(100);
-        if (DialogForm.ConnectClass.Connection_State == DynEnums.ValueOf("Connect_State.Disconnected"))
+        if (DialogForm.ConnectClass.Connection_State == DynEnums.ValueOf("Connect_State.Disconnected", DialogForm.ConnectClass.DeviceId))
           break;
         System.Windows.Forms.Application.DoEvents();
       }

@@ -26,6 +26,7 @@ using SafePLC.MVVM.Model.Document;
 using SafePLC.MVVM.Model.Document.Libraries;
 using SafePLC.MVVM.Model.PLCCode;
 using SafePLC.MVVM.View.DeviceInterface;
+using SafePLC.MVVM.View;
 using SafePLC.MVVM.ViewModel.Base;
 using SafePLC.MVVM.ViewModel.Document;
 using LorbeRex;
