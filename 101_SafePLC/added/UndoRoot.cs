@@ -74,6 +74,8 @@ namespace SafePLC.Core.UndoFw
         /// <summary>Records a change into the open change set; it starts one if none is open.</summary>
         public void AddChange(object instance, string propertyName, UndoBaseChange undoChange, bool makeDocumentDirty, bool makeCompilationDirty)
         {
+            if (!IsUndoEnabled)
+                return;
             var changeSet = GetOpenChangeSet();
             changeSet.AddChange(instance, propertyName, undoChange, makeDocumentDirty, makeCompilationDirty);
             if (_redoStack.Top != null)

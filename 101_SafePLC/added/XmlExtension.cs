@@ -19,7 +19,7 @@ using SafePLC.Core.Utilities;
 namespace SafePLC.Core.Utilities
 {
     /// <summary>Error texts and XML files of the library.</summary>
-    internal static class XmlExtension
+    internal static partial class XmlExtension
     {
         /// <summary>Appends a line to the error text, with the file and line it comes from when known.</summary>
         public static void AddError(ref string error, string add, string fileName = null, bool newLine = true, XObject node = null, int fileLineNumber = -1)
@@ -45,17 +45,19 @@ namespace SafePLC.Core.Utilities
                 if (system != null && system.FileExists(relPath))
                 {
                     using (var stream = system.GetStream(relPath, ref error))
-                        root = XElement.Load(stream, LoadOptions.SetLineInfo);
+                        root = XDocument.Load(stream, LoadOptions.SetLineInfo).Root;
                 }
                 else if (File.Exists(relPath))
                 {
-                    root = XElement.Load(relPath, LoadOptions.SetLineInfo);
+                    root = XDocument.Load(relPath, LoadOptions.SetLineInfo).Root;
                 }
                 else
                 {
                     AddError(ref error, "File not found: " + relPath);
                     return null;
                 }
+                // the file named in error lines of the functions parsed from it (GetLocationInfo)
+                root.SetAttributeValue("FilePathForXmlLine", relPath);
                 if (rootElementName != null && root.Name.LocalName != rootElementName)
                 {
                     AddError(ref error, string.Format("Root element is {0}, expected {1}.", root.Name.LocalName, rootElementName), relPath);
