@@ -18,6 +18,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         BothSymmetrical,
         // Further names the callers use.
         @event, DsTrigger_No, Rising, Single, all, automatic, both, dstrDirect, dstrSignal,
-        falling, levelTouch, rising, tmTime,
+        // rising and falling are single bits: the cline trigger takes rising | falling as both edges.
+        falling = 0x200, levelTouch, rising = 0x100, tmTime,
     }
 }

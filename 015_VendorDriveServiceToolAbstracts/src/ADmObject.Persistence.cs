@@ -17,6 +17,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             AsynchronousOperationStillActive,
             UnknownType,
+            /// <summary>Access to an object (e.g. a channel) that is closed.</summary>
+            Closed,
         }
 
         /// <summary>How the id of the object was set.</summary>
@@ -28,7 +30,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         protected string translatedTextId;
         protected string translatedIntroduction;
         /// <summary>True when the texts come from the parent, so this object has none to translate.</summary>
-        protected internal bool introAndTextFromParent;
+        public bool introAndTextFromParent;
 
         /// <summary>
         /// Translates a text of this object. In a text of an axis object the first axis key is

@@ -1504,7 +1504,7 @@ namespace Vendor.DriveServiceTool.cline
             {
                 if (this.ChildCount == 0)
                     return base.ID_FamilyName;
-                return ADmObject.SearchBackward<IComManager>(this).SupportedDeviceFamilyName;
+                return SearchBackward<IComManager>().SupportedDeviceFamilyName;
             }
         }
         public override String ID_ProductName

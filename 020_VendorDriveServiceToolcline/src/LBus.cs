@@ -107,7 +107,8 @@ namespace Vendor.DriveServiceTool.cline
                 , StopBits.One);
 
             port.Encoding = System.Text.Encoding.ASCII;
-            port.ReceivedBytesThreshold = 1;
+            try { port.ReceivedBytesThreshold = 1; }
+            catch (NotImplementedException) { } // 1 is the default; Mono implements no setter
             port.Open();
 
             scanner = new Scanner();

@@ -106,7 +106,7 @@ namespace Vendor.DriveServiceTool.cline
                     {
                         // If the first child is optional, the failure is swallowed and this stays
                         // offline without an exception.
-                        if (Childs.Length != 0 && this[0].IsOptional)
+                        if (Childs.Length != 0 && ((ICom)Childs[0]).IsOptional)
                             return;
                         throw;
                     }
@@ -149,7 +149,7 @@ namespace Vendor.DriveServiceTool.cline
                     else
                     {
                         this.textId = String.Format("COM{0}", value);
-                        this.Id = (uint)value;
+                        this.id = (uint)value;
                     }
                 }
                 this.IsNetwork = backupvalIsNetwork;
@@ -213,7 +213,7 @@ namespace Vendor.DriveServiceTool.cline
         public RS232(uint com, uint Baudrate, bool online)
             : base(com, String.Format("COM{0}",com), 0)
         {
-            this.Id = this.com = com;
+            this.id = this.com = com;
             this.baudrate = Baudrate;
             ((ADmObject)this).Online = online;
         }
@@ -616,7 +616,7 @@ namespace Vendor.DriveServiceTool.cline
                 // Expects the form COM<n>, e.g. "COM3" splits into "CO" and "3", giving 3 for both
                 // com and Id.
                 string[] pair = value.Split('M');
-                this.Id = this.com = Convert.ToUInt32(pair[1], 10);
+                this.id = this.com = Convert.ToUInt32(pair[1], 10);
             }
         }
 

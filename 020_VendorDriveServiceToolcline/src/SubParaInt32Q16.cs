@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Xml.Serialization;
 
 using Vendor.DriveServiceTool.Interfaces;
-using Vendor.DriveServiceTool.Helper;
+using Vendor.DriveServiceTool.clineHelper;
 using Vendor.DriveServiceTool.Abstracts;
 
 namespace Vendor.DriveServiceTool.cline

@@ -32,7 +32,8 @@ namespace Vendor.DriveServiceTool.cline
 			DifferentViewDataTypes,
 			UnknownDataType,
 			IncompatibleDeviceChange,
-            IsOffline
+            IsOffline,
+            WriteRead_Text // the identification of a changed device type failed (CDA3000 kernel)
 		}
 
         private enum DisplayAttributes
@@ -568,7 +569,7 @@ namespace Vendor.DriveServiceTool.cline
 			:this()
 		{
 			online=false;
-			Id=Adr;
+			id=Adr;
 			IdMode=IdSettingMode.Auto;
 			AddStaticTypes();
 		}
@@ -882,7 +883,7 @@ namespace Vendor.DriveServiceTool.cline
 				device.Buttons=tbuttons;
 
 				BService.Instance.MessageCollection.AddInformation("Instantiating device setting",viewPath,this.RootPath,"C:\\SELDAREX\\Personalizer_DB\\DriveServiceTool\\1Kernel\\1System\\cline\\clineChannel.cs",997);
-				root=device.ParaSetFactory(dt.TB_Header[0].ViewName,dt.TB_Header[0].UserLevel);
+				root=device.ParaSetFactory(dt.TB_Header[0].ViewName,(uint)dt.TB_Header[0].UserLevel);
                 root.Introduction=dt.TB_Header[0].Introduction;
 				try
 				{
@@ -2664,7 +2665,7 @@ namespace Vendor.DriveServiceTool.cline
                                 tmppara.Introduction = scriptReader.Introduction;
 
                                 if (scriptReader.MemType == clineParaScriptDetector.MemoryType.ACT || scriptReader.MemType == clineParaScriptDetector.MemoryType.CTRL)
-                                    tmppara.MemType=APara.MemoryTypes.OMR;
+                                    tmppara.MemType=APara.MemoryTypes.RAM; // OMR in older Abstracts: the volatile memory
                                 else if (scriptReader.MemType == clineParaScriptDetector.MemoryType.FIX)
                                     tmppara.MemType=APara.MemoryTypes.EEPROM;
 
@@ -3269,7 +3270,7 @@ namespace Vendor.DriveServiceTool.cline
                 {
                     // ProceedException decides what happens next. True drops the whole parameter,
                     // and false keeps the sub parameters built so far.
-                    if (BService.Instance.ProceedException(new ParaException(UpgradeExceptionClassToCommError(e), clineChannel.Errors.SubParaIdentError, this, e.Message + "\nid = " + id + ", sub id = " + i, e), this))
+                    if (BService.Instance.ProceedException((IException)new ParaException(UpgradeExceptionClassToCommError(e), clineChannel.Errors.SubParaIdentError, this, e.Message + "\nid = " + id + ", sub id = " + i, e), this))
                         return null;
                     else
                         break;
@@ -3407,7 +3408,7 @@ namespace Vendor.DriveServiceTool.cline
                 idints.SwVersion = desc.SwVersion;
 
                 idints.VendorName = OEM_Resources.OEM.VendorKeyName;
-                idints.OemFamilyName = SearchBackward<IComManager>(this).SupportedDeviceFamilyName;
+                idints.OemFamilyName = SearchBackward<IComManager>().SupportedDeviceFamilyName;
 
                 if (devOverwrite != 0)
                 {
@@ -3549,7 +3550,7 @@ namespace Vendor.DriveServiceTool.cline
                 string devManClass=OEM_Resources.OEM.ClineGeneralFamilyName;
                 double intVer;
                 int axisCount=1;
-                string specificDevFamily=SearchBackward<IComManager>(this).SupportedDeviceFamilyName;
+                string specificDevFamily=SearchBackward<IComManager>().SupportedDeviceFamilyName;
                 string serialnumber=null;
                 string swStatus;
                 string mainVoltage=null;

@@ -312,7 +312,7 @@ namespace Vendor.DriveServiceTool.cline
                 byte[] tmdpart = null;
                 try
                 {
-                    SearchBackward<ICom>().SuppressLowerTelegrams = true;
+                    SearchBackward<ACom>().SuppressLowerTelegrams = true;
                     TrackHidden(2);
                     do
                     {
@@ -321,7 +321,7 @@ namespace Vendor.DriveServiceTool.cline
                         // chunk, which ends the loop early.
                         int bytestoread = Convert.ToInt32(dsmsz.AsUnsigned) - Convert.ToInt32(tmd.Count);
                         if (bytestoread > dsdat.ChildCount) bytestoread = dsdat.ChildCount;
-                        (dsdat.com as clineChannel).ReadParaStream(-1, dsdat.Id, 0, Convert.ToUInt32(bytestoread), out tmdpart);
+                        (dsdat.com as clineChannel).ReadParaStream(-1, dsdat.Id, 0, Convert.ToUInt32(bytestoread), ref tmdpart);
                         tmd.AddRange(tmdpart);
                         // Writes 1 to the track parameter after every chunk; the finally block
                         // writes 1 again even when a read fails.
@@ -330,7 +330,7 @@ namespace Vendor.DriveServiceTool.cline
                 }
                 finally
                 {
-                    SearchBackward<ICom>().SuppressLowerTelegrams = false;
+                    SearchBackward<ACom>().SuppressLowerTelegrams = false;
                     TrackHidden(1);
                 }
                 // On any error the error is logged and an empty buffer is returned, which

@@ -5,6 +5,7 @@ namespace Vendor.DriveServiceTool.cline {
     using System.Xml.Serialization;
     using Vendor.DriveServiceTool.Interfaces;
     using System.Collections.Generic;
+    using AObjectLocalization = Vendor.DriveServiceTool.Abstracts.ADsSignal; // the localized signal, under its older name
     
     
     /// <summary>
@@ -531,7 +532,7 @@ namespace Vendor.DriveServiceTool.cline {
                     {
                         try
                         {
-                            (signal as AObjectLocalization).translatedDescription = base.Translate((signal as AObjectLocalization).description, dictionary);
+                            (signal as AObjectLocalization).translatedDescription = base.Translate(null, (signal as AObjectLocalization).description, dictionary);
                         }
                         catch (Exception exp)
                         {

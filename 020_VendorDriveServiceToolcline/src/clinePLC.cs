@@ -192,7 +192,7 @@ namespace Vendor.DriveServiceTool.cline
                 // before the check ends with false.
                 if (Errors.Count > PLCAsc.MaxErrors)
                 {
-                    ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.ERROR, PLCerr.ErrorString(ErrorCode.TOO_MUCH_ERRORS));
+                    ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.ERROR, PLCerr.ErrorString(ErrorCode.MAX_ERR));
                     return false; // => terminiert den check! (ohne "return false" würde er in den nächsten check gehen)
                 }
 
@@ -201,7 +201,7 @@ namespace Vendor.DriveServiceTool.cline
                 switch (lineErrCode)
                 {
                         //fehlerfreie Zeile
-                    case ErrorCode.OK:
+                    case ErrorCode.NO_ERROR:
                         continue;
                         //leere Zeile, Zeile ist ein Kommentar
                     case ErrorCode.INVALID:
@@ -240,17 +240,17 @@ namespace Vendor.DriveServiceTool.cline
                 if (allErrorsInCheckedOrIgnoredParts)
                 {
                     ErrorCode CheckResult = this.PLCAsc.CheckSyntax(ref currentLine);
-                    if (CheckResult != ErrorCode.OK)
+                    if (CheckResult != ErrorCode.NO_ERROR)
                     {
                         //der Fehler wird der Fehlerliste hinzugefügt
                         Errors.Add(CheckResult);
                         //Information über den Fehler
                         ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.ERROR, String.Format("ERR({0}) - {1}", (int)CheckResult, PLCerr.ErrorString(CheckResult)));
-                        CheckResult = ErrorCode.SYNTAX_CHECK_ERROR;
+                        CheckResult = ErrorCode.SYNTAXERROR;
                     }
                     else
                     {
-                        CheckResult = ErrorCode.OK;
+                        CheckResult = ErrorCode.NO_ERROR;
                     }
 
                     ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.ERROR, String.Format("{0} errors found!", Errors.Count));
@@ -262,7 +262,7 @@ namespace Vendor.DriveServiceTool.cline
             // The whole program is checked after all lines were read, for example labels and jumps
             // between lines.
             ErrorCode errCode = PLCAsc.CheckSyntax(ref currentLine);
-            if (errCode != ErrorCode.OK)
+            if (errCode != ErrorCode.NO_ERROR)
             {
                 ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.ERROR, String.Format("ERR({0}) - {1}", (int)errCode, PLCerr.ErrorString(errCode)));
                 ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.ERROR, "Syntax check terminated with errors!");
@@ -342,7 +342,7 @@ namespace Vendor.DriveServiceTool.cline
             int errcount = 0;
 
             //Beginn dekompilieren
-            if ((ErrCode = PLCbin.PlcGetCodeStart(out decompiledLine)) == ErrorCode.OK)
+            if ((ErrCode = PLCbin.PlcGetCodeStart(out decompiledLine)) == ErrorCode.NO_ERROR)
             {
                 decompiledLine = decompiledLine + "\n";
                 Source += decompiledLine;
@@ -362,7 +362,7 @@ namespace Vendor.DriveServiceTool.cline
                     Source += decompiledLine;
                     currentLine++;
 
-                    if (ErrCode != ErrorCode.OK)
+                    if (ErrCode != ErrorCode.NO_ERROR)
                     {
                         ParserInfo?.Invoke(decompiledLineNr, IClinePLC_ParserMessageTypes.ERROR, String.Format("ERR({0:2}) - {1}", (int)ErrCode, PLCerr.ErrorString(ErrCode)));
                         errcount++;

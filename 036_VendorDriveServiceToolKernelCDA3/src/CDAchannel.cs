@@ -37,7 +37,7 @@ namespace Vendor.DriveServiceTool.KernelCDA3000
 			{
 				// Parameter 91 gives a coarse type that is replaced below.
 				UInt32 devType = Convert.ToUInt32(
-						Bus.ReadPara( Id, 91, ParaLBus.DataType.unsigned16 ) );
+						Bus.ReadPara( Id, 91, ParaLBus.DataType.USIGN16 ) );
 
 				String unitText = "";
 
@@ -45,7 +45,7 @@ namespace Vendor.DriveServiceTool.KernelCDA3000
 				UInt32 preciseID = 0;
 				try
 				{
-					Object fltrObj = Bus.ReadPara( Id, 28, ParaLBus.DataType.unsigned32 );
+					Object fltrObj = Bus.ReadPara( Id, 28, ParaLBus.DataType.USIGN32 );
 					if ( fltrObj != null )
 					{
 						preciseID = (UInt32)fltrObj;
@@ -96,17 +96,17 @@ namespace Vendor.DriveServiceTool.KernelCDA3000
 				{
 					try
 					{
-						subtype = Bus.ReadPara( Id, 3, ParaLBus.DataType.ascii_stringfield ) as String;
+						subtype = Bus.ReadPara( Id, 3, ParaLBus.DataType.STRING ) as String;
 					}
 					catch { }
 					try
 					{
-						family = Bus.ReadPara( Id, 6, ParaLBus.DataType.ascii_stringfield ) as String;
+						family = Bus.ReadPara( Id, 6, ParaLBus.DataType.STRING ) as String;
 					}
 					catch { }
 					try
 					{
-						vendor = Bus.ReadPara( Id, 5, ParaLBus.DataType.ascii_stringfield ) as String;
+						vendor = Bus.ReadPara( Id, 5, ParaLBus.DataType.STRING ) as String;
 					}
 					catch { }
 
@@ -124,15 +124,15 @@ namespace Vendor.DriveServiceTool.KernelCDA3000
 					// Parameter 92 is required; if it fails, the outer catch turns this into a
 					// failed identification.
 					swVersion = SubParaFixpoint16.ConvertToDouble(
-							Convert.ToUInt16( Bus.ReadPara( Id, 92, ParaLBus.DataType.unsigned16 ) ) );
+							Convert.ToUInt16( Bus.ReadPara( Id, 92, ParaLBus.DataType.USIGN16 ) ) );
 
 					swVersionString = SubParaFixpoint16.ConvertToString(
-							Convert.ToUInt16( Bus.ReadPara( Id, 92, ParaLBus.DataType.unsigned16 ) ) );
+							Convert.ToUInt16( Bus.ReadPara( Id, 92, ParaLBus.DataType.USIGN16 ) ) );
 					try
 					{ //Recent releases with bugfix counter
 						// Parameter 106 is optional. If present, the string gains "-bugfix", e.g.
 						// "V2.1-3", and the numeric version includes it.
-						byte bugfix = (byte)Bus.ReadPara( Id, 106, ParaLBus.DataType.unsigned08 );
+						byte bugfix = (byte)Bus.ReadPara( Id, 106, ParaLBus.DataType.USIGN8 );
 						swVersionString = String.Format( System.Globalization.CultureInfo.InvariantCulture, "V{0}-{1}", swVersionString, bugfix );
 						swVersion = clineChannel.MakeUnifiedDeviceSwVersion( swVersion, bugfix );
 					}
@@ -141,13 +141,13 @@ namespace Vendor.DriveServiceTool.KernelCDA3000
 					//Newer releases now have a dedicated father version field <MAJOR>.<MINOR>
 					try
 					{
-						fltrNr = (String)Bus.ReadPara( Id, 130, ParaLBus.DataType.ascii_stringfield );
+						fltrNr = (String)Bus.ReadPara( Id, 130, ParaLBus.DataType.STRING );
 					}
 					catch { }
 
 					try
 					{
-						userDeviceName = ( (String)Bus.ReadPara( Id, 127, ParaLBus.DataType.ascii_stringfield ) ).Trim();
+						userDeviceName = ( (String)Bus.ReadPara( Id, 127, ParaLBus.DataType.STRING ) ).Trim();
 					}
 					catch { }
 					model = userDeviceName;
@@ -155,13 +155,13 @@ namespace Vendor.DriveServiceTool.KernelCDA3000
 					//Serial no.
 					try
 					{
-						serialNumber = ( (String)Bus.ReadPara( Id, 394, ParaLBus.DataType.ascii_stringfield ) ).Trim();
+						serialNumber = ( (String)Bus.ReadPara( Id, 394, ParaLBus.DataType.STRING ) ).Trim();
 					}
 					catch { }
 
 					try
 					{
-						powerStageTypeString = GetPowerStage( true );
+						powerStageTypeString = GetPowerStage( true, null );
 					}
 					catch
 					{
@@ -171,7 +171,7 @@ namespace Vendor.DriveServiceTool.KernelCDA3000
 
 					try
 					{
-						mainVoltageTypeString = GetMainSupplyVoltage( true );
+						mainVoltageTypeString = GetMainSupplyVoltage( true, null );
 					}
 					catch
 					{
@@ -182,7 +182,7 @@ namespace Vendor.DriveServiceTool.KernelCDA3000
 					//Determine display unit for speed parameter
 					try
 					{
-						Object procMode = Bus.ReadPara( Id, 935, ParaLBus.DataType.unsigned08 );
+						Object procMode = Bus.ReadPara( Id, 935, ParaLBus.DataType.USIGN8 );
 
 						if ( procMode != null )
 						{

@@ -96,7 +96,7 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
        
         public override System.Drawing.Image GetDeviceImage(DeviceImageViewDirection view, ICachedDeviceTypeSignature sig)
         {
-            return OEM.GetDeviceImage_NotAvailable(view);
+            return OEM_Resources.OEM.GetDeviceImage_NotAvailable(view);
         }
 
         public override string GeneralOemDeviceName

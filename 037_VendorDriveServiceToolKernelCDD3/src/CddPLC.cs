@@ -12,7 +12,7 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
     /// Override this class if you have a different version of the 
     /// PLC Core. 
     /// </summary>
-    public class CddPLC : IClinePLC
+    public partial class CddPLC : IClinePLC
     {
         #region Interface impl.
         public const double DefaultCompilerVersion = 0.1;
@@ -91,7 +91,7 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                     // check.
                     if (Err.Count > PLCAsc.MaxErrors)
                     {
-                        ParserInfo?.Invoke(lineCounter, IClinePLC_ParserMessageTypes.Err, PLCerr.ErrorString(PLCerr.ErrorCode.Too_Many_Errors));
+                        ParserInfo?.Invoke(lineCounter, IClinePLC_ParserMessageTypes.Err, PLCerr.ErrorString(PLCerr.ErrorCode.MAX_ERR));
                         return false;
                     }
                     else
@@ -100,7 +100,7 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                         var errcode = PLCAsc.ParseLine(curLine, ref lineCounter);
                         switch (errcode)
                         {
-                            case PLCerr.ErrorCode.OK:
+                            case PLCerr.ErrorCode.NO_ERROR:
                             case PLCerr.ErrorCode.Empty_Line:
                                 continue;
                             default:
@@ -133,18 +133,18 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                 if (NoSyntaxErrOnly)
                 {
                     var errcode = PLCAsc.CheckSyntax(ref lineCounter);
-                    if (errcode != PLCerr.ErrorCode.OK)
+                    if (errcode != PLCerr.ErrorCode.NO_ERROR)
                     {
                         Err.Add(errcode);
                         ParserInfo?.Invoke(lineCounter, IClinePLC_ParserMessageTypes.Err,
                             String.Format("ERR({0}) - {1}", (int)errcode, PLCerr.ErrorString(errcode)));
                         // This assignment and the one in the else branch are never read; the
                         // method returns false either way.
-                        errcode = PLCerr.ErrorCode.Compile_Failed;
+                        errcode = PLCerr.ErrorCode.SYNTAXERROR;
                     }
                     else
                     {
-                        errcode = PLCerr.ErrorCode.But_Syntax_Is_OK;
+                        errcode = PLCerr.ErrorCode.NO_ERROR;
                     }
 
                     // The reported count includes the error added by the final check, if there was
@@ -157,7 +157,7 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
 
             {
                 var err = PLCAsc.CheckSyntax(ref lineCounter);
-                if (err != PLCerr.ErrorCode.OK)
+                if (err != PLCerr.ErrorCode.NO_ERROR)
                 {
                     ParserInfo?.Invoke(lineCounter, IClinePLC_ParserMessageTypes.Err, String.Format("ERR({0}) - {1}", (int)err, PLCerr.ErrorString(err)));
                     ParserInfo?.Invoke(lineCounter, IClinePLC_ParserMessageTypes.Err, "Syntax check terminated with errors!");

@@ -7,7 +7,7 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
     /// Describes the plug-in package layout to the host tool. The kernel assembly is listed under
     /// "assemblies" and device data under "firmdata".
     /// </summary>
-    public class PackageManager : IPackage
+    public partial class PackageManager : IPackage
     {
         public IPlugInDefinition PlugInfo
         {

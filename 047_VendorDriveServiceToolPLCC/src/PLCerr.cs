@@ -63,7 +63,10 @@ namespace Vendor.DriveServiceTool.PLCC
 			ERR_PRG_HEAD,	//Error in prograsm head, compiling abort.
 			ERR_RENUM,	    //Error at new-numbering of programme sequence.
 			ERR_INTERNAL_COMPILER,
-            ERR_VARDEF_EXISTS
+            ERR_VARDEF_EXISTS,
+            // Codes of other compiler versions that the cline channel (020) and the CDD3000 kernel (037)
+            // test for and this version does not return.
+            INVALID = 0x100, UNKNOWN_PARAMETER, WRONG_ADRESS, Empty_Line, Unknown_command, Malformed_Parameter
 		}
 		#endregion
 

@@ -1,0 +1,2 @@
+// Namespaces that files of this part import and no file declares; they hold no types.
+namespace Vendor.DriveServiceTool.helpers { }

@@ -1,0 +1,53 @@
+using System;
+using ClineDevice;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.cline;
+using Vendor.DriveServiceTool.Interfaces;
+using Xunit;
+
+namespace Cline.Tests
+{
+    public class ChannelTests
+    {
+        [Fact]
+        public void ChannelWritesAndReadsAParameterAndReportsTheDevicesError()
+        {
+            TestService.Use();
+            using (ClineDeviceStandIn device = new ClineDeviceStandIn(TestSettings.ClinePort))
+            {
+                device.SetUInt16(91, 3000);
+                device.SetUInt16(150, 0);
+                RS232 manager = new RS232((uint)TestSettings.ClinePort, TestSettings.Baudrate, false);
+                clineChannel channel = new clineChannel(0, TestSettings.Bus(device));
+                manager.Add(channel);
+                try
+                {
+                    channel.TypeList[150] = ParaLBus.DataType.USIGN16;
+                    channel.TypeList[151] = ParaLBus.DataType.USIGN16;
+
+                    channel.WriteParaStreamSync(0, 150, 0, BitConverter.GetBytes((ushort)1234));
+                    Assert.Equal("04D2", device.Get(150));
+                    byte[] read = null;
+                    Assert.Equal(1, channel.ReadParaStreamSync(0, 150, 0, 1, ref read));
+                    Assert.Equal(1234, BitConverter.ToUInt16(read, 0));
+
+                    // the drive holds no parameter 151: it refuses the write and its status names the error
+                    AException e = Assert.ThrowsAny<AException>(() => channel.WriteParaStreamSync(0, 151, 0, BitConverter.GetBytes((ushort)1)));
+                    Assert.Equal(ExceptionClassification.NoSuchVariable, FindClassification(e));
+                    Assert.Contains("No such parameter existing", e.Message);
+                }
+                finally
+                {
+                    channel.Bus.Close();
+                }
+            }
+        }
+
+        static ExceptionClassification FindClassification(Exception e)
+        {
+            for (; e != null; e = e.InnerException)
+                if (e is AException && ((AException)e).ErrorType == ExceptionClassification.NoSuchVariable) return ExceptionClassification.NoSuchVariable;
+            return ExceptionClassification.Error;
+        }
+    }
+}

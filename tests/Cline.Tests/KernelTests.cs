@@ -1,0 +1,54 @@
+using System;
+using ClineDevice;
+using Vendor.DriveServiceTool.cline;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.KernelCDA3000;
+using Vendor.DriveServiceTool.KernelCDB2000;
+using Vendor.DriveServiceTool.KernelCDD3000;
+using Xunit;
+
+namespace Cline.Tests
+{
+    public class KernelTests
+    {
+        [Theory]
+        [InlineData(typeof(CDA3000), typeof(CDArs232), typeof(CDAchannel), 3000)]
+        [InlineData(typeof(CDD3000), typeof(RS232), typeof(clineChannel), 4000)]
+        [InlineData(typeof(CDB2000), typeof(RS232), typeof(clineChannel), 13000)]
+        public void KernelIdentifiesItsDriveFromTheAnswerAndRefusesAnUnknownType(Type kernel, Type managerType, Type channelType, int typeId)
+        {
+            TestService service = TestService.Use();
+            var devices = new Vendor.DriveServiceTool.DeviceManager.DeviceManager();
+            service.Devices = devices;
+            devices.Add(kernel.Assembly.Location);
+
+            foreach (ushort answered in new[] { (ushort)typeId, (ushort)7000 })
+            {
+                using (ClineDeviceStandIn device = new ClineDeviceStandIn(TestSettings.ClinePort))
+                {
+                    device.SetUInt16(91, answered);
+                    device.SetUInt16(92, 0x0180); // software version 1.5
+                    RS232 manager = (RS232)Activator.CreateInstance(managerType, (uint)TestSettings.ClinePort, TestSettings.Baudrate, false);
+                    clineChannel channel = (clineChannel)Activator.CreateInstance(channelType, 0u, TestSettings.Bus(device));
+                    manager.Add(channel);
+                    try
+                    {
+                        IDeviceIdentification ident = channel.DeviceIdentification_Online;
+                        Assert.Equal(answered, ident.DeviceID);
+                        Assert.Equal(1.5, ident.SwVersion);
+
+                        IParaDevice drive = devices.CreateDeviceInstance(ident.DeviceID, ident);
+                        if (answered == typeId)
+                            Assert.IsType(kernel, drive);
+                        else
+                            Assert.Null(drive); // no kernel for the answered type: no drive is built
+                    }
+                    finally
+                    {
+                        channel.Bus.Close();
+                    }
+                }
+            }
+        }
+    }
+}
