@@ -655,7 +655,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
 
             c1DTP_Settings.Show();
             // Started from the command line, flashing begins right away without user input.
-            if (_objLCConsole.Src == LC_Console.SRC.Cmd)
+            if (_objLCConsole.Src == LC_Console.SRC.SRC_CONSOLE)
             {
                 bUpload_Click(null, null);
             }

@@ -33,7 +33,11 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             TC_HW_IDENT_SOJ_ETH_4,
             TC_HW_IDENT_SONST_1,
             TC_HW_IDENT_SONST_2,
-            TC_HW_IDENT_SONST_3
+            TC_HW_IDENT_SONST_3,
+            // Added: the names the SO8 kernel's loader (073 belsabexBootLoader) uses for a drive of no
+            // special hardware: its fallback when the hardware ident cannot be read, and the offline default.
+            serv_one = TC_HW_IDENT_NONE,
+            Undefined = TC_HW_IDENT_NONE
         }
         public enum UPDATETYPE
         {

@@ -11,7 +11,7 @@ namespace Vendor.DriveServiceTool.belsabex
     /// The service channel of the belsabex drives: parameter streams over the service protocol of
     /// <see cref="AServiceCom"/> and the views of <see cref="AServiceViewCom"/>, the error numbers of the channels and the exception class mapping.
     /// </summary>
-    public abstract class baseChannel : AServiceViewCom
+    public abstract partial class baseChannel : AServiceViewCom
     {
         /// <summary>Error numbers of the belsabex channels.</summary>
         public enum Errors

@@ -75,6 +75,7 @@ namespace Vendor.DriveServiceTool.belsabex
             SaveError,
             ResetError,
             IncompatibleDeviceChange,
+            ErrLoaderWithProgramm,
         }
 
         protected enum belsabexUserLevels: uint

@@ -529,7 +529,7 @@ namespace Vendor.DriveServiceTool.belsabex
     #endregion
 
     #region belsaBexError
-    public class belsaBexError : ADeviceError
+    public partial class belsaBexError : ADeviceError
     {
         private IPara para = null;
         private int startIndex;

@@ -6,7 +6,7 @@ using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.SO8.Safety.Kernel
 {
-  public class PackageManager : IPackage
+  public partial class PackageManager : IPackage
   {
     /// <summary>
     /// A new definition is built on every read, so each caller gets its own object.

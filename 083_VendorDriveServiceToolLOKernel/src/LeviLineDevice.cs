@@ -294,7 +294,7 @@ namespace Vendor.DriveServiceTool.LO.Kernel
                         }
                         finally
                         {
-                            ((ADmObject.SearchBackward(typeof(ICom), this) as ICom).ParameterChangesDetectionEnabled = true);
+                            (ADmObject.SearchBackward(typeof(ICom), this) as ICom).ParameterChangesDetectionEnabled = true;
                         }
                     }
                 }
@@ -338,11 +338,11 @@ namespace Vendor.DriveServiceTool.LO.Kernel
                 com.ParameterChangesDetectionEnabled = false;
                 try
                 {
-                    this[0].ParaSets[0].Parameter(42)[0].DirectAsDouble = 1;
+                    this.ParaSets[0].Parameter(42)[0].DirectAsDouble = 1;
                 }
                 finally
                 {
-                    ((ADmObject.SearchBackward(typeof(ICom), this) as ICom).ParameterChangesDetectionEnabled = true);
+                    (ADmObject.SearchBackward(typeof(ICom), this) as ICom).ParameterChangesDetectionEnabled = true;
                 }
 
             }
@@ -356,7 +356,7 @@ namespace Vendor.DriveServiceTool.LO.Kernel
                     return false;
                 try
                 {
-                    return (this[0].ParaSets[0].Parameter(42).Id != 0);
+                    return (this.ParaSets[0].Parameter(42).Id != 0);
                 }
                 catch (Exception x)
                 {
@@ -446,7 +446,7 @@ namespace Vendor.DriveServiceTool.LO.Kernel
                 }
             }
 
-            IDeviceIdentification Ident = new BDeviceIdentification(uiId, VersionValue, strSerialNumber, strProductName, strFamilyName, strOemFamilyName, strArticleNumber, strAliasName, strVendorName, strIdentLabelName, strIdentLabelVersion, System.Convert.ToInt32(AxisCount), -1);
+            IDeviceIdentification Ident = new BDeviceIdentification(uiId, VersionValue, strSerialNumber, strProductName, strFamilyName, strOemFamilyName, strArticleNumber, strAliasName, strVendorName, strIdentLabelName, null, null, System.Convert.ToInt32(AxisCount), strIdentLabelVersion, -1);
 
             return Ident;
         }

@@ -6,6 +6,9 @@
 // read, an error number (0, or 1 for an unknown parameter) and the data; service 2 (parameter write)
 // carries data set, id, sub id and the data, keeps the value and is answered with data set, id, sub id
 // and the error number. Parameter 1 holds the device type ID, 2 the device name, 4 the software version.
+// Service 3 (file system) carries a command (text, argument count, argument frames) and is answered
+// with a status, the return values and an error text; the device keeps its files in memory, the
+// volumes being the folders of its root (see AddFile).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,7 +22,7 @@ namespace BelsabexDevice
     public class BelsabexDeviceStandIn : IDisposable
     {
         public const uint Magic = 0xA012340A;
-        public const uint ServiceParaRead = 1, ServiceParaWrite = 2;
+        public const uint ServiceParaRead = 1, ServiceParaWrite = 2, ServiceFileSystem = 3;
         public const int ParaNotPresent = 1;
 
         private readonly TcpListener listener;
@@ -38,6 +41,11 @@ namespace BelsabexDevice
             new Thread(AcceptLoop) { IsBackground = true }.Start();
             new Thread(UdpLoop) { IsBackground = true }.Start();
         }
+
+        private readonly StandInFileSystem fileSystem = new StandInFileSystem();
+
+        /// <summary>Puts a file into the device's file system, e.g. @"\FLASH\setup.txt" (folders are made).</summary>
+        public void AddFile(string path, byte[] content) { fileSystem.AddFile(path, content); }
 
         private static ulong Key(uint id, uint subId) { return ((ulong)id << 32) | subId; }
 
@@ -114,6 +122,7 @@ namespace BelsabexDevice
             if (BitConverter.ToUInt32(header, 16) != Crc32(header, 16) || BitConverter.ToUInt32(header, 20) != Crc32(data, data.Length)) return null;
             uint deviceId = BitConverter.ToUInt32(header, 4);
             uint service = BitConverter.ToUInt32(header, 8);
+            if (service == ServiceFileSystem) return Frame(deviceId, service, fileSystem.Answer(data));
             BinaryReader req = new BinaryReader(new MemoryStream(data));
             MemoryStream ms = new MemoryStream();
             BinaryWriter rep = new BinaryWriter(ms);

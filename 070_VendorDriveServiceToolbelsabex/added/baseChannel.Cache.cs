@@ -1,0 +1,79 @@
+// Written for the cache access that the belsabex kernels (073, 075, 079, 083) call on their channel:
+// a parameter of a device's cached parameter descriptions (belsaBexDeviceParaCache) built as a
+// parameter object, its values from the row's stored stream, and a value written back into that stream.
+using System;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.Interfaces;
+
+namespace Vendor.DriveServiceTool.belsabex
+{
+    public abstract partial class baseChannel
+    {
+        /// <summary>
+        /// The cached parameter paraId as a parameter object: made by the device's parameter factory
+        /// (else a plain belsaBexPara), with one sub parameter a sub parameter row, its values taken
+        /// from the row's stream, and added to paraSet when one is given. A parameter the cache does
+        /// not hold throws.
+        /// </summary>
+        public APara GetCachedParameter(IxViewDevice device, IAParaSet paraSet, belsaBexDeviceParaCache paraCache, uint paraId)
+        {
+            belsaBexDeviceParaCache.TB_ParameterRow row = GetCachedParameterRow(paraCache, paraId);
+            bool[] saveGroups = new bool[32];
+            for (int i = 0; i < 32; i++) saveGroups[i] = (row.SaveGroups & (1u << i)) != 0;
+            APara para = device != null
+                ? device.ParameterFactory(row.Id, row.Name, row.ReadLevel, row.WriteLevel, saveGroups) as APara
+                : new belsaBexPara(row.Id, row.Name, row.ReadLevel, row.WriteLevel, saveGroups);
+            para.Introduction = row.Introduction;
+            foreach (belsaBexDeviceParaCache.TB_SubParameterRow sub in row.GetTB_SubParameterRows())
+            {
+                ASubPara subPara = CachedSubParameter(sub);
+                subPara.Introduction = sub.Introduction;
+                para.Add(subPara);
+            }
+            if (paraSet != null) paraSet.Add(para);
+            if (para.ChildCount > 0 && !string.IsNullOrEmpty(row.Stream))
+                para.InitStream(row.Stream);
+            return para;
+        }
+
+        /// <summary>
+        /// Writes newValue into sub parameter index of the cached parameter paraId: the value is
+        /// encoded by the sub parameter's type and the row's stream is replaced by the new one.
+        /// </summary>
+        public void SetCachedParameter(IxViewDevice device, belsaBexDeviceParaCache paraCache, uint paraId, uint index, string newValue)
+        {
+            APara para = GetCachedParameter(null, null, paraCache, paraId);
+            para.InitStream();
+            para[index].AsString = newValue;
+            GetCachedParameterRow(paraCache, paraId).Stream = para.ParaStream.ConvertToString();
+        }
+
+        private belsaBexDeviceParaCache.TB_ParameterRow GetCachedParameterRow(belsaBexDeviceParaCache paraCache, uint paraId)
+        {
+            foreach (belsaBexDeviceParaCache.TB_ParameterRow row in paraCache.TB_Parameter.Rows)
+            {
+                if (row.Id == paraId) return row;
+            }
+            throw new belsaBexException(ExceptionClassification.PARA_ERR, Errors.ParaIdentError, this, string.Format("Parameter {0} is not in the parameter cache", paraId));
+        }
+
+        /// <summary>The sub parameter of a cached description, by the device's data type number.</summary>
+        private static ASubPara CachedSubParameter(belsaBexDeviceParaCache.TB_SubParameterRow sub)
+        {
+            switch (sub.DataType)
+            {
+                case 1: return new BSubParaUInt8(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 2: return new BSubParaUInt16(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 3: return new BSubParaUInt32(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 4: return new BSubParaInt8(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 5: return new BSubParaInt16(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 6: return new BSubParaInt32(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 7: return new BSubParaFloat(sub.SubId, sub.Name, sub.Unit);
+                case 8: return new BSubParaBool32(sub.SubId, sub.Name);
+                case 11: return new BSubParaBool8(sub.SubId, sub.Name);
+                case 12: return new BSubParaBool16(sub.SubId, sub.Name);
+                default: return new BSubParaString(sub.SubId, sub.Name, Convert.ToInt32(sub.Length), sub.Value);
+            }
+        }
+    }
+}

@@ -1,0 +1,161 @@
+// Stand-in for a belsabex drive's file system service, part of the drive stand-in: the commands of the
+// belsabex file system (version, user, quit, pwd, cd, dir, DirMore, status, open, Read, close,
+// maxDataLen, setTime) on folders and files kept in memory. Argument frames: start code 0x335AA719,
+// CRC-32 of format, length and data, format (0 binary, 1 string, 4 UInt32, 7 Int32), length, data.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace BelsabexDevice
+{
+    public class StandInFileSystem
+    {
+        private const uint ArgStart = 0x335AA719;
+        private const short NoError = 0, CommandNotSupported = 3, NoSuchFileOrDir = 18;
+        private const int MaxDataLen = 256;
+
+        private class Node
+        {
+            public readonly Dictionary<string, Node> Childs = new Dictionary<string, Node>(StringComparer.OrdinalIgnoreCase);
+            public byte[] Content;   // null: a folder
+            public Node Parent;
+        }
+
+        private readonly Node root = new Node();
+        private readonly List<string> cwd = new List<string>();
+        private byte[] openFile;
+
+        public void AddFile(string path, byte[] content)
+        {
+            lock (root)
+            {
+                Node node = root;
+                string[] parts = path.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+                for (int i = 0; i < parts.Length; i++)
+                {
+                    Node next;
+                    if (!node.Childs.TryGetValue(parts[i], out next))
+                        node.Childs[parts[i]] = next = new Node { Parent = node };
+                    node = next;
+                }
+                node.Content = content;
+            }
+        }
+
+        private Node Cwd
+        {
+            get { Node n = root; foreach (string p in cwd) n = n.Childs[p]; return n; }
+        }
+
+        /// <summary>Runs one command and builds the answer: status, return values, error text.</summary>
+        public byte[] Answer(byte[] request)
+        {
+            lock (root)
+            {
+                BinaryReader br = new BinaryReader(new MemoryStream(request), Encoding.ASCII);
+                string cmd = ReadText(br);
+                if (br.BaseStream.Position % 2 != 0) br.ReadByte();
+                int count = br.ReadUInt16();
+                List<object> args = new List<object>();
+                for (int i = 0; i < count; i++) args.Add(ReadArgument(br));
+                List<object> ret = new List<object>();
+                short status = NoError;
+                Node node;
+                switch (cmd.ToLowerInvariant())
+                {
+                    case "version": ret.Add("V1.0.0"); break;
+                    case "user": case "quit": case "settime": case "close": break;
+                    case "maxdatalen": ret.Add((uint)MaxDataLen); break;
+                    case "pwd": ret.Add("\\" + string.Join("\\", cwd)); break;
+                    case "cd":
+                        string dir = (string)args[0];
+                        if (dir == "\\") cwd.Clear();
+                        else if (dir == "..") { if (cwd.Count > 0) cwd.RemoveAt(cwd.Count - 1); }
+                        else if (Cwd.Childs.TryGetValue(dir, out node) && node.Content == null) cwd.Add(dir);
+                        else status = NoSuchFileOrDir;
+                        break;
+                    case "dir": ret.AddRange(Cwd.Childs.Keys.Cast<object>()); break;
+                    case "dirmore": break;
+                    case "status":
+                        if (!Cwd.Childs.TryGetValue((string)args[0], out node)) { status = NoSuchFileOrDir; break; }
+                        ret.Add((uint)(node.Content == null ? 0 : node.Content.Length));
+                        ret.Add("1.1.2020 0:0:0");
+                        ret.Add("device");
+                        ret.Add((node.Content == null ? 0x27 : 0x07).ToString("X"));   // readable, writeable, deleteable (+ directory)
+                        break;
+                    case "open":
+                        if (Cwd.Childs.TryGetValue((string)args[1], out node) && node.Content != null) openFile = node.Content;
+                        else status = NoSuchFileOrDir;
+                        break;
+                    case "read":
+                        int position = (int)args[0], length = Math.Min((int)args[1], MaxDataLen);
+                        byte[] block = openFile.Skip(position).Take(length).ToArray();
+                        int next = position + block.Length;
+                        ret.Add(next >= openFile.Length ? -1 : next);
+                        ret.Add(block.Length);
+                        ret.Add(block);
+                        break;
+                    default: status = CommandNotSupported; break;
+                }
+                MemoryStream ms = new MemoryStream();
+                BinaryWriter bw = new BinaryWriter(ms);
+                bw.Write(status);
+                bw.Write((ushort)ret.Count);
+                foreach (object value in ret)
+                {
+                    byte[] frame = Argument(value);
+                    bw.Write(frame);
+                    if (frame.Length % 2 != 0) bw.Write((byte)0);
+                }
+                bw.Write(Encoding.ASCII.GetBytes(status == NoError ? "\0" : "command failed\0"));
+                return ms.ToArray();
+            }
+        }
+
+        private static string ReadText(BinaryReader br)
+        {
+            StringBuilder sb = new StringBuilder();
+            for (char c = br.ReadChar(); c != '\0'; c = br.ReadChar()) sb.Append(c);
+            return sb.ToString();
+        }
+
+        private static object ReadArgument(BinaryReader br)
+        {
+            br.ReadUInt32();   // start code
+            br.ReadUInt32();   // CRC
+            int format = br.ReadInt32();
+            byte[] data = br.ReadBytes((int)br.ReadUInt32());
+            if (data.Length % 2 != 0) br.ReadByte();
+            switch (format)
+            {
+                case 1: return Encoding.ASCII.GetString(data).TrimEnd('\0');
+                case 4: return (int)BitConverter.ToUInt32(data, 0);
+                case 7: return BitConverter.ToInt32(data, 0);
+                default: return data;
+            }
+        }
+
+        private static byte[] Argument(object value)
+        {
+            int format;
+            byte[] data;
+            if (value is string) { format = 1; data = Encoding.ASCII.GetBytes((string)value); }   // answered without NUL
+            else if (value is uint) { format = 4; data = BitConverter.GetBytes((uint)value); }
+            else if (value is int) { format = 7; data = BitConverter.GetBytes((int)value); }
+            else { format = 0; data = (byte[])value; }
+            MemoryStream crcPart = new MemoryStream();
+            BinaryWriter cw = new BinaryWriter(crcPart);
+            cw.Write(format);
+            cw.Write((uint)data.Length);
+            cw.Write(data);
+            MemoryStream ms = new MemoryStream();
+            BinaryWriter bw = new BinaryWriter(ms);
+            bw.Write(ArgStart);
+            bw.Write(BelsabexDeviceStandIn.Crc32(crcPart.ToArray(), (int)crcPart.Length));
+            bw.Write(crcPart.ToArray());
+            return ms.ToArray();
+        }
+    }
+}
