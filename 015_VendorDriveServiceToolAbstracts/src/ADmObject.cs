@@ -275,11 +275,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         public string PartialRootPath(IDmObject StartObject)
         {
             List<string> parts = new List<string>();
-            for (IDmObject o = this; o != null; o = o.Parent)
-            {
+            for (IDmObject o = this; o != null && o != StartObject; o = o.Parent)
                 parts.Insert(0, o.TextId ?? o.Name);
-                if (o == StartObject) break;
-            }
             return string.Join(PathSeperator, parts);
         }
         [XmlIgnore]
