@@ -822,9 +822,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         /// </summary>
         private void DigitalScope_WorkAround_CompleteScopeRecord(string filePath)
         {
-            DigitalScopeRecord Record=new DigitalScopeRecord();
-            Record.ReadXml(filePath);
-            this.DigitalScope_WorkAround_CompleteScopeRecord(Record).WriteXml(filePath);
+            DigitalScopeRecord Record=DigitalScopeRecordConverter.Load(filePath);
+            DigitalScopeRecordConverter.Save(this.DigitalScope_WorkAround_CompleteScopeRecord(Record), filePath);
         }
         /// <summary>
         /// Mutates the given record and returns the same object. Each call appends another "Time
@@ -833,11 +832,11 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         /// </summary>
         private DigitalScopeRecord DigitalScope_WorkAround_CompleteScopeRecord(DigitalScopeRecord record)
         {
-            record.TB_AddInfo.AddTB_AddInfoRow("Time [s]", "", "", "", "", "");
-            record.TB_Header.AddTB_HeaderRow(
-                DigitalScopeRecordV0ToVact.GetActualRecordVersion(),
-                DigitalScopeRecordV0ToVact.GetActualRecordRevision()
-            );
+            // The current record format has no version rows: a missing header gets one, and the
+            // additional info names the time axis.
+            if (record.Header == null) { record.Header = new Header_type { Time = DateTime.Now }; }
+            if (record.AdditonalInfo == null) { record.AdditonalInfo = new AddInfo_type(); }
+            record.AdditonalInfo.XAxisLabel = "Time [s]";
 
             return record;
         }

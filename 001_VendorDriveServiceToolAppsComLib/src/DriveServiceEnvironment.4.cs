@@ -648,7 +648,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         /// Exports a recording as two text files next to FileName. The .SDC file gets a channel
         /// header and the trigger settings; the .Dat file gets one tab-separated row per sample.
         /// </summary>
-        private bool SaveScopeRecordToDM3xFile(DigitalScopeRecord rec, string FileName)
+        private bool SaveScopeRecordToDM3xFile(DigitalScopeRecordv1 rec, string FileName)
         {
             // Choose the correct ServiceProvider instance
             ServiceProvider.SwitchContext(InstanceName);
@@ -781,7 +781,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
 
                     // Sized for all channels, but filled only for the first numChannels, placed by
                     // their TB_Channel_Id and not by loop order.
-                    var arrays = new DigitalScopeRecord.TB_SampleRow[rec.TB_Channels[0].GetTB_ChannelRows().Length][];
+                    var arrays = new DigitalScopeRecordv1.TB_SampleRow[rec.TB_Channels[0].GetTB_ChannelRows().Length][];
                     i = 0;
                     foreach (var ch in rec.TB_Channels[0].GetTB_ChannelRows())
                     {
@@ -794,7 +794,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                         {
                             break;
                         }
-                        arrays[ch.TB_Channel_Id] = ch.GetTB_SampleRows();
+                        arrays[(int)ch["TB_Channel_Id"]] = ch.GetTB_SampleRows();
                     }
                     // The thread culture is saved and restored; the numbers themselves are
                     // formatted with the invariant culture, so the decimal separator is always a

@@ -263,8 +263,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 ServiceProvider.SwitchContext(InstanceName);
                 // Both sets hold only writable parameters, so read-only values never show up as
                 // differences.
-                ASSet set1 = new ASSet(GetDevice(DeviceId1), false, ASSet.Filter.Writable);
-                ASSet set2 = new ASSet(GetDevice(DeviceId2), false, ASSet.Filter.Writable);
+                ASSet set1 = new ASSet(GetDevice(DeviceId1), false, ASSet.Filter.OnlyWriteable);
+                ASSet set2 = new ASSet(GetDevice(DeviceId2), false, ASSet.Filter.OnlyWriteable);
                 return Compare(set1, set2, LogNonExisting);
             }
             finally
@@ -314,10 +314,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             try
             {
                 ServiceProvider.SwitchContext(InstanceName);
-                ASSet set1 = new ASSet(GetDevice(DeviceId), false, ASSet.Filter.Writable);
+                ASSet set1 = new ASSet(GetDevice(DeviceId), false, ASSet.Filter.OnlyWriteable);
                 // The true argument builds the factory default set of the same device, so the
                 // device is compared against its own defaults.
-                ASSet set2 = new ASSet(GetDevice(DeviceId), true, ASSet.Filter.Writable);
+                ASSet set2 = new ASSet(GetDevice(DeviceId), true, ASSet.Filter.OnlyWriteable);
                 return Compare(set1, set2, LogNonExisting);
             }
             finally
@@ -355,7 +355,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             try
             {
                 ServiceProvider.SwitchContext(InstanceName);
-                ASSet set1 = new ASSet(GetDevice(DeviceId), false, ASSet.Filter.Writable);
+                ASSet set1 = new ASSet(GetDevice(DeviceId), false, ASSet.Filter.OnlyWriteable);
                 // The file set is read with the device as context. Unlike the device set, it is
                 // built without the writable filter.
                 ASSet set2 = new ASSet(FilePath, GetDevice(DeviceId));

@@ -93,7 +93,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                             int LoadCounter = 0;
                             // The counter starts at zero for each file, so the reported copy count
                             // is per file, not a running total over the batch.
-                            deviceAdjustment.LoadAdjustmentTo(paraDevice, ref LoadCounter, DeviceAdjustment.ProtocolHeaderLine.Parameters);
+                            deviceAdjustment.LoadAdjustmentTo(paraDevice, ref LoadCounter, DeviceAdjustment.ProtocolHeaderLine.FullFileName);
                             this.service.MessageCollection.AddInformation(string.Format(Properties.Resources.Msg_ParaCopyCount, LoadCounter), deviceSetting.FullName, (IDmObject)paraDevice);
                             // Warnings alone only produce a warning entry. Only a nonzero error
                             // count leads to the continue question below.
@@ -280,7 +280,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 }
                 // Update(true) is called before the file is read. The delete and listing methods
                 // below do not call it.
-                fsClient.Update(true);
+                fsClient.Update();
 
                 if (!fsClient.ReadFile(deviceFile, DeviceFilePath, this.service.ProgressView))
                 {
@@ -325,7 +325,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 {
                     throw new Exception("LogIn on device file system failed!");
                 }
-                fsClient.Update(true);
+                fsClient.Update();
 
                 IFS_Folder deviceDirectory = fsClient.GetAbsolutDir(DeviceDirectoryPath);
                 foreach (IFS_File cfs in deviceDirectory.FsFiles)
@@ -366,7 +366,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 {
                     throw new Exception("LogIn on device file system failed!");
                 }
-                fsClient.Update(true);
+                fsClient.Update();
 
                 if (!fsClient.WriteFile(new FileInfo(HostFilePath), Path.Combine(DeviceDirectoryPath, Path.GetFileName(HostFilePath)), this.service.ProgressView))
                 {
@@ -408,7 +408,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 {
                     throw new Exception("LogIn on device file system failed!");
                 }
-                fsClient.Update(true);
+                fsClient.Update();
 
                 IFS_Folder deviceDirectory = fsClient.GetAbsolutDir(DeviceDirectoryPath);
 

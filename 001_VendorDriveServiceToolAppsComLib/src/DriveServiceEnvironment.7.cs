@@ -468,8 +468,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     {
                         ServiceProvider.SwitchContext(InstanceName);
 
-                        this.DisconnectChannelEvents(xman[0]);
-                        xman.Remove(0);
+                        this.DisconnectChannelEvents(xman.ChildAt(0) as ICom);
+                        xman.SeparateAt(0);
                     }
                     xman.Online = true;
                     // Reopening gives a fresh channel, which replaces the one removed above.
@@ -838,8 +838,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     {
                         ServiceProvider.SwitchContext(InstanceName);
 
-                        this.DisconnectChannelEvents(xman[0]);
-                        xman.Remove(0);
+                        this.DisconnectChannelEvents(xman.ChildAt(0) as ICom);
+                        xman.SeparateAt(0);
                     }
                     xman.Online = true;
                     connection = xman.Open();

@@ -141,7 +141,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     if (!exist_dev.DeviceIdentificationReady)
                     {
                         ServiceProvider.SwitchContext(this.InstanceName);
-                        (cannel as IACom).Clear();
+                        (cannel as ADmObject).Clear();
                     }
                 }
                 ConnectChannelEvents(cannel);
@@ -150,7 +150,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 if (cannel.ChildCount == 0)
                 {
                     ServiceProvider.SwitchContext(this.InstanceName);
-                    if ((para = cm[address].CreateParaDevice()) == null)
+                    if ((para = (cm.Child(address) as ICom).CreateParaDevice()) == null)
                     {
                         ServiceProvider.SwitchContext(this.InstanceName);
                         throw new Exception("No device available");
@@ -539,7 +539,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             // Search must return at least one signature here, or the indexer throws before the
             // loop. A type ID with no cached signatures ends in an exception, not in
             // NoRepositoryAvailable.
-            DeviceFamily df = BService.Instance.DeviceCacheManager.Search(deviceTypeId)[0].DeviceFamily;
+            string df = BService.Instance.DeviceCacheManager.Search(deviceTypeId)[0].DeviceFamily;
             foreach(ICachedDeviceTypeSignature sig in BService.Instance.DeviceCacheManager.Search(deviceTypeId))
             {
                 ServiceProvider.SwitchContext(this.InstanceName);

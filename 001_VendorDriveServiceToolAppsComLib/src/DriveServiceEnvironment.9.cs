@@ -739,8 +739,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                                         if (comm.ChildCount != 0)
                                         {
                                             ServiceProvider.SwitchContext(InstanceName);
-                                            comm[0].Online = true;
-                                            com = comm[0];
+                                            comm.ChildAt(0).Online = true;
+                                            com = comm.ChildAt(0) as ICom;
                                         }
                                     }
                                     catch

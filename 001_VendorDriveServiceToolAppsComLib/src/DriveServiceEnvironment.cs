@@ -7,6 +7,7 @@ using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Apps.ComLib.Properties;
 using Vendor.DriveServiceTool.cline;
 using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.Version5;
 
 namespace Vendor.DriveServiceTool.Apps.ComLib
 {

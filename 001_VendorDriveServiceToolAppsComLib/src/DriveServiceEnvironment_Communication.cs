@@ -443,33 +443,33 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             switch (valType)
             {
                 case SubPara_ValueTypes.bool16:
-                    return ParaLBus.DataType.UInt16;
+                    return ParaLBus.DataType.USIGN16;
                 case SubPara_ValueTypes.bool32:
-                    return ParaLBus.DataType.UInt32;
+                    return ParaLBus.DataType.USIGN32;
                 case SubPara_ValueTypes.bool8:
-                    return ParaLBus.DataType.UInt8;
+                    return ParaLBus.DataType.USIGN8;
                 case SubPara_ValueTypes.float32:
-                    return ParaLBus.DataType.Float;
+                    return ParaLBus.DataType.FLOAT32;
                 case SubPara_ValueTypes.float64:
-                    return ParaLBus.DataType.Float;
+                    return ParaLBus.DataType.FLOAT32;
                 case SubPara_ValueTypes.int16:
-                    return ParaLBus.DataType.Int16;
+                    return ParaLBus.DataType.INT16;
                 case SubPara_ValueTypes.int32:
-                    return ParaLBus.DataType.Int32;
+                    return ParaLBus.DataType.INT32;
                 case SubPara_ValueTypes.int64:
-                    return ParaLBus.DataType.Int32;
+                    return ParaLBus.DataType.INT32;
                 case SubPara_ValueTypes.int8:
-                    return ParaLBus.DataType.Int8;
+                    return ParaLBus.DataType.INT8;
                 case SubPara_ValueTypes.String:
-                    return ParaLBus.DataType.Text;
+                    return ParaLBus.DataType.STRING;
                 case SubPara_ValueTypes.uint16:
-                    return ParaLBus.DataType.UInt16;
+                    return ParaLBus.DataType.USIGN16;
                 case SubPara_ValueTypes.uint32:
-                    return ParaLBus.DataType.UInt32;
+                    return ParaLBus.DataType.USIGN32;
                 case SubPara_ValueTypes.uint64:
-                    return ParaLBus.DataType.UInt32;
+                    return ParaLBus.DataType.USIGN32;
                 case SubPara_ValueTypes.uint8:
-                    return ParaLBus.DataType.UInt8;
+                    return ParaLBus.DataType.USIGN8;
                 default:
                     return default(ParaLBus.DataType);
             }

@@ -56,5 +56,17 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         {
             get { return ExceptionClassification.Unspecific; }
         }
+
+        /// <summary>
+        /// The session of the error object's connection, else Guid.Empty.
+        /// </summary>
+        public Guid SessionID
+        {
+            get
+            {
+                ICom com = errorObject as ICom ?? (errorObject != null ? errorObject.SearchBackward<ICom>() : null);
+                return com != null ? com.SessionID : Guid.Empty;
+            }
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
     /// Service layer for one device environment. Instances are registered per environment name in a
     /// static table, and SwitchContext makes one of them the active one through xxxinstance.
     /// </summary>
-    internal class ServiceProvider : BService
+    internal partial class ServiceProvider : BService
     {
         public event DmObjectExceptionHandler DM5Exception;
         public event SystemExceptionHandler Exception;
@@ -32,7 +32,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             directories = new Directories();
             // Creating an instance makes it the active one right away, before any environment has
             // been registered or switched to.
-            xxxinstance = this;
+            xxxServiceInstance = this;
 
             // Both cultures are set only on the constructing thread, so number and date formatting
             // there does not depend on the machine's regional settings. Other threads keep their
@@ -122,7 +122,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 return;
 
             lastEnv = env;
-            xxxinstance = _serviceInstances[env];
+            xxxServiceInstance = _serviceInstances[env];
         }
 
 

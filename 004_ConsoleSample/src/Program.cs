@@ -122,6 +122,7 @@ namespace ConsoleSample
 
         public void Main(string[] args)
         {
+            if (args.Length > 0) IP = args[0]; // the device address, when given as first argument
             if (!ShowIntro()) return;
 
             System.Console.Write("Loading plug-in, ");

@@ -125,8 +125,11 @@ namespace ConsoleSample1
         }
 
         static List<int> ProgressValuesToShow = new List<int>();
+        // the scanned address range, else the two first arguments
+        static string LowestIp = "192.168.39.1", HighestIp = "192.168.39.50";
         public void Main(string[] args)
         {
+            if (args.Length > 1) { LowestIp = args[0]; HighestIp = args[1]; }
             if (!ShowIntro())
                 return;
 
@@ -160,7 +163,7 @@ namespace ConsoleSample1
                     {
                         // Scans only the fixed address range from .1 to .50 of that subnet; the
                         // result is keyed by a string per found device.
-                        IDictionary<string, Descriptor_Device> found = env.Connection_TCP_IP_ScanIP("192.168.39.1", "192.168.39.50");
+                        IDictionary<string, Descriptor_Device> found = env.Connection_TCP_IP_ScanIP(LowestIp, HighestIp);
                         foreach (string key in found.Keys)
                             Console.WriteLine("{0}    {1}{2}", key, 
                                 found[key].ProductName, 
@@ -168,7 +171,7 @@ namespace ConsoleSample1
                     }
                     else if (interfaceType == InterfaceType.UDP_NetworkConnection)
                     {
-                        IDictionary<string, Descriptor_Device> found = env.Connection_UDP_ScanIP("192.168.39.1", "192.168.39.50");
+                        IDictionary<string, Descriptor_Device> found = env.Connection_UDP_ScanIP(LowestIp, HighestIp);
                         foreach (string key in found.Keys)
                             Console.WriteLine("{0}    {1}{2}", key,
                                 found[key].ProductName,

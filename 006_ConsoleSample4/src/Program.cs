@@ -168,6 +168,7 @@ namespace ConsoleSample4
 
         public void Main(string[] args)
         {
+            if (args.Length > 0) IP = args[0]; // the device address, when given as first argument
             if (!ShowIntro()) return;
             Console.Write("Loading plug-in, ");
             DriveServiceEnvironment env = new DriveServiceEnvironment();

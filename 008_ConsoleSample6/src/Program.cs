@@ -186,6 +186,7 @@ namespace ConsoleSample6
         // ***********************************************************************************
         public void Main(string[] args)   // console sample
         {
+            if (args.Length > 0) IP = args[0]; // the device address, when given as first argument
             // If connect, show version info
             if (!ShowIntro())
                 return;
@@ -282,12 +283,12 @@ namespace ConsoleSample6
                 // We use here the general device index ALL for device function access (bundle 1 or more device real all )
                 Console.WriteLine("--- Subdirectories of directory '{0}' ---", SourceDIR);
                 // Device index 0 addresses all devices in the project at once.
-                List<string> subdirs = Env.FileSystem_GetDirectoryInfos(0, SourceDIR, "");
+                List<string> subdirs = new List<string>(Env.FileSystem_GetDirectoryInfos(0, SourceDIR, ""));
                 foreach (string subdir in subdirs)
                 {
                     // prepare output directory tree
                     Console.WriteLine("--- files of subdirectory '{0}' ---", subdir);
-                    List<string> filNames = Env.FileSystem_GetFileInfos(0, SourceDIR + "\\" + subdir, "");
+                    List<string> filNames = new List<string>(Env.FileSystem_GetFileInfos(0, SourceDIR + "\\" + subdir, ""));
                     foreach (string file in filNames)
                     {
                         Console.WriteLine("\t" + SourceDIR + "\\" + file);

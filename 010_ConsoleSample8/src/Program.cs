@@ -212,6 +212,7 @@ namespace ConsoleSample8
         #endregion
         public void Main(string[] args)
         {
+            if (args.Length > 0) IP = args[0]; // the device address, when given as first argument
             if (!ShowIntro()) return;
 
             Console.Write("Loading plug-in, ");
@@ -228,9 +229,9 @@ namespace ConsoleSample8
             {
               { DriveServiceEnvironment.DeviceTypeID.CDA3000, FileCDA } ,
               { DriveServiceEnvironment.DeviceTypeID.CDD3000, FileCDD } ,
-              { DriveServiceEnvironment.DeviceTypeID.ServoOne, FileServoOne} ,
-              { DriveServiceEnvironment.DeviceTypeID.ServoOneTCP, FileServoOne} ,
-              { DriveServiceEnvironment.DeviceTypeID.ServoOneJunior, FileServoOneJunior}
+              { DriveServiceEnvironment.DeviceTypeID.ServoOne_AC, FileServoOne} ,
+              { DriveServiceEnvironment.DeviceTypeID.ServoOneCM, FileServoOne} ,
+              { DriveServiceEnvironment.DeviceTypeID.ServoOne_Junior, FileServoOneJunior}
             }.ContainsKey((DriveServiceEnvironment.DeviceTypeID) Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID)))
             {
                 Console.WriteLine("Sorry, devices of type {0} are not supported by this sample.", PlugDeviceID);

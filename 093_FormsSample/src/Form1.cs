@@ -529,10 +529,10 @@ namespace FormsSample
                 case MessageSewerage.warrning:
                     if (!Message_InfoAndWarning) return;
                     break;
-                case MessageSewerage.information:
+                case MessageSewerage.Information:
                     if (!Message_InfoAndWarning) return;
                     break;
-                case MessageSewerage.error:
+                case MessageSewerage.Error:
                     if (!Message_Error) return;
                     break;
                 case MessageSewerage.exception:

@@ -49,7 +49,9 @@ namespace FormsSample
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1());
+            Form1 form = new Form1();
+            if (args.Length > 0) form.IP = args[0]; // the device address, when given as first argument
+            Application.Run(form);
         }
     }
 }
