@@ -12,7 +12,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         Counter = 3,
         Float = 4,
         TabPosition = 5,
-        // Further names the callers use.
-        Flag, Int, TablePos, bi, ca, ii, ti, vr,
+        // Further names the callers use for the same kinds (020's clineDevice, 037's kernel).
+        Flag = Flags, Int = Integer, TablePos = TabPosition, bi = Flags, ca = Counter, ii = Integer, ti = Timer, vr = Float,
     }
 }

@@ -5,3 +5,6 @@
 namespace Vendor.DriveServiceTool.ExceptionManager { internal static class NamespaceMarker { } }
 namespace Vendor.DriveServiceTool.ExtensionMethods { internal static class NamespaceMarker { } }
 namespace Vendor.DriveServiceTool.Resource { internal static class NamespaceMarker { } }
+// HelpWiki.cs imports Vendor.DriveServiceTool.clineRS232 (the cline kernel's former assembly name) and
+// uses nothing from it.
+namespace Vendor.DriveServiceTool.clineRS232 { internal static class NamespaceMarker { } }

@@ -22,7 +22,7 @@ using Vendor.DriveServiceTool.ExtensionMethods;
 
 namespace Vendor.DriveServiceTool.Controls
 {
-    public class ParaGrid : System.Windows.Forms.UserControl
+    public partial class ParaGrid : System.Windows.Forms.UserControl
 	{
         public static readonly string ColName_Device = "Device";
         public static readonly string ColName_Object = "ObjectId";
@@ -96,6 +96,8 @@ namespace Vendor.DriveServiceTool.Controls
                     return;
                 }
                 showTreeNodeStructure = value;
+                // Without the tree, the path column names each row's parameter instead.
+                c1FlexGrid1.Cols[(int)GridCols.ParameterPath].Visible = !value;
                 if (value)
                 {
                     c1FlexGrid1.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;

@@ -19,14 +19,76 @@ namespace Vendor.DriveServiceTool.ParaApplications
     public class ParaSimpleAppli : AApplication, IParaSimpleAppli
     {
         private IParaView paraView;
+        private readonly ToolStripMenuItem switchView = new ToolStripMenuItem { Name = "switchView_ToolStripMenuItem", Text = "Switch view" };
 
-        public ParaSimpleAppli() { }
+        public ParaSimpleAppli() { Init(); }
 
+        /// <summary>The application of group (a parameter set or a group in one).</summary>
+        public ParaSimpleAppli(IDmObject group) { base.LinkObject = group; Init(); }
+
+        /// <summary>The context menu offers to show the object in the other view (list or designed).</summary>
+        private void Init()
+        {
+            ContextMenuStrip = new ContextMenuStrip();
+            ContextMenuStrip.Items.Add(switchView);
+            ContextMenuStrip.Opening += ContextMenuStrip1_Opening;
+            switchView.Click += (s, e) => SwitchView();
+        }
+
+        /// <summary>The scope banner (045's SimpleAppliBanner) waits for the digital scope; the choice is kept.</summary>
+        [DefaultValue(false)] public bool ScopeBannerVisible { get; set; }
+
+        /// <summary>A view without parameter controls lists the objects (the parameter grid).</summary>
+        protected bool IsListView => !(ParaView is ParaView) || ((ParaView)ParaView).ParameterControls.Length == 0;
+
+        /// <summary>The handler of the menu's Opening; the views' own menus call it too.</summary>
+        protected virtual void ContextMenuStrip1_Opening(object sender, CancelEventArgs e)
+        {
+            ContextMenuStrip_Opening();
+        }
+
+        /// <summary>Enables the view switch when the frame can open the object.</summary>
+        protected void ContextMenuStrip_Opening()
+        {
+            switchView.Enabled = Group != null && BService.Instance is IRegisterService;
+        }
+
+        /// <summary>
+        /// Opens the parameter grid (NaviParaGridAppli) of group in the frame, docked and floating as
+        /// asked, as the grid registers its bit applications.
+        /// </summary>
+        protected void OpenParameterGrid(IDmObject group, bool docked = true, bool openFloating = true)
+        {
+            if (group == null) throw new ArgumentNullException(nameof(group));
+            IRegisterHandler handler = (BService.Instance as IRegisterService)?.RegisterHandler;
+            if (handler == null) throw new InvalidOperationException("No frame to open the parameters of " + group.TextId + " in.");
+            var grid = new NaviParaGridAppli(group) { Docked = docked, OpenFloating = openFloating };
+            handler.Add(grid, group.Icon);
+        }
+
+        /// <summary>Opens the object in the other view: the list from a designed view, else the designed view.</summary>
+        private void SwitchView()
+        {
+            IRegisterService register = BService.Instance as IRegisterService;
+            if (register == null || Group == null) return;
+            register.EditObject(Group, !IsListView);
+        }
+
+        /// <summary>The view shown; a view without a set gets the set of the object the application was opened for.</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual IParaView ParaView
         {
             get { return paraView; }
-            set { paraView = value; }
+            set
+            {
+                paraView = value;
+                IDmObject group = base.LinkObject;
+                ParaView view = value as ParaView;
+                if (view == null || group == null) return;
+                view.LinkObject = group;
+                if (view.ParaSet == null)
+                    view.ParaSet = group as IParaSet ?? group.SearchBackward(typeof(IParaSet)) as IParaSet;
+            }
         }
 
         /// <summary>The parameter set of the view.</summary>
@@ -38,6 +100,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
         }
 
         public override IDmObject LinkObject => paraView?.ParaSet ?? base.LinkObject;
+
+        /// <summary>The object the application was opened for.</summary>
+        protected IDmObject Group => base.LinkObject;
 
         /// <summary>Opens the application of editObject through the frame's register service.</summary>
         public virtual void EditObject(IDmObject editObject)
@@ -64,6 +129,10 @@ namespace Vendor.DriveServiceTool.ParaApplications
     /// <summary>The simple application with its authors' entries (spelled as its users spell it).</summary>
     public class SingedSimpleAppli : ParaSimpleAppli
     {
+        public SingedSimpleAppli() { }
+
+        public SingedSimpleAppli(IDmObject group) : base(group) { }
+
         [DefaultValue("")] public string DesignedBy { get; set; } = "";
         [DefaultValue("")] public string DesignedFor { get; set; } = "";
         [DefaultValue(""), Localizable(true)] public string Description { get; set; } = "";
@@ -80,6 +149,10 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         public event NaviChanged NavigatorStatusChanged;
         public event NaviContentChanged NavigatorContentChanged;
+
+        public ParaAppli() { }
+
+        public ParaAppli(IDmObject group) : base(group) { }
 
         public IParaChangeHistory ParaChangeHistory => ParaView?.ParaChangeHistory;
 
@@ -116,6 +189,10 @@ namespace Vendor.DriveServiceTool.ParaApplications
     /// <summary>The parameter application with its authors' entries.</summary>
     public class SignedAppli : ParaAppli
     {
+        public SignedAppli() { }
+
+        public SignedAppli(IDmObject group) : base(group) { }
+
         [DefaultValue("")] public string DesignedBy { get; set; } = "";
         [DefaultValue("")] public string DesignedFor { get; set; } = "";
         [DefaultValue(""), Localizable(true)] public string Description { get; set; } = "";
@@ -131,8 +208,16 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         public SignedDialog(IDmObject paraSet)
         {
+            LinkObject = paraSet;
             this.paraSet = paraSet as IParaSet ?? paraSet?.SearchBackward(typeof(IParaSet)) as IParaSet;
         }
+
+        /// <summary>The object the dialog was opened for.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public IDmObject LinkObject { get; set; }
+
+        /// <summary>Identifies the dialog, as the entry masks' Guid does.</summary>
+        public Guid Guid { get; set; }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public ParaView ParaView

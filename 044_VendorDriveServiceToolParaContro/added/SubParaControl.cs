@@ -124,7 +124,14 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         [DefaultValue(true)] public bool ParameterChangesDetectionEnabled { get; set; } = true;
         [DefaultValue(OnlineAccessPriority.Low)]
         public OnlineAccessPriority ParameterAccessPriority { get; set; } = OnlineAccessPriority.Low;
-
+        /// <summary>When true, CheckLevel leaves the control as it is whatever the user's level.</summary>
+        [DefaultValue(false)] public bool SupressCheckLevel { get; set; }
+        /// <summary>Entries the designers of 063 write (group, device function, upload and edit flags); nothing here reads them.</summary>
+        [DefaultValue("0")] public string IdGroup { get; set; } = "0";
+        [DefaultValue(null)] public string IdDeviceFunction { get; set; }
+        [DefaultValue(false)] public bool IginoreForUpload { get; set; }
+        [DefaultValue(false)] public bool Read_Only { get; set; }
+        [DefaultValue(true)] public bool Saved { get; set; } = true;
         public new virtual bool CanFocus => base.CanFocus;
         public new virtual bool ContainsFocus => base.ContainsFocus;
         public new virtual bool Focus() { return BasicControl == this ? base.Focus() : BasicControl.Focus(); }
@@ -133,7 +140,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         /// <summary>True when the user's level may read the sub-parameter.</summary>
         public virtual bool CheckLevel()
         {
-            if (subPara == null) return true;
+            if (subPara == null || SupressCheckLevel) return true;
             return subPara.ReadLevel <= BService.Instance.GlobalUserLevel;
         }
 
@@ -248,9 +255,6 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         [Browsable(false)]
         public bool IsValueDirty => isDirty;
 
-        [DefaultValue(false)] public bool Read_Only { get; set; }
-        [DefaultValue(true)] public bool Saved { get; set; } = true;
-
         /// <summary>Marks the value as edited; raises BecomeDirty on the first edit.</summary>
         protected void SetDirty()
         {
@@ -263,7 +267,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         public override bool CheckLevel()
         {
             bool read = base.CheckLevel();
-            if (SubPara != null) BasicControl.Enabled = !Read_Only && SubPara.WriteLevel <= BService.Instance.GlobalUserLevel;
+            if (SubPara != null && !SupressCheckLevel) BasicControl.Enabled = !Read_Only && SubPara.WriteLevel <= BService.Instance.GlobalUserLevel;
             return read;
         }
 

@@ -28,13 +28,15 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             sub.DirectAsUnsigned = set ? value | mask : value & ~mask;
         }
 
-        /// <summary>A mask as the designers write it ("A0000h" hexadecimal, else decimal).</summary>
+        /// <summary>A mask as the designers write it ("A0000h" hexadecimal, "101b" binary, else decimal).</summary>
         public static ulong ParseMask(string mask)
         {
             if (string.IsNullOrEmpty(mask)) return ulong.MaxValue;
             mask = mask.Trim();
             if (mask.EndsWith("h", StringComparison.OrdinalIgnoreCase))
                 return ulong.Parse(mask.Substring(0, mask.Length - 1), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+            if (mask.EndsWith("b", StringComparison.OrdinalIgnoreCase))
+                return Convert.ToUInt64(mask.Substring(0, mask.Length - 1), 2);
             return ulong.Parse(mask, CultureInfo.InvariantCulture);
         }
     }
@@ -109,10 +111,17 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     /// <summary>
     /// A button that writes KeyDownValue while pressed and KeyUpValue when released; with Bit >= 0 it
     /// sets the bit while pressed and clears it when released (the other way round with InverseLogic).
+    /// A press while the last press is still pending (not released) is a sequence error.
     /// </summary>
     public class SubParaDirectButton : SubParaTimerControl
     {
+        public delegate void errorDelegate();
+
         private readonly Button button1 = new Button { Dock = DockStyle.Fill, Name = "button1", UseVisualStyleBackColor = true };
+        private bool pending;
+
+        /// <summary>Raised when the button is pressed again before its release was written.</summary>
+        public event errorDelegate AfterButtonSequenceError;
 
         public SubParaDirectButton() { Init(); }
 
@@ -129,12 +138,25 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
         public override Control BasicControl => button1;
 
+        /// <summary>The inner button, whose look the designers set.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Button Button => button1;
+
         [DefaultValue(-1)] public int Bit { get; set; } = -1;
         [DefaultValue(false)] public bool InverseLogic { get; set; }
         [DefaultValue(0.0)] public double KeyDownValue { get; set; }
         [DefaultValue(0.0)] public double KeyUpValue { get; set; }
         /// <summary>Keys that press the button too while the form has the focus.</summary>
         public Keys[] RemoteKeys { get; set; }
+
+        /// <summary>When false the remote keys do nothing.</summary>
+        [DefaultValue(true)] public bool RemoteKeysEnable { get; set; } = true;
+
+        /// <summary>True between a written press and its release.</summary>
+        public bool Pending => pending;
+
+        /// <summary>Forgets a press whose release was never written.</summary>
+        public void ResetPendingStatus() { pending = false; }
 
         [Browsable(true), Localizable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public override string Text { get { return button1.Text; } set { button1.Text = value; } }
@@ -143,6 +165,8 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         public void Press(bool down)
         {
             if (SubPara == null) return;
+            if (down && pending && AfterButtonSequenceError != null) AfterButtonSequenceError();
+            pending = down;
             try
             {
                 if (Bit >= 0) BitAccess.Write(SubPara, Bit, down != InverseLogic);
@@ -156,18 +180,19 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (RemoteKeys != null && RemoteKeys.Contains(keyData)) { Press(true); Press(false); return true; }
+            if (RemoteKeysEnable && RemoteKeys != null && RemoteKeys.Contains(keyData)) { Press(true); Press(false); return true; }
             return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 
     /// <summary>
     /// A button that writes Value on a click (with Bit >= 0: sets the bit, clears it with InverseLogic)
-    /// and shows itself pressed while the device holds that state.
+    /// and shows itself pressed (highlighted) while the device holds that state.
     /// </summary>
     public class SubParaParaStateValueButton : SubParaTimerControl
     {
-        private readonly CheckBox button1 = new CheckBox { Dock = DockStyle.Fill, Appearance = Appearance.Button, AutoCheck = false, TextAlign = ContentAlignment.MiddleCenter, Name = "button1" };
+        private readonly Button button1 = new Button { Dock = DockStyle.Fill, Name = "button1", UseVisualStyleBackColor = true };
+        private bool pressed;
 
         public SubParaParaStateValueButton() { Init(); }
 
@@ -178,7 +203,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             Controls.Add(button1);
             Size = new Size(75, 23);
             ToolTipControls = new Control[] { this, button1 };
-            button1.Click += (s, e) => WriteState();
+            button1.Click += (s, e) => Activate();
         }
 
         public override Control BasicControl => button1;
@@ -190,10 +215,15 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         [Browsable(true), Localizable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public override string Text { get { return button1.Text; } set { button1.Text = value; } }
 
-        /// <summary>True while the device holds the button's state.</summary>
-        public bool Pressed => button1.Checked;
+        /// <summary>The inner button, whose look the designers set.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Button Button => button1;
 
-        private void WriteState()
+        /// <summary>True while the device holds the button's state.</summary>
+        public bool Pressed => pressed;
+
+        /// <summary>Writes the button's state to the device, as a click does.</summary>
+        public void Activate()
         {
             if (SubPara == null) return;
             try
@@ -211,7 +241,67 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         public override void ShowValue()
         {
             if (SubPara == null) return;
-            button1.Checked = Bit >= 0 ? BitAccess.IsSet(SubPara, Bit) != InverseLogic : SubPara.AsDouble == Value;
+            bool now = Bit >= 0 ? BitAccess.IsSet(SubPara, Bit) != InverseLogic : SubPara.AsDouble == Value;
+            if (now == pressed) return;
+            pressed = now;
+            if (pressed) { button1.BackColor = SystemColors.Highlight; button1.ForeColor = SystemColors.HighlightText; }
+            else { button1.BackColor = SystemColors.Control; button1.ForeColor = SystemColors.ControlText; button1.UseVisualStyleBackColor = true; }
+        }
+    }
+
+    /// <summary>
+    /// A button that starts an action of the device by writing Value; while the device holds Value (or,
+    /// with InverseLogic, while it does not) the action runs and the button is disabled. The device
+    /// value FaultyValue marks a failed action, shown in red.
+    /// </summary>
+    public class SubParaActionValueButton : SubParaTimerControl
+    {
+        private readonly Button button1 = new Button { Dock = DockStyle.Fill, Name = "button1", UseVisualStyleBackColor = true };
+
+        public SubParaActionValueButton() { Init(); }
+
+        public SubParaActionValueButton(ISubPara sub) : base(sub) { Init(); }
+
+        private void Init()
+        {
+            Controls.Add(button1);
+            Size = new Size(75, 23);
+            ToolTipControls = new Control[] { this, button1 };
+            button1.Click += (s, e) => StartAction();
+        }
+
+        public override Control BasicControl => button1;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Button Button => button1;
+
+        [DefaultValue(false)] public bool InverseLogic { get; set; }
+        [DefaultValue(0.0)] public double Value { get; set; }
+        [DefaultValue(0.0)] public double FaultyValue { get; set; }
+
+        /// <summary>True while the device reports the action as running.</summary>
+        public bool Running => !button1.Enabled;
+
+        /// <summary>True when the device reports the last action as failed.</summary>
+        public bool Faulty => button1.ForeColor == Color.Red;
+
+        private void StartAction()
+        {
+            if (SubPara == null) return;
+            try { SubPara.DirectAsDouble = Value; }
+            catch (Exception ex)
+            {
+                BService.Instance.MessageCollection.AddWarning(ex);
+            }
+            ShowValue();
+        }
+
+        public override void ShowValue()
+        {
+            if (SubPara == null) return;
+            double v = SubPara.AsDouble;
+            button1.Enabled = (v == Value) == InverseLogic;
+            button1.ForeColor = v == FaultyValue ? Color.Red : SystemColors.ControlText;
         }
     }
 
@@ -258,6 +348,10 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         }
 
         public override Control BasicControl => comboBox1;
+
+        /// <summary>The inner combo box, whose look the designers set.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ComboBox ComboBox => comboBox1;
 
         [DefaultValue(0)] public int Bit { get; set; }
 

@@ -35,6 +35,10 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
         public override Control BasicControl => comboBox1;
 
+        /// <summary>The inner combo box, whose look the designers set.</summary>
+        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ComboBox ComboBox => comboBox1;
+
         public override bool IsValueScrollable => true;
 
         /// <summary>The sub-parameter's value texts, else its numeric range (short ranges only).</summary>

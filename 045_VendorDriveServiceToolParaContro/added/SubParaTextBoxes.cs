@@ -36,6 +36,10 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
         public override Control BasicControl => textBox1;
 
+        /// <summary>The inner text box, whose look the designers set.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public TextBox TextBox => textBox1;
+
         public override bool IsValueScrollable => false;
 
         /// <summary>Shows the sub-parameter's value unless the user's edit is pending.</summary>

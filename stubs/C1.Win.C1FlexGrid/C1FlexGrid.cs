@@ -12,7 +12,7 @@ namespace C1.Win.C1FlexGrid
 {
     public enum ShowThemedHeadersEnum { None, Rows, Columns, Both }
 
-    public class C1FlexGrid : Control, ISupportInitialize
+    public partial class C1FlexGrid : Control, ISupportInitialize
     {
         private readonly VScrollBar vScroll = new VScrollBar { Dock = DockStyle.Right };
         private readonly Dictionary<long, CellStyle> cellStyles = new Dictionary<long, CellStyle>();
@@ -411,7 +411,7 @@ namespace C1.Win.C1FlexGrid
         private CellStyle StyleOf(int r, int c)
         {
             if (r < Rows.Fixed || c < Cols.Fixed) return Styles[CellStyleEnum.Fixed];
-            CellStyle s = GetCellStyle(r, c) ?? Rows[r].Style ?? Cols[c].Style;
+            CellStyle s = GetCellStyle(r, c) ?? Rows[r].Style ?? Cols[c].OwnStyle;
             if (HighLight != HighLightEnum.Never && (HighLight == HighLightEnum.Always || Focused) && selected.Contains(Rows[r]))
                 return Styles[CellStyleEnum.Highlight];
             return s ?? Styles[CellStyleEnum.Normal];

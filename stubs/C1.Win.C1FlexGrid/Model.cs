@@ -70,6 +70,8 @@ namespace C1.Win.C1FlexGrid
         }
         public CellStyle this[string name] { get { CellStyle s; return styles.TryGetValue(name, out s) ? s : null; } }
         public CellStyle this[CellStyleEnum name] { get { return this[name.ToString()]; } }
+        /// <summary>The style of the scrollable cells.</summary>
+        public CellStyle Normal { get { return this[CellStyleEnum.Normal]; } }
         public int Count { get { return styles.Count; } }
         public bool Contains(string name) { return styles.ContainsKey(name); }
         public CellStyle Add(string name)
@@ -182,6 +184,10 @@ namespace C1.Win.C1FlexGrid
         public IDictionary ImageMap { get; set; }
         public bool ImageAndText { get; set; } = true;
         public bool AllowSorting { get; set; } = true;
+        /// <summary>The column's own style, created on first read so that it can be set up in place.</summary>
+        public new CellStyle Style { get { return base.Style ?? (base.Style = new CellStyle("Column" + Index) { Font = grid?.Font }); } set { base.Style = value; } }
+        /// <summary>The style set for the column, null when it has none.</summary>
+        internal CellStyle OwnStyle { get { return base.Style; } }
     }
 
     /// <summary>A row of the outline tree.</summary>

@@ -172,11 +172,12 @@ namespace ScintillaNET
         private int StartChar { get { return editor.GetFirstCharIndexFromLine(Number); } }
         public string Text
         {
-            get { string[] l = editor.Text.Split('\n'); return Number < l.Length ? l[Number].TrimEnd('\r') : ""; }
+            // The line with its line ending, as the editor's callers join lines without separators.
+            get { string[] l = editor.Text.Split('\n'); return Number < l.Length ? l[Number] + (Number < l.Length - 1 ? "\n" : "") : ""; }
             set
             {
-                string[] l = editor.Text.Replace("\r\n", "\n").Split('\n');
-                if (Number < l.Length) { l[Number] = value; editor.Text = string.Join(Environment.NewLine, l); }
+                string[] l = editor.Text.Split('\n');
+                if (Number < l.Length) { l[Number] = value.TrimEnd('\r', '\n') + (l[Number].EndsWith("\r") ? "\r" : ""); editor.Text = string.Join("\n", l); }
             }
         }
         public int StartPosition { get { return editor.CharToPos(Math.Max(0, StartChar)); } }

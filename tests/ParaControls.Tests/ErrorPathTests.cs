@@ -117,5 +117,42 @@ namespace ParaControls.Tests
             Assert.Empty(frame.Opened);
             Assert.Equal(warnings + 1, frame.MessageCollection.Count);
         }
+
+        [Fact]
+        public void DirectButton_PressedAgainBeforeItsRelease_ReportsASequenceError()
+        {
+            IParaSet set = NewSet();
+            ISubPara speed = set.GetParaIdDictionary()[100u][0u];
+            var jog = new SubParaDirectButton { ParaId = 100u, ParaSubId = 0u, KeyDownValue = 50, KeyUpValue = 0, ParaSet = set };
+            int errors = 0;
+            jog.AfterButtonSequenceError += () => errors++;
+
+            jog.Press(true);
+            Assert.Equal(50UL, speed.AsUnsigned);
+            jog.Press(false);
+            jog.Press(true);
+            Assert.Equal(0, errors);
+
+            jog.Press(true);                          // the release was lost
+            Assert.Equal(1, errors);
+            jog.ResetPendingStatus();
+            jog.Press(true);
+            Assert.Equal(1, errors);
+        }
+
+        [Fact]
+        public void Instrument_TakesItsRangeFromTheDefiningParameter_ScaledByItsPercentParameters()
+        {
+            IParaSet set = NewSet();
+            set.GetParaIdDictionary()[100u][0u].AsUnsigned = 400;   // the limit
+            set.GetParaIdDictionary()[100u][1u].AsUnsigned = 50;    // 50 % of it
+            var instrument = new Vendor.DriveServiceTool.ParaInstrumentsLibrary.ParaIndicatingInstrument
+            {
+                IdPara = "200", ParaId_Max = 100, ParaIds_MaxPercent = new[] { 100 }, ParaIndexes_MaxPercent = new[] { 1 }, ParaSet = set
+            };
+            instrument.ShowValue();
+            Assert.Equal(200.0, instrument.Maximum);
+            Assert.Equal(-200.0, instrument.Minimum);
+        }
     }
 }

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Abstracts.Tests;
+using Vendor.DriveServiceTool.Controls;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ParaApplications;
+using Xunit;
+
+namespace ParaControls.Tests
+{
+    public class GridAppliTests
+    {
+        private static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control d in All(child)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void GridAppli_ListsTheParametersOfASet_WithTheirValues()
+        {
+            var frame = new TestFrame();
+            IParaSet set = (IParaSet)new TestDevice().Search<IParaSet>()[0];
+            set.GetParaIdDictionary()[100u][1u].AsUnsigned = 77;
+            var appli = new NaviParaGridAppli(set);
+            var paraGrid = All(appli).OfType<ParaGrid>().Single();
+            paraGrid.UpdateAllDirect();               // as the grid's update cycle does
+            var grid = paraGrid.c1FlexGrid1;
+
+            var rows = Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed)
+                .Select(r => grid.GetDataDisplay(r, grid.Cols[ParaGrid.ColName_Name].Index) + "=" + grid.GetDataDisplay(r, grid.Cols[ParaGrid.ColName_Value].Index))
+                .ToArray();
+            Assert.Contains("Speed[1]=77", rows);
+            Assert.Contains("Mode[0]=0", rows);
+        }
+    }
+}
