@@ -35,7 +35,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
   /// adds, removes, online state and parameter changes, and raises its public events from UI timer
   /// ticks. It also opens files and objects in windows and manages dialog and device dictionaries.
   /// </summary>
-  public class ServiceEnv : GuiService, IRegisterService
+  public partial class ServiceEnv : GuiService, IRegisterService
   {
     #region Nested Types
 
