@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.GeneralRessources;
+using Tools = Vendor.DriveServiceTool.Abstracts.Tools;
 
 namespace Vendor.DriveServiceTool.AdminTools
 {

@@ -11,13 +11,16 @@ namespace Vendor.DriveServiceTool.AdminTools
     {
         #region Member
 
+#if PARAMETERVIEWEDITOR_SECOND_DECLARATIONS // declared in ParameterViewEditor.cs (fields) and ParameterViewEditor.6.cs (keys)
         TB_ParameterView view;
         TreeNode Waste;
         ValueSubstRegistry valSubstRegistry;
         BitTextRegistry bitTextRegistry;
+#endif
 
         #region Base Images and Tree Nodes and Tree fuctions
 
+#if PARAMETERVIEWEDITOR_SECOND_DECLARATIONS
         public static string Key_ParameterList = C1SingleListNode.ListIconKey;
         public static string Key_Group = C1TreeNode.CloseIconKey;
         public static string Key_Parameter = "Parameter";
@@ -25,6 +28,7 @@ namespace Vendor.DriveServiceTool.AdminTools
         public static string Key_Waste = "Waste"; // Images with key "Waste" are also use in ControlDeviceTree.cs
         public static string Key_ToolButton = "ToolButton";
         public static string Key_Signal = "Signal";
+#endif
 
         private void treeView1_DragEnter(object sender, DragEventArgs e)
         {

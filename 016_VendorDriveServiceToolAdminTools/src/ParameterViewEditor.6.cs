@@ -46,6 +46,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 
         public static string Key_BitText = "BitTextKey";
 
+#if PARAMETERVIEWEDITOR_SECOND_DECLARATIONS // the same fields are declared in ParameterViewEditor.cs
         /// <summary>
         /// Fixed top-level nodes of the tree: the discard area, the parameter list root and the
         /// tool buttons root.
@@ -127,6 +128,7 @@ namespace Vendor.DriveServiceTool.AdminTools
         private ToolStripMenuItem HarmonizeParaIDsWithDevice;
         private ToolStripMenuItem _HarmonizeViewAssistant;
         private ImageList imageList1;
+#endif
 
         private void InitializeComponent()
         {
@@ -596,7 +598,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                 else
                     if (node.Tag is TB_ParameterView.TB_ToolButtonRow)
 
-                    ((TB_ParameterView.TB_ToolButtonRow)(node.Tag)).Position = Convert.ToInt64(pos);
+                    ((TB_ParameterView.TB_ToolButtonRow)(node.Tag)).Position = Convert.ToInt32(pos);
             }
         }
 

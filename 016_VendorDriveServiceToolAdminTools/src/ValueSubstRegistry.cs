@@ -169,7 +169,7 @@ namespace Vendor.DriveServiceTool.AdminTools
             }
 
             string[] substTexts = sub.RangeAsList;
-            int[] substGroupGuids = sub.GroupReferencesOfRange;
+            System.Guid[] substGroupGuids = sub.GroupReferencesOfRange;
 
             string[] substIntros;
             // Values are consecutive, starting at Min. For example, with Min 2 and three texts,

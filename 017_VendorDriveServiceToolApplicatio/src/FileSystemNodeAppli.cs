@@ -10,6 +10,7 @@ using System.Diagnostics;
 using Vendor.DriveServiceTool.GeneralRessources;
 using System.Globalization;
 using Vendor.DriveServiceTool.Controls;
+using Vendor.DriveServiceTool.clineHelper;
 
 namespace Vendor.DriveServiceTool.Applications
 {

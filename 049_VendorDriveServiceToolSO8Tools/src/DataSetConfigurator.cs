@@ -658,7 +658,7 @@ namespace Vendor.DriveServiceTool.SO8.Tools
 			this._panel_MotorData._PartialPathHideLevel = 1;
 			this._panel_MotorData._ShowPartialPath = true;
 			resources.ApplyResources(this._panel_MotorData, "_panel_MotorData");
-			this._panel_MotorData.DataType = Vendor.DriveServiceTool.Controls.DataSetSelectorX.DataSetDataType.AlveroMotorData;
+			this._panel_MotorData.DataType = Vendor.DriveServiceTool.Controls.DataSetSelectorX.DataSetDataType.Motor;
 			this._panel_MotorData.Name = "_panel_MotorData";
 			// 
 			// _panel_EncoderData
@@ -667,7 +667,7 @@ namespace Vendor.DriveServiceTool.SO8.Tools
 			this._panel_EncoderData._FileExtension = "csv";
 			this._panel_EncoderData._PartialPathHideLevel = 1;
 			resources.ApplyResources(this._panel_EncoderData, "_panel_EncoderData");
-			this._panel_EncoderData.DataType = Vendor.DriveServiceTool.Controls.DataSetSelectorX.DataSetDataType.AlveroEncoderData;
+			this._panel_EncoderData.DataType = Vendor.DriveServiceTool.Controls.DataSetSelectorX.DataSetDataType.Encoder;
 			this._panel_EncoderData.Name = "_panel_EncoderData";
 			// 
 			// _checkBox_EncoderData
@@ -695,7 +695,7 @@ namespace Vendor.DriveServiceTool.SO8.Tools
 			this._panel_MotorBrake._PartialPathHideLevel = 1;
 			this._panel_MotorBrake._ShowPartialPath = true;
 			resources.ApplyResources(this._panel_MotorBrake, "_panel_MotorBrake");
-			this._panel_MotorBrake.DataType = Vendor.DriveServiceTool.Controls.DataSetSelectorX.DataSetDataType.AlveroMotorBrakeData;
+			this._panel_MotorBrake.DataType = Vendor.DriveServiceTool.Controls.DataSetSelectorX.DataSetDataType.MotorBrake;
 			this._panel_MotorBrake.Name = "_panel_MotorBrake";
 			// 
 			// _checkBox_MotorBrake

@@ -8,7 +8,9 @@
 // and the error number. Parameter 1 holds the device type ID, 2 the device name, 4 the software version.
 // Service 3 (file system) carries a command (text, argument count, argument frames) and is answered
 // with a status, the return values and an error text; the device keeps its files in memory, the
-// volumes being the folders of its root (see AddFile).
+// volumes being the folders of its root (see AddFile). The device describes its parameters to the
+// channel's frame scan (see StandInParameters; described parameters are read and written as arrays of
+// fixed-size elements) and has a digital scope (see StandInScope).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,6 +34,15 @@ namespace BelsabexDevice
 
         public BelsabexDeviceStandIn(IPAddress address, int tcpPort, int udpPort, uint deviceTypeID, string deviceName = "belsabex stand-in", string swVersion = "1.0")
         {
+            paras.Describe(1, "DeviceId", StandInParameters.UInt32, 1);
+            paras.Describe(2, "DeviceName", StandInParameters.String, 1);
+            paras.Describe(4, "SwVersion", StandInParameters.String, 1);
+            for (uint id = 1766; id <= 1768; id++)
+            {
+                paras.Describe(id, "BufferSize", StandInParameters.UInt32, 1);
+                Set(id, 0, BitConverter.GetBytes(8192u));
+            }
+            scope = new StandInScope(this, paras);
             Set(1, 0, BitConverter.GetBytes(deviceTypeID));
             Set(2, 0, Encoding.ASCII.GetBytes(deviceName + "\0"));
             Set(4, 0, Encoding.ASCII.GetBytes(swVersion + "\0"));
@@ -43,6 +54,8 @@ namespace BelsabexDevice
         }
 
         private readonly StandInFileSystem fileSystem = new StandInFileSystem();
+        private readonly StandInParameters paras = new StandInParameters();
+        private readonly StandInScope scope;
 
         /// <summary>Puts a file into the device's file system, e.g. @"\FLASH\setup.txt" (folders are made).</summary>
         public void AddFile(string path, byte[] content) { fileSystem.AddFile(path, content); }
@@ -132,15 +145,25 @@ namespace BelsabexDevice
             rep.Write(dataSet);
             rep.Write(id);
             rep.Write(subId);
+            StandInParameters.Description d = paras.Find(id);
             if (service == ServiceParaRead)
             {
                 int count = req.ReadUInt16();
                 MemoryStream values = new MemoryStream();
                 int read = 0;
+                if (StandInParameters.IsInterface(id))
+                {
+                    // A description is one record, whatever count its reader gives.
+                    byte[] v = paras.Read(id, subId);
+                    if (v != null) { values.Write(v, 0, v.Length); read = count; }
+                }
                 for (; read < count; read++)
                 {
-                    byte[] v = Get(id, subId + (uint)read);
+                    uint sub = subId + (uint)read;
+                    byte[] v = d != null && sub >= d.Count ? null : scope.Read(id, sub) ?? Get(id, sub);
+                    if (v == null && d != null && sub < d.Count) v = new byte[d.ElementSize];
                     if (v == null) break;
+                    if (d != null && v.Length != d.ElementSize) Array.Resize(ref v, d.ElementSize);
                     values.Write(v, 0, v.Length);
                 }
                 rep.Write(read);
@@ -150,7 +173,16 @@ namespace BelsabexDevice
             }
             else if (service == ServiceParaWrite)
             {
-                Set(id, subId, req.ReadBytes(data.Length - 12));
+                byte[] value = req.ReadBytes(data.Length - 12);
+                if (StandInParameters.IsInterface(id)) paras.Write(id, subId, value);
+                else if (d == null) Set(id, subId, value);
+                for (int i = 0; d != null && i + d.ElementSize <= value.Length; i += d.ElementSize)
+                {
+                    byte[] element = new byte[d.ElementSize];
+                    Array.Copy(value, i, element, 0, element.Length);
+                    Set(id, subId + (uint)(i / d.ElementSize), element);
+                    scope.Written(id, subId + (uint)(i / d.ElementSize));
+                }
                 rep.Write(0);
             }
             else

@@ -41,8 +41,10 @@ namespace Belsabex.Tests
                 Assert.Equal(new byte[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 }, hex.Data[0]);
                 Assert.Equal(HexFile.SOFTWARE_TYPE.BOOTLOADER, hex.SoType);
 
-                HexFile broken = new HexFile(bad);
-                Assert.ThrowsAny<Exception>(() => broken.Parse());
+                // As the loader takes a file to load: a corrupt one is refused with its analysis message.
+                ServoLoader loader = new ServoLoader(System.Net.IPAddress.Parse(TestSettings.DeviceAddress));
+                Exception e = Assert.ThrowsAny<Exception>(() => loader.HexfileName = bad);
+                Assert.StartsWith("Analysing the hex file failed: ", e.Message);
             }
             finally
             {

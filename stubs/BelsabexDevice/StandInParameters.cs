@@ -1,0 +1,150 @@
+// Stand-in for a belsabex drive's parameter-description interface, part of the drive stand-in: the
+// device describes its parameters to the channel's device frame scan. Parameter 19 holds the count of
+// parameters, of parameter groups and of languages; 48[lang] a language name, 22[group] a group name;
+// writing a parameter id to 20[1] selects the parameter whose description 20 then reads (id, count of
+// sub ids, name, introduction, access levels, show type, search-in-child flag, interactive flag, group
+// and data-set mask); writing an id to 21[0] and a sub id to 21[1] selects the sub parameter whose
+// description 21 then reads (ids, name, unit, introduction, data type with its name, options, limits
+// and default). Names and units take 32 bytes, texts 128 bytes. A described parameter holds elements
+// of a fixed size: reads give its values (the default, 0, where none was written), writes are split
+// into its elements. An id the device was asked to describe and does not know becomes a plain UInt32
+// parameter.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace BelsabexDevice
+{
+    public class StandInParameters
+    {
+        /// <summary>Data type numbers of the description interface.</summary>
+        public const byte UInt32 = 3, Int32 = 6, Float = 7, String = 9;
+        public const int NameSize = 32, TextSize = 128;
+        public static readonly string[] Groups = { "Device", "Scope" };
+        public static readonly string[] Languages = { "English" };
+
+        public class Description
+        {
+            public uint Id;
+            public string Name;
+            public uint Group;
+            public byte DataType;
+            public uint Count;
+            public int StringSize = NameSize;
+
+            public int ElementSize { get { return DataType == String ? StringSize : 4; } }
+        }
+
+        private readonly Dictionary<uint, Description> descriptions = new Dictionary<uint, Description>();
+        private uint selectedPara, selectedDescPara, selectedSubId;
+
+        public void Describe(uint id, string name, byte dataType, uint count, uint group = 0)
+        {
+            lock (descriptions) descriptions[id] = new Description { Id = id, Name = name, DataType = dataType, Count = count, Group = group };
+        }
+
+        public Description Find(uint id)
+        {
+            Description d;
+            lock (descriptions) return descriptions.TryGetValue(id, out d) ? d : null;
+        }
+
+        /// <summary>True for the parameters of the description interface itself.</summary>
+        public static bool IsInterface(uint id) { return id == 19 || id == 20 || id == 21 || id == 22 || id == 48; }
+
+        /// <summary>Writes a selection (20[1], 21[0], 21[1]).</summary>
+        public void Write(uint id, uint subId, byte[] data)
+        {
+            uint value = BitConverter.ToUInt32(data, 0);
+            if (id == 20) selectedDescPara = value;
+            else if (id == 21 && subId == 0) selectedPara = value;
+            else if (id == 21) selectedSubId = value;
+        }
+
+        /// <summary>Reads an interface parameter; null for a group or language that is not there.</summary>
+        public byte[] Read(uint id, uint subId)
+        {
+            MemoryStream ms = new MemoryStream();
+            BinaryWriter bw = new BinaryWriter(ms);
+            if (id == 19)
+            {
+                lock (descriptions) bw.Write((uint)descriptions.Count);
+                bw.Write((uint)Groups.Length);
+                bw.Write((uint)Languages.Length);
+            }
+            else if (id == 48 || id == 22)
+            {
+                string[] names = id == 48 ? Languages : Groups;
+                if (subId >= names.Length) return null;
+                WriteString(bw, names[subId], TextSize);
+            }
+            else if (id == 20)
+            {
+                Description d = Find(selectedDescPara) ?? Generic(selectedDescPara);
+                bw.Write(d.Id);
+                bw.Write(0u);
+                bw.Write(d.Count);
+                WriteString(bw, d.Name, NameSize);
+                WriteString(bw, d.Name, TextSize);
+                bw.Write((byte)0);  // read level
+                bw.Write((byte)0);  // write level
+                bw.Write(0u);
+                bw.Write(0u);       // show type: decimal
+                bw.Write(0u);       // one description for all sub ids
+                bw.Write(0u);       // not interactive
+                bw.Write(d.Group);
+                bw.Write(1u);       // valid in data set 0
+            }
+            else
+            {
+                Description d = Find(selectedPara);
+                if (d == null || selectedSubId >= d.Count) return null;
+                bw.Write(d.Id);
+                bw.Write(selectedSubId);
+                WriteString(bw, d.Name, NameSize);
+                WriteString(bw, "", NameSize);
+                WriteString(bw, d.Name, TextSize);
+                bw.Write(d.DataType);
+                WriteString(bw, TypeName(d.DataType), NameSize);
+                bw.Write(1u);       // options: process suitable, kept while operating
+                bw.Write(0f);
+                bw.Write(0f);
+                bw.Write(0f);
+                WriteString(bw, "", TextSize);
+                if (d.DataType == Int32) { bw.Write(int.MinValue); bw.Write(int.MaxValue); bw.Write(0); }
+                else if (d.DataType == UInt32) { bw.Write(0u); bw.Write(uint.MaxValue); bw.Write(0u); }
+                else if (d.DataType == Float) { bw.Write(float.MinValue); bw.Write(float.MaxValue); bw.Write(0f); }
+                else { bw.Write(0u); bw.Write((uint)d.StringSize); bw.Write(0u); }
+            }
+            return ms.ToArray();
+        }
+
+        /// <summary>A parameter the device was asked about and holds no description of: one UInt32.</summary>
+        private Description Generic(uint id)
+        {
+            Describe(id, "P" + id, UInt32, 1);
+            return Find(id);
+        }
+
+        private static string TypeName(byte dataType)
+        {
+            switch (dataType)
+            {
+                case UInt32: return "UInt32";
+                case Int32: return "Int32";
+                case Float: return "Float32";
+                default: return "String";
+            }
+        }
+
+        /// <summary>A zero-terminated ASCII text in a field of the given size.</summary>
+        public static void WriteString(BinaryWriter bw, string text, int size)
+        {
+            byte[] field = new byte[size];
+            byte[] ascii = Encoding.ASCII.GetBytes(text);
+            Array.Copy(ascii, field, Math.Min(ascii.Length, size - 1));
+            bw.Write(field);
+        }
+    }
+}
