@@ -14,7 +14,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 	/// Channel for drives of this family. It builds parameter devices from a cached or
 	/// device-loaded description and copies files to and from the drive file system.
 	/// </summary>
-	public abstract class x2Channel : baseChannel
+	public abstract partial class x2Channel : baseChannel
 	{
 		public enum Attributes
 		{
@@ -119,7 +119,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 		/// Parameter id to description row index over the last cache indexed; guarded by
 		/// CacheDic_SyncObject.
 		/// </summary>
-		Dictionary<uint, Vendor.DriveServiceTool.SOCKernel.x2DeviceParaCache.TBx_ParameterRow> CacheDic;
+		Dictionary<uint, x2DeviceParaCache.TBx_ParameterRow> CacheDic;
 
 		public override int ServiceBufferGrossSize
 		{
@@ -584,7 +584,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 					// Without an explicit signature the identity must be read from the drive,
 					// which requires the channel to be online.
 					if (!Online) throw new belsaBexException(ExceptionClassification.INTERNAL_ERROR, Errors.INVALID_CONSTELLATION, this);
-					ExplicitSignature = new ADeviceCacheSignature(DeviceIdentification_Online, this);
+					ExplicitSignature = new ADeviceCacheSignature(DeviceIdentification_Online, null, this);
 				}
 	
 				// can the device be found in the cache ?
@@ -798,7 +798,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 					finally
 					{
 						if (ViewDev != null && ViewDev.IsChildOf(this))
-							Remove(ViewDev);
+							ViewDev.Remove();
 
 						if (needToSlide)
 						{
@@ -892,14 +892,14 @@ namespace Vendor.DriveServiceTool.SOCKernel
 				{
 					belsaBexException xException = new belsaBexException(UpgradeExceptionClassToCommError(xEE), Errors.COM_ERR_I, this, xEE.Message + "->" + (xEE as IException).AdditionalInfo, xEE);
 
-					if (!BService.Instance.ProceedException(xException, this))
+					if (!BService.Instance.ProceedException((Exception)xException, this))
 						throw xException;
 				}
 				else
 				{
 					belsaBexException xException = new belsaBexException(UpgradeExceptionClassToCommError(xEE), Errors.COM_ERR_I, this, xEE.Message + ", guessed id = " + id, xEE);
 
-					if (BService.Instance.ProceedException(xException, this))
+					if (BService.Instance.ProceedException((Exception)xException, this))
 						throw xException;
 				}
 
@@ -1306,12 +1306,12 @@ namespace Vendor.DriveServiceTool.SOCKernel
 								// Only 64-bit integer sub parameter types accept value and intro
 								// texts here; for other types the arrays are built and then
 								// dropped.
-								if (subPar.DataType == ASubPara.DataTypes.SInt64)
+								if (subPar is BSubParaInt64)
 								{
 									(subPar as BSubParaInt64).SetValueText(Enum_ValueText);
 									(subPar as BSubParaInt64).SetIntroText(Enum_IntroText);
 								}
-								else if (subPar.DataType == ASubPara.DataTypes.UInt64)
+								else if (subPar is BSubParaUInt64)
 								{
 									(subPar as BSubParaUInt64).SetValueText(Enum_ValueText);
 									(subPar as BSubParaUInt64).SetIntroText(Enum_IntroText);
@@ -1354,7 +1354,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 				}
 				catch (Exception EX)
 				{
-					BService.Instance.ShowException(new belsaBexException(UpgradeExceptionClass(EX, ExceptionClassification.INVALID_PARA_DEFINITION), Errors.PARAM_ERR, this, EX.Message + "\nid = " + id + ", sub id = " + subIDX, EX), this);
+					BService.Instance.ShowException((Exception)new belsaBexException(UpgradeExceptionClass(EX, ExceptionClassification.INVALID_PARA_DEFINITION), Errors.PARAM_ERR, this, EX.Message + "\nid = " + id + ", sub id = " + subIDX, EX), this);
 					// An error in one sub parameter stops sub parameter creation for the whole
 					// parameter; the parameter is still returned with the sub parameters built so
 					// far.
@@ -1711,7 +1711,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
 				if (ViewDev != null)
 					if (ViewDev.IsChildOf(this))
-						Remove(ViewDev);
+						ViewDev.Remove();
 
 				return null;
 			}

@@ -20,7 +20,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
     /// switching, EtherCAT object mapping and clone or loader components. Every constructor selects
     /// FirmwareAndConfiguration for both loading and cloning.
     /// </summary>
-    public class x2Device : x2ViewDevice, IxCloneLoaderDevice, IxLoaderDevice, IDmComObject, IDmObject, ICultureDictionaryClient, IDisposable, IIPInfo, Vendor.DriveServiceTool.Interfaces.IDoubleUseFieldBusConnector
+    public partial class x2Device : x2ViewDevice, IxCloneLoaderDevice, IxLoaderDevice, IDmComObject, IDmObject, ICultureDictionaryClient, IDisposable, IIPInfo, Vendor.DriveServiceTool.Interfaces.IDoubleUseFieldBusConnector
     {
         public const int BaseDeviceType = 0x4e84;
         private bool biosChecked;
@@ -1614,7 +1614,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
         public override Image GetDeviceImage(DeviceImageViewDirection view, ICachedDeviceTypeSignature sig)
         {
-            return OEM.GetDeviceImage_NotAvailable(view);
+            return OEM_Resources.OEM.GetDeviceImage_NotAvailable(view);
         }
 
         public IPAddress IP
@@ -1671,7 +1671,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             }
         }
 
-        public override bool IsCommmunicationOverFieldbus()
+        public virtual bool IsCommmunicationOverFieldbus()
         {
             try
             {

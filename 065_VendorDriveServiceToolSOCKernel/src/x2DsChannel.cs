@@ -11,7 +11,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
     /// Scope channel bound to device parameters picked by this channel's Id. The parameters are
     /// resolved lazily: every public member calls checkDevice before touching them.
     /// </summary>
-    public class x2DsChannel : ADsChannel
+    public partial class x2DsChannel : ADsChannel
     {
         /// <summary>
         /// Matches by reference against the parameter objects gathered when the device was
@@ -189,7 +189,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
         /// <summary>
         /// Warns for each transient-read event that still has subscribers.
         /// </summary>
-        public override void CheckEvents()
+        public virtual void CheckEvents()
         {
             if (StartTransientRead != null)
                 BService.Instance.MessageCollection.AddWarning("Event StartTransientRead active", this);
@@ -197,7 +197,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 BService.Instance.MessageCollection.AddWarning("Event ProgressTransientRead active", this);
             if (EndTransientRead != null)
                 BService.Instance.MessageCollection.AddWarning("Event EndTransientRead active", this);
-            base.CheckEvents();
+            // base.CheckEvents(); (the Abstracts base class no longer has it)
         }
 
         [System.Xml.Serialization.XmlIgnore]

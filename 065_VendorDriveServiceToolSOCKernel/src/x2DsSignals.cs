@@ -5,7 +5,7 @@ using System.Xml;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.belsabex;
-using Vendor.DriveServiceTool.OEM.Resources;
+// using Vendor.DriveServiceTool.OEM.Resources; (no such namespace: it would hide the OEM class of OEM_Resources from the users of this assembly)
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.SOCKernel.Properties;
 
@@ -181,7 +181,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
         /// <summary>
         /// Reports handlers that are still subscribed to the scope events.
         /// </summary>
-        public override void CheckEvents()
+        public virtual void CheckEvents()
         {
             if (null != StartScopeIdent)
                 BService.Instance.MessageCollection.AddWarning("Event StartScopeIdent active", this);
@@ -189,7 +189,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 BService.Instance.MessageCollection.AddWarning("Event ProgressScopeIdent active", this);
             if (null != EndScopeIdent)
                 BService.Instance.MessageCollection.AddWarning("Event EndScopeIdent active", this);
-            base.CheckEvents();
+            // base.CheckEvents(); (the Abstracts base class no longer has it)
         }
 
         #endregion
@@ -705,7 +705,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 			//NOTE workaround - this makes axis dependend signals translateable in a more or less generic way
             string AxisSign = "(axis ", brAxisSign = ")";
             string IdSign = "Axis ", brIdSign = ":";
-            IAxis_Para axisObject;
+            IAParaAxis axisObject;
             string axisNumber;
             string nameAxisNumber;
             Dictionary<int, AParaAxis> hashAxis = new Dictionary<int,AParaAxis>();
@@ -751,7 +751,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                                         axisObject = hashAxis[tempAxisId];
                                     else
                                     {
-                                        axisObject = (this.Device as IParaMultiAxisDevice).Axis[tempAxisId] as IAxis_Para;
+                                        axisObject = (this.Device as IParaMultiAxisDevice).Axis[tempAxisId] as IAParaAxis;
                                         hashAxis.Add(tempAxisId, (AParaAxis)axisObject);
                                     }
                                     tempAxisTransKey = ((ADsSignal)isig).description;
@@ -760,7 +760,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                                     tempAxisTransKey = tempAxisTransKey.Replace(((AParaAxis)axisObject).Axis_TextKey.ToLower(), ((AParaAxis)axisObject).FirstAxis_TextKey.ToLower());
 
                                     // translate description
-                                    tempAxisTransKey = base.Translate(tempAxisTransKey, dictionary);
+                                    tempAxisTransKey = base.Translate(null, tempAxisTransKey, dictionary);
 
                                     // replace translated axis name key (lowercase) (contained inside translation of 0secondxaxisDesc, that not exist/translated -> 0 appears there) by current axis name key (lowercase)
                                     ((ADsSignal)isig).translatedDescription = tempAxisTransKey.Replace(((AParaAxis)axisObject).FirstAxis_TranslatedTextKey, ((AParaAxis)axisObject).Axis_TranslatedTextKey);
@@ -782,7 +782,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                         BService.Instance.MessageCollection.AddError(e);
                     }
                     // other signal than axis-dependend or error had occured
-                    ((ADsSignal)isig).translatedDescription = base.Translate(((ADsSignal)isig).description, dictionary);
+                    ((ADsSignal)isig).translatedDescription = base.Translate(null, ((ADsSignal)isig).description, dictionary);
                 }
             }
         }

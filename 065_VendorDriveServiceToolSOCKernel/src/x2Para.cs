@@ -17,7 +17,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
     /// Parameter that can be copied to another place in the tree under a new Id. Its attribute bits
     /// line up with the labels in Attributes_Text, so bit n carries label n.
     /// </summary>
-    public class x2Para : xPara, IAMultiAxisPara
+    public partial class x2Para : xPara, IAMultiAxisPara
     {
         #region Konstruktoren
         public x2Para() { }
@@ -55,7 +55,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             ((IADmObject)parent).Separate(newPara);
 
             UInt32 oldId = newPara.Id;
-            newPara.Id = newID;
+            newPara.id = newID;
             // Sub-parameters get the old Id so they can follow the change.
             newPara.AfterParaIdChanged(oldId);
             // Clears bit 64, the flag IsFirstAxis reads, so a clone is never marked as the first

@@ -44,7 +44,8 @@ namespace Vendor.DriveServiceTool.SOCKernel
         {
             Error = -1,
             Ready,
-            Start
+            Start,
+            Done = Ready
         }
 
         /// <summary>
@@ -362,7 +363,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             DeviceAdjustment.SaveAsValueFile(
                 SearchBackward<IParaDevice>(),
                 FactorySettingsFilePath,
-                OEM.ProgramName,
+                OEM_Resources.OEM.ProgramName,
                 "Automatically generated file containing factory setting of the device");
         }
 

@@ -10,6 +10,7 @@ using Vendor.DriveServiceTool.belsabex;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.SOCKernel.Properties;
+using Crc32 = Vendor.DriveServiceTool.belsabex.Crc32;
 
 namespace Vendor.DriveServiceTool.SOCKernel
 {
@@ -325,6 +326,12 @@ namespace Vendor.DriveServiceTool.SOCKernel
         public IPAddress IP
         {
             get { return IPAddress.Parse(this.TextId); }
+            set { TextId = value.ToString(); }
+        }
+
+        public ITcpConnection Connection
+        {
+            get { return new ATcpConnection(Port, netStream, client, Online); }
         }
 
 

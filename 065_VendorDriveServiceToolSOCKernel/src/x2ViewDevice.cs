@@ -17,7 +17,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
     /// Device model whose identity properties read and write parameters of the first child when
     /// present. Otherwise they fall back to values kept in the base.
     /// </summary>
-    public abstract class x2ViewDevice : AParaMultiAxisDevice, belsabex.IxViewDevice
+    public abstract class x2ViewDevice : AParaMultiAxisDevice, belsabex.IxViewDevice, IAParaMultiAxisViewDevice
     {
         internal ICultureDictionary cultureDictionary;
 

@@ -76,6 +76,12 @@ namespace Vendor.DriveServiceTool.SOCKernel
         }
         return masterAxis;
       }
+      private set
+      {
+        if (masterAxis != null) masterAxis.AxisNameChanged -= masterAxis_AxisNameChanged;
+        masterAxis = value;
+        if (masterAxis != null) masterAxis.AxisNameChanged += masterAxis_AxisNameChanged;
+      }
     }
 
     /// <summary>

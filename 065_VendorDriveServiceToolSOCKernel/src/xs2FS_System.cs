@@ -384,7 +384,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 			position = Convert.ToInt32(answer.ReturnValues[0].Data);
 
 			// hole Daten
-			if (answer.ReturnValues[1].DataType == xsFsArgument.DataFormat.str)
+			if (answer.ReturnValues[1].DataType == xsFsArgument.DataFormat.String)
 				str = answer.ReturnValues[1].Data as string;
 			else
 				throw new Exception("Unmatching delivered data type in argument 1, string expected");
@@ -819,7 +819,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 		/// <summary>
 		/// Update all node in FS tree
 		/// </summary>
-		public override void FsUpdate()
+		public override void FsUpdate(IProgressView progress = null)
 		{
 			this.DetectVolumes();
 
@@ -934,7 +934,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
 					// Logged in means a single s32 value of at least 2; any other reply or error
 					// gives false.
-					if (answer.ReturnValues.Length == 1 && answer.ReturnValues[0].DataType == xsFsArgument.DataFormat.s32)
+					if (answer.ReturnValues.Length == 1 && answer.ReturnValues[0].DataType == xsFsArgument.DataFormat.Int32)
 						return (Convert.ToInt32(answer.ReturnValues[0].Data) >= 2);
                 }
                 catch
@@ -1086,7 +1086,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 						xs2FS_System.SetCommandTimeOut(com, timeOut);
 
 						// do command
-						answer = new xs2FsAnswer(com.ProcessService(AServiceCom.ServiceId.FsCommand, cmd.Stream, timeOut, OnlineAccessPriority.Normal));
+						answer = new xs2FsAnswer(com.ProcessService(AServiceCom.ServiceId.FileSystem, cmd.Stream, timeOut, OnlineAccessPriority.Normal));
 					}
 					finally
 					{
@@ -1183,13 +1183,13 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
 		private static void SetCommandTimeOut(ACom com, TimeSpan to)
 		{
-			com.Max_ParaAccess_TimeOut = Convert.ToInt32(to.TotalMilliseconds);
+			((baseChannel)com).Max_ParaAccess_TimeOut = Convert.ToInt32(to.TotalMilliseconds);
 		}
 
 		private static void ResetCommandTimeOut(ACom com)
 		{
 			// Always 3000 ms, not the value in effect before SetCommandTimeOut.
-			com.Max_ParaAccess_TimeOut = 3000;
+			((baseChannel)com).Max_ParaAccess_TimeOut = 3000;
 		}
 
 		#endregion Communication
