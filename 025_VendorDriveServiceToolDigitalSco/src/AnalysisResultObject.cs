@@ -1,6 +1,7 @@
 #region IncludeRegion
 
 using System.Collections.Generic;
+using Vendor.DriveServiceTool.Interfaces;
 
 #endregion
 

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
+using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.DigitalScope
 {

@@ -2280,7 +2280,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                 string sExtension = mysubFileInfo.Extension;
 
                 // Nothing is saved when Tools.FileSaveCheck returns false.
-                if(!Tools.FileSaveCheck(strFilename, false)) return;
+                if(!GeneralRessources.Tools.FileSaveCheck(strFilename, false)) return;
 
                 Image keepImage = c1Chart1.GetImage();
 

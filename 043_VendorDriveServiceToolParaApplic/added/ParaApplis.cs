@@ -133,6 +133,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         public SingedSimpleAppli(IDmObject group) : base(group) { }
 
+        /// <summary>The name of the parameter list (grid) opened beside a designed view: "{0}" is the object's name.</summary>
+        public static string ParaGridNameFormatter = "{0} (List)";
+
         [DefaultValue("")] public string DesignedBy { get; set; } = "";
         [DefaultValue("")] public string DesignedFor { get; set; } = "";
         [DefaultValue(""), Localizable(true)] public string Description { get; set; } = "";

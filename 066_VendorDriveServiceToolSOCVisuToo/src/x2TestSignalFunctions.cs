@@ -1059,7 +1059,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     string[] path = new string[2];
                     path[0] = digitalScope.IdRootPath;
                     path[1] = digitalScope.Guid.ToString();
-                    (BService.Instance as IRegisterService).RegisterHandler.Add(appli,
+                    (BService.Instance as IRegisterService).RegisterHandler.Add((IDocument)appli,
                         digitalScope.Icon, path);
                 }
                 catch (Exception ex)
@@ -1368,7 +1368,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     string[] path = new string[2];
                     path[0] = digitalScope.IdRootPath;
                     path[1] = digitalScope.Guid.ToString();
-                    (BService.Instance as IRegisterService).RegisterHandler.Add(appli,
+                    (BService.Instance as IRegisterService).RegisterHandler.Add((IDocument)appli,
                         digitalScope.Icon, path);
                 }
                 catch (Exception ex)
@@ -1628,7 +1628,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     string[] path = new string[2];
                     path[0] = digitalScope.IdRootPath;
                     path[1] = digitalScope.Guid.ToString();
-                    (BService.Instance as IRegisterService).RegisterHandler.Add(appli,
+                    (BService.Instance as IRegisterService).RegisterHandler.Add((IDocument)appli,
                         digitalScope.Icon, path);
                 }
                 catch (Exception ex)

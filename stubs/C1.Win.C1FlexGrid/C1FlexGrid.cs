@@ -531,6 +531,7 @@ namespace C1.Win.C1FlexGrid
             Controls.Add(editor);
             editor.Focus();
             StartEdit?.Invoke(this, args);
+            if (!string.IsNullOrEmpty(Cols[c].ComboList)) OnComboDropDown(r, c);
             return true;
         }
         public void FinishEditing() { FinishEditing(false); }
@@ -541,6 +542,7 @@ namespace C1.Win.C1FlexGrid
             int r = editRow, c = editCol;
             editor = null; editRow = editCol = -1;
             Controls.Remove(box);
+            if (!string.IsNullOrEmpty(Cols[c].ComboList)) OnComboCloseUp(r, c);
             if (!cancel)
             {
                 Row edited = Rows[r];

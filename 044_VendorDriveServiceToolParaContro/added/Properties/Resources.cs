@@ -15,5 +15,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics.Properties
         internal static string InAlarmRangeMessage => ResourceManager.GetString("InAlarmRangeMessage");
         internal static string NormalRangeLabel => ResourceManager.GetString("NormalRangeLabel");
         internal static string Error_GroupNotFound => ResourceManager.GetString("Error_GroupNotFound");
+        /// <summary>The signal arrow's icon: a blank placeholder (no image came with the code).</summary>
+        internal static System.Drawing.Bitmap SignalIcon => new System.Drawing.Bitmap(16, 16);
     }
 }

@@ -14,5 +14,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary.Properties
         internal static string Hardware => ResourceManager.GetString("Hardware");
         internal static string IoFunctionCaption => ResourceManager.GetString("IoFunctionCaption");
         internal static string Terminal => ResourceManager.GetString("Terminal");
+        /// <summary>The banner's scope-signals icon: a blank placeholder (no image came with the code).</summary>
+        internal static System.Drawing.Bitmap ScopeSignalsAvialable => new System.Drawing.Bitmap(16, 16);
     }
 }

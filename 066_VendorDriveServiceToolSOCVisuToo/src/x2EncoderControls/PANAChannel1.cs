@@ -432,7 +432,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 							device = LinkObject.SearchBackward(typeof(IParaDevice)) as IParaDevice;
 						}
 						DeviceActionSequences deviceActions = new DeviceActionSequences(device);
-						deviceActions.RestartDevice();
+						deviceActions.RestartDevice(false);
 					}
 					//Initlization failed, show message
 					else if (EncoderInitValue == 1)

@@ -15,7 +15,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 	/// <summary>
 	/// Summary description for SINCOSChannel1.
 	/// </summary>
-	public class SINCOSChannel1 : Vendor.DriveServiceTool.ParaControlBasics.BasicControl {
+	public class SINCOSChannel1 : BasicControl {
 
         /// <summary>
         /// Polls about once a second whether the drive state allows the action buttons.

@@ -163,7 +163,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                     }
                     catch (Exception iEx)
                     {
-                        BService s = BService.Instance;
+                        BService s = (BService)BService.Instance;
                         s.MessageCollection.AddWarning(iEx);
                     }
 
@@ -181,7 +181,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
             }
             catch (Exception iEx)
             {
-                BService s = BService.Instance;
+                BService s = (BService)BService.Instance;
                 s.MessageCollection.AddWarning(iEx);
             }
         }
@@ -234,7 +234,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
             }
             catch (Exception iEx)
             {
-                BService s = BService.Instance;
+                BService s = (BService)BService.Instance;
                 s.MessageCollection.AddWarning(iEx);
             }
         }
@@ -288,7 +288,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
             }
             catch (Exception iEx)
             {
-                BService s = BService.Instance;
+                BService s = (BService)BService.Instance;
                 s.MessageCollection.AddWarning(iEx);
             }
         }
@@ -357,7 +357,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                 this.encoderOffsetDetection_tmgw_button.Enabled = enable;
             }
             catch (Exception iEx) {
-                BService s = BService.Instance;
+                BService s = (BService)BService.Instance;
                 s.MessageCollection.AddWarning(iEx);
             }
         }
@@ -388,7 +388,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                 }
             }
             catch (Exception iEx) {
-                BService s = BService.Instance;
+                BService s = (BService)BService.Instance;
                 s.MessageCollection.AddWarning(iEx);
             }
         }
@@ -433,7 +433,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                         {
                             device = LinkObject.SearchBackward(typeof(IParaDevice)) as IParaDevice;
                         }
-                        new DeviceActionSequences(device).RestartDevice();
+                        new DeviceActionSequences(device).RestartDevice(false);
                     }
                     else if (resetStatus == 1)
                     {
@@ -451,7 +451,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                 }
             }
             catch (Exception iEx) {
-                BService s = BService.Instance; 
+                BService s = (BService)BService.Instance; 
                 s.MessageCollection.AddWarning(iEx); 
             }        
         }

@@ -268,7 +268,8 @@ public class SimpleAppliBanner : UserControl
     public enum VisuStyles
 		{
 		Online,
-		Offline
+		Offline,
+		Normal = Online, Disconnected = Offline // the names ParaDockedAppli (043) uses
 		}
     
     [ DefaultValue( VisuStyles.Online )]
