@@ -29,6 +29,7 @@ namespace Vendor.DriveServiceTool.Abstracts
       FLASHEPROM,
       FRAM,
       OpTime,
+      NOMEM, // no memory: the smart-energy kernel's (079) parameters not kept by the device
     }
 
 		private MemoryTypes memType = MemoryTypes.Unknown;

@@ -76,6 +76,7 @@ namespace Vendor.DriveServiceTool.belsabex
             ResetError,
             IncompatibleDeviceChange,
             ErrLoaderWithProgramm,
+            ForbiddenAction,
         }
 
         protected enum belsabexUserLevels: uint

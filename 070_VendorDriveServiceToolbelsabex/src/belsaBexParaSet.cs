@@ -50,7 +50,9 @@ namespace Vendor.DriveServiceTool.belsabex
 			Restore = 1,
 			Reset = 2,
 			Check = 3,
-			RegisterUpload = 4
+			RegisterUpload = 4,
+			// The names the smart- and wind-energy parameter sets (079, 069) use for a reset to the default settings and a save.
+			DefaultSet = Reset, DEFAULT_SETTINGS = Reset, NonVolatileImageWrite = Save, SAVE_NONVOLATILE = Save
 		}
 
 		/// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for the ComponentOne zip library (assembly C1.C1Zip), used by 074_StartProductSetup and 085_InstallerBase.
+// Stand-in for the ComponentOne zip library (assembly C1.C1Zip), used by 074_StartProductSetup, 085_InstallerBase and 079.
 // It reads and writes zip archives with System.IO.Compression: entries, their content, extraction into a
 // folder with a progress event per file, and new archives written entry by entry.
 using System;
@@ -58,6 +58,17 @@ namespace C1.C1Zip
 
         public int Count { get { return _entries.Count; } }
 
+        public C1ZipEntry this[int index] { get { return _entries[index]; } }
+
+        /// <summary>Extracts the entry at <paramref name="index"/> into the file <paramref name="destination"/>.</summary>
+        public void Extract(int index, string destination)
+        {
+            using (ZipArchive archive = ZipFile.OpenRead(_owner.FileName))
+            {
+                archive.GetEntry(_entries[index].FileName).ExtractToFile(destination, true);
+            }
+        }
+
         /// <summary>Writes the rest of <paramref name="data"/> as a new entry of the archive being created.</summary>
         public void Add(Stream data, string entryName, DateTime dateTime)
         {
@@ -106,6 +117,12 @@ namespace C1.C1Zip
 
         public C1ZipFile(string fileName)
         {
+            Open(fileName);
+        }
+
+        /// <summary>Opens an existing archive and reads its entry list.</summary>
+        public void Open(string fileName)
+        {
             FileName = fileName;
             List<string> names = new List<string>();
             using (ZipArchive archive = ZipFile.OpenRead(fileName))
@@ -118,9 +135,9 @@ namespace C1.C1Zip
             Entries = new C1ZipEntryCollection(this, names);
         }
 
-        public string FileName { get; }
+        public string FileName { get; private set; }
 
-        public C1ZipEntryCollection Entries { get; }
+        public C1ZipEntryCollection Entries { get; private set; }
 
         public event ZipProgressEventHandler Progress;
 

@@ -75,7 +75,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
         {
             if (LoaderDevice != null && LoaderDevice.com != null)
             {
-                return StartLoaderSequence(filePath, LoaderDevice.com.InterfaceHardware, LoaderDevice.IpAddress.ToString(), null);
+                return StartLoaderSequence(filePath, LoaderDevice.com.InterfaceHardware, (LoaderDevice as IIPParaDevice).IpAddress.ToString(), null);
             }
             // With no device or no channel, the load runs with DoNothing and the default address.
             return StartLoaderSequence(filePath, InterfaceType.DoNothing, null, null);
@@ -112,7 +112,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
             // This dereferences LoaderDevice, so a device must have been given to the constructor.
             if (createChannel)
             {
-                (LoaderDevice as ADmObject).Parent = new WindEnergyUDPChannel(address, 0);
+                new WindEnergyUDPChannel(address, 0).Add(LoaderDevice);
                 (LoaderDevice.com as WindEnergyUDPChannel as ADmObject).Online = true;
             }
 

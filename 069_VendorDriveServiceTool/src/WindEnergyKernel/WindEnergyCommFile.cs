@@ -164,7 +164,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
             {
                 // A parse error is only logged, not thrown, so the caller may be left with packets
                 // filled in only partly.
-                BService.Instance.MessageCollection.AddError(e);
+                Abstracts.BService.Instance.MessageCollection.AddError(e);
             }
             finally
             {

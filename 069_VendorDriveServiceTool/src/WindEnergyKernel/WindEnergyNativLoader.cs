@@ -296,7 +296,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
 
                 uint startaddr = (uint)_windEnergyBaseDataFile.AddrBuffer[i];
 
-                uint crc32 = Crc32.Build(buffer);
+                uint crc32 = belsabex.Crc32.Build(buffer);
                 if (_windEnergyBaseDataFile.ApplicationFileType == WindEnergyBaseFile.FileType.BOOTLOADER)
                     com.WriteParaStreamSync(-1, (uint)PN_LD_PARA.PN_LD_PARA_RecAddress, 0, BitConverter.GetBytes(startaddr + FLASH_SEKTOR[4]));
                 else

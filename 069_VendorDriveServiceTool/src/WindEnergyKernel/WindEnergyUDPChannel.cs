@@ -12,7 +12,7 @@ using System.Xml.Serialization;
 using Vendor.DriveServiceTool.belsabex;
 using System.IO;
 using System.Diagnostics;
-using Vendor.DriveServiceTool.belsabex.baseChannel;
+using static Vendor.DriveServiceTool.belsabex.baseChannel;
 
 namespace Vendor.DriveServiceTool.WindEnergyKernel
 {
@@ -68,7 +68,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
 
         public override IParaDevice CreateParaDeviceFrame(bool silent, uint[] UsedParaIds)
         {
-            return base.CreateNativeParaDevice(true, null);
+            return base.CreateNativeParaDevice(true, null, null);
         }
 
         [XmlIgnore]

@@ -13,7 +13,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
   /// <summary>
   /// manage the connection of Parameter tool
   /// </summary>
-  public class WindEnergy_UdpManager : SB_UdpManager, IAIPComManager
+  public partial class WindEnergy_UdpManager : SB_UdpManager, IAIPComManager
   {
     #region definitions
     /// <summary>
@@ -95,7 +95,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
         // exchange with the device.
         c.Timeout = BasicTimeout;
         UInt32 deviceTypeID = c.GetDeviceTypeID();
-        IComEntry entry = m_baseService.DeviceManager.Entry(deviceTypeID);
+        IDeviceTypeSignature entry = m_baseService.DeviceManager.Entry(deviceTypeID);
         if (entry != null)
         {
 
@@ -129,7 +129,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
       }
     }
 
-    public override IAIPCom PingOpen(string Ip)
+    public override IIPCom PingOpen(string Ip)
     {
       // Unlike Open, this check is outside the try, so an offline call throws a plain Exception
       // and writes no "open failed" log.
@@ -153,7 +153,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
         c.PingCommunication();
                 
         UInt32 deviceTypeID = c.GetDeviceTypeID();
-        IComEntry entry = m_baseService.DeviceManager.Entry(deviceTypeID);
+        IDeviceTypeSignature entry = m_baseService.DeviceManager.Entry(deviceTypeID);
         if (entry != null)
         {
           c.CloseWithoutConnection();

@@ -13,7 +13,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
   /// <summary>
   /// manage the connection of Parameter tool
   /// </summary>
-  public class Wind_UdpManager : SB_UdpManager, IAIPComManager
+  public partial class Wind_UdpManager : SB_UdpManager, IAIPComManager
   {
     #region definitions
     /// <summary>
@@ -103,7 +103,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
 
         c.Timeout = BasicTimeout;
         UInt32 deviceTypeID = c.GetDeviceTypeID();
-        IComEntry entry = m_baseService.DeviceManager.Entry(deviceTypeID);
+        IDeviceTypeSignature entry = m_baseService.DeviceManager.Entry(deviceTypeID);
         if (entry != null)
         {
 
@@ -135,7 +135,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
       }
     }
 
-    public override IAIPCom PingOpen(string Ip)
+    public override IIPCom PingOpen(string Ip)
     {
       // Outside the try, so this failure is not logged as "open failed".
       if (!Online)
@@ -155,7 +155,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
         c.PingCommunication();
                 
         UInt32 deviceTypeID = c.GetDeviceTypeID();
-        IComEntry entry = m_baseService.DeviceManager.Entry(deviceTypeID);
+        IDeviceTypeSignature entry = m_baseService.DeviceManager.Entry(deviceTypeID);
         if (entry != null)
         {
           c.CloseWithoutConnection();

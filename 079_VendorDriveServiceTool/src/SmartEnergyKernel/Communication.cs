@@ -335,7 +335,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             }
             catch(Exception e)
             {
-              ((IBaseService)BService.Instance).ShowException(new AException(ExceptionClassification.ErrorCommData,
+              ((IBaseService)BService.Instance).ShowException((Exception)new AException(ExceptionClassification.ErrorCommData,
                                               Errors.GeneralParaReadError, this,
                                               String.Format("Error while reading save group name {0}", i), e), this);
             }
@@ -747,7 +747,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
           }
           OnProgressCreate(100,this);
 
-          if(BService.Instance is IRegisterService && Tools.FileSaveCheck(paraListFileInfo.FullName, false))
+          if(BService.Instance is IRegisterService && Abstracts.Tools.FileSaveCheck(paraListFileInfo.FullName, false))
           {
             ParaDs.WriteXml(paraListFileInfo.FullName);
           }
@@ -774,7 +774,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
       catch(Exception ex)
       {
         ((IBaseService)BService.Instance).ShowException(ex, this);
-        if(pDev != null && pDev.IsChildOf(this)) { base.Remove(pDev); }
+        if(pDev != null && pDev.IsChildOf(this)) { pDev.Remove(); }
         return null;
       } finally
       {

@@ -123,7 +123,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                             // DefaultIp is static, so this address becomes the fallback for later
                             // Udp uploads whose address is null.
                             SmartEnergyNativLoader.DefaultIp = form.Address.ToString();
-                            (this.LoaderDevice as ADmObject).Parent = new SmartEnergyUDPChannel(SmartEnergyNativLoader.DefaultIp, 0);
+                            new SmartEnergyUDPChannel(SmartEnergyNativLoader.DefaultIp, 0).Add(this.LoaderDevice);
                             (LoaderDevice.com as ACom).Online = true;
                         }
 
@@ -139,7 +139,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                     if (address != null)
                         SmartEnergyNativLoader.DefaultIp = address;
 
-                    (this.LoaderDevice as ADmObject).Parent = new SmartEnergyUDPChannel(SmartEnergyNativLoader.DefaultIp, 0);
+                    new SmartEnergyUDPChannel(SmartEnergyNativLoader.DefaultIp, 0).Add(this.LoaderDevice);
                     (LoaderDevice.com as ACom).Online = true;
                 }
                 else

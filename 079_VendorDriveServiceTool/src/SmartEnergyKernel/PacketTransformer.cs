@@ -9,7 +9,7 @@ using System.IO;
 
 namespace Vendor.DriveServiceTool.SmartEnergyKernel
 {
-    internal sealed class PacketTransformer
+    internal sealed partial class PacketTransformer
     {
         /// <summary>
         /// Checks a write reply and returns normally only if it passes. Any mismatch throws an
@@ -41,7 +41,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             // A nonzero status is reported by its PARA_eAccess_RetVal name.
             if (_subid > 0)
             {
-                throw new AException(ExceptionClassification.Error, Errors.GeneralParaWriteError, string.Format(Dic.Translate("Write parameter [{0}/{1}] failed. Device error {2}"), id, subid, Enum.GetName(typeof(PARA_eAccess_RetVal), _subid)));
+                throw new AException(ExceptionClassification.Error, Errors.GeneralParaWriteError, string.Format(Dic.Translate("Write parameter [{0}/{1}] failed. Device error {2}"), id, subid, Enum.GetName(typeof(SmartEnergyHelper.PARA_eAccess_RetVal), _subid)));
             }
 
         }

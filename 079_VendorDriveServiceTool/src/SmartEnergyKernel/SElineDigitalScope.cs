@@ -12,7 +12,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
    /// PLine Digital Scope
    /// </summary>
    [Serializable]
-   public class SElineDigitalScope : ADigitalScope
+   public partial class SElineDigitalScope : ADigitalScope
    {
       #region
 

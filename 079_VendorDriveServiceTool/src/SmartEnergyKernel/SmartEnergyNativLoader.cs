@@ -73,7 +73,9 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             FR_TOO_MANY_OPEN_FILES,
             FR_NO_FUNCTION,
             FR_NO_MEM,
-            FR_COUNT
+            FR_COUNT,
+            FR_CODE_OK = FR_OK,
+            FR_CODE_UIM_NOT_FOUND = FR_COUNT
         }
         public enum FS_FUNC
         {
@@ -351,7 +353,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                     data[l] = tempdata[l];
                 }
                 uint addr = (uint)cryptoHexFile.AddrBuffer[k];
-                uint crc = Crc32.Build(data);
+                uint crc = belsabex.Crc32.Build(data);
                 if (!cryptoHexFile.IsFirmwareFile)
                 {
                     // Bootloader packet addresses are relative to sector 4. Firmware packets are

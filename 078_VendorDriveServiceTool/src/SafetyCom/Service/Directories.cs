@@ -6,6 +6,7 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
 
     using Vendor.DriveServiceTool.Abstracts;
     using Vendor.DriveServiceTool.IFrame;
+    using Vendor.DriveServiceTool.Interfaces;
     using Vendor.DriveServiceTool.OEM_Resources;
 
     using System.IO;
@@ -14,7 +15,7 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
     /// regulate paths for the most commom systems
     /// </summary>
     [ComVisible(false)]
-    internal class Directories : IDirectories
+    internal partial class Directories : IDirectories
     {
         /// <summary>
         /// The name of the direct directory definition for the SafetyCom.dll

@@ -364,15 +364,15 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
                     man.Open();
                     // Only the first channel of the manager is used; if it is not an belsaBexChannel,
                     // com becomes null and the connect write below throws.
-                    this.com = man[0] as belsaBexChannel;
+                    this.com = man.ChildAt(0) as belsaBexChannel;
                 }
                 else
                 {
                     LogSubEntry(String.Format("Creating TCP/IP communication channel {0}", settings.TcpIpAddress));
-                    UdpManager man = new UdpManager(true);
+                    SB_UdpManager man = new SB_UdpManager(true);
                     project.Add(man);
                     man.Open(settings.TcpIpAddress);
-                    this.com = man[0] as belsaBexChannel;
+                    this.com = man.ChildAt(0) as belsaBexChannel;
                 }
 
                 // Should have worked - assign as project

@@ -25,7 +25,7 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
             this.directories = new Directories();
             // Registers this object as the shared BService instance through xxxinstance, so static
             // code that goes through BService can reach this provider.
-            BService.xxxinstance = this;
+            xxxServiceInstance = this;
         }
 
         public OptionSettings Settings

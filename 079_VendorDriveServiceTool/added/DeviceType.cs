@@ -1,0 +1,14 @@
+// Written for the gap DeviceType: the smart-energy device types by their type ID (SmartEnergy.GetDeviceType
+// converts DeviceID to it); the IDs are those that DeviceTypeRepository registers, 30000 the base device.
+namespace Vendor.DriveServiceTool.SmartEnergyKernel
+{
+    public enum DeviceType : uint
+    {
+        Unknown = 30000,
+        PVmasterII,
+        DWR_PVmasterII,
+        PVone,
+        DWR_PVone,
+        MotGen,
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Vendor.DriveServiceTool.SafetyCom.Service;
+using Xunit;
+
+namespace SmartEnergy.Tests
+{
+    /// <summary>
+    /// The safety-com service's options as its user keeps them: the options form starts the service,
+    /// shows the stored settings, and OK keeps the edited ones in DriverSettings.xml below the
+    /// user's documents; a file that cannot be read gives the defaults.
+    /// </summary>
+    public class SafetyComOptionsTests : IDisposable
+    {
+        // Mono keeps the documents folder it found at start, so the tests use the user's real
+        // settings file and put back what was there before. The path is the one the service
+        // builds once the options form has started it.
+        private readonly string file;
+        private readonly byte[] before;
+
+        public SafetyComOptionsTests()
+        {
+            using (new Options()) { }
+            file = Path.Combine(OptionSettings.UserAppDocPath(typeof(OptionSettings)), "DriverSettings.xml");
+            before = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            File.Delete(file);
+        }
+
+        public void Dispose()
+        {
+            if (before != null) File.WriteAllBytes(file, before);
+            else File.Delete(file);
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void OptionsFormKeepsTheEditedOptions()
+        {
+            using (Options form = new Options())
+            {
+                form.Show();
+                Find<RadioButton>(form, "radioButton_ConnectionTCPIP").Checked = true;
+                Find<TextBox>(form, "textBox1").Text = "127";
+                Find<TextBox>(form, "textBox2").Text = "0";
+                Find<TextBox>(form, "textBox3").Text = "0";
+                Find<TextBox>(form, "textBox4").Text = "1";
+                Find<CheckBox>(form, "checkBox_EnableDelayTime").Checked = true;
+                Find<TextBox>(form, "textBox_DelayTime").Text = "25";
+                Find<CheckBox>(form, "checkBox_ResetLogOnOpen").Checked = false;
+                Find<Button>(form, "button_Ok").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.True(File.Exists(file));
+
+            OptionSettings kept = new OptionSettings();
+            Assert.True(kept.EnableTcpIp);
+            Assert.Equal("127.0.0.1", kept.TcpIpAddress);
+            Assert.True(kept.EnableDelayTime);
+            Assert.Equal(25u, kept.DelayTime);
+            Assert.False(kept.ResetLogFileOnOpen);
+
+            using (Options again = new Options())
+            {
+                again.Show();
+                Assert.True(Find<RadioButton>(again, "radioButton_ConnectionTCPIP").Checked);
+                Assert.Equal("127", Find<TextBox>(again, "textBox1").Text);
+                Assert.Equal("25", Find<TextBox>(again, "textBox_DelayTime").Text);
+                Find<Button>(again, "button_Cancel").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void UnreadableSettingsFileGivesTheDefaults()
+        {
+            File.WriteAllText(file, "<TB_DriverSettings><TB_Options>");
+
+            OptionSettings settings = new OptionSettings();
+
+            Assert.False(settings.EnableTcpIp);
+            Assert.Equal("", settings.ErrorLogFile);
+            Assert.True(settings.ResetLogFileOnOpen);
+            Assert.Equal(0u, settings.DelayTime);
+        }
+    }
+}
