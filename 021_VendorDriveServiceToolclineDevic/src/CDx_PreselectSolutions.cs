@@ -7,6 +7,7 @@ using System.Resources;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.ParaControlLibrary;
 using Vendor.DriveServiceTool.GeneralRessources;
+using Vendor.DriveServiceTool.ParaApplications;
 
 namespace Vendor.DriveServiceTool.clineDevice
 {

@@ -12,6 +12,14 @@ namespace Vendor.DriveServiceTool.clineDevice
 		#region IFirmwarePackage Members
 
 		/// <summary>
+		/// The package does not change its status: always false, as the other cline packages.
+		/// </summary>
+		public bool ChangePackageStatus(SoftwareStatus New)
+		{
+			return false;
+		}
+
+		/// <summary>
 		/// Gets the plug in metadata.
 		/// </summary>
 		/// <value>The plug info.</value>

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Database;
+using static Vendor.DriveServiceTool.LO.Visualization.Database;
 
 #endregion
 

@@ -23,7 +23,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 	using IFrame;
 	using Abstracts;
 	using OEM_Resources;
-	using Controls.LabeledLED;
+	using static Controls.LabeledLED;
 	using ParaApplications;
 	using Applications;
 

@@ -8,7 +8,6 @@ using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.ParaApplications;
 using Vendor.DriveServiceTool.ParaControlLibrary;
-using IAction=Vendor.DriveServiceTool.Interfaces.IAction;
 using Vendor.DriveServiceTool.Abstracts;
 
 namespace Vendor.DriveServiceTool.LO.Visualization

@@ -243,7 +243,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 			this.paraView1.BackColor = System.Drawing.Color.Red;
 			this.paraView1.BackgroundImage = null;
 			this.paraView1.Font = null;
-			this.paraView1.AfterShutDown += new AfterShutDownHandler(this.paraView1_AfterShutDown); 
+			this.paraView1.AfterShutDown += new IParaViewHandler(this.paraView1_AfterShutDown); 
 			this.paraView1.Name = "paraView1";
 
 			// 

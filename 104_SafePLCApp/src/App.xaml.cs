@@ -2,7 +2,7 @@ using DevExpress.Xpf.Core;
 using NBug;
 using NBug.Enums;
 using SafePLC;
-using SafePLC.AppInfo;
+using static SafePLC.AppInfo;
 using SafePLC.Core;
 using System;
 using System.Printing;

@@ -48,7 +48,7 @@ namespace SafePLCApp
 
       if (SafePlcApi.Current.ShowAppOutputAfterStart)
       {
-        ShowMessageWindow(MessageWindowOutputType.Normal);
+        ShowMessageWindow(MessageWindowOutputType.Application);
       }
     }
 

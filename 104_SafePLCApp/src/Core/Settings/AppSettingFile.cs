@@ -1,4 +1,4 @@
-using SafePLC.AppInfo;
+using static SafePLC.AppInfo;
 using System;
 using System.Runtime.Serialization;
 using System.Xml;

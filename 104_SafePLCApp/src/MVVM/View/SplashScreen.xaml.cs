@@ -1,5 +1,5 @@
 using DevExpress.Xpf.Core;
-using SafePLC.AppInfo;
+using static SafePLC.AppInfo;
 using SafePLC.Core;
 using System;
 using System.IO;

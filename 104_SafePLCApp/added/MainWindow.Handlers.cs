@@ -1,0 +1,48 @@
+// Handlers MainWindow.xaml and its constructor name and no first-commit file declares: the
+// messages the editor sends to the window, and the printer list of the print preview ribbon.
+using System.Linq;
+using System.Printing;
+using System.Windows;
+using DevExpress.Xpf.Bars;
+using DevExpress.Xpf.Editors.Settings;
+using GalaSoft.MvvmLight.Messaging;
+using SafePLC.Core;
+
+namespace SafePLCApp
+{
+  public partial class MainWindow
+  {
+    private void NotificationMessageReceived(NotificationMessage msg)
+    {
+      switch (msg.Notification)
+      {
+        case "ShowCompilationOutput":
+          ShowMessageWindow(MessageWindowOutputType.Compilation);
+          break;
+        case "EnablingDeviceInterfaceMode":
+          AddDiagnosisPanels();
+          break;
+        case "ShowAutoRecoveryLabel":
+          eAutoRecoveryItem.IsVisible = true;
+          break;
+        case "HideAutoRecoveryLabel":
+          eAutoRecoveryItem.IsVisible = false;
+          break;
+      }
+    }
+
+    private void BPrintPrinter_OnLoaded(object sender, RoutedEventArgs e)
+    {
+      var item = (BarEditItem)sender;
+      var settings = item.EditSettings as ComboBoxEditSettings;
+      if (settings == null || settings.Items.Count > 0) return;
+      using (var server = new LocalPrintServer())
+      {
+        foreach (var queue in server.GetPrintQueues())
+          settings.Items.Add(queue.FullName);
+        if (item.EditValue == null && server.DefaultPrintQueue != null)
+          item.EditValue = server.DefaultPrintQueue.FullName;
+      }
+    }
+  }
+}
