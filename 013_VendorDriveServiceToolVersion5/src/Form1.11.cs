@@ -59,7 +59,6 @@ using Vendor.DriveServiceTool.DigitalScope;
 using Vendor.DriveServiceTool.Version5.Resources;
 
 
-using AddressStruct = Vendor.DriveServiceTool.Applications.ParaMon.AddressStruct;
 using SandDock;
 using C1.Win.C1Chart;
 
@@ -68,6 +67,8 @@ using Vendor.DriveServiceTool.Controls.HtmlView;
 
 
 
+
+using Service = Vendor.DriveServiceTool.Abstracts.ABaseService;
 
 namespace Vendor.DriveServiceTool.Version5
 {

@@ -28,6 +28,7 @@ namespace Vendor.DriveServiceTool.Version5
 {
     public partial class Form1 : Form, IMainForm, IServiceHostProgram, IHelpVisualization
     {
+#if FORM1_SECOND_DECLARATIONS
         private IParaDevice ActualDevice { get; set; }
         private ServiceEnv service;
         public Properties.Settings settings = Properties.Settings.Default;
@@ -40,6 +41,7 @@ namespace Vendor.DriveServiceTool.Version5
         private DeviceEvent afterParaSetLocked = null;
         private DeviceEvent afterParaSetUntLocked = null;
         private bool AllChanges_Log = false;
+#endif
 
         #region Actually Project Operations
 
@@ -185,7 +187,7 @@ namespace Vendor.DriveServiceTool.Version5
         /// Carries a flag that UpdateDevice_DoWork and UpdateDevice_RunWorkerCompleted never read;
         /// the save routine uses it only as a plain BackgroundWorker.
         /// </summary>
-        class TagBackGroundWorker : System.ComponentModel.BackgroundWorker
+        partial class TagBackGroundWorker : System.ComponentModel.BackgroundWorker
         {
             public bool GoOfflineAfterSaving = false;
         }
@@ -214,8 +216,10 @@ namespace Vendor.DriveServiceTool.Version5
         /// Set only by the completion handler that brings the counter to zero. No wait on it is
         /// shown; the save routine instead polls the counter while pumping messages.
         /// </summary>
+#if FORM1_SECOND_DECLARATIONS
         AutoResetEvent Wait_UpdateDevice_RunWorkerCompleted = new AutoResetEvent(false);
         object deviceCounter_SaveProject_syncObj = new object();
+#endif
 
         private void UpdateDevice_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
@@ -747,6 +751,7 @@ namespace Vendor.DriveServiceTool.Version5
 
         #endregion
 
+#if FORM1_SECOND_DECLARATIONS
         private System.Windows.Forms.ToolStripMenuItem Online;
         private DmTreeView dmTreeView_Project;
 
@@ -756,5 +761,6 @@ namespace Vendor.DriveServiceTool.Version5
         {
             get { return projectFilePath; }
         }
+#endif
     }
 }

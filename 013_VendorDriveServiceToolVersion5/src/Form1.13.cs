@@ -26,8 +26,6 @@ using Vendor.DriveServiceTool.ServiceEnvironment;
 using Vendor.DriveServiceTool.Tools;
 using DEF = Vendor.DriveServiceTool.Interfaces;
 using RES = Vendor.DriveServiceTool.Version5.Resources;
-using JT = Vendor.DriveServiceTool.ServiceEnvironment.JParaMessageTransmission;
-using JP = Vendor.DriveServiceTool.ServiceEnvironment.JParaTiguraFunctionID;
 using Vendor.DriveServiceTool.Controls;
 using Vendor.DriveServiceTool.GeneralRessources;
 using Vendor.DriveServiceTool.DataSet;

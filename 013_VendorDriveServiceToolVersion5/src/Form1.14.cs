@@ -28,6 +28,8 @@ using Vendor.DriveServiceTool.KernelTools;
 using System.Linq;
 using ParaDeviceActions = Vendor.DriveServiceTool.Tools.ParaDeviceActions;
 
+using Service = Vendor.DriveServiceTool.Abstracts.ABaseService;
+
 namespace Vendor.DriveServiceTool.Version5
 {
 	public partial class Form1 : Form , IMainForm , IServiceHostProgram, IHelpVisualization

@@ -5,7 +5,6 @@ using System.Data;
 using System.ComponentModel;
 
 using Vendor.DriveServiceTool.GeneralRessources;
-using Vendor.DriveServiceTool.Info;
 
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
@@ -404,7 +403,7 @@ namespace Vendor.DriveServiceTool.Version5
     {
       try
       {
-        DeviceActionSequences das = new Vendor.DriveServiceTool.KernelTools.DeviceActionSequences(ActualDevice);
+        DeviceActionSequences das = new DeviceActionSequences(ActualDevice);
         // The flag passed to the restart is true only when the user level reaches the level set
         // for saving inside the device.
         das.RestartDevice((BService.Instance.GlobalUserLevel >= settings.Level_SaveInsideDevice));

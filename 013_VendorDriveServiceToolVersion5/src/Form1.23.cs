@@ -290,7 +290,7 @@ namespace Vendor.DriveServiceTool.Version5
       IProject project = BService.Instance.Project;
       if (project == null) return;
       // Open register handlers are closed before the project is archived.
-      BService.Instance.AsRegisterService.RegisterHandler.CloseAll();
+      (BService.Instance as IRegisterService).RegisterHandler.CloseAll();
 
       if (askForSaveSetting)
       {

@@ -11,7 +11,6 @@ using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.DataSet;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Interfaces.Exceptions;
-using AlveroMessageEvents = Vendor.DriveServiceTool.Interfaces.AlveroMessageEvents;
 using Vendor.DriveServiceTool.GuiServices;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.GeneralRessources;

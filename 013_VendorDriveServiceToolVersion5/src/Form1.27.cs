@@ -14,12 +14,14 @@ namespace Vendor.DriveServiceTool.Version5
 {
     public partial class Form1 : Form, IMainForm, IServiceHostProgram, IHelpVisualization
     {
+#if FORM1_SECOND_DECLARATIONS
         public Vendor.DriveServiceTool.Version5.Properties.Settings settings = new Vendor.DriveServiceTool.Version5.Properties.Settings();
 
         TreeNode lastSelectedNode = null;
         private bool NoListener = false; //show readback values only when in same equipment state
 
         private ToolStripMenuItem Online;
+#endif
 
         public void AllDevices_RestartDevice(IParaDevice[] deviceList)
         {
@@ -270,7 +272,9 @@ namespace Vendor.DriveServiceTool.Version5
             }
         }
 
+#if FORM1_SECOND_DECLARATIONS
         private bool AllDevices_RestartDevice_Aborted = false;
+#endif
 
         private void WaitForDeviceRestartReady_AfterUserAborted(IWaitMessage msg)
         {

@@ -33,7 +33,6 @@ using Vendor.DriveServiceTool.GeneralRessources;
 using Vendor.DriveServiceTool.OEM_Dialogs;
 using Vendor.DriveServiceTool.Applications;
 using Vendor.DriveServiceTool.DigitalScope;
-using LineExceptionEventArgs = Vendor.DriveServiceTool.belsabexControls.LineExceptionEventArgs;
 using Vendor.DriveServiceTool.DataSet;
 
 namespace Vendor.DriveServiceTool.Version5 {

@@ -15,13 +15,11 @@ using Vendor.DriveServiceTool.Tools;
 using Vendor.DriveServiceTool.Controls;
 using Vendor.DriveServiceTool.ServiceEnvironment;
 using Vendor.DriveServiceTool.GeneralRessources;
-using Vendor.DriveServiceTool.Export;
 using Vendor.DriveServiceTool.Applications;
 using Vendor.DriveServiceTool.Applications.Controls;
 using Vendor.DriveServiceTool.AdminTools;
 using Vendor.DriveServiceTool.Applications.DigitalScope;
 using Vendor.DriveServiceTool.Applications.DeviceCommissioning;
-using GlobalSection = Vendor.DriveServiceTool.GeneralRessources.GlobalSection;
 using Vendor.DriveServiceTool.AFrame;
 
 namespace Vendor.DriveServiceTool.Version5

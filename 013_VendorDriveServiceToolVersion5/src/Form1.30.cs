@@ -388,7 +388,7 @@ namespace Vendor.DriveServiceTool.Version5
             if (lastOne && (device == BService.Instance.Project.ActualDevice))
             {
                 actualChanged = true;
-                ChangeActualDevice();
+                ChangeActualDevice(null);
             }
 
             device.Online = false;

@@ -513,7 +513,7 @@ namespace Vendor.DriveServiceTool.Version5
                     Monitor.Exit(SyncObject);
                 }
 
-                BService BS = BService.Instance;
+                BService BS = (BService)BService.Instance;
                 // The device is unloaded by serializing it into the project documents directory.
                 // The callback only counts completions and does not inspect the result.
                 return BS.Project.BeginSerialize(BS.Directories.DirDocuments_Project, device, this.DeviceUnloaded_CallBack);
@@ -695,7 +695,7 @@ namespace Vendor.DriveServiceTool.Version5
         /// <summary>
         /// Menu item
         /// </summary>
-        class ActiveFileMenuItem : ToolStripMenuItem
+        internal class ActiveFileMenuItem : ToolStripMenuItem
         {
             DockControl window;
             public ActiveFileMenuItem(DockControl window)
@@ -1088,7 +1088,7 @@ namespace Vendor.DriveServiceTool.Version5
         /// <summary>
         /// Thread
         /// </summary>
-        private class TagBackGroundWorker : BackgroundWorker
+        private partial class TagBackGroundWorker : BackgroundWorker
         {
             public object Tag;
 
@@ -1134,7 +1134,7 @@ namespace Vendor.DriveServiceTool.Version5
                 this.subOptions = new CmdOptionEntry[] { subOption};
             }
 
-            public CmdOptionEntry(string entry, string intro, CmdOptionEntry[] subOptions)
+            public CmdOptionEntry(string entry, string intro, params CmdOptionEntry[] subOptions)
             {
                 this.entry = entry;
                 this.intro = intro;

@@ -11,11 +11,9 @@ using System.Windows.Forms;
 using System.Linq;
 
 using Vendor.DriveServiceTool.Base;
-using Vendor.DriveServiceTool.DM;
 using Vendor.DriveServiceTool.CL;
 using Vendor.DriveServiceTool.CA;
 using Vendor.DriveServiceTool.RA;
-using Vendor.DriveServiceTool.Dialogs;
 using Vendor.DriveServiceTool.ParaApp;
 using Vendor.DriveServiceTool.DM.Xml;
 using Vendor.DriveServiceTool.GS;

@@ -482,7 +482,7 @@ namespace Vendor.DriveServiceTool.Version5
 							((IBaseService)((BService.Instance as IRegisterService))).MessageCollection.AddLog("question was cancelled", "-", "-");
 							return false;
 						case DialogResult.No:
-							((BService.Instance as IRegisterService).RegisterHandler.CloseAll());
+							(BService.Instance as IRegisterService).RegisterHandler.CloseAll();
 							((IBaseService)((BService.Instance as IRegisterService))).MessageCollection.AddLog("project will not be saved", string.Format("project: {0}", BService.Instance.Project.ToString()), "-");
 							// Declining to save deletes the project file at ProjectFilePath before
 							// the close.
@@ -491,7 +491,7 @@ namespace Vendor.DriveServiceTool.Version5
 						case DialogResult.Yes:
 							// The layout is saved before the registered handlers are closed.
 							SaveLayout();
-							((BService.Instance as IRegisterService).RegisterHandler.CloseAll());
+							(BService.Instance as IRegisterService).RegisterHandler.CloseAll();
 							((IBaseService)((BService.Instance as IRegisterService))).MessageCollection.AddLog("project will be saved", string.Format("project: {0}", BService.Instance.Project.ToString()), "-");
 							SaveProject(true);
 							break;

@@ -18,7 +18,6 @@ using Vendor.DriveServiceTool.ParaApplications;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Controls;
 using Vendor.DriveServiceTool.IFrame;
-using Vendor.DriveServiceTool.Version5.Dialogs;
 
 namespace Vendor.DriveServiceTool.Version5
 {

@@ -14,14 +14,10 @@ using C1.Win.C1FlexGrid;
 using DSTI = Vendor.DriveServiceTool.Interfaces;
 using DSTAT = Vendor.DriveServiceTool.AdminTools;
 using DSTAB = Vendor.DriveServiceTool.Abstracts;
-using DSTE = Vendor.DriveServiceTool.Exceptions;
 using DSTF = Vendor.DriveServiceTool.IFrame;
 using DSTOEMD = Vendor.DriveServiceTool.OEM_Dialogs;
-using DSTS = Vendor.DriveServiceTool.Services;
 using DSTSE = Vendor.DriveServiceTool.ServiceEnvironment;
-using DSTTF = Vendor.DriveServiceTool.TorqueFile;
 using DSTT = Vendor.DriveServiceTool.Tools;
-using DSTQ = Vendor.DriveServiceTool.Q_Services;
 using DSTGR = Vendor.DriveServiceTool.GeneralRessources;
 
 

@@ -130,7 +130,7 @@ namespace Vendor.DriveServiceTool.Version5
 			projectFilePath = Path.Combine(text, BService.Instance.Project.TextId);
 			projectFilePath = Path.Combine(projectFilePath, GenerateProjectFileName(BService.Instance.Project.TextId));
 			LastProjects.Add(ProjectFilePath);
-			SaveProject(create_backup_file: false);
+			SaveProject(noInterAction: false);
 			SaveLayout();
 			TreeNode treeNode = dmTreeView_Project.SearchNodeOf(BService.Instance.Project);
 			treeNode.Text = BService.Instance.Project.TextId;
@@ -431,13 +431,13 @@ namespace Vendor.DriveServiceTool.Version5
 				}
 				else if (o is ISubProject)
 				{
-					LoadSubProject(o as ISubProject, changeFrame: false);
+					LoadSubProject(o as ISubProject, asActiveDevice: false);
 				}
 				else if (o is IParaDevice)
 				{
 					if (o.Parent is ISubProject)
 					{
-						LoadSubProject(o.Parent as ISubProject, changeFrame: true);
+						LoadSubProject(o.Parent as ISubProject, asActiveDevice: true);
 					}
 					AddDeviceApplication(o as IParaDevice);
 				}

@@ -202,7 +202,7 @@ namespace Vendor.DriveServiceTool.Version5
 			{
 				this.label1.Text = value;
 				// Each message change is also written to the log.
-				BService.Instance.MessageCollection.AddLog( text: value, sender: "MainWindow", kind: "ProgressMessage" );
+				BService.Instance.MessageCollection.AddLog( value, "MainWindow", "ProgressMessage" );
 			}
 		}
 		
@@ -221,7 +221,7 @@ namespace Vendor.DriveServiceTool.Version5
 		{	
 			visible = false;
 			base.Close();
-			BService.Instance.MessageCollection.AddLog( text: Resource1.Ready, sender: "MainWindow", kind: "ProgressMessage" );
+			BService.Instance.MessageCollection.AddLog( Resource1.Ready, "MainWindow", "ProgressMessage" );
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)

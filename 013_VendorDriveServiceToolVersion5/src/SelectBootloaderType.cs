@@ -8,7 +8,6 @@ using Vendor.DriveServiceTool;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Abstracts;
-using Vendor.GeneralRessources;
 
 
 namespace Vendor.DriveServiceTool.Version5

@@ -27,6 +27,7 @@ namespace Vendor.DriveServiceTool.Interfaces
 		IComManager[] Factory_ComMan { get; }
 		ITCPComManager[] Factory_TCPComMan { get; }
 		bool IsInterFaceSupported(InterfaceType InterfaceHardware);
+		bool IsInterFaceSupported(System.Type InterfaceManagerType);
 		IParaDevice CreateDeviceInstance(uint DeviceTypeID);
 		IParaDevice CreateDeviceInstance(uint DeviceTypeID, ICom DetectCom);
 		IParaDevice CreateDeviceInstance(uint DeviceTypeID, IDeviceIdentification ident);

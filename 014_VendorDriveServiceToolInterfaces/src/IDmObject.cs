@@ -11,7 +11,7 @@ namespace Vendor.DriveServiceTool.Interfaces
 	/// A node of the device object tree; every node has at most one parent and reaches the same
 	/// root.
 	/// </summary>
-	public interface IDmObject : Vendor.DriveServiceTool.Interfaces.ICultureDictionaryClient, IDisposable
+	public interface IDmObject : Vendor.DriveServiceTool.Interfaces.ICultureDictionaryClient, IDisposable, IOnline
 	{
         
 		/// <summary>

@@ -160,7 +160,9 @@ namespace Vendor.DriveServiceTool.Abstracts
         #region enume
         public enum OnlineErrors
         {
-            GoingOnlineFailed
+            GoingOnlineFailed,
+            /// <summary>Going online failed for a reason that is not an AException (the main program wraps it).</summary>
+            ImpossibleError
         }
         #endregion
     }

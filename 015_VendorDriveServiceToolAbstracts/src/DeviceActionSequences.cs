@@ -33,5 +33,67 @@ namespace Vendor.DriveServiceTool.Abstracts
             }
             return reason == null;
         }
+
+        /// <summary>A restart is allowed while the device is online and not active.</summary>
+        public bool RestartDeviceAllowed
+        {
+            get { return device != null && device.Online && !device.DeviceActive; }
+        }
+
+        /// <summary>
+        /// Restarts the device and waits for it. When the user may save inside the device (saveAllowed),
+        /// he is asked first whether the setting is to be stored inside the device; Cancel stops the restart.
+        /// </summary>
+        public void RestartDevice(bool saveAllowed)
+        {
+            if (!RestartDeviceAllowed) throw new System.InvalidOperationException("The device cannot be restarted (offline or active)");
+            if (saveAllowed)
+            {
+                var answer = System.Windows.Forms.MessageBox.Show("Save the setting inside the device before the restart?",
+                    device.ToString(), System.Windows.Forms.MessageBoxButtons.YesNoCancel);
+                if (answer == System.Windows.Forms.DialogResult.Cancel) return;
+                if (answer == System.Windows.Forms.DialogResult.Yes) device.Save();
+            }
+            device.RestartDeviceAndWait();
+        }
+
+        /// <summary>Resets the parameters of the device to their defaults.</summary>
+        public void ResetDeviceSetting()
+        {
+            if (device == null) throw new System.ArgumentNullException("device");
+            device.BeginReset();
+            if (!device.EndReset())
+                throw new System.Exception("Reset of the device setting failed");
+        }
+
+        /// <summary>Resets the parameter sets of one axis of the device to their defaults.</summary>
+        public void ResetAxisSetting(IParaAxis axis)
+        {
+            if (axis == null) throw new System.ArgumentNullException("axis");
+            foreach (IParaSet set in axis.SearchBranch<IParaSet>())
+                set.Reset();
+        }
+
+        /// <summary>Stores the parameters permanently inside the device.</summary>
+        public void SaveSettingInsideDevice()
+        {
+            if (device == null) throw new System.ArgumentNullException("device");
+            device.Save();
+        }
+
+        /// <summary>
+        /// A new setting may be loaded when the device is online and not active and its parameter set is
+        /// neither locked nor protected; else the reason is shown and false returned.
+        /// </summary>
+        public bool IsDeviceReadyForNewSetting()
+        {
+            string reason = null;
+            if (device == null || !device.Online) reason = "Device is not online";
+            else if (device.DeviceActive) reason = "Device is active";
+            else if (device.ParaSetLocked || device.IsParaSetProtected()) reason = "Parameter set is locked or protected";
+            if (reason != null)
+                System.Windows.Forms.MessageBox.Show(reason, device == null ? "" : device.ToString());
+            return reason == null;
+        }
     }
 }

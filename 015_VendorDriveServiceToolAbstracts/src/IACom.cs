@@ -55,6 +55,9 @@ namespace Vendor.DriveServiceTool.Abstracts
 	/// </summary>
 	public interface IACom : IADmObject, ICom
 	{
+        /// <summary>The cached type signature of the device on this channel (ACom holds it).</summary>
+        ICachedDeviceTypeSignature CachedDeviceTypeSignature { get; }
+
         /// <summary>
         /// Provide Plug&amp;Play.
         /// Called when the identification of a connected device has changed.

@@ -61,6 +61,10 @@ namespace Vendor.DriveServiceTool.Abstracts
     /// </summary>
     public interface IADmObject : IDmAdminObject
 	{
+		/// <summary>The text id as the object stores it (the main program renames channels through it).</summary>
+		string textId { get; set; }
+		/// <summary>Removes all children of the object.</summary>
+		void Clear();
 		/// <summary>The access level; administrated objects can be given one.</summary>
 		new uint AccessLevel { get; set; }
 		/// <summary>Marks a value changed offline; administrated objects can clear it.</summary>

@@ -1,7 +1,7 @@
 // Accessor of the resources in Resource1.resx (only the entries the code reads).
 namespace Vendor.DriveServiceTool.Abstracts
 {
-    public class Resource1
+    internal class Resource1
     {
         private static global::System.Resources.ResourceManager resourceMan;
         internal Resource1() { }

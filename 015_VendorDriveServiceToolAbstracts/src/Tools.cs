@@ -47,6 +47,17 @@ namespace Vendor.DriveServiceTool.Abstracts
             return Image.FromStream(new MemoryStream(ConvertHexStringToByteArray(hex)));
         }
 
+        /// <summary>
+        /// The colour of a tool button image that shows as transparent: its bottom-left pixel (the toolbar
+        /// images' convention); none for an image that is not a bitmap.
+        /// </summary>
+        public static Color GetImageTransparentColor(Image image)
+        {
+            Bitmap bitmap = image as Bitmap;
+            if (bitmap == null || bitmap.Width == 0 || bitmap.Height == 0) return Color.Empty;
+            return bitmap.GetPixel(0, bitmap.Height - 1);
+        }
+
         /// <summary>True when the file can be written (see GeneralRessources.Tools.FileSaveCheck).</summary>
         public static bool FileSaveCheck(string fileName, bool showMessage)
         {

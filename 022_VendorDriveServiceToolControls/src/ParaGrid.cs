@@ -173,7 +173,14 @@ namespace Vendor.DriveServiceTool.Controls
             }
         }
 
-        public enum SearchType { Automatic, Number, Name, Description, Value, AllText };
+        public enum SearchType
+        {
+            Automatic, Number, Name, Description, Value, AllText,
+            // Further names the main program (013) uses for the same kinds.
+            auto = Automatic, number = Number, value = Value,
+            SearchParameterNumber = Number, SearchParameterText = Name, SearchParameterDescription = Description,
+            SearchParameterValue = Value, SearchParameterAll = AllText,
+        };
 
 		private Hashtable content = new Hashtable();
         private Dictionary<ISubPara, Flagword32> subParaStyles = new Dictionary<ISubPara, Flagword32>();

@@ -98,7 +98,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
 
 namespace Vendor.DriveServiceTool.Tools
 {
-    /// <summary>Writes the motor data of an axis to a file (.DmAxDataSet): the axis' parameters with their values.</summary>
+    /// <summary>Writes the motor data of an axis to a file (.DmAxDataSet): the axis' parameters (paths relative to the axis) with their values.</summary>
     public class SaveAxisDataToFile : Form
     {
         private readonly IParaAxis axis;
@@ -123,8 +123,9 @@ namespace Vendor.DriveServiceTool.Tools
                 System.Data.DataSet ds = new System.Data.DataSet("AxisData");
                 DataTable t = ds.Tables.Add("Parameter");
                 t.Columns.Add("Path"); t.Columns.Add("Value");
+                // Paths are kept relative to the axis, so that CopyAxisDataFromFile can give them to another axis.
                 foreach (ISubPara p in axis.SearchBranch<ISubPara>(int.MaxValue))
-                    t.Rows.Add(p.IdRootPath, p.AsNativeString);
+                    t.Rows.Add(p.IdRootPath.StartsWith(axis.IdRootPath) ? p.IdRootPath.Substring(axis.IdRootPath.Length) : p.IdRootPath, p.AsNativeString);
                 ds.WriteXml(file.FullName);
                 state.Text = file.FullName;
             }
@@ -132,6 +133,60 @@ namespace Vendor.DriveServiceTool.Tools
             {
                 state.Text = e.Message;
             }
+        }
+    }
+
+    /// <summary>
+    /// Copies the motor data of a file written by SaveAxisDataToFile into an axis: each parameter found
+    /// under the same path below the axis takes the file's value. What cannot be set is listed.
+    /// </summary>
+    public class CopyAxisDataFromFile : Form
+    {
+        private readonly FileInfo file;
+        private readonly IParaAxis axis;
+        private readonly TextBox state = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both };
+
+        public CopyAxisDataFromFile(FileInfo file, IParaAxis axis)
+        {
+            this.file = file;
+            this.axis = axis;
+            Text = file.Name;
+            Size = new Size(420, 220);
+            StartPosition = FormStartPosition.CenterParent;
+            Controls.Add(state);
+            Shown += (s, e) => Copy();
+        }
+
+        private void Copy()
+        {
+            var report = new System.Text.StringBuilder();
+            int copied = 0;
+            try
+            {
+                System.Data.DataSet ds = new System.Data.DataSet("AxisData");
+                ds.ReadXml(file.FullName);
+                foreach (DataRow row in ds.Tables["Parameter"].Rows)
+                {
+                    string path = (string)row["Path"];
+                    try
+                    {
+                        ISubPara p = axis.ChildAt(path) as ISubPara;
+                        if (p == null) { report.AppendLine("not found: " + path); continue; }
+                        p.AsNativeString = row["Value"] as string;
+                        copied++;
+                    }
+                    catch (Exception e)
+                    {
+                        report.AppendLine(path + ": " + e.Message);
+                    }
+                }
+                report.Insert(0, string.Format("{0} values copied to {1}" + Environment.NewLine, copied, axis));
+            }
+            catch (Exception e)
+            {
+                report.Insert(0, e.Message + Environment.NewLine);
+            }
+            state.Text = report.ToString();
         }
     }
 }

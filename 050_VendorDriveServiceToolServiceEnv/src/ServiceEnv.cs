@@ -1537,7 +1537,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
         if( document == null && myNewInstance == null )
         {
           document = new NaviParaGridAppli( x );
-          ( document as AParaAppli ).SearchVisible = false;
+          ( document as NaviParaGridAppli ).SearchVisible = false;
         }
 
         if( document != null || myNewInstance != null )

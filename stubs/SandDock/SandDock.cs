@@ -343,6 +343,18 @@ namespace TD.SandDock
             Open(method);
         }
 
+        /// <summary>
+        /// Moves the window into a new group at the given side of the documents. The stand-in has one
+        /// document group, so the window is docked at that side instead.
+        /// </summary>
+        public void Split(DockSide side)
+        {
+            ContainerDockLocation location = side == DockSide.Left ? ContainerDockLocation.Left
+                : side == DockSide.Top ? ContainerDockLocation.Top
+                : side == DockSide.Bottom ? ContainerDockLocation.Bottom : ContainerDockLocation.Right;
+            OpenDocked(location, WindowOpenMethod.OnScreenActivate);
+        }
+
         public void OpenFloating() { OpenFloating(WindowOpenMethod.OnScreenActivate); }
 
         public void OpenFloating(WindowOpenMethod method)

@@ -41,7 +41,7 @@ namespace Vendor.DriveServiceTool.IFrame
 	/// <summary>
 	/// A document that shows an object of the project and follows its changes.
 	/// </summary>
-	public interface IApplication
+	public interface IApplication : IDocument
 	{
 		IDmObject LinkObject { get; }
 		uint[] InvolvedParameters { get; }

@@ -20,7 +20,7 @@ namespace Vendor.DriveServiceTool.IFrame
 	/// <summary>
 	/// A document that shows parameter views and lets the user move between them.
 	/// </summary>
-	public interface IParaAppli
+	public interface IParaAppli : IDocument, IDmObjectFrame
 	{
 		event NaviChanged NavigatorStatusChanged;
 		event NaviContentChanged NavigatorContentChanged;

@@ -28,7 +28,7 @@ namespace Vendor.DriveServiceTool.IFrame
 	/// <summary>
 	/// Opens, finds and closes the document windows.
 	/// </summary>
-	public interface IRegisterHandler
+	public interface IRegisterHandler : System.Collections.IEnumerable
 	{
 		event DocumentsDirtyHandler DocumentDirtyStatusChanged;
 		event RegisterEventHandler AfterRegisterClosed;
@@ -40,7 +40,7 @@ namespace Vendor.DriveServiceTool.IFrame
 		bool ShowDeviceNameInWindowCaption { get; set; }
 		IRegister Add(IDocument doc, Image image);
 		IRegister Add(IDocument doc, Image image, bool visible);
-		IRegister Add(IDocument doc, Image image, string[] args);
+		IRegister Add(IDocument doc, Image image, params string[] args);
 		IRegister Add(IDocument doc, Image image, string[] args, bool visible);
 		bool Select(string shortName, string path);
 		bool Select(string invariantCultureIdentification);

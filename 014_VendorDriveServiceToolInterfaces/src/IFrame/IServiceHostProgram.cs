@@ -31,6 +31,12 @@ namespace Vendor.DriveServiceTool.IFrame
 		DialogResult ShowExceptionDialogBlocking(object AnyParent, Form errorDialog, string failMessage = null, string failInfo = null);
 		/// <summary>The help window that shows the help books of a device (the device error dialog asks it).</summary>
 		IHtmlHelpBrowse GetHelpBrowser(IParaDevice device);
+		/// <summary>The help of a device, a book in a culture, a topic (key or any text) of a book, a page of a book.</summary>
+		IHtmlHelpBrowse ShowHelp(IParaDevice device);
+		IHtmlHelpBrowse ShowHelp(IParaDevice device, System.Globalization.CultureInfo[] culs);
+		IHtmlHelpBrowse ShowHelp(string BookName, string BookPath, HelpFormat format, System.Globalization.CultureInfo cul);
+		IHtmlHelpBrowse ShowHelp(IHelpBook book, string HelpKey, bool isAnyText);
+		IHtmlHelpBrowse ShowHelp(IHelpBook book, Uri page);
 	}
 
 	/// <summary>

@@ -71,6 +71,12 @@ namespace Vendor.DriveServiceTool.ImportFilter
             return InvolvedParameterIds;
         }
 
+        /// <summary>Without a writer for the warnings (the main program's callers pass none).</summary>
+        public static uint[] ExecuteCSV(string CsvFileName, IParaDevice device)
+        {
+            return ExecuteCSV(CsvFileName, device, (TextWriter)null);
+        }
+
         public static uint[] ExecuteCSV(string CsvFileName, IParaAxis axis, TextWriter warning)
         {
             try
