@@ -143,5 +143,31 @@ namespace Scope.Tests
                 appli.Close();
             }
         }
+
+        [Fact]
+        public void NewSignalView_ListsTheSignals_WithTheirChannelAndTheTrigger()
+        {
+            TestScope scope = TestScope.Create();
+            scope.Channels[1].Signal = TestScope.Current;
+            scope.Trigger.Signal = TestScope.Speed;
+
+            using (Form form = new Form())
+            {
+                NewSignalView view = new NewSignalView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.RootObject = scope;
+                view.Signals = new ISignal[] { TestScope.Speed, TestScope.Current };
+                view.UpdateChannelMap();
+
+                var grid = view.c1FlexGrid1;
+                var rows = Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid.Rows[r]).ToList();
+                var current = rows.Single(r => r.UserData == TestScope.Current);
+                var speed = rows.Single(r => r.UserData == TestScope.Speed);
+                Assert.Equal("Current", current["Name"]);
+                Assert.Equal("1", current["Channel"].ToString());
+                Assert.Equal("Trigger", speed["Channel"].ToString());
+            }
+        }
     }
 }
