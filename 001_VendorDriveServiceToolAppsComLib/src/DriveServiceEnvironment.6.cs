@@ -9,6 +9,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
     using Vendor.DriveServiceTool.IFrame;
     using Vendor.DriveServiceTool.DataSet;
     using Vendor.DriveServiceTool.KernelTools;
+    using DeviceActionSequences = Vendor.DriveServiceTool.Abstracts.DeviceActionSequences;
 
     using System.Runtime.CompilerServices;
 

@@ -57,6 +57,18 @@ namespace Vendor.DriveServiceTool.Abstracts
             device.RestartDeviceAndWait();
         }
 
+        /// <summary>Restarts the device and waits until it answers again, without asking or checking first.</summary>
+        public void ForceRestartDevice()
+        {
+            device.RestartDeviceAndWait();
+        }
+
+        /// <summary>Resets the parameters of the device to their defaults, as the setting download asks it.</summary>
+        public void ForceResetDeviceSetting()
+        {
+            ResetDeviceSetting();
+        }
+
         /// <summary>Resets the parameters of the device to their defaults.</summary>
         public void ResetDeviceSetting()
         {
