@@ -13,7 +13,7 @@ namespace InstallerBase
     /// <summary>
     /// logger class/application
     /// </summary>
-    public class MessageLogger : IDisposable
+    public partial class MessageLogger : IDisposable
     {
         /// <summary>
         /// Static cache for lines written before any file name is known. Flush replays them once a

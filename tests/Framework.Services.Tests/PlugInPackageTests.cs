@@ -134,6 +134,37 @@ namespace Framework.Services.Tests
         }
 
         [Fact]
+        public void PackageCommandLineInstallsAFolderAndAnswersWhetherAPlugInIsInstalled()
+        {
+            Package("IpKernel", KernelId, "6.0", Guid.Empty, PlugInType.Full, true);
+            FileInfo reply = new FileInfo(Path.Combine(root.FullName, "reply.xml"));
+
+            Assert.Equal(0, RunPackageCli("-installany", packages.FullName));
+            Assert.Equal(-2, RunPackageCli("-isinstalled", KernelId.ToString(), "6.0", reply.FullName));
+            Vendor.DriveServiceTool.PAMCLI.PlugInInfo info = new Vendor.DriveServiceTool.PAMCLI.PlugInInfo();
+            info.ReadXml(reply.FullName);
+            Assert.Equal("IpKernel", info.TB_PluginInfo.Rows[0]["Name"]);
+            Assert.Equal(-1, RunPackageCli("-isinstalled", KernelId.ToString(), "7.0"));
+            Assert.Equal(1, RunPackageCli("-isinstalled"));
+        }
+
+        /// <summary>Runs the package command line (099) in its own process; its exit code is the answer.</summary>
+        static int RunPackageCli(params string[] args)
+        {
+            string exe = new Uri(typeof(Vendor.DriveServiceTool.PAMCLI.PlugInInfo).Assembly.CodeBase).LocalPath;
+            string line = string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\""));
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var start = new System.Diagnostics.ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + line : line)
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true };
+            using (System.Diagnostics.Process cli = System.Diagnostics.Process.Start(start))
+            {
+                cli.StandardOutput.ReadToEnd();
+                cli.WaitForExit();
+                return (sbyte)cli.ExitCode;
+            }
+        }
+
+        [Fact]
         public void ProfileChoosesTheVersionOrLeavesAPlugInOut()
         {
             Guid childId = Guid.NewGuid();
