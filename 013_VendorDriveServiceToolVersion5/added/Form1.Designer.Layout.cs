@@ -196,6 +196,8 @@ namespace Vendor.DriveServiceTool.Version5
             this.messagesToolStripMenuItem.Text = "Messages";
             this.openFileDialog_LogFile = new System.Windows.Forms.OpenFileDialog();
             this.imageList_MessageSeverage = new System.Windows.Forms.ImageList(this.components);
+            // One (blank) image per message severity: Log, Info, Warning, Error, AssertFailed.
+            for (int severity = 0; severity < 5; severity++) this.imageList_MessageSeverage.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ctxWindow = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ctxWindow.Name = "ctxWindow";
             this.mnuWindowNewHorizontalTabGroup = new System.Windows.Forms.ToolStripMenuItem();
@@ -727,6 +729,8 @@ namespace Vendor.DriveServiceTool.Version5
             this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripComboBox1.Name = "toolStripComboBox1";
             this.toolStripComboBox1.Text = "toolStripComboBox1";
+            // One entry per search type of the parameter grid (ParaGrid.SearchType, by index).
+            this.toolStripComboBox1.Items.AddRange(new object[] { "Automatic", "Number", "Name", "Description", "Value", "All text" });
             this.toolStripTextBox1 = new System.Windows.Forms.ToolStripTextBox();
             this.toolStripTextBox1.Name = "toolStripTextBox1";
             this.toolStripTextBox1.Text = "toolStripTextBox1";
@@ -1299,6 +1303,11 @@ namespace Vendor.DriveServiceTool.Version5
             this.dmTreeView_Project.Dock = DockStyle.Fill;
             this.Project_dockableWindow.Controls.Add(this.dmTreeView_Project);
             this.Project_dockableWindow.Controls.Add(this.SelectedNode_toolStrip);
+            // The parameter wiki (search over the texts of the project's parameters) fills the search pane.
+            this.paraWiki1 = new Vendor.DriveServiceTool.Controls.ParaWiki();
+            this.paraWiki1.Name = "paraWiki1";
+            this.paraWiki1.Dock = DockStyle.Fill;
+            this.Search_dockableWindow.Controls.Add(this.paraWiki1);
             this.Search_dockableWindow.Controls.Add(this.toolStrip3);
             this.propertiesView1.Dock = DockStyle.Fill;
             this.Properties_dockableWindow.Controls.Add(this.propertiesView1);

@@ -17,7 +17,7 @@ namespace Vendor.DriveServiceTool.Version5
         }
 
         /// <summary>The object of the named type, read from its serialized settings when the cache has them ("?" or "" when not).</summary>
-        private static object CreateFromSignature(string typeName, string assemblyName, string serialized)
+        internal static object CreateFromSignature(string typeName, string assemblyName, string serialized)
         {
             Type type = Type.GetType(string.IsNullOrEmpty(assemblyName) ? typeName : typeName + ", " + assemblyName, true);
             if (string.IsNullOrEmpty(serialized) || serialized == "?")

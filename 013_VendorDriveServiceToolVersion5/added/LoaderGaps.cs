@@ -1,5 +1,4 @@
-// Written for gaps of this part: the device actions on settings (save inside the device, to and from a
-// file, reset), the device archive loader dialog, the journal window, the first-steps wizard and the
+// Written for gaps of this part: the device archive loader dialog, the journal window, the first-steps wizard and the
 // small list dialogs that Form1 opens, none of which a file declared. They use the device contracts
 // (IParaDevice, IxLoaderDevice) the kernels implement.
 using System;
@@ -13,60 +12,6 @@ using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
-
-namespace Vendor.DriveServiceTool.Tools
-{
-    /// <summary>Actions on the settings of one or more devices.</summary>
-    public class ParaDeviceActions
-    {
-        private readonly IParaDevice[] devices;
-
-        public ParaDeviceActions(IParaDevice device) { devices = device == null ? new IParaDevice[0] : new[] { device }; }
-        public ParaDeviceActions(IEnumerable<IParaDevice> devices) { this.devices = devices == null ? new IParaDevice[0] : devices.ToArray(); }
-
-        /// <summary>Stores the device's settings in its non-volatile memory.</summary>
-        public void SaveSettingInsideDevice()
-        {
-            foreach (IParaDevice d in devices) d.Save();
-        }
-
-        /// <summary>Resets the device's settings to the factory setting.</summary>
-        public void ResetDeviceSetting()
-        {
-            foreach (IParaDevice d in devices)
-            {
-                d.BeginReset();
-                d.EndReset();
-            }
-        }
-
-        /// <summary>Writes the settings of each device into a file. No writer of device setting files is in
-        /// the build, so the request is reported in the message collection.</summary>
-        public void SaveSettingToFile()
-        {
-            foreach (IParaDevice d in devices)
-                BService.Instance.MessageCollection.AddWarning("Saving the device setting to a file is not available", d.ToString(), "ParaDeviceActions");
-        }
-
-        public void SaveAllDeviceSettingsToFile() { SaveSettingToFile(); }
-
-        public void SaveAllAxisSettingsToFile() { SaveSettingToFile(); }
-
-        /// <summary>Loads a settings file the user chooses into the device.</summary>
-        public void LoadSettingFromFile()
-        {
-            foreach (IParaDevice d in devices)
-            {
-                using (OpenFileDialog dlg = new OpenFileDialog())
-                {
-                    dlg.InitialDirectory = BService.Instance.Directories.DirDocuments_DeviceSettings;
-                    if (dlg.ShowDialog() != DialogResult.OK) return;
-                    (BService.Instance as IRegisterService).OpenAnyFile(dlg.FileName, d);
-                }
-            }
-        }
-    }
-}
 
 namespace Vendor.DriveServiceTool.Applications
 {
@@ -300,6 +245,9 @@ namespace Vendor.DriveServiceTool.Version5
 
         /// <summary>The text above the list: what the selection is for.</summary>
         public string Purpose { get { return Text; } set { Text = value; } }
+
+        /// <summary>Lists a device of the project to choose from (SelectedDevices), not checked.</summary>
+        public void Add(IParaDevice device) { Add(device, false); }
 
         /// <summary>Lists a device of the project to choose from (SelectedDevices), checked or not.</summary>
         public void Add(IParaDevice device, bool isChecked)

@@ -207,7 +207,7 @@ namespace Vendor.DriveServiceTool.Version5
         // one as present.
         bool IncOrNotInclFWLoader = (LoaderDevice as IxLoaderDevice).IsFirmwareLoaderPresent;
 
-        DeviceArchiveBuilderAssi dcba = null;
+        DeviceArchiveBuilderAssi_0 dcba = null;
         try
         {
           Cursor = Cursors.WaitCursor;
@@ -224,7 +224,7 @@ namespace Vendor.DriveServiceTool.Version5
           catch { }
           // The builder first writes to a randomly named file in the temp folder. The file is
           // moved to the user's chosen place only after a successful build.
-          dcba = new DeviceArchiveBuilderAssi(
+          dcba = new DeviceArchiveBuilderAssi_0(
               LoaderDevice,
               Path.Combine(System.IO.Path.GetTempPath(), Path.GetRandomFileName() + DeviceCommissioningFileExtensions),
               IncOrNotInclFWLoader, upperArchive);
@@ -398,12 +398,12 @@ namespace Vendor.DriveServiceTool.Version5
         }
 
         // open dialog to select archives
-        FirmwareArchiveBuilderAssi fwarba = null;
+        FirmwareArchiveBuilderAssi_0 fwarba = null;
         try
         {
           Cursor = Cursors.WaitCursor;
           BService.Instance.DoDefault();
-          fwarba = new FirmwareArchiveBuilderAssi(selectedDevice, Path.Combine(System.IO.Path.GetTempPath(), Path.GetRandomFileName()) + FirmwarePackageFileExtensions);
+          fwarba = new FirmwareArchiveBuilderAssi_0(selectedDevice, Path.Combine(System.IO.Path.GetTempPath(), Path.GetRandomFileName()) + FirmwarePackageFileExtensions);
         }
         finally
         {

@@ -559,7 +559,7 @@ namespace Vendor.DriveServiceTool.Version5
 
                 (BService.Instance.Project as IF.IDmAdminObject).Add(rs232);
 
-                IF.IParaDevice newDevice = ((dev.com as clineChannel).CreateParaDevice(dev, false, true));
+                IF.IParaDevice newDevice = ((dev.com as clineChannel).CreateParaDevice(dev, false, true, null));
 
                 // The RS232 manager has to be added to the project before the device node can be
                 // made visible under it.

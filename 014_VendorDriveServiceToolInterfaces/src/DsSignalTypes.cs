@@ -12,11 +12,18 @@ namespace Vendor.DriveServiceTool.Interfaces
         ScopeSignal = 1,
         Parameter = 2,
         IEC61131Variable = 3,
-        // Further names the callers use.
-        ARRAY, Application, Bit, Data, DsAll, DsIec61131Signals, DsParameterSignals,
-        DsScopeSignals, IEC61131, IEC_KB, Measurement, NativeDigitalScopeSignal, NativeSignal,
-        PARAMETER, Para, ParaSignal, Scope, ScopeToolLib, SigErrMask, SigManual, Signal, Signal1,
-        Signal2, Template, VirtualScopeSignal, dsFault, dsParaFault, native, none, parameter,
-        signal,
+        // Further names the callers use. The kernels and the scope name the same four types in
+        // several ways (the cline kernel sets `signal`, the scope lists `Signal`, the channels file
+        // it under `Scope`), so these are other names of them.
+        none = None,
+        Scope = ScopeSignal, Signal = ScopeSignal, signal = ScopeSignal, native = ScopeSignal,
+        NativeSignal = ScopeSignal, NativeDigitalScopeSignal = ScopeSignal, DsScopeSignals = ScopeSignal,
+        PARAMETER = Parameter, parameter = Parameter, Para = Parameter, ParaSignal = Parameter,
+        DsParameterSignals = Parameter,
+        IEC61131 = IEC61131Variable, IEC_KB = IEC61131Variable, Application = IEC61131Variable,
+        DsIec61131Signals = IEC61131Variable,
+        // Kinds of their own.
+        ARRAY = 4, Bit, Data, DsAll, Measurement, ScopeToolLib, SigErrMask, SigManual, Signal1,
+        Signal2, Template, VirtualScopeSignal, dsFault, dsParaFault,
     }
 }

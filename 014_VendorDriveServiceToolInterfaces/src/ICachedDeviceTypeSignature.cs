@@ -44,6 +44,8 @@ namespace Vendor.DriveServiceTool.Interfaces
 		ICachedDeviceTypeSignature[] EntryList { get; }
 		string DefaultRespositoryDirectoryFullName { get; }
 		void Add(ICachedDeviceTypeSignature sig);
+		/// <summary>Adds the entries of another repository file.</summary>
+		void Add(FileInfo file);
 		void AddDefaultDevices();
 		void ResetToDefaultDevices();
 		void Remove(ICachedDeviceTypeSignature sig);

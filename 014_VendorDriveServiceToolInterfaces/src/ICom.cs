@@ -24,7 +24,7 @@ namespace Vendor.DriveServiceTool.Interfaces
 		int ServiceBufferSize { get; }
 		Guid SessionID { get; }
 		bool IsDeviceFrame { get; }
-		bool IsOptional { get; }
+		bool IsOptional { get; set; }
 		bool[] IsOverload { get; }
 		TimeSpan OverloadCheckCycle { get; set; }
 		int ParaAccess_TimeOut { get; set; }

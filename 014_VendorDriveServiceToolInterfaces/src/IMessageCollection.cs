@@ -10,8 +10,10 @@ namespace Vendor.DriveServiceTool.Interfaces
     /// </summary>
     public enum MessageSewerage { Log, Information, Warning, Error, FatalError,
         // Further names the callers use.
-        All, AssertFailed, Collector, ComLoggerWrite, Critical, Debug, DeviceAlarm, DeviceMessage,
-        ERROR, Exception, FsmState, Info, Infrastructure, Note, Owner, Projector, Quantity,
+        // The main program's message window names severities 1 and 4 Info and AssertFailed (five severities, 0 to 4).
+        Info = Information, AssertFailed = FatalError,
+        All = FatalError + 1, Collector, ComLoggerWrite, Critical, Debug, DeviceAlarm, DeviceMessage,
+        ERROR, Exception, FsmState, Infrastructure, Note, Owner, Projector, Quantity,
         Responsible, SESSION, Status_Fatal, SystemError, User, Workflow, exception, info, warrning,
     }
     /// <summary>

@@ -1,22 +1,35 @@
 namespace Vendor.DriveServiceTool.Interfaces
 {
     /// <summary>
-    /// Ordered from lowest to highest rights, with None placed last as the highest value.
+    /// The six user levels, ordered from lowest to highest rights (0 to 5, without gaps: the main
+    /// program indexes its level names by the value and names every value). The further names that
+    /// callers use are other names of these six levels; each switch over them stays distinct.
     /// </summary>
     public enum UserLevels : uint
     {
-        Observer,
-        Fitter,
-        LocalAdmin,
-        GlobalAdmin,
-        Internal,
-        None,
-        // Further names the callers use.
-        ADVANCED_st, ASAP, Administrator, Advanced, COMMISSIONING_st, Creator, Custom,
-        DevelopEngineer, Developer, DeviceInternal, EndCustomer2, Expert, Factory_Configuration,
-        Free, FunctionCall, GlobalAdministrator, LEVEL_DEVELOPE, LEVEL_SERVICE_0, LEVEL_SERVICE_1,
-        Level0, Level1, Level2, Level3, Level4, LocalAdministrator, MTSupport, MachineBuilder,
-        Manufactoring, MenuAccessLevel, NEVER_st, NoOne, Nobody, Normal, Operator, Pro, Service,
-        ServiceEngineer, ServiceOperator, UIClient, User, WriteHigh, WriteHighCritical, WriteLow,
+        Observer = 0,
+        Fitter = 1,
+        LocalAdministrator = 2,
+        GlobalAdministrator = 3,
+        DeviceInternal = 4,
+        MenuAccessLevel = 5,
+
+        // Short names.
+        LocalAdmin = LocalAdministrator, GlobalAdmin = GlobalAdministrator, Internal = DeviceInternal,
+        // The level nobody has.
+        NoOne = MenuAccessLevel, Nobody = MenuAccessLevel, None = MenuAccessLevel, NEVER_st = MenuAccessLevel,
+        Factory_Configuration = MenuAccessLevel,
+        // Names of the kernels' views, lowest to highest.
+        User = Observer, Normal = Fitter, Advanced = LocalAdministrator, Expert = GlobalAdministrator,
+        Service = DeviceInternal, Developer = MenuAccessLevel,
+        Operator = LocalAdministrator, Administrator = GlobalAdministrator,
+        WriteLow = Fitter, WriteHigh = LocalAdministrator, WriteHighCritical = GlobalAdministrator, FunctionCall = DeviceInternal,
+        Level0 = Observer, Level1 = Fitter, Level2 = LocalAdministrator, Level3 = GlobalAdministrator, Level4 = DeviceInternal,
+        Free = Observer, ASAP = Observer, UIClient = Observer,
+        COMMISSIONING_st = Fitter, EndCustomer2 = Fitter, Custom = Fitter, ServiceOperator = Fitter,
+        ADVANCED_st = LocalAdministrator, MachineBuilder = LocalAdministrator, Pro = LocalAdministrator,
+        LEVEL_SERVICE_0 = GlobalAdministrator, ServiceEngineer = GlobalAdministrator, MTSupport = GlobalAdministrator,
+        LEVEL_SERVICE_1 = DeviceInternal, LEVEL_DEVELOPE = DeviceInternal, DevelopEngineer = DeviceInternal,
+        Creator = DeviceInternal, Manufactoring = DeviceInternal,
     }
 }

@@ -123,7 +123,9 @@ namespace Vendor.DriveServiceTool.Abstracts
                // Enum.Parse throws.
                s.ValueType = (SignalValueType_Type)Enum.Parse(typeof(SignalValueType_Type), sig.ValueType.ToString());
                s.Introduction = sig.Description;
-               s.Type = (SignalType_Type)Enum.Parse(typeof(SignalType_Type), sig.Type.ToString());
+               // The four signal types have the same numbers in both enums (a type has several
+               // names, so its name may differ); any other kind is still looked up by name.
+               s.Type = Enum.IsDefined(typeof(SignalType_Type), (int)sig.Type) ? (SignalType_Type)(int)sig.Type : (SignalType_Type)Enum.Parse(typeof(SignalType_Type), sig.Type.ToString());
             }
             catch (Exception ex) {
                BService.Instance.ShowException(ex, this);

@@ -27,5 +27,9 @@ namespace Vendor.DriveServiceTool.Abstracts
     public interface IAUSBComMan : IADmObject, IUSBComMan { }
 
     /// <summary>The manager of the channels over a serial port.</summary>
-    public interface IAUSBSIOComMan : IADmObject, IUSBSIOComMan { }
+    public interface IAUSBSIOComMan : IADmObject, IUSBSIOComMan
+    {
+        /// <summary>The number of the serial port (3 for COM3).</summary>
+        int COM { get; set; }
+    }
 }

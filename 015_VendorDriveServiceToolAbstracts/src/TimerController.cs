@@ -32,7 +32,10 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
 
         public bool Enabled { get { return enabled; } set { enabled = value; Apply(); } }
-        public int Interval { get { return timer.Interval; } set { timer.Interval = value; } }
+        /// <summary>The interval (ms) is kept between these bounds.</summary>
+        public int AbsolutMaxInterval { get; set; } = int.MaxValue;
+        public int AbsolutMinInterval { get; set; } = 1;
+        public int Interval { get { return timer.Interval; } set { timer.Interval = Math.Max(AbsolutMinInterval, Math.Min(AbsolutMaxInterval, value)); } }
         /// <summary>The control whose visibility the timer follows.</summary>
         public Control ParentControl { get { return container; } }
         public void Start() { Enabled = true; }
@@ -72,6 +75,23 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             bool run = enabled && !closed && !service.HaltTimers && (ignoreVisibility || container.Visible);
             if (run) timer.Start(); else timer.Stop();
+        }
+
+        private static int updateFactor = 100;
+
+        /// <summary>Raised when the update factor (in percent) of the visualisation timers changes.</summary>
+        public static event TimerControllerDelegate AfterChangedUpdateFactor;
+
+        /// <summary>The update factor of the visualisation timers in percent (100 = as designed).</summary>
+        public static int UpdateFactor
+        {
+            get { return updateFactor; }
+            set
+            {
+                if (value == updateFactor) return;
+                updateFactor = value;
+                AfterChangedUpdateFactor?.Invoke(value);
+            }
         }
 
         private void Container_VisibleChanged(object sender, EventArgs e) { Apply(); }

@@ -1127,7 +1127,8 @@ namespace Vendor.DriveServiceTool.Abstracts
 			CannotActivateNonExistingParaSet = 0,
 			FunctionActuallyLocked = 1,
 
-			CannotDetectUsersUnit = 2
+			CannotDetectUsersUnit = 2,
+			cantWriteDeviceAdjustmentWhileLocked = 3
 		}
 
 		#endregion

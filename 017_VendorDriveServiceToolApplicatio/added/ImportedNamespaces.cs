@@ -3,3 +3,4 @@
 // using directives resolve.
 namespace Vendor.DriveServiceTool.GeneralResources { }
 namespace Vendor.DriveServiceTool.FilePreviewer { }
+namespace Vendor.DriveServiceTool.Data { }

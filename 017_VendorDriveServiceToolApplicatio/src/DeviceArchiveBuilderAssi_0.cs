@@ -391,7 +391,7 @@ namespace Vendor.DriveServiceTool.Applications
                                         DirectoryInfo[] dirs = f1.GetDirectories(xDeviceLoader.VolumeName_SoftwareUpdate, SearchOption.AllDirectories);
                                         if (dirs.Length > 0)
                                         {
-                                            Tools.XCopyDirectoryTo(dirs[0], this.firmwareFrag.Directory, true);
+                                            GeneralRessources.Tools.XCopyDirectoryTo(dirs[0], this.firmwareFrag.Directory, true);
                                         }
                                         else
                                         {

@@ -628,6 +628,7 @@ namespace Vendor.DriveServiceTool.Applications
         public enum SourceType
         {
             Ignore = 0,
+            None = Ignore,
             Device = 1,
             File = 2,
             Restore = 3,

@@ -81,7 +81,7 @@ namespace Vendor.DriveServiceTool.Applications
 			this.File = file;
 
 			this.ContentType = content;
-			if (this.ContentType == AxisDataFileContentType.None)
+			if (this.ContentType == AxisDataFileContentType.Unknown)
 			{
 				if (file != null && file.Exists)
 				{
@@ -256,7 +256,7 @@ namespace Vendor.DriveServiceTool.Applications
                 {
 					// For axis data, only multi-axis devices with at least one axis are listed,
 					// each with a submenu of its axes. Other devices are left out.
-					if (this.ContentType != AxisDataFileContentType.None)
+					if (this.ContentType != AxisDataFileContentType.Unknown)
 					{
                         if ((dev is IParaMultiAxisDevice) && (dev as IParaMultiAxisDevice).Axis.Length > 0)
 						{
@@ -308,7 +308,7 @@ namespace Vendor.DriveServiceTool.Applications
                     foreach (DeviceSetting.TB_SubparameterRow subRow in paraRow.GetTB_SubparameterRows())
                     {
                         RowCollection rows = this.c1FlexGrid1.Rows;
-                        ColCollection cols = this.c1FlexGrid1.Cols;
+                        ColumnCollection cols = this.c1FlexGrid1.Cols;
                         for (int i = 0; i < rows.Count; i++)
                         {
                             Row row = this.c1FlexGrid1.Rows[i];

@@ -216,12 +216,12 @@ namespace Vendor.DriveServiceTool.Applications
                                         }
                                         else
                                         {
-                                            DeviceArchiveBuilderAssi dlg = null;
+                                            DeviceArchiveBuilderAssi_0 dlg = null;
                                             try
                                             {
                                                 Cursor = Cursors.WaitCursor;
                                                 BService.Instance.DoDefault();
-                                                dlg = new DeviceArchiveBuilderAssi(dev, arcivefilename, isFirmwareLoaderPresent, LastFirmwarePackage, false);
+                                                dlg = new DeviceArchiveBuilderAssi_0(dev, arcivefilename, isFirmwareLoaderPresent, LastFirmwarePackage, false);
                                             }
                                             finally
                                             {

@@ -61,14 +61,14 @@ namespace Vendor.DriveServiceTool.Applications
             InitializeComponent();
 
             boxesList = new Dictionary<Controls.SourceCodeEditorControl.Styles, RichTextBox>();
-            boxesList.Add(Controls.SourceCodeEditorControl.Styles.ACTION, Action_richTextBox);
-            boxesList.Add(Controls.SourceCodeEditorControl.Styles.COMMENT, Comment_richTextBox);
-            boxesList.Add(Controls.SourceCodeEditorControl.Styles.GENERAL, General_richTextBox1);
-            boxesList.Add(Controls.SourceCodeEditorControl.Styles.PROGRAM_FRAME, ProgramFrame_richTextBox);
-            boxesList.Add(Controls.SourceCodeEditorControl.Styles.FUNCTION, Function_richTextBox);
-            boxesList.Add(Controls.SourceCodeEditorControl.Styles.LINE_NUMBER, LineNumber_richTextBox);
-            boxesList.Add(Controls.SourceCodeEditorControl.Styles.OPERAND, Operand_richTextBox);
-            boxesList.Add(Controls.SourceCodeEditorControl.Styles.MATH_OPERATOR, MathOperator_richTextBox1);
+            boxesList.Add(SourceCodeEditorControl.Styles.Action, Action_richTextBox);
+            boxesList.Add(SourceCodeEditorControl.Styles.Comment, Comment_richTextBox);
+            boxesList.Add(SourceCodeEditorControl.Styles.Default, General_richTextBox1);
+            boxesList.Add(SourceCodeEditorControl.Styles.Frame, ProgramFrame_richTextBox);
+            boxesList.Add(SourceCodeEditorControl.Styles.Function, Function_richTextBox);
+            boxesList.Add(SourceCodeEditorControl.Styles.LineNumber, LineNumber_richTextBox);
+            boxesList.Add(SourceCodeEditorControl.Styles.Operand, Operand_richTextBox);
+            boxesList.Add(SourceCodeEditorControl.Styles.NumericalOperator, MathOperator_richTextBox1);
 
         }
 
@@ -130,44 +130,44 @@ namespace Vendor.DriveServiceTool.Applications
 
         private void General_Click(object sender, EventArgs e)
         {
-            overTakeColor(Controls.SourceCodeEditorControl.Styles.GENERAL);
+            overTakeColor(SourceCodeEditorControl.Styles.Default);
         }
 
         private void ProgramFrame_Click(object sender, EventArgs e)
         {
-            overTakeColor(Controls.SourceCodeEditorControl.Styles.PROGRAM_FRAME);
+            overTakeColor(SourceCodeEditorControl.Styles.Frame);
         }
 
         private void Comment_Click(object sender, EventArgs e)
         {
-            overTakeColor(Controls.SourceCodeEditorControl.Styles.COMMENT);
+            overTakeColor(SourceCodeEditorControl.Styles.Comment);
         }
 
         private void Function_Click(object sender, EventArgs e)
         {
-            overTakeColor(Controls.SourceCodeEditorControl.Styles.FUNCTION);
+            overTakeColor(SourceCodeEditorControl.Styles.Function);
         }
 
         private void Operand_Click(object sender, EventArgs e)
         {
-            overTakeColor(Controls.SourceCodeEditorControl.Styles.OPERAND);
+            overTakeColor(SourceCodeEditorControl.Styles.Operand);
         }
 
         private void Action_Click(object sender, EventArgs e)
         {
-            overTakeColor(Controls.SourceCodeEditorControl.Styles.ACTION);
+            overTakeColor(SourceCodeEditorControl.Styles.Action);
 
         }
 
         private void LineNumber_Click(object sender, EventArgs e)
         {
-            overTakeColor(Controls.SourceCodeEditorControl.Styles.LINE_NUMBER);
+            overTakeColor(SourceCodeEditorControl.Styles.LineNumber);
 
         }
 
         private void MathOperator_Click(object sender, EventArgs e)
         {
-            overTakeColor(Controls.SourceCodeEditorControl.Styles.MATH_OPERATOR);
+            overTakeColor(SourceCodeEditorControl.Styles.NumericalOperator);
         }
 
         /// <summary>

@@ -43,3 +43,12 @@ namespace Vendor.DriveServiceTool.clineDevice.Properties { }
 namespace ALVERO.Applications { }
 namespace ALVERO.Controls { }
 namespace ALVERO.ParaApplications { }
+namespace Vendor.DriveServiceTool.Parameterbuch { }
+namespace Vendor.DriveServiceTool.Tools.GeneralTools { }
+namespace Vendor.DriveServiceTool.ApplicationManager { }
+namespace Vendor.DriveServiceTool.ClineVisu.Controls.TableView { }
+namespace Vendor.DriveServiceTool.GeneralFunctions { }
+namespace Vendor.DriveServiceTool.DigitalScope.Util { }
+namespace AlveroKernelTool.General.Generic { }
+namespace AlveroKernelTool.HashEncryption { }
+namespace AlveroKernelTool.IO { }

@@ -99,9 +99,6 @@ namespace Vendor.DriveServiceTool.clineDevice
         internal static string ErrorHistory_Description { get { return Get("ErrorHistory_Description"); } }
         internal static string EncoderOffsetDetection_PleaseWait { get { return Get("EncoderOffsetDetection_PleaseWait"); } }
         internal static string Control_MotorStopFirst { get { return Get("Control_MotorStopFirst"); } }
-        internal static string SecurityNote_Title { get { return Get("SecurityNote_Title"); } }
-        internal static string SecurityNote_MainText { get { return Get("SecurityNote_MainText"); } }
-        internal static string SecurityNote_AgreeText { get { return Get("SecurityNote_AgreeText"); } }
         internal static string CalculationInProgress_PleaseWait { get { return Get("CalculationInProgress_PleaseWait"); } }
 
         internal static Bitmap question_mark { get { return Blank(16); } }

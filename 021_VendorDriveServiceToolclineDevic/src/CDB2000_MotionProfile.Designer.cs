@@ -119,35 +119,35 @@ namespace Vendor.DriveServiceTool.clineDevice
          // 
          resources.ApplyResources(this.positionProfile_callParaAppli_Button,       "positionProfile_callParaAppli_Button");
          this.positionProfile_callParaAppli_Button.BackColor                       = System.Drawing.SystemColors.Control;
-         this.positionProfile_callParaAppli_Button.Guid                            = new System.Guid("c2283e63-a8d2-4d35-97f1-6bac01bbf322");
+         this.positionProfile_callParaAppli_Button.Guid                            = "c2283e63-a8d2-4d35-97f1-6bac01bbf322";
          this.positionProfile_callParaAppli_Button.Name                            = "positionProfile_callParaAppli_Button";
          // 
          // speedProfileOpenLoop_callParaAppli_Button9
          // 
          resources.ApplyResources(this.speedProfileOpenLoop_callParaAppli_Button9, "speedProfileOpenLoop_callParaAppli_Button9");
          this.speedProfileOpenLoop_callParaAppli_Button9.BackColor                 = System.Drawing.SystemColors.Control;
-         this.speedProfileOpenLoop_callParaAppli_Button9.Guid                      = new System.Guid("5e147b8c-1dc5-4571-ba67-d5278ecff111");
+         this.speedProfileOpenLoop_callParaAppli_Button9.Guid                      = "5e147b8c-1dc5-4571-ba67-d5278ecff111";
          this.speedProfileOpenLoop_callParaAppli_Button9.Name                      = "speedProfileOpenLoop_callParaAppli_Button9";
          // 
          // fixValuesOpenLoop_callParaAppli_Button1
          // 
          resources.ApplyResources(this.fixValuesOpenLoop_callParaAppli_Button1,    "fixValuesOpenLoop_callParaAppli_Button1");
          this.fixValuesOpenLoop_callParaAppli_Button1.BackColor                    = System.Drawing.SystemColors.Control;
-         this.fixValuesOpenLoop_callParaAppli_Button1.Guid                         = new System.Guid("f40e7334-7a0b-4909-a048-c914ed273ff7");
+         this.fixValuesOpenLoop_callParaAppli_Button1.Guid                         = "f40e7334-7a0b-4909-a048-c914ed273ff7";
          this.fixValuesOpenLoop_callParaAppli_Button1.Name                         = "fixValuesOpenLoop_callParaAppli_Button1";
          // 
          // fixValues_callParaAppli_Button10
          // 
          resources.ApplyResources(this.fixValues_callParaAppli_Button10,           "fixValues_callParaAppli_Button10");
          this.fixValues_callParaAppli_Button10.BackColor                           = System.Drawing.SystemColors.Control;
-         this.fixValues_callParaAppli_Button10.Guid                                = new System.Guid("38e2766a-0469-466f-b621-477202d4865f");
+         this.fixValues_callParaAppli_Button10.Guid                                = "38e2766a-0469-466f-b621-477202d4865f";
          this.fixValues_callParaAppli_Button10.Name                                = "fixValues_callParaAppli_Button10";
          // 
          // speedProfile_callParaAppli_Button9
          // 
          resources.ApplyResources(this.speedProfile_callParaAppli_Button9,         "speedProfile_callParaAppli_Button9");
          this.speedProfile_callParaAppli_Button9.BackColor                         = System.Drawing.SystemColors.Control;
-         this.speedProfile_callParaAppli_Button9.Guid                              = new System.Guid("8c097cfd-3841-46fc-a83a-4bd24dd4fcca");
+         this.speedProfile_callParaAppli_Button9.Guid                              = "8c097cfd-3841-46fc-a83a-4bd24dd4fcca";
          this.speedProfile_callParaAppli_Button9.Name                              = "speedProfile_callParaAppli_Button9";
          // 
          // subParaValueLabel3
@@ -277,28 +277,28 @@ namespace Vendor.DriveServiceTool.clineDevice
          // 
          resources.ApplyResources(this.speedUnits_callParaAppli_Button8,           "speedUnits_callParaAppli_Button8");
          this.speedUnits_callParaAppli_Button8.BackColor                           = System.Drawing.SystemColors.Control;
-         this.speedUnits_callParaAppli_Button8.Guid                                = new System.Guid("59bb95ae-fbf2-4dfd-a25b-41ba322d3d93");
+         this.speedUnits_callParaAppli_Button8.Guid                                = "59bb95ae-fbf2-4dfd-a25b-41ba322d3d93";
          this.speedUnits_callParaAppli_Button8.Name                                = "speedUnits_callParaAppli_Button8";
          // 
          // limitations_callParaAppli_Button7
          // 
          resources.ApplyResources(this.limitations_callParaAppli_Button7,          "limitations_callParaAppli_Button7");
          this.limitations_callParaAppli_Button7.BackColor                          = System.Drawing.SystemColors.Control;
-         this.limitations_callParaAppli_Button7.Guid                               = new System.Guid("5db78e95-0531-46df-90da-ec77734c19e1");
+         this.limitations_callParaAppli_Button7.Guid                               = "5db78e95-0531-46df-90da-ec77734c19e1";
          this.limitations_callParaAppli_Button7.Name                               = "limitations_callParaAppli_Button7";
          // 
          // encoderMaster_callParaAppli_Button6
          // 
          resources.ApplyResources(this.encoderMaster_callParaAppli_Button6,        "encoderMaster_callParaAppli_Button6");
          this.encoderMaster_callParaAppli_Button6.BackColor                        = System.Drawing.SystemColors.Control;
-         this.encoderMaster_callParaAppli_Button6.Guid                             = new System.Guid("5beb4ef7-fb1c-4fdf-b2cc-c7e52b9fe621");
+         this.encoderMaster_callParaAppli_Button6.Guid                             = "5beb4ef7-fb1c-4fdf-b2cc-c7e52b9fe621";
          this.encoderMaster_callParaAppli_Button6.Name                             = "encoderMaster_callParaAppli_Button6";
          // 
          // setpointTable_callParaAppli_Button5
          // 
          resources.ApplyResources(this.setpointTable_callParaAppli_Button5,        "setpointTable_callParaAppli_Button5");
          this.setpointTable_callParaAppli_Button5.BackColor                        = System.Drawing.SystemColors.Control;
-         this.setpointTable_callParaAppli_Button5.Guid                             = new System.Guid("22ae2883-4fe7-4b6f-9ac2-2e8d9b9d96d2");
+         this.setpointTable_callParaAppli_Button5.Guid                             = "22ae2883-4fe7-4b6f-9ac2-2e8d9b9d96d2";
          this.setpointTable_callParaAppli_Button5.Name                             = "setpointTable_callParaAppli_Button5";
          // 
          // subParaValueDescriptionLabel4
@@ -465,28 +465,28 @@ namespace Vendor.DriveServiceTool.clineDevice
          // 
          resources.ApplyResources(this.homing_callParaAppli_Button4,               "homing_callParaAppli_Button4");
          this.homing_callParaAppli_Button4.BackColor                               = System.Drawing.SystemColors.Control;
-         this.homing_callParaAppli_Button4.Guid                                    = new System.Guid("d5cb9f2e-b5d3-406e-ab76-ddb8e3dd2768");
+         this.homing_callParaAppli_Button4.Guid                                    = "d5cb9f2e-b5d3-406e-ab76-ddb8e3dd2768";
          this.homing_callParaAppli_Button4.Name                                    = "homing_callParaAppli_Button4";
          // 
          // stopRamps_callParaAppli_Button3
          // 
          resources.ApplyResources(this.stopRamps_callParaAppli_Button3,            "stopRamps_callParaAppli_Button3");
          this.stopRamps_callParaAppli_Button3.BackColor                            = System.Drawing.SystemColors.Control;
-         this.stopRamps_callParaAppli_Button3.Guid                                 = new System.Guid("96123cf4-b926-47a0-a5b8-86f4966fb0a3");
+         this.stopRamps_callParaAppli_Button3.Guid                                 = "96123cf4-b926-47a0-a5b8-86f4966fb0a3";
          this.stopRamps_callParaAppli_Button3.Name                                 = "stopRamps_callParaAppli_Button3";
          // 
          // basicSettings_callParaAppli_Button2
          // 
          resources.ApplyResources(this.basicSettings_callParaAppli_Button2,        "basicSettings_callParaAppli_Button2");
          this.basicSettings_callParaAppli_Button2.BackColor                        = System.Drawing.SystemColors.Control;
-         this.basicSettings_callParaAppli_Button2.Guid                             = new System.Guid("dbfa595d-3c71-4343-9b56-6ef5b851bdbd");
+         this.basicSettings_callParaAppli_Button2.Guid                             = "dbfa595d-3c71-4343-9b56-6ef5b851bdbd";
          this.basicSettings_callParaAppli_Button2.Name                             = "basicSettings_callParaAppli_Button2";
          // 
          // standardisation_callParaAppli_Button1
          // 
          resources.ApplyResources(this.standardisation_callParaAppli_Button1,      "standardisation_callParaAppli_Button1");
          this.standardisation_callParaAppli_Button1.BackColor                      = System.Drawing.SystemColors.Control;
-         this.standardisation_callParaAppli_Button1.Guid                           = new System.Guid("c249751f-33c2-48fa-a7cd-242f209053f7");
+         this.standardisation_callParaAppli_Button1.Guid                           = "c249751f-33c2-48fa-a7cd-242f209053f7";
          this.standardisation_callParaAppli_Button1.Name                           = "standardisation_callParaAppli_Button1";
          // 
          // timer_ActivateAllowedChecker

@@ -33,8 +33,8 @@ namespace Vendor.DriveServiceTool.clineDevice
             this.Guid = new Guid("264c9b0b-0824-4b27-a21d-53e5a610acbb");
             this.Description = "Virtual Inputs for CDB2000.";
 
-            SignedAppli.DesignedBy = "Alex Example";
-            SignedAppli.DesignedFor = "CDB2000"; 
+            this.DesignedBy = "Alex Example";
+            this.DesignedFor = "CDB2000"; 
 
             InitializeComponent();
         }
@@ -368,8 +368,8 @@ namespace Vendor.DriveServiceTool.clineDevice
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.paraView1);
             this.Description = "Virtual Inputs for CDB2000.";
-            SignedAppli.DesignedBy = "Alex Example";
-            SignedAppli.DesignedFor = "CDB2000";
+            this.DesignedBy = "Alex Example";
+            this.DesignedFor = "CDB2000";
             this.Font = null;
             this.Guid = new System.Guid("264c9b0b-0824-4b27-a21d-53e5a610acbb");
             this.Name = "CDB2000_VirtualInputs";

@@ -120,8 +120,8 @@ namespace Vendor.DriveServiceTool.clineDevice
                 // half-built panel.
                 timer1.Enabled = false;
 
-                ErrorState.OnColor = Controls.LabeledLED.LED_Colors.Red;
-                ErrorState.OffColor = Controls.LabeledLED.LED_Colors.Green;
+                ErrorState.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
+                ErrorState.OffColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Green;
 
                 imageList1.Images.Clear();
                 // Device_label.ImageIndex 0 relies on this being the only image after the clear.

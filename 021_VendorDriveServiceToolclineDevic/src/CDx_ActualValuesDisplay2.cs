@@ -225,7 +225,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             CheckVisibleInstruments();
 
             // Create timer
-            ActivateAllowedTimer = ((IBaseService)BService.Instance).GetTimerController(timer_ActivateAllowedChecker, this);
+            ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
             // The timer is created last, so the first unit refresh cannot tick before the menus
             // and layout are in place.
             ActivateAllowedTimer.Start();

@@ -12,6 +12,7 @@ using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.ParaInstrumentsLibrary;
 using Vendor.DriveServiceTool.ParaControlLibrary;
+using Vendor.DriveServiceTool.ParaApplications;
 using Vendor.DriveServiceTool.Tools;
 using Vendor.DriveServiceTool.Applications;
 using KT = Vendor.DriveServiceTool.KernelTools;

@@ -144,7 +144,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             {
                 // The read value is discarded; this only probes whether the device has this
                 // parameter, and any exception counts as unsupported.
-                int value = paraSet.Parameter((uint)ParameterList.SOFMP)[0].DirectAsInt;
+                int value = (int)paraSet.Parameter((uint)ParameterList.SOFMP)[0].DirectAsInt;
             }
             catch (Exception ex1)
             {
@@ -157,7 +157,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             {
                 // Same probe for parameter 640: if reading it throws, the whole group and its two
                 // arrows are hidden.
-                int value = paraSet.Parameter(640)[0].DirectAsInt;
+                int value = (int)paraSet.Parameter(640)[0].DirectAsInt;
             }
             catch (Exception ex1)
             {

@@ -215,7 +215,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 /* Attention: For older firmware, autocommutation is switchted off,
                  *            because parameter IENC ist still a selection parameter
                 */
-                int vCCTCM = paraSet.Parameter((int)ParameterList.IENCT)[0].AsInt;
+                int vCCTCM = (int)paraSet.Parameter((int)ParameterList.IENCT)[0].AsInt;
                 double vMOCNM = paraSet.Parameter((int)ParameterList.MOCNM)[0].AsDouble;
                 
                 // The current is scaled to a peak value. For example, MOCNM 5 gives 7.07, which is

@@ -58,7 +58,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                     try
                     {
                         this.ilimText_label.Text = Resource1.Ilim_Text;
-                        int num = this.paraSet.Parameter(0x342)[0].DirectAsInt;
+                        int num = (int)this.paraSet.Parameter(0x342)[0].DirectAsInt;
                     }
                     catch (Exception exception)
                     {

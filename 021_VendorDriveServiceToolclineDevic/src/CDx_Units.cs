@@ -187,10 +187,10 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             try
             {
-                KernelTools.DeviceActionSequences DeviceActionSequences = new KernelTools.DeviceActionSequences(ParaSet.SearchBackward<IParaDevice>());
+                Abstracts.DeviceActionSequences DeviceActionSequences = new Abstracts.DeviceActionSequences(ParaSet.SearchBackward<IParaDevice>());
                 // Save first so the unit written by the radio buttons survives the restart that
                 // makes it take effect.
-                DeviceActionSequences.SaveSettingInsideDevice(false);
+                DeviceActionSequences.SaveSettingInsideDevice();
                 DeviceActionSequences.RestartDevice(false);
 
                 // Reset to the hidden state so the next change starts the show/hide toggle again.

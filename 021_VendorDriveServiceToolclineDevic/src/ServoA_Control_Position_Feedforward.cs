@@ -10,6 +10,7 @@ namespace Vendor.DriveServiceTool.clineDevice
     using Vendor.DriveServiceTool.IFrame;
     using Vendor.DriveServiceTool.AFrame;
     using Vendor.DriveServiceTool.ParaControlLibrary;
+    using Vendor.DriveServiceTool.ParaControlBasics;
     using Vendor.DriveServiceTool.GeneralRessources;
     using Vendor.DriveServiceTool.KernelTools;
 

@@ -144,7 +144,7 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             try
             {
-                int AbsEncoderPvid = paraSet.Parameter(410)[0].AsInt;
+                int AbsEncoderPvid = (int)paraSet.Parameter(410)[0].AsInt;
             }
             catch (Exception ex)
             {
@@ -271,7 +271,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                     // The restart runs only after the success dialog is closed, because ShowDialog
                     // blocks until then.
                     DeviceActionSequences a = new DeviceActionSequences(device);
-                    a.RestartDevice();
+                    a.RestartDevice(false);
                 }
                 else if (SmartAbsResetTimer != null)
                 {

@@ -287,7 +287,7 @@ namespace Vendor.DriveServiceTool.clineDevice
         /// </summary>
         private int GetControlMode()
 		{
-            IParaGroup pg = paraSet.Parameter((uint)ParameterList.CFCON);
+            IPara pg = paraSet.Parameter((uint)ParameterList.CFCON);
             return Convert.ToInt32(pg[0].DirectAsDouble);
 		}
 		#endregion GetControlMode()

@@ -118,63 +118,63 @@ namespace Vendor.DriveServiceTool.clineDevice
             // 
             // provided_IO1
             // 
-            this.provided_IO1.Bit = ((uint)(0u));
+            this.provided_IO1.Bit = ((int)(0u));
             this.provided_IO1.FunctionDescriptor_IdPara = "419";
             resources.ApplyResources(this.provided_IO1, "provided_IO1");
             this.provided_IO1.Name = "provided_IO1";
             // 
             // provided_IO2
             // 
-            this.provided_IO2.Bit = ((uint)(15u));
+            this.provided_IO2.Bit = ((int)(15u));
             this.provided_IO2.FunctionDescriptor_IdPara = "419";
             resources.ApplyResources(this.provided_IO2, "provided_IO2");
             this.provided_IO2.Name = "provided_IO2";
             // 
             // provided_IO3
             // 
-            this.provided_IO3.Bit = ((uint)(1u));
+            this.provided_IO3.Bit = ((int)(1u));
             this.provided_IO3.FunctionDescriptor_IdPara = "210";
             resources.ApplyResources(this.provided_IO3, "provided_IO3");
             this.provided_IO3.Name = "provided_IO3";
             // 
             // provided_IO4
             // 
-            this.provided_IO4.Bit = ((uint)(2u));
+            this.provided_IO4.Bit = ((int)(2u));
             this.provided_IO4.FunctionDescriptor_IdPara = "211";
             resources.ApplyResources(this.provided_IO4, "provided_IO4");
             this.provided_IO4.Name = "provided_IO4";
             // 
             // provided_IO5
             // 
-            this.provided_IO5.Bit = ((uint)(3u));
+            this.provided_IO5.Bit = ((int)(3u));
             this.provided_IO5.FunctionDescriptor_IdPara = "212";
             resources.ApplyResources(this.provided_IO5, "provided_IO5");
             this.provided_IO5.Name = "provided_IO5";
             // 
             // provided_IO6
             // 
-            this.provided_IO6.Bit = ((uint)(4u));
+            this.provided_IO6.Bit = ((int)(4u));
             this.provided_IO6.FunctionDescriptor_IdPara = "213";
             resources.ApplyResources(this.provided_IO6, "provided_IO6");
             this.provided_IO6.Name = "provided_IO6";
             // 
             // provided_IO7
             // 
-            this.provided_IO7.Bit = ((uint)(12u));
+            this.provided_IO7.Bit = ((int)(12u));
             this.provided_IO7.FunctionDescriptor_IdPara = "224";
             resources.ApplyResources(this.provided_IO7, "provided_IO7");
             this.provided_IO7.Name = "provided_IO7";
             // 
             // provided_IO8
             // 
-            this.provided_IO8.Bit = ((uint)(13u));
+            this.provided_IO8.Bit = ((int)(13u));
             this.provided_IO8.FunctionDescriptor_IdPara = "225";
             resources.ApplyResources(this.provided_IO8, "provided_IO8");
             this.provided_IO8.Name = "provided_IO8";
             // 
             // provided_IO9
             // 
-            this.provided_IO9.Bit = ((uint)(14u));
+            this.provided_IO9.Bit = ((int)(14u));
             this.provided_IO9.FunctionDescriptor_IdPara = "226";
             resources.ApplyResources(this.provided_IO9, "provided_IO9");
             this.provided_IO9.Name = "provided_IO9";
@@ -182,48 +182,48 @@ namespace Vendor.DriveServiceTool.clineDevice
             // provided_IO10
             // 
             resources.ApplyResources(this.provided_IO10, "provided_IO10");
-            this.provided_IO10.Bit = ((uint)(5u));
+            this.provided_IO10.Bit = ((int)(5u));
             this.provided_IO10.FunctionDescriptor_IdPara = "240";
             this.provided_IO10.Name = "provided_IO10";
             // 
             // provided_IO11
             // 
-            this.provided_IO11.Bit = ((uint)(6u));
+            this.provided_IO11.Bit = ((int)(6u));
             this.provided_IO11.FunctionDescriptor_IdPara = "241";
             resources.ApplyResources(this.provided_IO11, "provided_IO11");
             this.provided_IO11.Name = "provided_IO11";
             // 
             // provided_IO12
             // 
-            this.provided_IO12.Bit = ((uint)(7u));
+            this.provided_IO12.Bit = ((int)(7u));
             this.provided_IO12.FunctionDescriptor_IdPara = "242";
             resources.ApplyResources(this.provided_IO12, "provided_IO12");
             this.provided_IO12.Name = "provided_IO12";
             // 
             // provided_IO13
             // 
-            this.provided_IO13.Bit = ((uint)(10u));
+            this.provided_IO13.Bit = ((int)(10u));
             this.provided_IO13.FunctionDescriptor_IdPara = "251";
             resources.ApplyResources(this.provided_IO13, "provided_IO13");
             this.provided_IO13.Name = "provided_IO13";
             // 
             // provided_IO14
             // 
-            this.provided_IO14.Bit = ((uint)(11u));
+            this.provided_IO14.Bit = ((int)(11u));
             this.provided_IO14.FunctionDescriptor_IdPara = "250";
             resources.ApplyResources(this.provided_IO14, "provided_IO14");
             this.provided_IO14.Name = "provided_IO14";
             // 
             // provided_IO15
             // 
-            this.provided_IO15.Bit = ((uint)(8u));
+            this.provided_IO15.Bit = ((int)(8u));
             this.provided_IO15.FunctionDescriptor_IdPara = "180";
             resources.ApplyResources(this.provided_IO15, "provided_IO15");
             this.provided_IO15.Name = "provided_IO15";
             // 
             // provided_IO16
             // 
-            this.provided_IO16.Bit = ((uint)(9u));
+            this.provided_IO16.Bit = ((int)(9u));
             this.provided_IO16.FunctionDescriptor_IdPara = "181";
             resources.ApplyResources(this.provided_IO16, "provided_IO16");
             this.provided_IO16.Name = "provided_IO16";
@@ -267,84 +267,84 @@ namespace Vendor.DriveServiceTool.clineDevice
             // 
             // provided_IO17
             // 
-            this.provided_IO17.Bit = ((uint)(0u));
+            this.provided_IO17.Bit = ((int)(0u));
             this.provided_IO17.FunctionDescriptor_IdPara = "214";
             resources.ApplyResources(this.provided_IO17, "provided_IO17");
             this.provided_IO17.Name = "provided_IO17";
             // 
             // provided_IO18
             // 
-            this.provided_IO18.Bit = ((uint)(1u));
+            this.provided_IO18.Bit = ((int)(1u));
             this.provided_IO18.FunctionDescriptor_IdPara = "215";
             resources.ApplyResources(this.provided_IO18, "provided_IO18");
             this.provided_IO18.Name = "provided_IO18";
             // 
             // provided_IO19
             // 
-            this.provided_IO19.Bit = ((uint)(2u));
+            this.provided_IO19.Bit = ((int)(2u));
             this.provided_IO19.FunctionDescriptor_IdPara = "216";
             resources.ApplyResources(this.provided_IO19, "provided_IO19");
             this.provided_IO19.Name = "provided_IO19";
             // 
             // provided_IO20
             // 
-            this.provided_IO20.Bit = ((uint)(3u));
+            this.provided_IO20.Bit = ((int)(3u));
             this.provided_IO20.FunctionDescriptor_IdPara = "217";
             resources.ApplyResources(this.provided_IO20, "provided_IO20");
             this.provided_IO20.Name = "provided_IO20";
             // 
             // provided_IO21
             // 
-            this.provided_IO21.Bit = ((uint)(4u));
+            this.provided_IO21.Bit = ((int)(4u));
             this.provided_IO21.FunctionDescriptor_IdPara = "218";
             resources.ApplyResources(this.provided_IO21, "provided_IO21");
             this.provided_IO21.Name = "provided_IO21";
             // 
             // provided_IO22
             // 
-            this.provided_IO22.Bit = ((uint)(5u));
+            this.provided_IO22.Bit = ((int)(5u));
             this.provided_IO22.FunctionDescriptor_IdPara = "219";
             resources.ApplyResources(this.provided_IO22, "provided_IO22");
             this.provided_IO22.Name = "provided_IO22";
             // 
             // provided_IO23
             // 
-            this.provided_IO23.Bit = ((uint)(6u));
+            this.provided_IO23.Bit = ((int)(6u));
             this.provided_IO23.FunctionDescriptor_IdPara = "220";
             resources.ApplyResources(this.provided_IO23, "provided_IO23");
             this.provided_IO23.Name = "provided_IO23";
             // 
             // provided_IO24
             // 
-            this.provided_IO24.Bit = ((uint)(7u));
+            this.provided_IO24.Bit = ((int)(7u));
             this.provided_IO24.FunctionDescriptor_IdPara = "221";
             resources.ApplyResources(this.provided_IO24, "provided_IO24");
             this.provided_IO24.Name = "provided_IO24";
             // 
             // provided_IO25
             // 
-            this.provided_IO25.Bit = ((uint)(8u));
+            this.provided_IO25.Bit = ((int)(8u));
             this.provided_IO25.FunctionDescriptor_IdPara = "243";
             resources.ApplyResources(this.provided_IO25, "provided_IO25");
             this.provided_IO25.Name = "provided_IO25";
             // 
             // provided_IO26
             // 
-            this.provided_IO26.Bit = ((uint)(9u));
+            this.provided_IO26.Bit = ((int)(9u));
             this.provided_IO26.FunctionDescriptor_IdPara = "244";
             resources.ApplyResources(this.provided_IO26, "provided_IO26");
             this.provided_IO26.Name = "provided_IO26";
             // 
             // provided_IO27
             // 
-            this.provided_IO27.Bit = ((uint)(10u));
+            this.provided_IO27.Bit = ((int)(10u));
             this.provided_IO27.FunctionDescriptor_IdPara = "245";
             resources.ApplyResources(this.provided_IO27, "provided_IO27");
             this.provided_IO27.Name = "provided_IO27";
             // 
             // provided_IO28
             // 
-            this.provided_IO28.Bit = ((uint)(11u));
+            this.provided_IO28.Bit = ((int)(11u));
             this.provided_IO28.FunctionDescriptor_IdPara = "246";
             resources.ApplyResources(this.provided_IO28, "provided_IO28");
             this.provided_IO28.Name = "provided_IO28";

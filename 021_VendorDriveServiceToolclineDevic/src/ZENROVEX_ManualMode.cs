@@ -24,7 +24,7 @@ using Vendor.DriveServiceTool.Tools;
 #endregion 
 namespace Vendor.DriveServiceTool.clineDevice
 {
-  public class ZENROVEX_ManualMode : SingedSimpleAppli
+  public partial class ZENROVEX_ManualMode : SingedSimpleAppli
   {
     #region private constants
 

@@ -48,6 +48,66 @@ namespace Vendor.DriveServiceTool.Controls
         public void Add(IHelpBook book)
         {
             books.Add(book);
+            if (wiki != null && wiki.Help == null) wiki.Help = book;
+        }
+
+        private SingleHelpBookBrowser browser;
+        private HelpWiki wiki;
+
+        /// <summary>
+        /// The pane the pages are shown in. Once it is set, this control becomes the search pane:
+        /// it shows the help wiki (searching the first book) in place of its own page.
+        /// </summary>
+        public SingleHelpBookBrowser Browser
+        {
+            get { return browser; }
+            set
+            {
+                browser = value;
+                if (browser == null || wiki != null) return;
+                wiki = new HelpWiki(this) { Dock = DockStyle.Fill };
+                pageText.Visible = pageTitle.Visible = false;
+                Controls.Add(wiki);
+                if (books.Count > 0) wiki.Help = books[0];
+            }
+        }
+
+        /// <summary>The help wiki searching the books; null while no Browser is set.</summary>
+        public HelpWiki Wiki { get { return wiki; } }
+
+        /// <summary>Shows the page.</summary>
+        public void Navigate(Uri page)
+        {
+            Navigate(page, false, null);
+        }
+
+        /// <summary>Shows the first page of the first book's table of contents (else its first page); false when there is none.</summary>
+        public bool NavigateToFirstPage()
+        {
+            foreach (IHelpBook book in books)
+            {
+                MadCapHtmlParser content = new MadCapHtmlParser(book.BookDirectory);
+                foreach (Uri page in content.Nodes.Keys) { Navigate(page); return true; }
+                foreach (Uri page in content.Pages.Values) { Navigate(page); return true; }
+            }
+            return false;
+        }
+
+        /// <summary>Shows the page that the text names: an index term, else a topic title, else a page holding the text.</summary>
+        public bool NavigateTo(string text)
+        {
+            if (NavigateToIndex(text) || NavigateToTopic(text)) return true;
+            foreach (IHelpBook book in books)
+            {
+                foreach (KeyValuePair<string, Uri> entry in new MadCapHtmlParser(book.BookDirectory).Pages)
+                {
+                    if (entry.Key.IndexOf(text, StringComparison.OrdinalIgnoreCase) < 0) continue;
+                    Navigate(entry.Value, false, text);
+                    SelectText(text);
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
@@ -68,6 +128,7 @@ namespace Vendor.DriveServiceTool.Controls
             pageText.Text = string.Join("\r\n", lines);
             pageText.Select(0, 0);
             CurrentPage = page;
+            if (browser != null) browser.ShowPage(page, pageTitle.Text, pageText.Text);
         }
 
         /// <summary>Selects the first occurrence of text on the page, ignoring case; false when there is none.</summary>
@@ -77,6 +138,7 @@ namespace Vendor.DriveServiceTool.Controls
             if (at < 0) return false;
             pageText.Select(at, text.Length);
             pageText.ScrollToCaret();
+            if (browser != null) browser.SelectText(text);
             return true;
         }
 

@@ -46,7 +46,10 @@ namespace Vendor.DriveServiceTool.Controls
             /// <summary>
             /// Motor brake type.
             /// </summary>
-            MotorBrake
+            MotorBrake,
+            // the names the views set; Form_DataSetSelector's names too, as it passes its type on by name
+            DeviceSettingMotor = Motor, DeviceSettingEncoder = Encoder, DeviceSettingMotorBrake = MotorBrake, Serco = Motor, SO_MOTOR_DATA = Motor, íParaMotorDataSet = Motor,
+            ENCODER = Encoder, ENCODER_DATA = Encoder, EncoderFile = Encoder, AXISSPEC = General, OnlyAxisDataSets = General, CompleteDevice = General
         };
 
         #endregion

@@ -10,7 +10,10 @@ namespace Vendor.DriveServiceTool.Controls {
 	public partial class Form_DataSetSelector : Form {
 
 		static OpenFileDialog openFileDialog;
-        public enum DataSetDataType { General, Motor, Encoder, DigitalScope };
+        public enum DataSetDataType { General, Motor, Encoder, DigitalScope,
+            // the names the views set (DataSetSelectorX holds the same names: the type is passed on by name)
+            Serco = Motor, SO_MOTOR_DATA = Motor, íParaMotorDataSet = Motor, ENCODER = Encoder, ENCODER_DATA = Encoder, EncoderFile = Encoder,
+            AXISSPEC = General, OnlyAxisDataSets = General, CompleteDevice = General, DeviceSettingMotor = Motor, DeviceSettingEncoder = Encoder };
 
         private Button button_Ok;
 		/// <summary>

@@ -18,7 +18,9 @@ namespace Vendor.DriveServiceTool.Controls
             Off = 0,
             Green = 1,
             Red = 2,
-            Yellow = 3
+            Yellow = 3,
+            // the names the device views set
+            Gray = Off, Orange = Yellow, LED_Red = Red, LED_Green = Green, GREEN = Green
 
         }
 

@@ -288,6 +288,7 @@ namespace Vendor.DriveServiceTool.DataSet
             public void SetNameNull() { this["Name"] = DBNull.Value; }
             public int TB_DeviceDescription_Id { get { return this["TB_DeviceDescription_Id"] is DBNull ? default(int) : (int)this["TB_DeviceDescription_Id"]; } set { this["TB_DeviceDescription_Id"] = value; } }
             public TB_DeviceDescriptionRow TB_DeviceDescriptionRow { get { return (TB_DeviceDescriptionRow)GetParentRow("TB_DeviceDescription_TB_Set"); } set { SetParentRow(value, Table.DataSet.Relations["TB_DeviceDescription_TB_Set"]); } }
+            public int TB_Set_Id { get { return (int)this["TB_Set_Id"]; } set { this["TB_Set_Id"] = value; } }
             public TB_ParameterRow[] GetTB_ParameterRows() { return Array.ConvertAll(GetChildRows("TB_Set_TB_Parameter"), r => (TB_ParameterRow)r); }
         }
 
@@ -334,6 +335,7 @@ namespace Vendor.DriveServiceTool.DataSet
             public string Name { get { return this["Name"] is DBNull ? default(string) : (string)this["Name"]; } set { this["Name"] = value; } }
             public bool IsNameNull() { return IsNull("Name"); }
             public void SetNameNull() { this["Name"] = DBNull.Value; }
+            public int TB_Parameter_Id { get { return (int)this["TB_Parameter_Id"]; } set { this["TB_Parameter_Id"] = value; } }
             public int TB_Set_Id { get { return this["TB_Set_Id"] is DBNull ? default(int) : (int)this["TB_Set_Id"]; } set { this["TB_Set_Id"] = value; } }
             public TB_SetRow TB_SetRow { get { return (TB_SetRow)GetParentRow("TB_Set_TB_Parameter"); } set { SetParentRow(value, Table.DataSet.Relations["TB_Set_TB_Parameter"]); } }
             public TB_SaveGroupStateRow[] GetTB_SaveGroupStateRows() { return Array.ConvertAll(GetChildRows("TB_Parameter_TB_SaveGroupState"), r => (TB_SaveGroupStateRow)r); }

@@ -27,9 +27,9 @@ namespace Vendor.DriveServiceTool.ExportFilter
 
         /// <summary>
         /// Formats a record can be written as. Excel and CSV are export-only and cannot be loaded
-        /// back. V0 is listed, but Save rejects it.
+        /// back. V0 is listed, but Save rejects it. RECORD_ONLY writes the record alone, as Current.
         /// </summary>
-        public enum DigitalScope_Record_OutputFormat { Current, V1, V0, Excel, CSV }
+        public enum DigitalScope_Record_OutputFormat { Current, V1, V0, Excel, CSV, RECORD_ONLY }
 
         #region detect file format, load and save
 
@@ -146,6 +146,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
                 switch (format)
                 {
                     case DigitalScope_Record_OutputFormat.Current:
+                    case DigitalScope_Record_OutputFormat.RECORD_ONLY:
                         {
                             BService.Instance.MessageCollection.AddInformation(string.Format("try to save current version of DigitalScopeRecord to disk."), string.Format("file name: {0}", fileName));
                             XmlSerializer serializer = new XmlSerializer(typeof(DigitalScopeRecord));

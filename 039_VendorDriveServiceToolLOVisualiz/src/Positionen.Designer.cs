@@ -139,7 +139,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel1.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel1,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel1.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel1.Label))};
             this.subParaUnitLabel1.ToolTipEnable = true;
             this.subParaUnitLabel1.Load += new System.EventHandler(this.subParaUnitLabel1_Load);
             // 
@@ -176,7 +176,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel1.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel1,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel1.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel1.Label))};
             this.subParaValueLabel1.ToolTipEnable = true;
             this.subParaValueLabel1.Load += new System.EventHandler(this.subParaValueLabel1_Load);
             // 
@@ -249,7 +249,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel2.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel2,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel2.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel2.Label))};
             this.subParaValueLabel2.ToolTipEnable = true;
             this.subParaValueLabel2.Load += new System.EventHandler(this.subParaValueLabel2_Load);
             // 
@@ -277,7 +277,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel2.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel2,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel2.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel2.Label))};
             this.subParaUnitLabel2.ToolTipEnable = true;
             // 
             // groupBox2
@@ -348,7 +348,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel3.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel3,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel3.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel3.Label))};
             this.subParaValueLabel3.ToolTipEnable = true;
             this.subParaValueLabel3.Load += new System.EventHandler(this.subParaValueLabel3_Load);
             // 
@@ -376,7 +376,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel3.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel3,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel3.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel3.Label))};
             this.subParaUnitLabel3.ToolTipEnable = true;
             // 
             // subParaValueLabel4
@@ -407,7 +407,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel4.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel4,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel4.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel4.Label))};
             this.subParaValueLabel4.ToolTipEnable = true;
             this.subParaValueLabel4.Load += new System.EventHandler(this.subParaValueLabel4_Load);
             // 
@@ -435,7 +435,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel4.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel4,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel4.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel4.Label))};
             this.subParaUnitLabel4.ToolTipEnable = true;
             this.subParaUnitLabel4.Load += new System.EventHandler(this.subParaUnitLabel4_Load);
             // 
@@ -493,7 +493,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel5.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel5,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel5.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel5.Label))};
             this.subParaValueLabel5.ToolTipEnable = true;
             this.subParaValueLabel5.Load += new System.EventHandler(this.subParaValueLabel5_Load);
             // 
@@ -521,7 +521,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel5.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel5,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel5.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel5.Label))};
             this.subParaUnitLabel5.ToolTipEnable = true;
             // 
             // flowLayoutPanel1
@@ -601,7 +601,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel11.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel11,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel11.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel11.Label))};
             this.subParaValueLabel11.ToolTipEnable = true;
             // 
             // subParaUnitLabel11
@@ -628,7 +628,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel11.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel11,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel11.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel11.Label))};
             this.subParaUnitLabel11.ToolTipEnable = true;
             // 
             // panel6
@@ -679,7 +679,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel10.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel10,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel10.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel10.Label))};
             this.subParaValueLabel10.ToolTipEnable = true;
             // 
             // subParaUnitLabel10
@@ -706,7 +706,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel10.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel10,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel10.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel10.Label))};
             this.subParaUnitLabel10.ToolTipEnable = true;
             // 
             // panel5
@@ -757,7 +757,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel9.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel9,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel9.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel9.Label))};
             this.subParaValueLabel9.ToolTipEnable = true;
             // 
             // subParaUnitLabel9
@@ -784,7 +784,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel9.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel9,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel9.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel9.Label))};
             this.subParaUnitLabel9.ToolTipEnable = true;
             // 
             // panel4
@@ -835,7 +835,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel8.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel8,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel8.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel8.Label))};
             this.subParaValueLabel8.ToolTipEnable = true;
             // 
             // subParaUnitLabel8
@@ -862,7 +862,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel8.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel8,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel8.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel8.Label))};
             this.subParaUnitLabel8.ToolTipEnable = true;
             // 
             // panel3
@@ -913,7 +913,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel7.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel7,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel7.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel7.Label))};
             this.subParaValueLabel7.ToolTipEnable = true;
             // 
             // subParaUnitLabel7
@@ -940,7 +940,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel7.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel7,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel7.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel7.Label))};
             this.subParaUnitLabel7.ToolTipEnable = true;
             // 
             // panel2
@@ -991,7 +991,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel13.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel13,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel13.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel13.Label))};
             this.subParaValueLabel13.ToolTipEnable = true;
             // 
             // subParaUnitLabel13
@@ -1018,7 +1018,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel13.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel13,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel13.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel13.Label))};
             this.subParaUnitLabel13.ToolTipEnable = true;
             // 
             // panel1
@@ -1069,7 +1069,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel6.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaValueLabel6,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaValueLabel6.Label))};
+        ((System.Windows.Forms.Control)(this.subParaValueLabel6.Label))};
             this.subParaValueLabel6.ToolTipEnable = true;
             // 
             // subParaUnitLabel6
@@ -1096,7 +1096,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaUnitLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.subParaUnitLabel6.ToolTipControls = new System.Windows.Forms.Control[] {
         this.subParaUnitLabel6,
-        ((Vendor.DriveServiceTool.ParaControlLibrary.SubParaLabel)(this.subParaUnitLabel6.Label))};
+        ((System.Windows.Forms.Control)(this.subParaUnitLabel6.Label))};
             this.subParaUnitLabel6.ToolTipEnable = true;
             // 
             // flowLayoutPanel2

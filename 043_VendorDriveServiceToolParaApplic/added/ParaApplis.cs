@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.AFrame;
@@ -35,6 +36,21 @@ namespace Vendor.DriveServiceTool.ParaApplications
             switchView.Click += (s, e) => SwitchView();
         }
 
+        /// <summary>The frame's service, as the views' constructors (also the script ones) reach it.</summary>
+        protected static IService Service => BService.Instance;
+
+        /// <summary>The frame's service under the name the older views use.</summary>
+        protected static IService Instance => BService.Instance;
+
+        /// <summary>The open project (the script constructors find their object in it).</summary>
+        protected static IProject Project => BService.Instance.Project;
+
+        /// <summary>
+        /// Whether the object may also be shown in the extended (list) view; a view that must show
+        /// its own ParaView sets it false, and the menu then offers no switch.
+        /// </summary>
+        [DefaultValue(true)] public bool CanExtendedParaView { get; set; } = true;
+
         /// <summary>The scope banner (045's SimpleAppliBanner) waits for the digital scope; the choice is kept.</summary>
         [DefaultValue(false)] public bool ScopeBannerVisible { get; set; }
 
@@ -50,7 +66,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
         /// <summary>Enables the view switch when the frame can open the object.</summary>
         protected void ContextMenuStrip_Opening()
         {
-            switchView.Enabled = Group != null && BService.Instance is IRegisterService;
+            switchView.Enabled = CanExtendedParaView && Group != null && BService.Instance is IRegisterService;
         }
 
         /// <summary>
@@ -104,14 +120,16 @@ namespace Vendor.DriveServiceTool.ParaApplications
         /// <summary>The object the application was opened for.</summary>
         protected IDmObject Group => base.LinkObject;
 
-        /// <summary>Opens the application of editObject through the frame's register service.</summary>
-        public virtual void EditObject(IDmObject editObject)
+        /// <summary>Opens the application of editObject through the frame's register service and returns it.</summary>
+        public virtual IApplication EditObject(IDmObject editObject)
         {
             if (editObject == null) throw new ArgumentNullException(nameof(editObject));
             IRegisterService register = BService.Instance as IRegisterService;
             if (register == null) throw new InvalidOperationException("No frame to open " + editObject.TextId + " in.");
-            register.EditObject(editObject);
+            return register.EditObject(editObject) as IApplication;
         }
+
+        void IParaSimpleAppli.EditObject(IDmObject editObject) { EditObject(editObject); }
 
         public override void OnUserlevelChanged(uint level)
         {
@@ -126,8 +144,11 @@ namespace Vendor.DriveServiceTool.ParaApplications
         }
     }
 
-    /// <summary>The simple application with its authors' entries (spelled as its users spell it).</summary>
-    public class SingedSimpleAppli : ParaSimpleAppli
+    /// <summary>
+    /// The simple application with its authors' entries (spelled as its users spell it): the docked
+    /// application, whose Content_panel the device views fill.
+    /// </summary>
+    public class SingedSimpleAppli : ParaDockedAppli
     {
         public SingedSimpleAppli() { }
 
@@ -139,6 +160,14 @@ namespace Vendor.DriveServiceTool.ParaApplications
         [DefaultValue("")] public string DesignedBy { get; set; } = "";
         [DefaultValue("")] public string DesignedFor { get; set; } = "";
         [DefaultValue(""), Localizable(true)] public string Description { get; set; } = "";
+
+        /// <summary>The application's default context menu (the view switch); null leaves the view without one.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ContextMenuStrip DefaultMenu { get { return ContextMenuStrip; } set { ContextMenuStrip = value; } }
+
+        /// <summary>The font size the view was laid out for (as a form's AutoScaleBaseSize); kept, a control does not rescale by it.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Size AutoScaleBaseSize { get; set; }
     }
 
     /// <summary>
@@ -160,22 +189,24 @@ namespace Vendor.DriveServiceTool.ParaApplications
         public IParaChangeHistory ParaChangeHistory => ParaView?.ParaChangeHistory;
 
         /// <summary>Shows editObject here and puts it into the history after the current entry.</summary>
-        public override void EditObject(IDmObject editObject)
+        public override IApplication EditObject(IDmObject editObject)
         {
             if (editObject == null) throw new ArgumentNullException(nameof(editObject));
             history.RemoveRange(position + 1, history.Count - position - 1);
             history.Add(editObject);
             position = history.Count - 1;
-            Show(editObject);
+            return Show(editObject);
         }
 
-        /// <summary>Shows obj: a parameter set is given to the view, other objects open in the frame.</summary>
-        protected virtual void Show(IDmObject obj)
+        /// <summary>Shows obj: a parameter set is given to the view (this application), other objects open in the frame.</summary>
+        protected virtual IApplication Show(IDmObject obj)
         {
+            IApplication shown = this;
             if (obj is IParaSet && ParaView != null) ParaView.ParaSet = (IParaSet)obj;
-            else base.EditObject(obj);
+            else shown = base.EditObject(obj);
             NavigatorContentChanged?.Invoke(this, this);
             NavigatorStatusChanged?.Invoke(this);
+            return shown;
         }
 
         public virtual bool CanNaviBack => position > 0;
@@ -199,20 +230,70 @@ namespace Vendor.DriveServiceTool.ParaApplications
         [DefaultValue("")] public string DesignedBy { get; set; } = "";
         [DefaultValue("")] public string DesignedFor { get; set; } = "";
         [DefaultValue(""), Localizable(true)] public string Description { get; set; } = "";
+
+        /// <summary>
+        /// While true (a running identification or test), the application can be neither closed
+        /// nor left: navigation and opening another object are refused.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public bool LockClose { get; set; }
+
+        public override bool CanClose => !LockClose && base.CanClose;
+        public override bool CanNaviBack => !LockClose && base.CanNaviBack;
+        public override bool CanNaviForward => !LockClose && base.CanNaviForward;
+        public override bool CanNaviHome => !LockClose && base.CanNaviHome;
+        public override bool CanNaviUp => !LockClose && base.CanNaviUp;
+
+        public override IApplication EditObject(IDmObject editObject)
+        {
+            return LockClose ? null : base.EditObject(editObject);
+        }
+
+        /// <summary>Writes the pending edits of every open parameter application to the model before a save.</summary>
+        protected void SaveParaApplications()
+        {
+            IRegisterHandler handler = (BService.Instance as IRegisterService)?.RegisterHandler;
+            if (handler == null) return;
+            foreach (IRegister register in handler.Registers)
+                (register.Document as IParaAppli)?.ParaView?.FlushValue();
+        }
+    }
+
+    /// <summary>A form showing a parameter view of a parameter set: the base of the parameter dialogs.</summary>
+    public class ParaForm : Form, IParaForm
+    {
+        private IParaView paraView;
+        private IParaSet paraSet;
+
+        public ParaForm() { }
+
+        protected ParaForm(IParaSet paraSet) { this.paraSet = paraSet; }
+
+        /// <summary>The view shown; it gets the form's parameter set.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public IParaView ParaView
+        {
+            get { return paraView; }
+            set { paraView = value; if (paraView != null && paraSet != null) paraView.ParaSet = paraSet; }
+        }
+
+        /// <summary>The parameter set whose values the view's controls show and edit.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual IParaSet ParaSet
+        {
+            get { return paraSet; }
+            set { paraSet = value; if (paraView != null) paraView.ParaSet = value; }
+        }
     }
 
     /// <summary>A dialog showing a parameter view of a parameter set.</summary>
-    public class SignedDialog : Form, IParaForm
+    public class SignedDialog : ParaForm
     {
-        private ParaView paraView;
-        private IParaSet paraSet;
-
         public SignedDialog() { }
 
-        public SignedDialog(IDmObject paraSet)
+        public SignedDialog(IDmObject paraSet) : base(paraSet as IParaSet ?? paraSet?.SearchBackward(typeof(IParaSet)) as IParaSet)
         {
             LinkObject = paraSet;
-            this.paraSet = paraSet as IParaSet ?? paraSet?.SearchBackward(typeof(IParaSet)) as IParaSet;
         }
 
         /// <summary>The object the dialog was opened for.</summary>
@@ -223,23 +304,24 @@ namespace Vendor.DriveServiceTool.ParaApplications
         public Guid Guid { get; set; }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ParaView ParaView
+        public new ParaView ParaView
         {
-            get { return paraView; }
-            set { paraView = value; if (paraView != null && paraSet != null) paraView.ParaSet = paraSet; }
-        }
-
-        IParaView IParaFrame.ParaView => paraView;
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public IParaSet ParaSet
-        {
-            get { return paraSet; }
-            set { paraSet = value; if (paraView != null) paraView.ParaSet = value; }
+            get { return (ParaView)base.ParaView; }
+            set { base.ParaView = value; }
         }
 
         [DefaultValue("")] public string DesignedBy { get; set; } = "";
         [DefaultValue("")] public string DesignedFor { get; set; } = "";
         [DefaultValue(""), Localizable(true)] public string Description { get; set; } = "";
+
+        /// <summary>Opens the application of the parameter group guid (found through the view) in the frame.</summary>
+        public virtual void CallParaGroupEditor(Guid guid)
+        {
+            IDmObject group = ParaView?.GetDmObject(guid) ?? (ParaSet as IDmObject)?.Search(guid);
+            if (group == null) throw new ArgumentException("No parameter group " + guid + " in " + ParaSet?.TextId + ".");
+            IRegisterService register = BService.Instance as IRegisterService;
+            if (register == null) throw new InvalidOperationException("No frame to open " + group.TextId + " in.");
+            register.EditObject(group);
+        }
     }
 }

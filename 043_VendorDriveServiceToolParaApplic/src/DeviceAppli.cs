@@ -223,7 +223,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
         {
             try
             {
-                KernelTools.DeviceActionSequences s = new KernelTools.DeviceActionSequences(_device);
+                DeviceActionSequences s = new DeviceActionSequences(_device);
                 s.ResetDeviceSetting();
             }
             catch (Exception ex)
@@ -317,7 +317,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
         {
             try
             {
-                KernelTools.DeviceActionSequences s = new KernelTools.DeviceActionSequences(_device);
+                DeviceActionSequences s = new DeviceActionSequences(_device);
                 // Administration permission is passed along, so what a restart may do depends on
                 // the user's rights.
                 s.RestartDevice(BService.Instance.IsPermissionGranted(Vendor.DriveServiceTool.Interfaces.Permission.administration));

@@ -100,11 +100,27 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         /// <summary>Called after a new sub-parameter is bound.</summary>
         protected virtual void SubParaChanged()
         {
-            if (ToolTipEnable && subPara != null)
+            ApplyToolTip();
+        }
+
+        /// <summary>Puts ToolTipText (else the sub-parameter's text) on the tool tip controls.</summary>
+        private void ApplyToolTip()
+        {
+            string text = !string.IsNullOrEmpty(toolTipText) ? toolTipText : subPara != null ? ((IDmObject)subPara).TextId : null;
+            if (ToolTipEnable && text != null)
             {
                 foreach (Control c in ToolTipControls ?? new Control[] { this })
-                    toolTip.SetToolTip(c, ((IDmObject)subPara).TextId);
+                    toolTip.SetToolTip(c, text);
             }
+        }
+
+        private string toolTipText = "";
+        /// <summary>A fixed tool tip text; when set it is shown instead of the sub-parameter's text.</summary>
+        [DefaultValue("")]
+        public string ToolTipText
+        {
+            get { return toolTipText; }
+            set { toolTipText = value ?? ""; ApplyToolTip(); }
         }
 
         [Browsable(false)]
@@ -164,6 +180,39 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         }
 
         public virtual void ShutDown() { }
+
+        private volatile bool updateValuePending;
+
+        /// <summary>
+        /// Reads the value from the device now, whatever the refresh cycle, on a pool thread; false
+        /// (nothing read) while a read is pending, offline, or communication is halted.
+        /// </summary>
+        public bool UpdateValueAnyTime(OnlineAccessPriority prio)
+        {
+            if (updateValuePending || subPara == null || !((IDmObject)subPara).Online || BService.Instance.HaltCommunication || BService.Instance.HaltTimers) return false;
+            updateValuePending = true;
+            Func<OnlineAccessPriority, bool> read = UpdateValue;
+            read.BeginInvoke(prio, ar =>
+            {
+                try { read.EndInvoke(ar); }
+                catch (Exception exc) { if (subPara != null) ((IDmObject)subPara).ShowEndInvokeException(exc); }
+                finally { updateValuePending = false; }
+            }, null);
+            return true;
+        }
+
+        /// <summary>
+        /// The name of the view the control sits in (its form, else its top control); uniqueId names
+        /// the control within it: "view/control[para.subpara]".
+        /// </summary>
+        protected string GetParentName(out string uniqueId)
+        {
+            Control top = this;
+            while (top.Parent != null && !(top is Form)) top = top.Parent;
+            string parentName = top == this ? string.Empty : top.Name;
+            uniqueId = string.Format("{0}/{1}[{2}.{3}]", parentName, Name, IdPara, IdSubPara);
+            return parentName;
+        }
 
         protected virtual void SubParaControl_KeyDown(object sender, KeyEventArgs e)
         {

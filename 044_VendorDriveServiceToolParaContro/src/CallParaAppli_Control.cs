@@ -13,6 +13,9 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 	/// </summary>
 	public class CallParaAppli_Control : UserControl, IParaCallButton
   {
+    /// <summary>How a call control shows itself: as a button or as a link text.</summary>
+    public enum CtrlModeEnum { Button, HyperText }
+
 		#region Properties
 
     /// <summary>The path of ParaMasterTreeControl where the designated para-group is located.</summary>

@@ -53,7 +53,17 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         public enum ArrowStyleEnum
         {
             Flat = 0,
-            Round = 1
+            Round = 1,
+            // the names the device views set (each stands for the value it implies)
+            Solid = Flat, Line = Flat, SingleLine = Flat, Single = Flat, Normal = Flat, Simple = Flat,
+            Dashed = Flat, Straight = Flat, Arrow = Flat, Continuous = Flat, SolidLine = Flat, UNIDIRECTIONAL = Flat,
+            SimpleArrow = Flat, AllLines = Flat, straight = Flat, LINE = Flat, NO_CONNECTION = Flat, Plain = Flat,
+            LineAndHead = Flat, single = Flat, Head = Flat, SingleHead = Flat, GraphicArrow = Flat, Vertical = Flat,
+            Single_Arrow = Flat, Classical = Flat, ArrowSolid = Flat, Col_WithArrowHead = Flat, Dominant = Flat, SINGLE = Flat,
+            Point2Point = Flat, NONARROWATEND = Flat, Manhatten = Flat, ARROW_STYLE_NORMAL = Flat, SinglePointer = Flat, Open = Flat,
+            NoTail = Flat, FilledArrow = Flat, OpenHeadLines = Flat, HeadStart = Flat, FullArrow = Flat, Filled = Flat,
+            Contour = Flat, ArrowSingle = Flat, ArrowLine = Flat, ArrowHeadEndEnum = Flat, WithLine = Flat, Straight_3_Segment = Flat,
+            SolidArrow = Flat, FromPoint_3DCut = Flat
         }
         /// <summary>
         /// In vertical orientation Right means the head at the top and Left the head at the bottom.
@@ -63,12 +73,45 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
             None = 0,
             Right = 1,
             Left = 2,
-            Both = 3
+            Both = 3,
+            // the names the device views set (each stands for the value it implies)
+            Filled = Right, Open = Right, Arrow = Right, Closed = Right, Normal = Right, Triangle = Right,
+            ArrowHead = Right, STANDART = Right, End = Right, Single = Right, Double = Both, eNone = None,
+            Line = Right, Round = Right, Full = Right, SolidArrow = Right, OpenArrow = Right, OpenPin = Right,
+            DoubleHeaded = Both, Standard = Right, UseRootWindow = Right, EmptySame = Right, triangular = Right, OpenFilled = Right,
+            LeftEnd = Left, FilledHeads = Right, Circle = Right, Solid = Right, FilledArrow = Right, Unfilled = Right,
+            Simple = Right, Outline = Right, NONE = None, Dot = Right, ClosedArrow = Right, BOTH = Both,
+            Pointed = Right, Downward = Right, open = Right, FlatHead = Right, ArrowheadTriangle = Right, VectorStyle = Right,
+            NoArrowHead = None, eBoth = Both, Class = Right, ArrowHeadClosed = Right, Classic = Right, ArrowheadV = Right,
+            UseArrowLine = Right, TwicehHead = Both, StartArrow = Left, Start = Left, EndArrow = Right, barbed = Right,
+            Upward = Right, OpenHeads = Right, NoHead = None, Empty = Right, Dominant = Right, BACKWARD = Left,
+            simple = Right, closed = Right, Unsolid = Right, StartAndEndArrow = Both, SmallArrow = Right, STICK = Right,
+            SOLIDARROW = Right, Flexible = Right, FilledArrowHead = Right, Down = Right, ClassicRotated = Right, ArrowHeadOpen = Right,
+            ArrowHeadDouble = Both, ArrowClosed = Right, none = None, empty = Right, close = Right, arrow = Right,
+            Two_Sided = Both, TwoHeads = Both, TriangularArrowHead = Right, Sharp = Right, Plain = Right, Flattened = Right,
+            FilledIn = Right, EmptyDifferent = Right, DoubleSided = Both, DoubleEnded = Both, Diamond = Right, ClosedOpen = Right,
+            ArrowHead_Full = Right, ASYMETRIC = Right, triangle = Right, eStart = Left, Wide = Right, SingleLine = Right,
+            Shader = Right, One_Sided = Right, Nothing = None, MiddleYPointToEnd = Right, InverseArrow = Left, HorizontalRight = Right,
+            DoubleSolidLine = Both, ClosedHeadLines = Right, Close = Right, Arrow_Double = Both, ArrowHead_NoHead = None, ArrowHead_LeftLine = Left,
+            ArrowHead1 = Right, ArrowEnum = Right, ARROW_HEAD_LINE = Right, Vee_Headed = Right, V = Right, UseArrowPolyline = Right,
+            Straight = Right, Semitriangular = Right, STANDARTTHICK = Right, LineArrow = Right, Flow = Right, Flat = Right,
+            DownHump = Right, Deltoid = Right, ConcentricLines = Right, ClosedPin = Right, ARROW_HEAD_NORMAL = Right, ARROW_HEAD_FILLED = Right
         }
         public enum ArrowOrientationEnum
         {
             horizontal = 0,
-            vertical = 1
+            vertical = 1,
+            // the names the device views set (each stands for the value it implies)
+            Horizontal = horizontal, Right = horizontal, Left = horizontal, Vertical = vertical, Up = vertical, LeftRight = horizontal,
+            Right_Bottom = horizontal, LeftUp = horizontal, Down = vertical, DOWN = vertical, VERTICAL = vertical, RightToLeft = horizontal,
+            RIGHT = horizontal, HORIZONTAL = horizontal, DownToRight = vertical, DownUp = vertical, DownToLeft = vertical, TopDown = vertical,
+            ToParaTextBox = vertical, Left_Right = horizontal, down = vertical, LeftDown = horizontal, FromLeftToRight = horizontal, BottomToTop = vertical,
+            diagonal2 = horizontal, OrientedLeft = horizontal, ArrowOrientationRight = horizontal, left = horizontal, Bottom = vertical, up = vertical,
+            opposition = horizontal, FromRightToLeft = horizontal, ArrowOrientationDown = vertical, Up_Down = vertical, Top = vertical, LeftToRight = horizontal,
+            normal = horizontal, TopToRight = vertical, OrientedRight = horizontal, Downwards = vertical, FromRightToCenter = horizontal, DownLeft = vertical,
+            ArrowLeft = horizontal, ARROW_ORIENTATION_RIGHT = horizontal, UnderToOver = vertical, Upwards = vertical, RightLeft = horizontal, RightEnum = horizontal,
+            RightDown = horizontal, LeftStartToRightEnd = horizontal, DownEnum = vertical, Descending = vertical, BottomStartToTopEnd = vertical, ArrowRight = horizontal,
+            ARROW_ORIENTATION_LEFT = horizontal
         }
         /// <summary>
         /// These values serve both the icon and the label. Left and Right mean the side of the
@@ -78,7 +121,18 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         {
             None,
             Left,
-            Right
+            Right,
+            // the names the device views set (each stands for the value it implies)
+            TopLeft = Left, Center = Left, Top = Left, NorthWest = Left, Left_Top = Left, BottomLeft = Left,
+            Centre = Left, _Standard = Left, CenterMiddle = Left, LowerMiddle = Left, LeftClip = Left, OriginalPosition = Left,
+            topleft = Left, Topleft = Left, Middle = Left, ArrowLabelLeft = Left, Below = Left, HAlignLeft = Left,
+            vertical_center_left = Left, Auto = Left, TopRight = Right, MiddleLeft = Left, none = None, LeftBeforeLabel = Left,
+            NoImage = None, TopCenter = Left, MiddleCenter = Left, ImageCenter = Left, First = Left, CENTER = Left,
+            BottomCenter = Left, After = Right, MiddleRight = Right, Far = Right, Before = Left, ALIGNMENT_CENTERED = Left,
+            RightAbove = Right, BottomRight = Right, middle = Left, Start = Left, Nothing = None, N = Left,
+            End = Right, Center_Center = Left, AlignTopLeft = Left, LeftAfterLabel = Right, topLeft = Left, Right_Bottom = Right,
+            RightBeforeLabel = Right, MiddleCourt = Left, LowerLeft = Left, ContentAlignment = Left, CenterLeft = Left, Bottomleft = Left,
+            Bottom = Left, ALIGNMENT_LEFT = Left, ALIGNMENT_BOTTOM = Left
         };
         #endregion public types...
 

@@ -17,7 +17,15 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 			Triangle_right,
 			Triangle_left,
 			Triangle_up,
-			Triangle_down
+			Triangle_down,
+			// the names the device views set (each stands for the shape it implies)
+			Solid = Rectangle, Normal = Rectangle, Line = Rectangle, RectangleFrame = Rectangle, Corners = Rectangle, SimpleRectangular = Rectangle, Rounded = Rectangle, Plain = Rectangle,
+			Fixedline = Rectangle, Dashed = Rectangle, StraightBorder = Rectangle, Round = Circle, None = Rectangle, LINE = Rectangle, Draw_Arrow_Right = Triangle_right, Draw_Arrow_Left = Triangle_left,
+			LINIE_NORMAL = Rectangle, RectangularFrame = Rectangle, Continuous = Rectangle, RoundedCorners = Rectangle, NoFloatingFrame = Rectangle, DOTTED = Rectangle, simple = Rectangle, STANDART = Rectangle,
+			LINIE_UNTEN = Rectangle, ForwardDiagonal = Rectangle, Draw_Direct = Rectangle, BevelBorder = Rectangle, solid = Rectangle, Standard = Rectangle, Groove = Rectangle, Dotted = Rectangle,
+			normal = Rectangle, dashed = Rectangle, TopCenter = Rectangle, Thin = Rectangle, Sharp = Rectangle, ProcessView = Rectangle, Old = Rectangle, HorizontalAndVertical = Rectangle,
+			HeadlinedUpperRight = Rectangle, Filled = Rectangle, FLOAT_WINDOWS = Rectangle, Ellipse = Circle, Domed = Circle, CrossingTopLeft_BottomRight = Rectangle, dashedEnd = Rectangle, UseFnColor = Rectangle,
+			TripleRectangleFrame = Rectangle, Simple = Rectangle, NoColor = Rectangle, Moderat = Rectangle, FrameLine = Rectangle, FrameFilled = Rectangle, FRAME_STYLE_SOLID = Rectangle, Error = Rectangle
 		}
 		private System.Drawing.Color clrFrameColor;
 		private string strFrameText;

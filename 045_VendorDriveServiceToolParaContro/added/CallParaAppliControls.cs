@@ -28,6 +28,23 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
         public Button Button => button1;
 
+        private CtrlModeEnum ctrlMode = CtrlModeEnum.Button;
+        /// <summary>Button: a push button; HyperText: the button drawn flat as an underlined link.</summary>
+        [DefaultValue(CtrlModeEnum.Button)]
+        public CtrlModeEnum CtrlMode
+        {
+            get { return ctrlMode; }
+            set
+            {
+                ctrlMode = value;
+                bool link = value == CtrlModeEnum.HyperText;
+                button1.FlatStyle = link ? FlatStyle.Flat : FlatStyle.Standard;
+                button1.FlatAppearance.BorderSize = link ? 0 : 1;
+                button1.ForeColor = link ? Color.Blue : SystemColors.ControlText;
+                button1.Font = new Font(button1.Font, link ? FontStyle.Underline : FontStyle.Regular);
+            }
+        }
+
         public override bool CheckLevel()
         {
             bool allowed = base.CheckLevel();

@@ -16,15 +16,15 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     /// <summary>Reads and writes one bit (Bit >= 0) or the whole value (Bit < 0) of a sub-parameter.</summary>
     internal static class BitAccess
     {
-        public static bool IsSet(ISubPara sub, int bit)
+        public static bool IsSet(ISubPara sub, long bit)
         {
-            return bit < 0 ? sub.AsUnsigned != 0 : (sub.AsUnsigned & (1ul << bit)) != 0;
+            return bit < 0 ? sub.AsUnsigned != 0 : (sub.AsUnsigned & (1ul << (int)bit)) != 0;
         }
 
-        public static void Write(ISubPara sub, int bit, bool set)
+        public static void Write(ISubPara sub, long bit, bool set)
         {
             ulong value = sub.DirectAsUnsigned;
-            ulong mask = 1ul << bit;
+            ulong mask = 1ul << (int)bit;
             sub.DirectAsUnsigned = set ? value | mask : value & ~mask;
         }
 
@@ -142,7 +142,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public Button Button => button1;
 
-        [DefaultValue(-1)] public int Bit { get; set; } = -1;
+        [DefaultValue(-1L)] public long Bit { get; set; } = -1;  // long: the designers set it as int or uint
         [DefaultValue(false)] public bool InverseLogic { get; set; }
         [DefaultValue(0.0)] public double KeyDownValue { get; set; }
         [DefaultValue(0.0)] public double KeyUpValue { get; set; }
@@ -208,7 +208,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
         public override Control BasicControl => button1;
 
-        [DefaultValue(-1)] public int Bit { get; set; } = -1;
+        [DefaultValue(-1L)] public long Bit { get; set; } = -1;  // long: the designers set it as int or uint
         [DefaultValue(false)] public bool InverseLogic { get; set; }
         [DefaultValue(0.0)] public double Value { get; set; }
 

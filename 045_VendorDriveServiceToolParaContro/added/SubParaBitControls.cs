@@ -111,6 +111,14 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
         [DefaultValue(false)] public bool InverseLogic { get; set; }
 
+        /// <summary>The bit shown (-1: the whole value); long, as the designers set it as int or uint.</summary>
+        [DefaultValue(-1L)]
+        public new long Bit
+        {
+            get { return base.Bit; }
+            set { base.Bit = (int)value; }
+        }
+
         /// <summary>Links the LED to its provider panel and shows the provider's value.</summary>
         public void Link()
         {
@@ -127,7 +135,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         {
             if (subPara == null) return;
             ulong value = subPara.AsUnsigned;
-            bool set = Bit < 0 ? value != 0 : (value & (1ul << Bit)) != 0;
+            bool set = Bit < 0 ? value != 0 : (value & (1ul << (int)Bit)) != 0;
             State = set != InverseLogic;
         }
     }

@@ -26,6 +26,18 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         public string[] BitNames { get; set; }
         public int[] BitPositions { get; set; }
         public string GeneralBitName { get; set; }
+        /// <summary>The colour the LEDs light in while their bit is set.</summary>
+        public LabeledLED.LED_Colors OnColor
+        {
+            get { return onColor; }
+            set
+            {
+                onColor = value;
+                foreach (Control c in panel1.Controls)
+                    if (c is LabeledLED) ((LabeledLED)c).OnColor = value;
+            }
+        }
+        private LabeledLED.LED_Colors onColor = LabeledLED.LED_Colors.Green;
 
         public override bool CanFocus => false;
 
@@ -51,7 +63,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                 throw new Exception("BitPositions and BitNames must have according length");
             for (int i = 0; i < positions.Length; i++)
             {
-                var led = new LabeledLED { Bit = positions[i], Name = positions[i].ToString() };
+                var led = new LabeledLED { Bit = positions[i], Name = positions[i].ToString(), OnColor = OnColor };
                 led.Text = BitNames != null ? BitNames[i]
                     : GeneralBitName ?? string.Format(Properties.Resources.Format_bitposition, positions[i]);
                 if (BitIntroductions != null && i < BitIntroductions.Length) toolTip1.SetToolTip(led, BitIntroductions[i]);

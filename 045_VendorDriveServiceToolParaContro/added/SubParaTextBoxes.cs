@@ -32,6 +32,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             ToolTipControls = new Control[] { this, textBox1 };
             textBox1.TextChanged += (s, e) => { if (!showing) SetDirty(); };
             textBox1.KeyDown += TextBox_KeyDown;
+            textBox1.Leave += (s, e) => { if (isDirty) FlushEdit(); };
         }
 
         public override Control BasicControl => textBox1;
@@ -75,16 +76,22 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         /// <summary>Writes the entered text to the device.</summary>
         protected virtual void WriteValue(string text) { SubPara.DirectAsString = text; }
 
+        /// <summary>Writes the pending edit (on Enter and when the box loses the focus); a refused value is reported and the device's value shown again.</summary>
+        private void FlushEdit()
+        {
+            try { FlushValue(); }
+            catch (Exception ex)
+            {
+                BService.Instance.MessageCollection.AddWarning(ex);
+                ShowValue(true);
+            }
+        }
+
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
-                try { FlushValue(); }
-                catch (Exception ex)
-                {
-                    BService.Instance.MessageCollection.AddWarning(ex);
-                    ShowValue(true);
-                }
+                FlushEdit();
                 e.Handled = true;
             }
             else if (e.KeyCode == Keys.Escape)

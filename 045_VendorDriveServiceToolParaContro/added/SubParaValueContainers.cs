@@ -11,8 +11,21 @@ using Vendor.DriveServiceTool.ParaControlBasics;
 
 namespace Vendor.DriveServiceTool.ParaControlLibrary
 {
+    /// <summary>The panel bases of the value containers, as 064's manual-mode designer casts to them.</summary>
+    public abstract class SubParaPanel : SubParaEditControl
+    {
+        protected SubParaPanel() { }
+        protected SubParaPanel(ISubPara sub) : base(sub) { }
+    }
+
+    public abstract class SubParaEditPanel : SubParaPanel
+    {
+        protected SubParaEditPanel() { }
+        protected SubParaEditPanel(ISubPara sub) : base(sub) { }
+    }
+
     /// <summary>The radio-button container the value containers share.</summary>
-    public abstract class SubParaRadioContainer : SubParaEditControl
+    public abstract class SubParaRadioContainer : SubParaEditPanel
     {
         protected readonly Panel panel1 = new Panel { Dock = DockStyle.Fill, Name = "panel1" };
         private bool showing;

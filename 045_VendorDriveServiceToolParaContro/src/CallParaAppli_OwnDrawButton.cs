@@ -30,6 +30,9 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
     #endregion Fields
 
+    /// <summary>The border styles as the views name them through this class (values of OwnerDrawButton.BorderStyleEnum).</summary>
+    public static class BorderStyleEnum { public const OwnerDrawButton.BorderStyleEnum Raised = OwnerDrawButton.BorderStyleEnum.Raised; }
+
     #region Constructors
 
     public CallParaAppli_OwnDrawButton()

@@ -947,6 +947,50 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             
         }
 
+        /// <summary>
+        /// Binds the view to the axis (this set's axis of the same Id) and moves each parameter
+        /// control from its first-axis parameter to the same parameter of that axis.
+        /// </summary>
+        public void RelocateToAxis(IParaAxis axis)
+        {
+            Axis = axis;
+            if (Axis == null)
+                return;
+            foreach (IParaControl parameterControl in ParameterControls)
+            {
+                if (parameterControl.ParaId != uint.MaxValue)
+                    parameterControl.ParaId = Axis.AxisParaID(parameterControl.ParaId);
+            }
+            UpdateValue(OnlineAccessPriority.eHighest);
+            ShowValue(true);
+        }
+
+        /// <summary>Settings the view designers write (fit to the parent, standard caption, help link); nothing here reads them.</summary>
+        [DefaultValue(false)] public bool m_FitToParent { get; set; }
+        [DefaultValue(false)] public bool m_StandardCaption { get; set; }
+        [DefaultValue(null)] public string HelpFileLink { get; set; }
+        /// <summary>Which list columns, buttons and navigation the view offers, as 058's commissioning designer sets them; nothing here reads them.</summary>
+        [DefaultValue(false)] public bool addSetPointButton { get; set; }
+        [DefaultValue(false)] public bool addStandardParaCommand { get; set; }
+        [DefaultValue(false)] public bool showArrow { get; set; }
+        [DefaultValue(false)] public bool showChildrenPara { get; set; }
+        [DefaultValue(false)] public bool showGotoChildren { get; set; }
+        [DefaultValue(false)] public bool showGotoParent { get; set; }
+        [DefaultValue(false)] public bool showGroup { get; set; }
+        [DefaultValue(false)] public bool showIndex { get; set; }
+        [DefaultValue(false)] public bool showName { get; set; }
+        [DefaultValue(false)] public bool showSetPointValue { get; set; }
+
+        /// <summary>Entries 089's designers write (all null there); nothing here reads them.</summary>
+        [DefaultValue(null)] public Control ErrorControl { get; set; }
+        [DefaultValue(null)] public List<Control> HighlightedList { get; set; }
+        [DefaultValue(null)] public ISubPara MechatronicCurrentCouplingSubPara { get; set; }
+        [DefaultValue(null)] public ISubPara MechatronicCurrentGeneralSubPara { get; set; }
+        [DefaultValue(null)] public ISubPara MechatronicFrictionFeedForwardSubPara { get; set; }
+        [DefaultValue(null)] public ISubPara MechatronicTorqueSubPara { get; set; }
+        [DefaultValue(null)] public ISubPara ReliefSubPara { get; set; }
+        [DefaultValue(null)] public ISubPara TecnologyObjectSubPara { get; set; }
+
         protected override void Dispose( bool disposing )
 		{
 			if( disposing )

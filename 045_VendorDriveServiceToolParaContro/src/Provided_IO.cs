@@ -225,7 +225,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     {
       get
       {
-        return LED.Bit;
+        return (int)LED.Bit;
       }
       set
       {

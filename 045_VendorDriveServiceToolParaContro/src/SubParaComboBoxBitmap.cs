@@ -192,6 +192,9 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             /// value as unsigned int makes sense for value lists
             /// </summary>
             ValueAsUint,
+            // the names the device views set (each builds the name from the value's text)
+            TextHasPostfix = ValueAsString, PrePostStringText = ValueAsString, TextHasPrefix = ValueAsString, ProcessDataStringForward = ValueAsString, PRE_SELTEXT_POSTNAME = ValueAsString,
+            NamedString = ValueAsString, DisableIfInvalid = ValueAsString, ConstPostfix = ValueAsString, ByName = ValueAsString, BitmapName = ValueAsString,
         }
 
         #endregion

@@ -87,6 +87,20 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             set => label1.AutoEllipsis = value;
         }
 
+        /// <summary>The frame around the control (the name the view designers set).</summary>
+        public BorderStyle m_FrameStyle
+        {
+            get => BorderStyle;
+            set => BorderStyle = value;
+        }
+
+        /// <summary>Shows or hides the value's label (the name the view designers set).</summary>
+        public bool m_LabelVisible
+        {
+            get => label1.Visible;
+            set => label1.Visible = value;
+        }
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

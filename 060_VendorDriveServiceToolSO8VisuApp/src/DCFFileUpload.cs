@@ -49,7 +49,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 
     private string EdsFileDefaultPath
     {
-      get { return Path.Combine(EdsFileDefaultDir, EdsFileDefaultName); }
+      get { return System.IO.Path.Combine(EdsFileDefaultDir, EdsFileDefaultName); }
     }
     /// <summary>
     /// The try/catch cannot fire on a field read; the setter drives the visibility of the controls.

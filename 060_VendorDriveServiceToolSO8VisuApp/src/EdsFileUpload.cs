@@ -12,7 +12,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
     /// <summary>
     /// Visualization for the uploading of the CAN configuration file (*.EDS).
     /// </summary>
-    public class EdsFileUpload : SignedAppli
+    public partial class EdsFileUpload : SignedAppli
     {
         #region private/protected fields
         private ISubPara COM_CAN_EDSCtrl;

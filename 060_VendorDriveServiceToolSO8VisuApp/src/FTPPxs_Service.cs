@@ -737,7 +737,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 
             xsFsCommand cmd = new xsFsCommand(command, arguments);
             xsFsAnswer ans = this.fileSystem.SetCommand(cmd, false);
-            if (ans.Status != xsFsAnswer.ErrorStatus.fsEnoError)
+            if (ans.Status != xsFsAnswer.ErrorStatus.NoError)
             {
                 result.Add("*** FTPP error ****");
                 // Only the error text is shown. The status is passed in but not used by the

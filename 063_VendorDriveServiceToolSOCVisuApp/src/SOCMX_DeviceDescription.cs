@@ -368,7 +368,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // Subindex 39 decides whether the panel is visible. Subindex 40 is also read so
                 // that a failure on either one hides the panel.
                 string temp1 = ParaView.ParaSet.Parameter(704)[39].AsString;
-                int temp2 = ParaView.ParaSet.Parameter(704)[40].AsInt;
+                int temp2 = (int)ParaView.ParaSet.Parameter(704)[40].AsInt;
 
                 if (temp1 == "")
                 {

@@ -15,6 +15,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
     /// </summary>
     public partial class SOCMX_EncoderHomingBackup : Vendor.DriveServiceTool.ParaApplications.SignedAppli
     {
+#if SOCMX_ENCODERHOMINGBACKUP_SECOND_DECLARATIONS // the other parts of the class declare these fields
         private ParaControlLibrary.SubParaLabel subParaValueLabel4;
         private ParaControlLibrary.SubParaLabel subParaValueLabel5;
         private System.Windows.Forms.Label etherCat1EncoderHysteresis_label;
@@ -72,6 +73,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         /// between them: bits 3, 4, 8 and 9 here, and bits 1, 2, 5 and 7 there.
         /// </summary>
         private Vendor.DriveServiceTool.ParaApplications.SubParaProviderPanel subParaProviderPanel11;
+#endif
 
         /// <summary>
         /// Lays out the fieldbus and channel 3 encoder panels as mirror images. The fieldbus side

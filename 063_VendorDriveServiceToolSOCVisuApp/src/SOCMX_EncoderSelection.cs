@@ -704,7 +704,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				// directory for this device.
 				for (int i=0; i<Selector._Directories.Length; i++)
 				{
-					Selector._Directories[i]=Path.Combine(Selector._Directories[i], "SE");
+					Selector._Directories[i]=System.IO.Path.Combine(Selector._Directories[i], "SE");
 					BService.Instance.MessageCollection.AddInformation(string.Format("Searching encoder database in directory: \"{0}\"",Selector._Directories[i]), "", "");
 				}
 				Selector.DataType=Form_DataSetSelector.DataSetDataType.ENCODER;

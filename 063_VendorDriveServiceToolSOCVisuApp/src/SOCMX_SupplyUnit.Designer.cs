@@ -1045,13 +1045,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
           // graphicArrow1
           // 
           this.graphicArrow1.ArrowColor = System.Drawing.Color.Black;
-          this.graphicArrow1.ArrowHeadLength = ((uint)(10u));
+          this.graphicArrow1.ArrowHeadLength = 10;
           this.graphicArrow1.ArrowHeadStyle = Vendor.DriveServiceTool.ParaControlBasics.GraphicArrow.ArrowHeadStyleEnum.Flat;
-          this.graphicArrow1.ArrowHeadWidth = ((uint)(9u));
+          this.graphicArrow1.ArrowHeadWidth = 9;
           this.graphicArrow1.ArrowLabel = null;
           this.graphicArrow1.ArrowOrientation = Vendor.DriveServiceTool.ParaControlBasics.GraphicArrow.ArrowOrientationEnum.Left;
           this.graphicArrow1.ArrowStyle = Vendor.DriveServiceTool.ParaControlBasics.GraphicArrow.ArrowStyleEnum.Arrow;
-          this.graphicArrow1.ArrowWidth = ((uint)(1u));
+          this.graphicArrow1.ArrowWidth = 1;
           resources.ApplyResources(this.graphicArrow1, "graphicArrow1");
           this.graphicArrow1.BackColor = System.Drawing.Color.Transparent;
           this.graphicArrow1.Image = ((System.Drawing.Bitmap)(resources.GetObject("graphicArrow1.Image")));

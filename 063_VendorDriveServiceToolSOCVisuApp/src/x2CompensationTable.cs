@@ -785,13 +785,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                             // The local mirror path starts in the device-settings documents
                             // folder, followed by the TextId of the file system found from this
                             // folder's device.
-                            actualFile = Path.Combine(BService.Instance.Directories.DirDocuments_DeviceSettings,
+                            actualFile = System.IO.Path.Combine(BService.Instance.Directories.DirDocuments_DeviceSettings,
                                 actualFolder.SearchBackward(typeof(IParaDevice)).SearchFirst(typeof(IFS_System)).TextId);  // device -> axis -> drive -> *.dvs -> file system
                             // The drive-letter colon is dropped so the device path can serve as a
                             // relative Windows path. "Settings:\DV_MO\..." becomes
                             // "Settings\DV_MO\DeviceSetting\Files\COMPTAB\".
-                            actualFile = Path.Combine(actualFile, fileSystemDirectory.Replace(":", ""));    // DV -> Files -> Direcory -> 'COMPTAB'
-                            actualFile = Path.Combine(actualFile, newFileName);     // "new.csv"
+                            actualFile = System.IO.Path.Combine(actualFile, fileSystemDirectory.Replace(":", ""));    // DV -> Files -> Direcory -> 'COMPTAB'
+                            actualFile = System.IO.Path.Combine(actualFile, newFileName);     // "new.csv"
                             actualFile = actualFile.TrimEnd('\\');      // delete last slash - doesn't work without
                             fileNameShow_label.Text = actualFile;   // show new filename and path in jump marks
                             BService.Instance.MessageCollection.AddInformation(String.Format("new file name created: '{0}'", actualFile), "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
@@ -986,9 +986,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                                 BService.Instance.MessageCollection.AddInformation(String.Format("valid file: '{0}'", workFile.FsName), "CompensationTable.cs", "EditFile()");
                                 // The device file is mirrored under the device-settings documents
                                 // folder, using the same relative path as on the device.
-                                path = Path.Combine(BService.Instance.Directories.DirDocuments_DeviceSettings,
+                                path = System.IO.Path.Combine(BService.Instance.Directories.DirDocuments_DeviceSettings,
                                     workFile.SearchBackward(typeof(IParaDevice)).SearchFirst(typeof(IFS_System)).TextId);  // device -> axis -> drive -> *.dvs -> file system
-                                path = Path.Combine(path, workFile.FsPath);    // DV -> Files -> Direcory -> 'COMPTAB'
+                                path = System.IO.Path.Combine(path, workFile.FsPath);    // DV -> Files -> Direcory -> 'COMPTAB'
                                 // The trailing backslash is removed so the combined path names a
                                 // file rather than a directory.
                                 path = path.TrimEnd('\\');      // delete last slash - doesn't work without
@@ -998,7 +998,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                                 BService.Instance.MessageCollection.AddInformation(String.Format("complete file path: '{0}'", actualFile), "CompensationTable.cs", "EditFile()");
 
                                 // generate new Folder and file path to store the file on disk and edit it:
-                                DirectoryInfo di = new DirectoryInfo(Path.GetDirectoryName(path));
+                                DirectoryInfo di = new DirectoryInfo(System.IO.Path.GetDirectoryName(path));
                                 if (!di.Exists) {
                                     BService.Instance.MessageCollection.AddInformation("directory doesn't exist => create it", "CompensationTable.cs", "EditFile()");
                                     di.Create();

@@ -2,7 +2,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 {
     using Vendor.DriveServiceTool.ParaApplications;
 
-    public class x2EncoderBasic : SignedAppli
+    public partial class x2EncoderBasic : SignedAppli
     {
         public enum ENC_CH1AbsEncoder_value
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ALVERO = Vendor.DriveServiceTool;
 using DSTGR = Vendor.DriveServiceTool.GeneralRessources;
 using DSTPC = Vendor.DriveServiceTool.ParaControlLibrary;
 using Vendor.DriveServiceTool.SOC.IDriveTools;
@@ -10,6 +9,8 @@ using Vendor.DriveServiceTool.SOC.VisuTools;
 
 namespace Vendor.DriveServiceTool.SOC.VisuApplications
 {
+    // Inside the namespace: the global namespace holds a namespace ALVERO, which a top-level alias may not hide.
+    using ALVERO = Vendor.DriveServiceTool;
     /// <summary>
     /// Encoder selection mask.
     /// </summary>

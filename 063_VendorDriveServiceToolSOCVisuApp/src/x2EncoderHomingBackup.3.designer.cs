@@ -2,6 +2,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 {
     using Vendor.DriveServiceTool.ParaControlBasics;
     using Vendor.DriveServiceTool.ParaControlLibrary;
+    using Vendor.DriveServiceTool.ParaApplications;
     using System;
     using System.Windows.Forms;
     using C1.Win.C1FlexGrid;

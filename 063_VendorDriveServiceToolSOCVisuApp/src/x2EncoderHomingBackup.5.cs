@@ -12,7 +12,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
     using Vendor.DriveServiceTool.ParaControlBasics.GridCells;
     using Vendor.DriveServiceTool.ParaControlBasics.GridCells.Base;
     using Vendor.DriveServiceTool.SOC;
-    using Vendor.DriveServiceTool.SOC.Interfaces;
+    // using Vendor.DriveServiceTool.SOC.Interfaces; (no such namespace; declared, it would hide Vendor.DriveServiceTool.Interfaces)
     using Vendor.DriveServiceTool.Tools;
     using Vendor.DriveServiceTool.Basics;
     using Vendor.DriveServiceTool.GeneralRessources;
@@ -28,7 +28,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
     using Vendor.DriveServiceTool.belsabex;
     
     using System.Timers;
-    using Enum = Vendor.DriveServiceTool.ParaApplications.Enums.Enum;
+    // using Enum = Vendor.DriveServiceTool.ParaApplications.Enums.Enum; (no such type; the alias is not used)
     
     public partial class x2EncoderHomingBackup : SignedAppli
     {

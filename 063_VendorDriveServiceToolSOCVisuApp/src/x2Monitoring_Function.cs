@@ -154,7 +154,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     IParaAxis curAxis = null;
                     // A linear search over all axis objects is made for each axis number. If
                     // several objects share an Id, the last one found is used.
-                    foreach (IParaAxis ax in paraView.ParaSet.Search<IParaAxis>((uint)SystemObject.Axis))
+                    foreach (IParaAxis ax in paraView.ParaSet.Search<IParaAxis>(2))
                     {
                         if (ax.Id == axis)
                         {
@@ -181,7 +181,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 for (int axis = 0; axis < countOfAxis; axis++)
                 {
                     IParaAxis curAxis = null;
-                    foreach (IParaAxis ax in paraView.ParaSet.Search<IParaAxis>((uint)SystemObject.Axis))
+                    foreach (IParaAxis ax in paraView.ParaSet.Search<IParaAxis>(2))
                     {
                         if (ax.Id == axis)
                         {

@@ -1,3 +1,4 @@
+using Vendor.DriveServiceTool.ParaControlLibrary;
 namespace Vendor.DriveServiceTool.SOC.VisuApplications
 {
   partial class x2MotorConfiguration

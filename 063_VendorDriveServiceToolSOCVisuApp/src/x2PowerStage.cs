@@ -125,7 +125,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
             //Timer control for time depending controls
 
-            ActivateAllowedTimer = ((IBaseService)BService.Instance).GetTimerController(this.timer_ActivateAllowedChecker, this);
+            ActivateAllowedTimer = BService.Instance.GetTimerController(this.timer_ActivateAllowedChecker, this);
             // The timer controller wraps timer_ActivateAllowedChecker (1000 ms interval), so the
             // page refreshes about once a second until paraView1 shuts down.
             ActivateAllowedTimer.Start();

@@ -5,7 +5,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         /// <summary> 
         /// Erforderliche Designervariable.
         /// </summary>
+#if X2SUPPLYUNIT_SECOND_DECLARATIONS // x2SupplyUnit.cs declares components
         private System.ComponentModel.IContainer components = null;
+#endif
 
         #region Vom Komponenten-Designer generierter Code
 

@@ -542,11 +542,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				{
 				    // Every database directory of the device is narrowed to its BrakeResistorData
 				    // subfolder before scanning.
-				    DatabaseDirectories[i] = Path.Combine(DatabaseDirectories[i], "BrakeResistorData");
+				    DatabaseDirectories[i] = System.IO.Path.Combine(DatabaseDirectories[i], "BrakeResistorData");
 				    BService.Instance.MessageCollection.AddInformation(string.Format("Searching encoder database in directory: \"{0}\"", DatabaseDirectories[i]), "", "");
 				}
 				frm._Directories = DatabaseDirectories;
-				frm.DataType = Controls.Form_DataSetSelector.DataSetDataType.CompleteDevice;
+				frm.DataType = Vendor.DriveServiceTool.Controls.Form_DataSetSelector.DataSetDataType.CompleteDevice;
 				frm.Scan();
 				// Closing the selector with anything but OK ends the load without writing to the
 				// device.

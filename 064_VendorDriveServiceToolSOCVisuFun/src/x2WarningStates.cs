@@ -5,7 +5,7 @@ using Vendor.DriveServiceTool.Interfaces;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Vendor.DriveServiceTool.Controls.LabeledLED;
+using static Vendor.DriveServiceTool.Controls.LabeledLED;
 
 namespace Vendor.DriveServiceTool.SOC.VisuFunctions
 {

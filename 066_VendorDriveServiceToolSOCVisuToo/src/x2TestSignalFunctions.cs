@@ -9,6 +9,7 @@ using GTT = Vendor.DriveServiceTool.GeneralRessources.Text;
 using AF = Vendor.DriveServiceTool;
 using Vendor.DriveServiceTool.SOC.VisuTools;
 using System.Diagnostics;
+using Vendor.DriveServiceTool.GeneralRessources;
 
 // x2 Teststoerfunktionen
 

@@ -10,5 +10,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
         PVone,
         DWR_PVone,
         MotGen,
+        /// <summary>What the device-state view assumes until the device has told its type: the base device.</summary>
+        xVersion = Unknown,
     }
 }

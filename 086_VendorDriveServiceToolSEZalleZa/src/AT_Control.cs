@@ -7,6 +7,7 @@ using Vendor.DriveServiceTool.ParaControlBasics;
 using Vendor.DriveServiceTool.Interfaces;
 
 using DaldaZoRessources;
+using GroupUniqueIdentification = Vendor.DriveServiceTool.SE.ZalleZa.SmartEnergyRessources.GroupUniqueIdentification;
 
 #endregion
 

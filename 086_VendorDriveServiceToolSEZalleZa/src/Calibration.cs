@@ -543,7 +543,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     // The converted value is sent to the device's IP address with the parameter id
                     // and the sub-parameter id. The grid shows the device value again on the next
                     // refresh.
-                    SmartEnergyHelper.UdpSetPara(_device.IpAddress, para.ParaId, para.Id, convertedData);
+                    SmartEnergyHelper.UdpSetPara(((IIPParaDevice)_device).IpAddress, para.ParaId, para.Id, convertedData);
                 }
             }
         }

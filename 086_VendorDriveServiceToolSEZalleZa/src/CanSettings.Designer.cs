@@ -69,7 +69,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             this.callParaAppli_OwnDrawButton1.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.FlatShadow;
             this.callParaAppli_OwnDrawButton1.BorderWidth = 8;
             this.callParaAppli_OwnDrawButton1.ButtonColor = System.Drawing.Color.AliceBlue;
-            this.callParaAppli_OwnDrawButton1.ButtonImage = global::FormsResource.CAN_79_64x64;
+            this.callParaAppli_OwnDrawButton1.ButtonImage = FormsResource.CAN_79_64x64;
             this.callParaAppli_OwnDrawButton1.FocusColor = System.Drawing.Color.Black;
             this.callParaAppli_OwnDrawButton1.GlowingColor = System.Drawing.Color.IndianRed;
             this.callParaAppli_OwnDrawButton1.Guid = "9e5ef30e-9009-4843-b289-ee1e99a6aa32";
@@ -93,7 +93,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             this.callParaAppli_OwnDrawButtonEdsFile.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.FlatShadow;
             this.callParaAppli_OwnDrawButtonEdsFile.BorderWidth = 8;
             this.callParaAppli_OwnDrawButtonEdsFile.ButtonColor = System.Drawing.Color.AliceBlue;
-            this.callParaAppli_OwnDrawButtonEdsFile.ButtonImage = global::FormsResource.FS_File;
+            this.callParaAppli_OwnDrawButtonEdsFile.ButtonImage = FormsResource.FS_File;
             this.callParaAppli_OwnDrawButtonEdsFile.FocusColor = System.Drawing.Color.Black;
             this.callParaAppli_OwnDrawButtonEdsFile.GlowingColor = System.Drawing.Color.IndianRed;
             this.callParaAppli_OwnDrawButtonEdsFile.Guid = "9b3d95c2-f0c8-43e9-b777-439a06e9ee46";
@@ -110,7 +110,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             this.callParaAppli_OwnDrawButtonInterCom.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.FlatShadow;
             this.callParaAppli_OwnDrawButtonInterCom.BorderWidth = 8;
             this.callParaAppli_OwnDrawButtonInterCom.ButtonColor = System.Drawing.Color.AliceBlue;
-            this.callParaAppli_OwnDrawButtonInterCom.ButtonImage = global::FormsResource.VaranFieldbus_115_42x42;
+            this.callParaAppli_OwnDrawButtonInterCom.ButtonImage = FormsResource.VaranFieldbus_115_42x42;
             this.callParaAppli_OwnDrawButtonInterCom.FocusColor = System.Drawing.Color.Black;
             this.callParaAppli_OwnDrawButtonInterCom.GlowingColor = System.Drawing.Color.IndianRed;
             this.callParaAppli_OwnDrawButtonInterCom.Guid = "9b3d95c2-f0c8-43e9-b777-439a06e9ee46";

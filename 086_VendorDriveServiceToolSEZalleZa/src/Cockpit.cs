@@ -292,7 +292,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     {
                         ViewState vs = ((_dialogItemList[i] as InstrumentsSelectDialogItemPropertiesSE).Object as ParaIndicatingInstrumentSE).State;
                         superContextMenuLine.Switchable = ((_dialogItemList[i] as InstrumentsSelectDialogItemPropertiesSE).Object as ParaIndicatingInstrumentSE).Switchable;
-                        superContextMenuLine.State = vs;
+                        superContextMenuLine.State = (Vendor.DriveServiceTool.ParaControlBasics.Enumerations.ViewState)vs;
                     }
                     _superContextMenuForForm1.AddMenuLine(superContextMenuLine);
                 }
@@ -334,7 +334,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 {
                     (con as AParaDefinedInstrument).Visible = (scmlse as SuperContextMenuLineSE).InstrumentVisible;
                     if (con is ParaIndicatingInstrumentSE)
-                        (con as ParaIndicatingInstrumentSE).State = (scmlse as SuperContextMenuLineSE).State;
+                        (con as ParaIndicatingInstrumentSE).State = (ViewState)(scmlse as SuperContextMenuLineSE).State;
                 }
                 Vendor.DriveServiceTool.SE.ZalleZa.Properties.Settings.Default.InstrumentIdPara[i] = Convert.ToInt32((con as ParaIndicatingInstrumentSE).IdPara);
                 Vendor.DriveServiceTool.SE.ZalleZa.Properties.Settings.Default.InstrumentIdSubPara[i] = Convert.ToInt32((con as ParaIndicatingInstrumentSE).IdSubPara);

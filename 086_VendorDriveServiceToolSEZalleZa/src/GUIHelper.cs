@@ -34,6 +34,6 @@ public class GUIHelper
 
     public static void ShowException(AException aException)
     {
-        ((IBaseService)BService.Instance).ProceedException(aException, null);
+        ((IBaseService)BService.Instance).ProceedException((IException)aException, null);
     }
 }

@@ -555,7 +555,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLED3, "labeledLED3");
             this.labeledLED3.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLED3.Bit = ((uint)(1u));
+            this.labeledLED3.Bit = ((int)(1));
             this.labeledLED3.Name = "labeledLED3";
             this.labeledLED3.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -563,7 +563,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLED2, "labeledLED2");
             this.labeledLED2.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLED2.Bit = ((uint)(1u));
+            this.labeledLED2.Bit = ((int)(1));
             this.labeledLED2.Name = "labeledLED2";
             this.labeledLED2.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -571,7 +571,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLED1, "labeledLED1");
             this.labeledLED1.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLED1.Bit = ((uint)(1u));
+            this.labeledLED1.Bit = ((int)(1));
             this.labeledLED1.Name = "labeledLED1";
             this.labeledLED1.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -915,7 +915,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDL5, "labeledLEDL5");
             this.labeledLEDL5.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDL5.Bit = ((uint)(1u));
+            this.labeledLEDL5.Bit = ((int)(1));
             this.labeledLEDL5.Name = "labeledLEDL5";
             this.labeledLEDL5.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -923,7 +923,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDL4, "labeledLEDL4");
             this.labeledLEDL4.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDL4.Bit = ((uint)(1u));
+            this.labeledLEDL4.Bit = ((int)(1));
             this.labeledLEDL4.Name = "labeledLEDL4";
             this.labeledLEDL4.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -931,7 +931,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDL3, "labeledLEDL3");
             this.labeledLEDL3.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDL3.Bit = ((uint)(1u));
+            this.labeledLEDL3.Bit = ((int)(1));
             this.labeledLEDL3.Name = "labeledLEDL3";
             this.labeledLEDL3.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -939,7 +939,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDL2, "labeledLEDL2");
             this.labeledLEDL2.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDL2.Bit = ((uint)(1u));
+            this.labeledLEDL2.Bit = ((int)(1));
             this.labeledLEDL2.Name = "labeledLEDL2";
             this.labeledLEDL2.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -947,7 +947,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDL1, "labeledLEDL1");
             this.labeledLEDL1.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDL1.Bit = ((uint)(1u));
+            this.labeledLEDL1.Bit = ((int)(1));
             this.labeledLEDL1.Name = "labeledLEDL1";
             this.labeledLEDL1.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1050,7 +1050,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDMaxActPowReached2, "labeledLEDMaxActPowReached2");
             this.labeledLEDMaxActPowReached2.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDMaxActPowReached2.Bit = ((uint)(1u));
+            this.labeledLEDMaxActPowReached2.Bit = ((int)(1));
             this.labeledLEDMaxActPowReached2.Name = "labeledLEDMaxActPowReached2";
             this.labeledLEDMaxActPowReached2.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1058,7 +1058,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDMaxActPowReached1, "labeledLEDMaxActPowReached1");
             this.labeledLEDMaxActPowReached1.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDMaxActPowReached1.Bit = ((uint)(1u));
+            this.labeledLEDMaxActPowReached1.Bit = ((int)(1));
             this.labeledLEDMaxActPowReached1.Name = "labeledLEDMaxActPowReached1";
             this.labeledLEDMaxActPowReached1.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1066,7 +1066,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDLimitActive2, "labeledLEDLimitActive2");
             this.labeledLEDLimitActive2.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDLimitActive2.Bit = ((uint)(1u));
+            this.labeledLEDLimitActive2.Bit = ((int)(1));
             this.labeledLEDLimitActive2.Name = "labeledLEDLimitActive2";
             this.labeledLEDLimitActive2.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1142,7 +1142,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDReactPowRampActive, "labeledLEDReactPowRampActive");
             this.labeledLEDReactPowRampActive.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDReactPowRampActive.Bit = ((uint)(1u));
+            this.labeledLEDReactPowRampActive.Bit = ((int)(1));
             this.labeledLEDReactPowRampActive.Name = "labeledLEDReactPowRampActive";
             this.labeledLEDReactPowRampActive.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1174,7 +1174,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDReactPowLimActive, "labeledLEDReactPowLimActive");
             this.labeledLEDReactPowLimActive.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDReactPowLimActive.Bit = ((uint)(1u));
+            this.labeledLEDReactPowLimActive.Bit = ((int)(1));
             this.labeledLEDReactPowLimActive.Name = "labeledLEDReactPowLimActive";
             this.labeledLEDReactPowLimActive.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1182,7 +1182,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDMaxActPowReached, "labeledLEDMaxActPowReached");
             this.labeledLEDMaxActPowReached.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDMaxActPowReached.Bit = ((uint)(1u));
+            this.labeledLEDMaxActPowReached.Bit = ((int)(1));
             this.labeledLEDMaxActPowReached.Name = "labeledLEDMaxActPowReached";
             this.labeledLEDMaxActPowReached.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1190,7 +1190,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDLimitActive10, "labeledLEDLimitActive10");
             this.labeledLEDLimitActive10.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDLimitActive10.Bit = ((uint)(1u));
+            this.labeledLEDLimitActive10.Bit = ((int)(1));
             this.labeledLEDLimitActive10.Name = "labeledLEDLimitActive10";
             this.labeledLEDLimitActive10.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1300,7 +1300,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDMaxAppPowReached2, "labeledLEDMaxAppPowReached2");
             this.labeledLEDMaxAppPowReached2.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDMaxAppPowReached2.Bit = ((uint)(1u));
+            this.labeledLEDMaxAppPowReached2.Bit = ((int)(1));
             this.labeledLEDMaxAppPowReached2.Name = "labeledLEDMaxAppPowReached2";
             this.labeledLEDMaxAppPowReached2.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1308,7 +1308,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDMaxAppPowReached1, "labeledLEDMaxAppPowReached1");
             this.labeledLEDMaxAppPowReached1.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDMaxAppPowReached1.Bit = ((uint)(1u));
+            this.labeledLEDMaxAppPowReached1.Bit = ((int)(1));
             this.labeledLEDMaxAppPowReached1.Name = "labeledLEDMaxAppPowReached1";
             this.labeledLEDMaxAppPowReached1.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1316,7 +1316,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDLimitActive3, "labeledLEDLimitActive3");
             this.labeledLEDLimitActive3.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDLimitActive3.Bit = ((uint)(1u));
+            this.labeledLEDLimitActive3.Bit = ((int)(1));
             this.labeledLEDLimitActive3.Name = "labeledLEDLimitActive3";
             this.labeledLEDLimitActive3.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1324,7 +1324,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDLimitActive1, "labeledLEDLimitActive1");
             this.labeledLEDLimitActive1.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDLimitActive1.Bit = ((uint)(1u));
+            this.labeledLEDLimitActive1.Bit = ((int)(1));
             this.labeledLEDLimitActive1.Name = "labeledLEDLimitActive1";
             this.labeledLEDLimitActive1.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1332,7 +1332,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLEDTempDerating, "labeledLEDTempDerating");
             this.labeledLEDTempDerating.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLEDTempDerating.Bit = ((uint)(1u));
+            this.labeledLEDTempDerating.Bit = ((int)(1));
             this.labeledLEDTempDerating.Name = "labeledLEDTempDerating";
             this.labeledLEDTempDerating.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1417,7 +1417,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLED4, "labeledLED4");
             this.labeledLED4.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLED4.Bit = ((uint)(1u));
+            this.labeledLED4.Bit = ((int)(1));
             this.labeledLED4.Name = "labeledLED4";
             this.labeledLED4.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1425,7 +1425,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLED5, "labeledLED5");
             this.labeledLED5.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLED5.Bit = ((uint)(1u));
+            this.labeledLED5.Bit = ((int)(1));
             this.labeledLED5.Name = "labeledLED5";
             this.labeledLED5.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 
@@ -1433,7 +1433,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // 
             resources.ApplyResources(this.labeledLED6, "labeledLED6");
             this.labeledLED6.BackColor = System.Drawing.SystemColors.Window;
-            this.labeledLED6.Bit = ((uint)(1u));
+            this.labeledLED6.Bit = ((int)(1));
             this.labeledLED6.Name = "labeledLED6";
             this.labeledLED6.OnColor = Vendor.DriveServiceTool.Controls.LabeledLED.LED_Colors.Red;
             // 

@@ -15,7 +15,6 @@ using Vendor.DriveServiceTool.ParaInstrumentsLibrary;
 using Vendor.DriveServiceTool.Platform;
 using Vendor.DriveServiceTool.SE.ZalleZa.Controls;
 using Vendor.DriveServiceTool.SE.ZalleZa.Grid;
-using TD = Vendor.DriveServiceTool.GeneralRessources.GlobalData.TraceData;
 
 namespace Vendor.DriveServiceTool.SE.ZalleZa
 {

@@ -16,6 +16,7 @@ using Vendor.DriveServiceTool.Instruments;
 using Vendor.DriveServiceTool.GeneralRessources;
 
 using SmartEnergyRessources;
+using GroupUniqueIdentification = Vendor.DriveServiceTool.SE.ZalleZa.SmartEnergyRessources.GroupUniqueIdentification;
 
 namespace Vendor.DriveServiceTool.SE.ZalleZa
 {

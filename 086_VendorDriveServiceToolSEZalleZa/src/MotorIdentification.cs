@@ -10,7 +10,7 @@ using Vendor.DriveServiceTool.ParaControlBasics;
 using Vendor.DriveServiceTool.ParaControlLibrary;
 using Vendor.DriveServiceTool.ParaInstrumentsLibrary;
 using Vendor.DriveServiceTool.ParaParserLibrary;
-using Vendor.DriveServiceTool.SmartEnergy;
+using Vendor.DriveServiceTool.SmartEnergyKernel;
 using Vendor.DriveServiceTool.Tools;
 using Vendor.DriveServiceTool.DmTreeView;
 using Vendor.DriveServiceTool.Applications;

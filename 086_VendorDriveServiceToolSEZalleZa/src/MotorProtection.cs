@@ -12,10 +12,8 @@ using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.ParaControlLibrary;
 using Vendor.DriveServiceTool.GeneralRessources;
 using Vendor.DriveServiceTool.Controls;
-using ErrorEventHandler = Vendor.DriveServiceTool.Interfaces.ErrorEventHandler;
 
 using Vendor.DriveServiceTool.SE.ZalleZa.Properties;
-using Timer = Vendor.DriveServiceTool.Controls.Timer;
 
 namespace Vendor.DriveServiceTool.SE.ZalleZa
 {

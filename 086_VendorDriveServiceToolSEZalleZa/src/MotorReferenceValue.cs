@@ -11,7 +11,7 @@ using Vendor.DriveServiceTool.Frame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.ParaApplications;
-using Vendor.DriveServiceTool.SE.SmartEnergyKernel;
+using Vendor.DriveServiceTool.SmartEnergyKernel;
 
 
 namespace Vendor.DriveServiceTool.SE.ZalleZa

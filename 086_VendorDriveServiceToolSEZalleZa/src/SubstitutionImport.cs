@@ -85,7 +85,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     BService.Instance.ProgressView.Show();
 
                     string dir = new DirectoryInfo(BService.Instance.Directories.DirProjects).Parent.FullName.ToString();
-                    dir = Path.Combine(dir, "Parameter views");
+                    dir = System.IO.Path.Combine(dir, "Parameter views");
 
                     // Under a debugger the target folder is the global parameter-view folder
                     // instead of "Parameter views" beside the projects folder.

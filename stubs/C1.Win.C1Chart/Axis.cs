@@ -107,6 +107,13 @@ namespace C1.Win.C1Chart
         public ChartGridStyle GridMinor { get; } = new ChartGridStyle();
         public ValueLabelsCollection ValueLabels { get; }
         public Color ForeColor { get; set; } = Color.Black;
+        /// <summary>Step between the major ticks (their labels and grid lines); 0 chooses one from the range.</summary>
+        public double UnitMajor { get; set; }
+        public double UnitMinor { get; set; }
+        public int TickFactorMajor { get; set; } = 1;
+        public int TickFactorMinor { get; set; } = 1;
+        /// <summary>True draws the axis from its maximum to its minimum.</summary>
+        public bool Reversed { get; set; }
 
         /// <summary>The lower end; setting it ends the automatic range at this end.</summary>
         public double Min
@@ -131,6 +138,7 @@ namespace C1.Win.C1Chart
         {
             double a = Map(Min), b = Map(Max);
             if (double.IsNaN(a) || double.IsNaN(b) || a == b) { a = Map(Min) - 1; b = a + 2; }
+            if (Reversed) { double t = p0; p0 = p1; p1 = t; }
             return p0 + (Map(v) - a) / (b - a) * (p1 - p0);
         }
 
@@ -138,6 +146,7 @@ namespace C1.Win.C1Chart
         {
             double a = Map(Min), b = Map(Max);
             if (double.IsNaN(a) || double.IsNaN(b) || a == b) { a = Map(Min) - 1; b = a + 2; }
+            if (Reversed) { double t = p0; p0 = p1; p1 = t; }
             double m = a + (p - p0) / (p1 - p0) * (b - a);
             return IsLogarithmic ? Math.Pow(10, m) : m;
         }
@@ -154,5 +163,12 @@ namespace C1.Win.C1Chart
         public Axis AxisX { get; }
         public Axis AxisY { get; }
         public Axis AxisY2 { get; }
+        public PlotArea PlotArea { get; } = new PlotArea();
+    }
+
+    /// <summary>The area inside the axes, filled with its back colour.</summary>
+    public class PlotArea
+    {
+        public Color BackColor { get; set; } = Color.White;
     }
 }

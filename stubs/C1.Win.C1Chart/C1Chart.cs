@@ -26,6 +26,9 @@ namespace C1.Win.C1Chart
         public bool Visible { get; set; }
         public string Text { get; set; } = "";
         public LegendOrientationEnum Orientation { get; set; } = LegendOrientationEnum.Auto;
+        /// <summary>Where the legend sits and how large it is; an empty size places it by itself.</summary>
+        public Point Location { get; set; }
+        public Size Size { get; set; }
     }
 
     public class ChartLabels
@@ -106,6 +109,33 @@ namespace C1.Win.C1Chart
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
 
+        /// <summary>Raised once when the chart is first shown.</summary>
+        public event EventHandler Load;
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            Load?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Back to an empty chart: no series, titles or value labels, automatic axes.</summary>
+        public void Reset()
+        {
+            foreach (ChartGroup g in new[] { ChartGroups.Group0, ChartGroups.Group1 })
+                g.ChartData.SeriesList.Clear();
+            Header.Text = "";
+            Footer.Text = "";
+            foreach (Axis a in new[] { ChartArea.AxisX, ChartArea.AxisY, ChartArea.AxisY2 })
+            {
+                a.Text = "";
+                a.AutoMin = a.AutoMax = true;
+                a.UnitMajor = a.UnitMinor = 0;
+                a.Reversed = false;
+                a.ValueLabels.Clear();
+            }
+            Invalidate();
+        }
+
         // ---------- layout ----------
 
         private IEnumerable<ChartDataSeries> LegendSeries()
@@ -130,6 +160,7 @@ namespace C1.Win.C1Chart
                 }
             if (n == 0) return Rectangle.Empty;
             w = Math.Min(w + 30, Math.Max(40, size.Width / 3));
+            if (!Legend.Size.IsEmpty) return new Rectangle(Legend.Location, Legend.Size);
             return new Rectangle(size.Width - w - Pad, Pad + HeaderHeight(font), w, n * (font.Height + 2) + 4);
         }
 
@@ -236,7 +267,7 @@ namespace C1.Win.C1Chart
                     g.DrawString(Footer.Text, f, text, new RectangleF(0, size.Height - Pad - f.Height - 4, size.Width, f.Height + 4), center);
                 if (plot.Width < 2 || plot.Height < 2) return;
 
-                g.FillRectangle(Brushes.White, plot);
+                using (Brush back = new SolidBrush(ChartArea.PlotArea.BackColor)) g.FillRectangle(back, plot);
                 DrawAxisX(g, plot, f, text);
                 DrawAxisY(g, plot, f, text, ChartArea.AxisY, false);
                 if (HasY2) DrawAxisY(g, plot, f, text, ChartArea.AxisY2, true);
@@ -278,18 +309,24 @@ namespace C1.Win.C1Chart
                 if (s.SymbolStyle.Shape != SymbolShapeEnum.None)
                 {
                     int r = Math.Max(1, s.SymbolStyle.Size / 2);
-                    using (Brush b = new SolidBrush(s.SymbolStyle.Color))
-                        foreach (PointF p in pts) g.FillRectangle(b, p.X - r, p.Y - r, 2 * r, 2 * r);
+                    int si = grp.ChartData.SeriesList.IndexOf(s);
+                    for (int i = 0; i < pts.Length; i++)
+                    {
+                        PointStyle ps = grp.ChartData.PointStylesList.Find(si, i);
+                        using (Brush b = new SolidBrush(ps != null ? ps.SymbolStyle.Color : s.SymbolStyle.Color))
+                            g.FillRectangle(b, pts[i].X - r, pts[i].Y - r, 2 * r, 2 * r);
+                    }
                 }
             }
         }
 
-        private static double[] Ticks(double lo, double hi)
+        private static double[] Ticks(Axis a)
         {
+            double lo = a.Min, hi = a.Max;
             if (double.IsNaN(lo) || double.IsNaN(hi) || hi <= lo) return new double[0];
             double raw = (hi - lo) / 5;
             double mag = Math.Pow(10, Math.Floor(Math.Log10(raw)));
-            double step = mag * (raw / mag < 2 ? 2 : raw / mag < 5 ? 5 : 10);
+            double step = a.UnitMajor > 0 ? a.UnitMajor : mag * (raw / mag < 2 ? 2 : raw / mag < 5 ? 5 : 10);
             List<double> t = new List<double>();
             for (double v = Math.Ceiling(lo / step) * step; v <= hi + step * 1e-9 && t.Count < 50; v += step)
                 t.Add(Math.Abs(v) < step * 1e-9 ? 0 : v);
@@ -301,7 +338,7 @@ namespace C1.Win.C1Chart
             Axis a = ChartArea.AxisX;
             if (!a.Visible) return;
             StringFormat top = new StringFormat { Alignment = StringAlignment.Center };
-            foreach (double v in Ticks(a.Min, a.Max))
+            foreach (double v in Ticks(a))
             {
                 float x = (float)a.ToPixel(v, plot.Left, plot.Right);
                 if (a.GridMajor.Visible) using (Pen p = new Pen(a.GridMajor.Color)) g.DrawLine(p, x, plot.Top, x, plot.Bottom);
@@ -317,7 +354,7 @@ namespace C1.Win.C1Chart
             if (!a.Visible) return;
             StringFormat fmt = new StringFormat { Alignment = right ? StringAlignment.Near : StringAlignment.Far, LineAlignment = StringAlignment.Center };
             float edge = right ? plot.Right : plot.Left;
-            foreach (double v in Ticks(a.Min, a.Max))
+            foreach (double v in Ticks(a))
             {
                 float y = (float)a.ToPixel(v, plot.Bottom, plot.Top);
                 if (a.GridMajor.Visible) using (Pen p = new Pen(a.GridMajor.Color)) g.DrawLine(p, plot.Left, y, plot.Right, y);

@@ -32,6 +32,16 @@ namespace C1.Win.C1Chart
             owner?.OnChanged();
         }
 
+        /// <summary>Appends a value.</summary>
+        public void Add(object value)
+        {
+            object[] copy = new object[values.Length + 1];
+            values.CopyTo(copy, 0);
+            copy[values.Length] = value;
+            values = copy;
+            owner?.OnChanged();
+        }
+
         public Array CopyDataOut(Type type)
         {
             Array a = Array.CreateInstance(type, values.Length);
@@ -67,6 +77,7 @@ namespace C1.Win.C1Chart
         public FillTypeEnum FillType { get; set; } = FillTypeEnum.Solid;
         public Color Color1 { get; set; } = Color.LightBlue;
         public Color Color2 { get; set; } = Color.White;
+        public GradientStyleEnum GradientStyle { get; set; } = GradientStyleEnum.None;
     }
 
     /// <summary>One curve: its X and Y values, label, styles and the group it belongs to.</summary>
@@ -160,6 +171,34 @@ namespace C1.Win.C1Chart
             owner.RaiseDataChanged(null);
         }
 
+        public void RemoveAll() { Clear(); }
+
+        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+    }
+
+    /// <summary>The look of one point of a series (SeriesIndex, PointIndex): its symbol is drawn in its colour.</summary>
+    public class PointStyle
+    {
+        public FillStyle FillStyle { get; } = new FillStyle();
+        public SymbolStyle SymbolStyle { get; } = new SymbolStyle();
+        public int SeriesIndex { get; set; } = -1;
+        public int PointIndex { get; set; } = -1;
+    }
+
+    /// <summary>The point styles of a group; asking for an index past the end adds styles up to it.</summary>
+    public class PointStylesCollection : IEnumerable
+    {
+        private readonly List<PointStyle> list = new List<PointStyle>();
+        public int Count { get { return list.Count; } }
+        public PointStyle this[int index]
+        {
+            get
+            {
+                while (list.Count <= index) list.Add(new PointStyle());
+                return list[index];
+            }
+        }
+        internal PointStyle Find(int series, int point) { return list.Find(p => p.SeriesIndex == series && p.PointIndex == point); }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
@@ -174,6 +213,7 @@ namespace C1.Win.C1Chart
 
         internal ChartGroup Group { get; }
         public ChartDataSeriesCollection SeriesList { get; }
+        public PointStylesCollection PointStylesList { get; } = new PointStylesCollection();
         public ChartDataSeries this[int index] { get { return SeriesList[index]; } }
 
         public event ChartDataEventHandler DataChanged;
@@ -237,6 +277,30 @@ namespace C1.Win.C1Chart
             if (r.Width <= 0 || r.Height <= 0) return false;
             dataX = Owner.ChartArea.AxisX.FromPixel(x, r.Left, r.Right);
             dataY = YAxis.FromPixel(y, r.Bottom, r.Top);
+            return r.Contains(x, y);
+        }
+
+        /// <summary>
+        /// The point of the group's series nearest to a client point: its series and point index and its
+        /// distance in pixels (along X, along Y, or both, as the focus says); false when there is no point
+        /// or the client point lies outside the plot area.
+        /// </summary>
+        public bool CoordToDataIndex(int x, int y, CoordinateFocusEnum focus, ref int seriesIndex, ref int pointIndex, ref int distance)
+        {
+            Rectangle r = Owner.PlotRectangle;
+            double best = double.MaxValue;
+            for (int si = 0; si < ChartData.SeriesList.Count; si++)
+            {
+                PointF[] pts = Owner.ToPixels(this, ChartData.SeriesList[si]);
+                for (int pi = 0; pi < pts.Length; pi++)
+                {
+                    double dx = pts[pi].X - x, dy = pts[pi].Y - y;
+                    double d = focus == CoordinateFocusEnum.XCoord ? Math.Abs(dx) : focus == CoordinateFocusEnum.YCoord ? Math.Abs(dy) : Math.Sqrt(dx * dx + dy * dy);
+                    if (d < best) { best = d; seriesIndex = si; pointIndex = pi; }
+                }
+            }
+            if (best == double.MaxValue) return false;
+            distance = (int)Math.Round(best);
             return r.Contains(x, y);
         }
 

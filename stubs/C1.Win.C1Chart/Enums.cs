@@ -12,6 +12,8 @@ namespace C1.Win.C1Chart
     public enum PrintScaleEnum { NoScale, Stretch, FitPage, FitWidth }
     public enum FillTypeEnum { Solid, Gradient, Hatch, Image }
     public enum LegendOrientationEnum { Auto, Horizontal, Vertical }
+    public enum CoordinateFocusEnum { XandYCoord, XCoord, YCoord }
+    public enum GradientStyleEnum { None, Horizontal, Vertical, DiagonalUp, DiagonalDown, Radial }
 
     [Flags]
     public enum ValueLabelAppearanceEnum { Text = 0, Marker = 1, TriangleMarker = 2 }

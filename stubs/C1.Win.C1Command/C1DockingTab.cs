@@ -15,6 +15,9 @@ namespace C1.Win.C1Command
         /// <summary>Space between the tabs, in pixels.</summary>
         public int TabsSpacing { get; set; }
 
+        public VisualStyle VisualStyle { get; set; }
+        public VisualStyle VisualStyleBase { get; set; }
+
         public void BeginInit() { }
 
         public void EndInit() { }
@@ -22,6 +25,9 @@ namespace C1.Win.C1Command
 
     public class C1DockingTabPage : TabPage
     {
+        /// <summary>The text of the page's caption (its tab).</summary>
+        public string CaptionText { get { return Text; } set { Text = value; } }
+
         /// <summary>Brings the page to the front of its docking tab.</summary>
         public new void Show()
         {

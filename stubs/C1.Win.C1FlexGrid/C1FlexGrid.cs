@@ -204,6 +204,10 @@ namespace C1.Win.C1FlexGrid
         public event RowColEventHandler BeforeEdit, StartEdit, AfterEdit, AfterResizeColumn, AfterCollapse, BeforeCollapse, AfterDeleteRow, AfterAddRow;
         public event RangeEventHandler AfterScroll, BeforeSelChange, AfterSelChange;
         public event OwnerDrawCellEventHandler OwnerDrawCell;
+        /// <summary>Asked for each cell's error text while ShowErrors is set; a cell with one is marked.</summary>
+        public event GetErrorInfoEventHandler GetCellErrorInfo;
+        /// <summary>Raised before an edited value is stored; Cancel keeps the old value.</summary>
+        public event ValidateEditEventHandler ValidateEdit;
         public event DragEventHandler StartDrag;
         #endregion
 
@@ -343,7 +347,16 @@ namespace C1.Win.C1FlexGrid
             Rows[r].Height = Math.Max(h, Rows.MinSize);
             Invalidate();
         }
-        public void AutoSizeCols() { for (int c = 0; c < Cols.Count; c++) AutoSizeCol(c); }
+        /// <summary>Adds a row holding the items in the columns from the first one on.</summary>
+        public Row AddItem(params object[] items)
+        {
+            Row row = Rows.Add();
+            for (int i = 0; i < items.Length && i < Cols.Count; i++) row[i] = items[i];
+            return row;
+        }
+        public void AutoSizeCols() { AutoSizeCols(0); }
+        /// <summary>Sizes the columns from the given one on to their content.</summary>
+        public void AutoSizeCols(int firstCol) { for (int c = firstCol; c < Cols.Count; c++) AutoSizeCol(c); }
         public void AutoSizeCol(int c)
         {
             int w = 20;
@@ -403,6 +416,13 @@ namespace C1.Win.C1FlexGrid
                         style = args.Style; text = args.Text; image = args.Image;
                     }
                     PaintCell(g, rect, style, text, image);
+                    if (ShowErrors && GetCellErrorInfo != null && r >= Rows.Fixed)
+                    {
+                        GetErrorInfoEventArgs error = new GetErrorInfoEventArgs(r, c);
+                        GetCellErrorInfo(this, error);
+                        if (!string.IsNullOrEmpty(error.ErrorText))
+                            g.FillPolygon(Brushes.Red, new[] { new Point(rect.Right - 7, rect.Y), new Point(rect.Right, rect.Y), new Point(rect.Right, rect.Y + 7) });
+                    }
                 }
             }
         }
@@ -423,6 +443,12 @@ namespace C1.Win.C1FlexGrid
             Color fore = style != null && !style.ForeColor.IsEmpty ? style.ForeColor : ForeColor;
             using (SolidBrush b = new SolidBrush(back)) g.FillRectangle(b, rect);
             g.DrawRectangle(SystemPens.ControlDark, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
+            if (style != null && style.Border.Style != BorderStyleEnum.None)
+                using (Pen border = new Pen(style.Border.Color.IsEmpty ? Color.Black : style.Border.Color, style.Border.Width))
+                {
+                    if (style.Border.Direction != BorderDirEnum.Horizontal) g.DrawLine(border, rect.Right - 1, rect.Y, rect.Right - 1, rect.Bottom - 1);
+                    if (style.Border.Direction != BorderDirEnum.Vertical) g.DrawLine(border, rect.X, rect.Bottom - 1, rect.Right - 1, rect.Bottom - 1);
+                }
             int textX = rect.X;
             if (image != null) { g.DrawImage(image, rect.X + 1, rect.Y + 1, Math.Min(image.Width, rect.Height - 2), Math.Min(image.Height, rect.Height - 2)); textX += rect.Height; }
             TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (style != null && style.WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
@@ -509,7 +535,8 @@ namespace C1.Win.C1FlexGrid
                 if (Rows[r].Shown) { Select(r, col); return; }
         }
 
-        public bool Editor { get { return editor != null; } }
+        /// <summary>The cell editor while a cell is edited, else null.</summary>
+        public Control Editor { get { return editor; } }
 
         /// <summary>Opens the text editor on a cell unless editing is off there or BeforeEdit cancels.</summary>
         public bool StartEditing(int r, int c)
@@ -543,6 +570,14 @@ namespace C1.Win.C1FlexGrid
             editor = null; editRow = editCol = -1;
             Controls.Remove(box);
             if (!string.IsNullOrEmpty(Cols[c].ComboList)) OnComboCloseUp(r, c);
+            if (!cancel && ValidateEdit != null)
+            {
+                editor = box;
+                ValidateEditEventArgs validate = new ValidateEditEventArgs(r, c);
+                ValidateEdit(this, validate);
+                editor = null;
+                cancel = validate.Cancel;
+            }
             if (!cancel)
             {
                 Row edited = Rows[r];

@@ -18,14 +18,17 @@ namespace C1.Win.C1FlexGrid
     public enum HighLightEnum { Never, Always, WithFocus }
     public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox, MultiRange }
     public enum ShowButtonsEnum { WithFocus, Always, Never, WhenEditing }
-    public enum DragModeEnum { Manual, Automatic, AutomaticCopy, AutomaticMove }
+    public enum DragModeEnum { Manual, Automatic, AutomaticCopy, AutomaticMove, Auto = Automatic }
     public enum DropModeEnum { None, Manual, Automatic }
     public enum DrawModeEnum { Normal, OwnerDraw }
     public enum KeyActionEnum { None, MoveDown, MoveAcross, MoveAcrossOut, MoveDownAcross }
     public enum NodeTypeEnum { Root, Parent, FirstChild, LastChild, NextSibling, PreviousSibling, FirstSibling, LastSibling }
     public enum HitTestTypeEnum { None, Cell, ColumnHeader, RowHeader, TopLeft, EditButton, Checkbox, OutlineBar, OutlineTree, ColumnResize, RowResize }
     public enum TextAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, GeneralTop, GeneralCenter, GeneralBottom }
-    public enum CellStyleEnum { Normal, Alternate, Fixed, Highlight, Focus, Editor, Search, Frozen, NewRow, EmptyArea, SelectedColumnHeader, SelectedRowHeader }
+    public enum CellStyleEnum { Normal, Alternate, Fixed, Highlight, Focus, Editor, Search, Frozen, NewRow, EmptyArea, SelectedColumnHeader, SelectedRowHeader, FirstCustomStyle }
+
+    public enum BorderStyleEnum { None, Flat, Double, Raised, Inset, Groove, Fillet, Dotted }
+    public enum BorderDirEnum { Both, Horizontal, Vertical }
 
     [Flags]
     public enum ScrollFlags { None = 0, AlwaysVisible = 1, ScrollByRowColumn = 2, DelayedScroll = 4, KeepMergedRangesVisible = 8 }
@@ -82,4 +85,21 @@ namespace C1.Win.C1FlexGrid
         public HitTestTypeEnum Type { get; }
         public Point Point { get; }
     }
+
+    /// <summary>A cell asked for its error text.</summary>
+    public class GetErrorInfoEventArgs : EventArgs
+    {
+        public GetErrorInfoEventArgs(int row, int col) { Row = row; Col = col; }
+        public int Row { get; }
+        public int Col { get; }
+        public string ErrorText { get; set; }
+    }
+    public delegate void GetErrorInfoEventHandler(object sender, GetErrorInfoEventArgs e);
+
+    /// <summary>An edited value about to be stored (read it from the grid's Editor); Cancel refuses it.</summary>
+    public class ValidateEditEventArgs : RowColEventArgs
+    {
+        public ValidateEditEventArgs(int row, int col) : base(row, col) { }
+    }
+    public delegate void ValidateEditEventHandler(object sender, ValidateEditEventArgs e);
 }

@@ -22,6 +22,9 @@ namespace C1.Win.C1FlexGrid
         public string ComboList { get; set; }
         public string EditMask { get; set; }
         public Image BackgroundImage { get; set; }
+        public StringTrimming Trimming { get; set; }
+        /// <summary>The cell border drawn with this style.</summary>
+        public CellBorder Border { get; } = new CellBorder();
 
         /// <summary>The settings as text: "BackColor:White;ForeColor:Black;Font:Arial, 9pt;TextAlign:LeftCenter;".</summary>
         public string BuildString()
@@ -69,7 +72,8 @@ namespace C1.Win.C1FlexGrid
             this[CellStyleEnum.Highlight].ForeColor = SystemColors.HighlightText;
         }
         public CellStyle this[string name] { get { CellStyle s; return styles.TryGetValue(name, out s) ? s : null; } }
-        public CellStyle this[CellStyleEnum name] { get { return this[name.ToString()]; } }
+        /// <summary>A built-in style; one the grid does not hold yet is made from Normal.</summary>
+        public CellStyle this[CellStyleEnum name] { get { return this[name.ToString()] ?? Add(name.ToString(), this["Normal"]); } }
         /// <summary>The style of the scrollable cells.</summary>
         public CellStyle Normal { get { return this[CellStyleEnum.Normal]; } }
         public int Count { get { return styles.Count; } }
@@ -128,6 +132,8 @@ namespace C1.Win.C1FlexGrid
         public override int Index { get { return grid == null ? -1 : grid.Rows.IndexOf(this); } }
         public int Height { get; set; } = -1;
         public int HeightDisplay { get { return Height < 0 ? (grid == null ? 17 : grid.Rows.DefaultSize) : Height; } set { Height = value; } }
+        /// <summary>A new style of the row's own, based on Normal and set as its style.</summary>
+        public CellStyle StyleNew { get { return Style != null && Style.Name == "Row" + Index ? Style : (Style = grid.Styles.Add("Row" + Index, grid.Styles[CellStyleEnum.Normal])); } }
         public object this[int col]
         {
             get { return this[grid.Cols[col]]; }
@@ -143,7 +149,7 @@ namespace C1.Win.C1FlexGrid
                 this[c] = value;
             }
         }
-        private object this[Column c]
+        internal object this[Column c]
         {
             get { object v; return data.TryGetValue(c, out v) ? v : null; }
             set { data[c] = value; grid?.Invalidate(); }
@@ -173,6 +179,8 @@ namespace C1.Win.C1FlexGrid
         }
         /// <summary>Visible and not hidden under a collapsed node.</summary>
         internal bool Shown { get { return Visible && !IsCollapsed; } }
+        /// <summary>The row is shown: visible and not under a collapsed node.</summary>
+        public bool IsVisible { get { return Shown; } }
     }
 
     public class Column : RowCol
@@ -188,6 +196,21 @@ namespace C1.Win.C1FlexGrid
         public new CellStyle Style { get { return base.Style ?? (base.Style = new CellStyle("Column" + Index) { Font = grid?.Font }); } set { base.Style = value; } }
         /// <summary>The style set for the column, null when it has none.</summary>
         internal CellStyle OwnStyle { get { return base.Style; } }
+        /// <summary>A new style of the column's own, based on Normal and set as its style.</summary>
+        public CellStyle StyleNew { get { return OwnStyle != null && OwnStyle.Name == "Column" + Index ? OwnStyle : (Style = grid.Styles.Add("Column" + Index, grid.Styles[CellStyleEnum.Normal])); } }
+        /// <summary>The alignment of the column's fixed (header) cells.</summary>
+        public TextAlignEnum TextAlignFixed { get; set; } = TextAlignEnum.GeneralCenter;
+        /// <summary>The value of the column's cell in the given row.</summary>
+        public object this[int row] { get { return grid.Rows[row][this]; } set { grid.Rows[row][this] = value; } }
+    }
+
+    /// <summary>The border of a cell style.</summary>
+    public class CellBorder
+    {
+        public BorderStyleEnum Style { get; set; }
+        public BorderDirEnum Direction { get; set; }
+        public int Width { get; set; } = 1;
+        public Color Color { get; set; } = Color.Empty;
     }
 
     /// <summary>A row of the outline tree.</summary>
@@ -201,6 +224,18 @@ namespace C1.Win.C1FlexGrid
         public object Data { get { return Row.Grid == null ? null : Row[Row.Grid.Tree.Column]; } set { Row[Row.Grid.Tree.Column] = value; } }
         public bool Collapsed { get { return collapsed; } set { collapsed = value; Row.Grid?.Invalidate(); } }
         public bool Expanded { get { return !collapsed; } set { Collapsed = !value; } }
+        /// <summary>Adds a node (a new row) as this node's last child, with data in the tree column.</summary>
+        public Node AddNode(NodeTypeEnum type, object data)
+        {
+            if (type != NodeTypeEnum.LastChild) throw new NotSupportedException("Only LastChild nodes are added here.");
+            int at = Row.Index + 1;
+            while (at < Row.Grid.Rows.Count && (Row.Grid.Rows[at].Node == null || Row.Grid.Rows[at].Node.Level > Level)) at++;
+            Row row = Row.Grid.Rows.Insert(at);
+            row.IsNode = true;
+            row.Node.Level = Level + 1;
+            if (Row.Grid.Tree.Column >= 0) row[Row.Grid.Tree.Column] = data;
+            return row.Node;
+        }
         /// <summary>The nearest node above with a smaller level.</summary>
         public Node Parent
         {

@@ -38,7 +38,7 @@ namespace Scope.Tests
     {
         public TestSignals() : base("Signals") { }
         public override void DetermineSignals() { }
-        public override IObjectTreeNode SignalGroupTree { get { return null; } }
+        public override IObjectTreeNode SignalGroupTree { get { return new AObjectTreeNode("Signals"); } }
         public override ISignal[] Array { get { return new ISignal[] { TestScope.Speed, TestScope.Current }; } }
         public override ISignal IdToSignal(int Id, int SubId, DsSignalTypes SignalType)
         {

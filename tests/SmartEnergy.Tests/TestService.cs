@@ -45,5 +45,7 @@ namespace SmartEnergy.Tests
         }
 
         public static string DeviceAddress { get { return values["DeviceAddress"]; } }
+        public static int SeTcpPort { get { return int.Parse(values["SeTcpPort"]); } }
+        public static int SeUdpPort { get { return int.Parse(values["SeUdpPort"]); } }
     }
 }

@@ -25,6 +25,14 @@ namespace Soc.Tests
 
         public override IPlugInManager PlugInManager { get { return plugIns; } }
         public override IDeviceManager DeviceManager { get { return Devices; } }
+
+        /// <summary>The exceptions the code under test reported to the user (instead of a message box).</summary>
+        public readonly List<Exception> Shown = new List<Exception>();
+
+        public override void ShowException(Exception e, object AnyParent)
+        {
+            Shown.Add(e);
+        }
     }
 
     /// <summary>The test settings (device.settings beside the test assembly).</summary>

@@ -15,6 +15,13 @@ namespace Vendor.DriveServiceTool.IFrame
 		IDmObject GetDmObject(string PartialPath);
 		IDmObject GetDmObject(System.Guid guid);
 		void FlushValue();
+		/// <summary>Binds the view to the same parameters of another axis.</summary>
+		void RelocateToAxis(IParaAxis axis);
+		/// <summary>Attaches and detaches the value callbacks of the view's controls.</summary>
+		void RegisterAllControlCallbacks();
+		void UnregisterAllControlCallbacks();
+		/// <summary>Raised when the view shuts down.</summary>
+		event IParaViewHandler AfterShutDown;
 	}
 
 	/// <summary>

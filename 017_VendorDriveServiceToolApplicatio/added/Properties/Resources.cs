@@ -27,6 +27,9 @@ namespace Vendor.DriveServiceTool.Applications.Properties
             return new Bitmap(width, height);
         }
 
+        internal static string Ask_InsertProgramFrame { get { return ResourceManager.GetString("Ask_InsertProgramFrame", Culture); } }
+        internal static string Caption_ScintillaLicence { get { return ResourceManager.GetString("Caption_ScintillaLicence", Culture); } }
+        internal static string Text_ScintillaLicence { get { return ResourceManager.GetString("Text_ScintillaLicence", Culture); } }
         internal static string AxesInProject { get { return ResourceManager.GetString("AxesInProject", Culture); } }
         internal static string DevicesInProject { get { return ResourceManager.GetString("DevicesInProject", Culture); } }
         internal static string Formatter_CopyOfFile { get { return ResourceManager.GetString("Formatter_CopyOfFile", Culture); } }
@@ -50,6 +53,8 @@ namespace Vendor.DriveServiceTool.Applications.Properties
         internal static string Text_SourceType_Device { get { return ResourceManager.GetString("Text_SourceType_Device", Culture); } }
         internal static string Text_SourceType_File { get { return ResourceManager.GetString("Text_SourceType_File", Culture); } }
         internal static string Text_SourceType_Restore { get { return ResourceManager.GetString("Text_SourceType_Restore", Culture); } }
+        internal static string Title_HelpBrowserDevice { get { return ResourceManager.GetString("Title_HelpBrowserDevice", Culture); } }
+        internal static string Title_HelpBrowserDeviceWithCulture { get { return ResourceManager.GetString("Title_HelpBrowserDeviceWithCulture", Culture); } }
         internal static string Wait_ExtractingDmObjectText { get { return ResourceManager.GetString("Wait_ExtractingDmObjectText", Culture); } }
         internal static string Wait_MergeDicWithDmObject { get { return ResourceManager.GetString("Wait_MergeDicWithDmObject", Culture); } }
         internal static string Wait_MergeDicWithFile { get { return ResourceManager.GetString("Wait_MergeDicWithFile", Culture); } }
@@ -58,6 +63,15 @@ namespace Vendor.DriveServiceTool.Applications.Properties
         internal static string Wait_TranslatingDmObject { get { return ResourceManager.GetString("Wait_TranslatingDmObject", Culture); } }
         internal static string Wait_UpdateFileName { get { return ResourceManager.GetString("Wait_UpdateFileName", Culture); } }
 
+        internal static Bitmap Color_fontHS { get { return Blank(16, 16); } }
+        internal static Bitmap Debug_Off24 { get { return Blank(24, 24); } }
+        internal static Bitmap Debug_On24 { get { return Blank(24, 24); } }
+        internal static Bitmap HistoryPause_32x32 { get { return Blank(32, 32); } }
+        internal static Bitmap HistoryPlay_32x32 { get { return Blank(32, 32); } }
+        internal static Bitmap HistoryRecord_32x32 { get { return Blank(32, 32); } }
+        internal static Bitmap LoadPlcProgramFromDevice32 { get { return Blank(32, 32); } }
+        internal static Bitmap ProgramCusorPos32 { get { return Blank(32, 32); } }
+        internal static Bitmap SavePlcProgramToDevice32 { get { return Blank(32, 32); } }
         internal static Bitmap BlueDawn21 { get { return Blank(200, 21); } }
         internal static Bitmap DeviceSet16 { get { return Blank(16, 16); } }
         internal static Bitmap DocInfo { get { return Blank(16, 16); } }

@@ -249,6 +249,8 @@ namespace Vendor.DriveServiceTool.ImportFilter
             // Read as ASCII, so non-ASCII characters in comments do not survive.
             AddRange(dict, File.ReadAllLines(csvFile, Encoding.ASCII));
         }
+        /// <summary>Adds the lines of a CSV file whose lines name their parameters by number.</summary>
+        public void Add(string csvFile) { Add((IParaDevice)null, csvFile); }
         public void AddLine(Dictionary<string, uint> dict, string line, uint ParaId, uint Index)
         {
             String key = string.Format("{0}_{1}", ParaId, Index);

@@ -4,6 +4,7 @@ using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.belsabex;
 using System.Xml.Serialization;
+using DigitalScopeRecordv1 = Vendor.DriveServiceTool.ExportFilter.DigitalScopeRecordv1;
 
 
 namespace Vendor.DriveServiceTool.SmartEnergyKernel
@@ -231,7 +232,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 
          try
          {
-            var record = new DigitalScopeRecord();
+            var record = new DigitalScopeRecordv1();
 
             string recordName = Dic.Translate("record from device {0} from {1}");
 
@@ -249,12 +250,12 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                                        recordNameWithoutFileSeperator,
                                        DateTime.Now,
                                        this.RootPath,
-                                       "",
-                                       "");
+                                       false,
+                                       false);
 
             // The record was just created empty, so the row added above is at index 0; the same
             // holds for the trigger and channels rows.
-            DigitalScopeRecord.RecordRow recordrow = record.Record[0];
+            DigitalScopeRecordv1.RecordRow recordrow = record.Record[0];
 
             record.TB_Trigger.AddTB_TriggerRow(Trigger.PreTriggerTime,
                                                Trigger.Level,
@@ -263,7 +264,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                                                Trigger.Mode.ToString(),
                                                recordrow);
 
-            DigitalScopeRecord.TB_TriggerRow triggerrow = record.TB_Trigger[0];
+            DigitalScopeRecordv1.TB_TriggerRow triggerrow = record.TB_Trigger[0];
             if (Trigger.Signal != null)
             {
                record.TB_TriggerSignal.AddTB_TriggerSignalRow(Trigger.Signal.Id,
@@ -280,7 +281,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             // The channel count is first stored as the total channel number and then reset to 0,
             // so it ends up counting only the active channels added below.
             record.TB_Channels.AddTB_ChannelsRow(Channels.Length, false, false, recordrow);
-            DigitalScopeRecord.TB_ChannelsRow channelsrow = record.TB_Channels[0];
+            DigitalScopeRecordv1.TB_ChannelsRow channelsrow = record.TB_Channels[0];
             channelsrow.Count = 0;
 
             //calc the number of used channels
@@ -322,7 +323,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                      channelsrow);
                   // The index i advances only for active channels, so it stays in step with the
                   // rows added to TB_Channel.
-                  DigitalScopeRecord.TB_ChannelRow currentChannel = record.TB_Channel[i++];
+                  DigitalScopeRecordv1.TB_ChannelRow currentChannel = record.TB_Channel[i++];
 
                   record.TB_Signal.AddTB_SignalRow(channel.Signal.Id,
                                                    channel.Signal.SubId,
@@ -358,7 +359,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                EndTransientRead(this);
             }
 
-            return record;
+            return ExportFilter.DigitalScopeRecordConverter.V1ToVact(record);
          }
          finally
          {

@@ -69,7 +69,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning
             // pictureBox1
             // 
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pictureBox1.Image = global::Vendor.DriveServiceTool.SE.ZalleZa.Properties.Resource._04_elvatix_small;
+            this.pictureBox1.Image = global::Vendor.DriveServiceTool.SE.ZalleZa.Properties.Resource._04_cyvonex_re_energy_small;
             this.pictureBox1.Location = new System.Drawing.Point(513, 0);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(270, 81);

@@ -11,7 +11,7 @@ using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Instruments;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.InstrumentsPool;
-using Vendor.DriveServiceTool.OEM.Resources;
+using Vendor.DriveServiceTool.OEM_Resources;
 using Vendor.DriveServiceTool.ParaControlBasics;
 using Vendor.DriveServiceTool.SmartEnergyKernel;
 using Vendor.DriveServiceTool.Tools;
@@ -394,7 +394,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
                     DrawGauge = false;
                     labelText.Visible = false;
                 }
-                else if (value == ViewState.DrawGauge)
+                else if (value == ViewState.Gauge)
                 {
                     Width = 150;
                     Height = 50;

@@ -2,7 +2,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 {
     using System;
     using Vendor.DriveServiceTool.SE.ZalleZa.Properties;
-    using OwnControls = Vendor.DriveServiceTool.SE.ZalleZa.OwnControls;    
+    using OwnControls = global::OwnControls;    
 
     /// <summary>
     /// Clock whose time is set from outside through TimeOfClock instead of read by the base class.

@@ -389,7 +389,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
         /// </summary>
         private void WritepLineMandatoryObjects()
         {
-            _sw.Write(Resource.MandatoryObjects);
+            _sw.Write(Properties.Resource.MandatoryObjects);
             _sw.WriteLine();
         }
 
@@ -397,7 +397,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
         {
             // The blank lines separate the resource block from the next section.
             _sw.WriteLine();
-            _sw.Write(Resource.OptionalObjects);
+            _sw.Write(Properties.Resource.OptionalObjects);
             _sw.WriteLine();
             _sw.WriteLine();
             _sw.WriteLine();

@@ -97,7 +97,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
             // The binary is written only once per helper instance and reused by later loads.
             if (!File.Exists(_tempFileName))
             {
-                File.WriteAllBytes(_tempFileName, Resource.gdb);
+                File.WriteAllBytes(_tempFileName, Properties.Resource.gdb);
             }
             ProcessStartInfo info = new ProcessStartInfo(_tempFileName);
             info.CreateNoWindow = true;

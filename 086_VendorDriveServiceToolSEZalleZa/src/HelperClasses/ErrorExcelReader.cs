@@ -21,6 +21,7 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using WinSymbol.Sets;
+using Vendor.DriveServiceTool.Abstracts;
 
 namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
 {

@@ -15,7 +15,8 @@ namespace Vendor.DriveServiceTool.DataSet
     {
         #region Public structure
 
-        public enum ProtocolHeaderLine { None, ShortFileName, FullFileName };
+        /// <summary>USER_FILLED: the caller writes the protocol's header itself, as with None.</summary>
+        public enum ProtocolHeaderLine { None, ShortFileName, FullFileName, USER_FILLED };
 
         public enum AxisDataFileContentType { Unknown, Setting, MotorData };
 

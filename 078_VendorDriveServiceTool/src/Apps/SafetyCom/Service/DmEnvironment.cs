@@ -148,7 +148,7 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
             UsbIoManager manager = new UsbIoManager(true);
             project.Add(manager);
             manager.Open();
-            com = manager[0u] as belsaBexChannel;
+            com = manager.ChildAt(0) as belsaBexChannel;
           }
           else
           {
@@ -156,7 +156,7 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
             TcpManager manager = new TcpManager(true);
             project.Add(manager);
             manager.Open(settings.TcpIpAddress, true);
-            com = manager[0u] as belsaBexChannel;
+            com = manager.ChildAt(0) as belsaBexChannel;
           }
           
           // save project

@@ -27,7 +27,7 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
             directories = new Directories();
             // Registers this object as the process-wide BService instance used by
             // OptionSettings.UserAppDocPath, so it must exist before settings paths are resolved.
-            BService.xxxinstance = this;
+            xxxServiceInstance = this;
 
    			// Invariant culture keeps number and date formatting independent of the machine's
    			// locale.

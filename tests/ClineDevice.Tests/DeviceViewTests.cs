@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ParaControls.Tests;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.clineDevice;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ParaControlBasics;
+using Vendor.DriveServiceTool.ParaControlLibrary;
+using Xunit;
+using static ClineDevice.Tests.ClineBench;
+
+namespace ClineDevice.Tests
+{
+    /// <summary>The device forms (motor data, control, encoder) open on a cline device and edit its parameters.</summary>
+    public class DeviceViewTests
+    {
+        [Theory]
+        [InlineData(typeof(CDx_MotorParameter))]
+        [InlineData(typeof(CDx_Control))]
+        [InlineData(typeof(CDx_Encoder))]
+        public void DeviceForm_ShowsTheDrivesValue_AndWritesAnEditedOneBack(Type form)
+        {
+            var frame = new TestFrame();
+            // the parameters the form names: those of its boxes and labels, and those its code reads (its ParameterList)
+            var designed = (Control)Activator.CreateInstance(form);
+            var ids = new SortedSet<uint>(All(designed).OfType<SubParaControl>()
+                .Where(c => !string.IsNullOrEmpty(c.IdPara) && c.IdPara != "-1").Select(c => uint.Parse(c.IdPara)));
+            Type list = form.GetNestedType("ParameterList");
+            if (list != null) foreach (object id in Enum.GetValues(list)) ids.Add(Convert.ToUInt32(id));
+            SubParaTextBox first = All(designed).OfType<SubParaTextBox>().First(b => ids.Contains(uint.Parse(b.IdPara)));
+            uint boxId = uint.Parse(first.IdPara), boxSub = uint.Parse(first.IdSubPara ?? "0");
+
+            using (var bench = new ClineBench())
+            {
+                bench.Drive.Set(boxId, boxSub, "0019");                         // 25 in the box the test edits
+                foreach (uint id in ids) bench.AddUInt16(id, 4);
+                var project = new BProject();                                   // the frame's project holds the drive
+                frame.NewProject(project);
+                project.Add(bench.Manager);
+                bench.Device.Online = true;
+
+                var view = (Control)Activator.CreateInstance(form, (IDmObject)bench.Set);
+                using (Show(view))
+                {
+                    var box = Find<SubParaTextBox>(view, first.Name);
+                    box.ShowValue(true);
+                    Assert.Equal("25", box.TextBox.Text.Trim());
+
+                    box.TextBox.Text = "31";                                    // the user edits the value
+                    box.FlushValue();
+                    Assert.Equal("001F", bench.Drive.Get(boxId, boxSub));
+                }
+            }
+        }
+    }
+}

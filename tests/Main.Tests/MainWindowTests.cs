@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using TD.SandDock;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    // The main program (013): its main window and dialogs, as Form1 and its menus open them.
+    public class MainWindowTests
+    {
+        private static IEnumerable<Control> AllControls(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
+        }
+
+        private static IEnumerable<ToolStripItem> AllItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem)
+                    foreach (ToolStripItem sub in AllItems((item as ToolStripDropDownItem).DropDownItems)) yield return sub;
+            }
+        }
+
+        [Fact]
+        public void The_main_window_opens_with_its_panes_menus_and_user_levels()
+        {
+            Form1 form = new Form1(new string[0]);
+            try
+            {
+                // Init builds the window and its service environment as OtherProgram does before Application.Run;
+                // the start-up steps that follow (wizard, last project) belong to the message loop and are not run here.
+                form.Init();
+
+                Assert.Equal(Vendor.DriveServiceTool.OEM_Resources.OEM.ProgramName, form.Text);
+                SandDockManager docking = AllControls(form).OfType<DockContainer>().First().Manager;
+                string[] panes = docking.GetDockControls().OfType<DockableWindow>().Select(w => w.Text).ToArray();
+                Assert.Equal(new[] { "Messages", "Parameter changes", "Project", "Properties", "Search" }, panes.OrderBy(p => p).ToArray());
+                Assert.True(form.MainMenuStrip.Items.Count >= 5);
+                // The user-level box lists the selectable levels (the level nobody has is left out).
+                ToolStripComboBox levels = AllItems(form.MainMenuStrip.Items).OfType<ToolStripComboBox>().First(c => c.Name == "UserLevel_toolStripComboBox");
+                Assert.Contains(BService.Instance.UserLevelName(Vendor.DriveServiceTool.Interfaces.UserLevels.Observer), levels.Items.Cast<string>());
+                Assert.DoesNotContain(BService.Instance.UserLevelName(Vendor.DriveServiceTool.Interfaces.UserLevels.NoOne), levels.Items.Cast<string>());
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Select_boot_loader_type_starts_on_the_first_device_and_returns_the_chosen_one()
+        {
+            using (SelectBootloaderType dlg = new SelectBootloaderType())
+            {
+                dlg.AddDevice("CDB3000", "Drive with boot loader");
+                dlg.AddDevice("CDD3000", "Drive without boot loader", false);
+                object first = null;
+                dlg.Shown += (s, e) =>
+                {
+                    first = dlg.SelectedDevice;
+                    dlg.SelectedDevice = "CDD3000";
+                    dlg.DialogResult = DialogResult.OK;
+                };
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+                Assert.Equal("CDB3000", first);
+                Assert.Equal("CDD3000", dlg.SelectedDevice);
+                Assert.False(dlg.showBooterDic["CDD3000"]);
+            }
+        }
+    }
+}

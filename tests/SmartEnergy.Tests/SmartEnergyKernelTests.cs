@@ -1,0 +1,71 @@
+using System;
+using System.Net;
+using System.Text;
+using BelsabexDevice;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.SmartEnergyKernel;
+using Xunit;
+
+namespace SmartEnergy.Tests
+{
+    public class SmartEnergyKernelTests
+    {
+        internal static BelsabexDeviceStandIn StartDevice(uint typeId)
+        {
+            BelsabexDeviceStandIn device = new BelsabexDeviceStandIn(IPAddress.Parse(TestSettings.DeviceAddress), TestSettings.SeTcpPort, TestSettings.SeUdpPort, typeId, "PV master");
+            device.Set(3, 0, Encoding.ASCII.GetBytes("roof 1\0"));
+            device.Set(6, 0, BitConverter.GetBytes(310u));
+            device.Set(0x267, 0, Encoding.ASCII.GetBytes("SE-30001\0"));
+            device.Set(1006, 0, BitConverter.GetBytes(16.5f));
+            device.Set(Vendor.DriveServiceTool.SE.ZalleZa.ParaID.DV_CAL_SERIALNUMBERDEV, 0, Encoding.ASCII.GetBytes("4711\0"));
+            return device;
+        }
+
+        /// <summary>
+        /// As the UDP manager opens a smart-energy device: its channel asks the device (the belsabex stand-in)
+        /// for its identification, the device manager (with the kernel's assembly registered) builds the
+        /// kernel's channel and device for the type; a parameter is written and read back through the channel,
+        /// one the device does not hold is refused, and so is a type the kernel does not list.
+        /// </summary>
+        [Fact]
+        public void KernelIdentifiesItsDeviceAndReadsAndWritesAParameter()
+        {
+            TestService service = TestService.Use();
+            service.Devices.Add(typeof(Vendor.DriveServiceTool.SmartEnergyKernel.SmartEnergy).Assembly);
+            string address = TestSettings.DeviceAddress;
+            using (BelsabexDeviceStandIn device = StartDevice(30001u))
+            {
+                SmartEnergyUDPChannel probe = new SmartEnergyUDPChannel(address, TestSettings.SeUdpPort, true);
+                IDeviceIdentification ident = probe.DeviceIdentification_Online;
+                probe.Close();
+                Assert.Equal(30001u, ident.DeviceID);
+                Assert.Equal("PV master", ident.DeviceName);
+                Assert.Equal("roof 1", ident.AliasName);
+                Assert.Equal("16.5A", ident.PowerStage);
+
+                ICom com = service.Devices.CreateIpChannelInstance(ident.DeviceID, address, TestSettings.SeUdpPort, null, true);
+                SmartEnergyUDPChannel channel = Assert.IsType<SmartEnergyUDPChannel>(com);
+                try
+                {
+                    IParaDevice dev = service.Devices.CreateDeviceInstance(ident.DeviceID, com);
+                    Assert.IsType<Vendor.DriveServiceTool.SmartEnergyKernel.SmartEnergy>(dev);
+                    Assert.Equal(30001u, dev.DeviceIdentification.DeviceID);
+
+                    channel.WriteParaStreamSync(-1, 6, 0, BitConverter.GetBytes(311u));
+                    Assert.Equal(311u, BitConverter.ToUInt32(device.Get(6, 0), 0));
+                    byte[] data = null;
+                    channel.ReadParaStreamSync(-1, 6, 0, 1, ref data);
+                    Assert.Equal(311u, BitConverter.ToUInt32(data, 0));
+
+                    data = null;
+                    Assert.ThrowsAny<Exception>(() => channel.ReadParaStreamSync(-1, 0x9999, 0, 1, ref data));
+                }
+                finally
+                {
+                    channel.Close();
+                }
+            }
+            Assert.Null(service.Devices.Entry(30099u));
+        }
+    }
+}
