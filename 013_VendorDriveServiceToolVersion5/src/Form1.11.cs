@@ -69,6 +69,8 @@ using Vendor.DriveServiceTool.Controls.HtmlView;
 
 
 using Service = Vendor.DriveServiceTool.Abstracts.ABaseService;
+// The running service (ServiceEnv) is a GuiService, which holds the timer, speed and directory members read below.
+using BService = Vendor.DriveServiceTool.GuiServices.GuiService;
 
 namespace Vendor.DriveServiceTool.Version5
 {

@@ -88,7 +88,7 @@ namespace Vendor.DriveServiceTool.Version5 {
         // saved here and put back afterwards.
         int aIdxBeforePopulate = UserLevel_toolStripComboBox.SelectedIndex;
         _ProjectUserLevel.DropDownItems.Clear();
-        foreach (object aObj in Enum.GetValues(typeof(UserLevels))) {
+        foreach (object aObj in System.Linq.Enumerable.Distinct((UserLevels[])Enum.GetValues(typeof(UserLevels)))) {
           // Factory_Configuration is never offered in this menu.
           if (((UserLevels)aObj) != UserLevels.Factory_Configuration) {
             ToolStripMenuItem aMenu = new ToolStripMenuItem(BService.Instance.UserLevelName((UserLevels)aObj));

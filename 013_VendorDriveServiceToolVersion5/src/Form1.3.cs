@@ -302,7 +302,7 @@ namespace Vendor.DriveServiceTool.Version5
       // change of names. Its -1 when nothing is selected is restored as it was.
       int index = this.UserLevel_toolStripComboBox.SelectedIndex;
       this.UserLevel_toolStripComboBox.Items.Clear();
-      foreach ( UserLevels userLevel in System.Enum.GetValues( typeof( UserLevels ) ) )
+      foreach ( UserLevels userLevel in System.Linq.Enumerable.Distinct( ( UserLevels[] ) System.Enum.GetValues( typeof( UserLevels ) ) ) )
       {
         if ( userLevel != UserLevels.MenuAccessLevel )
         {

@@ -233,7 +233,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             if (device_comboBox.Items.Count > 0)
                 device_comboBox.SelectedIndex = 0;
-            foreach (UserLevels Level in Enum.GetValues(typeof(UserLevels)))
+            foreach (UserLevels Level in System.Linq.Enumerable.Distinct((UserLevels[])Enum.GetValues(typeof(UserLevels))))
             {
                 Level_comboBox.Items.Add(Level);
             }

@@ -255,6 +255,7 @@ namespace Vendor.DriveServiceTool.Interfaces
 		/// Unlike Flush, this returns a result instead of requiring the caller to wait for
 		/// completion.
 		/// </summary>
+		bool FlushAnyTime();
 		bool FlushAnyTime(OnlineAccessPriority prio);
         bool IsFlushAnyTimePending
         {

@@ -507,6 +507,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             foreach (IDmObject c in Nodes.ToArray()) if (c.Dirty) c.Flush(prio);
         }
+        public bool FlushAnyTime() { return FlushAnyTime(OnlineAccessPriority.Normal); }
         public virtual bool FlushAnyTime(OnlineAccessPriority prio)
         {
             if (!Online) { flushAnyTimePending = true; return false; }

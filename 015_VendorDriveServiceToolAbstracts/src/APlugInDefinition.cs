@@ -24,6 +24,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             DeviceVisualizationPathString = new string[0];
             SoftwareStatus = SoftwareStatus.Valid;
             PlugInType = PlugInType.Full;
+            DialogManager = new ADialogManager();
         }
 
         /// <summary>Reads the description from the attributes of the package assembly.</summary>

@@ -44,7 +44,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// Restarts the device and waits for it. When the user may save inside the device (saveAllowed),
         /// he is asked first whether the setting is to be stored inside the device; Cancel stops the restart.
         /// </summary>
-        public void RestartDevice(bool saveAllowed)
+        public void RestartDevice(bool saveAllowed = false)
         {
             if (!RestartDeviceAllowed) throw new System.InvalidOperationException("The device cannot be restarted (offline or active)");
             if (saveAllowed)

@@ -52,3 +52,8 @@ namespace Vendor.DriveServiceTool.DigitalScope.Util { }
 namespace AlveroKernelTool.General.Generic { }
 namespace AlveroKernelTool.HashEncryption { }
 namespace AlveroKernelTool.IO { }
+// The namespaces ServoA_DigitalOutputs imports (under the older Vendor.ZenteVan names) and does not use.
+namespace Vendor.DriveServiceTool.Devices { }
+namespace Vendor.DriveServiceTool.ParaInstruments { }
+namespace Vendor.DriveServiceTool.Kernel { }
+namespace Vendor.DriveServiceTool.GeneralResources.StringResources { }

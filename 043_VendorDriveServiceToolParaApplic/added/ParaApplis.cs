@@ -115,8 +115,6 @@ namespace Vendor.DriveServiceTool.ParaApplications
             set { if (paraView != null) paraView.ParaSet = value; }
         }
 
-        public override IDmObject LinkObject => paraView?.ParaSet ?? base.LinkObject;
-
         /// <summary>The object the application was opened for.</summary>
         protected IDmObject Group => base.LinkObject;
 

@@ -18,7 +18,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     /// the parameter and signal controls that share its Parent.
     /// </summary>
     [DefaultEvent("BecomeDirty")]
-	public class ParaView : UserControl, IParaView
+	public class ParaView : ParaViewControl, IParaView
 	{
         private bool preparedForPreview = false; //if true, the preview was already prepared to show the parent control as the device
 

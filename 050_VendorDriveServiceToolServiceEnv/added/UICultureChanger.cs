@@ -35,17 +35,23 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
         /// <summary>Applies the resources of the culture to every known form and the components its fields hold.</summary>
         public void ApplyCulture(CultureInfo culture)
         {
-            foreach (Form form in forms.ToArray())
+            this.culture = culture;
+            foreach (Form form in forms.ToArray()) ApplyCultureToForm(form);
+        }
+
+        private CultureInfo culture = CultureInfo.CurrentUICulture;
+
+        /// <summary>Applies the culture last given to ApplyCulture to the one form, also to one not added (owned forms, dialogs).</summary>
+        public void ApplyCultureToForm(Form form)
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(form.GetType());
+            Apply(resources, form, "$this", culture);
+            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
             {
-                ComponentResourceManager resources = new ComponentResourceManager(form.GetType());
-                Apply(resources, form, "$this", culture);
-                foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+                if (typeof(Component).IsAssignableFrom(field.FieldType))
                 {
-                    if (typeof(Component).IsAssignableFrom(field.FieldType))
-                    {
-                        object component = field.GetValue(form);
-                        if (component != null) Apply(resources, component, field.Name, culture);
-                    }
+                    object component = field.GetValue(form);
+                    if (component != null) Apply(resources, component, field.Name, culture);
                 }
             }
         }

@@ -413,18 +413,18 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                         {
                         try
                             {
-                            string key = Path.GetFileNameWithoutExtension(file.Name);
+                            string key = System.IO.Path.GetFileNameWithoutExtension(file.Name);
                             // The hide prefix and suffix are compared against the name in the same
                             // case the setters forced on them, while the key keeps the file's own
                             // casing. With _HideFileNameStart "AB" and _HideFileNameEnd
                             // "_MOTDATA", the file "abEnc1_motdata.csv" becomes key "Enc1": the
                             // 2-character prefix leaves "Enc1_motdata", and the 8-character suffix
                             // is then cut off.
-                            if (((_UpperCase) ? Path.GetFileNameWithoutExtension(key).ToUpper(CultureInfo.InvariantCulture)
-                                : Path.GetFileNameWithoutExtension(key).ToLower(CultureInfo.InvariantCulture)).StartsWith(_HideFileNameStart))
+                            if (((_UpperCase) ? System.IO.Path.GetFileNameWithoutExtension(key).ToUpper(CultureInfo.InvariantCulture)
+                                : System.IO.Path.GetFileNameWithoutExtension(key).ToLower(CultureInfo.InvariantCulture)).StartsWith(_HideFileNameStart))
                                 key = key.Substring(_HideFileNameStart.Length, key.Length - _HideFileNameStart.Length);
-                            if (((_UpperCase) ? Path.GetFileNameWithoutExtension(key).ToUpper(CultureInfo.InvariantCulture)
-                                : Path.GetFileNameWithoutExtension(key).ToLower(CultureInfo.InvariantCulture)).EndsWith(_HideFileNameEnd))
+                            if (((_UpperCase) ? System.IO.Path.GetFileNameWithoutExtension(key).ToUpper(CultureInfo.InvariantCulture)
+                                : System.IO.Path.GetFileNameWithoutExtension(key).ToLower(CultureInfo.InvariantCulture)).EndsWith(_HideFileNameEnd))
                                 key = key.Substring(0, key.Length - _HideFileNameEnd.Length);
                             string partialPath = "";
                             if (_ShowPartialPath)
@@ -445,7 +445,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                                     }
                                 partialPath.TrimStart(new char[] { '\\', '/', ':' });
 
-                                key = Path.Combine(partialPath, key);
+                                key = System.IO.Path.Combine(partialPath, key);
                                 // Path separators in the combined key are shown as arrows in the
                                 // list, so the key text differs from the real path.
                                 key = key.Replace("\\", " ---> ");

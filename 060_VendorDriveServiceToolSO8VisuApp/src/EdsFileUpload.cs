@@ -164,7 +164,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             
             get
             {
-                return Path.Combine(this.EdsFileDefaultDir, this.EdsFileDefaultName);
+                return System.IO.Path.Combine(this.EdsFileDefaultDir, this.EdsFileDefaultName);
             }
         }
 

@@ -8,8 +8,9 @@ using Vendor.DriveServiceTool.ParaApplications;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 
-using O  = Vendor.DriveServiceTool.SO8.Kernel.Objects;
-using OC = Vendor.DriveServiceTool.ObjectDictionary.BaseObjectConst;
+// Unused aliases of namespaces no part holds (nothing below reads O or OC):
+// using O  = Vendor.DriveServiceTool.SO8.Kernel.Objects;
+// using OC = Vendor.DriveServiceTool.ObjectDictionary.BaseObjectConst;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.ParaControlBasics;
 using Vendor.DriveServiceTool.ParaControlLibrary;

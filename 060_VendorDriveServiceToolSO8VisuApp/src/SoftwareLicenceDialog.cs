@@ -60,7 +60,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 			// ParaView has to be assigned before ParaSet so that the base class can pass the set
 			// into the view.
 			this.paraView1.ParentControl = this;
-			this.ParaView = this.paraView1 as IParaView;
+			this.ParaView = this.paraView1;
 			Init();
 
 		}
@@ -184,8 +184,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 		private void buttonContinue_Click(object sender, System.EventArgs e)
         {    
 
-			IParaGroup group = null;
-			IParameter hexDecWord = null;
+			IPara group = null;
+			ISubPara hexDecWord = null;
 
 			// Only the letter "h" is stripped, so a key typed as "ABCDh" parses as hex; "0x"
 			// prefixes and uppercase "H" are left in place and fail the hex parse.
@@ -216,7 +216,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 		, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 
-			IParameter parameter660 = null;
+			ISubPara parameter660 = null;
 
 			// Parameter 660 is written after the key so that the key already sitting in parameter
 			// 693 is what gets saved to non-volatile memory.

@@ -224,7 +224,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 			}
 		}
 
-		bool inside_StopManualMode;
+		// bool inside_StopManualMode;   (declared in ManualMode.cs)
 
 		private void StopManualMode()
 		{

@@ -17,7 +17,7 @@ using Vendor.DriveServiceTool.ParaControlBasics;
 using Vendor.DriveServiceTool.ParaControlLibrary;
 
 
-using SO8KernelDriveHandle = Vendor.DriveServiceTool.Kernel.SO8KernelDriveHandle;
+// using SO8KernelDriveHandle = Vendor.DriveServiceTool.Kernel.SO8KernelDriveHandle;   (unused; no part holds it)
 using Vendor.DriveServiceTool.Controls;
 using Vendor.DriveServiceTool.S08.VisuTools;
 

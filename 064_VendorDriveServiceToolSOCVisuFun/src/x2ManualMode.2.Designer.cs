@@ -613,7 +613,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
             // subParaSingleBitEditContainer1
             //
             resources.ApplyResources(this.subParaSingleBitEditContainer1, "subParaSingleBitEditContainer1");
-            this.subParaSingleBitEditContainer1.Bit = ((uint)(15u));
+            this.subParaSingleBitEditContainer1.Bit = (int)((uint)(15u));
             this.subParaSingleBitEditContainer1.Controls.Add(this.radioButton7);
             this.subParaSingleBitEditContainer1.Controls.Add(this.radioButton4);
             this.subParaSingleBitEditContainer1.F1Enable = true;

@@ -51,6 +51,13 @@ namespace Vendor.DriveServiceTool.Tools
             }
         }
 
+        /// <summary>Copies every parameter of the setting into the device without showing the dialog.</summary>
+        public int CopyWithoutDialog()
+        {
+            for (int i = 0; i < parameters.Items.Count; i++) parameters.SetItemChecked(i, true);
+            return Copy();
+        }
+
         /// <summary>Copies the checked parameters into the device; the messages of the copy are listed.</summary>
         public int Copy()
         {

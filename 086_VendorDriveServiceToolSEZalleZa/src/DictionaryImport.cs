@@ -79,11 +79,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 					// The target folder sits beside the projects folder, in "Parameter views"
 					// under its parent.
 					String dirProgramData = new DirectoryInfo(BService.Instance.Directories.DirProjects).Parent.FullName.ToString();
-					dirProgramData = Path.Combine(dirProgramData, "Parameter views");
+					dirProgramData = System.IO.Path.Combine(dirProgramData, "Parameter views");
 
-					String fileDict = Path.Combine(dirProgramData, "DISPDictionary.dmculdic");
-					String fileErrHist = Path.Combine(dirProgramData, "ErrorHistory.dmculdic");
-					String fileErrTxt = Path.Combine(new System.IO.FileInfo(openFileDialog.FileName).DirectoryName, "ErrorText.txt");
+					String fileDict = System.IO.Path.Combine(dirProgramData, "DISPDictionary.dmculdic");
+					String fileErrHist = System.IO.Path.Combine(dirProgramData, "ErrorHistory.dmculdic");
+					String fileErrTxt = System.IO.Path.Combine(new System.IO.FileInfo(openFileDialog.FileName).DirectoryName, "ErrorText.txt");
 
 					// Only the dictionary file is written; the import is fixed to column 1 and the
 					// "de" culture.

@@ -18,6 +18,7 @@ using Vendor.DriveServiceTool.SmartEnergyKernel;
 using Vendor.DriveServiceTool.ParaControlLibrary;
 using System.Data.Odbc;
 using Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses;
+using IDmObjectTr = Vendor.DriveServiceTool.Interfaces.IDmObject;
 
 
 namespace Vendor.DriveServiceTool.SE.ZalleZa {

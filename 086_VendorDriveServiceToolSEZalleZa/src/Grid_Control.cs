@@ -20,7 +20,9 @@ using Vendor.DriveServiceTool.SmartEnergyKernel;
 
 using Vendor.DriveServiceTool.ParaControlLibrary;
 using Vendor.DriveServiceTool.ParaControlBasics;
-using Vendor.DriveServiceTool.OEM.Resources.SmartEnergyRessources;
+// GroupUniqueIdentification: this assembly holds it in SmartEnergyRessources (no OEM.Resources namespace).
+using GroupUniqueIdentification = Vendor.DriveServiceTool.SE.ZalleZa.SmartEnergyRessources.GroupUniqueIdentification;
+using IDmObjectTr = Vendor.DriveServiceTool.Interfaces.IDmObject;
 
 using System.Data.Odbc;
 

@@ -319,7 +319,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             try
             {
                 // looking for bit 14 and 15 in PARA_DISP_UINT32
-                uint status = _paraSet.Parameter(ParaID.PARA_DISP_UINT32)[13].DirectAsUnsigned;
+                uint status = (uint)_paraSet.Parameter(ParaID.PARA_DISP_UINT32)[13].DirectAsUnsigned;
                 // Bit 15 of sub-parameter 13 drives the Q-limit lamp and label. Bit 14 drives the
                 // grid-stability lamp. The lamps only ever turn red here; they are never reset to
                 // their designer colour.

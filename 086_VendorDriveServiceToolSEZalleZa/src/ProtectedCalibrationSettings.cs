@@ -151,7 +151,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             {
                 BService.Instance.ProgressView.Text = string.Format(_dic.Translate("Polling bitvalue for [{0}/{1}]"), GetNameForValue(id), subid);
                 var timeout_seconds = 5;
-                var readValue = _paraSet.Parameter(id)[subid].DirectAsUnsigned;
+                var readValue = (uint)_paraSet.Parameter(id)[subid].DirectAsUnsigned;
                 var watch = new Stopwatch();
                 watch.Start();
                 while (!CheckReadValue(readValue, compareValue, maskedValue))
@@ -160,7 +160,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     {
                         throw new Exception(string.Format(_dic.Translate("Timout reached for parameter [{0}/{1}]"), id, subid));
                     }
-                    readValue = _paraSet.Parameter(id)[subid].DirectAsUnsigned;
+                    readValue = (uint)_paraSet.Parameter(id)[subid].DirectAsUnsigned;
                     System.Threading.Thread.Sleep(100);
                 }
                 watch.Stop();

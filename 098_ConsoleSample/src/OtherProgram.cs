@@ -46,14 +46,14 @@ namespace ConsoleSample
         /// Selects both the plug-in device type and which parameter example branch runs later; with
         /// Cline_RS232 only parameters 1 and 2 are read.
         /// </summary>
-        static uint PlugDeviceID = (uint)DriveServiceEnvironment.DeviceTypeID.Cline_RS232;
+        static uint PlugDeviceID = (uint)DriveServiceEnvironment.DeviceTypeID.CDA3000;
 
 
         /// <summary>
         /// Only read when connect is PlugIn; PlugIn itself is not a valid value here, as the
         /// ShowTitle switch has no case for it.
         /// </summary>
-        static InterfaceType PlugInterface = InterfaceType.TCPIP;
+        static InterfaceType PlugInterface = InterfaceType.TCP_IP;
         static string[] Intro = new string[] {  "This sample shows how to",
                                                 "- Create an empty project",
                                                 "- Get device identification information outside project",
@@ -77,7 +77,7 @@ namespace ConsoleSample
                 {
                 switch (PlugInterface)
                     {
-                    case InterfaceType.TCPIP:
+                    case InterfaceType.TCP_IP:
                         Console.WriteLine("    Useable for devices of type {0} supporting TCP/IP on IP {1}",
                                 Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID), IP);
                         break;
@@ -159,6 +159,7 @@ namespace ConsoleSample
        /// </summary>
        public void Main(string[] args)
             {
+            if (args.Length > 0) IP = args[0]; // the device address, when given as first argument
             if (!ShowIntro())
                 return;
 
@@ -256,63 +257,63 @@ namespace ConsoleSample
                     // The numeric ID is converted back to the enum to compare against known device
                     // types; an ID not defined in the enum reaches the last else branch.
                     if ((DriveServiceEnvironment.DeviceTypeID)
-                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.Global_SimuDevice)
+                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == default(DriveServiceEnvironment.DeviceTypeID)) // Global_SimuDevice: no simulated device in the contracts
                         {
                         // Global_SimuDevice
                         Console.WriteLine("Parameter 1[0] = {0}",
                             dsEnv.SubPara_NativeReadNumeric(PlugInterface, Plug, PlugDeviceID, 1, 0,
-                                        DriveServiceEnvironment.SubPara_ValueTypes.NUMERIC_UInt32, true));
+                                        DriveServiceEnvironment.SubPara_ValueTypes.uint32, true));
 
                         Console.WriteLine("Parameter 3[0] = {0}",
                             dsEnv.SubPara_NativeReadString(PlugInterface, Plug, PlugDeviceID, 3, 0, 31, true));
                         }
                     else if ((DriveServiceEnvironment.DeviceTypeID)
-                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.Servo_One ||
+                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.ServoOne_AC ||
                         (DriveServiceEnvironment.DeviceTypeID)
-                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.Servo_One_USB ||
+                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.ServoOne_DC ||
                         (DriveServiceEnvironment.DeviceTypeID)
-                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.Servo_One_UDP ||
+                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.ServoOne_Safety_AC ||
                         (DriveServiceEnvironment.DeviceTypeID)
-                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.Servo_One_RS485 ||
+                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.ServoOne_Safety_DC ||
                         (DriveServiceEnvironment.DeviceTypeID)
-                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.Servo_One_XMLHTTP)
+                        Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.ServoOneCM)
                         {
                         // Servo One
                         Console.WriteLine("Parameter 1[0] = {0}",
                             dsEnv.SubPara_NativeReadNumeric(PlugInterface, Plug, PlugDeviceID, 1, 0,
-                                        DriveServiceEnvironment.SubPara_ValueTypes.NUMERIC_Int32, true));
+                                        DriveServiceEnvironment.SubPara_ValueTypes.int32, true));
                         Console.WriteLine("Parameter 2[0] = {0}",
                             dsEnv.SubPara_NativeReadString(PlugInterface, Plug, PlugDeviceID, 2, 0, 32, true));
 
                         // The original value of 450[0] is kept so it can be written back after the
                         // test write.
                         ushort TMP_OLD = ((ushort)dsEnv.SubPara_NativeReadNumeric(PlugInterface, Plug, PlugDeviceID, 450, 0,
-                                        DriveServiceEnvironment.SubPara_ValueTypes.NUMERIC_UInt16, true));
+                                        DriveServiceEnvironment.SubPara_ValueTypes.uint16, true));
                         Console.WriteLine("Parameter 450[0] = {0}", TMP_OLD);
 
                         ushort TMP_NEW = 3;
                         Console.WriteLine("Set to new value 450[0] = {0}", TMP_NEW);
                         // The new value is applied to the device; if this or the next read throws,
                         // the restore below is skipped and the device keeps value 3.
-                        dsEnv.SubPara_NativeWrite(PlugInterface, Plug, PlugDeviceID, 450, 0, DriveServiceEnvironment.SubPara_ValueTypes.NUMERIC_UInt16, TMP_NEW, true);
+                        dsEnv.SubPara_NativeWrite(PlugInterface, Plug, PlugDeviceID, 450, 0, DriveServiceEnvironment.SubPara_ValueTypes.uint16, TMP_NEW, true);
                         Console.WriteLine("Parameter 450[0] = {0}",
                             (dsEnv.SubPara_NativeReadNumeric(PlugInterface, Plug, PlugDeviceID, 450, 0,
-                                        DriveServiceEnvironment.SubPara_ValueTypes.NUMERIC_UInt16, true)));
+                                        DriveServiceEnvironment.SubPara_ValueTypes.uint16, true)));
 
                         Console.WriteLine("Reset to old value 450[0] = {0}", TMP_OLD);
                         // Restores the saved value so the demo leaves the device as it found it on
                         // success.
-                        dsEnv.SubPara_NativeWrite(PlugInterface, Plug, PlugDeviceID, 450, 0, DriveServiceEnvironment.SubPara_ValueTypes.NUMERIC_UInt16, TMP_OLD, true);
+                        dsEnv.SubPara_NativeWrite(PlugInterface, Plug, PlugDeviceID, 450, 0, DriveServiceEnvironment.SubPara_ValueTypes.uint16, TMP_OLD, true);
                         Console.WriteLine("Parameter 450[0] = {0}",
                             dsEnv.SubPara_NativeReadNumeric(PlugInterface, Plug, PlugDeviceID, 450, 0,
-                                        DriveServiceEnvironment.SubPara_ValueTypes.NUMERIC_UInt16, true));
+                                        DriveServiceEnvironment.SubPara_ValueTypes.uint16, true));
                         }
-                    else if ((DriveServiceEnvironment.DeviceTypeID)System.Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.Cline_RS232)
+                    else if ((DriveServiceEnvironment.DeviceTypeID)System.Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID) == DriveServiceEnvironment.DeviceTypeID.CDA3000)
                         {
                         // cline
                         Console.WriteLine("Parameter 1[0] = {0}",
                             dsEnv.SubPara_NativeReadNumeric(PlugInterface, Plug, PlugDeviceID, 1, 0,
-                                        DriveServiceEnvironment.SubPara_ValueTypes.NUMERIC_Int32, true));
+                                        DriveServiceEnvironment.SubPara_ValueTypes.int32, true));
                         Console.WriteLine("Parameter 2[0] = {0}",
                             dsEnv.SubPara_NativeReadString(PlugInterface, Plug, PlugDeviceID, 2, 0, 32, true));
                         }

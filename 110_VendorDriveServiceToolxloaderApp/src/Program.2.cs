@@ -43,7 +43,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
             {
                 // The domain is created first so that OtherProgram and everything it loads run
                 // inside it; appPlugInDlls is filled by the same call.
-                AppDomain domain = DomainBaseServices.CreateDomain("DM5_Domain", out appPlugInDlls);
+                AppDomain domain = DomainBaseServices.CreateDomain("DM5_Domain", ref appPlugInDlls);
 
                 Type t = typeof(OtherProgram);
 

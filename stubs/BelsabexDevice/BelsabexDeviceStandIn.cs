@@ -60,6 +60,12 @@ namespace BelsabexDevice
         /// <summary>Puts a file into the device's file system, e.g. @"\FLASH\setup.txt" (folders are made).</summary>
         public void AddFile(string path, byte[] content) { fileSystem.AddFile(path, content); }
 
+        /// <summary>The content of a file in the device's file system, or null when there is none.</summary>
+        public byte[] GetFile(string path) { return fileSystem.GetFile(path); }
+
+        /// <summary>Describes a parameter to the frame scan (see StandInParameters.Describe).</summary>
+        public void Describe(uint id, string name, byte dataType, uint count) { paras.Describe(id, name, dataType, count); }
+
         private static ulong Key(uint id, uint subId) { return ((ulong)id << 32) | subId; }
 
         /// <summary>Sets a parameter value as the device holds it.</summary>

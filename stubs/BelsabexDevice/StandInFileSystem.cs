@@ -1,6 +1,6 @@
 // Stand-in for a belsabex drive's file system service, part of the drive stand-in: the commands of the
-// belsabex file system (version, user, quit, pwd, cd, dir, DirMore, status, open, Read, close,
-// maxDataLen, setTime) on folders and files kept in memory. Argument frames: start code 0x335AA719,
+// belsabex file system (version, user, quit, pwd, cd, dir, DirMore, status, open, Read, Write, close,
+// mkDir, delFile, maxDataLen, setTime) on folders and files kept in memory. Argument frames: start code 0x335AA719,
 // CRC-32 of format, length and data, format (0 binary, 1 string, 4 UInt32, 7 Int32), length, data.
 using System;
 using System.Collections.Generic;
@@ -25,7 +25,7 @@ namespace BelsabexDevice
 
         private readonly Node root = new Node();
         private readonly List<string> cwd = new List<string>();
-        private byte[] openFile;
+        private Node openFile;
 
         public void AddFile(string path, byte[] content)
         {
@@ -41,6 +41,18 @@ namespace BelsabexDevice
                     node = next;
                 }
                 node.Content = content;
+            }
+        }
+
+        /// <summary>The content of a file, e.g. @"\FLASH\setup.txt", or null when there is none.</summary>
+        public byte[] GetFile(string path)
+        {
+            lock (root)
+            {
+                Node node = root;
+                foreach (string part in path.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
+                    if (!node.Childs.TryGetValue(part, out node)) return null;
+                return node.Content;
             }
         }
 
@@ -66,7 +78,15 @@ namespace BelsabexDevice
                 switch (cmd.ToLowerInvariant())
                 {
                     case "version": ret.Add("V1.0.0"); break;
-                    case "user": case "quit": case "settime": case "close": break;
+                    case "user": case "quit": case "settime": break;
+                    case "close": openFile = null; break;
+                    case "mkdir":
+                        if (!Cwd.Childs.ContainsKey((string)args[0])) Cwd.Childs[(string)args[0]] = new Node { Parent = Cwd };
+                        break;
+                    case "delfile":
+                        if (Cwd.Childs.TryGetValue((string)args[0], out node) && node.Content != null) Cwd.Childs.Remove((string)args[0]);
+                        else status = NoSuchFileOrDir;
+                        break;
                     case "maxdatalen": ret.Add((uint)MaxDataLen); break;
                     case "pwd": ret.Add("\\" + string.Join("\\", cwd)); break;
                     case "cd":
@@ -86,14 +106,28 @@ namespace BelsabexDevice
                         ret.Add((node.Content == null ? 0x27 : 0x07).ToString("X"));   // readable, writeable, deleteable (+ directory)
                         break;
                     case "open":
-                        if (Cwd.Childs.TryGetValue((string)args[1], out node) && node.Content != null) openFile = node.Content;
+                        string mode = (string)args[0], name = (string)args[1];
+                        if (Cwd.Childs.TryGetValue(name, out node) && node.Content != null)
+                            openFile = node;
+                        else if (mode != "r" && !Cwd.Childs.ContainsKey(name))
+                            Cwd.Childs[name] = openFile = new Node { Parent = Cwd, Content = new byte[0] };
                         else status = NoSuchFileOrDir;
+                        if (status == NoError && mode == "w") openFile.Content = new byte[0];
+                        break;
+                    case "write":
+                        int at = (int)args[0];
+                        byte[] bytes = args[1] is string ? Encoding.ASCII.GetBytes((string)args[1]) : (byte[])args[1];
+                        byte[] content = openFile.Content;
+                        if (content.Length < at + bytes.Length) Array.Resize(ref content, at + bytes.Length);
+                        Array.Copy(bytes, 0, content, at, bytes.Length);
+                        openFile.Content = content;
+                        ret.Add(at + bytes.Length);
                         break;
                     case "read":
                         int position = (int)args[0], length = Math.Min((int)args[1], MaxDataLen);
-                        byte[] block = openFile.Skip(position).Take(length).ToArray();
+                        byte[] block = openFile.Content.Skip(position).Take(length).ToArray();
                         int next = position + block.Length;
-                        ret.Add(next >= openFile.Length ? -1 : next);
+                        ret.Add(next >= openFile.Content.Length ? -1 : next);
                         ret.Add(block.Length);
                         ret.Add(block);
                         break;

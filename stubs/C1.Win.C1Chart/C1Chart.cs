@@ -82,7 +82,7 @@ namespace C1.Win.C1Chart
 
         public C1Chart()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             ChartArea = new ChartArea(this);
             ChartGroups = new ChartGroups(this);
             Header = new Title(this);

@@ -131,6 +131,9 @@ namespace C1.Win.C1FlexGrid
         internal bool IsNew { get; set; }
         public override int Index { get { return grid == null ? -1 : grid.Rows.IndexOf(this); } }
         public int Height { get; set; } = -1;
+        /// <summary>The item of the bound list that the row shows, and its index in that list.</summary>
+        public object DataSource { get; internal set; }
+        public int DataIndex { get; internal set; } = -1;
         public int HeightDisplay { get { return Height < 0 ? (grid == null ? 17 : grid.Rows.DefaultSize) : Height; } set { Height = value; } }
         /// <summary>A new style of the row's own, based on Normal and set as its style.</summary>
         public CellStyle StyleNew { get { return Style != null && Style.Name == "Row" + Index ? Style : (Style = grid.Styles.Add("Row" + Index, grid.Styles[CellStyleEnum.Normal])); } }

@@ -50,6 +50,9 @@ namespace Main.Tests
                 ToolStripComboBox levels = AllItems(form.MainMenuStrip.Items).OfType<ToolStripComboBox>().First(c => c.Name == "UserLevel_toolStripComboBox");
                 Assert.Contains(BService.Instance.UserLevelName(Vendor.DriveServiceTool.Interfaces.UserLevels.Observer), levels.Items.Cast<string>());
                 Assert.DoesNotContain(BService.Instance.UserLevelName(Vendor.DriveServiceTool.Interfaces.UserLevels.NoOne), levels.Items.Cast<string>());
+                // Each level once, at its own value (the level names have further aliases): the box's index is the level.
+                Assert.Equal(5, levels.Items.Count);
+                Assert.Equal(BService.Instance.UserLevelName(Vendor.DriveServiceTool.Interfaces.UserLevels.DeviceInternal), levels.Items[4]);
             }
             finally
             {

@@ -18,13 +18,27 @@ namespace SmartEnergy.Tests
             return s ?? new TestService();
         }
 
-        private TestService() { }
+        private TestService() { Directories = new TestDirectories(); }
 
         private readonly IPlugInManager plugIns = new Vendor.DriveServiceTool.PlugInManager.PlugInManager();
         public IDeviceManager Devices = new Vendor.DriveServiceTool.DeviceManager.DeviceManager();
 
         public override IPlugInManager PlugInManager { get { return plugIns; } }
         public override IDeviceManager DeviceManager { get { return Devices; } }
+    }
+
+    /// <summary>The directories of the test service: the documents and the plug-ins' databases folder are beside the test assembly.</summary>
+    public class TestDirectories : BDirectories
+    {
+        public TestDirectories()
+        {
+            MyDocumentsOEMFolder = Path.Combine(Path.GetDirectoryName(new Uri(typeof(TestDirectories).Assembly.CodeBase).LocalPath), "Documents");
+        }
+
+        public override string[] DirDataBases(uint DeviceId)
+        {
+            return new[] { Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(new Uri(typeof(TestDirectories).Assembly.CodeBase).LocalPath), "DataBases")).FullName };
+        }
     }
 
     /// <summary>The test settings (device.settings beside the test assembly).</summary>

@@ -119,7 +119,7 @@ namespace Vendor.DriveServiceTool.Version5.Properties
         [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Email_Active { get { return ((bool)(this["Email_Active"])); } set { this["Email_Active"] = value; } }
 
-        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("10")]
+        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("12582912")]
         public int Email_AttachmentSizeLimit { get { return ((int)(this["Email_AttachmentSizeLimit"])); } set { this["Email_AttachmentSizeLimit"] = value; } }
 
         [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("False")]

@@ -265,6 +265,8 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                                                recordrow);
 
             DigitalScopeRecordv1.TB_TriggerRow triggerrow = record.TB_Trigger[0];
+            // The record's Type columns hold SignalType_Type names, which V1ToVact parses; DsSignalTypes has
+            // other names for the same values, so the value is written under the record's name.
             if (Trigger.Signal != null)
             {
                record.TB_TriggerSignal.AddTB_TriggerSignalRow(Trigger.Signal.Id,
@@ -273,7 +275,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                                                               Trigger.Signal.Unit,
                                                               Trigger.Signal.ValueType.ToString(),
                                                               Trigger.Signal.Description,
-                                                              Trigger.Signal.Type.ToString(),
+                                                              ((SignalType_Type)Trigger.Signal.Type).ToString(),
                                                               triggerrow);
             }
             record.TB_TimeSetting.AddTB_TimeSettingRow(Time.SamplingTime, Time.RecordingTime, recordrow);
@@ -331,7 +333,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                                                    channel.Signal.Unit,
                                                    channel.Signal.ValueType.ToString(),
                                                    channel.Signal.Description,
-                                                   channel.Signal.Type.ToString(),
+                                                   ((SignalType_Type)channel.Signal.Type).ToString(),
                                                    currentChannel);
 
                   double dataStep = Time.SamplingTime;

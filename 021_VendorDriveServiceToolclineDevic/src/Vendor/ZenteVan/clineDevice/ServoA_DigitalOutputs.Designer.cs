@@ -1,4 +1,4 @@
-namespace Vendor.ZenteVan.clineDevice
+namespace Vendor.DriveServiceTool.clineDevice
 {
     partial class ServoA_DigitalOutputs
 	{
@@ -25,20 +25,20 @@ namespace Vendor.ZenteVan.clineDevice
 		{
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ServoA_DigitalOutputs));
-            this.paraView1 = new Vendor.ZenteVan.ParaControlLibrary.ParaView();
+            this.paraView1 = new Vendor.DriveServiceTool.ParaControlLibrary.ParaView();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.callParaAppli_OwnDrawButton5 = new Vendor.ZenteVan.ParaControlLibrary.CallParaAppli_OwnDrawButton();
-            this.callParaAppli_OwnDrawButton3 = new Vendor.ZenteVan.ParaControlLibrary.CallParaAppli_OwnDrawButton();
-            this.callParaAppli_OwnDrawButton1 = new Vendor.ZenteVan.ParaControlLibrary.CallParaAppli_OwnDrawButton();
-            this.subParaOptionButton3 = new Vendor.ZenteVan.ParaControlLibrary.SubParaOptionButton();
-            this.subParaOptionButton2 = new Vendor.ZenteVan.ParaControlLibrary.SubParaOptionButton();
-            this.subParaOptionButton1 = new Vendor.ZenteVan.ParaControlLibrary.SubParaOptionButton();
+            this.callParaAppli_OwnDrawButton5 = new Vendor.DriveServiceTool.ParaControlLibrary.CallParaAppli_OwnDrawButton();
+            this.callParaAppli_OwnDrawButton3 = new Vendor.DriveServiceTool.ParaControlLibrary.CallParaAppli_OwnDrawButton();
+            this.callParaAppli_OwnDrawButton1 = new Vendor.DriveServiceTool.ParaControlLibrary.CallParaAppli_OwnDrawButton();
+            this.subParaOptionButton3 = new Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton();
+            this.subParaOptionButton2 = new Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton();
+            this.subParaOptionButton1 = new Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton();
             this.label6 = new System.Windows.Forms.Label();
-            this.subParaComboBox3 = new Vendor.ZenteVan.ParaControlLibrary.SubParaComboBox();
+            this.subParaComboBox3 = new Vendor.DriveServiceTool.ParaControlLibrary.SubParaComboBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.subParaComboBox2 = new Vendor.ZenteVan.ParaControlLibrary.SubParaComboBox();
+            this.subParaComboBox2 = new Vendor.DriveServiceTool.ParaControlLibrary.SubParaComboBox();
             this.label4 = new System.Windows.Forms.Label();
-            this.subParaComboBox1 = new Vendor.ZenteVan.ParaControlLibrary.SubParaComboBox();
+            this.subParaComboBox1 = new Vendor.DriveServiceTool.ParaControlLibrary.SubParaComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.timer_ActivateAllowedChecker = new System.Windows.Forms.Timer(this.components);
             this.panel1.SuspendLayout();
@@ -83,7 +83,7 @@ namespace Vendor.ZenteVan.clineDevice
             this.callParaAppli_OwnDrawButton5.AccessibleName = null;
             resources.ApplyResources(this.callParaAppli_OwnDrawButton5, "callParaAppli_OwnDrawButton5");
             this.callParaAppli_OwnDrawButton5.BackgroundImage = null;
-            this.callParaAppli_OwnDrawButton5.BorderStyle = Vendor.ZenteVan.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Rounded;
+            this.callParaAppli_OwnDrawButton5.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Rounded;
             this.callParaAppli_OwnDrawButton5.BorderWidth = 8;
             this.callParaAppli_OwnDrawButton5.ButtonColor = System.Drawing.Color.Silver;
             this.callParaAppli_OwnDrawButton5.ButtonImage = null;
@@ -104,7 +104,7 @@ namespace Vendor.ZenteVan.clineDevice
             this.callParaAppli_OwnDrawButton3.AccessibleName = null;
             resources.ApplyResources(this.callParaAppli_OwnDrawButton3, "callParaAppli_OwnDrawButton3");
             this.callParaAppli_OwnDrawButton3.BackgroundImage = null;
-            this.callParaAppli_OwnDrawButton3.BorderStyle = Vendor.ZenteVan.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Rounded;
+            this.callParaAppli_OwnDrawButton3.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Rounded;
             this.callParaAppli_OwnDrawButton3.BorderWidth = 8;
             this.callParaAppli_OwnDrawButton3.ButtonColor = System.Drawing.Color.Silver;
             this.callParaAppli_OwnDrawButton3.ButtonImage = null;
@@ -125,7 +125,7 @@ namespace Vendor.ZenteVan.clineDevice
             this.callParaAppli_OwnDrawButton1.AccessibleName = null;
             resources.ApplyResources(this.callParaAppli_OwnDrawButton1, "callParaAppli_OwnDrawButton1");
             this.callParaAppli_OwnDrawButton1.BackgroundImage = null;
-            this.callParaAppli_OwnDrawButton1.BorderStyle = Vendor.ZenteVan.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Rounded;
+            this.callParaAppli_OwnDrawButton1.BorderStyle = Vendor.DriveServiceTool.ParaControlBasics.OwnerDrawButton.BorderStyleEnum.Rounded;
             this.callParaAppli_OwnDrawButton1.BorderWidth = 8;
             this.callParaAppli_OwnDrawButton1.ButtonColor = System.Drawing.Color.Silver;
             this.callParaAppli_OwnDrawButton1.ButtonImage = null;

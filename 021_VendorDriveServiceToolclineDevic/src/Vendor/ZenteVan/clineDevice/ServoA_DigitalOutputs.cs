@@ -4,28 +4,28 @@
     using System.Runtime.InteropServices;
     using System.ComponentModel;
     
-    using Vendor.ZenteVan.Abstracts;
-    using Vendor.ZenteVan.Devices;
-    using Vendor.ZenteVan.Tools;
-    using Vendor.ZenteVan.AFrame;
-    using Vendor.ZenteVan.Interfaces;
-    using Vendor.ZenteVan.Events;
-    using Vendor.ZenteVan.ParaInstruments;
-    using Vendor.ZenteVan.Kernel;
-    using Vendor.ZenteVan.ParaInstrumentsLibrary;
-    using Vendor.ZenteVan.ParaApplications;
-    using Vendor.ZenteVan.ParaControlLibrary;
-    using Vendor.ZenteVan.ParaControlBasics;
-    using Vendor.ZenteVan.IFrame;    
-	using Vendor.ZenteVan.GeneralResources.StringResources;
+    using Vendor.DriveServiceTool.Abstracts;
+    using Vendor.DriveServiceTool.Devices;
+    using Vendor.DriveServiceTool.Tools;
+    using Vendor.DriveServiceTool.AFrame;
+    using Vendor.DriveServiceTool.Interfaces;
+    using Vendor.DriveServiceTool.Events;
+    using Vendor.DriveServiceTool.ParaInstruments;
+    using Vendor.DriveServiceTool.Kernel;
+    using Vendor.DriveServiceTool.ParaInstrumentsLibrary;
+    using Vendor.DriveServiceTool.ParaApplications;
+    using Vendor.DriveServiceTool.ParaControlLibrary;
+    using Vendor.DriveServiceTool.ParaControlBasics;
+    using Vendor.DriveServiceTool.IFrame;    
+	using Vendor.DriveServiceTool.GeneralResources.StringResources;
 #endregion
 
-namespace Vendor.ZenteVan.clineDevice
+namespace Vendor.DriveServiceTool.clineDevice
 {
 	/// <summary>
 	/// Summary description for ServoA_DigitalOutputs.
 	/// </summary>
-	public partial class ServoA_DigitalOutputs : Vendor.ZenteVan.ParaApplications.SignedAppli
+	public partial class ServoA_DigitalOutputs : Vendor.DriveServiceTool.ParaApplications.SignedAppli
 	{
         IParaDevice device = null;
         IParaSet paraSet = null;        
@@ -36,21 +36,21 @@ namespace Vendor.ZenteVan.clineDevice
         private ITimerController ActivateAllowedTimer = null;
 
         #region Controls
-            private Vendor.ZenteVan.ParaControlLibrary.ParaView paraView1;
+            private Vendor.DriveServiceTool.ParaControlLibrary.ParaView paraView1;
             private System.Windows.Forms.Panel panel1;
             private System.Windows.Forms.Timer timer_ActivateAllowedChecker;
-            private Vendor.ZenteVan.ParaControlLibrary.CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton5;
-            private Vendor.ZenteVan.ParaControlLibrary.CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton3;
-            private Vendor.ZenteVan.ParaControlLibrary.CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton1;
-            private Vendor.ZenteVan.ParaControlLibrary.SubParaOptionButton subParaOptionButton3;
-            private Vendor.ZenteVan.ParaControlLibrary.SubParaOptionButton subParaOptionButton2;
-            private Vendor.ZenteVan.ParaControlLibrary.SubParaOptionButton subParaOptionButton1;
+            private Vendor.DriveServiceTool.ParaControlLibrary.CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton5;
+            private Vendor.DriveServiceTool.ParaControlLibrary.CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton3;
+            private Vendor.DriveServiceTool.ParaControlLibrary.CallParaAppli_OwnDrawButton callParaAppli_OwnDrawButton1;
+            private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton3;
+            private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton2;
+            private Vendor.DriveServiceTool.ParaControlLibrary.SubParaOptionButton subParaOptionButton1;
             private System.Windows.Forms.Label label6;
-            private Vendor.ZenteVan.ParaControlLibrary.SubParaComboBox subParaComboBox3;
+            private Vendor.DriveServiceTool.ParaControlLibrary.SubParaComboBox subParaComboBox3;
             private System.Windows.Forms.Label label5;
-            private Vendor.ZenteVan.ParaControlLibrary.SubParaComboBox subParaComboBox2;
+            private Vendor.DriveServiceTool.ParaControlLibrary.SubParaComboBox subParaComboBox2;
             private System.Windows.Forms.Label label4;
-            private Vendor.ZenteVan.ParaControlLibrary.SubParaComboBox subParaComboBox1;
+            private Vendor.DriveServiceTool.ParaControlLibrary.SubParaComboBox subParaComboBox1;
             private System.Windows.Forms.Label label1;
             private System.ComponentModel.IContainer components;
         #endregion

@@ -1,0 +1,218 @@
+// Written for gaps of this part: the two loader windows that Program starts (they did not come with the code;
+// their namespace is the one Program imports). Form_DeviceLoader loads a device archive (firmware and
+// settings) into the device at the given address: it opens the device through the plug-ins' communication
+// managers for the interface (over TCP/IP: the plug-in of the type the drive reports), builds the device, and runs the device's own loader on the file.
+// Form_ProjectLoader lists the device archives a project archive holds. Both refuse a file that does not exist.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.IO.Ports;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.belsabex;
+using Vendor.DriveServiceTool.IFrame;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.xloaderApplication;
+using XRes = Vendor.DriveServiceTool.xloaderApplication.Properties.Resources;
+
+namespace Vendor.DriveServiceTool.OEM_Resources.xLoader.forms
+{
+    /// <summary>The common frame of the loader windows: the environment, a state line and the journal.</summary>
+    public class LoaderFormBase : BaseForm
+    {
+        protected readonly LoaderEnvironment environment;
+        protected readonly string filePath;
+        private readonly string logDir, logFileName;
+        private readonly Label label_State = new Label { Name = "label_State", Dock = DockStyle.Top, Height = 40, TextAlign = ContentAlignment.MiddleLeft };
+        private readonly TextBox textBox_Journal = new TextBox { Name = "textBox_Journal", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
+
+        protected LoaderFormBase(string filePath, string logDir, string logFileName, CultureInfo culture)
+        {
+            this.filePath = filePath;
+            this.logDir = logDir;
+            this.logFileName = logFileName;
+            if (culture != null)
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+            Text = OEM.ProgramName + " " + XRes.Loader_Title;
+            ClientSize = new Size(520, 300);
+            StartPosition = FormStartPosition.CenterScreen;
+            Button close = new Button { Name = "button_Close", Text = XRes.Loader_Close, Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+            close.Click += (s, e) => Close();
+            Controls.Add(textBox_Journal);
+            Controls.Add(label_State);
+            Controls.Add(close);
+            environment = new LoaderEnvironment(this);
+            try
+            {
+                environment.PlugInManager.AddDefaultRepositoryFile();
+            }
+            catch (Exception e)
+            {
+                environment.MessageCollection.AddWarning(e);
+            }
+            Shown += (s, e) => { BeginInvoke(new Action(() => Start())); };
+        }
+
+        /// <summary>The outcome of the last load.</summary>
+        public LoaderReturnCode Result { get; protected set; } = LoaderReturnCode.NotStarted;
+
+        public string State { get { return label_State.Text; } }
+
+        public string Journal { get { return textBox_Journal.Text; } }
+
+        public LoaderEnvironment Environment { get { return environment; } }
+
+        /// <summary>Runs the load; the window starts it once it is shown.</summary>
+        public LoaderReturnCode Start()
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(filePath) || !File.Exists(filePath))
+                {
+                    Result = LoaderReturnCode.FileNotExist;
+                    Report(string.Format(XRes.NoCommFile, filePath));
+                }
+                else
+                    Result = Run();
+            }
+            catch (Exception e)
+            {
+                Result = LoaderReturnCode.ErrorDuringLoad;
+                Report(e.Message);
+            }
+            if (logFileName != null)
+                File.AppendAllText(Path.Combine(logDir ?? environment.Directories.DirDocuments_Logs, logFileName), Journal);
+            Program.exitCode = Result == LoaderReturnCode.Ok || Result == LoaderReturnCode.SuccessWithWarning ? 0 : 2;
+            return Result;
+        }
+
+        protected virtual LoaderReturnCode Run() { return LoaderReturnCode.NothingToDo; }
+
+        protected void Report(string text)
+        {
+            label_State.Text = text;
+            textBox_Journal.AppendText(DateTime.Now.ToLongTimeString() + " " + text + "\r\n");
+            environment.DoDefault();
+        }
+    }
+
+    /// <summary>Loads a device archive (.comdvarc, .comfwarc, .tftpcom) into one device.</summary>
+    public class Form_DeviceLoader : LoaderFormBase
+    {
+        private readonly IPAddress address;
+        private readonly string deviceName;
+        private readonly InterfaceType type;
+        private readonly SerialPort port;
+        private readonly bool preload, postload, skipPreload, skipPostload;
+
+        public Form_DeviceLoader(string filePath, IPAddress address, uint dspRuntimeSize, string deviceName, InterfaceType type, SerialPort port,
+            bool skipConfig, bool skipConfigPreload, bool preload, bool postload, bool skipPreload, bool skipPostload,
+            string logDir, string logFileName, CultureInfo culture)
+            : base(filePath, logDir, logFileName, culture)
+        {
+            this.address = address;
+            this.deviceName = deviceName;
+            this.type = type;
+            this.port = port;
+            this.preload = preload;
+            this.postload = postload;
+            this.skipPreload = skipPreload;
+            this.skipPostload = skipPostload;
+        }
+
+        protected override LoaderReturnCode Run()
+        {
+            // Ethernet means the drive's TCP/IP service; a serial port is addressed by its name.
+            InterfaceType itf = type == InterfaceType.Ethernet ? InterfaceType.TCP_IP : type;
+            string target = port != null ? port.PortName : (address ?? IPAddress.Parse(settings.DeviceAddress)).ToString();
+            Report(string.Format(XRes.Loader_Loading, Path.GetFileName(filePath), target));
+
+            BProject project = new BProject("xloader");
+            environment.NewProject(project);
+            IParaDevice device = null;
+            List<string> failures = new List<string>();
+            if (itf == InterfaceType.TCP_IP && port == null)
+            {
+                // The drive's TCP service is asked for its device type on a connection of its own (the
+                // managers' Open pings first, which a drive answering on this PC's own address fails),
+                // and the plug-in of that type builds the channel and the device on the same connection.
+                TcpClient client = new TcpClient(target, settings.DevicePort);
+                TcpChannel probe = new TcpChannel(target, settings.DevicePort, client.GetStream(), client, true);
+                uint deviceTypeID = probe.GetDeviceTypeID(1u);
+                probe.CloseWithoutConnection();
+                ITCPCom com = environment.DeviceManager.CreateIpChannelInstance(deviceTypeID, target, settings.DevicePort, client.GetStream(), client, true);
+                if (com == null)
+                {
+                    client.Close();
+                    failures.Add(string.Format(XRes.Loader_NoPlugIn, deviceTypeID, target));
+                }
+                else
+                    device = com.CreateParaDevice(true);
+            }
+            else
+                foreach (IComManager manager in environment.DeviceManager.Factory(itf))
+                {
+                    try
+                    {
+                        project.Add(manager);
+                        manager.Online = true;
+                        device = manager.Open(target).CreateParaDevice(true);
+                        break;
+                    }
+                    catch (Exception e)
+                    {
+                        failures.Add(e.Message);
+                    }
+                }
+            if (device == null)
+            {
+                Report(failures.Count == 0 ? string.Format(XRes.Loader_NoPlugIn, deviceName, target) : string.Join("\r\n", failures.ToArray()));
+                return LoaderReturnCode.DeviceError;
+            }
+
+            IxLoaderDevice loaderDevice = device as IxLoaderDevice;
+            if (loaderDevice == null || !loaderDevice.IsFirmwareLoaderPresent)
+            {
+                Report(string.Format(XRes.Loader_NoLoader, device.TextId));
+                return LoaderReturnCode.NOTSUPPORTED;
+            }
+            IxLoader loader = loaderDevice.GetLoaderInstance();
+            loader.ProtocolInformation += (l, d, info) => Report(info);
+            if (preload && !skipPreload && loaderDevice.PreLoaderAction_Enabled)
+                loaderDevice.PreLoaderAction(loader);
+            LoaderReturnCode result = loader.Load(new FileInfo(filePath), loaderDevice.LoaderPassword, null, null);
+            if (postload && !skipPostload && loaderDevice.PostLoaderAction_Enabled)
+                loaderDevice.PostLoaderAction(loader);
+            Report(string.Format(XRes.Loader_Result, Path.GetFileName(filePath), result));
+            project.Online = false;
+            return result;
+        }
+    }
+
+    /// <summary>Opens a project archive (.comprjarc) and lists the device archives it holds.</summary>
+    public class Form_ProjectLoader : LoaderFormBase
+    {
+        public Form_ProjectLoader(string filePath, bool skipConfig, string logDir, string logFileName, CultureInfo culture)
+            : base(filePath, logDir, logFileName, culture)
+        {
+        }
+
+        protected override LoaderReturnCode Run()
+        {
+            List<string> archives = new List<string>();
+            using (ZipArchive zip = ZipFile.OpenRead(filePath))
+                foreach (ZipArchiveEntry entry in zip.Entries)
+                    if (entry.Name.EndsWith(".comdvarc", StringComparison.OrdinalIgnoreCase) || entry.Name.EndsWith(".comfwarc", StringComparison.OrdinalIgnoreCase))
+                        archives.Add(entry.FullName);
+            Report(string.Format(XRes.Loader_ProjectEntries, Path.GetFileName(filePath), archives.Count));
+            foreach (string a in archives)
+                Report(a);
+            return archives.Count == 0 ? LoaderReturnCode.NothingToDo : LoaderReturnCode.Ok;
+        }
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using BelsabexDevice;
+using Vendor.DriveServiceTool.IFrame;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.OEM_Resources.xLoader.forms;
+using Xunit;
+
+namespace ComLib.Tests
+{
+    /// <summary>These tests set the tool's own service instance (BService), so they run apart from the others.</summary>
+    [CollectionDefinition("Own service instance", DisableParallelization = true)]
+    public class OwnServiceInstanceCollection { }
+
+    /// <summary>The IP network setup (094), the firmware loader's window (110) and the console sample 098.</summary>
+    [Collection("Own service instance")]
+    public class LoaderAndIpSetupTests
+    {
+        // The device stand-in listens on the address the tools' settings point at.
+        private const string DeviceAddress = "127.0.0.1";
+        private const int TcpPort = 50495, UdpPort = 50496;
+
+        [Fact]
+        public void IpSetupWindow_ListsTheDriveThatAnswersInTheRange()
+        {
+            using (new BelsabexDeviceStandIn(IPAddress.Parse(DeviceAddress), TcpPort, UdpPort, 20001u, "IP setup drive"))
+            using (Vendor.DriveServiceTool.IpNetworkSetup.Form1 form = new Vendor.DriveServiceTool.IpNetworkSetup.Form1())
+            {
+                form.settings.Scan_UdpPort = UdpPort;
+                form.Environment.DeviceManager.Add(typeof(Vendor.DriveServiceTool.SO8Kernel.DeviceTypeRepository).Assembly);
+                form.Controls.Find("textBox_LowestIP", true)[0].Text = DeviceAddress;
+                form.Controls.Find("textBox_HighestIP", true)[0].Text = DeviceAddress;
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal(1, form.ScanDevices());
+                ListViewItem item = Assert.Single(form.Devices.Items.Cast<ListViewItem>());
+                Assert.Equal(DeviceAddress, item.SubItems[0].Text);
+                Assert.Equal("20001", item.SubItems[1].Text);
+                Assert.Equal(form.Environment.DeviceManager.Entry(20001u).Description, item.SubItems[2].Text);
+                Assert.Equal("1 device(s) found", form.Controls.Find("label_State", true)[0].Text);
+            }
+        }
+
+        private static Form_DeviceLoader DeviceLoader(string file)
+        {
+            // No -c on the command line: the loader takes the device address from its settings (127.0.0.1).
+            Form_DeviceLoader form = new Form_DeviceLoader(file, null, 0, "ServoOne", InterfaceType.Ethernet, null, false, false,
+                                                           true, true, false, false, null, null, null);
+            form.settings.DevicePort = TcpPort;
+            form.Environment.DeviceManager.Add(typeof(Vendor.DriveServiceTool.SO8Kernel.DeviceTypeRepository).Assembly);
+            return form;
+        }
+
+        [Fact]
+        public void DeviceLoader_LoadsADeviceArchiveIntoTheDrive_AndRefusesAMissingFile()
+        {
+            string archive = Path.Combine(Path.GetTempPath(), "xloader-" + Guid.NewGuid().ToString("N") + ".comdvarc");
+            byte[] firmware = Encoding.ASCII.GetBytes("firmware image 2.0");
+            using (ZipArchive zip = ZipFile.Open(archive, ZipArchiveMode.Create))
+            using (Stream s = zip.CreateEntry("FLASH/fw/app.bin").Open())
+                s.Write(firmware, 0, firmware.Length);
+            try
+            {
+                using (BelsabexDeviceStandIn device = new BelsabexDeviceStandIn(IPAddress.Parse(DeviceAddress), TcpPort, UdpPort, 20001u))
+                {
+                    device.AddFile(@"\FLASH\fw\app.bin", Encoding.ASCII.GetBytes("firmware image 1.0"));
+                    using (Form_DeviceLoader form = DeviceLoader(archive))
+                    {
+                        LoaderReturnCode result = form.Start();
+                        Assert.True(result == LoaderReturnCode.Ok, result + ": " + form.Journal);
+                    }
+                    Assert.Equal(firmware, device.GetFile(@"\FLASH\fw\app.bin"));
+                }
+
+                using (Form_DeviceLoader form = DeviceLoader(archive + ".missing"))
+                {
+                    Assert.Equal(LoaderReturnCode.FileNotExist, form.Start());
+                    Assert.Equal("No commissioning file: '" + archive + ".missing'", form.State);
+                }
+            }
+            finally
+            {
+                File.Delete(archive);
+            }
+        }
+
+        [Fact]
+        public void ConsoleSample098_AnsweredAtItsPrompt_IdentifiesAndReportsTheMissingPlugIn()
+        {
+            // The sample waits for single keys, which Mono reads only from a terminal: it runs under script(1).
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConsoleSample098.exe");
+            ProcessStartInfo start = new ProcessStartInfo("script", "-qec \"mono '" + exe + "' " + DeviceAddress + "\" /dev/null")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardInput = true,
+            };
+            using (Process process = Process.Start(start))
+            {
+                System.Threading.Thread.Sleep(3000);
+                process.StandardInput.Write("y");
+                process.StandardInput.Flush();
+                System.Threading.Thread.Sleep(15000);
+                process.StandardInput.Write("x");
+                process.StandardInput.Flush();
+                string output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(60000));
+                Assert.Contains("Useable for devices of type CDA3000 supporting TCP/IP on IP 127.0.0.1", output);
+                Assert.Contains("No device found", output);
+                Assert.Contains("no plug-in for device '3000' with 'TCP_IP' communication", output);
+            }
+        }
+    }
+}
