@@ -116,9 +116,9 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             {
                 ServiceProvider.SwitchContext(InstanceName);
 
-                // Only USB and USBCAN managers get the address passed to Open. Serial managers
+                // USB, USBCAN and IP managers get the address passed to Open. Serial managers
                 // already carry it in COMstr, set in CreateCommunicationManager.
-                if (itf == InterfaceType.USB || itf == InterfaceType.USBCAN)
+                if (itf == InterfaceType.USB || itf == InterfaceType.USBCAN || communicationManager is IIPComManager)
                 {
                     ServiceProvider.SwitchContext(InstanceName);
 

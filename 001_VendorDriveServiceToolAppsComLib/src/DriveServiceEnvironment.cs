@@ -425,6 +425,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     service.PlugInManager.AddDefaultRepositoryFile();
                 else
                     service.PlugInManager.AddDefaultRepositoryFile(Profile);
+                AddPlugInFolder();
             }
         }
 

@@ -77,7 +77,7 @@ namespace ConsoleSample4
         private static string IP = "192.168.39.5";
         private static int COM = 4;
         private static uint PlugDeviceID = 20100;
-        private static InterfaceType PlugInterface = InterfaceType.TCPIP;
+        private static InterfaceType PlugInterface = InterfaceType.TCP_IP;
         private static string[] Intro = new string[] {
             "This sample shows how to", 
            "- Build a project",
@@ -125,7 +125,7 @@ namespace ConsoleSample4
             {
                 switch (PlugInterface)
                 {
-                    case InterfaceType.TCPIP:
+                    case InterfaceType.TCP_IP:
                         Console.WriteLine("    Useable for devices of type {0} supporting TCP/IP on IP {1}",
                             Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID), IP);
                         break;

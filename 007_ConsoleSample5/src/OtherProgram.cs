@@ -25,7 +25,7 @@ namespace ConsoleSample5
         static string IP = "192.168.39.5";
         static Int32 COM = 4;
         static UInt32 PlugDeviceID = 20100;
-        static InterfaceType PlugInterface= InterfaceType.TCPIP;
+        static InterfaceType PlugInterface= InterfaceType.TCP_IP;
 
         static string[] Intro = {"This sample shows how to use digital scope functionality"
                                 };
@@ -79,7 +79,7 @@ namespace ConsoleSample5
                 // use of plug in
                 switch (PlugInterface)
                 {
-                    case InterfaceType.TCPIP:
+                    case InterfaceType.TCP_IP:
                         Console.WriteLine("    Useable for devices of type {0} supporting TCP/IP on IP {1}", (DriveServiceEnvironment.DeviceTypeID)PlugDeviceID, IP);
                         break;
                     case InterfaceType.RS232:

@@ -25,6 +25,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             SoftwareStatus = SoftwareStatus.Valid;
             PlugInType = PlugInType.Full;
             DialogManager = new ADialogManager();
+            DependendOfPlugIn = new Guid[0];
         }
 
         /// <summary>Reads the description from the attributes of the package assembly.</summary>
@@ -82,7 +83,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         private void CopyFrom(APlugInDefinition o)
         {
             Name = o.Name; Introduction = o.Introduction; Vendor = o.Vendor; SWversionString = o.SWversionString;
-            KernelVersionString = o.KernelVersionString; Pguid = o.Pguid; ParentPlugIn = o.ParentPlugIn; DependendOfPlugIn = o.DependendOfPlugIn;
+            KernelVersionString = o.KernelVersionString; Pguid = o.Pguid; ParentPlugIn = o.ParentPlugIn; DependendOfPlugIn = o.DependendOfPlugIn ?? new Guid[0];
             SoftwareStatus = o.SoftwareStatus; PlugInType = o.PlugInType;
             DeviceKernelPathString = o.DeviceKernelPathString ?? new string[0];
             DeviceVisualizationPathString = o.DeviceVisualizationPathString ?? new string[0];

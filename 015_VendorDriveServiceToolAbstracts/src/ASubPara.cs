@@ -741,12 +741,12 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public bool IsHex
         {
-            get { return this.ShowType == vendorInterfaces.ShowTypes.Hex; }
+            get { return this.ShowType == vendorInterfaces.ShowTypes.Hex || this.ShowType == vendorInterfaces.ShowTypes.Hexa || this.ShowType == vendorInterfaces.ShowTypes.Hexadecimal; }
         }
 
         public bool IsBin
         {
-            get { return this.ShowType == vendorInterfaces.ShowTypes.Bin; }
+            get { return this.ShowType == vendorInterfaces.ShowTypes.Bin || this.ShowType == vendorInterfaces.ShowTypes.Binary; }
         }
 
         public bool IsBitText

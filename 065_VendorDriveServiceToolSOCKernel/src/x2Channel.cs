@@ -977,7 +977,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 				else if ((subPars[subIDX].Attributes & (1u << (int)BaseStructAttributes.PARA_BS_ATB_ShowBinary)) != 0)
 					displayAttribute = ShowTypes.Binary;
 				else if ((subPars[subIDX].Attributes & (1u << (int)BaseStructAttributes.PARA_BS_ATB_ShowValueList)) != 0)
-					displayAttribute = ShowTypes.ValueList;
+					displayAttribute = ShowTypes.List;
 				else
 					displayAttribute = ShowTypes.Decimal;
 
@@ -1008,7 +1008,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 						case (byte)FieldbusDatatypes.PARA_DT_BITFIELD_32:
 							for (; ; )
 							{
-								displayAttribute = ShowTypes.ValueList;
+								displayAttribute = ShowTypes.List;
 								subPar = new BSubParaBool32(subIDX, (isComplex && (subCount > 1)) ? subPars[tabIdx].Name : "", Int32.Parse(subPars[tabIdx].Default, CultureInfo.InvariantCulture) != 0);
 
 								subPar.Introduction = (isComplex && (subCount > 1)) ? subPars[tabIdx].Introduction : "";
@@ -1029,7 +1029,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 						case (byte)FieldbusDatatypes.PARA_DT_BITFIELD_16:
 							for (; ; )
 							{
-								displayAttribute = ShowTypes.ValueList;
+								displayAttribute = ShowTypes.List;
 								subPar = new BSubParaBool16(subIDX, (isComplex && (subCount > 1)) ? subPars[tabIdx].Name : "", Int32.Parse(subPars[tabIdx].Default, CultureInfo.InvariantCulture) != 0);
 
 								subPar.Introduction = (isComplex && (subCount > 1)) ? subPars[tabIdx].Introduction : "";
@@ -1047,7 +1047,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 						case (byte)FieldbusDatatypes.PARA_DT_BITFIELD_8:
 							for (; ; )
 							{
-								displayAttribute = ShowTypes.ValueList;
+								displayAttribute = ShowTypes.List;
 								subPar = new BSubParaBool8(subIDX, (isComplex && (subCount > 1)) ? subPars[tabIdx].Name : "", Int32.Parse(subPars[tabIdx].Default, CultureInfo.InvariantCulture) != 0);
 
 								subPar.Introduction = (isComplex && (subCount > 1)) ? subPars[tabIdx].Introduction : "";
@@ -1257,7 +1257,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 					subPar.ShowType = displayAttribute;
 
 					// text assignment for ENUMs
-					if (displayAttribute == ShowTypes.ValueList && !(subPar is BSubParaBool32) && !(subPar is BSubParaBool16) && !(subPar is BSubParaBool8))
+					if (displayAttribute == ShowTypes.List && !(subPar is BSubParaBool32) && !(subPar is BSubParaBool16) && !(subPar is BSubParaBool8))
 					{
 						// text assignment not more than 1000 entries
 						if (((subPar.IMax - subPar.IMin) < 1000))

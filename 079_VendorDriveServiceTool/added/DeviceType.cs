@@ -12,5 +12,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
         MotGen,
         /// <summary>What the device-state view assumes until the device has told its type: the base device.</summary>
         xVersion = Unknown,
+        /// <summary>The power stage settings' device type: their message asks for "Powerstage type 5", i.e. 30005.</summary>
+        DRIVE_SMALL = MotGen,
     }
 }

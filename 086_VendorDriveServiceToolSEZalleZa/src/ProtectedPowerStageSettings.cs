@@ -16,6 +16,7 @@ using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.ParaApplications;
 using Vendor.DriveServiceTool.SmartEnergyKernel;
 using Vendor.DriveServiceTool.Tools;
+using DTDeviceType = Vendor.DriveServiceTool.SmartEnergyKernel.DeviceType;
 
 namespace Vendor.DriveServiceTool.SE.ZalleZa
 {

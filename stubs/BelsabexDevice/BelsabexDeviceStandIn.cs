@@ -43,6 +43,7 @@ namespace BelsabexDevice
                 Set(id, 0, BitConverter.GetBytes(8192u));
             }
             scope = new StandInScope(this, paras);
+            fileSystem = new StandInFileSystem(deviceTypeID);
             Set(1, 0, BitConverter.GetBytes(deviceTypeID));
             Set(2, 0, Encoding.ASCII.GetBytes(deviceName + "\0"));
             Set(4, 0, Encoding.ASCII.GetBytes(swVersion + "\0"));
@@ -53,7 +54,7 @@ namespace BelsabexDevice
             new Thread(UdpLoop) { IsBackground = true }.Start();
         }
 
-        private readonly StandInFileSystem fileSystem = new StandInFileSystem();
+        private readonly StandInFileSystem fileSystem;
         private readonly StandInParameters paras = new StandInParameters();
         private readonly StandInScope scope;
 

@@ -1,6 +1,9 @@
 // Stand-in for a belsabex drive's file system service, part of the drive stand-in: the commands of the
 // belsabex file system (version, user, quit, pwd, cd, dir, DirMore, status, open, Read, Write, close,
-// mkDir, delFile, maxDataLen, setTime) on folders and files kept in memory. Argument frames: start code 0x335AA719,
+// mkDir, delFile, maxDataLen, setTime) on folders and files kept in memory. The belsabex drives pad the
+// command text and the argument frames to 2 bytes, count the arguments in a UInt16 and give their version as
+// a text; the x2 (SOC) drives (device types 20100-20299) pad to 4 bytes, count in a UInt32 and give their
+// version binary: three UInt16 (product, build, revision). Argument frames: start code 0x335AA719,
 // CRC-32 of format, length and data, format (0 binary, 1 string, 4 UInt32, 7 Int32), length, data.
 using System;
 using System.Collections.Generic;
@@ -26,6 +29,14 @@ namespace BelsabexDevice
         private readonly Node root = new Node();
         private readonly List<string> cwd = new List<string>();
         private Node openFile;
+        private readonly bool x2;
+        private readonly int align;
+
+        public StandInFileSystem(uint deviceTypeID)
+        {
+            x2 = deviceTypeID >= 20100 && deviceTypeID < 20300;
+            align = x2 ? 4 : 2;
+        }
 
         public void AddFile(string path, byte[] content)
         {
@@ -68,16 +79,16 @@ namespace BelsabexDevice
             {
                 BinaryReader br = new BinaryReader(new MemoryStream(request), Encoding.ASCII);
                 string cmd = ReadText(br);
-                if (br.BaseStream.Position % 2 != 0) br.ReadByte();
-                int count = br.ReadUInt16();
+                while (br.BaseStream.Position % align != 0) br.ReadByte();
+                int count = x2 ? (int)br.ReadUInt32() : br.ReadUInt16();
                 List<object> args = new List<object>();
-                for (int i = 0; i < count; i++) args.Add(ReadArgument(br));
+                for (int i = 0; i < count; i++) args.Add(ReadArgument(br, align));
                 List<object> ret = new List<object>();
                 short status = NoError;
                 Node node;
                 switch (cmd.ToLowerInvariant())
                 {
-                    case "version": ret.Add("V1.0.0"); break;
+                    case "version": ret.Add(x2 ? (object)new byte[] { 2, 0, 0, 0, 0, 0 } : "V1.0.0"); break;
                     case "user": case "quit": case "settime": break;
                     case "close": openFile = null; break;
                     case "mkdir":
@@ -141,7 +152,7 @@ namespace BelsabexDevice
                 {
                     byte[] frame = Argument(value);
                     bw.Write(frame);
-                    if (frame.Length % 2 != 0) bw.Write((byte)0);
+                    bw.Write(new byte[(align - frame.Length % align) % align]);
                 }
                 bw.Write(Encoding.ASCII.GetBytes(status == NoError ? "\0" : "command failed\0"));
                 return ms.ToArray();
@@ -155,13 +166,13 @@ namespace BelsabexDevice
             return sb.ToString();
         }
 
-        private static object ReadArgument(BinaryReader br)
+        private static object ReadArgument(BinaryReader br, int align)
         {
             br.ReadUInt32();   // start code
             br.ReadUInt32();   // CRC
             int format = br.ReadInt32();
             byte[] data = br.ReadBytes((int)br.ReadUInt32());
-            if (data.Length % 2 != 0) br.ReadByte();
+            br.ReadBytes((align - data.Length % align) % align);
             switch (format)
             {
                 case 1: return Encoding.ASCII.GetString(data).TrimEnd('\0');

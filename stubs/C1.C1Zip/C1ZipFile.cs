@@ -70,6 +70,8 @@ namespace C1.C1Zip
         }
 
         /// <summary>Writes the rest of <paramref name="data"/> as a new entry of the archive being created.</summary>
+        public void Add(Stream data, string entryName) { Add(data, entryName, DateTime.Now); }
+
         public void Add(Stream data, string entryName, DateTime dateTime)
         {
             string name = entryName.Replace('\\', '/');

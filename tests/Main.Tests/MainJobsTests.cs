@@ -18,9 +18,26 @@ namespace Main.Tests
         public MainFormFixture()
         {
             Form = new Form1(new string[0]);
-            Form.Init();
+            Init(Form);
             // The start-up steps (wizard, last project) that the timer runs once are not the jobs tested here.
             typeof(Form1).GetField("firstRun", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, false);
+        }
+
+        /// <summary>
+        /// Form1.Init, with the errors it shows (e.g. a view of the plug-ins registered by an earlier start of the
+        /// program that cannot be created) closed as the user would, so that they cannot hold the test host.
+        /// </summary>
+        public static void Init(Form1 form)
+        {
+            using (Timer user = new Timer { Interval = 200 })
+            {
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.Cancel;
+                };
+                user.Start();
+                form.Init();
+            }
         }
 
         public void Dispose()

@@ -39,7 +39,7 @@ namespace Main.Tests
             {
                 // Init builds the window and its service environment as OtherProgram does before Application.Run;
                 // the start-up steps that follow (wizard, last project) belong to the message loop and are not run here.
-                form.Init();
+                MainFormFixture.Init(form);
 
                 Assert.Equal(Vendor.DriveServiceTool.OEM_Resources.OEM.ProgramName, form.Text);
                 SandDockManager docking = AllControls(form).OfType<DockContainer>().First().Manager;

@@ -73,6 +73,24 @@ namespace Soc.Tests
 
         public void AxisPara(uint id, string name, byte dataType) { Para(id, name, dataType, 1, Multi); }
 
+        /// <summary>
+        /// Describes an axis parameter (of the first axis) of UInt32 sub parameters with texts, as the drive's
+        /// description gives them (each sub parameter its own description): shown in binary with texts[i] the name
+        /// of bit i, or shown as a value list (values 0 to the count of texts less one) with texts[i] the text of value i.
+        /// </summary>
+        public void Texts(uint id, string name, uint subCount, bool binary, params string[] texts)
+        {
+            System.Data.DataRow p = cache.TBx_Parameter.Rows.Add(null, desc[0], id, subCount, name, (byte)0, (byte)0, name, "", Multi, 0u, 0u, Settings, true, false, null);
+            for (uint s = 0; s < subCount; s++)
+            {
+                System.Data.DataRow sub = cache.TBx_SubParameter.Rows.Add(null, p[0], s, name + " " + s, "", "", (byte)3, "", "0",
+                    binary ? "4294967295" : (texts.Length - 1).ToString(), "0", 32u, binary ? ShowBinary : ShowValueList);
+                for (int i = 0; i < texts.Length; i++)
+                    cache.TBx_SubParaText.Rows.Add(sub[0], p[0], i, s, texts[i], texts[i] + " (introduction)");
+            }
+        }
+        const uint ShowBinary = 1u << 4, ShowValueList = 1u << 6;   // sub parameter attributes
+
         /// <summary>Describes a device parameter of entries of several sub parameters, typed as given (repeated).</summary>
         public void Complex(uint id, string name, byte[] entryTypes, int entries)
         {

@@ -14,7 +14,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
     /// Reads and writes update-flow files: a 20-byte header followed by one 80-byte record per
     /// command.
     /// </summary>
-    public class FloInfo : Vendor.DriveServiceTool.IFrame.Framework.IUpaFileInfo
+    public class FloInfo : Vendor.DriveServiceTool.IFrame.Framework.IUpaFileInfo, IUpaFileInfo
     {
         #region Constant Variables
         /// <summary>

@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using BelsabexDevice;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.Controls;
+using Vendor.DriveServiceTool.IFrame;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ServiceEnvironment;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>The main window connecting to a drive: the belsabex drive stand-in answers at the address and port of device.settings.</summary>
+    public class MainDeviceTests : IClassFixture<MainFormFixture>
+    {
+        private readonly Form1 form;
+
+        public MainDeviceTests(MainFormFixture fixture)
+        {
+            form = fixture.Form;
+        }
+
+        private static string Setting(string key)
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(MainDeviceTests).Assembly.CodeBase).LocalPath);
+            string line = File.ReadAllLines(Path.Combine(dir, "device.settings")).First(l => l.StartsWith(key + "="));
+            return line.Substring(key.Length + 1);
+        }
+
+        private object Member(string name, params object[] args)
+        {
+            FieldInfo f = typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (f != null) return f.GetValue(form);
+            return typeof(Form1).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        [Fact]
+        public void Add_device_online_builds_the_drive_with_the_plug_in_kernel_and_the_main_window_takes_it_in()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            // The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).
+            string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
+                "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+            service.PlugInVisuSupport = false;
+            try
+            {
+                if (!service.PlugInManager.IsSupported(20001u))
+                    Assert.True(service.PlugInManager.Add(new APlugInDefinition(Path.Combine(plugIn, "DriveServiceTool.package.xml"))));
+            }
+            finally
+            {
+                service.PlugInVisuSupport = true;
+            }
+            var added = new List<IParaDevice>();
+            DeviceChangesHandler onAdded = d => added.Add(d);
+            service.AfterDeviceAdded += onAdded;
+            var shown = new List<string>();
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string address = Setting("DeviceAddress");
+            int port = int.Parse(Setting("TcpPort"));
+            using (new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), 20001u, "Axis 1"))
+            using (Timer user = new Timer { Interval = 100 })
+            {
+                IComManager manager = service.DeviceManager.Factory_TCPComMan.First();
+                // The user: the kernels' TCP/IP interface at the drive's address in the "Add device" dialog; no password
+                // for the drive's user level; any other window (an error shown) is noted and closed.
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (!(f is Form_SelectNetwork))
+                        {
+                            shown.Add(f.GetType().Name);
+                            f.DialogResult = DialogResult.Cancel;
+                            continue;
+                        }
+                        f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
+                        f.Controls.OfType<TextBox>().Single().Text = address;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                user.Start();
+                try
+                {
+                    Member("CreateProject", true, "Line", "", root, true);
+                    // The project's interface with the drive's channel open at the configured port (the interface's own
+                    // Open reaches only the drives' fixed port): the dialog's address finds it.
+                    (service.Project as IADmObject).Add(manager as IDmObject);
+                    manager.Online = true;
+                    TcpClient client = new TcpClient(address, port);
+                    ICom com = service.DeviceManager.CreateIpChannelInstance(20001u, address, port, client.GetStream(), client, true);
+                    (manager as IADmObject).Add(com as IDmObject);
+
+                    Member("AddDeviceOnline");
+                    IParaDevice device = (com as IDmObject).SearchFirst<IParaDevice>();
+                    Assert.NotNull(device);
+                    ToolStripComboBox devices = (ToolStripComboBox)Member("ActualDevice_toolStripComboBox");
+                    for (int i = 0; i < 50 && !devices.Items.Contains(device); i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+
+                    // Identified online as the drive that answered, announced by the frame, shown in the project tree
+                    // and made the active device of the window.
+                    Assert.True(device.Online);
+                    Assert.Equal(20001u, device.DeviceIdentification.DeviceID);
+                    Assert.Contains(device, added);
+                    Assert.All(added, d => Assert.Same(device, d));
+                    Assert.Contains(device, service.Project.Devices);
+                    Assert.NotNull(((DmTreeView)Member("dmTreeView_Project")).SearchNodeOf(device as IDmObject));
+                    Assert.Contains(device, devices.Items.Cast<object>());
+                    Assert.Same(device, service.Project.ActualDevice);
+                    // No error was shown; the drive's password was asked for only if the user's level is protected on it.
+                    Assert.All(shown, w => Assert.Equal("DevicePasswordPrompt", w));
+                }
+                finally
+                {
+                    service.AfterDeviceAdded -= onAdded;
+                    form.CloseProject();
+                    user.Stop();
+                    if (Directory.Exists(root)) Directory.Delete(root, true);
+                }
+            }
+        }
+    }
+}
