@@ -43,7 +43,7 @@ namespace SO8Visu.Tests
         }
 
         /// <summary>Lets the form's timers run for the given time; an exception thrown in a handler fails the test.</summary>
-        static void Run(int milliseconds)
+        internal static void Run(int milliseconds)
         {
             Exception thrown = null;
             System.Threading.ThreadExceptionEventHandler handler = (s, e) => thrown = thrown ?? e.Exception;

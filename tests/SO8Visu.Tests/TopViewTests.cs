@@ -114,6 +114,35 @@ namespace SO8Visu.Tests
                 });
         }
 
+        /// <summary>
+        /// The limits view of the SO8 visu applications (060) shows the drive's current limit and writes
+        /// an edited one back; it shows the extended current limitation only in the reluctance
+        /// field-weakening mode (435 = 3).
+        /// </summary>
+        [Fact]
+        public void LimitsView_ShowsTheDrivesLimit_AndWritesAnEditedOneBack()
+        {
+            OnDrive(typeof(Vendor.DriveServiceTool.SO8Kernel.DeviceTypeRepository).Assembly, 20001u, new uint[] { 328, 435 },
+                drive => { Set(drive, 328, 150); Set(drive, 435, 0); },
+                set => new Vendor.DriveServiceTool.SO8.VisuApplications.Limits(set),
+                (drive, view) =>
+                {
+                    Panel extended = HfViewTests.Find<Panel>(view, p => p.Name == "extendedCurrentLimitation_panel");
+                    Assert.False(extended.Visible);
+                    Set(drive, 435, 3);   // reluctance field weakening
+                    StackerCraneAndFunctionsTests.Run(1500);
+                    Assert.True(extended.Visible);
+
+                    SubParaFullTextBox box = HfViewTests.Find<SubParaFullTextBox>(view, b => b.IdPara == "328" && b.IdSubPara == "0");
+                    box.ShowValue(true);
+                    Assert.Equal("150", box.BasicControl.Text);
+
+                    box.BasicControl.Text = "120";
+                    box.FlushValue();
+                    Assert.Equal(120u, BitConverter.ToUInt32(drive.Get(328, 0), 0));
+                });
+        }
+
         /// <summary>The analog-inputs state view of the SO8 visu functions (062) shows the drive's input voltage.</summary>
         [Fact]
         public void AnalogInputsState_ShowsTheDrivesInputVoltage()
