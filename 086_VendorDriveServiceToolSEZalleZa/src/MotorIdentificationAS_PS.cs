@@ -12,6 +12,7 @@ using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.MathScopeInterface;
 using Vendor.DriveServiceTool.SmartEnergyKernel;
 using Vendor.DriveServiceTool.DigitalScope;
+using Vendor.DriveServiceTool.GeneralRessources;
 using Vendor.DriveServiceTool.ParaApplications;
 using Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification;
 using Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses;
