@@ -22,11 +22,15 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             DeviceSetting setting = CsvToDeviceSetting.ConvertCsv(CsvFilePath, device, messages);
             using (DeviceAdjustment adjustment = new DeviceAdjustment(setting))
             {
-                ParaAccessMessage collector = new ParaAccessMessage(messages.WriteLine);
+                StringWriter protocol = new StringWriter();
+                ParaAccessMessage collector = new ParaAccessMessage(protocol.WriteLine);
                 adjustment.MessageHandler += collector;
                 int copied = 0;
                 adjustment.LoadAdjustmentTo(device, ref copied, DeviceAdjustment.ProtocolHeaderLine.None);
                 adjustment.MessageHandler -= collector;
+                // the load's protocol ends with its counts: only a load with errors or warnings has something to report
+                if (adjustment.ResultErrorCount != 0 || adjustment.ResultWarningCount != 0)
+                    messages.Write(protocol.ToString());
             }
             return messages.ToString();
         }
@@ -39,11 +43,13 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         {
             ServiceProvider.SwitchContext(InstanceName);
             IParaAxis axis = GetAxis(DeviceId, AxisId);
+            // a device without axes (a single-axis drive) is its own axis
+            Abstracts.AParaDevice drive = axis == null ? GetDevice(DeviceId) as Abstracts.AParaDevice : null;
             UInt32[] parameter;
             switch (DeviceAdjustment.GetContentFileTypeOf(new FileInfo(FilePath)))
             {
-                case DeviceAdjustment.AxisDataFileContentType.Setting: parameter = axis.SettingParameter; break;
-                case DeviceAdjustment.AxisDataFileContentType.MotorData: parameter = axis.MotorParameter; break;
+                case DeviceAdjustment.AxisDataFileContentType.Setting: parameter = drive != null ? drive.SettingParameter : axis.SettingParameter; break;
+                case DeviceAdjustment.AxisDataFileContentType.MotorData: parameter = drive != null ? drive.MotorParameter : axis.MotorParameter; break;
                 default: throw new Exception(string.Format("Unknown axis data file type of '{0}'", FilePath));
             }
             DeviceAdjustment.SaveAsValueFile(GetDevice(DeviceId), axis, FilePath, Environment.UserName, Description, parameter);

@@ -175,13 +175,31 @@ namespace Vendor.DriveServiceTool.belsabex
         /// <summary>
         /// Builds the device the channel is connected to: the device class comes from the device type
         /// the device reports, and its parameters from the device's own parameter descriptions (the
-        /// device frame scan), extended by the given parameter ids.
+        /// device frame scan), extended by the given parameter ids, else by every parameter it describes.
         /// </summary>
         protected virtual IParaDevice CreateNativeParaDevice(bool silent, ICachedDeviceTypeSignature sig, uint[] usedParaIds)
         {
-            IParaDevice dev = CreateParaDeviceFrame(silent, usedParaIds ?? new uint[0]);
+            IParaDevice dev = CreateParaDeviceFrame(silent, usedParaIds ?? DescribedParaIds());
             IsDeviceFrame = false;
             return dev;
+        }
+
+        /// <summary>
+        /// The ids of every parameter the device describes: 19[0] is their count, and writing an index to
+        /// 20[0] selects that description, whose second value is the parameter id (as 079's scan by index).
+        /// </summary>
+        private uint[] DescribedParaIds()
+        {
+            byte[] data;
+            ReadParaStream(-1, 19, 0, 3, out data);
+            uint[] ids = new uint[BitConverter.ToUInt32(data, 0)];
+            for (uint index = 0; index < ids.Length; index++)
+            {
+                WriteParaStream(-1, 20, 0, BitConverter.GetBytes(index));
+                ReadParaStream(-1, 20, 0, 13, out data);
+                ids[index] = BitConverter.ToUInt32(data, 4);
+            }
+            return ids;
         }
 
         /// <summary>

@@ -12,12 +12,12 @@ namespace FormsSample
     {
         public static bool StartTest(DriveServiceEnvironment env, Form1 form)
         {
-            if (!env.Device_IsValid(1))
+            if (!env.Device_IsValid(0))
             {
                 form.AddLog("No device in the project");
                 return false;
             }
-            Descriptor_Device desc = env.Device_GetDescription(1);
+            Descriptor_Device desc = env.Device_GetDescription(0);
             form.AddLog(string.Format("Device = {0} ({1})\nSW: {2}\nSN: {3}", desc.ProductName, desc.AliasName, desc.Version, desc.SerialNumber));
             return true;
         }

@@ -5,7 +5,8 @@
 // carries data set, id, sub id and a 16-bit count and is answered with data set, id, sub id, the count
 // read, an error number (0, or 1 for an unknown parameter) and the data; service 2 (parameter write)
 // carries data set, id, sub id and the data, keeps the value and is answered with data set, id, sub id
-// and the error number. Parameter 1 holds the device type ID, 2 the device name, 4 the software version.
+// and the error number. Parameter 1 holds the device type ID, 2 the device name, 4 the software version,
+// 11 the set commands, 450-493 the motor data.
 // Service 3 (file system) carries a command (text, argument count, argument frames) and is answered
 // with a status, the return values and an error text; the device keeps its files in memory, the
 // volumes being the folders of its root (see AddFile). The device describes its parameters to the
@@ -42,6 +43,14 @@ namespace BelsabexDevice
                 paras.Describe(id, "BufferSize", StandInParameters.UInt32, 1);
                 Set(id, 0, BitConverter.GetBytes(8192u));
             }
+            // The set commands (11; on the x2 drives, 20100-20299, a text): save, restore, reset, check,
+            // each done at once (back to 0, ready), and the upload flag (11[4]) kept as written.
+            if (deviceTypeID < 20100 || deviceTypeID >= 20300) paras.Describe(11, "PARA_SetCmd", StandInParameters.Int32, 5);
+            // The motor data of a ServoOne (save group Motor, bit 2): motor type, nominal current,
+            // speed and torque, linear-motor flag, top speed; kept as UInt32 values like the others.
+            string[] motorData = { "MOT_Type", "MOT_CNom", "MOT_SNom", "MOT_TNom", "MOT_IsLinMot", "MOT_SpeedMax" };
+            uint[] motorIds = { 450, 457, 458, 460, 490, 493 };
+            for (int i = 0; i < motorIds.Length; i++) paras.Describe(motorIds[i], motorData[i], StandInParameters.UInt32, 1, 0, 1u << 2);
             scope = new StandInScope(this, paras);
             fileSystem = new StandInFileSystem(deviceTypeID);
             Set(1, 0, BitConverter.GetBytes(deviceTypeID));
@@ -189,6 +198,7 @@ namespace BelsabexDevice
                     Array.Copy(value, i, element, 0, element.Length);
                     Set(id, subId + (uint)(i / d.ElementSize), element);
                     scope.Written(id, subId + (uint)(i / d.ElementSize));
+                    if (id == 11 && d.DataType == StandInParameters.Int32 && subId + i / d.ElementSize < 4) Set(id, subId + (uint)(i / d.ElementSize), new byte[4]);
                 }
                 rep.Write(0);
             }
@@ -238,8 +248,11 @@ namespace BelsabexDevice
             int tcpPort = args.Length > 1 ? int.Parse(args[1]) : 50481;
             int udpPort = args.Length > 2 ? int.Parse(args[2]) : 50482;
             uint type = args.Length > 3 ? uint.Parse(args[3]) : 4711u;
-            using (new BelsabexDeviceStandIn(address, tcpPort, udpPort, type))
+            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(address, tcpPort, udpPort, type))
             {
+                // no parameter password (94, a text) and a firmware loader in the file system (49 = 1)
+                drive.Describe(94, "PARA_PSW_ParaDownloadAndSave", StandInParameters.String, 1);
+                drive.Set(49, 0, BitConverter.GetBytes(1u));
                 Console.WriteLine("belsabex device stand-in on {0}, TCP {1}, UDP {2}, device type {3}; Enter ends.", address, tcpPort, udpPort, type);
                 Console.ReadLine();
             }

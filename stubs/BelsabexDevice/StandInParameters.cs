@@ -3,15 +3,18 @@
 // parameters, of parameter groups and of languages; 48[lang] a language name, 22[group] a group name;
 // writing a parameter id to 20[1] selects the parameter whose description 20 then reads (id, count of
 // sub ids, name, introduction, access levels, show type, search-in-child flag, interactive flag, group
-// and data-set mask); writing an id to 21[0] and a sub id to 21[1] selects the sub parameter whose
-// description 21 then reads (ids, name, unit, introduction, data type with its name, options, limits
-// and default). Names and units take 32 bytes, texts 128 bytes. A described parameter holds elements
-// of a fixed size: reads give its values (the default, 0, where none was written), writes are split
-// into its elements. An id the device was asked to describe and does not know becomes a plain UInt32
-// parameter.
+// and save-group mask); writing an index to 20[0] selects the description of that place in the list of
+// described parameters (ordered by id; the description then starts with the index and the id, so a
+// full scan reads every parameter: the count is 19[0]); writing an id to 21[0] and a sub id to 21[1]
+// selects the sub parameter whose description 21 then reads (ids, name, unit, introduction, data type
+// with its name, options, limits and default). Names and units take 32 bytes, texts 128 bytes. A
+// described parameter holds elements of a fixed size: reads give its values (the default, 0, where none
+// was written), writes are split into its elements. An id the device was asked to describe and does not
+// know becomes a plain UInt32 parameter.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace BelsabexDevice
@@ -32,6 +35,7 @@ namespace BelsabexDevice
             public byte DataType;
             public uint Count;
             public int StringSize = NameSize;
+            public uint SaveGroups = 1;
 
             public int ElementSize { get { return DataType == String ? StringSize : 4; } }
         }
@@ -39,9 +43,16 @@ namespace BelsabexDevice
         private readonly Dictionary<uint, Description> descriptions = new Dictionary<uint, Description>();
         private uint selectedPara, selectedDescPara, selectedSubId;
 
-        public void Describe(uint id, string name, byte dataType, uint count, uint group = 0)
+        /// <summary>Describes a parameter; saveGroups is the mask of the save groups it belongs to (bit 0: device).</summary>
+        public void Describe(uint id, string name, byte dataType, uint count, uint group = 0, uint saveGroups = 1)
         {
-            lock (descriptions) descriptions[id] = new Description { Id = id, Name = name, DataType = dataType, Count = count, Group = group };
+            lock (descriptions) descriptions[id] = new Description { Id = id, Name = name, DataType = dataType, Count = count, Group = group, SaveGroups = saveGroups };
+        }
+
+        /// <summary>The place of a parameter in the list of described parameters (ordered by id).</summary>
+        private uint IndexOf(uint id)
+        {
+            lock (descriptions) return (uint)descriptions.Keys.Count(k => k < id);
         }
 
         public Description Find(uint id)
@@ -57,7 +68,11 @@ namespace BelsabexDevice
         public void Write(uint id, uint subId, byte[] data)
         {
             uint value = BitConverter.ToUInt32(data, 0);
-            if (id == 20) selectedDescPara = value;
+            if (id == 20 && subId == 0)
+            {
+                lock (descriptions) selectedDescPara = descriptions.Keys.OrderBy(k => k).ElementAtOrDefault((int)value);
+            }
+            else if (id == 20) selectedDescPara = value;
             else if (id == 21 && subId == 0) selectedPara = value;
             else if (id == 21) selectedSubId = value;
         }
@@ -82,8 +97,8 @@ namespace BelsabexDevice
             else if (id == 20)
             {
                 Description d = Find(selectedDescPara) ?? Generic(selectedDescPara);
+                bw.Write(IndexOf(d.Id));
                 bw.Write(d.Id);
-                bw.Write(0u);
                 bw.Write(d.Count);
                 WriteString(bw, d.Name, NameSize);
                 WriteString(bw, d.Name, TextSize);
@@ -94,7 +109,7 @@ namespace BelsabexDevice
                 bw.Write(0u);       // one description for all sub ids
                 bw.Write(0u);       // not interactive
                 bw.Write(d.Group);
-                bw.Write(1u);       // valid in data set 0
+                bw.Write(d.SaveGroups);
             }
             else
             {

@@ -1,6 +1,7 @@
 // Stand-in for a belsabex drive's digital scope, part of the drive stand-in: the scope parameters 1601
-// to 1629 as the belsabex scope reads them. The device makes two signals of its own, a counter (sample
-// tick modulo 1000) and a sine (1000 sin, period 100 ticks), both Int32, on a 1 ms base tick. Writing
+// to 1629 as the belsabex scope reads them. The device makes four signals of its own, a counter (sample
+// tick modulo 1000), a sine and a cosine (1000 sin / cos, period 100 ticks) and a triangle (-1000 to
+// 1000 and back, period 200 ticks), all Int32, on a 1 ms base tick. Writing
 // 1 to the control (1624) starts a record: the switched-on channels (1628) sample their signal (1611)
 // every sampling time (1609[0], ms) for the recording time (1609[1], ms), the record holding
 // recording/sampling + 1 samples (1614); the state (1612) runs FillingPreTrigger, WaitingForTrigger
@@ -23,7 +24,7 @@ namespace BelsabexDevice
         public const int Channels = 4, SignalSlots = 8, BlockSize = 128;
         public const int Off = 0, FillingPreTrigger = 2, WaitingForTrigger = 3, FillingPostTrigger = 4, Ready = 7;
         public const int ErrorTriggerChannel = -1, ErrorScopeChannel = -2;
-        public const int CounterId = 1, SineId = 2;
+        public const int CounterId = 1, SineId = 2, CosineId = 3, TriangleId = 4;
 
         private readonly BelsabexDeviceStandIn device;
         private readonly Stopwatch clock = Stopwatch.StartNew();
@@ -66,7 +67,9 @@ namespace BelsabexDevice
 
             AddSignal(0, CounterId, "Counter", "Ticks");
             AddSignal(1, SineId, "Sine", "Sine");
-            device.Set(1608, 0, BitConverter.GetBytes(2u));
+            AddSignal(2, CosineId, "Cosine", "Sine");
+            AddSignal(3, TriangleId, "Triangle", "Ticks");
+            device.Set(1608, 0, BitConverter.GetBytes(4u));
             device.Set(1609, 0, BitConverter.GetBytes(1f));
             device.Set(1609, 1, BitConverter.GetBytes(100f));
             device.Set(1609, 2, BitConverter.GetBytes(4096f));
@@ -95,6 +98,8 @@ namespace BelsabexDevice
         {
             if (id == CounterId) return (int)(tick % 1000);
             if (id == SineId) return (int)Math.Round(1000 * Math.Sin(2 * Math.PI * tick / 100.0));
+            if (id == CosineId) return (int)Math.Round(1000 * Math.Cos(2 * Math.PI * tick / 100.0));
+            if (id == TriangleId) { int p = (int)(tick % 200); return p < 100 ? -1000 + 20 * p : 3000 - 20 * p; }
             return null;
         }
 

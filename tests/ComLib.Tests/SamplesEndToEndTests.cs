@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml.Linq;
 using BelsabexDevice;
 using Xunit;
 
@@ -39,7 +43,7 @@ namespace ComLib.Tests
             public Sample(string part, string exe, string arguments, string home = null)
             {
                 string folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", part, "bin", "Debug", "net48"));
-                ProcessStartInfo start = new ProcessStartInfo("script", "-qec \"mono '" + Path.Combine(folder, exe) + "' " + arguments + "\" /dev/null")
+                ProcessStartInfo start = new ProcessStartInfo("script", "-qec \"stty cols 200 rows 50; mono '" + Path.Combine(folder, exe) + "' " + arguments + "\" /dev/null")
                 {
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
@@ -125,6 +129,81 @@ namespace ComLib.Tests
                 Assert.Contains("Device status:", output);
                 // the rest loads a commissioning file into a ServoOne CM (20100) only
                 Assert.Contains("Rest of this sample fits ServoOne CM only", output);
+            }
+        }
+
+        /// <summary>
+        /// 007 sets the drive's scope up (no signal of the names it searches: channel i takes the drive's signal i + 1,
+        /// its counter, sine, cosine and triangle; the trigger on channel 0's signal, 30 % pre-trigger, 5 s recording),
+        /// starts it, waits for the record and lists it: the signals as the drive made them at 1 ms sampling.
+        /// </summary>
+        [Fact]
+        public void ConsoleSample5_RecordsTheDrivesSignalsWithTheDigitalScope()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "sample5-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(home);
+            try
+            {
+                using (Drive())
+                using (Sample sample = new Sample("007_ConsoleSample5", "ConsoleSample5.exe", DeviceAddress, home))
+                {
+                    sample.Answer("Do you want to continue (y/n)?", 'y');
+                    sample.Answer("Continue showing samples? (y/n)", 'n');
+                    sample.Answer("*** ready ***", 'x');
+                    string output = sample.Output;
+                    Assert.Contains("Trigger mode=3", output);
+                    // the rows without the terminal's control sequences
+                    string[] rows = Regex.Replace(output.Substring(output.IndexOf("Channel0", output.IndexOf("Load channel data"))), @"\x1b\[[0-9;?]*[A-Za-z]", "").Split('\n');
+                    double[][] samples = new double[20][];
+                    for (int i = 0; i < 20; i++)
+                    {
+                        string[] cells = rows[i + 1].Split(new[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                        Assert.True(cells.Length == 4 && cells.All(c => double.TryParse(c, out _)), "row: " + rows[i + 1]);
+                        samples[i] = Array.ConvertAll(cells, double.Parse);
+                        Assert.InRange(Math.Sqrt(samples[i][1] * samples[i][1] + samples[i][2] * samples[i][2]), 998, 1002);
+                    }
+                    for (int i = 1; i < 20; i++)
+                    {
+                        Assert.Equal(1.0, (samples[i][0] - samples[i - 1][0] + 1000) % 1000);
+                        Assert.Equal(20.0, Math.Abs(samples[i][3] - samples[i - 1][3]));
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(home, true);
+            }
+        }
+
+        /// <summary>
+        /// 009 builds the project on the drive (a single-axis ServoOne: its axis is the drive), goes offline, takes the
+        /// CSV file's values into the device and writes the motor data (the drive's parameters of save group Motor)
+        /// with those values into the data set file; the drive itself keeps its values.
+        /// </summary>
+        [Fact]
+        public void ConsoleSample7_ConvertsACsvFileIntoTheAxisMotorDataSet()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sample7-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                string csv = Path.Combine(folder, "motor.csv");
+                File.WriteAllText(csv, "# motor of the test\r\nP457;12\r\nP458[0];3000\r\n");
+                using (BelsabexDeviceStandIn drive = Drive())
+                {
+                    using (Sample sample = new Sample("009_ConsoleSample7", "ConsoleSample7.exe", "-I" + DeviceAddress + " -c '" + csv + "'"))
+                        sample.WaitFor("Writing axis motor data set");
+                    XDocument dataSet = XDocument.Load(Path.Combine(folder, "motor.DmAxMotDat"));
+                    Dictionary<uint, string> values = dataSet.Descendants("TB_Parameter").ToDictionary(p => (uint)p.Element("Id"), p => (string)p.Descendants("Value").First());
+                    Assert.Equal(new uint[] { 450, 457, 458, 460, 490, 493 }, values.Keys.OrderBy(id => id));
+                    Assert.Equal("12", values[457]);
+                    Assert.Equal("3000", values[458]);
+                    Assert.Null(drive.Get(458, 0));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
 

@@ -13,8 +13,8 @@ namespace Vendor.DriveServiceTool.IFrame
 	/// </summary>
 	public enum LoaderReturnCode
 	{
-		Ok, Success = Ok, LSRCOK = Ok, NOERROR = Ok, noError = Ok, LOADER_SUCCESS = Ok,
-		SuccessWithWarning, Warning_EmptyCommissioningArchive, NothingToDo, NotStarted, IxLoaderEnd,
+		Ok, Success = Ok, LSRCOK = Ok, NOERROR = Ok, noError = Ok, LOADER_SUCCESS = Ok, IxLoaderEnd = Ok,
+		SuccessWithWarning, Warning_EmptyCommissioningArchive, NothingToDo, NotStarted,
 		UserAborded, UserBreak = UserAborded, aCancel = UserAborded, AbortedByExternalEvent,
 		ErrorDuringLoad, Error_Password, Error_Undefined, FAILED, NOTSUPPORTED, DeviceError,
 		Device_No_Filesystem, Device_PreLoaderAction_Failed, Device_PostLoaderAction_Failed,
