@@ -76,28 +76,22 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             }
         }
 
-        /// <summary>Writes the grid as CSV: a line of the column captions, then a line a row, each field quoted.</summary>
+        /// <summary>Writes the grid as CSV, as EventHistory does: a line of the column captions, then a line a row, each field quoted.</summary>
         public static void ExportDataGrid(C1FlexGrid grid, string file)
         {
-            string separator = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
             var text = new StringBuilder();
             var fields = new List<string>();
             foreach (Column col in grid.Cols)
-                fields.Add(Quote(col.Caption));
-            text.AppendLine(string.Join(separator, fields.ToArray()));
+                fields.Add(EventHistory.FormatField(col.Caption, "CSV"));
+            EventHistory.BuildStringOfRow(text, fields, "CSV");
             for (int r = grid.Rows.Fixed; r < grid.Rows.Count; r++)
             {
                 fields.Clear();
                 foreach (Column col in grid.Cols)
-                    fields.Add(Quote(Convert.ToString(grid[r, col.Index], CultureInfo.CurrentCulture)));
-                text.AppendLine(string.Join(separator, fields.ToArray()));
+                    fields.Add(EventHistory.FormatField(Convert.ToString(grid[r, col.Index], CultureInfo.CurrentCulture), "CSV"));
+                EventHistory.BuildStringOfRow(text, fields, "CSV");
             }
             File.WriteAllText(file, text.ToString());
-        }
-
-        private static string Quote(string data)
-        {
-            return string.Format("\"{0}\"", (data ?? "").Replace("\"", "\"\"").Replace("\n", "").Replace("\r", ""));
         }
 
         private void timer_ActivateAllowedChecker_Tick(object sender, EventArgs e)

@@ -400,7 +400,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             }
         }
 
-        private static void BuildStringOfRow(System.Text.StringBuilder strBuilder, List<string> lstFields, string strFormat)
+        internal static void BuildStringOfRow(System.Text.StringBuilder strBuilder, List<string> lstFields, string strFormat)
         {
             switch (strFormat)
             {
@@ -418,7 +418,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             }
         }
 
-        private static string FormatField(string data, string format)
+        internal static string FormatField(string data, string format)
         {
             switch (format) 
             {

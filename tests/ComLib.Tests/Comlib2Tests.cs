@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,22 +16,9 @@ namespace ComLib.Tests
     [Collection("Drive on the kernels' port")]
     public class LoaderCliAndFormsSampleOnADriveTests
     {
-        private const string DeviceAddress = "127.0.0.2";
-
-        private static BelsabexDeviceStandIn Drive()
-        {
-            return new BelsabexDeviceStandIn(IPAddress.Parse(DeviceAddress), 2317, 2319, 20001u, "sample drive", "2.5");
-        }
-
-        /// <summary>A part's build folder, where its build puts the plug-in folder with the kernels.</summary>
-        private static string BuildFolder(string part)
-        {
-            return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", part, "bin", "Debug", "net48"));
-        }
-
         private static int RunLoader(string arguments, out string output)
         {
-            string folder = BuildFolder("111_xloadercli");
+            string folder = SamplesEndToEndTests.BuildFolder("111_xloadercli");
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "xloadercli.exe") + "\" " + arguments)
             {
                 UseShellExecute = false,
@@ -53,10 +39,10 @@ namespace ComLib.Tests
         public void LoaderCli_DescribesTheDrive_AndRefusesAMissingFile()
         {
             string archive = Path.Combine(Path.GetTempPath(), "xloadercli-" + Guid.NewGuid().ToString("N") + ".comdvarc");
-            using (BelsabexDeviceStandIn drive = Drive())
+            using (SamplesEndToEndTests.Drive())
             {
                 string output;
-                Assert.Equal(2, RunLoader("-A" + DeviceAddress + " -T20001 -nu \"" + archive + "\"", out output));
+                Assert.Equal(2, RunLoader("-A" + SamplesEndToEndTests.DeviceAddress + " -T20001 -nu \"" + archive + "\"", out output));
                 Assert.Contains("Device = sample drive", output);
                 Assert.Contains("The archive \"" + archive + "\" does not exist", output);
             }
@@ -93,13 +79,13 @@ namespace ComLib.Tests
         {
             // The library loads the plug-in folder beside the program (the domain's base folder): the test host is
             // not the program, so the window runs in a domain on the sample's build folder.
-            AppDomain domain = AppDomain.CreateDomain("forms sample", null, new AppDomainSetup { ApplicationBase = BuildFolder("093_FormsSample") });
+            AppDomain domain = AppDomain.CreateDomain("forms sample", null, new AppDomainSetup { ApplicationBase = SamplesEndToEndTests.BuildFolder("093_FormsSample") });
             try
             {
-                using (Drive())
+                using (SamplesEndToEndTests.Drive())
                 {
                     FormsSampleRun run = (FormsSampleRun)domain.CreateInstanceFromAndUnwrap(typeof(FormsSampleRun).Assembly.Location, typeof(FormsSampleRun).FullName);
-                    string log = run.StartAndLog(DeviceAddress);
+                    string log = run.StartAndLog(SamplesEndToEndTests.DeviceAddress);
                     Assert.True(log.Contains("Device = sample drive"), log);
                     Assert.Contains("##### Starting test sequence 1 #####", log);
                     Assert.Contains("SW: 2.5", log);

@@ -26,12 +26,18 @@ namespace ComLib.Tests
     [Collection("Drive on the kernels' port")]
     public class SamplesEndToEndTests
     {
-        private const string DeviceAddress = "127.0.0.2";
+        internal const string DeviceAddress = "127.0.0.2";
         private const int KernelTcpPort = 2317, KernelUdpPort = 2319;
 
-        private static BelsabexDeviceStandIn Drive()
+        internal static BelsabexDeviceStandIn Drive()
         {
             return new BelsabexDeviceStandIn(IPAddress.Parse(DeviceAddress), KernelTcpPort, KernelUdpPort, 20001u, "sample drive", "2.5");
+        }
+
+        /// <summary>A part's build folder, where its build puts the plug-in folder with the kernels.</summary>
+        internal static string BuildFolder(string part)
+        {
+            return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", part, "bin", "Debug", "net48"));
         }
 
         /// <summary>A sample's program, run under script(1) (Mono reads single keys only from a terminal).</summary>
@@ -42,7 +48,7 @@ namespace ComLib.Tests
 
             public Sample(string part, string exe, string arguments, string home = null)
             {
-                string folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", part, "bin", "Debug", "net48"));
+                string folder = BuildFolder(part);
                 ProcessStartInfo start = new ProcessStartInfo("script", "-qec \"stty cols 200 rows 50; mono '" + Path.Combine(folder, exe) + "' " + arguments + "\" /dev/null")
                 {
                     UseShellExecute = false,

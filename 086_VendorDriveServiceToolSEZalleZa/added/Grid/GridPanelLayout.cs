@@ -44,7 +44,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
         /// </summary>
         public static void Bind(Control root, IParaSet set, IParaView view)
         {
-            foreach (Control c in root.Controls)
+            foreach (Control c in ParaView.ChildControls(root))
             {
                 SubParaControl control = c as SubParaControl;
                 if (control != null)
@@ -52,8 +52,6 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
                     control.ParaView = view;
                     control.ParaSet = set;
                 }
-                else
-                    Bind(c, set, view);
             }
             Refresh(root);
         }
@@ -61,7 +59,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
         /// <summary>Reads and shows the device's value in every parameter control under root that the user is not editing.</summary>
         public static void Refresh(Control root)
         {
-            foreach (Control c in root.Controls)
+            foreach (Control c in ParaView.ChildControls(root))
             {
                 IParaEditControl edit = c as IParaEditControl;
                 if (edit != null)
@@ -77,8 +75,6 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
                     ((IParaControl)c).UpdateValue(OnlineAccessPriority.eHighest);
                     ((IParaControl)c).ShowValue();
                 }
-                else
-                    Refresh(c);
             }
         }
     }
