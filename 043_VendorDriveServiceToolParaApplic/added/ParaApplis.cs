@@ -107,11 +107,11 @@ namespace Vendor.DriveServiceTool.ParaApplications
             }
         }
 
-        /// <summary>The parameter set of the view.</summary>
+        /// <summary>The parameter set of the view; before the view is given, the set of the object the application was opened for.</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public IParaSet ParaSet
         {
-            get { return paraView?.ParaSet; }
+            get { return paraView?.ParaSet ?? (Group as IParaSet ?? Group?.SearchBackward(typeof(IParaSet)) as IParaSet); }
             set { if (paraView != null) paraView.ParaSet = value; }
         }
 

@@ -813,6 +813,7 @@ namespace Vendor.DriveServiceTool.belsabex
                   {
                      try
                      {
+                        para.Online = Online;
                         para.Update();
                      }
                      catch (Exception ex)

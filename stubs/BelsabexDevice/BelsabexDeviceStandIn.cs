@@ -52,7 +52,7 @@ namespace BelsabexDevice
             uint[] motorIds = { 450, 457, 458, 460, 490, 493 };
             for (int i = 0; i < motorIds.Length; i++) paras.Describe(motorIds[i], motorData[i], StandInParameters.UInt32, 1, 0, 1u << 2);
             scope = new StandInScope(this, paras);
-            fileSystem = new StandInFileSystem(deviceTypeID);
+            fileSystem = new StandInFileSystem(deviceTypeID, this, paras);
             Set(1, 0, BitConverter.GetBytes(deviceTypeID));
             Set(2, 0, Encoding.ASCII.GetBytes(deviceName + "\0"));
             Set(4, 0, Encoding.ASCII.GetBytes(swVersion + "\0"));
@@ -192,10 +192,10 @@ namespace BelsabexDevice
                 byte[] value = req.ReadBytes(data.Length - 12);
                 if (StandInParameters.IsInterface(id)) paras.Write(id, subId, value);
                 else if (d == null) Set(id, subId, value);
-                for (int i = 0; d != null && i + d.ElementSize <= value.Length; i += d.ElementSize)
+                for (int i = 0; d != null && i < value.Length; i += d.ElementSize)
                 {
                     byte[] element = new byte[d.ElementSize];
-                    Array.Copy(value, i, element, 0, element.Length);
+                    Array.Copy(value, i, element, 0, Math.Min(element.Length, value.Length - i));
                     Set(id, subId + (uint)(i / d.ElementSize), element);
                     scope.Written(id, subId + (uint)(i / d.ElementSize));
                     if (id == 11 && d.DataType == StandInParameters.Int32 && subId + i / d.ElementSize < 4) Set(id, subId + (uint)(i / d.ElementSize), new byte[4]);
@@ -253,6 +253,10 @@ namespace BelsabexDevice
                 // no parameter password (94, a text) and a firmware loader in the file system (49 = 1)
                 drive.Describe(94, "PARA_PSW_ParaDownloadAndSave", StandInParameters.String, 1);
                 drive.Set(49, 0, BitConverter.GetBytes(1u));
+                // the volumes the loaders and the file samples fill or read
+                drive.AddFile(@"\FLASH\fw\app.bin", Encoding.ASCII.GetBytes("firmware image"));
+                drive.AddFile(@"\Settings\DV_MO\DeviceSetting\Backup\Axis1\setting.txt", Encoding.ASCII.GetBytes("axis setting"));
+                drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\Power_Stage\stage.bin", Encoding.ASCII.GetBytes("power stage"));
                 Console.WriteLine("belsabex device stand-in on {0}, TCP {1}, UDP {2}, device type {3}; Enter ends.", address, tcpPort, udpPort, type);
                 Console.ReadLine();
             }

@@ -5,6 +5,7 @@
 // a text; the x2 (SOC) drives (device types 20100-20299) pad to 4 bytes, count in a UInt32 and give their
 // version binary: three UInt16 (product, build, revision). Argument frames: start code 0x335AA719,
 // CRC-32 of format, length and data, format (0 binary, 1 string, 4 UInt32, 7 Int32), length, data.
+// An x2 drive also holds the description of its parameters, written anew at each read (see StandInParameterDataBase).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,6 +25,8 @@ namespace BelsabexDevice
             public readonly Dictionary<string, Node> Childs = new Dictionary<string, Node>(StringComparer.OrdinalIgnoreCase);
             public byte[] Content;   // null: a folder
             public Node Parent;
+            public Func<byte[]> Make;   // a file written anew at each read
+            public Node Fresh() { if (Make != null) Content = Make(); return this; }
         }
 
         private readonly Node root = new Node();
@@ -36,6 +39,15 @@ namespace BelsabexDevice
         {
             x2 = deviceTypeID >= 20100 && deviceTypeID < 20300;
             align = x2 ? 4 : 2;
+        }
+
+        /// <summary>The file system of the drive; an x2 drive also holds the description of its parameters (see StandInParameterDataBase).</summary>
+        public StandInFileSystem(uint deviceTypeID, BelsabexDeviceStandIn drive, StandInParameters paras) : this(deviceTypeID)
+        {
+            if (!x2) return;
+            StandInParameterDataBase.DescribeX2(drive);
+            AddFile(StandInParameterDataBase.FilePath, new byte[0]);
+            FindNode(StandInParameterDataBase.FilePath).Make = () => StandInParameterDataBase.Write(paras, drive.Get);
         }
 
         public void AddFile(string path, byte[] content)
@@ -60,11 +72,17 @@ namespace BelsabexDevice
         {
             lock (root)
             {
-                Node node = root;
-                foreach (string part in path.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
-                    if (!node.Childs.TryGetValue(part, out node)) return null;
-                return node.Content;
+                Node node = FindNode(path);
+                return node == null ? null : node.Fresh().Content;
             }
+        }
+
+        private Node FindNode(string path)
+        {
+            Node node = root;
+            foreach (string part in path.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries))
+                if (!node.Childs.TryGetValue(part, out node)) return null;
+            return node;
         }
 
         private Node Cwd
@@ -111,6 +129,7 @@ namespace BelsabexDevice
                     case "dirmore": break;
                     case "status":
                         if (!Cwd.Childs.TryGetValue((string)args[0], out node)) { status = NoSuchFileOrDir; break; }
+                        node.Fresh();
                         ret.Add((uint)(node.Content == null ? 0 : node.Content.Length));
                         ret.Add("1.1.2020 0:0:0");
                         ret.Add("device");
@@ -119,7 +138,7 @@ namespace BelsabexDevice
                     case "open":
                         string mode = (string)args[0], name = (string)args[1];
                         if (Cwd.Childs.TryGetValue(name, out node) && node.Content != null)
-                            openFile = node;
+                            openFile = node.Fresh();
                         else if (mode != "r" && !Cwd.Childs.ContainsKey(name))
                             Cwd.Childs[name] = openFile = new Node { Parent = Cwd, Content = new byte[0] };
                         else status = NoSuchFileOrDir;

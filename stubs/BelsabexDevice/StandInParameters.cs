@@ -61,6 +61,8 @@ namespace BelsabexDevice
             lock (descriptions) return descriptions.TryGetValue(id, out d) ? d : null;
         }
 
+        public Description[] All() { lock (descriptions) return descriptions.Values.OrderBy(d => d.Id).ToArray(); }
+
         /// <summary>True for the parameters of the description interface itself.</summary>
         public static bool IsInterface(uint id) { return id == 19 || id == 20 || id == 21 || id == 22 || id == 48; }
 

@@ -41,12 +41,14 @@ namespace ComLib.Tests
         }
 
         /// <summary>A sample's program, run under script(1) (Mono reads single keys only from a terminal).</summary>
-        private sealed class Sample : IDisposable
+        internal sealed class Sample : IDisposable
         {
             private readonly Process process;
             private readonly StringBuilder output = new StringBuilder();
+            private int answered;
 
-            public Sample(string part, string exe, string arguments, string home = null)
+            /// <summary>Starts the program in workingDirectory (else its build folder); home, when given, is also HOME.</summary>
+            public Sample(string part, string exe, string arguments, string home = null, string workingDirectory = null)
             {
                 string folder = BuildFolder(part);
                 ProcessStartInfo start = new ProcessStartInfo("script", "-qec \"stty cols 200 rows 50; mono '" + Path.Combine(folder, exe) + "' " + arguments + "\" /dev/null")
@@ -54,10 +56,10 @@ namespace ComLib.Tests
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
                     RedirectStandardInput = true,
-                    WorkingDirectory = folder,
+                    WorkingDirectory = workingDirectory ?? folder,
                 };
                 start.EnvironmentVariables["MONO_IOMAP"] = "all";
-                if (home != null) start.EnvironmentVariables["HOME"] = home;
+                if (home != null) { start.EnvironmentVariables["HOME"] = home; start.EnvironmentVariables.Remove("XDG_DATA_HOME"); }
                 process = Process.Start(start);
                 new Thread(() =>
                 {
@@ -69,22 +71,24 @@ namespace ComLib.Tests
 
             public string Output { get { lock (output) return output.ToString(); } }
 
-            /// <summary>Waits until the program has written the text, then presses the key.</summary>
+            /// <summary>Waits until the program has written the prompt after the one answered last, then presses the key.</summary>
             public void Answer(string prompt, char key)
             {
-                WaitFor(prompt);
+                answered = WaitFor(prompt, answered) + prompt.Length;
                 process.StandardInput.Write(key);
                 process.StandardInput.Flush();
             }
 
-            public void WaitFor(string text)
+            public int WaitFor(string text, int from = 0)
             {
                 DateTime end = DateTime.Now.AddSeconds(90);
-                while (!Output.Contains(text))
+                int at;
+                while ((at = Output.IndexOf(text, from, StringComparison.Ordinal)) < 0)
                 {
                     Assert.True(DateTime.Now < end && !process.HasExited, "no '" + text + "' in:\n" + Output);
                     Thread.Sleep(100);
                 }
+                return at;
             }
 
             public void Dispose()

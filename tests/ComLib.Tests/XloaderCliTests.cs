@@ -1,11 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
+using System.Text;
+using BelsabexDevice;
 using Xunit;
 
 namespace ComLib.Tests
 {
     /// <summary>The firmware loader's command line (111) as a script calls it: exit codes and messages.</summary>
+    [Collection("Drive on the kernels' port")]
     public class XloaderCliTests
     {
         private static int Run(string arguments, out string output)
@@ -36,6 +40,45 @@ namespace ComLib.Tests
             // Without a file and without user interaction the loader does not ask for one.
             Assert.Equal(1, Run("-A127.0.0.1 -nu", out output));
             Assert.Contains("Commissioning file definition missing.", output);
+        }
+
+        [Fact]
+        public void LoaderCli_LoadsAMadeDeviceArchiveIntoTheDrive()
+        {
+            string archive = Path.Combine(Path.GetTempPath(), "xloadercli-" + Guid.NewGuid().ToString("N") + ".comdvarc");
+            byte[] firmware = Encoding.ASCII.GetBytes("firmware image 2.0");
+            using (ZipArchive zip = ZipFile.Open(archive, ZipArchiveMode.Create))
+            using (Stream s = zip.CreateEntry("FLASH/fw/app.bin").Open())
+                s.Write(firmware, 0, firmware.Length);
+            try
+            {
+                using (BelsabexDeviceStandIn drive = SamplesEndToEndTests.Drive())
+                {
+                    // the drive's firmware loader works through its file system (49 bit 0), whose FLASH volume the archive fills
+                    drive.Set(49, 0, BitConverter.GetBytes(1u));
+                    drive.AddFile(@"\FLASH\fw\app.bin", Encoding.ASCII.GetBytes("firmware image 1.0"));
+                    string folder = SamplesEndToEndTests.BuildFolder("111_xloadercli"), output;
+                    ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "xloadercli.exe") + "\" -A" + SamplesEndToEndTests.DeviceAddress + " -T20001 -nu \"" + archive + "\"")
+                    {
+                        UseShellExecute = false,
+                        RedirectStandardOutput = true,
+                        RedirectStandardInput = true,
+                        WorkingDirectory = folder,
+                    };
+                    start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                    using (Process process = Process.Start(start))
+                    {
+                        output = process.StandardOutput.ReadToEnd();
+                        Assert.True(process.WaitForExit(120000));
+                        Assert.True(process.ExitCode == 0, output);
+                    }
+                    Assert.Equal(firmware, drive.GetFile(@"\FLASH\fw\app.bin"));
+                }
+            }
+            finally
+            {
+                File.Delete(archive);
+            }
         }
     }
 }

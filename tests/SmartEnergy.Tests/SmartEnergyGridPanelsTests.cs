@@ -28,7 +28,7 @@ namespace SmartEnergy.Tests
             return null;
         }
 
-        internal static void OnDevice(uint[] usedIds, Action<BelsabexDeviceStandIn> setup, Func<IDmObject, SignedAppli> open, Action<SignedAppli, BelsabexDeviceStandIn> use)
+        internal static void OnDevice<T>(uint[] usedIds, Action<BelsabexDeviceStandIn> setup, Func<IDmObject, T> open, Action<T, BelsabexDeviceStandIn> use) where T : ParaSimpleAppli
         {
             TestService service = TestService.Use();
             service.Devices.Add(typeof(Vendor.DriveServiceTool.SmartEnergyKernel.SmartEnergy).Assembly);
@@ -45,7 +45,7 @@ namespace SmartEnergy.Tests
                     IParaSet set = (IParaSet)dev.Search<IParaSet>()[0];
                     using (Form form = new Form())
                     {
-                        SignedAppli view = open(set);
+                        T view = open(set);
                         view.Dock = DockStyle.Fill;
                         form.Controls.Add(view);
                         form.Show();

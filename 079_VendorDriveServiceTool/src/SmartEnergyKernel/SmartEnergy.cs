@@ -19,7 +19,7 @@ using Vendor.DriveServiceTool.IFrame;
 namespace Vendor.DriveServiceTool.SmartEnergyKernel
 {
     [Serializable]
-    public class SmartEnergy
+    public partial class SmartEnergy
         : belsaBexDevice
     {
         public const int BaseDeviceType = 30000;

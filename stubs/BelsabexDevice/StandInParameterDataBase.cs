@@ -1,0 +1,154 @@
+// Stand-in for an x2 (SOC) drive's parameter description file, part of the drive stand-in. The x2 drives
+// (device types 20100-20299) describe their parameters in the file \Meta Data\Parameter\XML\ParameterDataBase.xml
+// of their file system, which the x2 channel reads as its parameter cache when it has none of that drive: the
+// data set x2DeviceParaCache written as XML, one TBx_DeviceDescription (device id, name, software version, count
+// of parameters) holding the groups (TBx_Groups/TBx_GroupList), the save groups (TBx_SaveGroups/TBx_SaveGroupList)
+// and the parameters (TBx_Parameter: id, count of sub ids, name, access levels, attributes, group, save-group
+// mask), each with the description of its sub parameters (TBx_SubParameter: data type, limits, default; one for
+// all sub ids). Before it reads the file the channel identifies the drive by its parameters 1-14 and 2380 (the
+// power stage's values, sub id 18 its current), and the device it builds has a scope built from the parameters
+// 508-528 (time base, four channels: signal, id, sub id, value, enable, scale; record state, size, block and data;
+// trigger; control): an x2 drive describes these as well (they keep the values written, nothing is recorded),
+// and the parameters of its one axis that the tool reads the axis state by (the actual error, whose sub id 2 is
+// the error number, and the drive state machine's status, status text, status and control word, fault reset):
+// parameters of the first axis, attributes 32 (multi-axis) and 64 (first axis).
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml;
+
+namespace BelsabexDevice
+{
+    public static class StandInParameterDataBase
+    {
+        public const string FilePath = @"\Meta Data\Parameter\XML\ParameterDataBase.xml";
+
+        /// <summary>The x2 identification texts (32 characters): alias, family, vendor, serial and OEM serial number, article number.</summary>
+        private static readonly uint[] TextIds = { 3, 5, 8, 9, 10, 11 };
+        private static readonly string[] TextNames = { "DV_DeviceAliasName", "DV_DeviceFamilyName", "DV_VendorName", "DV_SerialNumber", "DV_OEM_SerialNumber", "DV_ArticleNumber" };
+        private static readonly string[] Texts = { "", "ServoOne", "stand-in", "1", "", "SOCM-1.xx06.xxxx.x" };
+
+        /// <summary>The x2 scope's parameters: id, name, data type, count of sub ids.</summary>
+        private static readonly object[] ScopeParameters =
+        {
+            508, "DS_Time", StandInParameters.UInt32, 4, 509, "DS_ChannelWhat", StandInParameters.UInt32, 4,
+            510, "DS_ChannelId", StandInParameters.UInt32, 4, 511, "DS_State", StandInParameters.UInt32, 2,
+            512, "DS_TimeBase", StandInParameters.Float, 1, 513, "DS_RecordSize", StandInParameters.UInt32, 1,
+            514, "DS_RecordBlock", StandInParameters.UInt32, 2, 515, "DS_RecordData", StandInParameters.Int32, 128,
+            516, "DS_TrigWhat", StandInParameters.UInt32, 1, 517, "DS_TrigId", StandInParameters.UInt32, 1,
+            518, "DS_TrigMode", StandInParameters.UInt32, 1, 519, "DS_TrigLevel", StandInParameters.Float, 1,
+            520, "DS_PreTrig", StandInParameters.UInt32, 1, 521, "DS_TrigBit", StandInParameters.UInt32, 1,
+            522, "DS_ChannelValue", StandInParameters.Float, 4, 523, "DS_Control", StandInParameters.UInt32, 1,
+            524, "DS_TrigBitEnable", StandInParameters.UInt32, 1, 525, "DS_ChannelSubId", StandInParameters.UInt32, 4,
+            526, "DS_TrigSubId", StandInParameters.UInt32, 1, 527, "DS_ChannelEnable", StandInParameters.UInt32, 4,
+            528, "DS_ChannelScale", StandInParameters.Float, 4,
+        };
+
+        /// <summary>The parameters of the drive's axis.</summary>
+        private static readonly uint[] AxisIds = { 2148, 2248, 2249, 2250, 2251, 2252 };
+        private const uint FirstAxisParameter = 32 | 64;
+
+        /// <summary>Describes the parameters an x2 drive is identified by, with the values of a one-axis 6 A drive, and its scope's.</summary>
+        public static void DescribeX2(BelsabexDeviceStandIn drive)
+        {
+            for (int i = 0; i < TextIds.Length; i++)
+            {
+                drive.Describe(TextIds[i], TextNames[i], StandInParameters.String, 1);
+                drive.Set(TextIds[i], 0, Encoding.ASCII.GetBytes(Texts[i] + "\0"));
+            }
+            drive.Describe(6, "DV_SwVersionId", StandInParameters.UInt32, 1);
+            drive.Set(6, 0, BitConverter.GetBytes(1u));
+            drive.Describe(13, "PARA_MultiAxisOffset", StandInParameters.UInt32, 1);
+            drive.Describe(14, "DV_AxisCount", StandInParameters.UInt32, 1);
+            drive.Set(14, 0, BitConverter.GetBytes(1u));
+            drive.Describe(2380, "PST_AM_CurrentValues", StandInParameters.Float, 19);
+            drive.Set(2380, 18, BitConverter.GetBytes(6f));
+            drive.Describe(2148, "ERR_Actual", StandInParameters.UInt32, 8);
+            drive.Describe(2248, "MPRO_DRVCOM_Status", StandInParameters.UInt32, 1);
+            drive.Describe(2249, "MPRO_DRVCOM_StatusText", StandInParameters.String, 1);
+            drive.Set(2249, 0, Encoding.ASCII.GetBytes("Switch On Disabled\0"));
+            drive.Set(2248, 0, BitConverter.GetBytes(2u));
+            drive.Describe(2250, "MPRO_DRVCOM_StatusWord", StandInParameters.UInt32, 1);
+            drive.Set(2250, 0, BitConverter.GetBytes(1u << 6));
+            drive.Describe(2251, "MPRO_DRVCOM_ControlWord", StandInParameters.UInt32, 1);
+            drive.Describe(2252, "MPRO_DRVCOM_FaultReset", StandInParameters.UInt32, 1);
+            for (int i = 0; i < ScopeParameters.Length; i += 4)
+                drive.Describe(Convert.ToUInt32(ScopeParameters[i]), (string)ScopeParameters[i + 1], (byte)ScopeParameters[i + 2], Convert.ToUInt32(ScopeParameters[i + 3]));
+        }
+
+        /// <summary>The description file of the described parameters; value(id, sub id) is the value the drive holds or null.</summary>
+        public static byte[] Write(StandInParameters paras, Func<uint, uint, byte[]> value)
+        {
+            StandInParameters.Description[] all = paras.All();
+            MemoryStream ms = new MemoryStream();
+            using (XmlWriter w = XmlWriter.Create(ms, new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) }))
+            {
+                w.WriteStartElement("x2DeviceParaCache");
+                w.WriteStartElement("TBx_DeviceDescription");
+                w.WriteElementString("Id", Number(value(1, 0)));
+                w.WriteElementString("Name", Text(value(2, 0)));
+                w.WriteElementString("SwVersionString", Text(value(4, 0)));
+                w.WriteElementString("SwVersion", Number(value(6, 0)));
+                w.WriteElementString("ParaCount", all.Length.ToString(CultureInfo.InvariantCulture));
+                w.WriteStartElement("TBx_Groups");
+                foreach (string group in StandInParameters.Groups) Names(w, "TBx_GroupList", group);
+                w.WriteEndElement();
+                w.WriteStartElement("TBx_SaveGroups");
+                uint saveGroups = all.Aggregate(1u, (mask, d) => mask | d.SaveGroups);
+                for (int bit = 0; bit < 32 && saveGroups >> bit != 0; bit++)
+                    Names(w, "TBx_SaveGroupList", bit == 0 ? "Device" : bit == 2 ? "Motor" : "Save group " + bit);
+                w.WriteEndElement();
+                foreach (StandInParameters.Description d in all) Parameter(w, d);
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            return ms.ToArray();
+        }
+
+        private static void Names(XmlWriter w, string table, string name)
+        {
+            w.WriteStartElement(table);
+            w.WriteElementString("Name", name);
+            w.WriteEndElement();
+        }
+
+        private static void Parameter(XmlWriter w, StandInParameters.Description d)
+        {
+            string[] limits = Limits(d);
+            w.WriteStartElement("TBx_Parameter");
+            Elements(w, "Id", d.Id, "SubCount", d.Count, "Name", d.Name, "ReadLevel", 0, "WriteLevel", 0, "Introduction", d.Name,
+                "DetailedDescription", "", "Attributes", AxisIds.Contains(d.Id) ? FirstAxisParameter : 0, "ServiceAttributes", 0, "GroupId", d.Group, "SaveGroups", d.SaveGroups,
+                "IsComplex", "false", "IsInteractive", "false");
+            w.WriteStartElement("TBx_SubParameter");
+            Elements(w, "Id", 0, "Name", d.Name, "Introduction", d.Name, "Unit", "", "DataType", d.DataType, "sDataTypeName", limits[3],
+                "Min", limits[0], "Max", limits[1], "Default", limits[2], "MaxStringLen", d.DataType == StandInParameters.String ? d.StringSize - 1 : 0,
+                "Attributes", 0);
+            w.WriteEndElement();
+            w.WriteEndElement();
+        }
+
+        private static void Elements(XmlWriter w, params object[] namesAndValues)
+        {
+            for (int i = 0; i < namesAndValues.Length; i += 2)
+                w.WriteElementString((string)namesAndValues[i], Convert.ToString(namesAndValues[i + 1], CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>Min, max, default and the name of the data type.</summary>
+        private static string[] Limits(StandInParameters.Description d)
+        {
+            switch (d.DataType)
+            {
+                case StandInParameters.UInt32: return new[] { "0", uint.MaxValue.ToString(), "0", "UInt32" };
+                case StandInParameters.Int32: return new[] { int.MinValue.ToString(CultureInfo.InvariantCulture), int.MaxValue.ToString(), "0", "Int32" };
+                case StandInParameters.Float: return new[] { float.MinValue.ToString("R", CultureInfo.InvariantCulture), float.MaxValue.ToString("R", CultureInfo.InvariantCulture), "0", "Float32" };
+                default: return new[] { "0", d.StringSize.ToString(), "", "String" };
+            }
+        }
+
+        private static string Number(byte[] v) { return v == null ? "0" : BitConverter.ToUInt32(v, 0).ToString(CultureInfo.InvariantCulture); }
+
+        private static string Text(byte[] v) { return v == null ? "" : Encoding.ASCII.GetString(v).Split('\0')[0]; }
+    }
+}
