@@ -247,5 +247,23 @@ namespace ComLib.Tests
             }
         }
 
+        /// <summary>
+        /// The serial samples, as their code sets them: 010 is set to a ServoA, which its own list of devices lacks, and
+        /// 096 fails to open COM4 (no serial device here).
+        /// </summary>
+        [Fact]
+        public void SerialSamples_RefuseTheDeviceTypeTheyAreNotFor_AndReportTheirMissingPort()
+        {
+            using (Sample sample = new Sample("010_ConsoleSample8", "ConsoleSample8.exe", DeviceAddress))
+            {
+                sample.Answer("Do you want to continue (y/n)?", 'y');
+                sample.WaitFor("Sorry, devices of type 12000 are not supported by this sample.");
+            }
+            using (Sample sample = new Sample("096_ConsoleSample2", "ConsoleSample2.exe", ""))
+            {
+                sample.Answer("Do you want to continue (y/n)?", 'y');
+                sample.Answer("Opening COM4 failed", 'x');
+            }
+        }
     }
 }
