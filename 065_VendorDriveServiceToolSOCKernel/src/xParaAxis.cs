@@ -221,7 +221,7 @@ new ExponentText(-18,"atto" , "a"),
                     return;
                 if ((!this.online) && value)
                     this.ResetLastUserUnitUpdate();
-                this.online = value;
+                base.Online = value;
             }
         }
 

@@ -46,6 +46,13 @@ namespace BelsabexDevice
             // The set commands (11; on the x2 drives, 20100-20299, a text): save, restore, reset, check,
             // each done at once (back to 0, ready), and the upload flag (11[4]) kept as written.
             if (deviceTypeID < 20100 || deviceTypeID >= 20300) paras.Describe(11, "PARA_SetCmd", StandInParameters.Int32, 5);
+            // The belsabex drives' alias name (3, none given) and state text (152), both texts.
+            if (deviceTypeID < 20100 || deviceTypeID >= 20300)
+            {
+                paras.Describe(3, "DV_DeviceAliasName", StandInParameters.String, 1);
+                paras.Describe(152, "DV_StateString", StandInParameters.String, 1);
+                Set(152, 0, Encoding.ASCII.GetBytes("Switch on disabled\0"));
+            }
             // The motor data of a ServoOne (save group Motor, bit 2): motor type, nominal current,
             // speed and torque, linear-motor flag, top speed; kept as UInt32 values like the others.
             string[] motorData = { "MOT_Type", "MOT_CNom", "MOT_SNom", "MOT_TNom", "MOT_IsLinMot", "MOT_SpeedMax" };

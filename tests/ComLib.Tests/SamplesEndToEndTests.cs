@@ -136,7 +136,7 @@ namespace ComLib.Tests
                 string output = sample.Output;
                 Assert.Contains("Building the project for device type 20100 at " + DeviceAddress, output);
                 Assert.Contains("Device = sample drive", output);
-                Assert.Contains("Device status:", output);
+                Assert.Contains("Device status: Switch on disabled", output);
                 // the rest loads a commissioning file into a ServoOne CM (20100) only
                 Assert.Contains("Rest of this sample fits ServoOne CM only", output);
             }

@@ -51,7 +51,7 @@ namespace ComLib.Tests
                         output = sample.Output;
                     }
                     Assert.Contains("Device = SOCM-1.xx06", output);
-                    Assert.Contains("First axis status:", output);
+                    Assert.Contains("First axis status: Switch On Disabled", output);
                     Assert.Equal("firmware", Encoding.ASCII.GetString(drive.GetFile(@"\FLASH\fw\app.bin")));
                     // the kernel's cache is the drive's description file as it read it
                     byte[] description = drive.GetFile(StandInParameterDataBase.FilePath);
