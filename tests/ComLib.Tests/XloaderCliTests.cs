@@ -12,19 +12,22 @@ namespace ComLib.Tests
     [Collection("Drive on the kernels' port")]
     public class XloaderCliTests
     {
-        private static int Run(string arguments, out string output)
+        /// <summary>Runs the loader of the test's folder, or of folder (in it) when given; gives its exit code.</summary>
+        private static int Run(string arguments, out string output, string folder = null)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xloadercli.exe");
+            string exe = Path.Combine(folder ?? AppDomain.CurrentDomain.BaseDirectory, "xloadercli.exe");
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
                 RedirectStandardInput = true,
+                WorkingDirectory = folder ?? "",
             };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process process = Process.Start(start))
             {
                 output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(60000));
+                Assert.True(process.WaitForExit(120000));
                 return process.ExitCode;
             }
         }
@@ -57,21 +60,8 @@ namespace ComLib.Tests
                     // the drive's firmware loader works through its file system (49 bit 0), whose FLASH volume the archive fills
                     drive.Set(49, 0, BitConverter.GetBytes(1u));
                     drive.AddFile(@"\FLASH\fw\app.bin", Encoding.ASCII.GetBytes("firmware image 1.0"));
-                    string folder = SamplesEndToEndTests.BuildFolder("111_xloadercli"), output;
-                    ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "xloadercli.exe") + "\" -A" + SamplesEndToEndTests.DeviceAddress + " -T20001 -nu \"" + archive + "\"")
-                    {
-                        UseShellExecute = false,
-                        RedirectStandardOutput = true,
-                        RedirectStandardInput = true,
-                        WorkingDirectory = folder,
-                    };
-                    start.EnvironmentVariables["MONO_IOMAP"] = "all";
-                    using (Process process = Process.Start(start))
-                    {
-                        output = process.StandardOutput.ReadToEnd();
-                        Assert.True(process.WaitForExit(120000));
-                        Assert.True(process.ExitCode == 0, output);
-                    }
+                    string output;
+                    Assert.True(Run("-A" + SamplesEndToEndTests.DeviceAddress + " -T20001 -nu \"" + archive + "\"", out output, SamplesEndToEndTests.BuildFolder("111_xloadercli")) == 0, output);
                     Assert.Equal(firmware, drive.GetFile(@"\FLASH\fw\app.bin"));
                 }
             }
