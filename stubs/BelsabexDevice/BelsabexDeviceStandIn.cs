@@ -45,10 +45,11 @@ namespace BelsabexDevice
             }
             // The set commands (11; on the x2 drives, 20100-20299, a text): save, restore, reset, check,
             // each done at once (back to 0, ready), and the upload flag (11[4]) kept as written.
-            if (deviceTypeID < 20100 || deviceTypeID >= 20300) paras.Describe(11, "PARA_SetCmd", StandInParameters.Int32, 5);
             // The belsabex drives' alias name (3, none given) and state text (152), both texts.
-            if (deviceTypeID < 20100 || deviceTypeID >= 20300)
+            bool x2 = deviceTypeID >= 20100 && deviceTypeID < 20300;
+            if (!x2)
             {
+                paras.Describe(11, "PARA_SetCmd", StandInParameters.Int32, 5);
                 paras.Describe(3, "DV_DeviceAliasName", StandInParameters.String, 1);
                 paras.Describe(152, "DV_StateString", StandInParameters.String, 1);
                 Set(152, 0, Encoding.ASCII.GetBytes("Switch on disabled\0"));
@@ -59,6 +60,7 @@ namespace BelsabexDevice
             uint[] motorIds = { 450, 457, 458, 460, 490, 493 };
             for (int i = 0; i < motorIds.Length; i++) paras.Describe(motorIds[i], motorData[i], StandInParameters.UInt32, 1, 0, 1u << 2);
             scope = new StandInScope(this, paras);
+            if (x2) StandInParameterDataBase.DescribeX2(this);
             fileSystem = new StandInFileSystem(deviceTypeID, this, paras);
             Set(1, 0, BitConverter.GetBytes(deviceTypeID));
             Set(2, 0, Encoding.ASCII.GetBytes(deviceName + "\0"));

@@ -45,7 +45,6 @@ namespace BelsabexDevice
         public StandInFileSystem(uint deviceTypeID, BelsabexDeviceStandIn drive, StandInParameters paras) : this(deviceTypeID)
         {
             if (!x2) return;
-            StandInParameterDataBase.DescribeX2(drive);
             AddFile(StandInParameterDataBase.FilePath, new byte[0]);
             FindNode(StandInParameterDataBase.FilePath).Make = () => StandInParameterDataBase.Write(paras, drive.Get);
         }
