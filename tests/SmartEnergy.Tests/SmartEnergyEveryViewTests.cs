@@ -8,6 +8,7 @@ using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.ParaApplications;
 using Vendor.DriveServiceTool.ParaControlBasics;
+using Vendor.DriveServiceTool.ParaControlLibrary;
 using Vendor.DriveServiceTool.SE.ZalleZa;
 using Xunit;
 using static SmartEnergy.Tests.SmartEnergyGridPanelsTests;
@@ -16,11 +17,6 @@ namespace SmartEnergy.Tests
 {
     public class SmartEnergyEveryViewTests
     {
-        private static IEnumerable<Control> Controls(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
-        }
-
         /// <summary>
         /// Every view that the plug-in registers with the frame (58) opens on the smart-energy device as the
         /// frame opens it (ServiceEnv: the dialog manager's CreateInstance(guid, object), i.e. the view's
@@ -44,7 +40,7 @@ namespace SmartEnergy.Tests
             user.Start();
             // The device holds every parameter of the kernel's list and every one the views' controls show,
             // with as many values as the controls and the views (the arrays below) read.
-            var counts = manager.Entrys.OfType<Control>().SelectMany(Controls).OfType<SubParaControl>().Where(c => c.ParaId != uint.MaxValue)
+            var counts = manager.Entrys.OfType<Control>().SelectMany(ParaView.ChildControls).OfType<SubParaControl>().Where(c => c.ParaId != uint.MaxValue)
                 .Select(c => new { Id = c.ParaId, Count = c.ParaSubId + 1 })
                 .Concat("ACT_ENERGY:5 ACT_ENERGY_TOTAL:4 ACT_GRID_PACLIMITS:5 DV_CAL_ACCESSSSAVECALIB:8 DV_CAL_GRIDCURRENT_VOLTAGE:6 DV_CAL_IDC_HIGHRES_VOLTAGE:2 DV_CAL_IP_ADDR:4 DV_CAL_IP_GATEWAY:4 DV_CAL_IP_SUBNET:4 DV_CAL_MACADDRESS:6 GRID_MON_F:7 GRID_MON_VRMS:8 MON_TCURR_DERATINGACTUAL:8 PARA_DISP_FLOAT32:5 PARA_DISP_UINT32:14"
                     .Split(' ').Select(a => new { Id = (uint)typeof(ParaID).GetField(a.Split(':')[0]).GetValue(null), Count = uint.Parse(a.Split(':')[1]) }))

@@ -15,23 +15,13 @@ using Vendor.DriveServiceTool.SE.ZalleZa.Controls;
 using Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses;
 using Vendor.DriveServiceTool.SmartEnergyKernel;
 using Xunit;
+using static SmartEnergy.Tests.SmartEnergyGridPanelsTests;
 
 namespace SmartEnergy.Tests
 {
     /// <summary>The SE views that came into the build with their gaps filled, opened as the frame opens them.</summary>
     public class SmartEnergyJoinedViewTests
     {
-        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T && match((T)c)) return (T)c;
-                T inner = Find(c, match);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
         /// <summary>
         /// Opens a view on the smart-energy device (the kernel's device on its UDP channel to the device
         /// stand-in, under a culture manager as in a project) in a shown form and hands it to the test.

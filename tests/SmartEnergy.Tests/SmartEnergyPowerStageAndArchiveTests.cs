@@ -14,23 +14,13 @@ using Xunit;
 using CommandInfo = Vendor.DriveServiceTool.SmartEnergyKernel.CommandInfo;
 using FloInfo = Vendor.DriveServiceTool.SmartEnergyKernel.FloInfo;
 using FlowCommand = Vendor.DriveServiceTool.SmartEnergyKernel.FlowCommand;
+using static SmartEnergy.Tests.SmartEnergyGridPanelsTests;
 
 namespace SmartEnergy.Tests
 {
     /// <summary>The power-stage settings view and the SE firmware archive, brought into the build this round.</summary>
     public class SmartEnergyPowerStageAndArchiveTests
     {
-        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T && match((T)c)) return (T)c;
-                T inner = Find(c, match);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
         /// <summary>
         /// Opens the power-stage settings on a smart-energy device of the given type (the kernel's device on
         /// its UDP channel to the stand-in), with a device password (P972, the Base64 of its MD5) and a nominal

@@ -8,22 +8,12 @@ using Vendor.DriveServiceTool.ParaControlLibrary;
 using Vendor.DriveServiceTool.SE.ZalleZa;
 using Vendor.DriveServiceTool.SmartEnergyKernel;
 using Xunit;
+using static SmartEnergy.Tests.SmartEnergyGridPanelsTests;
 
 namespace SmartEnergy.Tests
 {
     public class SmartEnergyViewTests
     {
-        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T && match((T)c)) return (T)c;
-                T inner = Find(c, match);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
         /// <summary>
         /// The transformer view opened on a smart-energy device (the kernel's device on its UDP channel to the
         /// device stand-in) shows the device's transformer parameter and writes an edited value back.
