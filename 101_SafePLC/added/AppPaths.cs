@@ -38,6 +38,18 @@ namespace SafePLC.Core
             get { return Path.Combine(ApplicationDataDir, PathSettings.GroupStorePath); }
         }
 
+        /// <summary>The dock layouts the user saved (one file a mode), in the application data folder.</summary>
+        public string LayoutDir
+        {
+            get { return Path.Combine(ApplicationDataDir, "Layouts"); }
+        }
+
+        /// <summary>The application's own settings (window position and size), beside Settings.xml.</summary>
+        public string UserAppSettingsXmlFilePath
+        {
+            get { return Path.Combine(ApplicationDataDir, "AppSettings.xml"); }
+        }
+
         public string DefaultUserComplexProfilesDir
         {
             get { return Path.Combine(ApplicationDataDir, "Complex Profiles"); }

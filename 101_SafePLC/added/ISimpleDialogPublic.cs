@@ -18,4 +18,20 @@ namespace SafePLCBase.Interfaces
         void ShowWarning(string idsMessage, bool writeToLogAndOutput = true);
         void ShowError(string idsMessage, bool writeToLogAndOutput = true);
     }
+
+    public static class SimpleDialogPublicExtensions
+    {
+        /// <summary>
+        /// ShowWarning as the application's layout handler calls it: showok true shows the warning
+        /// in its box with the OK button (what ShowWarning does); false shows no box, the warning
+        /// then only goes to the log and the output window.
+        /// </summary>
+        public static void ShowWarning(this ISimpleDialogPublic dialog, string idsMessage, bool writeToLogAndOutput = true, bool showok = true)
+        {
+            if (showok)
+                dialog.ShowWarning(idsMessage, writeToLogAndOutput);
+            else if (writeToLogAndOutput)
+                SafePLC.SafePlcApi.Current.Log.AddWarning(SafePLC.Core.LocalizationMgr.GetString(idsMessage, true), true, true, false);
+        }
+    }
 }

@@ -12,5 +12,8 @@ namespace SafePLCBase.Core.Utilities
     public enum LibraryFileExtension
     {
         slib = 0,
+        // The library file and folder extensions 104's SettingsVM names.
+        lib = 1,
+        library = 2,
     }
 }

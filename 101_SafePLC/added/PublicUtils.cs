@@ -1,5 +1,5 @@
 // Library info and branding checks the editor's files call (LibraryBaseSystem, LibraryProvider,
-// OpenDocumentCommand) and no first-commit file declares; written from their callers.
+// OpenDocumentCommand, 104's SettingsVM) and no first-commit file declares; written from their callers.
 // The library info file (library_info.xml) holds Branding, Version, DefaultTheme, BrandingKey and
 // RPCActivate, each as an attribute of the root or as a child element.
 using System;
@@ -10,8 +10,20 @@ using ZipLib;
 
 namespace SafePLC.Core.Utilities
 {
-    internal static class PublicUtils
+    public static class PublicUtils
     {
+        /// <summary>
+        /// The XAML text of a library's description (Desc\desc.&lt;culture&gt;.xaml) in the current
+        /// culture, else the default one; the library is a folder or a zip file.
+        /// </summary>
+        public static string GetLibraryDescriptionXamlText(string rootPath, ref string error)
+        {
+            string culture = SafePlcApi.Current.LocalizationMgr.CurrentCultureName;
+            if (ZipMgr.IsZipFile(rootPath))
+                return LibraryZipSystem.GetLibraryDescriptionXamlText(rootPath, culture, Settings.MainSettings.DefaultCulture, ref error);
+            return LibraryFileSystem.GetLibraryDescriptionXamlText(rootPath, culture, Settings.MainSettings.DefaultCulture, ref error);
+        }
+
         private static string Read(XElement root, string name)
         {
             XAttribute attr = root.Attributes().FirstOrDefault(a => string.Equals(a.Name.LocalName, name, StringComparison.OrdinalIgnoreCase));

@@ -16,5 +16,10 @@ namespace SafePLCBase.Core.Utilities
         DocumentWithLibrary = 2,
         CopyLibrariesInsideDocument = 3,
         CopyWithBlocks = 4,
+        // The choices of 104's settings page (SettingsVM and its converter); it does not offer SaveFormatDv1.
+        WithoutLibrary = 5,
+        WithEntireLibrary = 6,
+        WithEmbeddedElements = 7,
+        SaveFormatDv1 = 8,
     }
 }

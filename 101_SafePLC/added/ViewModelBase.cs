@@ -1,6 +1,7 @@
 // The editor's view-model base class: no first-commit file declares it; written from the view
 // models that derive from it (they override TryGetMember/TrySetMember and Cleanup, call Set and
-// RaisePropertyChanged, and are passed where a DynamicObject is expected).
+// RaisePropertyChanged, and are passed where a DynamicObject is expected). Public: 104's SettingsVM
+// derives from it.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Dynamic;
@@ -11,7 +12,7 @@ namespace SafePLC.MVVM.ViewModel
     /// A view model is a DynamicObject, so its dynamic properties can be bound by name, and it
     /// reports its property changes (before and after).
     /// </summary>
-    internal class ViewModelBase : DynamicObject, INotifyPropertyChanged, INotifyPropertyChanging
+    public class ViewModelBase : DynamicObject, INotifyPropertyChanged, INotifyPropertyChanging
     {
         public event PropertyChangedEventHandler PropertyChanged;
         public event PropertyChangingEventHandler PropertyChanging;

@@ -22,6 +22,9 @@ namespace SafePLCApp
         case "EnablingDeviceInterfaceMode":
           AddDiagnosisPanels();
           break;
+        case "DisablingDeviceInterfaceMode":
+          RemoveDiagnosisPanels();
+          break;
         case "ShowAutoRecoveryLabel":
           eAutoRecoveryItem.IsVisible = true;
           break;

@@ -41,6 +41,7 @@ namespace SafePlcApp.Tests
             Assert.Equal(-1.0, (double)offset.Calculate(10, 0, 1, 1, 0, 5));
             // cv 3, dq 1, dt 5, sk 8: 8 - 3 + 1 >= 5, so dq - cv.
             Assert.Equal(-2.0, (double)offset.Calculate(3, 1, 1, 1, 0, 5));
+            Assert.Equal(-2.0, (double)offset.Result);
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace SafePLCDialogs.Core.CalculationFunctions
             if (((sk - cv) + dq) < dt) result = ((sk - cv) + dq) + 1;
             else result = dq - cv;
 
-            return System.Math.Round(result, System.MidpointRounding.AwayFromZero);
+            return Result = System.Math.Round(result, System.MidpointRounding.AwayFromZero);
         }
     }
 }
