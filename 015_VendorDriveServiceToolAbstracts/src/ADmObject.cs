@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
@@ -225,12 +226,19 @@ namespace Vendor.DriveServiceTool.Abstracts
             return cur;
         }
         public IDmObject ChildAtGuidPos(string GuidRootPath) { return ChildAt(ConvertToGuidArray(GuidRootPath)); }
+        /// <summary>
+        /// The object at a root path (as RootPath gives it, from the tree's root on) below or at this object: the
+        /// parts below this object's own path are its children's names (an object without a text id goes by its name).
+        /// </summary>
         public IDmObject ChildAtNamePath(string ChildRootPath)
         {
+            string own = RootPath;
+            if (ChildRootPath == own) return this;
+            if (!ChildRootPath.StartsWith(own + PathSeperator, StringComparison.Ordinal)) return null;
             IDmObject cur = this;
-            foreach (string part in ChildRootPath.Split(new[] { PathSeperator }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string part in ChildRootPath.Substring(own.Length + PathSeperator.Length).Split(new[] { PathSeperator }, StringSplitOptions.None))
             {
-                cur = cur.Child(part);
+                cur = cur.Childs.FirstOrDefault(c => (c.TextId ?? c.Name) == part);
                 if (cur == null) return null;
             }
             return cur;

@@ -340,7 +340,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                 Columns.Add("IsName", typeof(bool));
                 Columns.Add("IsIntroduction", typeof(bool));
                 Columns.Add("Hide", typeof(bool));
-                Columns.Add("ParentGroup", typeof(string));
+                // Empty for a parameter of a top-level group, also in the rows that MergeViews adds (it gives none).
+                Columns.Add("ParentGroup", typeof(string)).DefaultValue = "";
                 Columns.Add(new DataColumn("TB_Parameter_Id", typeof(int)) { AutoIncrement = true, ColumnMapping = MappingType.Hidden });
                 Constraints.Add(new UniqueConstraint(Columns["TB_Parameter_Id"], true));
                 Columns.Add(new DataColumn("TB_Group_Id", typeof(int)) { ColumnMapping = MappingType.Hidden });

@@ -1068,9 +1068,11 @@ namespace Vendor.DriveServiceTool.belsabex
         {
             get
             {
-                if (ChildCount == 0) return base.DeviceType;
-                // There is no fallback: a missing DeviceType parameter makes this getter throw.
-                return (uint)this[0].Parameter((uint)DeviceIdentParameter.DeviceType)[0].AsUnsigned;
+                // The native list's DeviceType parameter once its value is read (no device type is 0); until
+                // then (no list yet, a scan just made) the type the device was created with.
+                IPara type = ChildCount == 0 ? null : this[0].Parameter((uint)DeviceIdentParameter.DeviceType);
+                uint value = type == null ? 0 : (uint)type[0].AsUnsigned;
+                return value != 0 ? value : base.DeviceType;
             }
             set
             {

@@ -61,6 +61,7 @@ namespace BelsabexDevice
             for (int i = 0; i < motorIds.Length; i++) paras.Describe(motorIds[i], motorData[i], StandInParameters.UInt32, 1, 0, 1u << 2);
             scope = new StandInScope(this, paras);
             if (x2) StandInParameterDataBase.DescribeX2(this);
+            if (deviceTypeID >= 30000 && deviceTypeID <= 30005) DescribeSmartEnergy();
             fileSystem = new StandInFileSystem(deviceTypeID, this, paras);
             Set(1, 0, BitConverter.GetBytes(deviceTypeID));
             Set(2, 0, Encoding.ASCII.GetBytes(deviceName + "\0"));
@@ -70,6 +71,31 @@ namespace BelsabexDevice
             udp = new UdpClient(new IPEndPoint(address, udpPort));
             new Thread(AcceptLoop) { IsBackground = true }.Start();
             new Thread(UdpLoop) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// A smart-energy drive (30000-30005): the parameters of SmartEnergyParameters.txt, described also through
+        /// the older interface that its kernel scans, and the loader state (0: in operation) and identification that the kernel reads (software id
+        /// 10000, a grid device; serial and article number, nominal current); its texts are empty, its passwords 0 (none).
+        /// </summary>
+        private void DescribeSmartEnergy()
+        {
+            paras.OlderInterface = true;
+            using (StreamReader r = new StreamReader(GetType().Assembly.GetManifestResourceStream("SmartEnergyParameters.txt")))
+            {
+                for (string line; (line = r.ReadLine()) != null;)
+                {
+                    string[] f = line.Split(' ');
+                    if (line.StartsWith("#") || f.Length < 4) continue;
+                    byte type = f[3] == "S" ? StandInParameters.String : f[3] == "F" ? StandInParameters.Float : StandInParameters.UInt32;
+                    paras.Describe(uint.Parse(f[0]), f[1], type, uint.Parse(f[2]));
+                }
+            }
+            Set(21, 0, new byte[4]);
+            Set(6, 0, BitConverter.GetBytes(10000u));
+            Set(610, 0, Encoding.ASCII.GetBytes("4711\0"));
+            Set(615, 0, Encoding.ASCII.GetBytes("SE-1\0"));
+            Set(1006, 0, BitConverter.GetBytes(16f));
         }
 
         private readonly StandInFileSystem fileSystem;
@@ -176,7 +202,7 @@ namespace BelsabexDevice
                 int count = req.ReadUInt16();
                 MemoryStream values = new MemoryStream();
                 int read = 0;
-                if (StandInParameters.IsInterface(id))
+                if (paras.Interface(id, count))
                 {
                     // A description is one record, whatever count its reader gives.
                     byte[] v = paras.Read(id, subId);
@@ -199,7 +225,7 @@ namespace BelsabexDevice
             else if (service == ServiceParaWrite)
             {
                 byte[] value = req.ReadBytes(data.Length - 12);
-                if (StandInParameters.IsInterface(id)) paras.Write(id, subId, value);
+                if (paras.Interface(id)) paras.Write(id, subId, value);
                 else if (d == null) Set(id, subId, value);
                 for (int i = 0; d != null && i < value.Length; i += d.ElementSize)
                 {

@@ -10,7 +10,11 @@
 // with its name, options, limits and default). Names and units take 32 bytes, texts 128 bytes. A
 // described parameter holds elements of a fixed size: reads give its values (the default, 0, where none
 // was written), writes are split into its elements. An id the device was asked to describe and does not
-// know becomes a plain UInt32 parameter.
+// know becomes a plain UInt32 parameter. The smart-energy drives also answer the older interface that
+// their kernel scans: 15 (by index, as 20[0]), 17 (group names, as 22), 18 (save group names, as 48) and
+// 56 (56[0] an id, 56[1] a sub id select the sub parameter whose description 56 reads: ids, name, unit,
+// introduction, data type, options, value text, limits and default); their loader state (21, read as one
+// value) is 0, in operation.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,7 +45,10 @@ namespace BelsabexDevice
         }
 
         private readonly Dictionary<uint, Description> descriptions = new Dictionary<uint, Description>();
-        private uint selectedPara, selectedDescPara, selectedSubId;
+        private uint selectedPara, selectedDescPara, selectedSubId, selectedOlderPara, selectedOlderSubId;
+
+        /// <summary>The device also answers the older description interface (15, 17, 18, 56) of the smart-energy kernel.</summary>
+        public bool OlderInterface;
 
         /// <summary>Describes a parameter; saveGroups is the mask of the save groups it belongs to (bit 0: device).</summary>
         public void Describe(uint id, string name, byte dataType, uint count, uint group = 0, uint saveGroups = 1)
@@ -66,11 +73,23 @@ namespace BelsabexDevice
         /// <summary>True for the parameters of the description interface itself.</summary>
         public static bool IsInterface(uint id) { return id == 19 || id == 20 || id == 21 || id == 22 || id == 48; }
 
+        /// <summary>
+        /// True for the parameters of the description interfaces this device answers (a read of readCount values);
+        /// on the smart-energy drives 21 is also the loader state, which their kernel reads as one value.
+        /// </summary>
+        public bool Interface(uint id, int readCount = 0)
+        {
+            if (OlderInterface && (id == 15 || id == 17 || id == 18 || id == 56)) return true;
+            return IsInterface(id) && !(OlderInterface && id == 21 && readCount == 1);
+        }
+
         /// <summary>Writes a selection (20[1], 21[0], 21[1]).</summary>
         public void Write(uint id, uint subId, byte[] data)
         {
             uint value = BitConverter.ToUInt32(data, 0);
-            if (id == 20 && subId == 0)
+            if (id == 56 && subId == 0) selectedOlderPara = value;
+            else if (id == 56) selectedOlderSubId = value;
+            else if ((id == 20 || id == 15) && subId == 0)
             {
                 lock (descriptions) selectedDescPara = descriptions.Keys.OrderBy(k => k).ElementAtOrDefault((int)value);
             }
@@ -84,6 +103,9 @@ namespace BelsabexDevice
         {
             MemoryStream ms = new MemoryStream();
             BinaryWriter bw = new BinaryWriter(ms);
+            if (id == 15) id = 20;
+            else if (id == 17) id = 22;
+            else if (id == 18) id = 48;
             if (id == 19)
             {
                 lock (descriptions) bw.Write((uint)descriptions.Count);
@@ -113,6 +135,20 @@ namespace BelsabexDevice
                 bw.Write(d.Group);
                 bw.Write(d.SaveGroups);
             }
+            else if (id == 56)
+            {
+                Description d = Find(selectedOlderPara);
+                if (d == null || selectedOlderSubId >= d.Count) return null;
+                bw.Write(d.Id);
+                bw.Write(selectedOlderSubId);
+                WriteString(bw, d.Name, NameSize);
+                WriteString(bw, "", NameSize);
+                WriteString(bw, d.Name, TextSize);
+                bw.Write(d.DataType);
+                bw.Write(1u);       // options: process suitable
+                WriteString(bw, "", TextSize);
+                WriteLimits(bw, d);
+            }
             else
             {
                 Description d = Find(selectedPara);
@@ -129,12 +165,18 @@ namespace BelsabexDevice
                 bw.Write(0f);
                 bw.Write(0f);
                 WriteString(bw, "", TextSize);
-                if (d.DataType == Int32) { bw.Write(int.MinValue); bw.Write(int.MaxValue); bw.Write(0); }
-                else if (d.DataType == UInt32) { bw.Write(0u); bw.Write(uint.MaxValue); bw.Write(0u); }
-                else if (d.DataType == Float) { bw.Write(float.MinValue); bw.Write(float.MaxValue); bw.Write(0f); }
-                else { bw.Write(0u); bw.Write((uint)d.StringSize); bw.Write(0u); }
+                WriteLimits(bw, d);
             }
             return ms.ToArray();
+        }
+
+        /// <summary>Minimum, maximum and default of a sub parameter (for a text: 0, its size, 0).</summary>
+        private static void WriteLimits(BinaryWriter bw, Description d)
+        {
+            if (d.DataType == Int32) { bw.Write(int.MinValue); bw.Write(int.MaxValue); bw.Write(0); }
+            else if (d.DataType == UInt32) { bw.Write(0u); bw.Write(uint.MaxValue); bw.Write(0u); }
+            else if (d.DataType == Float) { bw.Write(float.MinValue); bw.Write(float.MaxValue); bw.Write(0f); }
+            else { bw.Write(0u); bw.Write((uint)d.StringSize); bw.Write(0u); }
         }
 
         /// <summary>A parameter the device was asked about and holds no description of: one UInt32.</summary>

@@ -27,6 +27,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
         private readonly ParaView paraView1;
         private readonly SELed[] _stageLeds = new SELed[4];
 
+        /// <summary>The empty panel, as the plug-in's dialog manager creates each of its views when it registers them.</summary>
+        public UserControlDigInput() { }
+
         public UserControlDigInput(IParaSet set, ICultureDictionary dic)
         {
             Name = "UserControlDigInput";

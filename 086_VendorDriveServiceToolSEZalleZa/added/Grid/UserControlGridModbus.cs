@@ -21,6 +21,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
         private readonly SESubParaNumericTextBox seSubParaNumericTextBoxCosPhi;
         private readonly SESubParaNumericTextBox seSubParaNumericTextBoxDeadTime;
 
+        /// <summary>The empty panel, as the plug-in's dialog manager creates each of its views when it registers them.</summary>
+        public UserControlGridModbus() { }
+
         public UserControlGridModbus(IParaSet set, ICultureDictionary dic, ParaView view)
         {
             Name = "UserControlGridModbus";

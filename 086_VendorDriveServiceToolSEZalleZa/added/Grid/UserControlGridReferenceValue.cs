@@ -20,6 +20,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
         private readonly SESubParaNumericTextBox seSubParaNumericTextBoxRefValue;
         private readonly SESubParaNumericTextBox seSubParaNumericTextBoxDeadTime;
 
+        /// <summary>The empty panel, as the plug-in's dialog manager creates each of its views when it registers them.</summary>
+        public UserControlGridReferenceValue() { }
+
         public UserControlGridReferenceValue(IParaSet set, ICultureDictionary dic, ParaView view)
         {
             Name = "UserControlGridReferenceValue";

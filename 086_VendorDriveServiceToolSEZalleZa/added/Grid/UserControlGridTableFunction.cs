@@ -22,6 +22,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
         private readonly IParaSet _paraSet;
         private readonly DataGridView dataGridViewTable;
 
+        /// <summary>The empty panel, as the plug-in's dialog manager creates each of its views when it registers them.</summary>
+        public UserControlGridTableFunction() { }
+
         public UserControlGridTableFunction(IParaSet set, ICultureDictionary dic, ParaView view)
         {
             Name = "UserControlGridTableFunction";
