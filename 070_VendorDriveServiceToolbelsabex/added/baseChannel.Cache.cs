@@ -11,7 +11,8 @@ namespace Vendor.DriveServiceTool.belsabex
     {
         /// <summary>
         /// The cached parameter paraId as a parameter object: made by the device's parameter factory
-        /// (else a plain belsaBexPara), with one sub parameter a sub parameter row, its values taken
+        /// (else a plain belsaBexPara), with one sub parameter a sub parameter row (or the sub parameters a
+        /// row stands for), its values taken
         /// from the row's stream, and added to paraSet when one is given. A parameter the cache does
         /// not hold throws.
         /// </summary>
@@ -24,11 +25,18 @@ namespace Vendor.DriveServiceTool.belsabex
                 ? device.ParameterFactory(row.Id, row.Name, row.ReadLevel, row.WriteLevel, saveGroups) as APara
                 : new belsaBexPara(row.Id, row.Name, row.ReadLevel, row.WriteLevel, saveGroups);
             para.Introduction = row.Introduction;
-            foreach (belsaBexDeviceParaCache.TB_SubParameterRow sub in row.GetTB_SubParameterRows())
+            belsaBexDeviceParaCache.TB_SubParameterRow[] subs = row.GetTB_SubParameterRows();
+            foreach (belsaBexDeviceParaCache.TB_SubParameterRow sub in subs)
             {
-                ASubPara subPara = CachedSubParameter(sub);
-                subPara.Introduction = sub.Introduction;
-                para.Add(subPara);
+                // A parameter that is not complex keeps one description for all its sub ids (as the
+                // smart-energy scan writes it): it stands for the sub ids up to the parameter's count.
+                uint last = !row.IsComplex && subs.Length == 1 && row.SubCount > sub.SubId ? row.SubCount - 1 : sub.SubId;
+                for (uint subId = sub.SubId; subId <= last; subId++)
+                {
+                    ASubPara subPara = CachedSubParameter(sub, subId);
+                    subPara.Introduction = sub.Introduction;
+                    para.Add(subPara);
+                }
             }
             if (paraSet != null) paraSet.Add(para);
             if (para.ChildCount > 0 && !string.IsNullOrEmpty(row.Stream))
@@ -57,22 +65,22 @@ namespace Vendor.DriveServiceTool.belsabex
             throw new belsaBexException(ExceptionClassification.PARA_ERR, Errors.ParaIdentError, this, string.Format("Parameter {0} is not in the parameter cache", paraId));
         }
 
-        /// <summary>The sub parameter of a cached description, by the device's data type number.</summary>
-        private static ASubPara CachedSubParameter(belsaBexDeviceParaCache.TB_SubParameterRow sub)
+        /// <summary>The sub parameter subId of a cached description, by the device's data type number.</summary>
+        private static ASubPara CachedSubParameter(belsaBexDeviceParaCache.TB_SubParameterRow sub, uint subId)
         {
             switch (sub.DataType)
             {
-                case 1: return new BSubParaUInt8(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 2: return new BSubParaUInt16(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 3: return new BSubParaUInt32(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 4: return new BSubParaInt8(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 5: return new BSubParaInt16(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 6: return new BSubParaInt32(sub.SubId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 7: return new BSubParaFloat(sub.SubId, sub.Name, sub.Unit);
-                case 8: return new BSubParaBool32(sub.SubId, sub.Name);
-                case 11: return new BSubParaBool8(sub.SubId, sub.Name);
-                case 12: return new BSubParaBool16(sub.SubId, sub.Name);
-                default: return new BSubParaString(sub.SubId, sub.Name, Convert.ToInt32(sub.Length), sub.Value);
+                case 1: return new BSubParaUInt8(subId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 2: return new BSubParaUInt16(subId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 3: return new BSubParaUInt32(subId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 4: return new BSubParaInt8(subId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 5: return new BSubParaInt16(subId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 6: return new BSubParaInt32(subId, sub.Name, ShowTypes.Standard, sub.Unit);
+                case 7: return new BSubParaFloat(subId, sub.Name, sub.Unit);
+                case 8: return new BSubParaBool32(subId, sub.Name);
+                case 11: return new BSubParaBool8(subId, sub.Name);
+                case 12: return new BSubParaBool16(subId, sub.Name);
+                default: return new BSubParaString(subId, sub.Name, Convert.ToInt32(sub.Length), sub.Value);
             }
         }
     }

@@ -24,6 +24,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			// Without UserPaint the bar is the control's own (Mono calls OnPaint all the same).
+			if (!GetStyle(ControlStyles.UserPaint)) { base.OnPaint(e); return; }
 		    Rectangle rec = this.ClientRectangle; 
 		    Graphics g = e.Graphics;
     

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using BelsabexDevice;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.IFrame;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ParaControlBasics;
+using Vendor.DriveServiceTool.ServiceEnvironment;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>The main window with the smart-energy and wind-energy drives: added online by "Add device", their views listed and opened.</summary>
+    public class MainEnergyDeviceTests : IClassFixture<MainFormFixture>
+    {
+        private readonly Form1 form;
+
+        public MainEnergyDeviceTests(MainFormFixture fixture)
+        {
+            form = fixture.Form;
+        }
+
+        private static string Setting(string key)
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(MainEnergyDeviceTests).Assembly.CodeBase).LocalPath);
+            return File.ReadAllLines(Path.Combine(dir, "device.settings")).First(l => l.StartsWith(key + "=")).Substring(key.Length + 1);
+        }
+
+        private object Member(string name, params object[] args)
+        {
+            FieldInfo f = typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (f != null) return f.GetValue(form);
+            return typeof(Form1).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Adds a drive online as the user does in a new project: "Add device" with the interface of the device family and the
+        /// drive's address (the interface in the project at the port of device.settings: its own is the drives' fixed one), then
+        /// runs job on the device. The error boxes shown meanwhile and the error messages are handed to job (other dialogs are
+        /// cancelled); the project is closed at the end.
+        /// </summary>
+        private void OnDriveOnline(string family, uint deviceTypeId, Action<IParaDevice, List<string>> job)
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainEnergyDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
+                "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+            if (!service.PlugInManager.IsSupported(deviceTypeId))
+                Assert.True(service.PlugInManager.Add(new APlugInDefinition(Path.Combine(plugIn, "DriveServiceTool.package.xml"))));
+            var shown = new List<string>();
+            MessageCollectionAddHandler onMessage = m => { if (m.Type == MessageSewerage.Warning) System.IO.File.AppendAllText("/tmp/i33/warn.log", m.Description + " | " + m.Object + " | " + m.Position + "\n"); if (m.Type == MessageSewerage.Error) shown.Add(m.Description + " " + m.Position); };
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string address = Setting("DeviceAddress");
+            IComManager manager = service.DeviceManager.Factory_ComMan.First(m => m.SupportedDeviceFamilyName == family);
+            using (Timer user = new Timer { Interval = 100 })
+            {
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (!(f is Form_SelectNetwork))
+                        {
+                            // The error boxes are noted; the views' own dialogs (a file to pick, a note) are cancelled.
+                            if (f.GetType().Name.EndsWith("ExceptionDialog")) shown.Add(f.GetType().Name + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                            f.DialogResult = DialogResult.Cancel;
+                            continue;
+                        }
+                        f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
+                        f.Controls.OfType<TextBox>().Single().Text = address;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                user.Start();
+                service.MessageCollection.MessageAdded += onMessage;
+                try
+                {
+                    Member("CreateProject", true, "Line", "", root, true);
+                    (service.Project as IADmObject).Add(manager as IDmObject);
+                    manager.GetType().GetProperty("UDP_SERVER_PORT").SetValue(manager, int.Parse(Setting("UdpPort")));
+                    manager.Online = true;
+                    Member("AddDeviceOnline");
+                    job((manager as IDmObject).SearchFirst<IParaDevice>(), shown);
+                }
+                finally
+                {
+                    service.MessageCollection.MessageAdded -= onMessage;
+                    form.CloseProject();
+                    if (Directory.Exists(root)) Directory.Delete(root, true);
+                }
+            }
+        }
+
+        /// <summary>The groups of the device's views (a view's Guid as their DialogGuid).</summary>
+        private static IParaGroup[] ViewGroups(IParaDevice device)
+        {
+            return (device as IDmObject).Search<IParaGroup>().Where(g => !(g is IPara) && !string.IsNullOrEmpty(g.DialogGuid) && new Guid(g.DialogGuid) != Guid.Empty).ToArray();
+        }
+
+        /// <summary>
+        /// The plug-in's dialog manager with the views of the view part (assembly) given: an earlier test may have registered
+        /// the kernels alone, then the part is registered as the plug-in manager registers it.
+        /// </summary>
+        private static IDialogManager Dialogs(IParaDevice device, string part)
+        {
+            IPlugInDefinition plugIn = BService.Instance.PlugInManager.GetPluginDefinitions(device.DeviceType)[0];
+            ADialogManager dialogs = (ADialogManager)plugIn.DialogManager;
+            if (!dialogs.Entrys.Any(d => d.GetType().Assembly.GetName().Name == part))
+                dialogs.Add(Assembly.LoadFrom(plugIn.DeviceVisualizationPath.Single(f => f.Name == part + ".dll").FullName));
+            return dialogs;
+        }
+
+        /// <summary>
+        /// Opens an object of the project tree as its double click does and returns what it opened (the windows' documents,
+        /// the forms of their own), which is then closed.
+        /// </summary>
+        private object[] DoubleClick(IDmObject obj, Action<object[]> use = null)
+        {
+            var tree = (Vendor.DriveServiceTool.Controls.DmTreeView)Member("dmTreeView_Project");
+            tree.treeView1.SelectedNode = tree.SearchNodeOf(obj);
+            IRegisterHandler register = ((IRegisterService)BService.Instance).RegisterHandler;
+            IDocument[] before = register.Registers.Select(r => r.Document).ToArray();
+            Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+            Member("treeView1_DoubleClick", null, null);
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            IRegister[] added = register.Registers.Where(r => !before.Contains(r.Document)).ToArray();
+            Form[] opened = Application.OpenForms.Cast<Form>().Except(forms).Where(f => !f.Modal).ToArray();
+            object[] shown = added.Select(r => (object)r.Document).Concat(opened).ToArray();
+            use?.Invoke(shown);
+            foreach (IRegister r in added) register.Close(r);
+            foreach (Form f in opened) f.Close();
+            return shown;
+        }
+
+        private static IEnumerable<Control> AllControls(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void The_smart_energy_drive_is_added_online_with_a_group_for_each_of_its_views_each_opening_on_it()
+        {
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                // The reactive power from a fixed reference value (GRID_RPWR_CFG 480 = 1) of 90 (499).
+                drive.Set(480, 0, BitConverter.GetBytes(1u));
+                drive.Set(499, 0, BitConverter.GetBytes(90u));
+                OnDriveOnline("SmartEnergy devices", 30001u, (device, shown) =>
+                {
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                    Assert.Equal("SmartEnergy", device.GetType().Name);
+                    Assert.Equal(30001u, device.DeviceIdentification.DeviceID);
+
+                    // A group for each view the view part registers (a view of the same Guid registered first by another part
+                    // stands for it), each opening that view on the drive (where a view cannot be made the frame falls back to
+                    // the parameter grid); the debug view shows the group's parameter grid below user level 4.
+                    IDialogManager dialogs = Dialogs(device, "ALVERO.ZalleZa");
+                    IParaGroup[] groups = ViewGroups(device);
+                    Guid[] views = ((ADialogManager)dialogs).Entrys.Where(d => d.GetType().Assembly.GetName().Name == "ALVERO.ZalleZa").Select(d => d.Guid).ToArray();
+                    Assert.Empty(views.Except(groups.Select(g => new Guid(g.DialogGuid))));
+                    var failed = new List<string>();
+                    foreach (IParaGroup group in groups)
+                    {
+                        Type view = dialogs.Entry(new Guid(group.DialogGuid)).GetType();
+                        object[] opened = DoubleClick((IDmObject)group);
+                        if (view.Name == "DeviceDebug" && BService.Instance.GlobalUserLevel < 4) view = typeof(Vendor.DriveServiceTool.ParaApplications.NaviParaGridAppli);
+                        if (!opened.Any(o => o.GetType() == view))
+                        { string why = ""; try { Activator.CreateInstance(view, group); } catch (Exception ex) { why = (ex.InnerException ?? ex).ToString(); } failed.Add(group.TextId + ": " + string.Join(", ", opened) + why); }
+                    }
+                    Assert.True(failed.Count == 0, string.Join("\n=====\n", failed));
+
+                    // The voltage settings show the drive's reference value; an edited one is written to the drive.
+                    DoubleClick((IDmObject)groups.Single(g => g.TextId == "Grid_Settings_Voltage"), opened =>
+                    {
+                        var reference = AllControls((Control)opened.Single()).OfType<SubParaEditControl>().Single(c => c.IdPara == "499");
+                        reference.ShowValue(true);
+                        Assert.Equal("90", reference.BasicControl.Text);
+                        reference.BasicControl.Text = "95";
+                        reference.FlushValue();
+                    });
+                    Assert.Equal(95u, BitConverter.ToUInt32(drive.Get(499, 0), 0));
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                });
+            }
+        }
+    }
+}
