@@ -38,6 +38,8 @@ namespace Vendor.DriveServiceTool.Abstracts
             Relations.Add(new DataRelation("TB_Device_TB_ToolButton", TB_Device.Columns["TB_Device_Id"], TB_ToolButton.Columns["TB_Device_Id"]) { Nested = true });
             Relations.Add(new DataRelation("TB_Device_TB_SaveGroup", TB_Device.Columns["TB_Device_Id"], TB_SaveGroup.Columns["TB_Device_Id"]) { Nested = true });
             Relations.Add(new DataRelation("TB_Parameter_TB_SaveGroupFlag", TB_Parameter.Columns["TB_Parameter_Id"], TB_SaveGroupFlag.Columns["TB_Parameter_Id"]) { Nested = true });
+            // A parameter's parent group path is its group's (the rows that the view editor and MergeViews add give none).
+            TB_Parameter.ParentGroupColumn.Expression = "Parent(TB_Group_TB_Parameter).ParentGroup";
         }
         public TB_HeaderDataTable TB_Header { get { return (TB_HeaderDataTable)Tables["TB_Header"]; } }
         public TB_DeviceDataTable TB_Device { get { return (TB_DeviceDataTable)Tables["TB_Device"]; } }
@@ -340,8 +342,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 Columns.Add("IsName", typeof(bool));
                 Columns.Add("IsIntroduction", typeof(bool));
                 Columns.Add("Hide", typeof(bool));
-                // Empty for a parameter of a top-level group, also in the rows that MergeViews adds (it gives none).
-                Columns.Add("ParentGroup", typeof(string)).DefaultValue = "";
+                Columns.Add("ParentGroup", typeof(string));
                 Columns.Add(new DataColumn("TB_Parameter_Id", typeof(int)) { AutoIncrement = true, ColumnMapping = MappingType.Hidden });
                 Constraints.Add(new UniqueConstraint(Columns["TB_Parameter_Id"], true));
                 Columns.Add(new DataColumn("TB_Group_Id", typeof(int)) { ColumnMapping = MappingType.Hidden });

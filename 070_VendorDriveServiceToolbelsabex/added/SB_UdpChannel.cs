@@ -83,6 +83,17 @@ namespace Vendor.DriveServiceTool.belsabex
             }
         }
 
+        /// <summary>
+        /// The native device of the drive (as the wind-energy channel builds its device frame): the belsabex frame scan of
+        /// every parameter the drive describes.
+        /// </summary>
+        protected IParaDevice CreateNativeParaDevice(bool silent, ICachedDeviceTypeSignature sig)
+        {
+            IParaDevice dev = base.CreateParaDeviceFrame(silent, DescribedParaIds());
+            IsDeviceFrame = false;
+            return dev;
+        }
+
         /// <summary>Binds a socket to the device's address and port.</summary>
         protected void open()
         {

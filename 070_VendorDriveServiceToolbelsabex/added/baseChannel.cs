@@ -188,7 +188,7 @@ namespace Vendor.DriveServiceTool.belsabex
         /// The ids of every parameter the device describes: 19[0] is their count, and writing an index to
         /// 20[0] selects that description, whose second value is the parameter id (as 079's scan by index).
         /// </summary>
-        private uint[] DescribedParaIds()
+        protected uint[] DescribedParaIds()
         {
             byte[] data;
             ReadParaStream(-1, 19, 0, 3, out data);

@@ -80,7 +80,7 @@ namespace BelsabexDevice
         /// </summary>
         private void DescribeSmartEnergy()
         {
-            paras.OlderInterface = true;
+            paras.OlderInterface = paras.LoaderState = true;
             using (StreamReader r = new StreamReader(GetType().Assembly.GetManifestResourceStream("SmartEnergyParameters.txt")))
             {
                 for (string line; (line = r.ReadLine()) != null;)

@@ -13,8 +13,8 @@
 // know becomes a plain UInt32 parameter. The smart-energy drives also answer the older interface that
 // their kernel scans: 15 (by index, as 20[0]), 17 (group names, as 22), 18 (save group names, as 48) and
 // 56 (56[0] an id, 56[1] a sub id select the sub parameter whose description 56 reads: ids, name, unit,
-// introduction, data type, options, value text, limits and default); their loader state (21, read as one
-// value) is 0, in operation.
+// introduction, data type, options, value text, limits and default). On the smart-energy and wind-energy
+// drives 21 read as one value is the loader state (LoaderState).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -50,6 +50,9 @@ namespace BelsabexDevice
         /// <summary>The device also answers the older description interface (15, 17, 18, 56) of the smart-energy kernel.</summary>
         public bool OlderInterface;
 
+        /// <summary>21 is also the drive's loader state (the smart-energy and wind-energy drives), which their kernels read as one value.</summary>
+        public bool LoaderState;
+
         /// <summary>Describes a parameter; saveGroups is the mask of the save groups it belongs to (bit 0: device).</summary>
         public void Describe(uint id, string name, byte dataType, uint count, uint group = 0, uint saveGroups = 1)
         {
@@ -73,14 +76,11 @@ namespace BelsabexDevice
         /// <summary>True for the parameters of the description interface itself.</summary>
         public static bool IsInterface(uint id) { return id == 19 || id == 20 || id == 21 || id == 22 || id == 48; }
 
-        /// <summary>
-        /// True for the parameters of the description interfaces this device answers (a read of readCount values);
-        /// on the smart-energy drives 21 is also the loader state, which their kernel reads as one value.
-        /// </summary>
+        /// <summary>True for the parameters of the description interfaces this device answers (a read of readCount values).</summary>
         public bool Interface(uint id, int readCount = 0)
         {
             if (OlderInterface && (id == 15 || id == 17 || id == 18 || id == 56)) return true;
-            return IsInterface(id) && !(OlderInterface && id == 21 && readCount == 1);
+            return IsInterface(id) && !(LoaderState && id == 21 && readCount == 1);
         }
 
         /// <summary>Writes a selection (20[1], 21[0], 21[1]).</summary>

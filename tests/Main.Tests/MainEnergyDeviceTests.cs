@@ -42,11 +42,11 @@ namespace Main.Tests
 
         /// <summary>
         /// Adds a drive online as the user does in a new project: "Add device" with the interface of the device family and the
-        /// drive's address (the interface in the project at the port of device.settings: its own is the drives' fixed one), then
-        /// runs job on the device. The error boxes shown meanwhile and the error messages are handed to job (other dialogs are
-        /// cancelled); the project is closed at the end.
+        /// drive's address (the interface in the project at the port given: its own is the drives' fixed one), then
+        /// runs job on the device. The error boxes shown meanwhile are handed to job (other dialogs are cancelled); the project
+        /// is closed at the end.
         /// </summary>
-        private void OnDriveOnline(string family, uint deviceTypeId, Action<IParaDevice, List<string>> job)
+        private void OnDriveOnline(string family, uint deviceTypeId, int port, Action<IParaDevice, List<string>> job)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainEnergyDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
@@ -54,7 +54,6 @@ namespace Main.Tests
             if (!service.PlugInManager.IsSupported(deviceTypeId))
                 Assert.True(service.PlugInManager.Add(new APlugInDefinition(Path.Combine(plugIn, "DriveServiceTool.package.xml"))));
             var shown = new List<string>();
-            MessageCollectionAddHandler onMessage = m => { if (m.Type == MessageSewerage.Warning) System.IO.File.AppendAllText("/tmp/i33/warn.log", m.Description + " | " + m.Object + " | " + m.Position + "\n"); if (m.Type == MessageSewerage.Error) shown.Add(m.Description + " " + m.Position); };
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string address = Setting("DeviceAddress");
             IComManager manager = service.DeviceManager.Factory_ComMan.First(m => m.SupportedDeviceFamilyName == family);
@@ -77,19 +76,17 @@ namespace Main.Tests
                     }
                 };
                 user.Start();
-                service.MessageCollection.MessageAdded += onMessage;
                 try
                 {
                     Member("CreateProject", true, "Line", "", root, true);
                     (service.Project as IADmObject).Add(manager as IDmObject);
-                    manager.GetType().GetProperty("UDP_SERVER_PORT").SetValue(manager, int.Parse(Setting("UdpPort")));
+                    manager.GetType().GetProperty("UDP_SERVER_PORT").SetValue(manager, port);
                     manager.Online = true;
                     Member("AddDeviceOnline");
                     job((manager as IDmObject).SearchFirst<IParaDevice>(), shown);
                 }
                 finally
                 {
-                    service.MessageCollection.MessageAdded -= onMessage;
                     form.CloseProject();
                     if (Directory.Exists(root)) Directory.Delete(root, true);
                 }
@@ -154,7 +151,7 @@ namespace Main.Tests
                 // The reactive power from a fixed reference value (GRID_RPWR_CFG 480 = 1) of 90 (499).
                 drive.Set(480, 0, BitConverter.GetBytes(1u));
                 drive.Set(499, 0, BitConverter.GetBytes(90u));
-                OnDriveOnline("SmartEnergy devices", 30001u, (device, shown) =>
+                OnDriveOnline("SmartEnergy devices", 30001u, int.Parse(Setting("UdpPort")), (device, shown) =>
                 {
                     Assert.True(shown.Count == 0, string.Join("\n", shown));
                     Assert.Equal("SmartEnergy", device.GetType().Name);
@@ -188,6 +185,36 @@ namespace Main.Tests
                         reference.FlushValue();
                     });
                     Assert.Equal(95u, BitConverter.ToUInt32(drive.Get(499, 0), 0));
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                });
+            }
+        }
+
+        [Fact]
+        public void The_wind_energy_drive_is_added_online_with_a_group_for_each_view_made_for_any_device()
+        {
+            // At the wind-energy channel's own port: its channel opens the drive there, whatever its interface's port.
+            using (new WindEnergyDevice.WindEnergyDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, 10001u, "PM II"))
+            {
+                OnDriveOnline("WindEnergy devices", 10001u, WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, (device, shown) =>
+                {
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                    Assert.Equal("WindEnergy", device.GetType().Name);
+                    Assert.Equal(10001u, device.DeviceIdentification.DeviceID);
+                    Assert.Equal("PM II", device.DeviceIdentification.DeviceName);
+                    // The views made for any device (the auto cockpits) are listed; each shows the drive's values of the
+                    // state parameters of its group (operating time, state text).
+                    IDialogManager dialogs = Dialogs(device, "ALVERO.LOVisualization");
+                    IParaGroup[] groups = ViewGroups(device);
+                    Assert.Equal(new[] { "LO_AutoCockpit", "LO_AutoCockpitGroupsRecursiv", "LO_AutoCockpitRecursiv" }, groups.Select(g => g.TextId).OrderBy(n => n));
+                    foreach (IParaGroup group in groups)
+                        DoubleClick((IDmObject)group, opened =>
+                        {
+                            Control view = (Control)opened.Single(o => o.GetType() == dialogs.Entry(new Guid(group.DialogGuid)).GetType());
+                            foreach (SubParaControl c in AllControls(view).OfType<SubParaControl>()) c.ShowValue();
+                            Assert.True(AllControls(view).Any(c => c.Text == "3600"), view.GetType().FullName + " :: " + string.Join(",", AllControls(view).Select(c => c.GetType().Name + "[" + c.Text + "]")));
+                            Assert.Contains("Operation", AllControls(view).Select(c => c.Text));
+                        });
                     Assert.True(shown.Count == 0, string.Join("\n", shown));
                 });
             }

@@ -68,7 +68,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
 
         public override IParaDevice CreateParaDeviceFrame(bool silent, uint[] UsedParaIds)
         {
-            return base.CreateNativeParaDevice(true, null, null);
+            return base.CreateNativeParaDevice(true, null);
         }
 
         [XmlIgnore]
@@ -159,10 +159,8 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
 
         public void Open()
         {
-#if !DEBUG
              try
             {
-#endif
 
             Monitor.Enter(this._snycObj);
             Max_ParaAccess_TimeOut = 2000;
@@ -193,7 +191,6 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                 uint version = BitConverter.ToUInt32(data, 0);
                 BService.Instance.MessageCollection.AddLog(String.Format("WindEnergy - Open UDP channel to device {0} in bootloader mode with version {1} done", _ipEPServer.Address, version), this.GetType().Name, new StackFrame().GetFileLineNumber().ToString());
             }                
-#if !DEBUG
             }
             catch (Exception ex)
             {
@@ -203,7 +200,6 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
             {
                 Monitor.Exit(this._snycObj);
             }
-#endif
         }
 
 
