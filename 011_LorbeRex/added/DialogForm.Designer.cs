@@ -1505,6 +1505,44 @@ namespace LorbeRex
             this.oKToolStripMenuItem.Click += this.oKToolStripMenuItem_Click;
             this.denyToolStripMenuItem.Click += this.denyToolStripMenuItem_Click;
             this.allowToolStripMenuItem.Click += this.allowToolStripMenuItem_Click;
+            // The handlers written with System.Object/System.EventArgs parameters, those whose
+            // name differs from their control's, the form's closing and status timer, and the
+            // tool strip buttons, which run the handlers of their menu items.
+            this.recoverFromDeviceToolStripMenuItem.Click += this.recoverFromDeviceToolStripMenuItem_Click;
+            this.UL_configurationToolStripMenuItem.Click += this.UL_configurationToolStripMenuItem_Click;
+            this.UL_pRFTableToolStripMenuItem.Click += this.UL_pRFTableToolStripMenuItem_Click;
+            this.UL_sMFMatrixToolStripMenuItem.Click += this.UL_sMFMatrixToolStripMenuItem_Click;
+            this.DL_configurationToolStripMenuItem.Click += this.DL_configurationToolStripMenuItem_Click;
+            this.DL_pRFTableToolStripMenuItem.Click += this.DL_pRFTableToolStripMenuItem_Click;
+            this.DL_sMFMatrixToolStripMenuItem.Click += this.DL_sMFMatrixToolStripMenuItem_Click;
+            this.lockConfigToolStripMenuItem.Click += this.lockConfigToolStripMenuItem_Click;
+            this.sendPDFTableToolStripMenuItem.Click += this.sendPDFTableToolStripMenuItem_Click;
+            this.sendSMFMartixToolStripMenuItem.Click += this.sendSMFMartixToolStripMenuItem_Click;
+            this.sMFToolStripMenuItem.Click += this.sMFToolStripMenuItem_Click;
+            this.SettingToolStripMenuItem.Click += this.settingsToolStripMenuItem_Click;
+            this.resetToOriginalGlobalToolStripMenuItem.Click += this.resetToOroginalGlobalToolStripMenuItem_Click;
+            this.activateSelectedToolStripMenuItem.Click += this.activateSelectedToolStripMenuItem1_Click;
+            this.deactivateSelectedToolStripMenuItem.Click += this.deactivateSelectedToolStripMenuItem1_Click;
+            this.prfSmfCRCToolStripMenuItem.Click += this.prfSmfCRCToolStripMenuItem1_Click;
+            this.FormClosing += this.MainForm_FormClosing;
+            this.Statustimer.Tick += this.Statustimer_Tick;
+            this.Statustimer.Enabled = true;
+            this.ConnecttoolStripButton.Click += this.connectToolStripMenuItem_Click;
+            this.DisconnecttoolStripButton.Click += this.disconnectToolStripMenuItem_Click;
+            this.RuntoolStripButton.Click += this.runToolStripMenuItem_Click;
+            this.StoptoolStripButton.Click += this.stopToolStripMenuItem_Click;
+            this.DiagnosistoolStripButton.Click += this.diagnosisToolStripMenuItem_Click;
+            this.ScopetoolStripButton.Click += this.scopeToolStripMenuItem_Click;
+            this.SettingtoolStripButton.Click += this.settingsToolStripMenuItem_Click;
+            this.SendConfigtoolStripButton.Click += this.sendConfigToolStripMenuItem_Click;
+            this.ValidateAndSavetoolStripButton.Click += this.validateAndSaveToolStripMenuItem_Click;
+            this.GeneratePMTReporttoolStripButton.Click += this.generatePMTReportToolStripMenuItem_Click;
+            this.LockConfigurationtoolStripButton.Click += this.lockConfigToolStripMenuItem_Click;
+            this.GenerateReporttoolStripButton.Click += this.generateReportToolStripMenuItem_Click;
+            this.SendPRFtoolStripButton.Click += this.sendPRFTableToolStripMenuItem_Click;
+            this.SendSMFtoolStripButton.Click += this.sendSMFMartixToolStripMenuItem_Click;
+            this.SendPDFtoolStripButton.Click += this.sendPDFTableToolStripMenuItem_Click;
+            this.SendSerialtoolStripButton.Click += this.sendSerialToolStripMenuItem_Click;
         }
     }
 }

@@ -491,7 +491,9 @@ namespace LorbeRex
                     FileStream sr = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None);
                     sr.Write(MyParentClass.PMTValidationReport, 0, MyParentClass.PMTValidationReport.Length);
                     sr.Close();
-                    System.Diagnostics.Process.Start(fileName);
+                    // Opened as the complete report is; a system with no program for its type
+                    // keeps the saved file.
+                    try { System.Diagnostics.Process.Start(fileName); } catch (System.ComponentModel.Win32Exception) { }
                 }
                 else
                 {

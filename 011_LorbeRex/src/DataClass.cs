@@ -45,11 +45,30 @@ namespace LorbeRex
 
         public Font DefaultTreeviewFont = new Font("Microsoft Sans Serif", 8);
 
-        [DllImport("dllsp100Norm.dll", CharSet = CharSet.Ansi, BestFitMapping = false, ThrowOnUnmappableChar = true)]
-        public static extern int dllsp100NormCheck(int i_fkt, Byte[] io_pTyp, double i_val, out Config.Range_typ o_rangeTyp, out int o_normVal, double i_Zykluszeit, int i_actAxis, short i_actAcc);
+        /// <summary>
+        /// The norm check of one value on the periphery bytes of its axis module: 002 holds it in
+        /// managed code (RangeCheckerWrapper), which may change the periphery, so the bytes are
+        /// written back.
+        /// </summary>
+        public static int dllsp100NormCheck(int i_fkt, Byte[] io_pTyp, double i_val, out Config.Range_typ o_rangeTyp, out int o_normVal, double i_Zykluszeit, int i_actAxis, short i_actAcc)
+        {
+            o_rangeTyp = new Config.Range_typ();
+            o_normVal = 0;
+            GCHandle handle = GCHandle.Alloc(io_pTyp, GCHandleType.Pinned);
+            try
+            {
+                smx_cfg.SMXConfigPeripherie_TYP typ = (smx_cfg.SMXConfigPeripherie_TYP)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(smx_cfg.SMXConfigPeripherie_TYP));
+                int ret = dllsp100NormCheck(i_fkt, ref typ, i_val, ref o_rangeTyp, ref o_normVal, i_Zykluszeit, i_actAxis, i_actAcc);
+                Marshal.StructureToPtr(typ, handle.AddrOfPinnedObject(), false);
+                return ret;
+            }
+            finally { handle.Free(); }
+        }
 
-        [DllImport("dllsp100Norm.dll", CharSet = CharSet.Ansi, BestFitMapping = false, ThrowOnUnmappableChar = true)]
-        public static extern int dllsp100NormCheck(int i_fkt, ref smx_cfg.SMXConfigPeripherie_TYP io_pTyp, double i_val, ref Config.Range_typ o_rangeTyp, ref int o_normVal, double i_Zykluszeit, int i_actAxis, short i_actAcc);
+        public static int dllsp100NormCheck(int i_fkt, ref smx_cfg.SMXConfigPeripherie_TYP io_pTyp, double i_val, ref Config.Range_typ o_rangeTyp, ref int o_normVal, double i_Zykluszeit, int i_actAxis, short i_actAcc)
+        {
+            return global::Configuration.RangeCheckerWrapper.dllsp100NormCheckInterface(i_fkt, ref io_pTyp, i_val, ref o_rangeTyp, ref o_normVal, i_actAxis, i_actAcc, i_Zykluszeit);
+        }
 
         [DllImport("dllsp100Norm.dll", CharSet = CharSet.Ansi, BestFitMapping = false, ThrowOnUnmappableChar = true)]
         public static extern int dllNormGetVersionKey(Byte[] charBuff, int sizeOfBuffer);

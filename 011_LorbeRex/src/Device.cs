@@ -2507,10 +2507,23 @@ namespace LorbeRex
 
 
         /// <summary>
-        /// The entry point is the C++ decorated name and must match the export exactly.
+        /// The encoder combinations of the axis configurations: 002 holds them in managed code
+        /// (AxisID_Table, whose encoder types are numbered as IF_ENCTYP), so the table is filled
+        /// from there; 1 on success, as the native call answered.
         /// </summary>
-        [DllImport("dllAxisCfg.dll", EntryPoint = "?GetEncCombinationTable@@YAHAAUIF_ENC_COMB_TABLE@@@Z")]
-        public static extern int GetEncCombinationTable(ref Config.IF_ENC_COMB_TABLE table);
+        public static int GetEncCombinationTable(ref Config.IF_ENC_COMB_TABLE table)
+        {
+            Configuration.AxisID_Table.AXISCFGRECORD_TYP[] ids = Configuration.AxisID_Table.safePLC_AxisCfgIdTable;
+            table.m_CombRecords = new Config.IF_ENC_COMB_RECORD[Config.NUMBER_ENC_COMBINATIONS];
+            table.m_NbrOfCombinations = Math.Min(ids.Length, table.m_CombRecords.Length);
+            for (int i = 0; i < table.m_NbrOfCombinations; i++)
+            {
+                table.m_CombRecords[i].m_AxisCfgID = ids[i].id;
+                table.m_CombRecords[i].m_EncA = (Config.IF_ENCTYP)ids[i].typEncoderA;
+                table.m_CombRecords[i].m_EncB = (Config.IF_ENCTYP)ids[i].typEncoderB;
+            }
+            return 1;
+        }
 
 
 

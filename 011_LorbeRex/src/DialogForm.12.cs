@@ -174,6 +174,7 @@ namespace LorbeRex
         /// </summary>
         private void DialogForm_Shown(object sender, EventArgs e)
         {
+            Shown -= DialogForm_Shown;
             Hide();
             Show(MyParentClass.MainWindow());
             RefreshWindowsOwner(false);

@@ -101,7 +101,11 @@ namespace LorbeRex
 
 
 			// The tree is always cleared, so with no loaded config or an unknown struct it stays
-			// empty and no description fields are filled.
+			// empty and no description fields are filled. It is rebuilt in one update and with no
+			// node selected: under Mono a shown tree scrolls for each node it collapses (and waits
+			// for the X server), and selects another node for a removed selected one.
+			ElementstreeView.BeginUpdate();
+			ElementstreeView.SelectedNode = null;
 			ElementstreeView.Nodes.Clear();
 			if (MyParentClass.IsConfigLoaded && !Device.UnknownStruct)
 			{
@@ -162,6 +166,7 @@ namespace LorbeRex
 				if (ElementstreeView.Nodes.Count > 0) ElementstreeView.SelectedNode = ElementstreeView.Nodes[0];
 
             }
+			ElementstreeView.EndUpdate();
 			
             // For an unknown struct the connection is told the raw data length, since no parsed
             // structure exists to size transfers from.

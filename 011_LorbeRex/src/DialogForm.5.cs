@@ -273,11 +273,6 @@ namespace LorbeRex
                     // one does.
                     if (P.Visible && (Config.FormCase != Config.ShowingCase.PMT || P.Active))
                     {
-                        int NewRow = ParametersdataGridView.Rows.Add(new DataGridViewRow());
-                        // In PMT mode CellEndEdit finds the parameter again through this row
-                        // number. Other modes match on the name cell instead.
-                        P.RowID = NewRow;
-
                         #region GRID_CELLS
 
                         #region CELL_INITIALISATION                            
@@ -402,26 +397,22 @@ namespace LorbeRex
                         tempDescr.Value = P.Descr;
                         #endregion FILL_CELLS
 
+                        // The row is made of its cells in column order and then added, as Mono's
+                        // cell collection inserts a cell assigned to a row of the grid instead of
+                        // replacing the one there.
+                        DataGridViewRow RowCells = new DataGridViewRow();
+                        RowCells.Cells.AddRange(tempActive, tempName, tempRange, tempVal, tempMin, tempMax, tempUnit, tempDescr);
+                        int NewRow = ParametersdataGridView.Rows.Add(RowCells);
+                        // In PMT mode CellEndEdit finds the parameter again through this row
+                        // number. Other modes match on the name cell instead.
+                        P.RowID = NewRow;
+
                         // Non-editable parameters lock the whole row. CellEndEdit checks this flag
                         // first and ignores such rows.
                         ParametersdataGridView.Rows[NewRow].ReadOnly = !P.Editable;                            
                         if (!P.Editable)
                             ParametersdataGridView.Rows[NewRow].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
-                        
-                        // adding row and filling gridviews with data
-                        using (DataGridViewRow RT = ParametersdataGridView.Rows[NewRow])
-                        {
-                            #region GRID_CELLS_ASSIGNMENT
-                            RT.Cells["ActiveColumn"] = tempActive;
-                            RT.Cells["NameColumn"] = tempName;
-                            RT.Cells["RengeFagColumn"] = tempRange;
-                            RT.Cells["MinColumn"] = tempMin;
-                            RT.Cells["ValColumn"] = tempVal;
-                            RT.Cells["MaxColumn"] = tempMax;
-                            RT.Cells["UnitColumn"] = tempUnit;
-                            RT.Cells["DescriptionColumn"] = tempDescr;
-                            #endregion GRID_CELLS_ASSIGNMENT
-                        }
+
                         #endregion GRID_CELLS
 
                         #region CELL_STYLES

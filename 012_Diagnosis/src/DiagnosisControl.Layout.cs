@@ -292,6 +292,8 @@ namespace Diagnosis
             this.FunctionBlockdataGridView.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.FunctionBlockdataGridView_CellMouseDoubleClick);
             this.FunctionBlockdataGridView.KeyDown += new KeyEventHandler(this.FunctionBlockdataGridView_KeyDown);
             this.Statustimer.Tick += new System.EventHandler(this.Statustimer_Tick);
+            this.Statustimer.Tick += new System.EventHandler(this.ShowRefreshed);
+            this.Statustimer.Enabled = true;
 
             this.Name = "DiagnosisControl";
             this.Size = new Size(640, 480);

@@ -18,6 +18,7 @@ namespace LibSMXReport
         private byte[] paramDesc;
         private byte[] paramExport;
         private UInt32[] paramTable;
+        private int tableSize;
         private string template = "", xmlDef = "", cfgType = "";
         private ReportType reportType = ReportType.XML;
 
@@ -50,10 +51,11 @@ namespace LibSMXReport
         public void SetReportType(ReportType type) { reportType = type; }
         public ReportType GetReportType() { return reportType; }
 
-        /// <summary>The parameter description (PMT xml); maxLevel bounds the nesting read.</summary>
-        public void SetParamDesc(byte[] xml, uint maxLevel)
+        /// <summary>The parameter description (PMT xml) and the number of entries of the table of modified variables.</summary>
+        public void SetParamDesc(byte[] xml, uint tableSize)
         {
             paramDesc = xml;
+            this.tableSize = (int)tableSize;
         }
 
         /// <summary>The parameter export (PEX xml) of the configuration.</summary>
@@ -68,7 +70,8 @@ namespace LibSMXReport
 
         /// <summary>
         /// Compares the original and the current configuration byte by byte and keeps one table
-        /// entry per changed byte (the changed bits as BitInfo); returns the number of entries.
+        /// entry per changed byte (the changed bits as BitInfo), in a table of the size given with
+        /// the description (the rest zero); returns the number of changed bytes.
         /// </summary>
         public int LoadParamModified(byte[] original, byte[] current)
         {
@@ -81,8 +84,10 @@ namespace LibSMXReport
                     if (diff != 0) table.Add((UInt32)((diff << 16) | i));
                 }
             }
+            int count = table.Count;
+            table.AddRange(new UInt32[Math.Max(0, tableSize - count)]);
             paramTable = table.ToArray();
-            return paramTable.Length;
+            return count;
         }
 
         /// <summary>Writes the report; 1 on success, 0 when there is nothing to report.</summary>
@@ -114,6 +119,8 @@ namespace LibSMXReport
                 XmlElement t = doc.CreateElement("Modified");
                 foreach (UInt32 v in paramTable)
                 {
+                    if (v == 0)
+                        continue;
                     XmlElement e = doc.CreateElement("Var");
                     e.SetAttribute("ByteOffset", (v & 0xFFFF).ToString());
                     e.SetAttribute("BitInfo", (v >> 16).ToString());

@@ -3,7 +3,8 @@
 // of the connection class (6-byte run-mode frame: id, command, 4 value bytes; or a 32-byte
 // stop-mode frame with the command in byte 3) and answers with a 32-byte compact reply carrying
 // the acknowledge code from the protocol tables (Devices/Connection/DiDyn), the device state and
-// a running packet counter.
+// a packet counter (a running one; the data it keeps and serves, and the block counters of the
+// transfers, are in SmxDeviceStandIn.Data.cs).
 using System;
 using System.IO;
 using System.Net;
@@ -14,7 +15,7 @@ using AlneZo;
 
 namespace SmxDevice
 {
-    public class SmxDeviceStandIn : IDisposable
+    public partial class SmxDeviceStandIn : IDisposable
     {
         public const int ReplyLength = 32;
         private readonly TcpListener listener;
@@ -30,6 +31,7 @@ namespace SmxDevice
         public SmxDeviceStandIn(IPAddress address, int port)
         {
             DeviceState = DynEnums.ValueOf("Device_State.Stop", null);
+            InitData();
             listener = new TcpListener(address, port);
             listener.Start();
             worker = new Thread(Serve) { IsBackground = true };
@@ -69,6 +71,7 @@ namespace SmxDevice
                             byte id = buf[0];
                             int cmd = n >= ReplyLength ? buf[3] : buf[1];
                             byte[] reply = Answer(id, cmd);
+                            Data(buf, n, cmd, reply);
                             ns.Write(reply, 0, reply.Length);
                         }
                     }

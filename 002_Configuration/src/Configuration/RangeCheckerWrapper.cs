@@ -10,23 +10,15 @@ namespace Configuration
     public static class RangeCheckerWrapper
     {
         /// <summary>
-        /// Native range check taking the cycle time before the axis index and accelerator; the
-        /// managed wrapper below reorders its own arguments to match this signature.
-        /// </summary>
-        [System.Runtime.InteropServices.DllImport("dllsp100Norm.dll", EntryPoint = "dllsp100NormCheck",
-            CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        public static extern int dllsp100NormCheck(int i_fkt, ref SMXConfigPeripherie_TYP io_pTyp, double i_val,
-          ref Range_typ o_rangeTyp, ref int o_normVal, double i_Zykluszeit, int i_actAxis, short i_actAcc);
-
-        /// <summary>
-        /// Puts the cycle time last in its own parameter list, while the native entry wants it
-        /// before the axis index, so arguments are passed positionally in a different order.
+        /// Puts the cycle time last in its own parameter list; runs the managed range check below
+        /// with that cycle time and the default resolution limit (as CallDllsp100NormDllFunction).
         /// </summary>
         public static int dllsp100NormCheckInterface(int i_fkt, ref SMXConfigPeripherie_TYP io_pTyp, double i_val,
             ref Range_typ o_rangeTyp, ref int o_normVal, int i_actAxis, short i_accMax, double i_Zykluszeit)
         {
-            return dllsp100NormCheck(i_fkt, ref io_pTyp, i_val, ref o_rangeTyp, ref o_normVal, i_Zykluszeit,
-                                     i_actAxis, i_accMax);
+            var variables = new System.Collections.Generic.Dictionary<string, object> { { "IDP_SSX_Cycle_Time", i_Zykluszeit } };
+            return dllsp100NormCheck(variables, i_fkt, ref io_pTyp, i_val, ref o_rangeTyp, ref o_normVal, i_Zykluszeit,
+                                     i_actAxis, i_accMax, 2000000);
         }
 
         /// <summary>
