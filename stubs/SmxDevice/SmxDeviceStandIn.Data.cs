@@ -4,7 +4,7 @@
 // the value each parameter's Default gives), served block by block to DL_REQDATABLOCK_CFG and taken
 // back block by block from the uploads (Upload_Sequence of the protocol tables: the Initialize
 // command picks what is written, the Finilize command stores it); its PMT CRC table and offset table
-// the same way; and its process image (FL_PROZESSDATA, read in chunks): the speed monitors (MSC) of
+// the same way; and its process image (FL_PROZESSDATA, read in chunks): the speed monitors (SLS) of
 // the description, enabled when configured and on while the moving speed stays under their limit.
 using System;
 using System.IO;
@@ -167,13 +167,13 @@ namespace SmxDevice
             Array.Copy(Configuration, 0, image, 16, 2);
             Array.Copy(Configuration, 0, image, 112, 2);
             double speed = Math.Abs(1000 * Math.Sin(Math.PI * Environment.TickCount / 1000.0));
-            foreach (XmlElement msc in description.SelectNodes("/PMT/Supervision[@Axis]/MSC[@ID]"))
+            foreach (XmlElement sls in description.SelectNodes("/PMT/Supervision[@Axis]/SLS[@ID]"))
             {
-                int bit = 1 << int.Parse(msc.GetAttribute("ID"));
-                if (Read(Configuration, msc["General_flags"]) == 0)
+                int bit = 1 << int.Parse(sls.GetAttribute("ID"));
+                if (Read(Configuration, sls["General_flags"]) == 0)
                     continue;
                 image[124] |= (byte)bit;
-                if (speed <= Read(Configuration, msc["SpeedMax"]))
+                if (speed <= Read(Configuration, sls["SpeedMax"]))
                     image[28] |= (byte)bit;
             }
             return image;

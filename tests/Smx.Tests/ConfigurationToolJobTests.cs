@@ -180,7 +180,7 @@ namespace Smx.Tests
             device.Configuration.CopyTo(cfg, 500);
             BitConverter.GetBytes((short)1000).CopyTo(cfg, 1306);
             StringBuilder pex = new StringBuilder("<PEX VendorID=\"0\">");
-            foreach (string id in new[] { "Supervision(Axis=\"0\")/MSC(Id=\"0\")/SpeedMax", "AchsBG(Id=\"0\")/Axis(Id=\"0\")/Sensor(Id=\"0\")/Resolution", "Timer(Axis=\"0\")/T1" })
+            foreach (string id in new[] { "Supervision(Axis=\"0\")/SLS(Id=\"0\")/SpeedMax", "AchsBG(Id=\"0\")/Axis(Id=\"0\")/Sensor(Id=\"0\")/Resolution", "Timer(Axis=\"0\")/T1" })
                 pex.Append("<Parameter><PMT_ID>&lt;PMT/" + id.Replace("\"", "&quot;") + "&gt;</PMT_ID></Parameter>");
             pex.Append("</PEX>");
             SimplePackage.Package package = new SimplePackage.Package();
@@ -212,7 +212,7 @@ namespace Smx.Tests
                     Pump(1500);
                     Assert.True(form.Visible);
                     Assert.Equal(new[] { "Supervision", "AchsBG", "Timer" }, Field<TreeView>(form, "ElementstreeView").Nodes.Cast<TreeNode>().Select(n => n.Text));
-                    Assert.Equal(1000.0, Shown(form, "MSC-1", "Speed limit"));
+                    Assert.Equal(1000.0, Shown(form, "SLS-1", "Speed limit"));
                     Assert.Equal(4096.0, Shown(form, "Sensor-1", "Resolution"));
                 }, project);
             }
@@ -255,7 +255,7 @@ namespace Smx.Tests
                     Connect(form, device.SerialNumber.ToString());
                     Click(form, "recoverFromDeviceToolStripMenuItem");
                     Assert.Contains("Configuration exchanged successfully.", messages);
-                    Assert.Equal(1500.0, Shown(form, "MSC-1", "Speed limit"));
+                    Assert.Equal(1500.0, Shown(form, "SLS-1", "Speed limit"));
 
                     DataGridView grid = Field<DataGridView>(form, "ParametersdataGridView");
                     grid.Rows[0].Cells["ValColumn"].Value = "1234";
@@ -268,7 +268,7 @@ namespace Smx.Tests
                     typeof(DialogForm).GetMethod("ParametersdataGridView_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["ValColumn"].Index, 0) });
                     Click(form, "recoverFromDeviceToolStripMenuItem");
-                    Assert.Equal(1234.0, Shown(form, "MSC-1", "Speed limit"));
+                    Assert.Equal(1234.0, Shown(form, "SLS-1", "Speed limit"));
                 }, MakeProject(device));
             }
         }
