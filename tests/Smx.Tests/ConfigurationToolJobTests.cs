@@ -31,7 +31,7 @@ namespace Smx.Tests
         private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
         private readonly List<string> messages = new List<string>();
         private readonly Queue<string> passwords = new Queue<string>();
-        private readonly Queue<string> savePaths = new Queue<string>();
+        private readonly Queue<string> filePaths = new Queue<string>();
 
         public ConfigurationToolJobTests()
         {
@@ -46,7 +46,7 @@ namespace Smx.Tests
         /// <summary>
         /// Runs the tool's Main with args; job gets its main form once shown, then the form is
         /// closed. Messages go to the host events (recorded, questions answered Yes, the save
-        /// question No), the password prompts and save dialogs take the queued answers.
+        /// question No), the password prompts and file dialogs take the queued answers.
         /// </summary>
         private void RunTool(Action<DialogForm> job, params string[] args)
         {
@@ -94,7 +94,7 @@ namespace Smx.Tests
                 throw new Exception(failure.Message + " (messages: " + string.Join(" | ", messages) + ")", failure);
         }
 
-        /// <summary>Answers a shown password prompt or save dialog with the next queued answer.</summary>
+        /// <summary>Answers a shown password prompt or file dialog with the next queued answer.</summary>
         private void AnswerDialogs()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is DialogForm)).ToList())
@@ -104,11 +104,11 @@ namespace Smx.Tests
                     ((PasswordForm)f).PasstextBox.Text = passwords.Dequeue();
                     f.DialogResult = DialogResult.OK;
                 }
-                Button save = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                Button save = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
                 ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (save != null && name != null && savePaths.Count > 0)
+                if (save != null && name != null && filePaths.Count > 0)
                 {
-                    name.Text = savePaths.Dequeue();
+                    name.Text = filePaths.Dequeue();
                     save.PerformClick();
                 }
             }
@@ -162,14 +162,14 @@ namespace Smx.Tests
             return null;
         }
 
-        /// <summary>The value the parameter grid shows for the parameter named text in node.</summary>
-        private static object Shown(DialogForm form, string node, string text)
+        /// <summary>The value (or the column given) the parameter grid shows for the parameter named text in node.</summary>
+        private static object Shown(DialogForm form, string node, string text, string column = "ValColumn")
         {
             TreeView tree = Field<TreeView>(form, "ElementstreeView");
             tree.SelectedNode = Node(tree.Nodes, node);
             DataGridView grid = Field<DataGridView>(form, "ParametersdataGridView");
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NameColumn"].Value == text);
-            return row.Cells["ValColumn"].Value;
+            return row.Cells[column].Value;
         }
 
         // The project: the stand-in's image with the first speed monitor's limit set to 1000, its
@@ -196,7 +196,7 @@ namespace Smx.Tests
         }
 
         [Fact]
-        public void Start_StaysOpenWithoutAProject_AndShowsTheParameterTreeOfOne()
+        public void Start_StaysOpen_AndShowsTheParameterTreeOfAnOpenedOrAGivenProject()
         {
             using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 0))
             {
@@ -206,6 +206,9 @@ namespace Smx.Tests
                     Pump(1500);
                     Assert.True(form.Visible);
                     Assert.Equal(0, Field<TreeView>(form, "ElementstreeView").Nodes.Count);
+                    filePaths.Enqueue(project);
+                    Click(form, "openToolStripMenuItem");
+                    Assert.Equal(3, Field<TreeView>(form, "ElementstreeView").Nodes.Count);
                 });
                 RunTool(form =>
                 {
@@ -214,6 +217,8 @@ namespace Smx.Tests
                     Assert.Equal(new[] { "Supervision", "AchsBG", "Timer" }, Field<TreeView>(form, "ElementstreeView").Nodes.Cast<TreeNode>().Select(n => n.Text));
                     Assert.Equal(1000.0, Shown(form, "SLS-1", "Speed limit"));
                     Assert.Equal(4096.0, Shown(form, "Sensor-1", "Resolution"));
+                    // its range from the encoder of the axis configuration (8: SSI)
+                    Assert.Equal(2000000.0, Shown(form, "Sensor-1", "Resolution", "MaxColumn"));
                 }, project);
             }
         }
@@ -304,10 +309,10 @@ namespace Smx.Tests
                 RunTool(form =>
                 {
                     Connect(form, device.SerialNumber.ToString());
-                    savePaths.Enqueue(report);
+                    filePaths.Enqueue(report);
                     Click(form, "generatePMTReportToolStripMenuItem");   // the PMT report, made from the controller's configuration
                     projectImage = Device.Cfg.Skip(500).ToArray();
-                    savePaths.Enqueue(profile);
+                    filePaths.Enqueue(profile);
                     // the profile export, as the hosting safety-PLC program starts it with its program's export
                     form.MyParentClass.SaveConfigExport(new byte[] { 1, 2, 3 });
                     form.Exe_TriggerSafeMode();
