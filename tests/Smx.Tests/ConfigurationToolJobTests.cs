@@ -32,6 +32,7 @@ namespace Smx.Tests
         private readonly List<string> messages = new List<string>();
         private readonly Queue<string> passwords = new Queue<string>();
         private readonly Queue<string> filePaths = new Queue<string>();
+        private int fileDialogTicks;
 
         public ConfigurationToolJobTests()
         {
@@ -106,8 +107,11 @@ namespace Smx.Tests
                 }
                 Button save = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
                 ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (save != null && name != null && filePaths.Count > 0)
+                // Mono's file dialog lists its folder on a thread of its own that fails the process when
+                // the dialog is gone before it is done: answered after a second
+                if (save != null && name != null && filePaths.Count > 0 && ++fileDialogTicks > 5)
                 {
+                    fileDialogTicks = 0;
                     name.Text = filePaths.Dequeue();
                     save.PerformClick();
                 }
