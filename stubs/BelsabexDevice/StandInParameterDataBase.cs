@@ -4,7 +4,7 @@
 // data set x2DeviceParaCache written as XML, one TBx_DeviceDescription (device id, name, software version, count
 // of parameters) holding the groups (TBx_Groups/TBx_GroupList), the save groups (TBx_SaveGroups/TBx_SaveGroupList)
 // and the parameters (TBx_Parameter: id, count of sub ids, name, access levels, attributes, group, save-group
-// mask), each with the description of its sub parameters (TBx_SubParameter: data type, limits, default; one for
+// mask, the values it holds as the parameter's stream in hex), each with the description of its sub parameters (TBx_SubParameter: data type, limits, default; one for
 // all sub ids). Before it reads the file the channel identifies the drive by its parameters 1-14 and 2380 (the
 // power stage's values, sub id 18 its current), and the device it builds has a scope built from the parameters
 // 508-528 (time base, four channels: signal, id, sub id, value, enable, scale; record state, size, block and data;
@@ -100,7 +100,7 @@ namespace BelsabexDevice
                 for (int bit = 0; bit < 32 && saveGroups >> bit != 0; bit++)
                     Names(w, "TBx_SaveGroupList", bit == 0 ? "Device" : bit == 2 ? "Motor" : "Save group " + bit);
                 w.WriteEndElement();
-                foreach (StandInParameters.Description d in all) Parameter(w, d);
+                foreach (StandInParameters.Description d in all) Parameter(w, d, value);
                 w.WriteEndElement();
                 w.WriteEndElement();
             }
@@ -114,13 +114,21 @@ namespace BelsabexDevice
             w.WriteEndElement();
         }
 
-        private static void Parameter(XmlWriter w, StandInParameters.Description d)
+        private static void Parameter(XmlWriter w, StandInParameters.Description d, Func<uint, uint, byte[]> value)
         {
             string[] limits = Limits(d);
+            // the values the drive holds, as the parameter stream of all sub ids in hex (the default, 0, where none was written)
+            StringBuilder stream = new StringBuilder();
+            for (uint sub = 0; sub < d.Count; sub++)
+            {
+                byte[] v = value(d.Id, sub) ?? new byte[0];
+                Array.Resize(ref v, d.ElementSize);
+                foreach (byte b in v) stream.Append(b.ToString("X2"));
+            }
             w.WriteStartElement("TBx_Parameter");
             Elements(w, "Id", d.Id, "SubCount", d.Count, "Name", d.Name, "ReadLevel", 0, "WriteLevel", 0, "Introduction", d.Name,
                 "DetailedDescription", "", "Attributes", AxisIds.Contains(d.Id) ? FirstAxisParameter : 0, "ServiceAttributes", 0, "GroupId", d.Group, "SaveGroups", d.SaveGroups,
-                "IsComplex", "false", "IsInteractive", "false");
+                "IsComplex", "false", "IsInteractive", "false", "Stream", stream);
             w.WriteStartElement("TBx_SubParameter");
             Elements(w, "Id", 0, "Name", d.Name, "Introduction", d.Name, "Unit", "", "DataType", d.DataType, "sDataTypeName", limits[3],
                 "Min", limits[0], "Max", limits[1], "Default", limits[2], "MaxStringLen", d.DataType == StandInParameters.String ? d.StringSize - 1 : 0,
