@@ -59,7 +59,7 @@ namespace BelsabexDevice
             string[] motorData = { "MOT_Type", "MOT_CNom", "MOT_SNom", "MOT_TNom", "MOT_IsLinMot", "MOT_SpeedMax" };
             uint[] motorIds = { 450, 457, 458, 460, 490, 493 };
             for (int i = 0; i < motorIds.Length; i++) paras.Describe(motorIds[i], motorData[i], StandInParameters.UInt32, 1, 0, 1u << 2);
-            scope = new StandInScope(this, paras);
+            scope = new StandInScope(this, paras, x2);
             if (x2) StandInParameterDataBase.DescribeX2(this);
             fileSystem = new StandInFileSystem(deviceTypeID, this, paras);
             Set(1, 0, BitConverter.GetBytes(deviceTypeID));

@@ -5,7 +5,8 @@
 // a text; the x2 (SOC) drives (device types 20100-20299) pad to 4 bytes, count in a UInt32 and give their
 // version binary: three UInt16 (product, build, revision). Argument frames: start code 0x335AA719,
 // CRC-32 of format, length and data, format (0 binary, 1 string, 4 UInt32, 7 Int32), length, data.
-// An x2 drive also holds the description of its parameters, written anew at each read (see StandInParameterDataBase).
+// An x2 drive also holds the description of its parameters, written anew at each read (see StandInParameterDataBase),
+// and of its scope's signals (see StandInScope).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,12 +42,13 @@ namespace BelsabexDevice
             align = x2 ? 4 : 2;
         }
 
-        /// <summary>The file system of the drive; an x2 drive also holds the description of its parameters (see StandInParameterDataBase).</summary>
+        /// <summary>The file system of the drive; an x2 drive also holds the description of its parameters (see StandInParameterDataBase) and signals.</summary>
         public StandInFileSystem(uint deviceTypeID, BelsabexDeviceStandIn drive, StandInParameters paras) : this(deviceTypeID)
         {
             if (!x2) return;
             AddFile(StandInParameterDataBase.FilePath, new byte[0]);
             FindNode(StandInParameterDataBase.FilePath).Make = () => StandInParameterDataBase.Write(paras, drive.Get);
+            AddFile(@"\Meta Data\DigitalScope\XML\SignalDataBase.xml", StandInScope.SignalDataBase());
         }
 
         public void AddFile(string path, byte[] content)

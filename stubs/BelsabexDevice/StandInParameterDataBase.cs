@@ -8,7 +8,7 @@
 // all sub ids). Before it reads the file the channel identifies the drive by its parameters 1-14 and 2380 (the
 // power stage's values, sub id 18 its current), and the device it builds has a scope built from the parameters
 // 508-528 (time base, four channels: signal, id, sub id, value, enable, scale; record state, size, block and data;
-// trigger; control): an x2 drive describes these as well (they keep the values written, nothing is recorded),
+// trigger; control): an x2 drive describes these as well (the drive's scope records on them, see StandInScope),
 // and the parameters of its one axis that the tool reads the axis state by (the actual error, whose sub id 2 is
 // the error number, and the drive state machine's status, status text, status and control word, fault reset):
 // parameters of the first axis, attributes 32 (multi-axis) and 64 (first axis).
@@ -34,7 +34,7 @@ namespace BelsabexDevice
         private static readonly object[] ScopeParameters =
         {
             508, "DS_Time", StandInParameters.UInt32, 4, 509, "DS_ChannelWhat", StandInParameters.UInt32, 4,
-            510, "DS_ChannelId", StandInParameters.UInt32, 4, 511, "DS_State", StandInParameters.UInt32, 2,
+            510, "DS_ChannelId", StandInParameters.UInt32, 4, 511, "DS_State", StandInParameters.Int32, 2,
             512, "DS_TimeBase", StandInParameters.Float, 1, 513, "DS_RecordSize", StandInParameters.UInt32, 1,
             514, "DS_RecordBlock", StandInParameters.UInt32, 2, 515, "DS_RecordData", StandInParameters.Int32, 128,
             516, "DS_TrigWhat", StandInParameters.UInt32, 1, 517, "DS_TrigId", StandInParameters.UInt32, 1,
@@ -76,6 +76,10 @@ namespace BelsabexDevice
             drive.Describe(2252, "MPRO_DRVCOM_FaultReset", StandInParameters.UInt32, 1);
             for (int i = 0; i < ScopeParameters.Length; i += 4)
                 drive.Describe(Convert.ToUInt32(ScopeParameters[i]), (string)ScopeParameters[i + 1], (byte)ScopeParameters[i + 2], Convert.ToUInt32(ScopeParameters[i + 3]));
+            // the scope samples every ms for 100 ms at most 4096 samples on a 1 ms base tick
+            uint[] times = { 1, 100, 4096 };
+            for (uint sub = 0; sub < times.Length; sub++) drive.Set(508, sub, BitConverter.GetBytes(times[sub]));
+            drive.Set(512, 0, BitConverter.GetBytes(1f));
         }
 
         /// <summary>The description file of the described parameters; value(id, sub id) is the value the drive holds or null.</summary>

@@ -1,21 +1,26 @@
 // Stand-in for a belsabex drive's digital scope, part of the drive stand-in: the scope parameters 1601
-// to 1629 as the belsabex scope reads them. The device makes four signals of its own, a counter (sample
+// to 1629 as the belsabex scope reads them (on an x2 drive, 20100-20299, the x2 scope's 508 to 528, named
+// in brackets below). The device makes four signals of its own, a counter (sample
 // tick modulo 1000), a sine and a cosine (1000 sin / cos, period 100 ticks) and a triangle (-1000 to
-// 1000 and back, period 200 ticks), all Int32, on a 1 ms base tick. Writing
-// 1 to the control (1624) starts a record: the switched-on channels (1628) sample their signal (1611)
-// every sampling time (1609[0], ms) for the recording time (1609[1], ms), the record holding
-// recording/sampling + 1 samples (1614); the state (1612) runs FillingPreTrigger, WaitingForTrigger
-// (the pre-trigger part is filled: 1621 percent of the record, and one sample more, which the
-// belsabex scope drops when it reads the record), FillingPostTrigger (the trigger signal 1618
-// crossed the level 1620 in the mode 1619: 0 at once, 1 falling, 2 rising, 3 both edges; or 2 was
+// 1000 and back, period 200 ticks), all Int32, on a 1 ms base tick; the belsabex drive describes them in
+// 1601-1607, the x2 drive in its file \Meta Data\DigitalScope\XML\SignalDataBase.xml. Writing
+// 1 to the control (1624 [523]) starts a record: the switched-on channels (1628 [527]) sample their signal (1611 [510])
+// every sampling time (1609[0] [508[0]], ms) for the recording time (1609[1] [508[1]], ms), the record holding
+// recording/sampling + 1 samples (1614 [513]); the state (1612 [511[0]]) runs FillingPreTrigger, WaitingForTrigger
+// (the pre-trigger part is filled: 1621 [520] percent of the record, and one sample more, which the
+// belsabex scope drops when it reads the record), FillingPostTrigger (the trigger signal 1618 [517]
+// crossed the level 1620 [519] in the mode 1619 [518]: 0 at once, 1 falling, 2 rising, 3 both edges; or 2 was
 // written to the control) and Ready. Writing 0 stops it (Off). The record is read in blocks of 128
-// samples (1616) after the channel and block are chosen (1615[0], 1615[1]); 1623 holds each channel's
+// samples (1616 [515]) after the channel and block are chosen (1615[0], 1615[1] [514[0], 514[1]]); 1623 [522] holds each channel's
 // present value. A switched-on channel or trigger with a signal the device does not make gives the
 // error states -2 / -1.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
+using System.Text;
 using System.Threading;
+using System.Xml;
 
 namespace BelsabexDevice
 {
@@ -26,7 +31,30 @@ namespace BelsabexDevice
         public const int ErrorTriggerChannel = -1, ErrorScopeChannel = -2;
         public const int CounterId = 1, SineId = 2, CosineId = 3, TriangleId = 4;
 
+        /// <summary>The ids of the scope's parameters.</summary>
+        private class Ids
+        {
+            public uint Time, TimeBase, ChannelId, ChannelEn, ChannelVal, State, RecordSize, RecAddress, RecData, TrigId, TrigMode, TrigLevel, PreTrig, Control;
+        }
+
+        private static readonly Ids Belsabex = new Ids
+        {
+            Time = 1609, TimeBase = 1613, ChannelId = 1611, ChannelEn = 1628, ChannelVal = 1623, State = 1612, RecordSize = 1614,
+            RecAddress = 1615, RecData = 1616, TrigId = 1618, TrigMode = 1619, TrigLevel = 1620, PreTrig = 1621, Control = 1624,
+        };
+
+        private static readonly Ids X2 = new Ids
+        {
+            Time = 508, TimeBase = 512, ChannelId = 510, ChannelEn = 527, ChannelVal = 522, State = 511, RecordSize = 513,
+            RecAddress = 514, RecData = 515, TrigId = 517, TrigMode = 518, TrigLevel = 519, PreTrig = 520, Control = 523,
+        };
+
+        private static readonly string[] SignalNames = { "Counter", "Sine", "Cosine", "Triangle" };
+        private static readonly string[] SubGroups = { "Ticks", "Sine", "Sine", "Ticks" };
+
         private readonly BelsabexDeviceStandIn device;
+        private readonly StandInParameters paras;
+        private readonly Ids ids;
         private readonly Stopwatch clock = Stopwatch.StartNew();
         private volatile int state = Off;
         private volatile bool manualTrigger;
@@ -34,9 +62,13 @@ namespace BelsabexDevice
         private int[][] record = new int[Channels][];
         private int recordSize;
 
-        public StandInScope(BelsabexDeviceStandIn device, StandInParameters paras)
+        /// <summary>The scope of a belsabex drive, or with x2 of an x2 drive (whose scope parameters the drive describes itself).</summary>
+        public StandInScope(BelsabexDeviceStandIn device, StandInParameters paras, bool x2 = false)
         {
             this.device = device;
+            this.paras = paras;
+            ids = x2 ? X2 : Belsabex;
+            if (x2) return;
             string[] strings = { "ValName", "ValDescription", "ValUnit", "ValGroup", "ValSubGroup" };
             paras.Describe(1601, "ValID", StandInParameters.Int32, SignalSlots, 1);
             paras.Describe(1602, "ValName", StandInParameters.String, SignalSlots, 1);
@@ -65,10 +97,15 @@ namespace BelsabexDevice
             paras.Describe(1628, "ChannelEn", StandInParameters.UInt32, Channels, 1);
             paras.Describe(1629, "yAxis", StandInParameters.Int32, Channels, 1);
 
-            AddSignal(0, CounterId, "Counter", "Ticks");
-            AddSignal(1, SineId, "Sine", "Sine");
-            AddSignal(2, CosineId, "Cosine", "Sine");
-            AddSignal(3, TriangleId, "Triangle", "Ticks");
+            for (uint slot = 0; slot < SignalNames.Length; slot++)
+            {
+                device.Set(1601, slot, BitConverter.GetBytes((int)slot + CounterId));
+                device.Set(1602, slot, Text(SignalNames[slot]));
+                device.Set(1603, slot, BitConverter.GetBytes(6u));    // Int32
+                device.Set(1604, slot, Text(SignalNames[slot] + " made by the stand-in"));
+                device.Set(1606, slot, Text("Stand-in"));
+                device.Set(1607, slot, Text(SubGroups[slot]));
+            }
             device.Set(1608, 0, BitConverter.GetBytes(4u));
             device.Set(1609, 0, BitConverter.GetBytes(1f));
             device.Set(1609, 1, BitConverter.GetBytes(100f));
@@ -76,20 +113,42 @@ namespace BelsabexDevice
             device.Set(1613, 0, BitConverter.GetBytes(1f));
         }
 
-        private void AddSignal(uint slot, int id, string name, string subGroup)
+        /// <summary>
+        /// The x2 drive's description of its signals (the x2 scope's signal data base: the axis id offset, and a signal
+        /// a row: id, name, introduction, unit, value type 8 (a signed value, which the x2 scope reads as BoS16), group,
+        /// subgroup, axis -1: the device's).
+        /// </summary>
+        public static byte[] SignalDataBase()
         {
-            device.Set(1601, slot, BitConverter.GetBytes(id));
-            device.Set(1602, slot, Text(name));
-            device.Set(1603, slot, BitConverter.GetBytes(6u));    // Int32
-            device.Set(1604, slot, Text(name + " made by the stand-in"));
-            device.Set(1606, slot, Text("Stand-in"));
-            device.Set(1607, slot, Text(subGroup));
+            MemoryStream ms = new MemoryStream();
+            using (XmlWriter w = XmlWriter.Create(ms, new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) }))
+            {
+                w.WriteStartElement("x2ScopeSignalCache");
+                w.WriteStartElement("TB_SignalDescription");
+                w.WriteElementString("AxisIdOffset", "2000");
+                for (int slot = 0; slot < SignalNames.Length; slot++)
+                {
+                    w.WriteStartElement("TB_Signal");
+                    string[] cells = { "ID", (slot + CounterId).ToString(), "Name", SignalNames[slot], "Introduction", SignalNames[slot] + " made by the stand-in",
+                        "Unit", "", "ValueType", "8", "Group", "Stand-in", "SubGroup", SubGroups[slot], "Axis", "-1" };
+                    for (int i = 0; i < cells.Length; i += 2) w.WriteElementString(cells[i], cells[i + 1]);
+                    w.WriteEndElement();
+                }
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            return ms.ToArray();
         }
 
         private static byte[] Text(string s) { return System.Text.Encoding.ASCII.GetBytes(s + "\0"); }
 
+        private bool IsFloat(uint id) { StandInParameters.Description d = paras.Find(id); return d != null && d.DataType == StandInParameters.Float; }
         private int Int(uint id, uint subId) { byte[] v = device.Get(id, subId); return v == null ? 0 : BitConverter.ToInt32(v, 0); }
-        private float Real(uint id, uint subId) { byte[] v = device.Get(id, subId); return v == null ? 0 : BitConverter.ToSingle(v, 0); }
+        private float Real(uint id, uint subId)
+        {
+            byte[] v = device.Get(id, subId);
+            return v == null ? 0 : IsFloat(id) ? BitConverter.ToSingle(v, 0) : BitConverter.ToInt32(v, 0);
+        }
 
         private long Tick { get { return clock.ElapsedMilliseconds; } }
 
@@ -106,20 +165,20 @@ namespace BelsabexDevice
         /// <summary>The value of a scope parameter that the scope makes itself, else null.</summary>
         public byte[] Read(uint id, uint subId)
         {
-            if (id == 1612) return BitConverter.GetBytes(state);
-            if (id == 1614) lock (this) return BitConverter.GetBytes((uint)recordSize);
-            if (id == 1623)
+            if (id == ids.State && subId == 0) return BitConverter.GetBytes(state);
+            if (id == ids.RecordSize) lock (this) return BitConverter.GetBytes((uint)recordSize);
+            if (id == ids.ChannelVal)
             {
-                int? v = subId < Channels ? Signal(Int(1611, subId), Tick) : null;
+                int? v = subId < Channels ? Signal(Int(ids.ChannelId, subId), Tick) : null;
                 return BitConverter.GetBytes((float)(v ?? 0));
             }
-            if (id == 1616)
+            if (id == ids.RecData)
             {
                 lock (this)
                 {
-                    int channel = Int(1615, 0);
+                    int channel = Int(ids.RecAddress, 0);
                     int[] samples = channel >= 0 && channel < Channels ? record[channel] : null;
-                    int index = Int(1615, 1) * BlockSize + (int)subId;
+                    int index = Int(ids.RecAddress, 1) * BlockSize + (int)subId;
                     return BitConverter.GetBytes(samples != null && index < samples.Length ? samples[index] : 0);
                 }
             }
@@ -129,8 +188,8 @@ namespace BelsabexDevice
         /// <summary>A value written to the scope's control.</summary>
         public void Written(uint id, uint subId)
         {
-            if (id != 1624) return;
-            int command = Int(1624, 0);
+            if (id != ids.Control) return;
+            int command = Int(ids.Control, 0);
             if (command == 1 && (state == Off || state == Ready || state < 0)) Start();
             else if (command == 2) manualTrigger = true;
             else if (command == 0) { Interlocked.Increment(ref run); state = Off; }
@@ -140,28 +199,28 @@ namespace BelsabexDevice
         {
             for (uint c = 0; c < Channels; c++)
             {
-                if (Int(1628, c) != 0 && Signal(Int(1611, c), 0) == null) { state = ErrorScopeChannel; return; }
+                if (Int(ids.ChannelEn, c) != 0 && Signal(Int(ids.ChannelId, c), 0) == null) { state = ErrorScopeChannel; return; }
             }
-            int mode = Int(1619, 0);
-            if (mode != 0 && Signal(Int(1618, 0), 0) == null) { state = ErrorTriggerChannel; return; }
-            int step = Math.Max(1, (int)Math.Round(Real(1609, 0) / Math.Max(Real(1613, 0), 1e-6f)));
-            int size = (int)Math.Min(Math.Round(Real(1609, 1) / Real(1609, 0)) + 1, Math.Max(Real(1609, 2), 2));
-            int pre = (int)((size - 1) * Math.Min(Math.Max(Real(1621, 0), 0), 100) / 100) + 1;
+            int mode = Int(ids.TrigMode, 0);
+            if (mode != 0 && Signal(Int(ids.TrigId, 0), 0) == null) { state = ErrorTriggerChannel; return; }
+            int step = Math.Max(1, (int)Math.Round(Real(ids.Time, 0) / Math.Max(Real(ids.TimeBase, 0), 1e-6f)));
+            int size = (int)Math.Min(Math.Round(Real(ids.Time, 1) / Real(ids.Time, 0)) + 1, Math.Max(Real(ids.Time, 2), 2));
+            int pre = (int)((size - 1) * Math.Min(Math.Max(Real(ids.PreTrig, 0), 0), 100) / 100) + 1;
             pre = Math.Min(pre, size - 1);
             manualTrigger = false;
             state = FillingPreTrigger;
             int mine = Interlocked.Increment(ref run);
-            float level = Real(1620, 0);
+            float level = Real(ids.TrigLevel, 0);
             new Thread(() => Record(mine, step, size, pre, mode, level)) { IsBackground = true }.Start();
         }
 
         /// <summary>Samples the channels from now on until the trigger and the post-trigger part are in.</summary>
         private void Record(int mine, int step, int size, int pre, int mode, float level)
         {
-            int[] ids = new int[Channels];
+            int[] signals = new int[Channels];
             bool[] on = new bool[Channels];
-            for (uint c = 0; c < Channels; c++) { ids[c] = Int(1611, c); on[c] = Int(1628, c) != 0; }
-            int trigId = Int(1618, 0);
+            for (uint c = 0; c < Channels; c++) { signals[c] = Int(ids.ChannelId, c); on[c] = Int(ids.ChannelEn, c) != 0; }
+            int trigId = Int(ids.TrigId, 0);
             List<int[]> samples = new List<int[]>();
             int triggerAt = -1;
             int? last = null;
@@ -170,7 +229,7 @@ namespace BelsabexDevice
             {
                 while (tick > Tick) Thread.Sleep(1);
                 int[] sample = new int[Channels];
-                for (int c = 0; c < Channels; c++) sample[c] = on[c] ? Signal(ids[c], tick).Value : 0;
+                for (int c = 0; c < Channels; c++) sample[c] = on[c] ? Signal(signals[c], tick).Value : 0;
                 samples.Add(sample);
                 if (triggerAt < 0)
                 {
@@ -201,7 +260,7 @@ namespace BelsabexDevice
                     for (int i = 0; i < samples.Count; i++) record[c][i] = samples[i][c];
                 }
                 recordSize = samples.Count;
-                device.Set(1624, 0, BitConverter.GetBytes(0u));
+                device.Set(ids.Control, 0, BitConverter.GetBytes(0u));
                 state = Ready;
             }
         }
