@@ -225,15 +225,21 @@ namespace Vendor.DriveServiceTool.Abstracts
             return cur;
         }
         public IDmObject ChildAtGuidPos(string GuidRootPath) { return ChildAt(ConvertToGuidArray(GuidRootPath)); }
+        /// <summary>
+        /// The object of a RootPath (the path from the root, as RootPath gives it) at or below this object, else null;
+        /// matched object by object, as a name may hold the separator itself (e.g. the interface "TCP/IP").
+        /// </summary>
         public IDmObject ChildAtNamePath(string ChildRootPath)
         {
-            IDmObject cur = this;
-            foreach (string part in ChildRootPath.Split(new[] { PathSeperator }, StringSplitOptions.RemoveEmptyEntries))
+            string own = RootPath;
+            if (ChildRootPath == own) return this;
+            if (!ChildRootPath.StartsWith(own + PathSeperator, StringComparison.Ordinal)) return null;
+            foreach (IDmObject child in Childs)
             {
-                cur = cur.Child(part);
-                if (cur == null) return null;
+                IDmObject found = child.ChildAtNamePath(ChildRootPath);
+                if (found != null) return found;
             }
-            return cur;
+            return null;
         }
         public IDmObject ChildAtPartialNamePath(string partialChildPath)
         {
