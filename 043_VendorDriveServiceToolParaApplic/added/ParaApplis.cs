@@ -36,6 +36,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
             switchView.Click += (s, e) => SwitchView();
         }
 
+        /// <summary>An application opened for an object (the frame shows no other).</summary>
+        public override bool Valid => LinkObject != null;
+
         /// <summary>The frame's service, as the views' constructors (also the script ones) reach it.</summary>
         protected static IService Service => BService.Instance;
 
@@ -284,8 +287,8 @@ namespace Vendor.DriveServiceTool.ParaApplications
         }
     }
 
-    /// <summary>A dialog showing a parameter view of a parameter set.</summary>
-    public class SignedDialog : ParaForm
+    /// <summary>A dialog showing a parameter view of a parameter set; the dialog manager registers it by its Guid, as the entry masks.</summary>
+    public class SignedDialog : ParaForm, IDialogData
     {
         public SignedDialog() { }
 
@@ -300,6 +303,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         /// <summary>Identifies the dialog, as the entry masks' Guid does.</summary>
         public Guid Guid { get; set; }
+
+        [Browsable(false)]
+        public string FullTypeName { get { return GetType().AssemblyQualifiedName; } }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public new ParaView ParaView

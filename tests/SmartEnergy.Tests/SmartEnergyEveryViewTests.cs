@@ -23,7 +23,9 @@ namespace SmartEnergy.Tests
         /// IDmObject constructor, here with the device's parameter set; a form shows itself, any other view
         /// goes into a window). Every one opens on the set: none is device-less; the import and export views
         /// (DictionaryImport, SubstitutionImport, EdsExport) ask for their file at once and the user cancels,
-        /// and ProtectedPowerStageSettings tells that this device is no small drive (first-commit checks).
+        /// and ProtectedPowerStageSettings tells that this device is no small drive (first-commit checks). The device is the
+        /// active one of the open project, where the commissioning wizard (a dialog form) finds it; it tells that there is
+        /// no initial commissioning data set for the device and closes (first-commit check).
         /// </summary>
         [Fact]
         public void EveryViewThePlugInRegistersOpensOnTheDevice()
@@ -56,6 +58,7 @@ namespace SmartEnergy.Tests
                     if (!unpainted.Contains(current) && !failed.Any(f => f.StartsWith(current + " "))) failed.Add(current + " (shown): " + e.Exception);
                 };
                 Application.ThreadException += painting;
+                TestService.Use().SetProject(new BProject { ActualDevice = (IParaDevice)set.SearchBackward(typeof(IParaDevice)) });
                 foreach (IDialogData data in manager.Entrys.OrderBy(d => d.FullTypeName))
                 {
                     current = data.GetType().Name;
@@ -63,6 +66,7 @@ namespace SmartEnergy.Tests
                     {
                         object view = Activator.CreateInstance(data.GetType(), set);
                         Form form = view as Form ?? new Form();
+                        if (form.IsDisposed) continue;   // a dialog that closed itself while it started
                         if (form != view) { ((Control)view).Dock = DockStyle.Fill; form.Controls.Add((Control)view); }
                         using (form)
                         {
@@ -78,6 +82,7 @@ namespace SmartEnergy.Tests
                     }
                 }
                 Application.ThreadException -= painting;
+                TestService.Use().SetProject(null);
             });
             user.Dispose();
             Assert.True(failed.Count == 0, string.Join("\n", failed));

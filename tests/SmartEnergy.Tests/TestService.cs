@@ -25,6 +25,9 @@ namespace SmartEnergy.Tests
 
         public override IPlugInManager PlugInManager { get { return plugIns; } }
         public override IDeviceManager DeviceManager { get { return Devices; } }
+
+        /// <summary>Opens the project (null: none), whose active device the views that work on it find.</summary>
+        public void SetProject(IProject project) { Project = project; }
     }
 
     /// <summary>The directories of the test service: the documents and the plug-ins' databases folder are beside the test assembly.</summary>
