@@ -83,7 +83,7 @@ namespace BelsabexDevice
         public byte[] GetFile(string path) { return fileSystem.GetFile(path); }
 
         /// <summary>Describes a parameter to the frame scan (see StandInParameters.Describe).</summary>
-        public void Describe(uint id, string name, byte dataType, uint count) { paras.Describe(id, name, dataType, count); }
+        public StandInParameters.Description Describe(uint id, string name, byte dataType, uint count) { return paras.Describe(id, name, dataType, count); }
 
         private static ulong Key(uint id, uint subId) { return ((ulong)id << 32) | subId; }
 
@@ -186,9 +186,9 @@ namespace BelsabexDevice
                 {
                     uint sub = subId + (uint)read;
                     byte[] v = d != null && sub >= d.Count ? null : scope.Read(id, sub) ?? Get(id, sub);
-                    if (v == null && d != null && sub < d.Count) v = new byte[d.ElementSize];
+                    if (v == null && d != null && sub < d.Count) v = new byte[d.SizeOf(sub)];
                     if (v == null) break;
-                    if (d != null && v.Length != d.ElementSize) Array.Resize(ref v, d.ElementSize);
+                    if (d != null && v.Length != d.SizeOf(sub)) Array.Resize(ref v, d.SizeOf(sub));
                     values.Write(v, 0, v.Length);
                 }
                 rep.Write(read);
@@ -201,13 +201,13 @@ namespace BelsabexDevice
                 byte[] value = req.ReadBytes(data.Length - 12);
                 if (StandInParameters.IsInterface(id)) paras.Write(id, subId, value);
                 else if (d == null) Set(id, subId, value);
-                for (int i = 0; d != null && i < value.Length; i += d.ElementSize)
+                for (int i = 0, sub = (int)subId; d != null && i < value.Length; i += d.SizeOf((uint)sub++))
                 {
-                    byte[] element = new byte[d.ElementSize];
+                    byte[] element = new byte[d.SizeOf((uint)sub)];
                     Array.Copy(value, i, element, 0, Math.Min(element.Length, value.Length - i));
-                    Set(id, subId + (uint)(i / d.ElementSize), element);
-                    scope.Written(id, subId + (uint)(i / d.ElementSize));
-                    if (id == 11 && d.DataType == StandInParameters.Int32 && subId + i / d.ElementSize < 4) Set(id, subId + (uint)(i / d.ElementSize), new byte[4]);
+                    Set(id, (uint)sub, element);
+                    scope.Written(id, (uint)sub);
+                    if (id == 11 && d.DataType == StandInParameters.Int32 && sub < 4) Set(id, (uint)sub, new byte[4]);
                 }
                 rep.Write(0);
             }
@@ -266,6 +266,8 @@ namespace BelsabexDevice
                 drive.AddFile(@"\FLASH\fw\app.bin", Encoding.ASCII.GetBytes("firmware image"));
                 drive.AddFile(@"\Settings\DV_MO\DeviceSetting\Backup\Axis1\setting.txt", Encoding.ASCII.GetBytes("axis setting"));
                 drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\Power_Stage\stage.bin", Encoding.ASCII.GetBytes("power stage"));
+                // an x2 (SOC) drive: the parameters its views read and its error memory
+                if (type >= 20100 && type < 20300) StandInSocViews.Describe(drive);
                 Console.WriteLine("belsabex device stand-in on {0}, TCP {1}, UDP {2}, device type {3}; Enter ends.", address, tcpPort, udpPort, type);
                 Console.ReadLine();
             }

@@ -1,12 +1,12 @@
 // Stand-in for a belsabex drive's file system service, part of the drive stand-in: the commands of the
 // belsabex file system (version, user, quit, pwd, cd, dir, DirMore, status, open, Read, Write, close,
-// mkDir, delFile, maxDataLen, setTime) on folders and files kept in memory. The belsabex drives pad the
-// command text and the argument frames to 2 bytes, count the arguments in a UInt16 and give their version as
-// a text; the x2 (SOC) drives (device types 20100-20299) pad to 4 bytes, count in a UInt32 and give their
-// version binary: three UInt16 (product, build, revision). Argument frames: start code 0x335AA719,
+// mkDir, delFile, maxDataLen, setTime, and the x2 drives' ServiceStatus and ServiceStatusText) on folders and
+// files kept in memory. The belsabex drives pad the command text and the argument frames to 2 bytes, count the
+// arguments in a UInt16 and give their version as a text; the x2 (SOC) drives (device types 20100-20299) pad to
+// 4 bytes, count in a UInt32 and give their version binary: three UInt16 (product, build, revision). Argument frames: start code 0x335AA719,
 // CRC-32 of format, length and data, format (0 binary, 1 string, 4 UInt32, 7 Int32), length, data.
 // An x2 drive also holds the description of its parameters, written anew at each read (see StandInParameterDataBase),
-// and of its scope's signals (see StandInScope).
+// of its scope's signals (see StandInScope) and a compensation table.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,6 +33,7 @@ namespace BelsabexDevice
         private readonly Node root = new Node();
         private readonly List<string> cwd = new List<string>();
         private Node openFile;
+        private bool loggedIn;
         private readonly bool x2;
         private readonly int align;
 
@@ -49,6 +50,8 @@ namespace BelsabexDevice
             AddFile(StandInParameterDataBase.FilePath, new byte[0]);
             FindNode(StandInParameterDataBase.FilePath).Make = () => StandInParameterDataBase.Write(paras, drive.Get);
             AddFile(@"\Meta Data\DigitalScope\XML\SignalDataBase.xml", StandInScope.SignalDataBase());
+            // a compensation table (position; correction) in the folder of the drive's compensation tables
+            AddFile(@"\Settings\DV_MO\DeviceSetting\Files\COMPTAB\table1.csv", Encoding.ASCII.GetBytes("0;0\r\n1000;0\r\n"));
         }
 
         public void AddFile(string path, byte[] content)
@@ -108,7 +111,12 @@ namespace BelsabexDevice
                 switch (cmd.ToLowerInvariant())
                 {
                     case "version": ret.Add(x2 ? (object)new byte[] { 2, 0, 0, 0, 0, 0 } : "V1.0.0"); break;
-                    case "user": case "quit": case "settime": break;
+                    case "user": loggedIn = true; break;
+                    case "quit": loggedIn = false; break;
+                    case "settime": break;
+                    // the x2 drives' service state: 2 while a user is logged in (the tool then waits), 0 else
+                    case "servicestatus": ret.Add(loggedIn ? 2 : 0); break;
+                    case "servicestatustext": ret.Add(loggedIn ? "User logged in" : "Ready"); break;
                     case "close": openFile = null; break;
                     case "mkdir":
                         if (!Cwd.Childs.ContainsKey((string)args[0])) Cwd.Childs[(string)args[0]] = new Node { Parent = Cwd };

@@ -4,14 +4,18 @@
 // data set x2DeviceParaCache written as XML, one TBx_DeviceDescription (device id, name, software version, count
 // of parameters) holding the groups (TBx_Groups/TBx_GroupList), the save groups (TBx_SaveGroups/TBx_SaveGroupList)
 // and the parameters (TBx_Parameter: id, count of sub ids, name, access levels, attributes, group, save-group
-// mask, the values it holds as the parameter's stream in hex), each with the description of its sub parameters (TBx_SubParameter: data type, limits, default; one for
-// all sub ids). Before it reads the file the channel identifies the drive by its parameters 1-14 and 2380 (the
+// mask, the values it holds as the parameter's stream in hex), each with the description of its sub parameters
+// (TBx_SubParameter: data type, limits, default, attributes, and the names of its bits or texts of its values as
+// TBx_SubParaText; one for all sub ids, or one a sub id for a parameter of entries of several types). Before it
+// reads the file the channel identifies the drive by its parameters 1-14 and 2380 (the
 // power stage's values, sub id 18 its current), and the device it builds has a scope built from the parameters
 // 508-528 (time base, four channels: signal, id, sub id, value, enable, scale; record state, size, block and data;
 // trigger; control): an x2 drive describes these as well (the drive's scope records on them, see StandInScope),
-// and the parameters of its one axis that the tool reads the axis state by (the actual error, whose sub id 2 is
-// the error number, and the drive state machine's status, status text, status and control word, fault reset):
-// parameters of the first axis, attributes 32 (multi-axis) and 64 (first axis).
+// the parameters of its one axis that the tool reads the axis state by (the actual error, whose sub id 2 is
+// the error number, and the drive state machine's status, status text, status and control word, fault reset),
+// the passwords of its user levels (91-93, none set), and from the command line those its views read (see
+// StandInSocViews); 2000-3999 and 0x6000-0x6FFF are parameters of the first axis,
+// attributes 32 (multi-axis) and 64 (first axis).
 using System;
 using System.Globalization;
 using System.IO;
@@ -46,9 +50,14 @@ namespace BelsabexDevice
             528, "DS_ChannelScale", StandInParameters.Float, 4,
         };
 
-        /// <summary>The parameters of the drive's axis.</summary>
-        private static readonly uint[] AxisIds = { 2148, 2248, 2249, 2250, 2251, 2252 };
+        /// <summary>
+        /// The parameters of the drive's axis: 2000-3999 but the power stage's values (2380), and the axis' DS402 objects
+        /// 0x6000-0x6FFF.
+        /// </summary>
+        private static bool IsAxisParameter(uint id) { return id >= 2000 && id < 4000 && id != 2380 || id >= 0x6000 && id < 0x7000; }
         private const uint FirstAxisParameter = 32 | 64;
+        /// <summary>Sub parameter attributes: shown in binary with the names of its bits, shown as a value list.</summary>
+        private const uint ShowBinary = 1u << 4, ShowValueList = 1u << 6;
 
         /// <summary>Describes the parameters an x2 drive is identified by, with the values of a one-axis 6 A drive, and its scope's.</summary>
         public static void DescribeX2(BelsabexDeviceStandIn drive)
@@ -80,6 +89,8 @@ namespace BelsabexDevice
             uint[] times = { 1, 100, 4096 };
             for (uint sub = 0; sub < times.Length; sub++) drive.Set(508, sub, BitConverter.GetBytes(times[sub]));
             drive.Set(512, 0, BitConverter.GetBytes(1f));
+            // the passwords of the user levels, none set
+            for (uint id = 91; id <= 93; id++) drive.Describe(id, "PARA_PSW_Level" + (id - 90), StandInParameters.String, 1);
         }
 
         /// <summary>The description file of the described parameters; value(id, sub id) is the value the drive holds or null.</summary>
@@ -120,24 +131,36 @@ namespace BelsabexDevice
 
         private static void Parameter(XmlWriter w, StandInParameters.Description d, Func<uint, uint, byte[]> value)
         {
-            string[] limits = Limits(d);
             // the values the drive holds, as the parameter stream of all sub ids in hex (the default, 0, where none was written)
             StringBuilder stream = new StringBuilder();
             for (uint sub = 0; sub < d.Count; sub++)
             {
                 byte[] v = value(d.Id, sub) ?? new byte[0];
-                Array.Resize(ref v, d.ElementSize);
+                Array.Resize(ref v, d.SizeOf(sub));
                 foreach (byte b in v) stream.Append(b.ToString("X2"));
             }
             w.WriteStartElement("TBx_Parameter");
             Elements(w, "Id", d.Id, "SubCount", d.Count, "Name", d.Name, "ReadLevel", 0, "WriteLevel", 0, "Introduction", d.Name,
-                "DetailedDescription", "", "Attributes", AxisIds.Contains(d.Id) ? FirstAxisParameter : 0, "ServiceAttributes", 0, "GroupId", d.Group, "SaveGroups", d.SaveGroups,
-                "IsComplex", "false", "IsInteractive", "false", "Stream", stream);
-            w.WriteStartElement("TBx_SubParameter");
-            Elements(w, "Id", 0, "Name", d.Name, "Introduction", d.Name, "Unit", "", "DataType", d.DataType, "sDataTypeName", limits[3],
-                "Min", limits[0], "Max", limits[1], "Default", limits[2], "MaxStringLen", d.DataType == StandInParameters.String ? d.StringSize - 1 : 0,
-                "Attributes", 0);
-            w.WriteEndElement();
+                "DetailedDescription", "", "Attributes", IsAxisParameter(d.Id) ? FirstAxisParameter : 0, "ServiceAttributes", 0, "GroupId", d.Group, "SaveGroups", d.SaveGroups,
+                "IsComplex", d.SubTypes != null ? "true" : "false", "IsInteractive", "false", "Stream", stream);
+            // one description for all sub ids, or one a sub id for a parameter of entries of several types
+            for (uint sub = 0; sub < (d.SubTypes != null ? d.Count : 1); sub++)
+            {
+                byte type = d.TypeOf(sub);
+                string[] limits = Limits(type, d.StringSize);
+                w.WriteStartElement("TBx_SubParameter");
+                Elements(w, "Id", sub, "Name", d.Name, "Introduction", d.Name, "Unit", "", "DataType", type, "sDataTypeName", limits[3],
+                    "Min", limits[0], "Max", d.Texts != null && !d.Binary ? (d.Texts.Length - 1).ToString() : limits[1], "Default", limits[2],
+                    "MaxStringLen", type == StandInParameters.String ? d.StringSize - 1 : 0, "Attributes", d.Texts == null ? 0 : d.Binary ? ShowBinary : ShowValueList);
+                // the names of the bits or the texts of the values
+                for (int i = 0; d.Texts != null && i < d.Texts.Length; i++)
+                {
+                    w.WriteStartElement("TBx_SubParaText");
+                    Elements(w, "TextId", i, "SubParaId", sub, "Name", d.Texts[i], "Introduction", d.Texts[i]);
+                    w.WriteEndElement();
+                }
+                w.WriteEndElement();
+            }
             w.WriteEndElement();
         }
 
@@ -148,14 +171,14 @@ namespace BelsabexDevice
         }
 
         /// <summary>Min, max, default and the name of the data type.</summary>
-        private static string[] Limits(StandInParameters.Description d)
+        private static string[] Limits(byte dataType, int stringSize)
         {
-            switch (d.DataType)
+            switch (dataType)
             {
                 case StandInParameters.UInt32: return new[] { "0", uint.MaxValue.ToString(), "0", "UInt32" };
                 case StandInParameters.Int32: return new[] { int.MinValue.ToString(CultureInfo.InvariantCulture), int.MaxValue.ToString(), "0", "Int32" };
                 case StandInParameters.Float: return new[] { float.MinValue.ToString("R", CultureInfo.InvariantCulture), float.MaxValue.ToString("R", CultureInfo.InvariantCulture), "0", "Float32" };
-                default: return new[] { "0", d.StringSize.ToString(), "", "String" };
+                default: return new[] { "0", stringSize.ToString(), "", "String" };
             }
         }
 

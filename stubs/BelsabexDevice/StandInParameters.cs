@@ -37,16 +37,29 @@ namespace BelsabexDevice
             public int StringSize = NameSize;
             public uint SaveGroups = 1;
 
+            /// <summary>The data types of the sub ids of a parameter of entries of several types (the entry's types in turn), else null.</summary>
+            public byte[] SubTypes;
+
+            /// <summary>The names of its bits (Binary) or the texts of its values 0, 1, ... (a value list), else null.</summary>
+            public string[] Texts;
+            public bool Binary;
+
             public int ElementSize { get { return DataType == String ? StringSize : 4; } }
+
+            public byte TypeOf(uint sub) { return SubTypes == null ? DataType : SubTypes[sub % SubTypes.Length]; }
+
+            public int SizeOf(uint sub) { return TypeOf(sub) == String ? StringSize : 4; }
         }
 
         private readonly Dictionary<uint, Description> descriptions = new Dictionary<uint, Description>();
         private uint selectedPara, selectedDescPara, selectedSubId;
 
         /// <summary>Describes a parameter; saveGroups is the mask of the save groups it belongs to (bit 0: device).</summary>
-        public void Describe(uint id, string name, byte dataType, uint count, uint group = 0, uint saveGroups = 1)
+        public Description Describe(uint id, string name, byte dataType, uint count, uint group = 0, uint saveGroups = 1)
         {
-            lock (descriptions) descriptions[id] = new Description { Id = id, Name = name, DataType = dataType, Count = count, Group = group, SaveGroups = saveGroups };
+            Description d = new Description { Id = id, Name = name, DataType = dataType, Count = count, Group = group, SaveGroups = saveGroups };
+            lock (descriptions) descriptions[id] = d;
+            return d;
         }
 
         /// <summary>The place of a parameter in the list of described parameters (ordered by id).</summary>
