@@ -145,16 +145,20 @@ namespace ComLib.Tests
         /// <summary>
         /// 007 sets the drive's scope up (no signal of the names it searches: channel i takes the drive's signal i + 1,
         /// its counter, sine, cosine and triangle; the trigger on channel 0's signal, 30 % pre-trigger, 5 s recording),
-        /// starts it, waits for the record and lists it: the signals as the drive made them at 1 ms sampling.
+        /// starts it, waits for the record and lists it: the signals as the drive made them at 1 ms sampling. On a
+        /// ServoOne (20001) the belsabex kernel's scope records them, on a ServoOne CM (20100) the SOC kernel's (its
+        /// signals described in the drive's file system).
         /// </summary>
-        [Fact]
-        public void ConsoleSample5_RecordsTheDrivesSignalsWithTheDigitalScope()
+        [Theory]
+        [InlineData(20001u)]
+        [InlineData(20100u)]
+        public void ConsoleSample5_RecordsTheDrivesSignalsWithTheDigitalScope(uint deviceType)
         {
             string home = Path.Combine(Path.GetTempPath(), "sample5-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             try
             {
-                using (Drive())
+                using (new BelsabexDeviceStandIn(IPAddress.Parse(DeviceAddress), KernelTcpPort, KernelUdpPort, deviceType, "sample drive", "2.5"))
                 using (Sample sample = new Sample("007_ConsoleSample5", "ConsoleSample5.exe", DeviceAddress, home))
                 {
                     sample.Answer("Do you want to continue (y/n)?", 'y');

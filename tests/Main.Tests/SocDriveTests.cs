@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using BelsabexDevice;
+using C1.Win.C1FlexGrid;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.Controls;
+using Vendor.DriveServiceTool.IFrame;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ParaApplications;
+using Vendor.DriveServiceTool.ParaControlLibrary;
+using Vendor.DriveServiceTool.ServiceEnvironment;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>
+    /// The main window, shown, with the plug-in beside the program registered with its views; the plug-in's dialog
+    /// cache of an earlier start is dropped first, so that its views are registered as this build has them.
+    /// </summary>
+    public class SocFormFixture : IDisposable
+    {
+        public readonly Form1 Form;
+        public static readonly string PlugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SocFormFixture).Assembly.CodeBase).LocalPath),
+            "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in",
+            "DriveServiceTool", "DriveServiceTool.package.xml");
+
+        public SocFormFixture()
+        {
+            APlugInDefinition plugIn = new APlugInDefinition(PlugIn);
+            File.Delete(Path.Combine(APlugInManager.StaticDefaultRepositoryDirectory.FullName, "DialogCache", plugIn.Pguid + "_" + plugIn.SWversionString + ".xml"));
+            Form = new Form1(new string[0]);
+            MainFormFixture.Init(Form);
+            typeof(Form1).GetField("firstRun", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, false);
+            Form.Show();
+            if (!BService.Instance.PlugInManager.IsSupported(SocDriveTests.TypeId))
+                using (Timer user = CloseModalForms(new List<string>()))
+                    Assert.True(BService.Instance.PlugInManager.Add(plugIn));
+        }
+
+        /// <summary>A user closing each dialog that opens (an error shown, noted with its texts).</summary>
+        public static Timer CloseModalForms(List<string> shown)
+        {
+            Timer user = new Timer { Interval = 100 };
+            user.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Form_SelectNetwork) && !(f is Assi)).ToArray())
+                {
+                    shown.Add(f.GetType().Name + ": " + string.Join(" | ", ParaView.ChildControls(f).Select(c => c.Text).Where(t => t != "")));
+                    f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            user.Start();
+            return user;
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The SOC drive in the main window: the drive stand-in started as a ServoOne CM (device type 20100) at the address
+    /// and port of device.settings, added online as the user adds it ("TCP_IP ServoOne" and the drive's address in the
+    /// "Add device" dialog); its views are the groups of its parameter view file, each opened by a double-click in the
+    /// project tree.
+    /// </summary>
+    public class SocDriveTests : IClassFixture<SocFormFixture>
+    {
+        public const uint TypeId = 20100;
+        private readonly Form1 form;
+        private readonly List<string> shown = new List<string>();
+
+        public SocDriveTests(SocFormFixture fixture)
+        {
+            form = fixture.Form;
+        }
+
+        private static string Setting(string key)
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(SocDriveTests).Assembly.CodeBase).LocalPath);
+            string line = File.ReadAllLines(Path.Combine(dir, "device.settings")).First(l => l.StartsWith(key + "="));
+            return line.Substring(key.Length + 1);
+        }
+
+        private object Member(string name, params object[] args)
+        {
+            FieldInfo f = typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (f != null) return f.GetValue(form);
+            return typeof(Form1).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        private static void Wait(Func<bool> done, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Starts the drive stand-in, adds it online to a new project and runs the job on its device (the view set of its
+        /// parameter view file), the dialogs that open closed (and noted in shown) as the user would.
+        /// </summary>
+        private void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job)
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string address = Setting("DeviceAddress");
+            int port = int.Parse(Setting("TcpPort"));
+            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), TypeId, "SOCM-1.xx06"))
+            using (Timer user = SocFormFixture.CloseModalForms(shown))
+            {
+                StandInSocViews.Describe(drive);
+                IComManager manager = service.DeviceManager.Factory_TCPComMan.First(m => m.SupportedDeviceFamilyName == "ServoOne");
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form_SelectNetwork f in Application.OpenForms.OfType<Form_SelectNetwork>().Where(f => f.Modal).ToArray())
+                    {
+                        f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
+                        f.Controls.OfType<TextBox>().Single().Text = address;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                try
+                {
+                    Member("CreateProject", true, "Line", "", root, true);
+                    // The project's interface with the drive's channel open at the configured port (the interface's own Open
+                    // reaches only the drives' fixed port): the dialog's address finds it. The tool's cache of the drive's
+                    // description (from an earlier drive of this signature) is dropped: the drive's own is read.
+                    (service.Project as IADmObject).Add(manager as IDmObject);
+                    manager.Online = true;
+                    TcpClient client = new TcpClient(address, port);
+                    ICom com = service.DeviceManager.CreateIpChannelInstance(TypeId, address, port, client.GetStream(), client, true);
+                    (manager as IADmObject).Add(com as IDmObject);
+                    ICachedDeviceTypeSignature signature = new ADeviceCacheSignature(((ACom)com).DeviceIdentification_Online, null, com);
+                    service.DeviceCacheManager.Remove(signature);
+                    service.DeviceCacheManager.Remove(signature.ConvertToImplicitSignature());
+
+                    Member("AddDeviceOnline");
+                    IParaDevice device = (com as IDmObject).SearchFirst<IParaDevice>();
+                    Assert.NotNull(device);
+                    IParaSet views = device.ParaSets.Single(s => s.TextId == "ServoOne CM");
+                    job(drive, device, views);
+                }
+                finally
+                {
+                    (service as IRegisterService).RegisterHandler.CloseAll();
+                    form.CloseProject();
+                    if (Directory.Exists(root)) Directory.Delete(root, true);
+                }
+            }
+        }
+
+        /// <summary>Double-clicks the group in the project tree and returns what opened: its document or form.</summary>
+        private object Open(IDmObject group)
+        {
+            DmTreeView tree = (DmTreeView)Member("dmTreeView_Project");
+            tree.treeView1.SelectedNode = tree.SearchNodeOf(group);
+            Assert.NotNull(tree.treeView1.SelectedNode);
+            IRegisterHandler registers = ((IRegisterService)BService.Instance).RegisterHandler;
+            object[] before = registers.Registers.Select(r => r.Document).Concat(Application.OpenForms.Cast<object>()).ToArray();
+            Member("treeView1_DoubleClick", tree.treeView1, null);
+            object opened = registers.Registers.Select(r => r.Document).Concat(Application.OpenForms.Cast<object>()).Except(before).FirstOrDefault();
+            Wait(() => false, 1);
+            return opened;
+        }
+
+        private static IEnumerable<IDmObject> Groups(IDmObject o)
+        {
+            foreach (IDmObject c in o.Childs)
+                if (c is IParaGroup)
+                {
+                    yield return c;
+                    foreach (IDmObject d in Groups(c)) yield return d;
+                }
+        }
+
+        [Fact]
+        public void The_SOC_drive_is_added_online_with_no_error_box_and_its_parameters_hold_the_drives_values()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                Assert.True(device.Online);
+                Assert.Equal(TypeId, device.DeviceIdentification.DeviceID);
+                Assert.Equal("ServoOne", device.ParaSets[0].Parameter(5)[0].AsString);
+                Assert.Equal(3000, views.Parameter(3051)[1].AsInt);
+                Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void Each_SOC_view_is_listed_and_opens_from_the_tree_and_an_edited_limit_is_written_back()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                // A group for each registered view of 063, 064 and 089 for this drive (the DR361 ones are the 20150's).
+                IDmObject[] groups = Groups(views).Where(g => !string.IsNullOrEmpty(((IGraficUserInterface)g).DialogGuid)).ToArray();
+                ADialogManager dialogs = (ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(TypeId)[0].DialogManager;
+                IEnumerable<Guid> socViews = dialogs.Entrys
+                    .Where(d => d.FullTypeName.StartsWith("Vendor.DriveServiceTool.SOC.") && !d.FullTypeName.Contains(".SOCMX_")).Select(d => d.Guid);
+                Assert.Empty(socViews.Except(groups.Select(g => new Guid(((IGraficUserInterface)g).DialogGuid))));
+                foreach (IDmObject group in groups)
+                {
+                    object view = Open(group);
+                    Assert.True(view != null && dialogs.GetType(new Guid(((IGraficUserInterface)group).DialogGuid)) == view.GetType(), group.TextId + " opened " + view);
+                    if (view is Form) ((Form)view).Close();
+                    ((IRegisterService)BService.Instance).RegisterHandler.CloseAll();
+                    Assert.True(shown.Count == 0, group.TextId + ": " + string.Join("\n", shown));
+                }
+
+                IDmObject speedLimits = groups.Single(g => ((IGraficUserInterface)g).DialogGuid == "afe560d5-10d8-4156-b3c7-a40673289866");
+                Control limits = (Control)Open(speedLimits);
+                SubParaFullTextBox box = ParaView.ChildControls(limits).OfType<SubParaFullTextBox>().First(b => b.IdPara == "3051" && b.IdSubPara == "1");
+                Wait(() => box.BasicControl.Text == "3000");
+                Assert.Equal("3000", box.BasicControl.Text);
+                box.BasicControl.Text = "2500";
+                box.FlushValue();
+                Wait(() => BitConverter.ToUInt32(drive.Get(3051, 1), 0) == 2500);
+                Assert.Equal(2500u, BitConverter.ToUInt32(drive.Get(3051, 1), 0));
+                Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void The_DS402_norm_assistant_steps_through_its_pages()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                var pages = new List<Assi>();
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    // The user goes on through each page of the assistant (the DS402 way) and finishes on its last.
+                    user.Tick += (s, e) =>
+                    {
+                        Assi page = Application.OpenForms.OfType<Assi>().LastOrDefault(f => f.Visible);
+                        if (page == null || pages.Contains(page)) return;
+                        pages.Add(page);
+                        foreach (RadioButton ds402 in page.Controls.Find("STD_402_radioButton", true)) ds402.Checked = true;
+                        Button next = (Button)page.Controls.Find("button_Continue", true).Single();
+                        page.BeginInvoke(new Action(next.PerformClick));
+                    };
+                    IDmObject start = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "316f0adc-0355-4585-9046-79c79f958ea8");
+                    Assert.Equal("x2NormAssiStart", Open(start)?.GetType().Name);
+                    user.Start();
+                    Wait(() => pages.Count == 4 && !Application.OpenForms.OfType<Assi>().Any(f => f.Visible), 30);
+                }
+                Assert.True(shown.Count == 0, string.Join("\n", shown));
+                Assert.Equal(new[] { "x2NormAssiStart", "x2NormAssiDS402_0", "x2NormAssiDS402_1", "x2NormAssiDS402_2" },
+                    pages.Select(p => p.GetType().Name));
+                Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void The_error_memory_lists_the_drives_errors_newest_first()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                IDmObject memory = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "1f57ec46-4813-4bd1-b8c7-5f09697210bd");
+                Control view = (Control)Open(memory);
+                C1FlexGrid grid = ParaView.ChildControls(view).OfType<C1FlexGrid>().First();
+                Wait(() => "Overcurrent".Equals(grid.Cols[1][4]));
+                Assert.Equal("Overcurrent", grid.Cols[1][4]);
+                Assert.Equal("Check the motor cable", grid.Cols[1][5]);
+                Assert.Equal("Undervoltage", grid.Cols[2][4]);
+                Assert.Empty(shown);
+            });
+        }
+    }
+}
