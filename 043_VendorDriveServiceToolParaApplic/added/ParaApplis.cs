@@ -36,9 +36,6 @@ namespace Vendor.DriveServiceTool.ParaApplications
             switchView.Click += (s, e) => SwitchView();
         }
 
-        /// <summary>An application opened for an object (the frame shows no other).</summary>
-        public override bool Valid => LinkObject != null;
-
         /// <summary>The frame's service, as the views' constructors (also the script ones) reach it.</summary>
         protected static IService Service => BService.Instance;
 
@@ -120,6 +117,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         /// <summary>The object the application was opened for.</summary>
         protected IDmObject Group => base.LinkObject;
+
+        /// <summary>An application opened for an object can be shown (the frame shows no application without one).</summary>
+        public override bool Valid => Group != null;
 
         /// <summary>Opens the application of editObject through the frame's register service and returns it.</summary>
         public virtual IApplication EditObject(IDmObject editObject)
@@ -260,8 +260,11 @@ namespace Vendor.DriveServiceTool.ParaApplications
         }
     }
 
-    /// <summary>A form showing a parameter view of a parameter set: the base of the parameter dialogs.</summary>
-    public class ParaForm : Form, IParaForm
+    /// <summary>
+    /// A form showing a parameter view of a parameter set: the base of the parameter dialogs. As a dialog data form (Guid,
+    /// description) the dialog manager registers it, and the frame opens it for a group whose DialogGuid is its Guid.
+    /// </summary>
+    public class ParaForm : BFormData, IParaForm
     {
         private IParaView paraView;
         private IParaSet paraSet;
@@ -287,8 +290,8 @@ namespace Vendor.DriveServiceTool.ParaApplications
         }
     }
 
-    /// <summary>A dialog showing a parameter view of a parameter set; the dialog manager registers it by its Guid, as the entry masks.</summary>
-    public class SignedDialog : ParaForm, IDialogData
+    /// <summary>A dialog showing a parameter view of a parameter set.</summary>
+    public class SignedDialog : ParaForm
     {
         public SignedDialog() { }
 
@@ -301,12 +304,6 @@ namespace Vendor.DriveServiceTool.ParaApplications
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public IDmObject LinkObject { get; set; }
 
-        /// <summary>Identifies the dialog, as the entry masks' Guid does.</summary>
-        public Guid Guid { get; set; }
-
-        [Browsable(false)]
-        public string FullTypeName { get { return GetType().AssemblyQualifiedName; } }
-
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public new ParaView ParaView
         {
@@ -316,7 +313,6 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         [DefaultValue("")] public string DesignedBy { get; set; } = "";
         [DefaultValue("")] public string DesignedFor { get; set; } = "";
-        [DefaultValue(""), Localizable(true)] public string Description { get; set; } = "";
 
         /// <summary>Opens the application of the parameter group guid (found through the view) in the frame.</summary>
         public virtual void CallParaGroupEditor(Guid guid)

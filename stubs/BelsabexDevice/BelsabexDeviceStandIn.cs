@@ -83,7 +83,7 @@ namespace BelsabexDevice
         public byte[] GetFile(string path) { return fileSystem.GetFile(path); }
 
         /// <summary>Describes a parameter to the frame scan (see StandInParameters.Describe).</summary>
-        public StandInParameters.Description Describe(uint id, string name, byte dataType, uint count) { return paras.Describe(id, name, dataType, count); }
+        public void Describe(uint id, string name, byte dataType, uint count) { paras.Describe(id, name, dataType, count); }
 
         private static ulong Key(uint id, uint subId) { return ((ulong)id << 32) | subId; }
 
@@ -96,6 +96,9 @@ namespace BelsabexDevice
             byte[] v;
             lock (values) return values.TryGetValue(Key(id, subId), out v) ? v : null;
         }
+
+        /// <summary>The description of a described parameter (its sub ids' types, bit names or value texts may be set), else null.</summary>
+        public StandInParameters.Description Description(uint id) { return paras.Find(id); }
 
         private void AcceptLoop()
         {

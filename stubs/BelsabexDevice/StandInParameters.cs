@@ -55,11 +55,9 @@ namespace BelsabexDevice
         private uint selectedPara, selectedDescPara, selectedSubId;
 
         /// <summary>Describes a parameter; saveGroups is the mask of the save groups it belongs to (bit 0: device).</summary>
-        public Description Describe(uint id, string name, byte dataType, uint count, uint group = 0, uint saveGroups = 1)
+        public void Describe(uint id, string name, byte dataType, uint count, uint group = 0, uint saveGroups = 1)
         {
-            Description d = new Description { Id = id, Name = name, DataType = dataType, Count = count, Group = group, SaveGroups = saveGroups };
-            lock (descriptions) descriptions[id] = d;
-            return d;
+            lock (descriptions) descriptions[id] = new Description { Id = id, Name = name, DataType = dataType, Count = count, Group = group, SaveGroups = saveGroups };
         }
 
         /// <summary>The place of a parameter in the list of described parameters (ordered by id).</summary>

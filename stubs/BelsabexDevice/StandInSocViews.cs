@@ -90,7 +90,8 @@ namespace BelsabexDevice
             for (int i = 0; i < Parameters.Length; i += 3)
             {
                 uint id = Convert.ToUInt32(Parameters[i]);
-                StandInParameters.Description d = drive.Describe(id, (string)Parameters[i + 1], StandInParameters.UInt32, Convert.ToUInt32(Parameters[i + 2]));
+                drive.Describe(id, (string)Parameters[i + 1], StandInParameters.UInt32, Convert.ToUInt32(Parameters[i + 2]));
+                StandInParameters.Description d = drive.Description(id);
                 if (Array.IndexOf(BitNamed, id) >= 0)
                 {
                     d.Binary = true;
@@ -101,7 +102,8 @@ namespace BelsabexDevice
                 else if (id == Scaling) d.Texts = new[] { "USER", "DS402" };
             }
             uint entries = (uint)Errors.Length;
-            drive.Describe(100, "ERR_Stack", StandInParameters.String, entries * (uint)ErrorEntry.Length).SubTypes = ErrorEntry;
+            drive.Describe(100, "ERR_Stack", StandInParameters.String, entries * (uint)ErrorEntry.Length);
+            drive.Description(100).SubTypes = ErrorEntry;
             drive.Describe(101, "ERR_Stack_SysState", StandInParameters.UInt32, entries * 8);
             drive.Describe(102, "ERR_Stack_AxisState", StandInParameters.UInt32, entries * 4);
             drive.Describe(105, "ERR_Stack_Ptr", StandInParameters.UInt32, 1);
