@@ -840,7 +840,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
             Console.WriteLine("-forceinstall <path>");
             Console.WriteLine("                   New installation of plug-in in every case");
             Console.WriteLine("                   <path>    = full plug-in path to file (*.dstpackage)");
-            Console.WriteLine("-uinstall <guid> <version>");
+            Console.WriteLine("-uninstall <guid> <version>");
             Console.WriteLine("                   Uninstall plug-in");
             Console.WriteLine("                   <guid>    = plug-in identification");
             Console.WriteLine("                   <version> = plug-in version in form (0.0.0.0)");
@@ -1447,7 +1447,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
                     // The entry name is the path relative to folder. For example, folder
                     // C:\p\PlugIn and file C:\p\PlugIn\a\b.dll give "a\b.dll".
                     string path = actFile.Substring(folder.Length);
-                    path = path.Trim('\\');
+                    path = path.Trim('\\', '/');
 
                     while(true)
                     {

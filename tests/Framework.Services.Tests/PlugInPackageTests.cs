@@ -56,7 +56,8 @@ namespace Framework.Services.Tests
 
         FileInfo Package(string name, Guid id, string version, Guid parent, PlugInType type, bool withKernel)
         {
-            DirectoryInfo folder = Directory.CreateDirectory(Path.Combine(root.FullName, "build", name + version));
+            // the package folder as the package command line builds it: <root>/PlugIn/<description>
+            DirectoryInfo folder = Directory.CreateDirectory(Path.Combine(root.FullName, "build", name + version, "PlugIn"));
             APlugInDefinition description = new APlugInDefinition { Name = name, Pguid = id, SWversionString = version, ParentPlugIn = parent, PlugInType = type };
             if (withKernel)
             {
@@ -134,18 +135,23 @@ namespace Framework.Services.Tests
         }
 
         [Fact]
-        public void PackageCommandLineInstallsAFolderAndAnswersWhetherAPlugInIsInstalled()
+        public void PackageCommandLineBuildsInstallsAnswersWhetherAPlugInIsInstalledAndUninstalls()
         {
-            Package("IpKernel", KernelId, "6.0", Guid.Empty, PlugInType.Full, true);
+            Package("IpKernel", KernelId, "6.0", Guid.Empty, PlugInType.Full, true).Delete();
+            DirectoryInfo build = new DirectoryInfo(Path.Combine(root.FullName, "build", "IpKernel6.0"));
             FileInfo reply = new FileInfo(Path.Combine(root.FullName, "reply.xml"));
 
-            Assert.Equal(0, RunPackageCli("-installany", packages.FullName));
+            Assert.Equal(0, RunPackageCli("-buildpackage", Path.Combine(build.FullName, "PlugIn", KernelId + ".package.xml")));
+            Assert.True(File.Exists(Path.Combine(build.FullName, "IpKernel_6.0.dstpackage")));
+            Assert.Equal(0, RunPackageCli("-installany", build.FullName));
             Assert.Equal(-2, RunPackageCli("-isinstalled", KernelId.ToString(), "6.0", reply.FullName));
             Vendor.DriveServiceTool.PAMCLI.PlugInInfo info = new Vendor.DriveServiceTool.PAMCLI.PlugInInfo();
             info.ReadXml(reply.FullName);
             Assert.Equal("IpKernel", info.TB_PluginInfo.Rows[0]["Name"]);
             Assert.Equal(-1, RunPackageCli("-isinstalled", KernelId.ToString(), "7.0"));
             Assert.Equal(1, RunPackageCli("-isinstalled"));
+            Assert.Equal(0, RunPackageCli("-uninstall", KernelId.ToString(), "6.0"));
+            Assert.Equal(-1, RunPackageCli("-isinstalled", KernelId.ToString(), "6.0"));
         }
 
         /// <summary>Runs the package command line (099) in its own process; its exit code is the answer.</summary>
