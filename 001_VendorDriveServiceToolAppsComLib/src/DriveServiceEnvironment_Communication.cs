@@ -631,6 +631,9 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                         break;
                     }
                 }
+                // A kernel for the device type with no connection on this interface is reported as well.
+                if (targetComManager == null)
+                    throw new Exception();
             }
             catch
             {

@@ -292,15 +292,14 @@ namespace Vendor.DriveServiceTool.xloaderApplication
                                                                                     else
                                                                                     {
                                                                                         // An argument without a leading dash is taken as a
-                                                                                        // file path if the file exists. The lower-cased copy
-                                                                                        // is used for the existence check, but the original
-                                                                                        // is stored. Errors raised by the check are ignored,
-                                                                                        // and the argument then counts as invalid.
+                                                                                        // file path if the file exists. Errors raised by the
+                                                                                        // check are ignored, and the argument then counts as
+                                                                                        // invalid.
                                                                                         if (!locarg.StartsWith("-"))
                                                                                         {
                                                                                             try
                                                                                             {
-                                                                                                if (File.Exists(locarg))
+                                                                                                if (File.Exists(arg))
                                                                                                 {
                                                                                                     filePath = arg;
                                                                                                     if (Path.GetExtension(filePath).ToLower() == ".comdvarc" || Path.GetExtension(filePath).ToLower() == ".comfwarc" || Path.GetExtension(filePath).ToLower() == ".tftpcom")

@@ -2,23 +2,43 @@ using System;
 using System.IO;
 using Vendor.DriveServiceTool.Apps.ComLib;
 using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.PlugInManager;
 using Xunit;
 
 namespace ComLib.Tests
 {
-    /// <summary>One library environment for the class: creating one locks the other environments for a few seconds.</summary>
+    /// <summary>
+    /// One library environment for the class: creating one locks the other environments for a few seconds.
+    /// Its plug-ins are none, as beside this test: where the main program has installed its plug-in
+    /// repository, the environment is given a profile that leaves each of the repository's plug-ins out.
+    /// </summary>
     public class EnvironmentFixture : IDisposable
     {
+        private const string Profile = "ComLib.Tests.EnvironmentTests";
+        private readonly FileInfo profile;
+
         public DriveServiceEnvironment Env { get; private set; }
 
         public EnvironmentFixture()
         {
-            Env = new DriveServiceEnvironment(false, "", "?????");
+            PlugInManager repository = new PlugInManager();
+            if (repository.DefaultRepository.Exists)
+            {
+                repository.RegisterRepositoryFile(false);
+                PlugInProfile none = new PlugInProfile();
+                foreach (Guid plugIn in repository.installedDic.Keys)
+                    none.TB_Entry.Rows.Add(plugIn, PlugInManager.ProfileEntryCondition.Exclude.ToString());
+                profile = new FileInfo(Path.Combine(repository.DefaultProfileDirectory.FullName, Profile + ".xml"));
+                none.WriteXml(profile.FullName);
+            }
+            Env = new DriveServiceEnvironment(false, Profile, "?????");
         }
 
         public void Dispose()
         {
             Env.Dispose();
+            if (profile != null)
+                profile.Delete();
         }
     }
 

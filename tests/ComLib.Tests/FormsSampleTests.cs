@@ -3,7 +3,12 @@ using Xunit;
 
 namespace ComLib.Tests
 {
-    /// <summary>The forms sample (093): its window opens on the library environment.</summary>
+    /// <summary>
+    /// The forms sample (093): its window opens on the library environment. A later environment in
+    /// this process notifies the first one of it, whose window would answer with a message box, so
+    /// the window's environment comes after EnvironmentTests' (the collection runs after the others).
+    /// </summary>
+    [Collection("Own service instance")]
     public class FormsSampleTests
     {
         [Fact]

@@ -92,6 +92,40 @@ namespace ComLib.Tests
         }
 
         [Fact]
+        public void LoaderWindow_StartedWithAnAddressAndACapitalisedArchivePath_LoadsThatFileAtThatAddress()
+        {
+            // 110 as the README starts it, from its build folder: -c<address> <Folder/Archive.comdvarc>; the
+            // window writes its journal to the log file it is given (-ld, -lf) once the load has run.
+            DirectoryInfo work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Loader-" + Guid.NewGuid().ToString("N")));
+            File.WriteAllBytes(Path.Combine(work.CreateSubdirectory("Folder").FullName, "Archive.comdvarc"), new byte[0]);
+            string log = Path.Combine(work.FullName, "Loader.log");
+            string exe = Path.Combine(SamplesEndToEndTests.BuildFolder("110_VendorDriveServiceToolxloaderApp"), "Vendor.DriveServiceTool.xloaderApplication.exe");
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" -c127.0.0.3 \"-ld" + work.FullName + "\" -lfLoader.log Folder/Archive.comdvarc")
+            {
+                UseShellExecute = false,
+                WorkingDirectory = work.FullName,
+            };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            try
+            {
+                using (Process loader = Process.Start(start))
+                {
+                    // A refused argument shows a message box instead, and no journal is written.
+                    for (int i = 0; i < 120 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++)
+                        System.Threading.Thread.Sleep(500);
+                    if (!loader.HasExited)
+                        loader.Kill();
+                }
+                Assert.True(File.Exists(log), "the loader window wrote no journal");
+                Assert.Contains("Loading 'Archive.comdvarc' into 127.0.0.3 ...", File.ReadAllText(log));
+            }
+            finally
+            {
+                work.Delete(true);
+            }
+        }
+
+        [Fact]
         public void ConsoleSample098_AnsweredAtItsPrompt_IdentifiesAndReportsTheMissingPlugIn()
         {
             // The sample waits for single keys, which Mono reads only from a terminal: it runs under script(1).
