@@ -84,7 +84,7 @@ namespace ConnectionClassLibrary
             if (ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Unknown", DeviceId))
             {
                 Wait(100);
-                Application.DoEvents();
+                DoEvents();
                 recvBytes = SP.BytesToRead;
             }
             else if (ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId)) recvBytes = 32;
@@ -105,7 +105,7 @@ namespace ConnectionClassLibrary
                 else
                 {
                     recvBytes = 0;
-                    Application.DoEvents();
+                    DoEvents();
                 }
 
                 if (recvBytes > 0)
@@ -139,7 +139,8 @@ namespace ConnectionClassLibrary
         /// </summary>
         public bool IsCommandQeued(int Command)
         {
-            return Commands.Exists(item => item.Cmd == Command);
+            lock (Commands)
+                return Commands.Exists(item => item.Cmd == Command);
         }
 
         /// <summary>

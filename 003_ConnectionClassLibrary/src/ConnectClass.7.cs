@@ -604,9 +604,21 @@ namespace ConnectionClassLibrary
             {
                 // The caller must tolerate event handlers running here, including ones that change
                 // connection state.
-                Application.DoEvents(); //To prevent the Windows freeze
+                DoEvents(); //To prevent the Windows freeze
                 Thread.Sleep(1);
             }
+        }
+
+        /// <summary>
+        /// Application.DoEvents on a UI (STA) thread only. The connection's worker threads and the
+        /// serial port's event thread own no window: under Mono's X11 driver a DoEvents there takes
+        /// the display's events that the UI thread waits for, which then hangs (e.g. redrawing a
+        /// scroll bar).
+        /// </summary>
+        private static void DoEvents()
+        {
+            if (Thread.CurrentThread.GetApartmentState() == ApartmentState.STA)
+                Application.DoEvents();
         }
     }
 }

@@ -72,7 +72,7 @@ namespace ConnectionClassLibrary
 
                     while (System.DateTime.Now.Subtract(s).TotalMilliseconds < 8)
                     {
-                        System.Windows.Forms.Application.DoEvents();
+                        DoEvents();
                         System.Threading.Thread.Sleep(1);
                     }
                 }

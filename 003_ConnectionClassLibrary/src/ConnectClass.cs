@@ -383,7 +383,7 @@ namespace ConnectionClassLibrary
                 try
                 {
                     // Pending UI and serial events are pumped before the port closes.
-                    Application.DoEvents();
+                    DoEvents();
                     SP.Close();
                 }
                 catch { }

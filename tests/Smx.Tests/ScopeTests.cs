@@ -51,9 +51,7 @@ namespace Smx.Tests
                 throw new Exception(error.Message, error);
         }
 
-        // Hangs at random (about one run in three) when the whole suite runs under Mono's X11
-        // driver, which then has forms on several threads; it passes when run on its own.
-        [Fact(Skip = "hangs at random under Mono's X11 driver after other UI tests of the run")]
+        [Fact]
         public void Capture_RecordsTheSpeedEncoderChannelsFromTheController()
         {
             RunOnUiThread(CaptureSpeedEncoder);
