@@ -4,6 +4,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using System.Windows.Markup;
 
 namespace DevExpress.Xpf.Bars
@@ -20,7 +21,8 @@ namespace DevExpress.Xpf.Bars
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    /// <summary>A command of the bars; PerformClick raises BeforeCommandExecute then ItemClick.</summary>
+    /// <summary>A command of the bars; PerformClick raises BeforeCommandExecute then ItemClick, then runs
+    /// its Command with its CommandParameter when the command can execute.</summary>
     [ContentProperty("Content")]
     public class BarItem : FrameworkContentElement
     {
@@ -28,6 +30,10 @@ namespace DevExpress.Xpf.Bars
             DependencyProperty.Register("Content", typeof(object), typeof(BarItem));
         public static readonly DependencyProperty IsVisibleProperty =
             DependencyProperty.Register("IsVisible", typeof(bool), typeof(BarItem), new PropertyMetadata(true));
+        public static readonly DependencyProperty CommandProperty =
+            DependencyProperty.Register("Command", typeof(ICommand), typeof(BarItem));
+        public static readonly DependencyProperty CommandParameterProperty =
+            DependencyProperty.Register("CommandParameter", typeof(object), typeof(BarItem));
 
         public event ItemClickEventHandler BeforeCommandExecute;
         public event ItemClickEventHandler ItemClick;
@@ -44,11 +50,24 @@ namespace DevExpress.Xpf.Bars
             set { SetValue(IsVisibleProperty, value); }
         }
 
+        public ICommand Command
+        {
+            get { return (ICommand)GetValue(CommandProperty); }
+            set { SetValue(CommandProperty, value); }
+        }
+
+        public object CommandParameter
+        {
+            get { return GetValue(CommandParameterProperty); }
+            set { SetValue(CommandParameterProperty, value); }
+        }
+
         public virtual void PerformClick()
         {
             var args = new ItemClickEventArgs(this);
             if (BeforeCommandExecute != null) BeforeCommandExecute(this, args);
             if (ItemClick != null) ItemClick(this, args);
+            if (Command != null && Command.CanExecute(CommandParameter)) Command.Execute(CommandParameter);
         }
     }
 
