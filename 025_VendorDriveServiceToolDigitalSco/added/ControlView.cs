@@ -1,8 +1,12 @@
 // Written for the gap `ControlView` of 025 (the view of ControlAppli): starts and stops the
-// scope, triggers it by hand and shows its state, read again once a second.
+// scope, triggers it by hand and shows its state, read again once a second. A record started here
+// is read from the device once the scope is ready, into a record file in the scope documents
+// folder, and opened in a plot container.
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.DigitalScope
@@ -16,6 +20,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
         internal readonly Button Trigger_button = new Button { Text = "Trigger" };
         internal readonly Label State_label = new Label { AutoSize = true };
         private readonly Timer timer = new Timer { Interval = 1000 };
+        private bool started;
 
         public ControlView()
         {
@@ -23,10 +28,26 @@ namespace Vendor.DriveServiceTool.DigitalScope
             panel.FlowDirection = FlowDirection.TopDown;
             panel.Controls.AddRange(new Control[] { State_label, Start_button, Stop_button, Trigger_button });
             Controls.Add(panel);
-            Start_button.Click += (s, e) => Run(() => scope.Control.StartScope());
-            Stop_button.Click += (s, e) => Run(() => scope.Control.StopScope());
+            Start_button.Click += (s, e) => Run(() => started = scope.Control.StartScope() || started);
+            Stop_button.Click += (s, e) => Run(() => { started = false; scope.Control.StopScope(); });
             Trigger_button.Click += (s, e) => Run(() => scope.Control.TriggerManually());
             timer.Tick += (s, e) => UpdateState();
+        }
+
+        /// <summary>
+        /// Reads the last record of the device into a new record file in the scope documents folder,
+        /// named after the device and the time, and opens it in a plot container.
+        /// </summary>
+        public void ReadRecord()
+        {
+            scope.Update();
+            IParaDevice device = scope.SearchBackward<IParaDevice>();
+            IBaseService service = (IBaseService)BService.Instance;
+            string name = service.Directories.ConvertToFileName(string.Format("{0} {1:yyyy.MM.dd HH_mm_ss}", device, DateTime.Now));
+            string path = Path.Combine(service.Directories.DirDocuments_Scope, name + ADsControl.RecordFileExtension);
+            scope.Control.ReadScopeData(path);
+            if (File.Exists(path))
+                (BService.Instance as IRegisterService).OpenAnyFile(path, device);
         }
 
         public void SetControl(IDigitalScope Scope)
@@ -58,6 +79,12 @@ namespace Vendor.DriveServiceTool.DigitalScope
             {
                 DsScopeStates state = scope.Control.State;
                 State_label.Text = state.ToString();
+                if (started && state == DsScopeStates.Ready)
+                {
+                    // The recording ends (so that Start starts the next one) and its record is read.
+                    started = false;
+                    Run(() => { scope.Control.StopScope(); ReadRecord(); });
+                }
             }
             catch (Exception ex)
             {

@@ -96,7 +96,9 @@ namespace C1.Win.C1Chart
 
         internal C1Chart Owner { get; }
         internal string Name { get; }
-        public string Text { get; set; } = "";
+        private string text = "";
+        /// <summary>The axis title; a null text is an empty one.</summary>
+        public string Text { get { return text; } set { text = value ?? ""; } }
         public string TooltipText { get; set; } = "";
         public bool Visible { get; set; } = true;
         public bool IsLogarithmic { get; set; }

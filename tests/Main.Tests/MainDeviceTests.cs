@@ -45,9 +45,9 @@ namespace Main.Tests
         /// <summary>
         /// Runs a job on the drive stand-in added online as the user adds it: a new project, the kernels' TCP/IP interface
         /// at the drive's address in the "Add device" dialog, no password for the drive's user level. Any other window (an
-        /// error shown) is noted in the list handed to the job and closed.
+        /// error shown) that the job does not answer itself (answer gives true) is noted in the list handed to the job and closed.
         /// </summary>
-        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job)
+        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job, Func<Form, bool> answer = null)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             // The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).
@@ -75,6 +75,7 @@ namespace Main.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
+                        if (answer != null && answer(f)) continue;
                         if (!(f is Form_SelectNetwork))
                         {
                             shown.Add(f.GetType().Name);
