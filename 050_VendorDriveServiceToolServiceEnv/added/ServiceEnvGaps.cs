@@ -1,5 +1,5 @@
 // Written for gaps of this part: what ServiceEnv opens and no file declared. MessageAppli shows a
-// message log file, DeviceSetAppli a device setting (parameter list), SubParaPropertiesDialog the
+// message log file, DeviceSetAppli a device setting (parameter list, in 017's DeviceSetView), SubParaPropertiesDialog the
 // properties of the selected object.
 using System;
 using System.Data;
@@ -8,6 +8,7 @@ using System.IO;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.AFrame;
+using Vendor.DriveServiceTool.Applications;
 using Vendor.DriveServiceTool.BaseTools;
 using Vendor.DriveServiceTool.DataSet;
 using Vendor.DriveServiceTool.Interfaces;
@@ -34,30 +35,26 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
         public override string ShortName { get { return title + " " + System.IO.Path.GetFileName(fileName); } }
     }
 
-    /// <summary>A window that shows the tables of a device setting (parameter list).</summary>
+    /// <summary>
+    /// A window that shows a device setting (parameter list) in the setting view, whose menu copies it into a device
+    /// of the project.
+    /// </summary>
     public class DeviceSetAppli : AApplication
     {
-        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         private readonly string title;
 
         public DeviceSetAppli(string title, string fileName) : this(title, fileName, ReadSetting(fileName)) { }
 
         private readonly string fileName;
 
-        public DeviceSetAppli(string title, string fileName, System.Data.DataSet setting)
+        public DeviceSetAppli(string title, string fileName, DeviceSetting setting)
         {
             this.title = title;
             this.fileName = fileName;
-            foreach (DataTable table in setting.Tables)
-            {
-                TabPage page = new TabPage(table.TableName);
-                page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = table });
-                tabs.TabPages.Add(page);
-            }
-            Controls.Add(tabs);
+            Controls.Add(new DeviceSetView(setting, 0, DeviceAdjustment.AxisDataFileContentType.Unknown, new FileInfo(fileName)) { Dock = DockStyle.Fill });
         }
 
-        private static System.Data.DataSet ReadSetting(string fileName)
+        private static DeviceSetting ReadSetting(string fileName)
         {
             DeviceSetting setting = new DeviceSetting();
             setting.ReadXml(fileName);

@@ -49,12 +49,22 @@ namespace Vendor.DriveServiceTool.Tools
             }
         }
 
-        /// <summary>Writes the settings of each device into a file. No writer of device setting files is in
-        /// the build, so the request is reported in the message collection.</summary>
+        /// <summary>Writes the setting of each device, through its parameter set, into a device setting file
+        /// that the user picks (in the device settings folder).</summary>
         public void SaveSettingToFile()
         {
             foreach (IParaDevice d in devices)
-                BService.Instance.MessageCollection.AddWarning("Saving the device setting to a file is not available", d.ToString(), "ParaDeviceActions");
+            {
+                using (SaveFileDialog dlg = new SaveFileDialog())
+                {
+                    dlg.InitialDirectory = BService.Instance.Directories.DirDocuments_DeviceSettings;
+                    dlg.FileName = BService.Instance.Directories.ConvertToFileName(d.ToString()) + ".dmdvadj";
+                    dlg.DefaultExt = "dmdvadj";
+                    dlg.Filter = "Device setting (*.dmdvadj)|*.dmdvadj";
+                    if (dlg.ShowDialog() != DialogResult.OK) return;
+                    ((IAParaSet)d[0]).SaveSettingToFile(dlg.FileName);
+                }
+            }
         }
 
         public void SaveAllDeviceSettingsToFile() { SaveSettingToFile(); }

@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Vendor.DriveServiceTool.Applications;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.Tools;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>The device setting of a drive added online in the main window: to a file and back into the drive.</summary>
+    public class MainSettingTests : IClassFixture<MainFormFixture>
+    {
+        private readonly Form1 form;
+        private readonly MainDeviceTests device;
+
+        public MainSettingTests(MainFormFixture fixture)
+        {
+            form = fixture.Form;
+            device = new MainDeviceTests(fixture);
+        }
+
+        /// <summary>Answers a file dialog (Mono's own form) with a file name, as the user types it and presses Save or Open.</summary>
+        internal static bool AnswerFileDialog(Form dialog, string file)
+        {
+            ComboBox name = MainDeviceTests.AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            Button ok = MainDeviceTests.AllControls(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Contains("Save") || b.Text.Contains("Open"));
+            if (name == null || ok == null) return false;
+            name.Text = file;
+            ok.PerformClick();
+            return true;
+        }
+
+        private void Menu(string handler)
+        {
+            typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void The_device_setting_goes_to_a_file_and_the_load_item_copies_it_back_into_the_drive()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dmdvadj");
+            bool copied = false;
+            try
+            {
+                device.WithDriveOnline((drive, standIn, shown) =>
+                {
+                    standIn.Set(5, 0, BitConverter.GetBytes(4711u));
+                    // Device setting > To file on the drive selected in the project tree; the file is picked in the dialog.
+                    DmTreeSelect(drive);
+                    Menu("toFileToolStripMenuItem_Click");
+                    Assert.Contains("4711", File.ReadAllText(file));
+
+                    // The drive's value changes; Device setting > Load opens the file, whose view copies it into the drive.
+                    standIn.Set(5, 0, BitConverter.GetBytes(0u));
+                    DmTreeSelect(drive);
+                    Menu("valueFileToolStripMenuItem_Click");
+                    DeviceSetView view = MainDeviceTests.AllControls(form).OfType<DeviceSetView>().Single();
+                    ToolStripMenuItem copyTo = (ToolStripMenuItem)view.c1FlexGrid1.ContextMenuStrip.Items.Find("copySettingToToolStripMenuItem", false).Single();
+                    view.c1FlexGrid1.ContextMenuStrip.Show(view.c1FlexGrid1, System.Drawing.Point.Empty);
+                    copyTo.ShowDropDown();
+                    copyTo.DropDownItems.Cast<ToolStripItem>().Single(i => i.Tag == drive).PerformClick();
+                    Assert.True(copied);
+                    Assert.Equal(4711u, BitConverter.ToUInt32(standIn.Get(5, 0), 0));
+                    Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+                }, dialog =>
+                {
+                    if (dialog is CopyFromFile copy)
+                    {
+                        // Copy (every parameter is checked), then Close.
+                        copied = copy.Copy() == 0;
+                        copy.DialogResult = DialogResult.Cancel;
+                        return true;
+                    }
+                    return AnswerFileDialog(dialog, file);
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        private void DmTreeSelect(IParaDevice drive)
+        {
+            var tree = (Vendor.DriveServiceTool.Controls.DmTreeView)typeof(Form1).GetField("dmTreeView_Project", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            tree.treeView1.SelectedNode = tree.SearchNodeOf(drive as IDmObject);
+        }
+    }
+}
