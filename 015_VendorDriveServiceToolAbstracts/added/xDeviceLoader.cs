@@ -31,14 +31,24 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// <summary>The other top folders of the device's volumes: the application software.</summary>
         public IFS_Folder[] LoaderContent_ApplicationSoft_Folder { get { return TopFolders(false); } }
 
+        /// <summary>
+        /// The top folders of the device's volumes, as the device lists them: the file system is read
+        /// in a session of its own (logged in as the loader's sessions are), then logged out.
+        /// </summary>
         private IFS_Folder[] TopFolders(bool firmware)
         {
             List<IFS_Folder> folders = new List<IFS_Folder>();
-            if (fileSystem != null)
-                foreach (IFS_Volume volume in fileSystem.Volumes)
-                    foreach (IFS_Folder folder in volume.FsFolders)
-                        if (folder.TextId.ToLower(CultureInfo.InvariantCulture).Contains("firmware") == firmware)
-                            folders.Add(folder);
+            if (fileSystem == null) return folders.ToArray();
+            FileSystemFrame frame = new FileSystemFrame(fileSystem);
+            if (frame.LogIn())
+            {
+                try { frame.Update(); }
+                finally { frame.TryLogOut(); }
+            }
+            foreach (IFS_Volume volume in fileSystem.Volumes)
+                foreach (IFS_Folder folder in volume.FsFolders)
+                    if (folder.TextId.ToLower(CultureInfo.InvariantCulture).Contains("firmware") == firmware)
+                        folders.Add(folder);
             return folders.ToArray();
         }
     }

@@ -11,7 +11,10 @@ using Xunit;
 
 namespace Main.Tests
 {
-    /// <summary>The device setting of a drive added online in the main window: to a file and back into the drive.</summary>
+    /// <summary>
+    /// The device setting of a drive added online in the main window: to a file and back into the drive; the device
+    /// archive of the drive.
+    /// </summary>
     public class MainSettingTests : IClassFixture<MainFormFixture>
     {
         private readonly Form1 form;
@@ -81,6 +84,58 @@ namespace Main.Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void The_device_archive_of_the_drive_holds_its_files_and_its_setting()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string archive = root + ".comdvarc";
+            bool accepted = false, folderOffered = false;
+            try
+            {
+                device.WithDriveOnline((drive, standIn, shown) =>
+                {
+                    // A drive with a firmware loader in its file system (49 bit 0) and a file in a folder of its volume.
+                    standIn.Set(49, 0, BitConverter.GetBytes(1u));
+                    ((IDmObject)((IParaGroup)drive[0]).Parameter(49)).Update();
+                    standIn.AddFile(@"\FLASH\app\app.bin", System.Text.Encoding.ASCII.GetBytes("application image"));
+                    // Device archive > Create on the drive selected in the project tree.
+                    DmTreeSelect(drive);
+                    Menu("createToolStripMenuItem_Click");
+                    Assert.True(accepted && folderOffered);
+                    Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+                }, dialog =>
+                {
+                    if (dialog is DeviceArchiveBuilderAssi_0 builder)
+                    {
+                        if (accepted) return true;
+                        // The user has no firmware package: the drive's folder (from the device) and the setting go in.
+                        DeviceArchiveFragmentSelector[] fragments = MainDeviceTests.AllControls(builder).OfType<DeviceArchiveFragmentSelector>().ToArray();
+                        folderOffered = fragments.Any(f => f.fragment is IFS_Folder && f.Source == DeviceArchiveFragmentSelector.SourceType.Device);
+                        fragments[0].FragmentChecked = false;
+                        accepted = true;
+                        builder.BeginInvoke((Action)(() => ((Button)builder.AcceptButton).PerformClick()));
+                        return true;
+                    }
+                    if (dialog is CommissioningFileIntro)
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                        return true;
+                    }
+                    return AnswerFileDialog(dialog, archive);
+                });
+                var zip = new Vendor.DriveServiceTool.BaseTools.ZentemexZipFile(archive);
+                zip.ExtractToFolder(root);
+                zip.Close();
+                Assert.Equal("application image", File.ReadAllText(Path.Combine(root, "FLASH", "app", "app.bin")));
+                Assert.Single(Directory.GetFiles(Path.Combine(root, "Device setting"), "*.dmdvadj"));
+            }
+            finally
+            {
+                File.Delete(archive);
+                if (Directory.Exists(root)) Directory.Delete(root, true);
             }
         }
 
