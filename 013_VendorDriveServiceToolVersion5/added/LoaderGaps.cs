@@ -144,6 +144,9 @@ namespace Vendor.DriveServiceTool.OEM_Dialogs
             ClientSize = new Size(360, 240);
             foreach (NextStep s in new[] { NextStep.DirectOnlineDevice, NextStep.DirectOffline, NextStep.NewProject, NextStep.ExistingProject, NextStep.LastProject, NextStep.ArchiveFile })
                 steps.Items.Add(s);
+            // The list holds the steps; each shows a plain text of what Form1.ProjectWizard does for it.
+            steps.FormattingEnabled = true;
+            steps.Format += (o, e) => e.Value = StepText((NextStep)e.ListItem);
             steps.SelectedIndex = 0;
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
             Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
@@ -152,6 +155,20 @@ namespace Vendor.DriveServiceTool.OEM_Dialogs
             Controls.AddRange(new Control[] { doNotShow, last, steps, buttons });
             AcceptButton = ok;
             CancelButton = cancel;
+        }
+
+        private static string StepText(NextStep step)
+        {
+            switch (step)
+            {
+                case NextStep.DirectOnlineDevice: return "New project with a device found online";
+                case NextStep.DirectOffline: return "New project with a device offline";
+                case NextStep.NewProject: return "New project from a device archive";
+                case NextStep.ExistingProject: return "Open an existing project";
+                case NextStep.LastProject: return "Open the last project";
+                case NextStep.ArchiveFile: return "Extract a project archive";
+                default: return step.ToString();
+            }
         }
 
         public string[] LastProjectsList

@@ -1,11 +1,16 @@
 // Written with the grid panels (UserControlGrid*, UserControlDigInput): their common layout, a column of
 // translated captions beside the parameter controls, and the refresh their Work() does each second.
+// The panels are internal: they are IDialogData (ParaSimpleAppli) that only Grid_Nsm and
+// Grid_Settings_Voltage create, so the dialog manager, which creates every exported one, must not meet them.
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.ParaControlBasics;
 using Vendor.DriveServiceTool.ParaControlLibrary;
 using Vendor.DriveServiceTool.SE.ZalleZa.Controls;
+
+[assembly: InternalsVisibleTo("SmartEnergy.Tests")]
 
 namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
 {

@@ -17,7 +17,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
     /// bits by which Grid_Nsm chooses this page), the stage the device applies (ACT_GRID_PWRREDDIGSTATE)
     /// and the single-trigger setting (GRID_PWRREDDIG_SINGLETRIG).
     /// </summary>
-    public class UserControlDigInput : ParaSimpleAppli
+    internal class UserControlDigInput : ParaSimpleAppli
     {
         private const int FirstStageBit = 27;
         private static readonly Color LedGreenOff = Color.DarkSeaGreen;

@@ -14,7 +14,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
     /// (GRID_RPWR_REFVAL), so it is shown read-only beside the grid's actual reactive power and cos phi;
     /// only the dead time (GRID_RPWRDEADTIME) is set here.
     /// </summary>
-    public class UserControlGridModbus : ParaSimpleAppli
+    internal class UserControlGridModbus : ParaSimpleAppli
     {
         private readonly SESubParaNumericTextBox seSubParaNumericTextBoxRefValue;
         private readonly SESubParaNumericTextBox seSubParaNumericTextBoxQ;

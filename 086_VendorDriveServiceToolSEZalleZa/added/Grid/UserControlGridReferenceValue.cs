@@ -14,7 +14,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
     /// the reference value itself (GRID_RPWR_REFVAL) and the dead time (GRID_RPWRDEADTIME). Its controls
     /// are bound by the host's ParaView, which the host re-parents after adding the page.
     /// </summary>
-    public class UserControlGridReferenceValue : ParaSimpleAppli
+    internal class UserControlGridReferenceValue : ParaSimpleAppli
     {
         private readonly SubParaComboBox comboBoxSelection;
         private readonly SESubParaNumericTextBox seSubParaNumericTextBoxRefValue;

@@ -17,7 +17,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
     /// curve of UserControlAnaInput), and the table's points (the sub-parameters of GRID_RPWRANA_Q), each
     /// written to the device when its cell is edited.
     /// </summary>
-    public class UserControlGridTableFunction : ParaSimpleAppli
+    internal class UserControlGridTableFunction : ParaSimpleAppli
     {
         private readonly IParaSet _paraSet;
         private readonly DataGridView dataGridViewTable;
