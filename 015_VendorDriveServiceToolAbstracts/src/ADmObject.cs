@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
-using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
@@ -227,21 +226,20 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
         public IDmObject ChildAtGuidPos(string GuidRootPath) { return ChildAt(ConvertToGuidArray(GuidRootPath)); }
         /// <summary>
-        /// The object at a root path (as RootPath gives it, from the tree's root on) below or at this object: the
-        /// parts below this object's own path are its children's names (an object without a text id goes by its name).
+        /// The object of a RootPath (the path from the root, as RootPath gives it) at or below this object, else null;
+        /// matched object by object, as a name may hold the separator itself (e.g. the interface "TCP/IP").
         /// </summary>
         public IDmObject ChildAtNamePath(string ChildRootPath)
         {
             string own = RootPath;
             if (ChildRootPath == own) return this;
             if (!ChildRootPath.StartsWith(own + PathSeperator, StringComparison.Ordinal)) return null;
-            IDmObject cur = this;
-            foreach (string part in ChildRootPath.Substring(own.Length + PathSeperator.Length).Split(new[] { PathSeperator }, StringSplitOptions.None))
+            foreach (IDmObject child in Childs)
             {
-                cur = cur.Childs.FirstOrDefault(c => (c.TextId ?? c.Name) == part);
-                if (cur == null) return null;
+                IDmObject found = child.ChildAtNamePath(ChildRootPath);
+                if (found != null) return found;
             }
-            return cur;
+            return null;
         }
         public IDmObject ChildAtPartialNamePath(string partialChildPath)
         {

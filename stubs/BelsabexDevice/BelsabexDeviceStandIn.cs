@@ -59,7 +59,7 @@ namespace BelsabexDevice
             string[] motorData = { "MOT_Type", "MOT_CNom", "MOT_SNom", "MOT_TNom", "MOT_IsLinMot", "MOT_SpeedMax" };
             uint[] motorIds = { 450, 457, 458, 460, 490, 493 };
             for (int i = 0; i < motorIds.Length; i++) paras.Describe(motorIds[i], motorData[i], StandInParameters.UInt32, 1, 0, 1u << 2);
-            scope = new StandInScope(this, paras);
+            scope = new StandInScope(this, paras, x2);
             if (x2) StandInParameterDataBase.DescribeX2(this);
             if (deviceTypeID >= 30000 && deviceTypeID <= 30005) DescribeSmartEnergy();
             fileSystem = new StandInFileSystem(deviceTypeID, this, paras);
@@ -122,6 +122,9 @@ namespace BelsabexDevice
             byte[] v;
             lock (values) return values.TryGetValue(Key(id, subId), out v) ? v : null;
         }
+
+        /// <summary>The description of a described parameter (its sub ids' types, bit names or value texts may be set), else null.</summary>
+        public StandInParameters.Description Description(uint id) { return paras.Find(id); }
 
         private void AcceptLoop()
         {
@@ -212,9 +215,9 @@ namespace BelsabexDevice
                 {
                     uint sub = subId + (uint)read;
                     byte[] v = d != null && sub >= d.Count ? null : scope.Read(id, sub) ?? Get(id, sub);
-                    if (v == null && d != null && sub < d.Count) v = new byte[d.ElementSize];
+                    if (v == null && d != null && sub < d.Count) v = new byte[d.SizeOf(sub)];
                     if (v == null) break;
-                    if (d != null && v.Length != d.ElementSize) Array.Resize(ref v, d.ElementSize);
+                    if (d != null && v.Length != d.SizeOf(sub)) Array.Resize(ref v, d.SizeOf(sub));
                     values.Write(v, 0, v.Length);
                 }
                 rep.Write(read);
@@ -227,13 +230,13 @@ namespace BelsabexDevice
                 byte[] value = req.ReadBytes(data.Length - 12);
                 if (paras.Interface(id)) paras.Write(id, subId, value);
                 else if (d == null) Set(id, subId, value);
-                for (int i = 0; d != null && i < value.Length; i += d.ElementSize)
+                for (int i = 0, sub = (int)subId; d != null && i < value.Length; i += d.SizeOf((uint)sub++))
                 {
-                    byte[] element = new byte[d.ElementSize];
+                    byte[] element = new byte[d.SizeOf((uint)sub)];
                     Array.Copy(value, i, element, 0, Math.Min(element.Length, value.Length - i));
-                    Set(id, subId + (uint)(i / d.ElementSize), element);
-                    scope.Written(id, subId + (uint)(i / d.ElementSize));
-                    if (id == 11 && d.DataType == StandInParameters.Int32 && subId + i / d.ElementSize < 4) Set(id, subId + (uint)(i / d.ElementSize), new byte[4]);
+                    Set(id, (uint)sub, element);
+                    scope.Written(id, (uint)sub);
+                    if (id == 11 && d.DataType == StandInParameters.Int32 && sub < 4) Set(id, (uint)sub, new byte[4]);
                 }
                 rep.Write(0);
             }
@@ -292,6 +295,8 @@ namespace BelsabexDevice
                 drive.AddFile(@"\FLASH\fw\app.bin", Encoding.ASCII.GetBytes("firmware image"));
                 drive.AddFile(@"\Settings\DV_MO\DeviceSetting\Backup\Axis1\setting.txt", Encoding.ASCII.GetBytes("axis setting"));
                 drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\Power_Stage\stage.bin", Encoding.ASCII.GetBytes("power stage"));
+                // an x2 (SOC) drive: the parameters its views read and its error memory
+                if (type >= 20100 && type < 20300) StandInSocViews.Describe(drive);
                 Console.WriteLine("belsabex device stand-in on {0}, TCP {1}, UDP {2}, device type {3}; Enter ends.", address, tcpPort, udpPort, type);
                 Console.ReadLine();
             }
