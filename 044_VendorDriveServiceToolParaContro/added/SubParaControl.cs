@@ -227,7 +227,8 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
     }
 
     /// <summary>
-    /// A parameter control that reads its value again every Timer_ms while its timer runs.
+    /// A parameter control that reads its value again every Timer_ms while its timer runs; the timer runs from the
+    /// start (the views' layouts switch it off where they set Timer_Enabled = false).
     /// </summary>
     public class SubParaTimerControl : SubParaControl, IParaTimerControl
     {
@@ -241,6 +242,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         {
             timer.Interval = 1000;
             timer.Tick += (s, e) => Tick();
+            timer.Enabled = true;
         }
 
         /// <summary>Cycle of the timer in milliseconds; 0 keeps it off.</summary>
@@ -251,7 +253,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
             set { if (value > 0) timer.Interval = value; else timer.Enabled = false; }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool Timer_Enabled
         {
             get { return timer.Enabled; }

@@ -68,6 +68,7 @@ namespace C1.Win.C1Command
         protected override void OnLayout(LayoutEventArgs e)
         {
             List<C1NavBarPanel> panels = PanelControls.ToList();
+            if (!panels.Contains(selected)) selected = panels.FirstOrDefault();
             int bottom = ClientSize.Height;
             for (int i = panels.Count - 1; i >= 0; i--)
             {
