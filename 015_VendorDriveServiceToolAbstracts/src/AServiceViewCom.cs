@@ -47,6 +47,12 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public virtual IParaSet InstantiateView(string viewPath, IAParaMultiAxisViewDevice device, bool safeMode)
         {
+            return InstantiateView(viewPath, (IAParaDevice)device, safeMode);
+        }
+
+        /// <summary>The view of a device with or without axes (the axis rows only on a multi-axis device).</summary>
+        public virtual IParaSet InstantiateView(string viewPath, IAParaDevice device, bool safeMode)
+        {
             isMultiAxisView = false;
             TB_ParameterView.TB_GroupRow[] groupRows = null;
             TB_ParameterView content = new TB_ParameterView();
@@ -184,7 +190,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     ms.Close();
                 }
 
-                device.Buttons = buttons;
+                SetToolButtons(device, buttons);
                 BService.Instance.MessageCollection.AddLog("Instantiating device setting", viewPath, RootPath);
                 //
                 // Setting level instantiation
@@ -886,11 +892,11 @@ namespace Vendor.DriveServiceTool.Abstracts
                                 // On multi-axis devices, a parameter of a later axis goes into the
                                 // others group only if its first-axis counterpart has already been
                                 // added there.
-                                if ((device != null) && (device.Axis.Length > 0) && (para is IAMultiAxisPara) && (para as IAMultiAxisPara).IsMultiAxis)
+                                if ((device is IParaMultiAxisDevice) && ((device as IParaMultiAxisDevice).Axis.Length > 0) && (para is IAMultiAxisPara) && (para as IAMultiAxisPara).IsMultiAxis)
                                 {
                                     if ((para as IAMultiAxisPara).IsFirstAxis == false)
                                     {
-                                        IPara primaryPara = device.GetFirstAxisParaOf(para);
+                                        IPara primaryPara = (device as IParaMultiAxisDevice).GetFirstAxisParaOf(para);
                                         if ((primaryPara != null) && (primaryAxisParaIds.Contains(primaryPara.Id)))
                                             goto pimaryAxisParaExists;
                                         else
@@ -919,7 +925,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                             instance.IsProcessSuitable = (para as APara).IsProcessSuitable;
                             instance.Introduction = para.Introduction;
                             instance.Attributes = (para as APara).Attributes;
-                            (instance as IAMultiAxisPara).DisplayAttributes = (para as IAMultiAxisPara).DisplayAttributes;
+                            if (instance is IAMultiAxisPara && para is IAMultiAxisPara)
+                                (instance as IAMultiAxisPara).DisplayAttributes = (para as IAMultiAxisPara).DisplayAttributes;
                             (node as BParaGroup).Add(instance);
                             // Every native sub-parameter is copied with its own range, texts,
                             // levels and bit texts. No view overrides apply here.
@@ -1219,6 +1226,12 @@ namespace Vendor.DriveServiceTool.Abstracts
 
 
 
+        /// <summary>Gives the device its view's tool buttons (a channel of devices without axes sets them on its own device type).</summary>
+        protected virtual void SetToolButtons(IAParaDevice device, IGroupToolButton[] buttons)
+        {
+            ((IAParaMultiAxisViewDevice)device).Buttons = buttons;
+        }
+
         public ulong SignalToKey(ISignal sig)
         {
             return SignalToKey(Convert.ToUInt32(sig.Id), Convert.ToUInt32(sig.SubId));
@@ -1362,7 +1375,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     parent = CreateGroupPath(set, groupRow.ParentGroup, pathSeperator, AllGroups);
                 }
             }
-            BParaGroup group = ((set.SearchBackward(typeof(IParaDevice)) as IAParaMultiAxisViewDevice).ParaGroupFactory(groupRow.Name) as BParaGroup);
+            BParaGroup group = ((set.SearchBackward(typeof(IParaDevice)) as IAParaDevice).ParaGroupFactory(groupRow.Name) as BParaGroup);
             parent.Add(group);
             SetGroupProperties(groupRow, group);
             return group as BParaGroup;
@@ -1396,7 +1409,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             if ((Parent is IParaSet) && (this.isMultiAxisView == true))
                 instance = new AParaNoneAxis(groupName);
             else
-                instance = ((Parent.SearchBackward(typeof(IParaDevice)) as IAParaMultiAxisViewDevice).ParaGroupFactory(groupName) as BParaGroup);
+                instance = ((Parent.SearchBackward(typeof(IParaDevice)) as IAParaDevice).ParaGroupFactory(groupName) as BParaGroup);
             Parent.Add(instance);
             // Properties are applied only when a view row matches the group's path. Intermediate
             // groups without a row keep their defaults.

@@ -118,6 +118,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
         /// <summary>The object the application was opened for.</summary>
         protected IDmObject Group => base.LinkObject;
 
+        /// <summary>An application opened for an object can be shown (the frame shows no application without one).</summary>
+        public override bool Valid => Group != null;
+
         /// <summary>Opens the application of editObject through the frame's register service and returns it.</summary>
         public virtual IApplication EditObject(IDmObject editObject)
         {
@@ -257,8 +260,11 @@ namespace Vendor.DriveServiceTool.ParaApplications
         }
     }
 
-    /// <summary>A form showing a parameter view of a parameter set: the base of the parameter dialogs.</summary>
-    public class ParaForm : Form, IParaForm
+    /// <summary>
+    /// A form showing a parameter view of a parameter set: the base of the parameter dialogs. As a dialog data form (Guid,
+    /// description) the dialog manager registers it, and the frame opens it for a group whose DialogGuid is its Guid.
+    /// </summary>
+    public class ParaForm : BFormData, IParaForm
     {
         private IParaView paraView;
         private IParaSet paraSet;
@@ -298,9 +304,6 @@ namespace Vendor.DriveServiceTool.ParaApplications
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public IDmObject LinkObject { get; set; }
 
-        /// <summary>Identifies the dialog, as the entry masks' Guid does.</summary>
-        public Guid Guid { get; set; }
-
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public new ParaView ParaView
         {
@@ -310,7 +313,6 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         [DefaultValue("")] public string DesignedBy { get; set; } = "";
         [DefaultValue("")] public string DesignedFor { get; set; } = "";
-        [DefaultValue(""), Localizable(true)] public string Description { get; set; } = "";
 
         /// <summary>Opens the application of the parameter group guid (found through the view) in the frame.</summary>
         public virtual void CallParaGroupEditor(Guid guid)

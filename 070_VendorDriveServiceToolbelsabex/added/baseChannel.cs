@@ -237,10 +237,16 @@ namespace Vendor.DriveServiceTool.belsabex
             }
         }
 
-        /// <summary>The views are made for the multi-axis view devices.</summary>
+        /// <summary>The view of a belsabex drive (a device without axes).</summary>
         public IParaSet InstantiateView(string viewPath, xViewDevice device, bool safeMode)
         {
-            return InstantiateView(viewPath, (IAParaMultiAxisViewDevice)device, safeMode);
+            return InstantiateView(viewPath, (IAParaDevice)device, safeMode);
+        }
+
+        protected override void SetToolButtons(IAParaDevice device, IGroupToolButton[] buttons)
+        {
+            if (device is IxViewDevice) ((IxViewDevice)device).Buttons = buttons;
+            else base.SetToolButtons(device, buttons);
         }
 
         /// <summary>Reads a parameter stream into a new array.</summary>

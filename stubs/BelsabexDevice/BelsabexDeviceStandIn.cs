@@ -6,7 +6,8 @@
 // read, an error number (0, or 1 for an unknown parameter) and the data; service 2 (parameter write)
 // carries data set, id, sub id and the data, keeps the value and is answered with data set, id, sub id
 // and the error number. Parameter 1 holds the device type ID, 2 the device name, 4 the software version,
-// 11 the set commands, 450-493 the motor data.
+// 11 the set commands, 450-493 the motor data, 31 and 70 the error memory (3403 the LO drives' state bits);
+// given a parameter view file, it also describes the parameters its views show (DescribeView).
 // Service 3 (file system) carries a command (text, argument count, argument frames) and is answered
 // with a status, the return values and an error text; the device keeps its files in memory, the
 // volumes being the folders of its root (see AddFile). The device describes its parameters to the
@@ -15,10 +16,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Xml.Linq;
 
 namespace BelsabexDevice
 {
@@ -59,6 +62,9 @@ namespace BelsabexDevice
             string[] motorData = { "MOT_Type", "MOT_CNom", "MOT_SNom", "MOT_TNom", "MOT_IsLinMot", "MOT_SpeedMax" };
             uint[] motorIds = { 450, 457, 458, 460, 490, 493 };
             for (int i = 0; i < motorIds.Length; i++) paras.Describe(motorIds[i], motorData[i], StandInParameters.UInt32, 1, 0, 1u << 2);
+            if (!x2) DescribeErrorMemory();
+            // The LO drives (CaldeVel 20007, CaldeVel M 20011): their state bits (3403), by which the LO kernel shows the drive's state.
+            if (deviceTypeID == 20007 || deviceTypeID == 20011) paras.Describe(3403, "LO_StateBits", StandInParameters.UInt32, 1);
             scope = new StandInScope(this, paras);
             if (x2) StandInParameterDataBase.DescribeX2(this);
             fileSystem = new StandInFileSystem(deviceTypeID, this, paras);
@@ -84,6 +90,37 @@ namespace BelsabexDevice
 
         /// <summary>Describes a parameter to the frame scan (see StandInParameters.Describe).</summary>
         public void Describe(uint id, string name, byte dataType, uint count) { paras.Describe(id, name, dataType, count); }
+
+        /// <summary>Entries of the error memory.</summary>
+        public const uint ErrorEntries = 4;
+
+        /// <summary>
+        /// The error memory of the belsabex drives: the error stack (31, texts; an entry's nine sub ids are cause, remedy,
+        /// error id, sub id, time, comment id, comment, source line and file) and its extension (70, eight values an
+        /// entry: count, state, power stage time, current, voltage, speed, two temperatures); an empty entry is error 0.
+        /// </summary>
+        private void DescribeErrorMemory()
+        {
+            paras.Describe(31, "ERR_Stack", StandInParameters.String, ErrorEntries * 9);
+            paras.Describe(70, "ERR_StackExt", StandInParameters.Int32, ErrorEntries * 8);
+            for (uint entry = 0; entry < ErrorEntries; entry++)
+                for (uint sub = 2; sub <= 4; sub++) Set(31, entry * 9 + sub, Encoding.ASCII.GetBytes("0\0"));
+        }
+
+        /// <summary>
+        /// Describes every parameter that a parameter view file (the plug-in's firmdata/ParaViews/&lt;type&gt;/*.dmpview) shows
+        /// and the drive does not describe yet: with as many sub ids as the view gives it, numeric ones as Int32, texts as String.
+        /// </summary>
+        public void DescribeView(string viewFile)
+        {
+            foreach (XElement para in XDocument.Load(viewFile).Descendants("TB_Parameter"))
+            {
+                XElement[] subs = para.Elements("TB_SubParameter").ToArray();
+                uint id = (uint)para.Element("Id");
+                if (subs.Length > 0 && paras.Find(id) == null)
+                    paras.Describe(id, "P" + id, (bool)subs[0].Element("IsNumerical") ? StandInParameters.Int32 : StandInParameters.String, (uint)subs.Length);
+            }
+        }
 
         private static ulong Key(uint id, uint subId) { return ((ulong)id << 32) | subId; }
 
@@ -259,6 +296,11 @@ namespace BelsabexDevice
             uint type = args.Length > 3 ? uint.Parse(args[3]) : 4711u;
             using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(address, tcpPort, udpPort, type))
             {
+                // the parameters of the device type's views (a parameter view file as fifth argument)
+                if (args.Length > 4) drive.DescribeView(args[4]);
+                // a motor of 10 Nm nominal torque and torque limits of 100 % (the manual mode's torque slider scales by them)
+                drive.Set(460, 0, BitConverter.GetBytes(10u));
+                foreach (uint id in new uint[] { 329, 330, 331 }) drive.Set(id, 0, BitConverter.GetBytes(100));
                 // no parameter password (94, a text) and a firmware loader in the file system (49 = 1)
                 drive.Describe(94, "PARA_PSW_ParaDownloadAndSave", StandInParameters.String, 1);
                 drive.Set(49, 0, BitConverter.GetBytes(1u));
