@@ -152,8 +152,10 @@ namespace Vendor.DriveServiceTool.belsabex
                      msg.ShowMessage(Resource1.SerachingViews);
                }
                // A device built from a cached signature starts offline. Only a live read starts
-               // online.
-               dev.Online = sig == null;
+               // online. The scan has taken the device online with each parameter it read, so every
+               // object of the device takes the state again once the scope and the views are there.
+               bool online = sig == null;
+               dev.Online = online;
 
 
                IDigitalScope scope = null;
@@ -251,6 +253,8 @@ namespace Vendor.DriveServiceTool.belsabex
                   (dev[0] as ADmObject).AccessLevel = 0;
                }
 
+               SetOnline(dev, online);
+
                // This runs after the views are set, so the file system and the scope are moved to
                // the end after all view nodes.
                CheckFileSystem();
@@ -284,6 +288,18 @@ namespace Vendor.DriveServiceTool.belsabex
          }
       }
 
+
+      /// <summary>
+      /// Sets the state on the object and on every object below it: setting an object to the state
+      /// it has already changes nothing below it.
+      /// </summary>
+      private static void SetOnline(IDmObject obj, bool online)
+      {
+         if (obj.Online != online)
+            obj.Online = online;
+         foreach (IDmObject child in obj.Childs)
+            SetOnline(child, online);
+      }
 
       private static String name { get { return "belsabexChannel"; } }
       public override String Name { get { return name; } }

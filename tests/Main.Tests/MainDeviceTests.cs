@@ -42,8 +42,12 @@ namespace Main.Tests
                 .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
         }
 
-        [Fact]
-        public void Add_device_online_builds_the_drive_with_the_plug_in_kernel_and_the_main_window_takes_it_in()
+        /// <summary>
+        /// Runs a job on the drive stand-in added online as the user adds it: a new project, the kernels' TCP/IP interface
+        /// at the drive's address in the "Add device" dialog, no password for the drive's user level. Any other window (an
+        /// error shown) is noted in the list handed to the job and closed.
+        /// </summary>
+        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             // The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).
@@ -59,19 +63,14 @@ namespace Main.Tests
             {
                 service.PlugInVisuSupport = true;
             }
-            var added = new List<IParaDevice>();
-            DeviceChangesHandler onAdded = d => added.Add(d);
-            service.AfterDeviceAdded += onAdded;
             var shown = new List<string>();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string address = Setting("DeviceAddress");
             int port = int.Parse(Setting("TcpPort"));
-            using (new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), 20001u, "Axis 1"))
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), 20001u, "Axis 1"))
             using (Timer user = new Timer { Interval = 100 })
             {
                 IComManager manager = service.DeviceManager.Factory_TCPComMan.First();
-                // The user: the kernels' TCP/IP interface at the drive's address in the "Add device" dialog; no password
-                // for the drive's user level; any other window (an error shown) is noted and closed.
                 user.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
@@ -102,6 +101,45 @@ namespace Main.Tests
                     Member("AddDeviceOnline");
                     IParaDevice device = (com as IDmObject).SearchFirst<IParaDevice>();
                     Assert.NotNull(device);
+                    job(device, drive, shown);
+                }
+                finally
+                {
+                    form.CloseProject();
+                    user.Stop();
+                    if (Directory.Exists(root)) Directory.Delete(root, true);
+                }
+            }
+        }
+
+        /// <summary>Opens an object of the project tree as its double click does.</summary>
+        internal void DoubleClick(IDmObject obj)
+        {
+            DmTreeView tree = (DmTreeView)Member("dmTreeView_Project");
+            tree.treeView1.SelectedNode = tree.SearchNodeOf(obj);
+            Member("treeView1_DoubleClick", null, null);
+        }
+
+        internal static IEnumerable<Control> AllControls(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void Add_device_online_builds_the_drive_with_the_plug_in_kernel_and_the_main_window_takes_it_in()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            var added = new List<IParaDevice>();
+            DeviceChangesHandler onAdded = d => added.Add(d);
+            service.AfterDeviceAdded += onAdded;
+            try
+            {
+                WithDriveOnline((device, drive, shown) =>
+                {
                     ToolStripComboBox devices = (ToolStripComboBox)Member("ActualDevice_toolStripComboBox");
                     for (int i = 0; i < 50 && !devices.Items.Contains(device); i++)
                     {
@@ -121,15 +159,50 @@ namespace Main.Tests
                     Assert.Same(device, service.Project.ActualDevice);
                     // No error was shown; the drive's password was asked for only if the user's level is protected on it.
                     Assert.All(shown, w => Assert.Equal("DevicePasswordPrompt", w));
+                });
+            }
+            finally
+            {
+                service.AfterDeviceAdded -= onAdded;
+            }
+        }
+
+        [Fact]
+        public void A_value_written_in_the_parameter_grid_reaches_the_drive_and_a_new_session_reads_it()
+        {
+            WithDriveOnline((device, drive, shown) =>
+            {
+                // Every object of the drive is online, its scope too.
+                IDmObject scope = (device as IDmObject).SearchFirst<IDigitalScope>() as IDmObject;
+                Assert.True(scope.Online && scope.Childs.All(o => o.Online));
+                IPara p5 = ((IParaGroup)device[0]).Parameter(5);
+                Assert.True(p5.Online);
+
+                // The user opens the parameter's group from the project tree and enters 4711 in the grid.
+                DoubleClick(((IDmObject)p5).Parent);
+                ParaGrid grid = AllControls(form).OfType<ParaGrid>().Single();
+                C1.Win.C1FlexGrid.Row row = grid.c1FlexGrid1.Rows.Cast<C1.Win.C1FlexGrid.Row>().Single(r => r.UserData == p5[0]);
+                Assert.True(grid.c1FlexGrid1.StartEditing(row.Index, grid.c1FlexGrid1.Cols[ParaGrid.ColName_Value].Index));
+                grid.c1FlexGrid1.Editor.Text = "4711";
+                grid.c1FlexGrid1.FinishEditing();
+
+                // A new session on the drive reads it.
+                string address = Setting("DeviceAddress");
+                int port = int.Parse(Setting("TcpPort"));
+                TcpClient client = new TcpClient(address, port);
+                ACom session = (ACom)BService.Instance.DeviceManager.CreateIpChannelInstance(20001u, address, port, client.GetStream(), client, true);
+                try
+                {
+                    byte[] value = null;
+                    session.ReadParaStream(-1, 5, 0, 1, ref value);
+                    Assert.Equal(4711u, BitConverter.ToUInt32(value, 0));
                 }
                 finally
                 {
-                    service.AfterDeviceAdded -= onAdded;
-                    form.CloseProject();
-                    user.Stop();
-                    if (Directory.Exists(root)) Directory.Delete(root, true);
+                    session.Close();
                 }
-            }
+                Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+            });
         }
     }
 }
