@@ -1509,10 +1509,8 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public virtual bool IsReadable(uint level)
         {
-            // IsReadable compares against the local field, not the ReadLevel property, so an
-            // inherited parent level is not taken into account. With no local level set, the field
-            // is still uint.MaxValue and only that level passes.
-            return level >= this.readLevel;
+            // A sub parameter without a level of its own takes its parameter's (ReadLevel).
+            return level >= this.ReadLevel;
         }
         public virtual bool IsReadable()
         {
@@ -1522,7 +1520,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public virtual bool IsWriteable(uint level)
         {
-            return level >= this.writeLevel;
+            return level >= this.WriteLevel;
         }
         public virtual bool IsWriteable()
         {

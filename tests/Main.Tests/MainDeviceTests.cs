@@ -175,7 +175,10 @@ namespace Main.Tests
                 // Every object of the drive is online, its scope too.
                 IDmObject scope = (device as IDmObject).SearchFirst<IDigitalScope>() as IDmObject;
                 Assert.True(scope.Online && scope.Childs.All(o => o.Online));
-                IPara p5 = ((IParaGroup)device[0]).Parameter(5);
+                // The parameter as the project tree shows it: the drive's parameter view (the plug-in's view file) stands in
+                // front of its native list, and holds the parameters none of its views shows in its last group, "Others".
+                IParaGroup others = (IParaGroup)((IDmObject)device[device.SetCount - 1]).Childs.Last();
+                IPara p5 = others.Parameter(5) ?? ((IParaGroup)device[0]).Parameter(5);
                 Assert.True(p5.Online);
 
                 // The user opens the parameter's group from the project tree and enters 4711 in the grid.

@@ -1,0 +1,362 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using BelsabexDevice;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.IFrame;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ParaApplications;
+using Vendor.DriveServiceTool.ParaControlLibrary;
+using Vendor.DriveServiceTool.ServiceEnvironment;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>
+    /// The servo drives' views as the main window lists them: a drive stand-in of each type added online, the groups of its
+    /// parameter view (the plug-in's firmdata/ParaViews/&lt;type&gt;) in the project tree, each opened by Form1's EditObject.
+    /// </summary>
+    public class DeviceViewsTests : IClassFixture<MainFormFixture>
+    {
+        private readonly Form1 form;
+
+        public DeviceViewsTests(MainFormFixture fixture)
+        {
+            form = fixture.Form;
+        }
+
+        private static readonly string PlugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(DeviceViewsTests).Assembly.CodeBase).LocalPath),
+            "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+
+        private static string Setting(string key)
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(DeviceViewsTests).Assembly.CodeBase).LocalPath);
+            return File.ReadAllLines(Path.Combine(dir, "device.settings")).First(l => l.StartsWith(key + "=")).Substring(key.Length + 1);
+        }
+
+        private object Member(string name, params object[] args)
+        {
+            FieldInfo f = typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (f != null) return f.GetValue(form);
+            return typeof(Form1).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// The plug-in with the servo drives' views, as the program's start registers it: its kernels (unless the program's
+        /// start or an earlier test registered them), and the views of these families in its dialog manager, as the plug-in
+        /// manager registers them.
+        /// </summary>
+        private static IPlugInDefinition PlugInWithViews()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            IPlugInManager manager = service.PlugInManager;
+            if (!manager.IsSupported(20001u))
+            {
+                service.PlugInVisuSupport = false;
+                try
+                {
+                    Assert.True(manager.Add(new APlugInDefinition(Path.Combine(PlugIn, "DriveServiceTool.package.xml"))));
+                }
+                finally
+                {
+                    service.PlugInVisuSupport = true;
+                }
+            }
+            IPlugInDefinition plugIn = manager.GetPluginDefinitions(20001u)[0];
+            foreach (FileInfo views in plugIn.DeviceVisualizationPath)
+                if (views.Name.Contains("SO8") || views.Name.Contains("LO"))
+                {
+                    Assembly assembly = Assembly.LoadFrom(views.FullName);
+                    ADialogManager dialogs = (ADialogManager)plugIn.DialogManager;
+                    if (!dialogs.LoadedAssemblies.Contains(assembly)) dialogs.Add(assembly);
+                }
+            return plugIn;
+        }
+
+        /// <summary>
+        /// Adds the drive stand-in online as the user does ("Add device" with the kernels' TCP/IP interface and the drive's
+        /// address), runs job on the device, then closes the project; the modal windows shown meanwhile are handed to dialog
+        /// (the user's answer: true when it took the window), the others (other than the address dialog and a drive password
+        /// prompt) are closed and returned.
+        /// </summary>
+        private List<string> OnDrive(uint type, Action<BelsabexDeviceStandIn> prepare, Action<BelsabexDeviceStandIn, IParaDevice, List<string>> job, Func<Form, bool> dialog = null)
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            PlugInWithViews();
+            var shown = new List<string>();
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string address = Setting("DeviceAddress");
+            int port = int.Parse(Setting("TcpPort"));
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), type, "Axis 1"))
+            using (Timer user = new Timer { Interval = 100 })
+            {
+                drive.DescribeView(Directory.GetFiles(Path.Combine(PlugIn, "firmdata", "ParaViews", type.ToString()), "*.dmpview").Single());
+                prepare?.Invoke(drive);
+                IComManager manager = service.DeviceManager.Factory_TCPComMan.First();
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (dialog != null && dialog(f)) continue;
+                        if (!(f is Form_SelectNetwork))
+                        {
+                            if (f.GetType().Name != "DevicePasswordPrompt") shown.Add(f.GetType().Name + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                            f.DialogResult = DialogResult.Cancel;
+                            continue;
+                        }
+                        f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
+                        f.Controls.OfType<TextBox>().Single().Text = address;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                user.Start();
+                try
+                {
+                    Member("CreateProject", true, "Line", "", root, true);
+                    (service.Project as IADmObject).Add(manager as IDmObject);
+                    manager.Online = true;
+                    TcpClient client = new TcpClient(address, port);
+                    ICom com = service.DeviceManager.CreateIpChannelInstance(type, address, port, client.GetStream(), client, true);
+                    (manager as IADmObject).Add(com as IDmObject);
+                    Member("AddDeviceOnline");
+                    IParaDevice device = (com as IDmObject).SearchFirst<IParaDevice>();
+                    Assert.NotNull(device);
+                    job(drive, device, shown);
+                }
+                finally
+                {
+                    form.CloseProject();
+                    user.Stop();
+                    if (Directory.Exists(root)) Directory.Delete(root, true);
+                }
+            }
+            return shown;
+        }
+
+        /// <summary>The groups of the device's parameter view that open a view (their DialogGuid), by the view's Guid.</summary>
+        private static Dictionary<Guid, IDmObject> ViewGroups(IParaDevice device)
+        {
+            var groups = new Dictionary<Guid, IDmObject>();
+            var todo = new Stack<IDmObject>(((IDmObject)device).Childs.OfType<IParaSet>().Cast<IDmObject>());
+            while (todo.Count > 0)
+            {
+                IDmObject o = todo.Pop();
+                if (o is IPara) continue;
+                if (o is IGraficUserInterface && !string.IsNullOrEmpty(((IGraficUserInterface)o).DialogGuid)) groups[new Guid(((IGraficUserInterface)o).DialogGuid)] = o;
+                foreach (IDmObject c in o.Childs) todo.Push(c);
+            }
+            return groups;
+        }
+
+        /// <summary>The open window or control of the given type (the view the frame opened).</summary>
+        private Control Open(Type view)
+        {
+            var todo = new Stack<Control>(Application.OpenForms.Cast<Control>().Concat(new[] { form }));
+            while (todo.Count > 0)
+            {
+                Control c = todo.Pop();
+                if (view.IsInstanceOfType(c)) return c;
+                foreach (Control child in c.Controls) todo.Push(child);
+            }
+            return null;
+        }
+
+        private static IEnumerable<T> Find<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T d in Find<T>(c)) yield return d;
+            }
+        }
+
+        /// <summary>The views that the family's view parts register (their applications), by Guid.</summary>
+        private static Dictionary<Guid, Type> Registered(IParaDevice device, params string[] assemblies)
+        {
+            var dialogs = (ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(device.DeviceType)[0].DialogManager;
+            return dialogs.Dic_Guid_TypeName.Keys.Select(g => new { g, t = dialogs.GetType(g) })
+                .Where(x => x.t != null && typeof(IApplication).IsAssignableFrom(x.t) && assemblies.Contains(x.t.Assembly.GetName().Name))
+                .ToDictionary(x => x.g, x => x.t);
+        }
+
+        private static readonly string[] SO8 = { "Vendor.DriveServiceTool.SO8.VisuApplications", "Vendor.DriveServiceTool.SO8.VisuFunctions",
+            "Vendor.DriveServiceTool.SO8.HF.Visualization", "Vendor.DriveServiceTool.SO8.ServoPump.Visualization", "ALVERO.SO8_StackerCrane_Visualization" };
+
+        /// <summary>
+        /// The views each drive type lists: its family's views (the Junior's field bus view only on the Junior, the safety views
+        /// on the safety drives, the device description also on the PSU). The EDS file upload and the FTPP service find their
+        /// parameters by name alone (COM_CAN_EDSCtrl, FTPP_Status, ...), whose ids no file gives: their groups hold nothing.
+        /// </summary>
+        private static IEnumerable<Type> Expected(IParaDevice device)
+        {
+            switch (device.DeviceType)
+            {
+                case 20003:
+                    return Registered(device, "ALVERO.SO8_PSU_Visualization").Values.Concat(Registered(device, SO8).Values.Where(t => t.Name == "DeviceDescription"));
+                case 20007:
+                    return Registered(device, "ALVERO.LOVisualization").Values.Where(t => !t.Name.StartsWith("LOM_"));
+                default:
+                    return Registered(device, device.DeviceType == 20005 ? SO8.Concat(new[] { "ALVERO.SO8_Safety_Visualization" }).ToArray() : SO8).Values.Where(t => t.Name != "FieldBus_Junior" && t.Name != "EdsFileUpload" && t.Name != "FTPPxs_Service");
+            }
+        }
+
+        [Fact]
+        public void Each_servo_drive_lists_the_views_of_its_family_in_the_project_tree()
+        {
+            foreach (uint type in new uint[] { 20001, 20003, 20005, 20007 })
+            {
+                List<string> shown = OnDrive(type, null, (drive, device, errors) =>
+                {
+                    var listed = ViewGroups(device).Keys.Select(g => ((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(type)[0].DialogManager).GetType(g)).ToList();
+                    Assert.Equal(Expected(device).Select(t => t.Name).OrderBy(n => n), listed.Where(t => t != null && typeof(IApplication).IsAssignableFrom(t)).Select(t => t.Name).OrderBy(n => n));
+                });
+                Assert.Empty(shown);
+            }
+        }
+
+        [Fact]
+        public void The_LO_drive_is_added_online_and_shows_its_state_bits()
+        {
+            List<string> shown = OnDrive(20007, drive => drive.Set(3403, 0, BitConverter.GetBytes(1u << 4)), (drive, device, errors) =>
+            {
+                Assert.Equal("CaldeVel", device.GetType().Name);
+                Assert.True(device.DeviceActive);
+                drive.Set(3403, 0, BitConverter.GetBytes(0u));
+                Assert.False(device.DeviceActive);
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>
+        /// Every view the tree lists opens from its group with no error box; where it has a text box of a drive value, it
+        /// shows the value the drive holds and writes an edited one back to the drive.
+        /// </summary>
+        [Fact]
+        public void Each_listed_view_opens_shows_the_drives_value_and_writes_an_edited_one_back()
+        {
+            foreach (uint type in new uint[] { 20005, 20003, 20007 })
+            {
+                int written = 0, shownValues = 0;
+                // a drive with a motor of 10 Nm and torque limits of 100 % (the manual mode scales its torque by them); an LO
+                // drive in its default control method (technology function 3725 bit 0, state 3403 bit 3: vibration assisted drilling)
+                List<string> shown = OnDrive(type, drive =>
+                {
+                    drive.Set(460, 0, BitConverter.GetBytes(10u));
+                    drive.Set(329, 0, BitConverter.GetBytes(100));
+                    drive.Set(3725, 0, BitConverter.GetBytes(1));
+                    drive.Set(3403, 0, BitConverter.GetBytes(8));
+                }, (drive, device, errors) =>
+                {
+                    IRegisterHandler handler = ((IRegisterService)BService.Instance).RegisterHandler;
+                    foreach (var group in ViewGroups(device).Where(g => g.Value.Parent is IParaSet || g.Value.Parent is IParaGroup))
+                    {
+                        Type viewType = ((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(type)[0].DialogManager).GetType(group.Key);
+                        if (viewType == null || !typeof(IApplication).IsAssignableFrom(viewType)) continue;
+                        ((IRegisterService)BService.Instance).EditObject(group.Value);
+                        Application.DoEvents();
+                        Control view = Open(viewType);
+                        Assert.True(view != null, group.Value.TextId + " did not open");
+                        Assert.True(errors.Count == 0, group.Value.TextId + ": " + string.Join("; ", errors));
+                        var box = Find<SubParaFullTextBox>(view).FirstOrDefault(b => b.Enabled && b.SubPara != null && b.SubPara.IsNumerical && b.SubPara.IsWriteable() && b.SubPara.ByteSize == 4);
+                        var label = Find<SubParaValueLabel>(view).FirstOrDefault(l => l.SubPara != null && l.SubPara.IsNumerical && l.SubPara.ByteSize == 4);
+                        ISubPara sub = box != null ? box.SubPara : label?.SubPara;
+                        if (sub != null)
+                        {
+                            // the view's refresh: the drive's value read and shown
+                            drive.Set(sub.ParaId, sub.Id, BitConverter.GetBytes(7));
+                            ((IParaControl)box ?? label).UpdateValue(OnlineAccessPriority.High);
+                            if (box != null) box.ShowValue(true); else label.ShowValue();
+                            Assert.Equal(7.0, double.Parse(box != null ? box.BasicControl.Text : label.Label.Text, System.Globalization.CultureInfo.InvariantCulture));
+                            shownValues++;
+                        }
+                        if (box != null)
+                        {
+                            box.BasicControl.Text = "9";
+                            box.FlushValue();
+                            Assert.Equal(9, BitConverter.ToInt32(drive.Get(box.SubPara.ParaId, box.SubPara.Id), 0));
+                            written++;
+                        }
+                        foreach (IRegister register in handler.Registers.ToArray()) register.Close();
+                    }
+                });
+                Assert.Empty(shown);
+                Assert.True(shownValues > 0, "no view of " + type + " showed a value");
+                // the PSU's views only show its values
+                Assert.True(written > 0 || type == 20003, "no view of " + type + " wrote a value");
+            }
+        }
+
+        /// <summary>The SO8 norm assistant (CiA DS402) steps from its start page through its pages and writes the drive's units.</summary>
+        [Fact]
+        public void The_SO8_norm_assistant_steps_through_its_pages_and_writes_its_units()
+        {
+            var pages = new List<string>();
+            List<string> shown = OnDrive(20001, drive =>
+            {
+                drive.Set(2246, 0, BitConverter.GetBytes(1));
+                drive.Set(2248, 0, BitConverter.GetBytes(3));
+                drive.Set(2250, 0, BitConverter.GetBytes(2));
+            }, (drive, device, errors) =>
+            {
+                ((IRegisterService)BService.Instance).EditObject(ViewGroups(device).Values.Single(g => g.TextId == "NormAssiStart"));
+                Application.DoEvents();
+                Form start = (Form)Open(typeof(AssiStart));
+                pages.Add(start.GetType().Name);
+                Find<Button>(start).Single(b => b.Name == "button_Continue").PerformClick();
+                Assert.Equal(new[] { "NormAssiStart", "NormAssiDS402_0", "NormAssiDS402_1_New" }, pages);
+                Assert.Empty(errors);
+                Assert.Equal(1, BitConverter.ToInt32(drive.Get(285, 0), 0));
+                Assert.Equal(1, BitConverter.ToInt32(drive.Get(286, 0), 0));
+                Assert.Equal(3, BitConverter.ToInt32(drive.Get(288, 0), 0));
+                Assert.Equal(1, BitConverter.ToInt32(drive.Get(289, 0), 0));
+                Assert.Equal(2, BitConverter.ToInt32(drive.Get(291, 0), 0));
+            }, f =>
+            {
+                if (!(f is Assi)) return false;
+                if (pages.Contains(f.GetType().Name)) return true;
+                pages.Add(f.GetType().Name);
+                // the user's click, after this timer tick (the next page opens in a loop of its own)
+                Button next = Find<Button>(f).Single(b => b.Name == "button_Continue");
+                f.BeginInvoke((Action)(() => next.PerformClick()));
+                return true;
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>The PSU's state view opens its error memory, which lists the errors the drive holds.</summary>
+        [Fact]
+        public void The_error_memory_lists_the_drives_errors()
+        {
+            string[] listed = null;
+            List<string> shown = OnDrive(20003, drive =>
+            {
+                string[] entry = { "Overcurrent", "Check the motor cable", "5", "1", "1234" };
+                for (uint sub = 0; sub < entry.Length; sub++) drive.Set(31, 9 + sub, System.Text.Encoding.ASCII.GetBytes(entry[sub] + "\0"));
+            }, (drive, device, errors) =>
+            {
+                var state = ViewGroups(device).Single(g => g.Value.TextId == "PSU_NewDeviceState");
+                ((IRegisterService)BService.Instance).EditObject(state.Value);
+                Application.DoEvents();
+                Control view = Open(((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(20003u)[0].DialogManager).GetType(state.Key));
+                Find<Button>(view).Single(b => b.Name == "ErrorStack_button").PerformClick();
+                Assert.Empty(errors);
+            }, f =>
+            {
+                if (!(f is ErrorHistoryDialog)) return false;
+                listed = Find<ListView>(f).Single().Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(s => s.Text))).ToArray();
+                f.DialogResult = DialogResult.OK;
+                return true;
+            });
+            Assert.Empty(shown);
+            Assert.Equal(BelsabexDeviceStandIn.ErrorEntries, (uint)listed.Length);
+            Assert.True(listed.Any(e => e.StartsWith("5.1|") && e.EndsWith("|Check the motor cable")), string.Join("; ", listed));
+        }
+    }
+}
