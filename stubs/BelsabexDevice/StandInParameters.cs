@@ -37,7 +37,18 @@ namespace BelsabexDevice
             public int StringSize = NameSize;
             public uint SaveGroups = 1;
 
+            /// <summary>The data types of the sub ids of a parameter of entries of several types (the entry's types in turn), else null.</summary>
+            public byte[] SubTypes;
+
+            /// <summary>The names of its bits (Binary) or the texts of its values 0, 1, ... (a value list), else null.</summary>
+            public string[] Texts;
+            public bool Binary;
+
             public int ElementSize { get { return DataType == String ? StringSize : 4; } }
+
+            public byte TypeOf(uint sub) { return SubTypes == null ? DataType : SubTypes[sub % SubTypes.Length]; }
+
+            public int SizeOf(uint sub) { return TypeOf(sub) == String ? StringSize : 4; }
         }
 
         private readonly Dictionary<uint, Description> descriptions = new Dictionary<uint, Description>();
