@@ -22,11 +22,11 @@ namespace Main.Tests
     /// The servo drives' views as the main window lists them: a drive stand-in of each type added online, the groups of its
     /// parameter view (the plug-in's firmdata/ParaViews/&lt;type&gt;) in the project tree, each opened by Form1's EditObject.
     /// </summary>
-    public class DeviceViewsTests : IClassFixture<MainFormFixture>
+    public class DeviceViewsTests : IClassFixture<SocFormFixture>
     {
         private readonly Form1 form;
 
-        public DeviceViewsTests(MainFormFixture fixture)
+        public DeviceViewsTests(SocFormFixture fixture)
         {
             form = fixture.Form;
         }
@@ -49,38 +49,6 @@ namespace Main.Tests
         }
 
         /// <summary>
-        /// The plug-in with the servo drives' views, as the program's start registers it: its kernels (unless the program's
-        /// start or an earlier test registered them), and the views of these families in its dialog manager, as the plug-in
-        /// manager registers them.
-        /// </summary>
-        private static IPlugInDefinition PlugInWithViews()
-        {
-            ServiceEnv service = (ServiceEnv)BService.Instance;
-            IPlugInManager manager = service.PlugInManager;
-            if (!manager.IsSupported(20001u))
-            {
-                service.PlugInVisuSupport = false;
-                try
-                {
-                    Assert.True(manager.Add(new APlugInDefinition(Path.Combine(PlugIn, "DriveServiceTool.package.xml"))));
-                }
-                finally
-                {
-                    service.PlugInVisuSupport = true;
-                }
-            }
-            IPlugInDefinition plugIn = manager.GetPluginDefinitions(20001u)[0];
-            foreach (FileInfo views in plugIn.DeviceVisualizationPath)
-                if (views.Name.Contains("SO8") || views.Name.Contains("LO"))
-                {
-                    Assembly assembly = Assembly.LoadFrom(views.FullName);
-                    ADialogManager dialogs = (ADialogManager)plugIn.DialogManager;
-                    if (!dialogs.LoadedAssemblies.Contains(assembly)) dialogs.Add(assembly);
-                }
-            return plugIn;
-        }
-
-        /// <summary>
         /// Adds the drive stand-in online as the user does ("Add device" with the kernels' TCP/IP interface and the drive's
         /// address), runs job on the device, then closes the project; the modal windows shown meanwhile are handed to dialog
         /// (the user's answer: true when it took the window), the others (other than the address dialog and a drive password
@@ -89,7 +57,6 @@ namespace Main.Tests
         private List<string> OnDrive(uint type, Action<BelsabexDeviceStandIn> prepare, Action<BelsabexDeviceStandIn, IParaDevice, List<string>> job, Func<Form, bool> dialog = null)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
-            PlugInWithViews();
             var shown = new List<string>();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string address = Setting("DeviceAddress");
