@@ -715,6 +715,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                         ServiceProvider.SwitchContext(InstanceName);
                         foreach (string port in System.IO.Ports.SerialPort.GetPortNames())
                         {
+                            // The serial managers take a port name as COM<n>; other names (Mono's /dev/tty*) are passed over.
+                            if (!System.Text.RegularExpressions.Regex.IsMatch(port, "^COM[0-9]+$")) continue;
                             ServiceProvider.SwitchContext(InstanceName);
                             WaitMessage.ShowMessage(string.Format("Scanning serial ({1}) connections on {0}", port,mydev.SupportedDeviceFamilyName));
                             online = false;

@@ -5,18 +5,18 @@
 // answers the bus telegrams:
 //   enquiry  EOT, address+0x40, code, ENQ                     -> address, STX, code, '=', value, ETX, BCC
 //   select   EOT, address+0x40, STX, code, '=', value, ETX, BCC -> address, ACK (or NAK)
-// code "20ppp" reads/writes parameter ppp, "70pppsssssnn" its field element sssss. The stand-in keeps the value
-// text written to each parameter and returns it when read. A parameter it does not hold is answered with NAK
-// and sets the "unknown parameter" bit (0x20) of the status parameter 85, which the next read of 85 clears.
-// Mono's SerialPort cannot open a pseudo terminal here: it sets the modem lines (DTR/RTS), which a pseudo
-// terminal refuses (ENOTTY). OpenPort gives a SerialPort opened on the terminal without that step.
+// code "20ppp" reads/writes parameter ppp, "70pppsssssnn" nn elements of its field from element sssss. The stand-in
+// keeps the value text written to each element and returns it when read. A parameter it does not hold is answered
+// with NAK and sets the "unknown parameter" bit (0x20) of the status parameter 85, which the next read of 85 clears.
+// It answers the drive's parameter script as the channel's parameter scan reads it: writing a parameter number to
+// 34 selects its description, read from 34; writing a parameter number to 35 and a value to 108 selects the value's
+// text, read from 35 (the unit texts are the value texts of 107, the menus those of 8).
+// Mono's SerialPort cannot open a pseudo terminal by itself: the programs that open it are started with the
+// library ptyline.c (LD_PRELOAD=libptyline.so), which answers the modem lines and line settings a terminal refuses.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Ports;
-using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
 
@@ -27,8 +27,13 @@ namespace ClineDevice
         public const uint StatusParameter = 85;
         public const byte UnknownParameter = 0x20;
         const byte STX = 0x02, ETX = 0x03, EOT = 0x04, ENQ = 0x05, ACK = 0x06, NAK = 0x15;
+        const uint Script = 34, ValueText = 35, ValueNumber = 108, Units = 107, Menus = 8;
 
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
+        private readonly Dictionary<uint, string> descriptions = new Dictionary<uint, string>();
+        private readonly Dictionary<uint, int> widths = new Dictionary<uint, int>();
+        private readonly Dictionary<uint, string[]> valueTexts = new Dictionary<uint, string[]>();
+        private uint scriptSelected, valueTextSelected;
         private readonly int master, slave;
         private readonly string link;
         private readonly uint address;
@@ -36,8 +41,8 @@ namespace ClineDevice
         private volatile bool running = true;
         private readonly Thread thread;
 
-        /// <summary>Starts the device on a new pseudo terminal linked as "COM{port}" in the working directory.</summary>
-        public ClineDeviceStandIn(int port, uint address = 0)
+        /// <summary>Starts the device on a new pseudo terminal linked as "COM{port}" in the folder (else the working directory).</summary>
+        public ClineDeviceStandIn(int port, uint address = 0, string folder = null)
         {
             this.address = address;
             master = posix_openpt(O_RDWR | O_NOCTTY);
@@ -47,10 +52,12 @@ namespace ClineDevice
             // the device keeps the line open, so the channel closing its port does not hang up the terminal
             slave = open(name.ToString(), O_RDWR | O_NOCTTY);
             MakeRaw(slave);
-            link = Path.Combine(Environment.CurrentDirectory, "COM" + port);
+            link = Path.Combine(folder ?? Environment.CurrentDirectory, "COM" + port);
             File.Delete(link);
             if (symlink(name.ToString(), link) != 0) throw new IOException("Cannot link " + link);
             SetStatus(0);
+            SetUInt16(ValueNumber, 0);
+            SetValueTexts(Units, "-----");
             thread = new Thread(Run) { IsBackground = true };
             thread.Start();
         }
@@ -69,24 +76,34 @@ namespace ClineDevice
         }
 
         /// <summary>
-        /// A SerialPort opened on this device's line (the "COM{port}" link) as Mono's own Open would open it, but
-        /// without setting the modem lines; Mono keeps the open line in the port's private serial stream.
+        /// Describes parameter id in the drive's parameter script: its name (up to 5 characters), data type as the
+        /// script codes it ('2' USIGN8, '4' USIGN16, '5' FIXPOINT16, '7' INT16, '8' INT32Q16, '9' FLOAT32, ':' ERR_STRUC,
+        /// ';' STRING, '<' INT8, '=' INT32, '>' USIGN32), its number of elements (a string's length), its menu, whether
+        /// the drive keeps it (memory area EEPROM, else an actual value in RAM) and its attributes (1024: a field).
+        /// Elements not yet set hold zero (an empty string).
         /// </summary>
-        public SerialPort OpenPort(int baudrate)
+        public void Describe(uint id, string name, char type, uint size = 1, uint menu = 0, bool kept = true, uint attributes = 0)
         {
-            SerialPort port = new SerialPort(link, baudrate, Parity.Even, 7, StopBits.One);
-            Type streamType = typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream", true);
-            object stream = FormatterServices.GetUninitializedObject(streamType);
-            const BindingFlags f = BindingFlags.Instance | BindingFlags.NonPublic;
-            int fd = open(link, O_RDWR | O_NOCTTY);
-            if (fd < 0) throw new IOException("Cannot open " + link);
-            streamType.GetField("fd", f).SetValue(stream, fd);
-            streamType.GetField("read_timeout", f).SetValue(stream, SerialPort.InfiniteTimeout);
-            streamType.GetField("write_timeout", f).SetValue(stream, SerialPort.InfiniteTimeout);
-            typeof(SerialPort).GetField("stream", f).SetValue(port, stream);
-            typeof(SerialPort).GetField("is_open", f).SetValue(port, true);
-            return port;
+            int width = type == '2' || type == '<' ? 2 : type == '4' || type == '5' || type == '7' ? 4 : type == ';' ? 0 : 8;
+            string max = type == '2' ? "000000FF" : type == '4' || type == '5' ? "0000FFFF" : type == '7' ? "00007FFF" : type == '<' ? "0000007F" : type == '9' ? "47C35000" : type == ';' ? "00000000" : type == '>' || type == ':' ? "FFFFFFFF" : "7FFFFFFF";
+            string min = type == '7' ? "00008000" : type == '<' ? "0000FF80" : type == '9' ? "C7C35000" : type == '=' || type == '8' ? "80000000" : "00000000";
+            lock (values)
+            {
+                widths[id] = width;
+                // id, name, unit (value text 0 of 107), memory area, type, elements, min, max, default, read and write level, attributes, menu, save group
+                descriptions[id] = string.Format("{0:X4}{1,-5}00{2}{3}{4:X2}{5}{6}00000000{7:X2}{8:X2}{9:X4}{10:X2}{11:X2}",
+                    id, name.Length > 5 ? name.Substring(0, 5) : name, kept ? '2' : '1', type, type == ';' ? size + 1 : size, min, max,
+                    ReadLevel, WriteLevel, attributes | (size > 1 && type != ';' ? 1024u : 0u), menu, kept ? 1 : 0);
+                for (uint sub = 0; sub < (type == ';' ? 1 : size); sub++)
+                    if (Get(id, sub) == null) Set(id, sub, new string('0', width));
+            }
         }
+
+        /// <summary>The levels of the described parameters, in the drive's numbering (the kernel harmonizes them).</summary>
+        public const int ReadLevel = 3, WriteLevel = 3;
+
+        /// <summary>Sets the texts of the values of parameter id, from value 0 (the units of 107, the menus of 8).</summary>
+        public void SetValueTexts(uint id, params string[] texts) { lock (values) valueTexts[id] = texts; }
 
         private void SetStatus(byte value) { status = value; Set(StatusParameter, value.ToString("X2")); }
 
@@ -149,20 +166,34 @@ namespace ClineDevice
             return null;
         }
 
-        private static bool Parse(string code, out uint id, out uint subId)
+        private static bool Parse(string code, out uint id, out uint subId, out uint count)
         {
             id = subId = 0;
+            count = 1;
             if (code.StartsWith("20") && code.Length == 5) return uint.TryParse(code.Substring(2, 3), out id);
             if (code.StartsWith("70") && code.Length == 12)
-                return uint.TryParse(code.Substring(2, 3), out id) && uint.TryParse(code.Substring(5, 5), out subId);
+                return uint.TryParse(code.Substring(2, 3), out id) && uint.TryParse(code.Substring(5, 5), out subId) && uint.TryParse(code.Substring(10, 2), out count);
             return false;
         }
 
         private string Read(string code)
         {
-            uint id, subId;
-            if (!Parse(code, out id, out subId)) return null;
-            string value = Get(id, subId);
+            uint id, subId, count;
+            if (!Parse(code, out id, out subId, out count)) return null;
+            string value = null;
+            lock (values)
+            {
+                string[] texts;
+                if (id == Script && descriptions.ContainsKey(scriptSelected)) value = descriptions[scriptSelected];
+                else if (id == Script) value = "";
+                else if (id == ValueText)
+                {
+                    uint number = Convert.ToUInt32(Get(ValueNumber) ?? "0", 16);
+                    value = valueTexts.TryGetValue(valueTextSelected, out texts) && number < texts.Length ? texts[number] : "-----";
+                }
+                else
+                    for (uint sub = subId; sub < subId + Math.Max(count, 1) && Get(id, sub) != null; sub++) value += Get(id, sub);
+            }
             if (value == null) SetStatus((byte)(status | UnknownParameter));
             else if (id == StatusParameter) SetStatus(0);
             return value;
@@ -170,14 +201,21 @@ namespace ClineDevice
 
         private bool Write(string code, string value)
         {
-            uint id, subId;
-            if (!Parse(code, out id, out subId) || Get(id, subId) == null || id == StatusParameter)
+            uint id, subId, count, selected;
+            bool ok = Parse(code, out id, out subId, out count) && id != StatusParameter;
+            lock (values)
             {
-                SetStatus((byte)(status | UnknownParameter));
-                return false;
+                int width = widths.ContainsKey(id) && widths[id] > 0 ? widths[id] : value.Length / Math.Max((int)count, 1);
+                if (ok && (id == Script || id == ValueText) && uint.TryParse(value.TrimEnd('\0'), out selected))
+                {
+                    if (id == Script) scriptSelected = selected; else valueTextSelected = selected;
+                    return true;
+                }
+                for (uint i = 0; ok && i < count; i++) ok = Get(id, subId + i) != null && (count == 1 || value.Length == count * width);
+                for (uint i = 0; ok && i < count; i++) Set(id, subId + i, count == 1 ? value : value.Substring((int)i * width, width));
             }
-            Set(id, subId, value);
-            return true;
+            if (!ok) SetStatus((byte)(status | UnknownParameter));
+            return ok;
         }
 
         public void Dispose()
@@ -217,14 +255,13 @@ namespace ClineDevice
 
     public static class Program
     {
-        /// <summary>ClineDevice.exe [port number] [device type]: serves until Enter is pressed.</summary>
+        /// <summary>ClineDevice.exe [port number] [device type]: a drive of the type (3000 CDA3000, 4000 CDD3000, 13000 CDB2000) serves until Enter is pressed.</summary>
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 7;
             using (ClineDeviceStandIn device = new ClineDeviceStandIn(port))
             {
-                device.SetUInt16(91, args.Length > 1 ? ushort.Parse(args[1]) : (ushort)3000);
-                device.SetUInt16(92, 0x0100);
+                ClineDrive.Describe(device, args.Length > 1 ? ushort.Parse(args[1]) : (ushort)3000);
                 Console.WriteLine("cline device stand-in on COM{0} (press Enter to stop)", port);
                 Console.ReadLine();
             }

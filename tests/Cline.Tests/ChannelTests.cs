@@ -18,8 +18,7 @@ namespace Cline.Tests
                 device.SetUInt16(91, 3000);
                 device.SetUInt16(150, 0);
                 RS232 manager = new RS232((uint)TestSettings.ClinePort, TestSettings.Baudrate, false);
-                clineChannel channel = new clineChannel(0, TestSettings.Bus(device));
-                manager.Add(channel);
+                clineChannel channel = TestSettings.Open(manager);
                 try
                 {
                     channel.TypeList[150] = ParaLBus.DataType.USIGN16;

@@ -29,8 +29,8 @@ namespace Cline.Tests
                     device.SetUInt16(91, answered);
                     device.SetUInt16(92, 0x0180); // software version 1.5
                     RS232 manager = (RS232)Activator.CreateInstance(managerType, (uint)TestSettings.ClinePort, TestSettings.Baudrate, false);
-                    clineChannel channel = (clineChannel)Activator.CreateInstance(channelType, 0u, TestSettings.Bus(device));
-                    manager.Add(channel);
+                    clineChannel channel = TestSettings.Open(manager);
+                    Assert.IsType(channelType, channel);
                     try
                     {
                         IDeviceIdentification ident = channel.DeviceIdentification_Online;

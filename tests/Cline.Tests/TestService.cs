@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using ClineDevice;
 using Vendor.DriveServiceTool.cline;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
@@ -51,17 +49,11 @@ namespace Cline.Tests
         public static int ClinePort { get { return int.Parse(values["ClinePort"]); } }
         public static uint Baudrate { get { return uint.Parse(values["Baudrate"]); } }
 
-        /// <summary>
-        /// The bus of a channel on the device's line, as the RS232 manager builds it, but with the port that the
-        /// stand-in opens (Mono's SerialPort.Open cannot open its pseudo terminal) and the telegram scanner that the
-        /// bus's own Open creates.
-        /// </summary>
-        public static ParaLBus Bus(ClineDeviceStandIn device)
+        /// <summary>The channel of the drive on the manager's port, opened as the program opens it (the manager online, then its Open).</summary>
+        public static clineChannel Open(RS232 manager)
         {
-            ParaLBus bus = new ParaLBus();
-            bus.BasicBus.Port = device.OpenPort((int)Baudrate);
-            typeof(LBus).GetField("scanner", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bus.BasicBus, new Scanner());
-            return bus;
+            manager.Online = true;
+            return (clineChannel)manager.Open();
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClineDevice;
 using Vendor.DriveServiceTool.Abstracts;
@@ -35,11 +34,9 @@ namespace ClineDevice.Tests
         {
             Drive = new ClineDeviceStandIn(ClinePort);
             Manager = new RS232((uint)ClinePort, 57600u, false);
-            var bus = new ParaLBus();
-            bus.BasicBus.Port = Drive.OpenPort(57600);   // Mono's SerialPort cannot open the stand-in's pseudo terminal
-            typeof(LBus).GetField("scanner", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bus.BasicBus, new Scanner());
-            Channel = new clineChannel(0, bus);
-            Manager.Add(Channel);
+            Drive.SetUInt16(91, 13000);
+            Manager.Online = true;                           // the port opened as the program opens it
+            Channel = (clineChannel)Manager.Open();
             Device = new clineDevice(1u);
             Channel.Add(Device);
             Set = new ParaSet(0u, "Dataset 0");

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using ClineDevice;
 using System.Windows.Forms;
 using ParaControls.Tests;
@@ -35,12 +34,10 @@ namespace ClineDevice.Tests
             {
                 drive.Set(447, 1, "0019");           // 25 bits
                 drive.Set(448, 1, "000D");           // 13
+                drive.SetUInt16(91, 13000);
                 var manager = new RS232((uint)ClinePort, 57600u, false);
-                var bus = new ParaLBus();
-                bus.BasicBus.Port = drive.OpenPort(57600);   // Mono's SerialPort cannot open the stand-in's pseudo terminal
-                typeof(LBus).GetField("scanner", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bus.BasicBus, new Scanner());
-                var channel = new clineChannel(0, bus);
-                manager.Add(channel);
+                manager.Online = true;
+                var channel = (clineChannel)manager.Open();
                 try
                 {
                     // a cline kernel device (020) on the channel, with the SSI encoder's P447 and P448

@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 using BelsabexDevice;
+using ClineDevice;
 using Xunit;
 
 namespace ComLib.Tests
@@ -112,16 +113,20 @@ namespace ComLib.Tests
             }
         }
 
+        /// <summary>005 scans each interface in turn; the serial scan passes over the port names that are not COM&lt;n&gt; (here /dev/tty*).</summary>
         [Fact]
-        public void ConsoleSample1_ScanFindsTheDriveInTheTcpRange()
+        public void ConsoleSample1_ScanFindsTheDriveInTheTcpRange_AndEndsAfterEveryInterface()
         {
             using (Drive())
             using (Sample sample = new Sample("005_ConsoleSample1", "ConsoleSample1.exe", DeviceAddress + " " + DeviceAddress))
             {
                 sample.Answer("Do you want to continue (y/n)?", 'y');
-                sample.WaitFor("Lookup interface UDP_NetworkConnection");
-                Assert.Contains("Lookup interface TCP_NetworkConnection", sample.Output);
-                Assert.Contains(DeviceAddress + "    sample drive", sample.Output);
+                sample.Answer("*** ready ***", 'x');
+                string output = sample.Output;
+                Assert.Contains(DeviceAddress + "    sample drive", output.Substring(output.IndexOf("Lookup interface TCP_NetworkConnection")));
+                Assert.Contains("Lookup interface UDP_NetworkConnection", output);
+                Assert.Contains("Lookup interface VirtualCOMPortConnection", output);
+                Assert.DoesNotContain("Error", output);
             }
         }
 
@@ -247,22 +252,52 @@ namespace ComLib.Tests
             }
         }
 
-        /// <summary>
-        /// The serial samples, as their code sets them: 010 is set to a ServoA, which its own list of devices lacks, and
-        /// 096 fails to open COM4 (no serial device here).
-        /// </summary>
+        /// <summary>010 is set to a ServoA, which its own list of devices lacks (it stays so).</summary>
         [Fact]
-        public void SerialSamples_RefuseTheDeviceTypeTheyAreNotFor_AndReportTheirMissingPort()
+        public void ConsoleSample8_RefusesTheDeviceTypeItIsSetTo()
         {
             using (Sample sample = new Sample("010_ConsoleSample8", "ConsoleSample8.exe", DeviceAddress))
             {
                 sample.Answer("Do you want to continue (y/n)?", 'y');
                 sample.WaitFor("Sorry, devices of type 12000 are not supported by this sample.");
             }
-            using (Sample sample = new Sample("096_ConsoleSample2", "ConsoleSample2.exe", ""))
+        }
+
+        /// <summary>
+        /// 096 on its port COM4: the cline drive stand-in (a CDB2000) linked as COM4 in the sample's working directory;
+        /// the sample, started as the test host is, with the pseudo-terminal line library (LD_PRELOAD), opens it through
+        /// the communication library, prints the drive's identification and resets its error (a write of parameter 74).
+        /// </summary>
+        [Fact]
+        public void ConsoleSample2_IdentifiesTheClineDriveOnCom4_AndResetsItsError()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sample2-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
             {
-                sample.Answer("Do you want to continue (y/n)?", 'y');
-                sample.Answer("Opening COM4 failed", 'x');
+                using (ClineDeviceStandIn drive = new ClineDeviceStandIn(4, 0, folder))
+                {
+                    ClineDrive.Describe(drive, 13000);
+                    drive.Set(74, "FF");
+                    using (Sample sample = new Sample("096_ConsoleSample2", "ConsoleSample2.exe", "", null, folder))
+                    {
+                        sample.Answer("Do you want to continue (y/n)?", 'y');
+                        sample.Answer("Do you want to continue (y/n)?", 'n');
+                        sample.Answer("*** ready ***", 'x');
+                        string output = sample.Output;
+                        Assert.Contains("Device of type 32C8 found!", output);
+                        Assert.Contains("ProductName(3) = CDB2000", output);
+                        Assert.Contains("DeviceID(28) = 000032C8", output);
+                        Assert.Contains("SW Revision(92) = 0100", output);
+                        Assert.Contains("Device operation time [h](87) = 04D2", output);
+                        Assert.DoesNotContain("failed", output);
+                    }
+                    Assert.Equal("0", drive.Get(74));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
     }
