@@ -9,7 +9,9 @@ namespace Vendor.DriveServiceTool.Interfaces
         List,
         // Further names the callers use.
         BITVECTOR, Bin, BitText, Boolean, Dec, Fixpoint16, Float, Hex, Hexa, IDLIST, IEC_61131_3,
-        IntegerList, IntegerUndefined, ListEnum, Normal, Standard, Symbol, TRIGGER_BITS, Text,
+        IntegerUndefined, ListEnum, Normal, Standard, Symbol, TRIGGER_BITS, Text,
         TextList, VALUE, VALUE_SUBST, ValueList, ValueSubst,
+        // The cline kernel's name of the value text list (its value texts are the list's entries).
+        IntegerList = List,
     }
 }

@@ -227,6 +227,9 @@ namespace Vendor.DriveServiceTool.Abstracts
         public IDmObject ChildAtGuidPos(string GuidRootPath) { return ChildAt(ConvertToGuidArray(GuidRootPath)); }
         public IDmObject ChildAtNamePath(string ChildRootPath)
         {
+            // A root path (as RootPath gives it) starts with this object's own path; the rest is walked below it.
+            string own = RootPath + PathSeperator;
+            if (ChildRootPath.StartsWith(own, StringComparison.Ordinal)) ChildRootPath = ChildRootPath.Substring(own.Length);
             IDmObject cur = this;
             foreach (string part in ChildRootPath.Split(new[] { PathSeperator }, StringSplitOptions.RemoveEmptyEntries))
             {

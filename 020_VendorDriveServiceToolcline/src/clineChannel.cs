@@ -2318,6 +2318,8 @@ namespace Vendor.DriveServiceTool.cline
 					}
 				}
 
+				// A device read from the drive comes online with its views; one built from a cached signature starts offline.
+				retdev.Online = sig == null;
 				return retdev;
 			}
 			finally

@@ -118,6 +118,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
         /// <summary>The object the application was opened for.</summary>
         protected IDmObject Group => base.LinkObject;
 
+        /// <summary>An application opened for an object can be shown (the frame shows no application without one).</summary>
+        public override bool Valid => Group != null;
+
         /// <summary>Opens the application of editObject through the frame's register service and returns it.</summary>
         public virtual IApplication EditObject(IDmObject editObject)
         {

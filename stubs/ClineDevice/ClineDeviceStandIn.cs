@@ -79,7 +79,8 @@ namespace ClineDevice
         /// Describes parameter id in the drive's parameter script: its name (up to 5 characters), data type as the
         /// script codes it ('2' USIGN8, '4' USIGN16, '5' FIXPOINT16, '7' INT16, '8' INT32Q16, '9' FLOAT32, ':' ERR_STRUC,
         /// ';' STRING, '<' INT8, '=' INT32, '>' USIGN32), its number of elements (a string's length), its menu, whether
-        /// the drive keeps it (memory area EEPROM, else an actual value in RAM) and its attributes (1024: a field).
+        /// the drive keeps it (memory area EEPROM, else an actual value in RAM) and its attributes (32: its value texts
+        /// (SetValueTexts first) name its values, 1024: a field).
         /// Elements not yet set hold zero (an empty string).
         /// </summary>
         public void Describe(uint id, string name, char type, uint size = 1, uint menu = 0, bool kept = true, uint attributes = 0)
@@ -89,6 +90,7 @@ namespace ClineDevice
             string min = type == '7' ? "00008000" : type == '<' ? "0000FF80" : type == '9' ? "C7C35000" : type == '=' || type == '8' ? "80000000" : "00000000";
             lock (values)
             {
+                if ((attributes & 32) != 0) max = (valueTexts[id].Length - 1).ToString("X8");   // a value text list: its last value
                 widths[id] = width;
                 // id, name, unit (value text 0 of 107), memory area, type, elements, min, max, default, read and write level, attributes, menu, save group
                 descriptions[id] = string.Format("{0:X4}{1,-5}00{2}{3}{4:X2}{5}{6}00000000{7:X2}{8:X2}{9:X4}{10:X2}{11:X2}",

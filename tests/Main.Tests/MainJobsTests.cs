@@ -29,6 +29,12 @@ namespace Main.Tests
         /// </summary>
         public static void Init(Form1 form)
         {
+            CancelErrorsOf(form.Init);
+        }
+
+        /// <summary>Runs the step with the errors it shows closed as the user would (e.g. views of other parts that cannot be created).</summary>
+        public static void CancelErrorsOf(Action step)
+        {
             using (Timer user = new Timer { Interval = 200 })
             {
                 user.Tick += (s, e) =>
@@ -36,7 +42,7 @@ namespace Main.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.Cancel;
                 };
                 user.Start();
-                form.Init();
+                step();
             }
         }
 

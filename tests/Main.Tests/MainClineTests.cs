@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClineDevice;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.IFrame;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ParaControlLibrary;
+using Vendor.DriveServiceTool.ServiceEnvironment;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>
+    /// The main window with a cline drive on its serial port: the cline drive stand-in (a CDB2000) linked as COM&lt;ClinePort&gt;
+    /// in the working directory, added online as the user does ("Add device" with the cline interface and the port name); the
+    /// program opens the port itself (the test host runs with the stand-in's line library, see ClineDevice's PtyLine.targets).
+    /// </summary>
+    public class MainClineTests : IClassFixture<MainFormFixture>
+    {
+        private const uint Type = 13000;
+        private readonly Form1 form;
+
+        public MainClineTests(MainFormFixture fixture)
+        {
+            form = fixture.Form;
+        }
+
+        private static readonly string PlugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainClineTests).Assembly.CodeBase).LocalPath),
+            "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+
+        private static string Setting(string key)
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(MainClineTests).Assembly.CodeBase).LocalPath);
+            return File.ReadAllLines(Path.Combine(dir, "device.settings")).First(l => l.StartsWith(key + "=")).Substring(key.Length + 1);
+        }
+
+        private object Member(string name, params object[] args)
+        {
+            FieldInfo f = typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (f != null) return f.GetValue(form);
+            return typeof(Form1).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        /// <summary>The plug-in's dialog manager with the cline views, as the program's start registers it (an earlier test may have registered the kernels alone).</summary>
+        private static ADialogManager Views()
+        {
+            IPlugInManager manager = BService.Instance.PlugInManager;
+            if (!manager.IsSupported(Type))
+                MainFormFixture.CancelErrorsOf(() => Assert.True(manager.Add(new APlugInDefinition(Path.Combine(PlugIn, "DriveServiceTool.package.xml")))));
+            ADialogManager dialogs = (ADialogManager)manager.GetPluginDefinitions(Type)[0].DialogManager;
+            FileInfo views = manager.GetPluginDefinitions(Type)[0].DeviceVisualizationPath.First(f => f.Name == "Vendor.DriveServiceTool.clineDevice.dll");
+            Assembly assembly = Assembly.LoadFrom(views.FullName);
+            if (!dialogs.LoadedAssemblies.Contains(assembly)) dialogs.Add(assembly);
+            return dialogs;
+        }
+
+        /// <summary>
+        /// Adds the drive online as the user does, runs job on it, then closes the project; windows shown meanwhile (errors) are
+        /// closed and returned, but for those that dialog takes (the user's answer: true when it took the window).
+        /// </summary>
+        private List<string> OnDrive(Action<ClineDeviceStandIn> prepare, Action<ClineDeviceStandIn, IParaDevice, List<string>> job, Func<Form, bool> dialog = null)
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            Views();
+            // the drive's parameter description as the scan reads it now, not from the cache of an earlier run
+            foreach (string cache in Directory.GetFiles(service.Directories.DirDeviceRepository, Type + "_*")) File.Delete(cache);
+            var shown = new List<string>();
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            int port = int.Parse(Setting("ClinePort"));
+            using (var drive = new ClineDeviceStandIn(port))
+            using (Timer user = new Timer { Interval = 100 })
+            {
+                ClineDrive.Describe(drive, (ushort)Type);
+                prepare?.Invoke(drive);
+                IComManager manager = service.DeviceManager.Factory_USBSIOComMan.First(m => m.GetType() == typeof(Vendor.DriveServiceTool.cline.RS232));
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (dialog != null && dialog(f)) continue;
+                        if (!(f is Form_SelectNetwork))
+                        {
+                            shown.Add(f.GetType().Name + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                            f.DialogResult = DialogResult.Cancel;
+                            continue;
+                        }
+                        f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
+                        f.Controls.OfType<TextBox>().Single().Text = "COM" + port;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                user.Start();
+                try
+                {
+                    Member("CreateProject", true, "Line", "", root, true);
+                    Member("AddDeviceOnline");
+                    IParaDevice device = service.Project.Devices.SingleOrDefault();
+                    Assert.True(device != null, string.Join("\n", shown));
+                    job(drive, device, shown);
+                }
+                finally
+                {
+                    form.CloseProject();
+                    user.Stop();
+                    if (Directory.Exists(root)) Directory.Delete(root, true);
+                }
+            }
+            return shown;
+        }
+
+        /// <summary>The groups of the device's parameter view that open a view (their DialogGuid), by the view's Guid.</summary>
+        private static Dictionary<Guid, IDmObject> ViewGroups(IParaDevice device)
+        {
+            var groups = new Dictionary<Guid, IDmObject>();
+            var todo = new Stack<IDmObject>(((IDmObject)device).Childs.OfType<IParaSet>().Cast<IDmObject>());
+            while (todo.Count > 0)
+            {
+                IDmObject o = todo.Pop();
+                if (o is IPara) continue;
+                string dialogGuid = (o as IGraficUserInterface)?.DialogGuid;
+                if (!string.IsNullOrEmpty(dialogGuid) && new Guid(dialogGuid) != Guid.Empty) groups[new Guid(dialogGuid)] = o;
+                foreach (IDmObject c in o.Childs) todo.Push(c);
+            }
+            return groups;
+        }
+
+        /// <summary>Opens the group's view as the tree's double-click does and returns it (the control of the view's type).</summary>
+        private Control Open(IDmObject group)
+        {
+            Type view = Views().GetType(new Guid(((IGraficUserInterface)group).DialogGuid));
+            ((IRegisterService)BService.Instance).EditObject(group);
+            Application.DoEvents();
+            var todo = new Stack<Control>(Application.OpenForms.Cast<Control>().Concat(new[] { form }));
+            while (todo.Count > 0)
+            {
+                Control c = todo.Pop();
+                if (view.IsInstanceOfType(c)) return c;
+                foreach (Control child in c.Controls) todo.Push(child);
+            }
+            return null;
+        }
+
+        private static IEnumerable<T> Find<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T d in Find<T>(c)) yield return d;
+            }
+        }
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return Find<T>(root).Single(c => c.Name == name);
+        }
+
+        [Fact]
+        public void The_cline_drive_is_added_online_over_its_serial_port_with_a_group_for_each_view_of_its_type()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                Assert.Equal("CDB2000", device.GetType().Name);
+                Assert.True(device.Online);
+                Assert.Equal(Type, device.DeviceIdentification.DeviceID);
+                Assert.Same(device, BService.Instance.Project.ActualDevice);
+                // the tree lists the views of the type's parameter view file, each opening its view
+                string file = Directory.GetFiles(Path.Combine(PlugIn, "firmdata", "ParaViews", Type.ToString()), "*.dmpview").Single();
+                var inFile = System.Xml.Linq.XDocument.Load(file).Descendants("DialogGuid").Select(g => (string)g).Where(g => g != "").Select(g => new Guid(g));
+                Assert.Equal(inFile.OrderBy(g => g), ViewGroups(device).Keys.OrderBy(g => g));
+                Assert.All(ViewGroups(device).Keys, g => Assert.NotNull(Views().GetType(g)));
+                Assert.Contains("CDx_ManualMode_CDB2000", ViewGroups(device).Keys.Select(g => Views().GetType(g).Name));
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>Every view the tree lists opens from its group with no error box.</summary>
+        [Fact]
+        public void Each_listed_view_opens_from_its_group()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                IRegisterHandler handler = ((IRegisterService)BService.Instance).RegisterHandler;
+                foreach (IDmObject group in ViewGroups(device).Values)
+                {
+                    Assert.True(Open(group) != null, group.TextId + " did not open");
+                    Assert.True(errors.Count == 0, group.TextId + ": " + string.Join("; ", errors));
+                    foreach (IRegister register in handler.Registers.ToArray()) register.Close();
+                }
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>The driving set table (position control, the big table) shows a set of the drive's table and writes an edited position back.</summary>
+        [Fact]
+        public void The_driving_set_table_reads_a_set_and_writes_it_back()
+        {
+            List<string> shown = OnDrive(drive =>
+            {
+                drive.Set(300, "03");                     // CFCON: position control
+                drive.Set(272, 1, "000004D2");            // set 1: position 1234
+                drive.Set(273, 1, "0032");                // speed 50
+            }, (drive, device, errors) =>
+            {
+                Control table = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDB2000_DrivingSetTable"));
+                // the table's second row shows set 1
+                SubParaTextBox position = Find<SubParaTextBox>(table, "subParaTextBox12"), speed = Find<SubParaTextBox>(table, "subParaTextBox11");
+                position.ShowValue(true);
+                speed.ShowValue(true);
+                Assert.Equal("1234", position.BasicControl.Text);
+                Assert.Equal("50", speed.BasicControl.Text);
+                position.BasicControl.Text = "-2000";
+                position.FlushValue();
+                Assert.Equal("FFFFF830", drive.Get(272, 1));
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>Manual mode, opened from its group: started (the user agrees to the safety note), it switches the drive's watchdog on and sends the speed and start commands.</summary>
+        [Fact]
+        public void Manual_mode_sends_its_speed_and_start_commands()
+        {
+            List<string> shown = OnDrive(drive =>
+            {
+                // speed control in 1/min (UNTAC 1), rated speed 3000 1/min (MOSNM), max. speed 150 % (SCMX)
+                drive.Set(935, "01"); drive.Set(157, "0BB8"); drive.Set(813, "0096");
+            }, (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_ManualMode_CDB2000"));
+                Assert.Equal("4500", Find<Label>(view, "MaxSpeed_label").Text);
+                Find<Button>(view, "ManualMode_Start_button").PerformClick();
+                Assert.Equal("000A", drive.Get(84));                               // watchdog on
+                Find<SubParaTrackBar>(view, "trackBar_Speed").ShowValue(true);
+                Find<Button>(view, "arrowRightSpeed_button").PerformClick();       // full speed right
+                Assert.Equal(4500, Convert.ToInt32(drive.Get(284), 16));
+                Find<Button>(view, "StartStandardMode_Speed_button").PerformClick(); // start the motor
+                Assert.Equal(1, Convert.ToInt32(drive.Get(551), 16));
+                Button start = Find<Button>(view, "StartStandardMode_Speed_button");
+                Find<Button>(view, "StopStandardMode_Speed_button").PerformClick();   // stop it; the view's poll sees the motor at rest
+                for (DateTime end = DateTime.Now.AddSeconds(10); !start.Enabled && DateTime.Now < end; ) Application.DoEvents();
+                Assert.Equal(0, Convert.ToInt32(drive.Get(551), 16));
+                Assert.True(start.Enabled);
+                Assert.Empty(errors);
+            }, f =>
+            {
+                if (f.GetType().Name != "SecurityNote") return false;
+                Find<CheckBox>(f, "agree_checkBox").Checked = true;
+                Find<Button>(f, "Continue_button").PerformClick();
+                return true;
+            });
+            Assert.Empty(shown);
+        }
+    }
+}
