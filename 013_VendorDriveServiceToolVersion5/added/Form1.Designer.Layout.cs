@@ -1319,6 +1319,9 @@ namespace Vendor.DriveServiceTool.Version5
             this.c1FlexGrid_DeviceMessages.Rows.Fixed = 1;
             this.ParaChanges_c1FlexGrid.ColumnInfo = "6,0,Columns:0{Name:\"Id\";Caption:\"No.\";Width:45;AllowEditing:False;}\t1{Name:\"Time\";Caption:\"Time\";Width:130;AllowEditing:False;}\t2{Name:\"SubParameter\";Caption:\"Parameter\";Width:200;AllowEditing:False;}\t3{Name:\"OldValue\";Caption:\"Old value\";AllowEditing:False;}\t4{Name:\"NewValue\";Caption:\"New value\";AllowEditing:False;}\t5{Name:\"Path\";Caption:\"Path\";Width:250;AllowEditing:False;}\t";
             this.ParaChanges_c1FlexGrid.Rows.Fixed = 1;
+            // Blank images of the items whose handlers hand their image on to the document they open.
+            foreach (ToolStripMenuItem item in new[] { this.CreateParaView_toolStripMenuItem, this.userParameterGridToolStripMenuItem, this.compareSettingsToolStripMenuItem, this._AllDevicesDigitalScope, this.AllDeviceScope_toolStripMenuItem })
+                item.Image = new Bitmap(16, 16);
             this.sandDockManager1.OwnerForm = this;
             this.sandDockManager1.DockSystemContainer = this.toolStripContainer1.ContentPanel;
             this.toolStripContainer1.Dock = DockStyle.Fill;

@@ -12,7 +12,7 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// name.
         /// </summary>
         Buttom,
-        // Further names the callers use.
-        FRONT, UnknownView, e_frontView, left,
+        // Further names the callers use; FRONT and e_frontView name the front view.
+        FRONT = Front, e_frontView = Front, UnknownView = Buttom + 1, left,
     }
 }

@@ -205,5 +205,53 @@ namespace Main.Tests
                 Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
             });
         }
+
+        /// <summary>
+        /// A job on the drive added online, whose windows the test user of MainUser answers (WithDriveOnline's own user
+        /// leaves them to it once the drive is added).
+        /// </summary>
+        private void WithDriveAdded(Action<IParaDevice, BelsabexDeviceStandIn> job)
+        {
+            bool added = false;
+            WithDriveOnline((device, drive, shown) =>
+            {
+                added = true;
+                job(device, drive);
+            }, f => added);
+        }
+
+        /// <summary>Selects the object's node in the project tree, as a click on it does (the tree takes a new device in while the window's timer runs).</summary>
+        private TreeNode Select(IDmObject obj)
+        {
+            DmTreeView tree = (DmTreeView)Member("dmTreeView_Project");
+            TreeNode node = tree.SearchNodeOf(obj);
+            for (int i = 0; i < 50 && node == null; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+                node = tree.SearchNodeOf(obj);
+            }
+            Assert.NotNull(node);
+            tree.treeView1.SelectedNode = node;
+            return node;
+        }
+
+        [Fact]
+        public void A_double_click_on_the_drive_opens_its_view_and_the_file_menu_names_it_without_an_error()
+        {
+            WithDriveAdded((device, drive) =>
+            {
+                TreeNode node = Select(device as IDmObject);
+                List<string> shown = MainUser.Run(() =>
+                    Member("treeView1_DoubleClick", node.TreeView, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0)), null);
+                IRegister view = ((IRegisterService)BService.Instance).RegisterHandler.Registers.Single(r => r.Document is Vendor.DriveServiceTool.ParaApplications.DeviceAppli);
+                // The view is the active document: the Datei menu formats its save and print texts.
+                shown.AddRange(MainUser.Run(() => MainUser.Item(form, "dateiToolStripMenuItem").ShowDropDown(), null));
+                MainUser.Item(form, "dateiToolStripMenuItem").HideDropDown();
+                Assert.DoesNotContain("ExceptionDialog", shown);
+                Assert.StartsWith("Save", MainUser.Item(form, "speichernunterToolStripMenuItem").Text);
+                view.Document.Close();
+            });
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -56,46 +57,75 @@ namespace Main.Tests
             form = fixture.Form;
         }
 
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).Single();
-        }
 
-        private static object Call(object target, string method, params object[] args)
+
+        /// <summary>Datei > Neu > Project: the new project dialog answered with name and folder, no device added.</summary>
+        private void NewProject(string name, string root)
         {
-            MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(x => x.Name == method && x.GetParameters().Length == args.Length);
-            return m.Invoke(target, args);
+            MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem2"), f =>
+            {
+                NewProjectForm p = f as NewProjectForm;
+                if (p == null) return false;
+                p.ProjectName = name;
+                p.ProjectIntroduction = "two drives";
+                p.ProjectDirectory = root;
+                p.DialogResult = DialogResult.OK;
+                return true;
+            });
         }
 
         [Fact]
-        public void A_new_project_is_saved_and_opened_again_with_its_name_and_introduction()
+        public void Datei_Neu_Save_as_and_Oeffnen_make_save_and_open_a_project()
         {
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            // Saving a project as another one copies its folder: with the project workspace of the options' directories.
+            form.settings.Dir_ProjectWorkSpace_Use = true;
             try
             {
-                // What the "new project" dialog's OK does: an offline project in the folder chosen.
-                Assert.NotNull(Call(form, "CreateProject", false, "Bench line", "two drives", root, true));
-                string file = form.ProjectFilePath;
-                Assert.StartsWith(Path.Combine(root, "Bench line"), file);
-                form.SaveProject(file);
-                Assert.True(File.Exists(file));
-
-                form.CloseProject();
-                Assert.Null(BService.Instance.Project);
-                Assert.True(form.OpenProject(file, false, true));
+                NewProject("Bench line", root);
                 Assert.Equal("Bench line", BService.Instance.Project.TextId);
+                // Project > Save project as: the same dialog, another name.
+                List<string> shown = MainUser.Click(MainUser.Item(form, "_SaveProjectAs"), f =>
+                {
+                    NewProjectForm p = f as NewProjectForm;
+                    if (p == null)
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        return true;
+                    }
+                    p.ProjectName = "Bench copy";
+                    p.ProjectDirectory = root;
+                    p.DialogResult = DialogResult.OK;
+                    return true;
+                });
+                string file = form.ProjectFilePath;
+                Assert.Equal(Path.Combine(root, "Bench copy"), Path.GetDirectoryName(file));
+                Assert.True(File.Exists(file));
+                // Project > Close project (its question answered with yes), then Datei > Oeffnen > Project.
+                MainUser.Click(MainUser.Item(form, "_CloseProject"), f => { f.DialogResult = DialogResult.Yes; return true; });
+                Assert.Null(BService.Instance.Project);
+                shown.AddRange(MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
+                {
+                    if (!(f is SelectProjectDialog))
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        return true;
+                    }
+                    ListBox projects = MainUser.Field<ListBox>(f, "projects");
+                    projects.SelectedIndex = projects.Items.Add(file);
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                }));
+                Assert.Equal("Bench copy", BService.Instance.Project.TextId);
                 Assert.Equal("two drives", BService.Instance.Project.Introduction);
+                Assert.DoesNotContain("ExceptionDialog", shown);
             }
             finally
             {
+                form.settings.Dir_ProjectWorkSpace_Use = false;
                 form.CloseProject();
                 if (Directory.Exists(root)) Directory.Delete(root, true);
             }
-        }
-            private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         [Fact]
@@ -105,44 +135,51 @@ namespace Main.Tests
             try
             {
                 string tmp = Path.Combine(Path.GetTempPath(), "dst-tmp");
-                using (Options options = new Options(settings, form))
+                bool updateEntered = false, workSpaceEntered = false;
+                object languageEntered = null;
+                // Extras > Optionen: each page shown and edited as the user does; OK saves them.
+                MainUser.Click(MainUser.Item(form, "optionenToolStripMenuItem"), f =>
                 {
+                    Options options = f as Options;
+                    if (options == null) return false;
                     IOption[] pages = options.Pages;
                     Assert.Equal(new[] { "Project", "Language", "Directories", "DirDocuments", "Email", "AdministrationLevelNames" }, pages.Select(p => p.Key).ToArray());
-                    // Each page is shown and edited as the user does; its change events mark it for saving.
                     foreach (IOption page in pages) options.SelectedOptionNode = page.Key;
-                    CheckBox update = Field<CheckBox>(pages[0], "UpdateBeforSavingProject_checkBox");
-                    update.Checked = !update.Checked;
-                    ComboBox languages = Field<ComboBox>(pages[1], "comboBox1");
+                    CheckBox update = MainUser.Field<CheckBox>(pages[0], "UpdateBeforSavingProject_checkBox");
+                    update.Checked = updateEntered = !update.Checked;
+                    Assert.Equal("Update the project before saving", update.Text);
+                    ComboBox languages = MainUser.Field<ComboBox>(pages[1], "comboBox1");
                     languages.SelectedIndex = languages.Items.Count - 1;
-                    CheckBox workSpace = Field<CheckBox>(pages[2], "checkBox_UseWorkSpace");
-                    workSpace.Checked = !workSpace.Checked;
-                    Option_SingleDirectory tmpDir = Field<Option_SingleDirectory>(pages[3], "option_SingleDirectory_Tmp");
-                    Field<CheckBox>(tmpDir, "checkBox_UseDefault").Checked = false;
-                    Field<TextBox>(tmpDir, "textBox_Directory").Text = tmp;
-                    Field<TextBox>(pages[4], "textBox_Account").Text = "service@example.org";
-                    Field<TextBox>(pages[5], "_Observer").Text = "Viewer";
-                    bool updateEntered = update.Checked, workSpaceEntered = workSpace.Checked;
-                    object languageEntered = languages.SelectedItem;
-
-                    options.Save();
-                    Assert.All(pages, p => Assert.False(p.Dirty));
-
-                    using (Options again = new Options(settings, form))
-                    {
-                        IOption[] shown = again.Pages;
-                        Assert.Equal(updateEntered, Field<CheckBox>(shown[0], "UpdateBeforSavingProject_checkBox").Checked);
-                        Assert.Equal(languageEntered.ToString(), Field<ComboBox>(shown[1], "comboBox1").SelectedItem.ToString());
-                        Assert.Equal(workSpaceEntered, Field<CheckBox>(shown[2], "checkBox_UseWorkSpace").Checked);
-                        SingleDirectory dir = Field<Option_SingleDirectory>(shown[3], "option_SingleDirectory_Tmp").Directory;
-                        Assert.False(dir.UseDefault);
-                        Assert.Equal(tmp, dir.Special);
-                        Assert.Equal("service@example.org", Field<TextBox>(shown[4], "textBox_Account").Text);
-                        Assert.Equal("Viewer", Field<TextBox>(shown[5], "_Observer").Text);
-                        // The new level name is the one the program shows from then on.
-                        Assert.Equal("Viewer", BService.Instance.UserLevelName(UserLevels.Observer));
-                    }
-                }
+                    languageEntered = languages.SelectedItem;
+                    CheckBox workSpace = MainUser.Field<CheckBox>(pages[2], "checkBox_UseWorkSpace");
+                    workSpace.Checked = workSpaceEntered = !workSpace.Checked;
+                    Option_SingleDirectory tmpDir = MainUser.Field<Option_SingleDirectory>(pages[3], "option_SingleDirectory_Tmp");
+                    MainUser.Field<CheckBox>(tmpDir, "checkBox_UseDefault").Checked = false;
+                    MainUser.Field<TextBox>(tmpDir, "textBox_Directory").Text = tmp;
+                    MainUser.Field<TextBox>(pages[4], "textBox_Account").Text = "service@example.org";
+                    MainUser.Field<TextBox>(pages[5], "_Observer").Text = "Viewer";
+                    MainDeviceTests.AllControls(options).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    return true;
+                });
+                // Opened again, each page shows what was entered.
+                MainUser.Click(MainUser.Item(form, "optionenToolStripMenuItem"), f =>
+                {
+                    Options again = f as Options;
+                    if (again == null) return false;
+                    IOption[] shown = again.Pages;
+                    Assert.Equal(updateEntered, MainUser.Field<CheckBox>(shown[0], "UpdateBeforSavingProject_checkBox").Checked);
+                    Assert.Equal(languageEntered.ToString(), MainUser.Field<ComboBox>(shown[1], "comboBox1").SelectedItem.ToString());
+                    Assert.Equal(workSpaceEntered, MainUser.Field<CheckBox>(shown[2], "checkBox_UseWorkSpace").Checked);
+                    SingleDirectory dir = MainUser.Field<Option_SingleDirectory>(shown[3], "option_SingleDirectory_Tmp").Directory;
+                    Assert.False(dir.UseDefault);
+                    Assert.Equal(tmp, dir.Special);
+                    Assert.Equal("service@example.org", MainUser.Field<TextBox>(shown[4], "textBox_Account").Text);
+                    Assert.Equal("Viewer", MainUser.Field<TextBox>(shown[5], "_Observer").Text);
+                    again.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+                // The new level name is the one the program shows from then on.
+                Assert.Equal("Viewer", BService.Instance.UserLevelName(UserLevels.Observer));
             }
             finally
             {
@@ -150,7 +187,8 @@ namespace Main.Tests
                 form.ShowLevelNames();
             }
         }
-            [Fact]
+
+        [Fact]
         public void A_progress_shows_in_the_progress_form_until_it_ends()
         {
             IProgressView view = BService.Instance.ProgressView;
@@ -173,71 +211,107 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void The_loader_note_without_a_project_offers_no_device_to_load()
+        public void The_project_menu_sends_the_project_archive_through_the_e_mail_support_form()
         {
-            using (LoaderNote note = new LoaderNote())
-            {
-                note.Shown += (s, e) => note.DialogResult = DialogResult.Cancel;
-                Assert.Equal(DialogResult.Cancel, note.ShowDialog(form));
-                Assert.Null(note.LoaderDevice);
-            }
-        }
-
-        [Fact]
-        public void The_e_mail_support_form_asks_for_the_report_title_and_cancel_sends_nothing()
-        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             form.settings.Email_DirectSend = true;
             try
             {
+                NewProject("Mail line", root);
                 string title = null;
-                using (Timer user = new Timer { Interval = 100 })
+                // Project > Project archive > Send archive: the support form asks for the title; cancel sends nothing.
+                MainUser.Click(MainUser.Item(form, "sendArchiveToolStripMenuItem"), f =>
                 {
-                    user.Tick += (s, e) =>
-                    {
-                        Form_ExceptionEmail dlg = Application.OpenForms.OfType<Form_ExceptionEmail>().SingleOrDefault();
-                        if (dlg == null) return;
-                        title = dlg.MailTitle;
-                        dlg.DialogResult = DialogResult.Cancel;
-                    };
-                    user.Start();
-                    Assert.False(BService.Instance.EMail.Send());
-                }
+                    Form_ExceptionEmail dlg = f as Form_ExceptionEmail;
+                    if (dlg == null) return false;
+                    title = dlg.MailTitle;
+                    dlg.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
                 Assert.Equal("Exception report of " + Vendor.DriveServiceTool.OEM_Resources.OEM.ProgramName, title);
             }
             finally
             {
                 form.settings.Email_DirectSend = false;
+                form.CloseProject();
+                if (Directory.Exists(root)) Directory.Delete(root, true);
             }
         }
 
         [Fact]
-        public void The_conformance_test_and_the_test_bench_open_on_the_project()
+        public void At_the_device_internal_level_Extras_opens_the_test_bench_the_conformance_test_and_the_firmware_loader()
         {
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Call(form, "CreateProject", false, "Conformance", "", root, true);
+            NewProject("Test line", root);
             try
             {
-                using (ParameterConformanceTest test = new ParameterConformanceTest())
+                // The level box of the tool bar; at the device internal level the Extras menu offers the test tools.
+                ToolStripComboBox level = MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox");
+                MainUser.Run(() => level.SelectedIndex = (int)UserLevels.DeviceInternal, null);
+                MainUser.Item(form, "extrasToolStripMenuItem").ShowDropDown();
+                Assert.True(MainUser.Item(form, "testBenchToolStripMenuItem").Available);
+                MainUser.Item(form, "extrasToolStripMenuItem").HideDropDown();
+                // Extras > Test bench > Topic dialog test for entire project.
+                MainUser.Click(MainUser.Item(form, "topicDialogTestForEntireProjectToolStripMenuItem"));
+                GlobalTestBench bench = Application.OpenForms.OfType<GlobalTestBench>().Single();
+                bench.Close();
+                // Extras > Parameter conformance test: the lists are filled when the window is activated (raised
+                // here, as Xvfb has no window manager); each user level once to choose from, the first chosen.
+                ComboBox levels = null;
+                MainUser.Click(MainUser.Item(form, "parameterConformanceTestToolStripMenuItem"), f =>
                 {
-                    // The lists are filled when the window is activated (raised here, as Xvfb has no window manager).
-                    test.Shown += (s, e) => { Call(test, "OnActivated", EventArgs.Empty); test.DialogResult = DialogResult.Cancel; };
-                    test.ShowDialog(form);
-                    // Each user level once to choose from, the first chosen.
-                    ComboBox levels = Find<ComboBox>(test, "Level_comboBox");
-                    Assert.Equal(6, levels.Items.Count);
-                    Assert.Equal(UserLevels.Observer, levels.SelectedItem);
-                }
+                    if (!(f is ParameterConformanceTest)) return false;
+                    f.GetType().GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
+                    levels = (ComboBox)f.Controls.Find("Level_comboBox", true).Single();
+                    Assert.Equal("Start", f.Controls.Find("Go_button", true).Single().Text);
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+                Assert.Equal(6, levels.Items.Count);
+                Assert.Equal(UserLevels.Observer, levels.SelectedItem);
+                // Extras > Firmware loader: the note offers the device not in the project; Load asks for its boot loader type.
+                List<string> shown = MainUser.Click(MainUser.Item(form, "firmwareLoaderToolStripMenuItem"), f =>
+                {
+                    if (!(f is LoaderNote)) return false;
+                    Button load = (Button)f.Controls.Find("button_DoLoad", true).Single();
+                    Assert.Equal("Load", load.Text);
+                    f.BeginInvoke((Action)load.PerformClick);
+                    return true;
+                });
+                Assert.Equal(new[] { "LoaderNote", "SelectBootloaderType" }, shown.Take(2).ToArray());
             }
             finally
             {
                 form.CloseProject();
                 if (Directory.Exists(root)) Directory.Delete(root, true);
             }
-            using (GlobalTestBench bench = new GlobalTestBench())
+        }
+
+        [Fact]
+        public void Hilfe_shows_the_contents_and_the_info()
+        {
+            List<string> shown = MainUser.Click(MainUser.Item(form, "infoToolStripMenuItem"));
+            Assert.Equal(new[] { "Info" }, shown.ToArray());
+            shown = MainUser.Click(MainUser.Item(form, "inhaltToolStripMenuItem"));
+            Assert.DoesNotContain("ExceptionDialog", shown);
+        }
+
+        [Fact]
+        public void A_first_start_creates_the_dialogs_of_the_plug_in_views_without_an_error()
+        {
+            // What the plug-in manager does on a first start (no dialog cache): a dialog manager filled from each view
+            // assembly of the plug-in that the build ships beside the program; an error would show as a window.
+            string program = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainJobsTests).Assembly.CodeBase).LocalPath),
+                "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48");
+            APlugInDefinition plugIn = new APlugInDefinition(Path.Combine(program, "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool", "DriveServiceTool.package.xml"));
+            ADialogManager dialogs = new ADialogManager();
+            List<string> shown = MainUser.Run(() =>
             {
-                bench.Shown += (s, e) => bench.DialogResult = DialogResult.Cancel;
-                Assert.Equal(DialogResult.Cancel, bench.ShowDialog(form));
-            }
+                foreach (FileInfo view in plugIn.DeviceVisualizationPath)
+                    dialogs.Add(Assembly.LoadFrom(view.FullName), BService.Instance.ProgressView, 100);
+            }, null);
+            Assert.Empty(shown);
+            Assert.NotEmpty(dialogs.Entrys);
         }
 
         [Fact]

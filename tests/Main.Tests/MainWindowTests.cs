@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TD.SandDock;
 using Vendor.DriveServiceTool.Abstracts;
@@ -45,11 +46,23 @@ namespace Main.Tests
                 SandDockManager docking = AllControls(form).OfType<DockContainer>().First().Manager;
                 string[] panes = docking.GetDockControls().OfType<DockableWindow>().Select(w => w.Text).ToArray();
                 Assert.Equal(new[] { "Messages", "Parameter changes", "Project", "Properties", "Search" }, panes.OrderBy(p => p).ToArray());
-                Assert.True(form.MainMenuStrip.Items.Count >= 5);
-                // The user-level box lists the selectable levels (the level nobody has is left out).
-                ToolStripComboBox levels = AllItems(form.MainMenuStrip.Items).OfType<ToolStripComboBox>().First(c => c.Name == "UserLevel_toolStripComboBox");
+                Assert.Equal(new[] { "Datei", "Bearbeiten", "Ansicht", "Project", "Actual device", "Extras", "Windows", "Hilfe" },
+                    form.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+                // The user-level box of the standard tool bar lists the selectable levels (the level nobody has is left out).
+                ToolStrip standard = AllControls(form).OfType<ToolStrip>().Single(s => s.Name == "toolStrip_Standard");
+                ToolStripComboBox levels = standard.Items.OfType<ToolStripComboBox>().Single(c => c.Name == "UserLevel_toolStripComboBox");
                 Assert.Contains(BService.Instance.UserLevelName(Vendor.DriveServiceTool.Interfaces.UserLevels.Observer), levels.Items.Cast<string>());
                 Assert.DoesNotContain(BService.Instance.UserLevelName(Vendor.DriveServiceTool.Interfaces.UserLevels.NoOne), levels.Items.Cast<string>());
+                // Every item of the main menu has a plain text, and each of its commands does something when clicked (the
+                // frame size's labels and the user levels that the Project menu fills when it opens aside).
+                object clickKey = typeof(ToolStripItem).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Single(f => f.Name == "ClickEvent" || f.Name == "EventClick").GetValue(null);
+                PropertyInfo events = typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (ToolStripItem item in AllItems(form.MainMenuStrip.Items))
+                {
+                    Assert.NotEqual(item.Name, item.Text);
+                    if (item is ToolStripMenuItem && !((ToolStripMenuItem)item).HasDropDownItems && !new[] { "horizontalToolStripMenuItem", "verticalToolStripMenuItem", "_ProjectUserLevel" }.Contains(item.Name))
+                        Assert.True(((System.ComponentModel.EventHandlerList)events.GetValue(item))[clickKey] != null, item.Name);
+                }
                 // Each level once, at its own value (the level names have further aliases): the box's index is the level.
                 Assert.Equal(5, levels.Items.Count);
                 Assert.Equal(BService.Instance.UserLevelName(Vendor.DriveServiceTool.Interfaces.UserLevels.DeviceInternal), levels.Items[4]);
