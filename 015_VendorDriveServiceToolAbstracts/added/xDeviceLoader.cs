@@ -3,7 +3,6 @@
 // file-system loader does. The archive builders (017) ask it for the names and folders it works with.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using Vendor.DriveServiceTool.Interfaces;
 
@@ -25,17 +24,18 @@ namespace Vendor.DriveServiceTool.Abstracts
             File.WriteAllText(Path.Combine(dir.FullName, AxLoader.FileFlag_EmptyDirectory), "");
         }
 
-        /// <summary>The top folders of the device's volumes that hold firmware (their name says so).</summary>
-        public IFS_Folder[] LoaderContent_FirmwareSoft_Folder { get { return TopFolders(true); } }
+        /// <summary>The folders of the device's software update volume that hold files: the firmware.</summary>
+        public IFS_Folder[] LoaderContent_FirmwareSoft_Folder { get { return LoaderFolders(true); } }
 
-        /// <summary>The other top folders of the device's volumes: the application software.</summary>
-        public IFS_Folder[] LoaderContent_ApplicationSoft_Folder { get { return TopFolders(false); } }
+        /// <summary>The folders of the device's other volumes that hold files: the application software.</summary>
+        public IFS_Folder[] LoaderContent_ApplicationSoft_Folder { get { return LoaderFolders(false); } }
 
         /// <summary>
-        /// The top folders of the device's volumes, as the device lists them: the file system is read
-        /// in a session of its own (logged in as the loader's sessions are), then logged out.
+        /// The folders that hold files (the builders take a folder's files), in the software update volume or in
+        /// the others, as the device lists them: the file system is read in a session of its own (logged in as
+        /// the loader's sessions are), then logged out.
         /// </summary>
-        private IFS_Folder[] TopFolders(bool firmware)
+        private IFS_Folder[] LoaderFolders(bool firmware)
         {
             List<IFS_Folder> folders = new List<IFS_Folder>();
             if (fileSystem == null) return folders.ToArray();
@@ -46,10 +46,18 @@ namespace Vendor.DriveServiceTool.Abstracts
                 finally { frame.TryLogOut(); }
             }
             foreach (IFS_Volume volume in fileSystem.Volumes)
-                foreach (IFS_Folder folder in volume.FsFolders)
-                    if (folder.TextId.ToLower(CultureInfo.InvariantCulture).Contains("firmware") == firmware)
-                        folders.Add(folder);
+                if ((volume.TextId == VolumeName_SoftwareUpdate) == firmware)
+                    AddFoldersWithFiles(volume, folders);
             return folders.ToArray();
+        }
+
+        private static void AddFoldersWithFiles(IFS_Folder parent, List<IFS_Folder> folders)
+        {
+            foreach (IFS_Folder folder in parent.FsFolders)
+            {
+                if (folder.FsFiles.Length > 0) folders.Add(folder);
+                AddFoldersWithFiles(folder, folders);
+            }
         }
     }
 }

@@ -79,6 +79,9 @@ namespace BelsabexDevice
         /// <summary>Puts a file into the device's file system, e.g. @"\FLASH\setup.txt" (folders are made).</summary>
         public void AddFile(string path, byte[] content) { fileSystem.AddFile(path, content); }
 
+        /// <summary>Takes a file out of the device's file system, e.g. @"\FLASH\setup.txt".</summary>
+        public void RemoveFile(string path) { fileSystem.RemoveFile(path); }
+
         /// <summary>The content of a file in the device's file system, or null when there is none.</summary>
         public byte[] GetFile(string path) { return fileSystem.GetFile(path); }
 

@@ -81,6 +81,16 @@ namespace BelsabexDevice
             }
         }
 
+        /// <summary>Takes a file out of the file system, as another session deleting it does.</summary>
+        public void RemoveFile(string path)
+        {
+            lock (root)
+            {
+                Node node = FindNode(path);
+                if (node != null) node.Parent.Childs.Remove(path.Split('\\').Last());
+            }
+        }
+
         private Node FindNode(string path)
         {
             Node node = root;

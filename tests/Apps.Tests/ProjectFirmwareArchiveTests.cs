@@ -140,9 +140,9 @@ namespace Apps.Tests
         {
             OnDrive(drive =>
             {
-                // the drive's firmware folders; the user replaces the boot loader by a file of his
-                drive.AddFile(@"\FLASH\firmware\fw.bin", System.Text.Encoding.ASCII.GetBytes("FW 2.1"));
-                drive.AddFile(@"\FLASH\firmware_boot\boot.bin", System.Text.Encoding.ASCII.GetBytes("BOOT 1.0"));
+                // the drive's firmware folders (its software update volume); the user replaces the power stage's by a file of his
+                drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\OMAP_Firmware\fw.bin", System.Text.Encoding.ASCII.GetBytes("FW 2.1"));
+                drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\Power_Stage\boot.bin", System.Text.Encoding.ASCII.GetBytes("BOOT 1.0"));
                 drive.AddFile(@"\FLASH\config\setup.txt", System.Text.Encoding.ASCII.GetBytes("P 100 = 42"));
             },
             (dir, project, dev) =>
@@ -159,7 +159,7 @@ namespace Apps.Tests
                 {
                     builder.Show();
                     FirmwareArchiveFragmentSelector[] folders = All(builder).OfType<FirmwareArchiveFragmentSelector>().ToArray();
-                    Assert.Equal(new[] { "firmware", "firmware_boot" }, folders.Select(f => f.FragmentName).ToArray());
+                    Assert.Equal(new[] { "OMAP_Firmware", "Power_Stage" }, folders.Select(f => f.FragmentName).ToArray());
                     Assert.Equal(FirmwareArchiveFragmentSelector.SourceType.Device, folders[0].Source);
                     folders[1].Files = new[] { boot };
                     folders[1].Source = FirmwareArchiveFragmentSelector.SourceType.File;
@@ -170,8 +170,9 @@ namespace Apps.Tests
 
                 // Read back: each firmware folder under its volume, the drive's file and the user's.
                 string read = ReadBack(archive);
-                Assert.Equal("FW 2.1", File.ReadAllText(Path.Combine(read, "FLASH", "firmware", "fw.bin")));
-                Assert.Equal("BOOT 3.0", File.ReadAllText(Path.Combine(read, "FLASH", "firmware_boot", "boot.bin")));
+                string firmware = Path.Combine(read, "Software update", "DV_MO", "ServoBaseSoft");
+                Assert.Equal("FW 2.1", File.ReadAllText(Path.Combine(firmware, "OMAP_Firmware", "fw.bin")));
+                Assert.Equal("BOOT 3.0", File.ReadAllText(Path.Combine(firmware, "Power_Stage", "boot.bin")));
                 Assert.False(Directory.Exists(Path.Combine(read, "FLASH", "config")));
             });
         }

@@ -1,0 +1,229 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Vendor.DriveServiceTool.Applications;
+using Vendor.DriveServiceTool.Controls;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>The file system of a drive added online in the main window, opened from its node in the project tree.</summary>
+    public class MainFileSystemTests : IClassFixture<MainFormFixture>
+    {
+        private readonly Form1 form;
+        private readonly MainDeviceTests device;
+
+        public MainFileSystemTests(MainFormFixture fixture)
+        {
+            form = fixture.Form;
+            device = new MainDeviceTests(fixture);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>The user takes a user level in the main window's level box.</summary>
+        private void Level(UserLevels level)
+        {
+            Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex = (int)level;
+        }
+
+        /// <summary>Answers the drive's password prompt for a user level with its password (parameters 90-93: the drive holds 0).</summary>
+        private static bool AnswerLevelPassword(Form dialog)
+        {
+            if (dialog.GetType().Name != "DevicePasswordPrompt") return false;
+            dialog.Controls.OfType<TextBox>().Single().Text = "0";
+            ((Button)dialog.AcceptButton).PerformClick();
+            return true;
+        }
+
+        private void Menu(string handler, IDmObject selected)
+        {
+            DmTreeView tree = Field<DmTreeView>(form, "dmTreeView_Project");
+            tree.treeView1.SelectedNode = tree.SearchNodeOf(selected);
+            typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>A drive with a firmware loader in its file system (49 bit 0), its firmware in its software update volume.</summary>
+        private static void WithFirmware(IParaDevice drive, BelsabexDevice.BelsabexDeviceStandIn standIn)
+        {
+            standIn.Set(49, 0, BitConverter.GetBytes(1u));
+            ((IDmObject)((IParaGroup)drive[0]).Parameter(49)).Update();
+            standIn.AddFile(@"\Software update\DV_MO\ServoBaseSoft\Power_Stage\stage.bin", Encoding.ASCII.GetBytes("power stage"));
+            standIn.AddFile(@"\FLASH\app\app.bin", Encoding.ASCII.GetBytes("application image"));
+        }
+
+        private static string Extract(string archive)
+        {
+            string root = archive + ".read";
+            var zip = new Vendor.DriveServiceTool.BaseTools.ZentemexZipFile(archive);
+            zip.ExtractToFolder(root);
+            zip.Close();
+            return root;
+        }
+
+        [Fact]
+        public void The_file_system_opens_from_its_tree_node_lists_the_drives_files_and_copies_a_file_to_the_drive_and_back()
+        {
+            string pc = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string file = pc, back = pc + ".back", missing = pc + ".missing";
+            File.WriteAllText(pc, "from the PC");
+            try
+            {
+                device.WithDriveOnline((drive, standIn, shown) =>
+                {
+                    standIn.AddFile(@"\FLASH\app\app.bin", Encoding.ASCII.GetBytes("application image"));
+                    // The drive's file system has its node in the project tree; a double click opens it.
+                    IDmObject fs = (drive as IDmObject).SearchFirst<IFS_System>() as IDmObject;
+                    DmTreeView tree = Field<DmTreeView>(form, "dmTreeView_Project");
+                    // The file system is an administrator's object (level 3): the user takes the global administrator's level.
+                    Level(UserLevels.GlobalAdministrator);
+                    Assert.NotNull(tree.SearchNodeOf(fs));
+                    device.DoubleClick(fs);
+                    FileSystemNodeAppli view = MainDeviceTests.AllControls(form).OfType<FileSystemNodeAppli>().Single();
+                    Field<ToolStripButton>(view, "LogIn_toolStripButton").PerformClick();
+
+                    // Its volumes in the view's tree, the folder's file in the grid.
+                    DmStaticTreeView folders = Field<DmStaticTreeView>(view, "dmStaticTreeView1");
+                    string[] volumes = folders.treeView1.Nodes[0].Nodes.Cast<TreeNode>().Select(n => ((IDmObject)n.Tag).TextId).ToArray();
+                    Assert.Contains("FLASH", volumes);
+                    IFS_Folder app = ((IFS_System)fs).Volumes.Single(v => v.TextId == "FLASH").FsFolders.Single(f => f.TextId == "app");
+                    view.SelectedObject = app;
+                    C1.Win.C1FlexGrid.C1FlexGrid files = Field<C1.Win.C1FlexGrid.C1FlexGrid>(Field<FileSystemGrid>(view, "fileSystemGrid1"), "c1FlexGrid1");
+                    Assert.Contains("app.bin", files.Rows.Cast<C1.Win.C1FlexGrid.Row>().Select(r => (r.UserData as IFS_File)?.FsName));
+
+                    // A file of the PC uploaded into the folder, and downloaded back.
+                    Field<ToolStripButton>(view, "Upload_toolStripButton").PerformClick();
+                    string onDrive = @"\FLASH\app\" + Path.GetFileName(pc);
+                    Assert.Equal("from the PC", Encoding.ASCII.GetString(standIn.GetFile(onDrive)));
+                    view.SelectedObject = (IDmObject)app.FsFiles.Single(f => f.FsName == Path.GetFileName(pc));
+                    file = back;
+                    Field<ToolStripButton>(view, "Download_toolStripButton").PerformClick();
+                    Assert.Equal("from the PC", File.ReadAllText(back));
+                    Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+
+                    // A file the drive no longer holds is refused: an error is shown, nothing is written.
+                    standIn.RemoveFile(onDrive);
+                    file = missing;
+                    Field<ToolStripButton>(view, "Download_toolStripButton").PerformClick();
+                    Assert.NotEmpty(shown.Where(w => w != "DevicePasswordPrompt"));
+                    Assert.False(File.Exists(missing) && File.ReadAllText(missing) != "");
+                }, dialog =>
+                {
+                    if (AnswerLevelPassword(dialog)) return true;
+                    if (dialog is FS_LogInDialog)
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                        return true;
+                    }
+                    return MainSettingTests.AnswerFileDialog(dialog, file);
+                });
+            }
+            finally
+            {
+                Level(UserLevels.Observer);
+                foreach (string f in new[] { pc, back, missing }) File.Delete(f);
+            }
+        }
+    
+
+        [Fact]
+        public void The_firmware_archive_of_the_drive_holds_its_firmware_package()
+        {
+            string archive = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".comfwarc");
+            bool accepted = false;
+            try
+            {
+                device.WithDriveOnline((drive, standIn, shown) =>
+                {
+                    WithFirmware(drive, standIn);
+                    // Create firmware archive (a global administrator's job) on the drive selected in the project tree.
+                    Level(UserLevels.GlobalAdministrator);
+                    Menu("createFirmwareArchiveToolStripMenuItem_Click", drive as IDmObject);
+                    Assert.True(accepted);
+                    Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+                }, dialog =>
+                {
+                    if (AnswerLevelPassword(dialog)) return true;
+                    if (dialog is FirmwareArchiveBuilderAssi_0 builder)
+                    {
+                        if (!accepted) builder.BeginInvoke((Action)(() => ((Button)builder.AcceptButton).PerformClick()));
+                        accepted = true;
+                        return true;
+                    }
+                    return MainSettingTests.AnswerFileDialog(dialog, archive);
+                });
+                // The package holds the drive's software update volume, the one that a device archive takes a package by.
+                string root = Extract(archive);
+                Assert.Equal("power stage", File.ReadAllText(Path.Combine(root, "Software update", "DV_MO", "ServoBaseSoft", "Power_Stage", "stage.bin")));
+                Assert.False(Directory.Exists(Path.Combine(root, "FLASH")));
+            }
+            finally
+            {
+                Level(UserLevels.Observer);
+                File.Delete(archive);
+                if (Directory.Exists(archive + ".read")) Directory.Delete(archive + ".read", true);
+            }
+        }
+
+        [Fact]
+        public void The_project_archive_holds_the_project_and_the_drives_device_archive()
+        {
+            string archive = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".comprjarc");
+            bool project = false, deviceStep = false;
+            try
+            {
+                device.WithDriveOnline((drive, standIn, shown) =>
+                {
+                    WithFirmware(drive, standIn);
+                    // Create project commissioning file: the project's drive from the device, without a firmware package.
+                    Menu("CreateProjectCommisioningFile_toolStripMenuItem_Click", drive as IDmObject);
+                    Assert.True(project && deviceStep);
+                    Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+                }, dialog =>
+                {
+                    if (AnswerLevelPassword(dialog)) return true;
+                    if (dialog is ProjectArchiveBuilderAssi builder)
+                    {
+                        if (!project) builder.BeginInvoke((Action)(() => ((Button)builder.Controls.Find("Ok_button", true).Single()).PerformClick()));
+                        project = true;
+                        return true;
+                    }
+                    if (dialog is DeviceArchiveBuilderAssi_0 deviceBuilder)
+                    {
+                        if (!deviceStep)
+                        {
+                            MainDeviceTests.AllControls(deviceBuilder).OfType<DeviceArchiveFragmentSelector>().First().FragmentChecked = false;
+                            deviceBuilder.BeginInvoke((Action)(() => ((Button)deviceBuilder.AcceptButton).PerformClick()));
+                        }
+                        deviceStep = true;
+                        return true;
+                    }
+                    if (dialog is CommissioningFileIntro)
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                        return true;
+                    }
+                    return MainSettingTests.AnswerFileDialog(dialog, archive);
+                });
+                // The saved project, and the drive's device archive (as its interface and channel name it) with the drive's file.
+                string root = Extract(archive);
+                Assert.True(File.Exists(Path.Combine(root, "Project", "Line." + Vendor.DriveServiceTool.Abstracts.BProject.ProjectFileExtension)));
+                string deviceArchive = Directory.GetFiles(Path.Combine(root, "Devices"), "*.comdvarc").Single();
+                Assert.Equal("application image", File.ReadAllText(Path.Combine(Extract(deviceArchive), "FLASH", "app", "app.bin")));
+            }
+            finally
+            {
+                File.Delete(archive);
+                if (Directory.Exists(archive + ".read")) Directory.Delete(archive + ".read", true);
+            }
+        }
+    }
+}
