@@ -218,10 +218,27 @@ namespace Main.Tests
                 Assert.True(File.Exists(Path.Combine(root, "Project", "Line." + Vendor.DriveServiceTool.Abstracts.BProject.ProjectFileExtension)));
                 string deviceArchive = Directory.GetFiles(Path.Combine(root, "Devices"), "*.comdvarc").Single();
                 Assert.Equal("application image", File.ReadAllText(Path.Combine(Extract(deviceArchive), "FLASH", "app", "app.bin")));
+
+                // The loader window (110) started with the project archive lists the drive's device archive in its journal.
+                string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..",
+                    "110_VendorDriveServiceToolxloaderApp", "bin", "Debug", "net48", "Vendor.DriveServiceTool.xloaderApplication.exe"));
+                string log = archive + ".log";
+                var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" \"-ld" + Path.GetDirectoryName(log) + "\" \"-lf" + Path.GetFileName(log) + "\" \"" + archive + "\"")
+                {
+                    UseShellExecute = false,
+                };
+                using (var loader = System.Diagnostics.Process.Start(start))
+                {
+                    for (int i = 0; i < 120 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++)
+                        System.Threading.Thread.Sleep(500);
+                    if (!loader.HasExited) loader.Kill();
+                }
+                Assert.Contains("Devices/" + Path.GetFileName(deviceArchive), File.ReadAllText(log));
             }
             finally
             {
                 File.Delete(archive);
+                File.Delete(archive + ".log");
                 if (Directory.Exists(archive + ".read")) Directory.Delete(archive + ".read", true);
             }
         }
