@@ -1,9 +1,11 @@
 // Written for the gap `xDeviceLoader`: the loader of the devices with a file system (the belsabex
 // devices create it), which loads firmware and settings through that file system as the generic
-// file-system loader does. The archive builders (017) ask it for the names and folders it works with.
+// file-system loader does; the setting files of an archive go to its setting handlers, as AxLoader hands
+// them. The archive builders (017) ask it for the names and folders it works with.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.Abstracts
@@ -17,6 +19,34 @@ namespace Vendor.DriveServiceTool.Abstracts
         public static string VolumeName_SoftwareUpdate { get { return AxLoader.VolumeName_SoftwareUpdate; } }
         public static string VolumeName_DeviceSetting { get { return AxLoader.VolumeName_DeviceSetting; } }
         public static string FileFlag_RestoreDeviceSetting { get { return AxLoader.FileFlag_RestoreDeviceSetting; } }
+
+        /// <summary>Raised with the setting files of a loaded archive (its device setting folder).</summary>
+        public override event IxloaderActionDelegate DoSettingDownLoad;
+
+        /// <summary>
+        /// Loads an unpacked archive: the files of its device setting folder, which is no folder of the device's file
+        /// system, go to the DoSettingDownLoad handlers (as AxLoader hands them) once the others are in the file system.
+        /// </summary>
+        public override LoaderReturnCode Load(DirectoryInfo dir, string password, IProgressView progressDevice, IProgressView progressDetails)
+        {
+            DirectoryInfo[] settingDirs = dir.GetDirectories(VolumeName_DeviceSetting, SearchOption.AllDirectories);
+            if (settingDirs.Length == 0) return base.Load(dir, password, progressDevice, progressDetails);
+            DirectoryInfo settings = new DirectoryInfo(dir.FullName + "_" + Path.GetRandomFileName());
+            settingDirs[0].MoveTo(settings.FullName);
+            try
+            {
+                LoaderReturnCode result = dir.GetFiles("*.*", SearchOption.AllDirectories).Length == 0
+                    ? LoaderReturnCode.Ok : base.Load(dir, password, progressDevice, progressDetails);
+                FileInfo[] files = settings.GetFiles("*.dmdvadj", SearchOption.AllDirectories);
+                if (result == LoaderReturnCode.Ok && files.Length > 0 && DoSettingDownLoad != null)
+                    result = DoSettingDownLoad(this, files);
+                return result;
+            }
+            finally
+            {
+                settings.Delete(true);
+            }
+        }
 
         /// <summary>Marks a folder that is to be kept although it is empty (an archive drops empty folders).</summary>
         public static void SetEmptyDirFlag(DirectoryInfo dir)

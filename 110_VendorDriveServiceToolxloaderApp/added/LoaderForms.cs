@@ -1,7 +1,8 @@
 // Written for gaps of this part: the two loader windows that Program starts (they did not come with the code;
 // their namespace is the one Program imports). Form_DeviceLoader loads a device archive (firmware and
 // settings) into the device at the given address: it opens the device through the plug-ins' communication
-// managers for the interface (over TCP/IP: the plug-in of the type the drive reports), builds the device, and runs the device's own loader on the file.
+// managers for the interface (over TCP/IP: the plug-in of the type the drive reports), builds the device, and runs the device's own loader on the file;
+// the archive's device settings go into the device unless skipped (-sc).
 // Form_ProjectLoader lists the device archives a project archive holds. Both refuse a file that does not exist.
 using System;
 using System.Collections.Generic;
@@ -15,6 +16,7 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.belsabex;
+using Vendor.DriveServiceTool.DataSet;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.xloaderApplication;
@@ -108,7 +110,7 @@ namespace Vendor.DriveServiceTool.OEM_Resources.xLoader.forms
         private readonly string deviceName;
         private readonly InterfaceType type;
         private readonly SerialPort port;
-        private readonly bool preload, postload, skipPreload, skipPostload;
+        private readonly bool skipConfig, preload, postload, skipPreload, skipPostload;
 
         public Form_DeviceLoader(string filePath, IPAddress address, uint dspRuntimeSize, string deviceName, InterfaceType type, SerialPort port,
             bool skipConfig, bool skipConfigPreload, bool preload, bool postload, bool skipPreload, bool skipPostload,
@@ -119,6 +121,7 @@ namespace Vendor.DriveServiceTool.OEM_Resources.xLoader.forms
             this.deviceName = deviceName;
             this.type = type;
             this.port = port;
+            this.skipConfig = skipConfig;
             this.preload = preload;
             this.postload = postload;
             this.skipPreload = skipPreload;
@@ -183,6 +186,8 @@ namespace Vendor.DriveServiceTool.OEM_Resources.xLoader.forms
             }
             IxLoader loader = loaderDevice.GetLoaderInstance();
             loader.ProtocolInformation += (l, d, info) => Report(info);
+            if (!skipConfig)
+                loader.DoSettingDownLoad += (l, files) => LoadSettings(device, files);
             if (preload && !skipPreload && loaderDevice.PreLoaderAction_Enabled)
                 loaderDevice.PreLoaderAction(loader);
             LoaderReturnCode result = loader.Load(new FileInfo(filePath), loaderDevice.LoaderPassword, null, null);
@@ -191,6 +196,20 @@ namespace Vendor.DriveServiceTool.OEM_Resources.xLoader.forms
             Report(string.Format(XRes.Loader_Result, Path.GetFileName(filePath), result));
             project.Online = false;
             return result;
+        }
+
+        /// <summary>Loads the archive's device settings into the device, as the setting copy does.</summary>
+        private LoaderReturnCode LoadSettings(IParaDevice device, FileInfo[] files)
+        {
+            foreach (FileInfo file in files)
+            {
+                int count = 0;
+                DeviceAdjustment adjustment = new DeviceAdjustment(file.FullName);
+                adjustment.LoadAdjustmentTo(device, ref count, DeviceAdjustment.ProtocolHeaderLine.FullFileName);
+                Report(string.Format(XRes.Loader_Setting, file.Name, count, adjustment.ResultErrorCount));
+                if (adjustment.ResultErrorCount != 0) return LoaderReturnCode.ErrorDuringLoad;
+            }
+            return LoaderReturnCode.Ok;
         }
     }
 

@@ -69,6 +69,27 @@ namespace Main.Tests
             return root;
         }
 
+        /// <summary>Runs the loader window (110) as the README starts it, with the file given; gives its journal.</summary>
+        private static string RunLoader(string file)
+        {
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..",
+                "110_VendorDriveServiceToolxloaderApp", "bin", "Debug", "net48", "Vendor.DriveServiceTool.xloaderApplication.exe"));
+            string log = file + ".log";
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" \"-ld" + Path.GetDirectoryName(log) + "\" \"-lf" + Path.GetFileName(log) + "\" \"" + file + "\"")
+            {
+                UseShellExecute = false,
+            };
+            using (var loader = System.Diagnostics.Process.Start(start))
+            {
+                for (int i = 0; i < 120 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++)
+                    System.Threading.Thread.Sleep(500);
+                if (!loader.HasExited) loader.Kill();
+            }
+            string journal = File.ReadAllText(log);
+            File.Delete(log);
+            return journal;
+        }
+
         [Fact]
         public void The_file_system_opens_from_its_tree_node_lists_the_drives_files_and_copies_a_file_to_the_drive_and_back()
         {
@@ -174,7 +195,7 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void The_project_archive_holds_the_project_and_the_drives_device_archive()
+        public void The_project_archive_holds_the_drives_device_archive_which_the_loader_window_lists()
         {
             string archive = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".comprjarc");
             bool project = false, deviceStep = false;
@@ -187,6 +208,17 @@ namespace Main.Tests
                     Menu("CreateProjectCommisioningFile_toolStripMenuItem_Click", drive as IDmObject);
                     Assert.True(project && deviceStep);
                     Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+
+                    // The saved project, and the drive's device archive (named after its interface and channel).
+                    string root = Extract(archive);
+                    Assert.True(File.Exists(Path.Combine(root, "Project", "Line." + Vendor.DriveServiceTool.Abstracts.BProject.ProjectFileExtension)));
+                    string deviceArchive = Directory.GetFiles(Path.Combine(root, "Devices"), "*.comdvarc").Single();
+
+                    Assert.Equal("application image", File.ReadAllText(Path.Combine(Extract(deviceArchive), "FLASH", "app", "app.bin")));
+                    Assert.Single(Directory.GetFiles(Path.Combine(deviceArchive + ".read", "Device setting"), "*.dmdvadj"));
+
+                    // The loader window (110) started with the project archive lists the drive's device archive.
+                    Assert.Contains("Devices/" + Path.GetFileName(deviceArchive), RunLoader(archive));
                 }, dialog =>
                 {
                     if (AnswerLevelPassword(dialog)) return true;
@@ -213,32 +245,10 @@ namespace Main.Tests
                     }
                     return MainSettingTests.AnswerFileDialog(dialog, archive);
                 });
-                // The saved project, and the drive's device archive (as its interface and channel name it) with the drive's file.
-                string root = Extract(archive);
-                Assert.True(File.Exists(Path.Combine(root, "Project", "Line." + Vendor.DriveServiceTool.Abstracts.BProject.ProjectFileExtension)));
-                string deviceArchive = Directory.GetFiles(Path.Combine(root, "Devices"), "*.comdvarc").Single();
-                Assert.Equal("application image", File.ReadAllText(Path.Combine(Extract(deviceArchive), "FLASH", "app", "app.bin")));
-
-                // The loader window (110) started with the project archive lists the drive's device archive in its journal.
-                string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..",
-                    "110_VendorDriveServiceToolxloaderApp", "bin", "Debug", "net48", "Vendor.DriveServiceTool.xloaderApplication.exe"));
-                string log = archive + ".log";
-                var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" \"-ld" + Path.GetDirectoryName(log) + "\" \"-lf" + Path.GetFileName(log) + "\" \"" + archive + "\"")
-                {
-                    UseShellExecute = false,
-                };
-                using (var loader = System.Diagnostics.Process.Start(start))
-                {
-                    for (int i = 0; i < 120 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++)
-                        System.Threading.Thread.Sleep(500);
-                    if (!loader.HasExited) loader.Kill();
-                }
-                Assert.Contains("Devices/" + Path.GetFileName(deviceArchive), File.ReadAllText(log));
             }
             finally
             {
                 File.Delete(archive);
-                File.Delete(archive + ".log");
                 if (Directory.Exists(archive + ".read")) Directory.Delete(archive + ".read", true);
             }
         }

@@ -33,6 +33,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication.Properties
         internal static string Loader_Loading { get { return ResourceManager.GetString("Loader_Loading"); } }
         internal static string Loader_NoPlugIn { get { return ResourceManager.GetString("Loader_NoPlugIn"); } }
         internal static string Loader_NoLoader { get { return ResourceManager.GetString("Loader_NoLoader"); } }
+        internal static string Loader_Setting { get { return ResourceManager.GetString("Loader_Setting"); } }
         internal static string Loader_Result { get { return ResourceManager.GetString("Loader_Result"); } }
         internal static string Loader_Close { get { return ResourceManager.GetString("Loader_Close"); } }
         internal static string Loader_ProjectEntries { get { return ResourceManager.GetString("Loader_ProjectEntries"); } }
