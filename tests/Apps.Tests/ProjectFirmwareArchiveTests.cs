@@ -8,6 +8,7 @@ using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Applications;
 using Vendor.DriveServiceTool.BaseTools;
 using Vendor.DriveServiceTool.belsabex;
+using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using BelsabexDevice;
 using Xunit;
@@ -174,6 +175,43 @@ namespace Apps.Tests
                 Assert.Equal("FW 2.1", File.ReadAllText(Path.Combine(firmware, "OMAP_Firmware", "fw.bin")));
                 Assert.Equal("BOOT 3.0", File.ReadAllText(Path.Combine(firmware, "Power_Stage", "boot.bin")));
                 Assert.False(Directory.Exists(Path.Combine(read, "FLASH", "config")));
+            });
+        }
+    
+
+        [Fact]
+        public void DeviceLoader_LoadsAnArchivesFoldersIntoTheDrive_AndHandsItsDeviceSettingToTheSettingHandlers()
+        {
+            BelsabexDeviceStandIn standIn = null;
+            OnDrive(drive =>
+            {
+                standIn = drive;
+                drive.AddFile(@"\FLASH\app\app.bin", System.Text.Encoding.ASCII.GetBytes("APP 1.0"));
+            },
+            (dir, project, dev) =>
+            {
+                // a device archive: a folder of the drive and the device setting
+                string content = Path.Combine(dir, "content");
+                Directory.CreateDirectory(Path.Combine(content, "FLASH", "app"));
+                Directory.CreateDirectory(Path.Combine(content, "Device setting"));
+                File.WriteAllText(Path.Combine(content, "FLASH", "app", "app.bin"), "APP 2.0");
+                File.WriteAllText(Path.Combine(content, "Device setting", "Axis.dmdvadj"), "setting");
+                string archive = Path.Combine(dir, "drive.comdvarc");
+                ZentemexZipFile zip = new ZentemexZipFile(archive);
+                zip.AddFolder(content, "*.*", true);
+                zip.Close();
+
+                IxLoader loader = dev.GetLoaderInstance();
+                string handed = null;
+                loader.DoSettingDownLoad += (l, files) =>
+                {
+                    handed = string.Join(",", files.Select(f => f.Name + "=" + File.ReadAllText(f.FullName)));
+                    return LoaderReturnCode.Ok;
+                };
+                Assert.Equal(LoaderReturnCode.Ok, loader.Load(new FileInfo(archive), dev.LoaderPassword, null, null));
+                Assert.Equal("APP 2.0", System.Text.Encoding.ASCII.GetString(standIn.GetFile(@"\FLASH\app\app.bin")));
+                Assert.Null(standIn.GetFile(@"\Device setting\Axis.dmdvadj"));
+                Assert.Equal("Axis.dmdvadj=setting", handed);
             });
         }
     }
