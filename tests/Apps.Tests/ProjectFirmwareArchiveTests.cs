@@ -8,6 +8,7 @@ using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Applications;
 using Vendor.DriveServiceTool.BaseTools;
 using Vendor.DriveServiceTool.belsabex;
+using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using BelsabexDevice;
 using Xunit;
@@ -140,9 +141,9 @@ namespace Apps.Tests
         {
             OnDrive(drive =>
             {
-                // the drive's firmware folders; the user replaces the boot loader by a file of his
-                drive.AddFile(@"\FLASH\firmware\fw.bin", System.Text.Encoding.ASCII.GetBytes("FW 2.1"));
-                drive.AddFile(@"\FLASH\firmware_boot\boot.bin", System.Text.Encoding.ASCII.GetBytes("BOOT 1.0"));
+                // the drive's firmware folders (its software update volume); the user replaces the power stage's by a file of his
+                drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\OMAP_Firmware\fw.bin", System.Text.Encoding.ASCII.GetBytes("FW 2.1"));
+                drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\Power_Stage\boot.bin", System.Text.Encoding.ASCII.GetBytes("BOOT 1.0"));
                 drive.AddFile(@"\FLASH\config\setup.txt", System.Text.Encoding.ASCII.GetBytes("P 100 = 42"));
             },
             (dir, project, dev) =>
@@ -159,7 +160,7 @@ namespace Apps.Tests
                 {
                     builder.Show();
                     FirmwareArchiveFragmentSelector[] folders = All(builder).OfType<FirmwareArchiveFragmentSelector>().ToArray();
-                    Assert.Equal(new[] { "firmware", "firmware_boot" }, folders.Select(f => f.FragmentName).ToArray());
+                    Assert.Equal(new[] { "OMAP_Firmware", "Power_Stage" }, folders.Select(f => f.FragmentName).ToArray());
                     Assert.Equal(FirmwareArchiveFragmentSelector.SourceType.Device, folders[0].Source);
                     folders[1].Files = new[] { boot };
                     folders[1].Source = FirmwareArchiveFragmentSelector.SourceType.File;
@@ -170,9 +171,47 @@ namespace Apps.Tests
 
                 // Read back: each firmware folder under its volume, the drive's file and the user's.
                 string read = ReadBack(archive);
-                Assert.Equal("FW 2.1", File.ReadAllText(Path.Combine(read, "FLASH", "firmware", "fw.bin")));
-                Assert.Equal("BOOT 3.0", File.ReadAllText(Path.Combine(read, "FLASH", "firmware_boot", "boot.bin")));
+                string firmware = Path.Combine(read, "Software update", "DV_MO", "ServoBaseSoft");
+                Assert.Equal("FW 2.1", File.ReadAllText(Path.Combine(firmware, "OMAP_Firmware", "fw.bin")));
+                Assert.Equal("BOOT 3.0", File.ReadAllText(Path.Combine(firmware, "Power_Stage", "boot.bin")));
                 Assert.False(Directory.Exists(Path.Combine(read, "FLASH", "config")));
+            });
+        }
+    
+
+        [Fact]
+        public void DeviceLoader_LoadsAnArchivesFoldersIntoTheDrive_AndHandsItsDeviceSettingToTheSettingHandlers()
+        {
+            BelsabexDeviceStandIn standIn = null;
+            OnDrive(drive =>
+            {
+                standIn = drive;
+                drive.AddFile(@"\FLASH\app\app.bin", System.Text.Encoding.ASCII.GetBytes("APP 1.0"));
+            },
+            (dir, project, dev) =>
+            {
+                // a device archive: a folder of the drive and the device setting
+                string content = Path.Combine(dir, "content");
+                Directory.CreateDirectory(Path.Combine(content, "FLASH", "app"));
+                Directory.CreateDirectory(Path.Combine(content, "Device setting"));
+                File.WriteAllText(Path.Combine(content, "FLASH", "app", "app.bin"), "APP 2.0");
+                File.WriteAllText(Path.Combine(content, "Device setting", "Axis.dmdvadj"), "setting");
+                string archive = Path.Combine(dir, "drive.comdvarc");
+                ZentemexZipFile zip = new ZentemexZipFile(archive);
+                zip.AddFolder(content, "*.*", true);
+                zip.Close();
+
+                IxLoader loader = dev.GetLoaderInstance();
+                string handed = null;
+                loader.DoSettingDownLoad += (l, files) =>
+                {
+                    handed = string.Join(",", files.Select(f => f.Name + "=" + File.ReadAllText(f.FullName)));
+                    return LoaderReturnCode.Ok;
+                };
+                Assert.Equal(LoaderReturnCode.Ok, loader.Load(new FileInfo(archive), dev.LoaderPassword, null, null));
+                Assert.Equal("APP 2.0", System.Text.Encoding.ASCII.GetString(standIn.GetFile(@"\FLASH\app\app.bin")));
+                Assert.Null(standIn.GetFile(@"\Device setting\Axis.dmdvadj"));
+                Assert.Equal("Axis.dmdvadj=setting", handed);
             });
         }
     }
