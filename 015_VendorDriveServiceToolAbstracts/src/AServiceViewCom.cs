@@ -520,7 +520,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                                                 // mode, a native range that reaches beyond the
                                                 // view's min/max takes precedence, and the native
                                                 // texts are used instead.
-                                                if ((subParameterRow.ValueSubstitutionKey.Length > 0) && (subParameterRow.ShowType.Equals(ShowTypes.List.ToString())))
+                                                if ((subParameterRow.ValueSubstitutionKey.Length > 0) && (showType == ShowTypes.List))
                                                 {
                                                     cunch = Convert.ToInt64(min);
                                                     sunch = Convert.ToInt64(max);
