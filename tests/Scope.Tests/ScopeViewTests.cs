@@ -60,7 +60,7 @@ namespace Scope.Tests
 
                 ChannelView[] rows = view.ChannelViews;
                 Assert.Equal(4, rows.Length);
-                Pump(() => rows[0].c0_active_checkBox.Text == "Speed" && rows[1].c0_active_checkBox.Text == "-" && rows[2].c0_active_checkBox.Text == "Current");
+                Pump(() => rows[0].c0_active_checkBox.Text == "Speed" && rows[0].c0_active_checkBox.Checked && rows[1].c0_active_checkBox.Text == "-" && rows[2].c0_active_checkBox.Text == "Current");
                 Assert.Equal("Speed", rows[0].c0_active_checkBox.Text);
                 Assert.Equal("Current", rows[2].c0_active_checkBox.Text);
                 Assert.True(rows[0].c0_active_checkBox.Checked);
