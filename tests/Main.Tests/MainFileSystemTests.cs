@@ -17,11 +17,14 @@ namespace Main.Tests
     {
         private readonly Form1 form;
         private readonly MainDeviceTests device;
+        /// <summary>The user level the window had when the test began; each test gives it back (the level is the service's, shared by every window).</summary>
+        private readonly UserLevels before;
 
         public MainFileSystemTests(MainFormFixture fixture)
         {
             form = fixture.Form;
             device = new MainDeviceTests(fixture);
+            before = (UserLevels)Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex;
         }
 
         private static T Field<T>(object owner, string name)
@@ -149,7 +152,7 @@ namespace Main.Tests
             }
             finally
             {
-                Level(UserLevels.Observer);
+                Level(before);
                 foreach (string f in new[] { pc, back, missing }) File.Delete(f);
             }
         }
@@ -188,7 +191,7 @@ namespace Main.Tests
             }
             finally
             {
-                Level(UserLevels.Observer);
+                Level(before);
                 File.Delete(archive);
                 if (Directory.Exists(archive + ".read")) Directory.Delete(archive + ".read", true);
             }
