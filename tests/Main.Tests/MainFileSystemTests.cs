@@ -24,18 +24,13 @@ namespace Main.Tests
         {
             form = fixture.Form;
             device = new MainDeviceTests(fixture);
-            before = (UserLevels)Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            before = (UserLevels)MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex;
         }
 
         /// <summary>The user takes a user level in the main window's level box.</summary>
         private void Level(UserLevels level)
         {
-            Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex = (int)level;
+            MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex = (int)level;
         }
 
         /// <summary>Answers the drive's password prompt for a user level with its password (parameters 90-93: the drive holds 0).</summary>
@@ -49,7 +44,7 @@ namespace Main.Tests
 
         private void Menu(string handler, IDmObject selected)
         {
-            DmTreeView tree = Field<DmTreeView>(form, "dmTreeView_Project");
+            DmTreeView tree = MainUser.Field<DmTreeView>(form, "dmTreeView_Project");
             tree.treeView1.SelectedNode = tree.SearchNodeOf(selected);
             typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
@@ -106,37 +101,37 @@ namespace Main.Tests
                     standIn.AddFile(@"\FLASH\app\app.bin", Encoding.ASCII.GetBytes("application image"));
                     // The drive's file system has its node in the project tree; a double click opens it.
                     IDmObject fs = (drive as IDmObject).SearchFirst<IFS_System>() as IDmObject;
-                    DmTreeView tree = Field<DmTreeView>(form, "dmTreeView_Project");
+                    DmTreeView tree = MainUser.Field<DmTreeView>(form, "dmTreeView_Project");
                     // The file system is an administrator's object (level 3): the user takes the global administrator's level.
                     Level(UserLevels.GlobalAdministrator);
                     Assert.NotNull(tree.SearchNodeOf(fs));
                     device.DoubleClick(fs);
                     FileSystemNodeAppli view = MainDeviceTests.AllControls(form).OfType<FileSystemNodeAppli>().Single();
-                    Field<ToolStripButton>(view, "LogIn_toolStripButton").PerformClick();
+                    MainUser.Field<ToolStripButton>(view, "LogIn_toolStripButton").PerformClick();
 
                     // Its volumes in the view's tree, the folder's file in the grid.
-                    DmStaticTreeView folders = Field<DmStaticTreeView>(view, "dmStaticTreeView1");
+                    DmStaticTreeView folders = MainUser.Field<DmStaticTreeView>(view, "dmStaticTreeView1");
                     string[] volumes = folders.treeView1.Nodes[0].Nodes.Cast<TreeNode>().Select(n => ((IDmObject)n.Tag).TextId).ToArray();
                     Assert.Contains("FLASH", volumes);
                     IFS_Folder app = ((IFS_System)fs).Volumes.Single(v => v.TextId == "FLASH").FsFolders.Single(f => f.TextId == "app");
                     view.SelectedObject = app;
-                    C1.Win.C1FlexGrid.C1FlexGrid files = Field<C1.Win.C1FlexGrid.C1FlexGrid>(Field<FileSystemGrid>(view, "fileSystemGrid1"), "c1FlexGrid1");
+                    C1.Win.C1FlexGrid.C1FlexGrid files = MainUser.Field<C1.Win.C1FlexGrid.C1FlexGrid>(MainUser.Field<FileSystemGrid>(view, "fileSystemGrid1"), "c1FlexGrid1");
                     Assert.Contains("app.bin", files.Rows.Cast<C1.Win.C1FlexGrid.Row>().Select(r => (r.UserData as IFS_File)?.FsName));
 
                     // A file of the PC uploaded into the folder, and downloaded back.
-                    Field<ToolStripButton>(view, "Upload_toolStripButton").PerformClick();
+                    MainUser.Field<ToolStripButton>(view, "Upload_toolStripButton").PerformClick();
                     string onDrive = @"\FLASH\app\" + Path.GetFileName(pc);
                     Assert.Equal("from the PC", Encoding.ASCII.GetString(standIn.GetFile(onDrive)));
                     view.SelectedObject = (IDmObject)app.FsFiles.Single(f => f.FsName == Path.GetFileName(pc));
                     file = back;
-                    Field<ToolStripButton>(view, "Download_toolStripButton").PerformClick();
+                    MainUser.Field<ToolStripButton>(view, "Download_toolStripButton").PerformClick();
                     Assert.Equal("from the PC", File.ReadAllText(back));
                     Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
 
                     // A file the drive no longer holds is refused: an error is shown, nothing is written.
                     standIn.RemoveFile(onDrive);
                     file = missing;
-                    Field<ToolStripButton>(view, "Download_toolStripButton").PerformClick();
+                    MainUser.Field<ToolStripButton>(view, "Download_toolStripButton").PerformClick();
                     Assert.NotEmpty(shown.Where(w => w != "DevicePasswordPrompt"));
                     Assert.False(File.Exists(missing) && File.ReadAllText(missing) != "");
                 }, dialog =>

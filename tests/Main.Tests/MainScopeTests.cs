@@ -24,11 +24,6 @@ namespace Main.Tests
             device = new MainDeviceTests(fixture);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         /// <summary>
         /// Records the stand-in's sine on channel 0 and its counter on channel 1 (trigger on the rising sine, 0.2 s) from
         /// the scope window that the project tree opens: Start on its Control tab; the record read when the scope is ready
@@ -60,7 +55,7 @@ namespace Main.Tests
                     device.DoubleClick(scope);
                     ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
                     ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
-                    Field<Button>(control, "Start_button").PerformClick();
+                    MainUser.Field<Button>(control, "Start_button").PerformClick();
                     PlotContainer plot = null;
                     for (int i = 0; i < 100 && plot == null; i++)
                     {
@@ -94,21 +89,21 @@ namespace Main.Tests
                 Assert.True(counter.Sample.All(s => s.Value >= 0));
 
                 // The plot draws, and a tooltip shows over a point of the sine.
-                C1Chart chart = Field<PlotView>(record, "plotView1").c1Chart1;
+                C1Chart chart = MainUser.Field<PlotView>(record, "plotView1").c1Chart1;
                 using (var bitmap = new System.Drawing.Bitmap(chart.Width, chart.Height)) chart.DrawToBitmap(bitmap, chart.ClientRectangle);
-                ChartDataSeries series = Field<PlotView>(record, "plotView1").Series.Cast<ChartDataSeries>().First(s => s.Label.StartsWith("Sine"));
+                ChartDataSeries series = MainUser.Field<PlotView>(record, "plotView1").Series.Cast<ChartDataSeries>().First(s => s.Label.StartsWith("Sine"));
                 int x = 0, y = 0;
                 Assert.True(chart.ChartGroups.Group0.DataCoordToCoord((double)series.X[50], (double)series.Y[50], ref x, ref y));
                 typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
 
                 // Math > FFT of the sine: its spectrum opens in the container, with its peak at the sine's 10 Hz.
-                ToolStripSplitButton math = Field<ToolStripSplitButton>(record, "toolStripSplitButton1");
+                ToolStripSplitButton math = MainUser.Field<ToolStripSplitButton>(record, "toolStripSplitButton1");
                 math.ShowDropDown();
                 math.DropDownItems.Cast<ToolStripItem>().Single(i => i.Tag is Vendor.DriveServiceTool.MathScopeFunc.MathFFTOperation).PerformClick();
                 MathDialog dialog = Application.OpenForms.OfType<MathDialog>().Last();
                 ComboBox input = (ComboBox)dialog.ComboBoxList[0];
                 input.SelectedIndex = input.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("Sine"));
-                Field<Button>(dialog, "apply").PerformClick();
+                MainUser.Field<Button>(dialog, "apply").PerformClick();
                 dialog.Close();
                 int index = 0;
                 PlotAppli spectrum = plot.GetActualPlotAppli(ref index);
