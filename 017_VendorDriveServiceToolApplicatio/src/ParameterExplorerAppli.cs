@@ -120,9 +120,9 @@ namespace Vendor.DriveServiceTool.Applications
             level = userLevel;
             this.browserParaGrid.editLevel = level;
 
-            // Uses root.Tag, so rootObj must not be null and its Tag must be an IDmObject.
-            // Otherwise this line throws.
-            this.Text = this.Text + " " + (root.Tag as IDmObject).RootPath;
+            // The title names the root's path (the object a tree node's Tag holds, as ObjectNode
+            // sets it, is the root itself); rootObj must not be null.
+            this.Text = this.Text + " " + root.RootPath;
 
             InitView();
         }

@@ -27,7 +27,6 @@ namespace Apps.Tests
             Directory.SetCurrentDirectory(Path.GetTempPath());
             IParaSet set = (IParaSet)new TestDevice().Search<IParaSet>()[0];
             set.GetParaIdDictionary()[100u][1u].AsUnsigned = 42;
-            ((IDmObject)set).Tag = set;                       // the explorer's title names the object in the root's Tag
 
             var explorer = new ParameterExplorerAppli(set, 5u);
             var paraGrid = explorer.Controls.OfType<System.Windows.Forms.Control>()
