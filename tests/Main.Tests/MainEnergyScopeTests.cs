@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using BelsabexDevice;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.DigitalScope;
+using Vendor.DriveServiceTool.IFrame;
+using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ServiceEnvironment;
+using Vendor.DriveServiceTool.Version5;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>The digital scope of the smart-energy drive added online in the main window (the drive stand-in records its own signals).</summary>
+    public class MainEnergyScopeTests : IClassFixture<MainFormFixture>
+    {
+        private readonly Form1 form;
+        private readonly MainDeviceTests tree;
+
+        public MainEnergyScopeTests(MainFormFixture fixture)
+        {
+            form = fixture.Form;
+            tree = new MainDeviceTests(fixture);
+        }
+
+        private static string Setting(string key)
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(MainEnergyScopeTests).Assembly.CodeBase).LocalPath);
+            return File.ReadAllLines(Path.Combine(dir, "device.settings")).First(l => l.StartsWith(key + "=")).Substring(key.Length + 1);
+        }
+
+        private void Call(string name, params object[] args)
+        {
+            typeof(Form1).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// The SE drive added as the user adds it ("Add device", "UDP SmartEnergy devices" at the drive's address), its scope
+        /// set to the sine (channel 0, rising-edge trigger) and the counter (channel 1) for 0.2 s, Start on the Control tab of
+        /// the scope window that the tree opens: the record read when the scope is ready opens in a plot container, no error shown.
+        /// </summary>
+        [Fact]
+        public void The_smart_energy_scope_window_records_sine_and_counter_into_a_plot()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainEnergyScopeTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
+                "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+            if (!service.PlugInManager.IsSupported(30001u))
+                Assert.True(service.PlugInManager.Add(new APlugInDefinition(Path.Combine(plugIn, "DriveServiceTool.package.xml"))));
+            var settings = form.settings;
+            bool useDefault = settings.Dir_DocumentsScope_UseDefault;
+            string dir = settings.Dir_DocumentsScope_Directory;
+            string records = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), root = records + ".project";
+            Directory.CreateDirectory(records);
+            settings.Dir_DocumentsScope_UseDefault = false;
+            settings.Dir_DocumentsScope_Directory = records;
+            string address = Setting("DeviceAddress");
+            int port = int.Parse(Setting("UdpPort"));
+            IComManager manager = service.DeviceManager.Factory_ComMan.First(m => m.SupportedDeviceFamilyName == "SmartEnergy devices");
+            using (new BelsabexDeviceStandIn(IPAddress.Parse(address), int.Parse(Setting("TcpPort")), port, 30001u, "PV master"))
+            {
+                try
+                {
+                    PlotAppli record = null;
+                    var shown = MainUser.Run(() =>
+                    {
+                        Call("CreateProject", true, "Line", "", root, true);
+                        (service.Project as IADmObject).Add(manager as IDmObject);
+                        manager.GetType().GetProperty("UDP_SERVER_PORT").SetValue(manager, port);
+                        manager.Online = true;
+                        Call("AddDeviceOnline");
+
+                        IDigitalScope scope = (manager as IDmObject).SearchFirst<IDigitalScope>();
+                        ISignal sine = scope.Signals.Array.Single(s => s.Name == "Sine");
+                        scope.Channels[0].Signal = sine;
+                        scope.Channels[0].On = true;
+                        scope.Channels[1].Signal = scope.Signals.Array.Single(s => s.Name == "Counter");
+                        scope.Channels[1].On = true;
+                        scope.Trigger.Signal = sine;
+                        scope.Trigger.Mode = DsTriggerModes.RisingEdge;
+                        scope.Time.RecordingTime = 0.2;
+
+                        tree.DoubleClick(scope);
+                        ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
+                        ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
+                        MainUser.Field<Button>(control, "Start_button").PerformClick();
+                        PlotContainer plot = null;
+                        for (int i = 0; i < 100 && plot == null; i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(100);
+                            plot = MainDeviceTests.AllControls(form).OfType<PlotContainer>().FirstOrDefault();
+                        }
+                        Assert.NotNull(plot);
+                        int index = 0;
+                        record = plot.GetActualPlotAppli(ref index);
+                    }, f =>
+                    {
+                        if (!(f is Form_SelectNetwork)) return false;
+                        f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
+                        f.Controls.OfType<TextBox>().Single().Text = address;
+                        f.DialogResult = DialogResult.OK;
+                        return true;
+                    });
+                    Assert.Equal(new[] { "Form_SelectNetwork" }, shown);
+                    Channel_type sineRecord = record.Record.Channels.Single(c => c.Signal.Name == "Sine");
+                    Assert.Equal(200, sineRecord.Sample.Length);
+                    Assert.True(sineRecord.Sample.Min(s => s.Value) <= -990 && sineRecord.Sample.Max(s => s.Value) >= 990);
+                    Assert.True(record.Record.Channels.Single(c => c.Signal.Name == "Counter").Sample.All(s => s.Value >= 0));
+                }
+                finally
+                {
+                    form.CloseProject();
+                    settings.Dir_DocumentsScope_UseDefault = useDefault;
+                    settings.Dir_DocumentsScope_Directory = dir;
+                    foreach (string d in new[] { records, root }) if (Directory.Exists(d)) Directory.Delete(d, true);
+                }
+            }
+        }
+    }
+}
