@@ -194,7 +194,7 @@ namespace Main.Tests
         public void The_wind_energy_drive_is_added_online_with_a_group_for_each_view_made_for_any_device()
         {
             // At the wind-energy channel's own port: its channel opens the drive there, whatever its interface's port.
-            using (new WindEnergyDevice.WindEnergyDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, 10001u, "PM II"))
+            using (var drive = new WindEnergyDevice.WindEnergyDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, 10001u, "PM II"))
             {
                 OnDriveOnline("WindEnergy devices", 10001u, WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, (device, shown) =>
                 {
@@ -216,6 +216,19 @@ namespace Main.Tests
                             Assert.True(AllControls(view).Any(c => c.Text == "3600"), view.GetType().FullName + " :: " + string.Join(",", AllControls(view).Select(c => c.GetType().Name + "[" + c.Text + "]")));
                             Assert.Contains("Operation", AllControls(view).Select(c => c.Text));
                         });
+
+                    // The views show labels only: a value is edited in the parameter grid of a group of no view (State); the
+                    // value entered there is written to the drive.
+                    IParaGroup state = (device as IDmObject).Search<IParaGroup>().First(g => g.TextId == "State");
+                    DoubleClick((IDmObject)state, opened =>
+                    {
+                        var grid = opened.OfType<Control>().SelectMany(AllControls).OfType<Vendor.DriveServiceTool.Controls.ParaGrid>().Single();
+                        C1.Win.C1FlexGrid.Row row = grid.c1FlexGrid1.Rows.Cast<C1.Win.C1FlexGrid.Row>().Single(r => r.UserData == state.Parameter(32)[0]);
+                        Assert.True(grid.c1FlexGrid1.StartEditing(row.Index, grid.c1FlexGrid1.Cols[Vendor.DriveServiceTool.Controls.ParaGrid.ColName_Value].Index));
+                        grid.c1FlexGrid1.Editor.Text = "3";
+                        grid.c1FlexGrid1.FinishEditing();
+                    });
+                    Assert.Equal(3u, BitConverter.ToUInt32(drive.Get(32, 0), 0));
                     Assert.True(shown.Count == 0, string.Join("\n", shown));
                 });
             }
