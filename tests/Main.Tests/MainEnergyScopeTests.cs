@@ -40,8 +40,9 @@ namespace Main.Tests
 
         /// <summary>
         /// The SE drive added as the user adds it ("Add device", "UDP SmartEnergy devices" at the drive's address), its scope
-        /// set to the sine (channel 0, rising-edge trigger) and the counter (channel 1) for 0.2 s, Start on the Control tab of
-        /// the scope window that the tree opens: the record read when the scope is ready opens in a plot container, no error shown.
+        /// set to a rising-edge trigger on the sine for 0.2 s, the sine (channel 0) and the counter (channel 1) picked on the
+        /// Channels tab of the scope window that the tree opens, through each channel's button and signal dialog, the counter's
+        /// check box clicked off and on, Start on the Control tab: the record read when the scope is ready opens in a plot container, no error shown.
         /// </summary>
         [Fact]
         public void The_smart_energy_scope_window_records_sine_and_counter_into_a_plot()
@@ -75,16 +76,23 @@ namespace Main.Tests
                         Call("AddDeviceOnline");
 
                         IDigitalScope scope = (manager as IDmObject).SearchFirst<IDigitalScope>();
-                        ISignal sine = scope.Signals.Array.Single(s => s.Name == "Sine");
-                        scope.Channels[0].Signal = sine;
-                        scope.Channels[0].On = true;
-                        scope.Channels[1].Signal = scope.Signals.Array.Single(s => s.Name == "Counter");
-                        scope.Channels[1].On = true;
-                        scope.Trigger.Signal = sine;
+                        scope.Trigger.Signal = scope.Signals.Array.Single(s => s.Name == "Sine");
                         scope.Trigger.Mode = DsTriggerModes.RisingEdge;
                         scope.Time.RecordingTime = 0.2;
 
                         tree.DoubleClick(scope);
+                        ChannelsView channels = MainDeviceTests.AllControls(form).OfType<ChannelsView>().Single();
+                        ((TabControl)channels.Parent.Parent).SelectedTab = (TabPage)channels.Parent;
+                        // Each channel's button opens the signal dialog (answered below); its check box switches the channel.
+                        foreach (ChannelView row in channels.ChannelViews.Take(2)) MainUser.Field<Button>(row, "ChannelButton").PerformClick();
+                        CheckBox counterOn = channels.ChannelViews[1].c0_active_checkBox;
+                        for (int i = 0; i < 50 && !(counterOn.Text == "Counter" && counterOn.Checked); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                        foreach (bool on in new[] { false, true })
+                        {
+                            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(counterOn, new object[] { EventArgs.Empty });
+                            Assert.Equal(on, scope.Channels[1].On);
+                        }
+                        Assert.Equal(new[] { "Sine", "Counter" }, scope.Channels.Take(2).Select(c => c.On ? c.Signal.Name : null));
                         ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
                         ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
                         MainUser.Field<Button>(control, "Start_button").PerformClick();
@@ -100,13 +108,20 @@ namespace Main.Tests
                         record = plot.GetActualPlotAppli(ref index);
                     }, f =>
                     {
+                        if (f is SignalDialog dialog)
+                        {
+                            ListBox list = MainUser.Field<ListBox>(dialog, "Signals_listBox");
+                            list.SelectedItem = list.Items.Cast<ISignal>().Single(s => s.Name == (dialog.ChannelIndex == 0 ? "Sine" : "Counter"));
+                            dialog.AcceptButton.PerformClick();
+                            return true;
+                        }
                         if (!(f is Form_SelectNetwork)) return false;
                         f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
                         f.Controls.OfType<TextBox>().Single().Text = address;
                         f.DialogResult = DialogResult.OK;
                         return true;
                     });
-                    Assert.Equal(new[] { "Form_SelectNetwork" }, shown);
+                    Assert.Equal(new[] { "Form_SelectNetwork", "SignalDialog", "SignalDialog" }, shown);
                     Channel_type sineRecord = record.Record.Channels.Single(c => c.Signal.Name == "Sine");
                     Assert.Equal(200, sineRecord.Sample.Length);
                     Assert.True(sineRecord.Sample.Min(s => s.Value) <= -990 && sineRecord.Sample.Max(s => s.Value) >= 990);
