@@ -335,7 +335,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 // opening a dialog at its parent can create folders.
                 string fName = BService.Instance.Directories.DirDataBases(30001)[0];
                 fName = System.IO.Path.Combine(fName, "SmartEnergy");
-                fName = System.IO.Path.Combine(fName, "SEmaster family");
+                fName = System.IO.Path.Combine(fName, "SEMaster family");
 
                 fName = System.IO.Path.Combine(fName, "commonsettings");
                 if (!System.IO.Directory.Exists(fName))
