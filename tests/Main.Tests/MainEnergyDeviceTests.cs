@@ -46,7 +46,7 @@ namespace Main.Tests
         /// runs job on the device. The error boxes shown meanwhile are handed to job (other dialogs are cancelled); the project
         /// is closed at the end.
         /// </summary>
-        private void OnDriveOnline(string family, uint deviceTypeId, int port, Action<IParaDevice, List<string>> job)
+        private void OnDriveOnline(string family, uint deviceTypeId, string address, int port, Action<IParaDevice, List<string>> job)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainEnergyDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
@@ -55,7 +55,6 @@ namespace Main.Tests
                 Assert.True(service.PlugInManager.Add(new APlugInDefinition(Path.Combine(plugIn, "DriveServiceTool.package.xml"))));
             var shown = new List<string>();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string address = Setting("DeviceAddress");
             IComManager manager = service.DeviceManager.Factory_ComMan.First(m => m.SupportedDeviceFamilyName == family);
             using (Timer user = new Timer { Interval = 100 })
             {
@@ -151,7 +150,7 @@ namespace Main.Tests
                 // The reactive power from a fixed reference value (GRID_RPWR_CFG 480 = 1) of 90 (499).
                 drive.Set(480, 0, BitConverter.GetBytes(1u));
                 drive.Set(499, 0, BitConverter.GetBytes(90u));
-                OnDriveOnline("SmartEnergy devices", 30001u, int.Parse(Setting("UdpPort")), (device, shown) =>
+                OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
                 {
                     Assert.True(shown.Count == 0, string.Join("\n", shown));
                     Assert.Equal("SmartEnergy", device.GetType().Name);
@@ -194,9 +193,9 @@ namespace Main.Tests
         public void The_wind_energy_drive_is_added_online_with_a_group_for_each_view_made_for_any_device()
         {
             // At the wind-energy channel's own port: its channel opens the drive there, whatever its interface's port.
-            using (var drive = new WindEnergyDevice.WindEnergyDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, 10001u, "PM II"))
+            using (var drive = new WindEnergyDevice.WindEnergyDeviceStandIn(IPAddress.Parse(Setting("WindEnergyAddress")), WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, 10001u, "PM II"))
             {
-                OnDriveOnline("WindEnergy devices", 10001u, WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, (device, shown) =>
+                OnDriveOnline("WindEnergy devices", 10001u, Setting("WindEnergyAddress"), WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort, (device, shown) =>
                 {
                     Assert.True(shown.Count == 0, string.Join("\n", shown));
                     Assert.Equal("WindEnergy", device.GetType().Name);
