@@ -3,6 +3,10 @@ using System.Runtime.Serialization;
 using SafePLC.MVVM.Model;
 using Xunit;
 
+// Mono's class loader has been seen to crash the test host when the test classes load the editor's types
+// on several threads at once, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SafePlc.Tests
 {
     // A device's configuration blocks are stored with the document by the data-contract serializer.
