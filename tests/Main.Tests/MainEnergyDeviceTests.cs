@@ -26,7 +26,7 @@ namespace Main.Tests
             form = fixture.Form;
         }
 
-        private static string Setting(string key)
+        internal static string Setting(string key)
         {
             string dir = Path.GetDirectoryName(new Uri(typeof(MainEnergyDeviceTests).Assembly.CodeBase).LocalPath);
             return File.ReadAllLines(Path.Combine(dir, "device.settings")).First(l => l.StartsWith(key + "=")).Substring(key.Length + 1);
@@ -46,7 +46,7 @@ namespace Main.Tests
         /// runs job on the device. The error boxes shown meanwhile are handed to job (other dialogs are cancelled); the project
         /// is closed at the end.
         /// </summary>
-        private void OnDriveOnline(string family, uint deviceTypeId, string address, int port, Action<IParaDevice, List<string>> job)
+        internal void OnDriveOnline(string family, uint deviceTypeId, string address, int port, Action<IParaDevice, List<string>> job)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainEnergyDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
@@ -115,7 +115,7 @@ namespace Main.Tests
         /// Opens an object of the project tree as its double click does and returns what it opened (the windows' documents,
         /// the forms of their own), which is then closed.
         /// </summary>
-        private object[] DoubleClick(IDmObject obj, Action<object[]> use = null)
+        internal object[] DoubleClick(IDmObject obj, Action<object[]> use = null)
         {
             var tree = (Vendor.DriveServiceTool.Controls.DmTreeView)Member("dmTreeView_Project");
             tree.treeView1.SelectedNode = tree.SearchNodeOf(obj);
