@@ -2,6 +2,7 @@
 // uses: plain WPF types holding panels in groups, with the calls it makes to show, hide, move them
 // and to save and restore which are closed.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -44,7 +45,8 @@ namespace DevExpress.Xpf.Docking
     {
     }
 
-    /// <summary>A group of layout items; items added or removed learn their parent group.</summary>
+    /// <summary>A group of layout items; items added or removed learn their parent group and are its
+    /// logical children (so they take its data context).</summary>
     [ContentProperty("Items")]
     public class LayoutGroup : BaseLayoutItem
     {
@@ -76,15 +78,95 @@ namespace DevExpress.Xpf.Docking
         {
             if (e.OldItems != null)
                 foreach (BaseLayoutItem item in e.OldItems)
-                    if (item.Parent == this) item.Parent = null;
+                    if (item.Parent == this)
+                    {
+                        item.Parent = null;
+                        RemoveLogicalChild(item);
+                    }
             if (e.NewItems != null)
                 foreach (BaseLayoutItem item in e.NewItems)
+                {
                     item.Parent = this;
+                    AddLogicalChild(item);
+                }
+        }
+
+        protected override IEnumerator LogicalChildren
+        {
+            get { return _items.Cast<object>().Concat(Content != null ? new[] { Content } : new object[0]).GetEnumerator(); }
         }
     }
 
+    public class DocumentPanel : LayoutPanel
+    {
+    }
+
+    /// <summary>A group of document panels; given an ItemsSource, it holds one DocumentPanel an item
+    /// (the item as its data context and content, shown by ItemContentTemplate, styled by ItemStyle).</summary>
     public class DocumentGroup : LayoutGroup
     {
+        public static readonly DependencyProperty ItemsSourceProperty =
+            DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(DocumentGroup), new PropertyMetadata(null, OnItemsSourceChanged));
+        public static readonly DependencyProperty ItemStyleProperty =
+            DependencyProperty.Register("ItemStyle", typeof(Style), typeof(DocumentGroup), new PropertyMetadata(null, OnItemSettingChanged));
+        public static readonly DependencyProperty ItemContentTemplateProperty =
+            DependencyProperty.Register("ItemContentTemplate", typeof(DataTemplate), typeof(DocumentGroup), new PropertyMetadata(null, OnItemSettingChanged));
+        public static readonly DependencyProperty SelectedTabIndexProperty =
+            DependencyProperty.Register("SelectedTabIndex", typeof(int), typeof(DocumentGroup),
+                new FrameworkPropertyMetadata(-1, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        public IEnumerable ItemsSource
+        {
+            get { return (IEnumerable)GetValue(ItemsSourceProperty); }
+            set { SetValue(ItemsSourceProperty, value); }
+        }
+
+        public Style ItemStyle
+        {
+            get { return (Style)GetValue(ItemStyleProperty); }
+            set { SetValue(ItemStyleProperty, value); }
+        }
+
+        public DataTemplate ItemContentTemplate
+        {
+            get { return (DataTemplate)GetValue(ItemContentTemplateProperty); }
+            set { SetValue(ItemContentTemplateProperty, value); }
+        }
+
+        /// <summary>The index of the shown panel among the group's items.</summary>
+        public int SelectedTabIndex
+        {
+            get { return (int)GetValue(SelectedTabIndexProperty); }
+            set { SetValue(SelectedTabIndexProperty, value); }
+        }
+
+        private static void OnItemsSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var group = (DocumentGroup)d;
+            var oldSource = e.OldValue as INotifyCollectionChanged;
+            if (oldSource != null) oldSource.CollectionChanged -= group.OnSourceCollectionChanged;
+            var newSource = e.NewValue as INotifyCollectionChanged;
+            if (newSource != null) newSource.CollectionChanged += group.OnSourceCollectionChanged;
+            group.GeneratePanels();
+        }
+
+        private static void OnItemSettingChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((DocumentGroup)d).GeneratePanels();
+        }
+
+        private void OnSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            GeneratePanels();
+        }
+
+        private void GeneratePanels()
+        {
+            if (ItemsSource == null) return;
+            foreach (var panel in Items.ToList()) Remove(panel);
+            foreach (var item in ItemsSource)
+                Items.Add(new DocumentPanel { DataContext = item, Content = item, ContentTemplate = ItemContentTemplate, Style = ItemStyle });
+        }
     }
 
     public class FloatGroup : LayoutGroup
@@ -154,7 +236,7 @@ namespace DevExpress.Xpf.Docking
         }
     }
 
-    /// <summary>Holds the layout root, auto-hide and floating groups; saves and restores which items are closed.</summary>
+    /// <summary>Holds the layout root, auto-hide and floating groups (its logical children); saves and restores which items are closed.</summary>
     [ContentProperty("LayoutRoot")]
     public class DockLayoutManager : ContentControl
     {
@@ -164,6 +246,25 @@ namespace DevExpress.Xpf.Docking
         public DockLayoutManager()
         {
             DockController = new DockController(this);
+            _autoHideGroups.CollectionChanged += OnGroupsChanged;
+            _floatGroups.CollectionChanged += OnGroupsChanged;
+        }
+
+        private void OnGroupsChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (e.OldItems != null)
+                foreach (object group in e.OldItems) RemoveLogicalChild(group);
+            if (e.NewItems != null)
+                foreach (object group in e.NewItems) AddLogicalChild(group);
+        }
+
+        protected override IEnumerator LogicalChildren
+        {
+            get
+            {
+                return _autoHideGroups.Cast<object>().Concat(_floatGroups)
+                    .Concat(Content != null ? new[] { Content } : new object[0]).GetEnumerator();
+            }
         }
 
         public DockController DockController { get; private set; }
