@@ -1,5 +1,6 @@
 // Handlers MainWindow.xaml and its constructor name and no first-commit file declares: the
-// messages the editor sends to the window, and the printer list of the print preview ribbon.
+// messages the editor sends to the window, the printer list of the print preview ribbon, and the
+// application menu's Settings and About, which open 104's settings and about windows.
 using System.Linq;
 using System.Printing;
 using System.Windows;
@@ -7,6 +8,7 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors.Settings;
 using GalaSoft.MvvmLight.Messaging;
 using SafePLC.Core;
+using SafePLCApp.MVVM.View;
 
 namespace SafePLCApp
 {
@@ -32,6 +34,16 @@ namespace SafePLCApp
           eAutoRecoveryItem.IsVisible = false;
           break;
       }
+    }
+
+    private void EventSettingsClick(object sender, ItemClickEventArgs e)
+    {
+      new SettingsView { Owner = this }.ShowDialog();
+    }
+
+    private void EventAboutClick(object sender, ItemClickEventArgs e)
+    {
+      new AboutWindow { Owner = this }.ShowDialog();
     }
 
     private void BPrintPrinter_OnLoaded(object sender, RoutedEventArgs e)
