@@ -37,6 +37,7 @@ namespace SafePLC.Core.Commands
                 _zooms = sheets.Select(t => ((SheetVM)t).Zoom).ToArray();
                 sheets.ForEach(t => ((SheetVM)t).Zoom = 0.75);
                 MainVM.IsPrintPreviewVisible = true;
+                Commands.CreatePreviewDocumentCommand.TryExecute(null);
             }
             else
             {
