@@ -212,12 +212,12 @@ namespace LorbeRex
                 }
             }
 
-            /// <summary>Where this element's module keeps its periphery (axes, analog, adder) in the image.</summary>
+            /// <summary>Where this element's module (a supervision function: its axis's module) keeps its periphery (axes, analog, adder) in the image.</summary>
             public int PeripherieByteOffset
             {
                 get
                 {
-                    Element m = MyAchsBG;
+                    Element m = MyAchsBG ?? (MyAxis != null ? MyAxis.MyAchsBG : null);
                     if (m == null || m.RecordOffset < 0) return 0;
                     if (ParentClass != null && ParentClass.CompactCase)
                         return m.RecordOffset + (int)Marshal.OffsetOf(typeof(smx_cfg.SMXAchsbaugruppe_TYP), "Peripherie");
