@@ -184,7 +184,7 @@ namespace Smx.Tests
             device.Configuration.CopyTo(cfg, 500);
             BitConverter.GetBytes((short)1000).CopyTo(cfg, 1306);
             StringBuilder pex = new StringBuilder("<PEX VendorID=\"0\">");
-            foreach (string id in new[] { "Supervision(Axis=\"0\")/SLS(Id=\"0\")/SpeedMax", "AchsBG(Id=\"0\")/Axis(Id=\"0\")/Sensor(Id=\"0\")/Resolution", "Timer(Axis=\"0\")/T1" })
+            foreach (string id in new[] { "Supervision(Axis=\"0\")/SLS(Id=\"0\")/SpeedMax", "Supervision(Axis=\"0\")/SLS(Id=\"0\")/AccMax", "AchsBG(Id=\"0\")/Axis(Id=\"0\")/MaxSpeed", "AchsBG(Id=\"0\")/Axis(Id=\"0\")/Sensor(Id=\"0\")/Resolution", "Timer(Axis=\"0\")/T1" })
                 pex.Append("<Parameter><PMT_ID>&lt;PMT/" + id.Replace("\"", "&quot;") + "&gt;</PMT_ID></Parameter>");
             pex.Append("</PEX>");
             SimplePackage.Package package = new SimplePackage.Package();
@@ -278,6 +278,41 @@ namespace Smx.Tests
                         .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["ValColumn"].Index, 0) });
                     Click(form, "recoverFromDeviceToolStripMenuItem");
                     Assert.Equal(1234.0, Shown(form, "SLS-1", "Speed limit"));
+                }, MakeProject(device));
+            }
+        }
+
+        /// <summary>Types value into the grid row of the parameter named text in node, as the grid's end of edit hands it on.</summary>
+        private static void Edit(DialogForm form, TreeNode node, string text, string value)
+        {
+            Field<TreeView>(form, "ElementstreeView").SelectedNode = node;
+            DataGridView grid = Field<DataGridView>(form, "ParametersdataGridView");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NameColumn"].Value == text);
+            row.Cells["ValColumn"].Value = value;
+            typeof(DialogForm).GetMethod("ParametersdataGridView_CellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["ValColumn"].Index, row.Index) });
+        }
+
+        [Fact]
+        public void Recover_SpeedAndAccelerationLimitsOutOfRange_AreRefusedWithAMessage_AndTheValueKept()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                RunTool(form =>
+                {
+                    Connect(form, device.SerialNumber.ToString());
+                    Click(form, "recoverFromDeviceToolStripMenuItem");
+                    TreeNodeCollection tree = Field<TreeView>(form, "ElementstreeView").Nodes;
+                    TreeNode sls = Node(tree, "SLS-1"), axis = Node(Node(tree, "AchsBG").Nodes, "Axis-1");
+                    messages.Clear();
+                    Edit(form, sls, "Speed limit", "40000");      // above the axis's maximum speed (2000)
+                    Edit(form, sls, "Acceleration limit", "-7");
+                    Edit(form, axis, "Maximum speed", "99999");
+                    Assert.Equal(3, messages.Count(m => m.Contains(" value out of limit")));
+                    Assert.Equal(1500.0, Shown(form, "SLS-1", "Speed limit"));
+                    Assert.Equal(500.0, Shown(form, "SLS-1", "Acceleration limit"));
+                    Assert.Equal(new short[] { 1500, 500 }, new[] { BitConverter.ToInt16(Device.Cfg, 1306), BitConverter.ToInt16(Device.Cfg, 1308) });
+                    Assert.Equal((short)2000, BitConverter.ToInt16(Device.Cfg, 1740));
                 }, MakeProject(device));
             }
         }
