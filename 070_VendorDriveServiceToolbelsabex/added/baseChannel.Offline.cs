@@ -52,6 +52,10 @@ namespace Vendor.DriveServiceTool.belsabex
             {
                 GetCachedParameter(dev, nativeParaList, cache, row.Id);
             }
+            // The device reads its name from its name parameter (belsaBexBaseDevice.DeviceName), whose value in the cache
+            // is the one the scan read, not the name: the name the device is made with goes into it.
+            if (nativeParaList.Parameter((uint)belsaBexChannel.BasicDeviceIdentParameter.PN_DV_DeviceName) != null)
+                ((AParaDevice)dev).DeviceName = ident.DeviceName;
             if (!silent) OnProgressCreate(100, this);
             return dev as AParaDevice;
         }

@@ -190,6 +190,21 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_smart_energy_drive_added_again_from_the_device_cache_keeps_its_name_in_the_tree()
+        {
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                // The first add writes the device cache (if an earlier run has not); the second builds the drive from it.
+                for (int session = 0; session < 2; session++)
+                    OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
+                    {
+                        var tree = (Vendor.DriveServiceTool.Controls.DmTreeView)Member("dmTreeView_Project");
+                        Assert.Contains("PV master", tree.SearchNodeOf((IDmObject)device).Text);
+                    });
+            }
+        }
+
+        [Fact]
         public void The_wind_energy_drive_is_added_online_with_a_group_for_each_view_made_for_any_device()
         {
             // At the wind-energy channel's own port: its channel opens the drive there, whatever its interface's port.
