@@ -102,7 +102,11 @@ namespace BelsabexDevice
             Set(610, 0, Encoding.ASCII.GetBytes("4711\0"));
             Set(615, 0, Encoding.ASCII.GetBytes("SE-1\0"));
             Set(1006, 0, BitConverter.GetBytes(16f));
+            // The operating time (MON_OPTIME_RAW 703), in seconds, counts on while the drive runs.
+            operatingTime = new Timer(_ => Set(703, 0, BitConverter.GetBytes(BitConverter.ToUInt32(Get(703, 0) ?? new byte[4], 0) + 1)), null, 1000, 1000);
         }
+
+        private Timer operatingTime;
 
         private readonly StandInFileSystem fileSystem;
         private readonly StandInParameters paras = new StandInParameters();
@@ -316,6 +320,7 @@ namespace BelsabexDevice
         public void Dispose()
         {
             running = false;
+            operatingTime?.Dispose();
             listener.Stop();
             udp.Close();
         }
