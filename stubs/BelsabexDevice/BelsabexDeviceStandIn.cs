@@ -291,7 +291,7 @@ namespace BelsabexDevice
             return Frame(deviceId, service, ms.ToArray());
         }
 
-        private static byte[] Frame(uint deviceId, uint service, byte[] data)
+        public static byte[] Frame(uint deviceId, uint service, byte[] data)
         {
             MemoryStream ms = new MemoryStream();
             BinaryWriter bw = new BinaryWriter(ms);

@@ -6,7 +6,9 @@
 // magic, command, 0, id, sub id and the access result; a write keeps the values. The drive holds the
 // parameters that the kernel identifies it by and names (069 ParaID) and describes them to the channel's
 // device frame scan through the belsabex drive stand-in's description interface (StandInParameters);
-// 21 read as one value is its loader state (0, in operation). A parameter it does not hold fails.
+// 21 read as one value is its loader state (0, in operation). A parameter it does not hold fails. The channel's
+// file-system telegrams (the belsabex service frames of service 3, see BelsabexDeviceStandIn) are answered by the
+// belsabex drive stand-in's file system (StandInFileSystem), its folders and files kept in memory.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +29,7 @@ namespace WindEnergyDevice
         private readonly UdpClient udp;
         private readonly StandInParameters paras = new StandInParameters { LoaderState = true };
         private readonly Dictionary<ulong, byte[]> values = new Dictionary<ulong, byte[]>();
+        private readonly StandInFileSystem fileSystem;
         private volatile bool running = true;
 
         public WindEnergyDeviceStandIn(IPAddress address, int port, uint deviceTypeID, string deviceName = "wind-energy stand-in")
@@ -58,6 +61,7 @@ namespace WindEnergyDevice
             Describe(0x2C3, "MON_OPTIME_RAW", StandInParameters.UInt32, 3600u);
             Describe(0x1B65, "PSC_ACCESS", StandInParameters.UInt32, 0u);
             Set(21, 0, new byte[4]);
+            fileSystem = new StandInFileSystem(deviceTypeID);
             udp = new UdpClient(new IPEndPoint(address, port));
             new Thread(Loop) { IsBackground = true }.Start();
         }
@@ -100,6 +104,8 @@ namespace WindEnergyDevice
         {
             BinaryReader r = new BinaryReader(new MemoryStream(request));
             if (r.ReadUInt32() != Magic) return null;
+            if (request.Length >= 24 && BitConverter.ToUInt32(request, 8) == BelsabexDeviceStandIn.ServiceFileSystem)
+                return FileSystemAnswer(request);
             int command = r.ReadInt32();
             r.ReadInt32();
             uint id = r.ReadUInt32();
@@ -153,6 +159,17 @@ namespace WindEnergyDevice
                 return null;
             }
             return ms.ToArray();
+        }
+
+        /// <summary>The answer frame to a file-system service frame (null: no answer, a frame whose length or CRCs do not match).</summary>
+        private byte[] FileSystemAnswer(byte[] frame)
+        {
+            int length = BitConverter.ToInt32(frame, 12);
+            if (length < 0 || length > frame.Length - 24 || BitConverter.ToUInt32(frame, 16) != BelsabexDeviceStandIn.Crc32(frame, 16)) return null;
+            byte[] data = new byte[length];
+            Array.Copy(frame, 24, data, 0, length);
+            if (BitConverter.ToUInt32(frame, 20) != BelsabexDeviceStandIn.Crc32(data, length)) return null;
+            return BelsabexDeviceStandIn.Frame(BitConverter.ToUInt32(frame, 4), BelsabexDeviceStandIn.ServiceFileSystem, fileSystem.Answer(data));
         }
 
         public void Dispose()

@@ -43,8 +43,8 @@ namespace Main.Tests
         /// <summary>
         /// Adds a drive online as the user does in a new project: "Add device" with the interface of the device family and the
         /// drive's address (the interface in the project at the port given: its own is the drives' fixed one), then
-        /// runs job on the device. The error boxes shown meanwhile are handed to job (other dialogs are cancelled); the project
-        /// is closed at the end.
+        /// runs job on the device. The error boxes shown meanwhile, and the errors the add put in the Messages pane, are handed
+        /// to job (other dialogs are cancelled); the project is closed at the end.
         /// </summary>
         internal void OnDriveOnline(string family, uint deviceTypeId, string address, int port, Action<IParaDevice, List<string>> job)
         {
@@ -81,7 +81,10 @@ namespace Main.Tests
                     (service.Project as IADmObject).Add(manager as IDmObject);
                     manager.GetType().GetProperty("UDP_SERVER_PORT").SetValue(manager, port);
                     manager.Online = true;
-                    Member("AddDeviceOnline");
+                    MessageCollectionAddHandler noted = m => { if (m.Type == MessageSewerage.Error || m.Type == MessageSewerage.FatalError) shown.Add(m.Description); };
+                    service.MessageCollection.MessageAdded += noted;
+                    try { Member("AddDeviceOnline"); }
+                    finally { service.MessageCollection.MessageAdded -= noted; }
                     job((manager as IDmObject).SearchFirst<IParaDevice>(), shown);
                 }
                 finally
