@@ -43,8 +43,8 @@ namespace Main.Tests
         /// <summary>
         /// Adds a drive online as the user does in a new project: "Add device" with the interface of the device family and the
         /// drive's address (the interface in the project at the port given: its own is the drives' fixed one), then
-        /// runs job on the device. The error boxes shown meanwhile are handed to job (other dialogs are cancelled); the project
-        /// is closed at the end.
+        /// runs job on the device. The error boxes shown meanwhile, and the errors the add put in the Messages pane, are handed
+        /// to job (other dialogs are cancelled); the project is closed at the end.
         /// </summary>
         internal void OnDriveOnline(string family, uint deviceTypeId, string address, int port, Action<IParaDevice, List<string>> job)
         {
@@ -81,7 +81,10 @@ namespace Main.Tests
                     (service.Project as IADmObject).Add(manager as IDmObject);
                     manager.GetType().GetProperty("UDP_SERVER_PORT").SetValue(manager, port);
                     manager.Online = true;
-                    Member("AddDeviceOnline");
+                    MessageCollectionAddHandler noted = m => { if (m.Type == MessageSewerage.Error || m.Type == MessageSewerage.FatalError) shown.Add(m.Description); };
+                    service.MessageCollection.MessageAdded += noted;
+                    try { Member("AddDeviceOnline"); }
+                    finally { service.MessageCollection.MessageAdded -= noted; }
                     job((manager as IDmObject).SearchFirst<IParaDevice>(), shown);
                 }
                 finally
@@ -186,6 +189,21 @@ namespace Main.Tests
                     Assert.Equal(95u, BitConverter.ToUInt32(drive.Get(499, 0), 0));
                     Assert.True(shown.Count == 0, string.Join("\n", shown));
                 });
+            }
+        }
+
+        [Fact]
+        public void The_smart_energy_drive_added_again_from_the_device_cache_keeps_its_name_in_the_tree()
+        {
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                // The first add writes the device cache (if an earlier run has not); the second builds the drive from it.
+                for (int session = 0; session < 2; session++)
+                    OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
+                    {
+                        var tree = (Vendor.DriveServiceTool.Controls.DmTreeView)Member("dmTreeView_Project");
+                        Assert.Contains("PV master", tree.SearchNodeOf((IDmObject)device).Text);
+                    });
             }
         }
 
