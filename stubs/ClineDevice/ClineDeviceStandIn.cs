@@ -10,7 +10,9 @@
 // with NAK and sets the "unknown parameter" bit (0x20) of the status parameter 85, which the next read of 85 clears.
 // It answers the drive's parameter script as the channel's parameter scan reads it: writing a parameter number to
 // 34 selects its description, read from 34; writing a parameter number to 35 and a value to 108 selects the value's
-// text, read from 35 (the unit texts are the value texts of 107, the menus those of 8).
+// text, read from 35 (the unit texts are the value texts of 107, the menus those of 8). The drives of the older script
+// (CDA3000) are read as the kernel's OldStyleParaScriptDetector reads them: the enquiry "30ppp" answers parameter ppp's
+// description (empty for one the drive does not hold), "61ppp" the text of ppp's value written to 108.
 // Mono's SerialPort cannot open a pseudo terminal by itself: the programs that open it are started with the
 // library ptyline.c (LD_PRELOAD=libptyline.so), which answers the modem lines and line settings a terminal refuses.
 using System;
@@ -31,6 +33,7 @@ namespace ClineDevice
 
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
         private readonly Dictionary<uint, string> descriptions = new Dictionary<uint, string>();
+        private readonly Dictionary<uint, string> oldStyleDescriptions = new Dictionary<uint, string>();
         private readonly Dictionary<uint, int> widths = new Dictionary<uint, int>();
         private readonly Dictionary<uint, string[]> valueTexts = new Dictionary<uint, string[]>();
         private uint scriptSelected, valueTextSelected;
@@ -96,6 +99,11 @@ namespace ClineDevice
                 descriptions[id] = string.Format("{0:X4}{1,-5}00{2}{3}{4:X2}{5}{6}00000000{7:X2}{8:X2}{9:X4}{10:X2}{11:X2}",
                     id, name.Length > 5 ? name.Substring(0, 5) : name, kept ? '2' : '1', type, type == ';' ? size + 1 : size, min, max,
                     ReadLevel, WriteLevel, attributes | (size > 1 && type != ';' ? 1024u : 0u), menu, kept ? 1 : 0);
+                // the older script: name, unit, memory area, type, min, max, default, write and read level (a digit each),
+                // attributes, eight characters the kernel does not read, menu, save group
+                oldStyleDescriptions[id] = string.Format("{0,-5} 00{1}{2}{3}{4}00000000{5:X1}{6:X1}{7:X4}00000000{8:X2}{9:X2}",
+                    name.Length > 5 ? name.Substring(0, 5) : name, kept ? '2' : '1', type, min, max,
+                    WriteLevel, ReadLevel, attributes | (size > 1 && type != ';' ? 1024u : 0u), menu, kept ? 1 : 0);
                 for (uint sub = 0; sub < (type == ';' ? 1 : size); sub++)
                     if (Get(id, sub) == null) Set(id, sub, new string('0', width));
             }
@@ -181,24 +189,30 @@ namespace ClineDevice
         private string Read(string code)
         {
             uint id, subId, count;
-            if (!Parse(code, out id, out subId, out count)) return null;
             string value = null;
+            if ((code.StartsWith("30") || code.StartsWith("61")) && code.Length == 5 && uint.TryParse(code.Substring(2), out id))
+                lock (values)
+                    return code[0] == '6' ? ValueTextOf(id) : oldStyleDescriptions.TryGetValue(id, out value) ? value : "";
+            if (!Parse(code, out id, out subId, out count)) return null;
             lock (values)
             {
-                string[] texts;
                 if (id == Script && descriptions.ContainsKey(scriptSelected)) value = descriptions[scriptSelected];
                 else if (id == Script) value = "";
-                else if (id == ValueText)
-                {
-                    uint number = Convert.ToUInt32(Get(ValueNumber) ?? "0", 16);
-                    value = valueTexts.TryGetValue(valueTextSelected, out texts) && number < texts.Length ? texts[number] : "-----";
-                }
+                else if (id == ValueText) value = ValueTextOf(valueTextSelected);
                 else
                     for (uint sub = subId; sub < subId + Math.Max(count, 1) && Get(id, sub) != null; sub++) value += Get(id, sub);
             }
             if (value == null) SetStatus((byte)(status | UnknownParameter));
             else if (id == StatusParameter) SetStatus(0);
             return value;
+        }
+
+        /// <summary>The text of parameter id's value that 108 holds ("-----" for none).</summary>
+        private string ValueTextOf(uint id)
+        {
+            string[] texts;
+            uint number = Convert.ToUInt32(Get(ValueNumber) ?? "0", 16);
+            return valueTexts.TryGetValue(id, out texts) && number < texts.Length ? texts[number] : "-----";
         }
 
         private bool Write(string code, string value)

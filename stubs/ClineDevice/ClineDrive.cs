@@ -117,6 +117,7 @@ namespace ClineDevice
             drive.Set(127, "0001234567");
             drive.Set(130, "Drive 1");
             drive.Set(390, "0004");                                  // power stage 4
+            if (type == 3000) drive.SetValueTexts(107, "-");        // its older script names no unit "-"
             drive.Set(394, ProductName(type) + "-04");
         }
     }

@@ -61,22 +61,23 @@ namespace Main.Tests
         }
 
         /// <summary>
-        /// Adds the drive online as the user does, runs job on it, then closes the project; windows shown meanwhile (errors) are
-        /// closed and returned, but for those that dialog takes (the user's answer: true when it took the window).
+        /// Adds the drive (of the type) online as the user does, runs job on it, then closes the project; windows shown meanwhile
+        /// (errors) are closed and returned, but for those that dialog takes (the user's answer: true when it took the window).
         /// </summary>
-        private List<string> OnDrive(Action<ClineDeviceStandIn> prepare, Action<ClineDeviceStandIn, IParaDevice, List<string>> job, Func<Form, bool> dialog = null)
+        private List<string> OnDrive(Action<ClineDeviceStandIn> prepare, Action<ClineDeviceStandIn, IParaDevice, List<string>> job, Func<Form, bool> dialog = null,
+            uint type = Type)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             Views();
             // the drive's parameter description as the scan reads it now, not from the cache of an earlier run
-            foreach (string cache in Directory.GetFiles(service.Directories.DirDeviceRepository, Type + "_*")) File.Delete(cache);
+            foreach (string cache in Directory.GetFiles(service.Directories.DirDeviceRepository, type + "_*")) File.Delete(cache);
             var shown = new List<string>();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             int port = int.Parse(Setting("ClinePort"));
             using (var drive = new ClineDeviceStandIn(port))
             using (Timer user = new Timer { Interval = 100 })
             {
-                ClineDrive.Describe(drive, (ushort)Type);
+                ClineDrive.Describe(drive, (ushort)type);
                 prepare?.Invoke(drive);
                 IComManager manager = service.DeviceManager.Factory_USBSIOComMan.First(m => m.GetType() == typeof(Vendor.DriveServiceTool.cline.RS232));
                 user.Tick += (s, e) =>
@@ -160,22 +161,24 @@ namespace Main.Tests
             return Find<T>(root).Single(c => c.Name == name);
         }
 
-        [Fact]
-        public void The_cline_drive_is_added_online_over_its_serial_port_with_a_group_for_each_view_of_its_type()
+        /// <summary>The CDB2000 (its kernel reads the drive's parameter script through 34/35) and the CDA3000 (the older script, "30ppp"/"61ppp").</summary>
+        [Theory]
+        [InlineData(Type, "CDB2000")]
+        [InlineData(3000u, "CDA3000")]
+        public void The_cline_drive_is_added_online_over_its_serial_port_with_a_group_for_each_view_of_its_type(uint type, string kernel)
         {
             List<string> shown = OnDrive(null, (drive, device, errors) =>
             {
-                Assert.Equal("CDB2000", device.GetType().Name);
+                Assert.Equal(kernel, device.GetType().Name);
                 Assert.True(device.Online);
-                Assert.Equal(Type, device.DeviceIdentification.DeviceID);
+                Assert.Equal(type, device.DeviceIdentification.DeviceID);
                 Assert.Same(device, BService.Instance.Project.ActualDevice);
                 // the tree lists the views of the type's parameter view file, each opening its view
-                string file = Directory.GetFiles(Path.Combine(PlugIn, "firmdata", "ParaViews", Type.ToString()), "*.dmpview").Single();
+                string file = Directory.GetFiles(Path.Combine(PlugIn, "firmdata", "ParaViews", type.ToString()), "*.dmpview").Single();
                 var inFile = System.Xml.Linq.XDocument.Load(file).Descendants("DialogGuid").Select(g => (string)g).Where(g => g != "").Select(g => new Guid(g));
                 Assert.Equal(inFile.OrderBy(g => g), ViewGroups(device).Keys.OrderBy(g => g));
                 Assert.All(ViewGroups(device).Keys, g => Assert.NotNull(Views().GetType(g)));
-                Assert.Contains("CDx_ManualMode_CDB2000", ViewGroups(device).Keys.Select(g => Views().GetType(g).Name));
-            });
+            }, type: type);
             Assert.Empty(shown);
         }
 
