@@ -117,6 +117,8 @@ namespace ClineDevice
             drive.Set(127, "0001234567");
             drive.Set(130, "Drive 1");
             drive.Set(390, "0004");                                  // power stage 4
+            // powered and free of errors: ready to switch on (the CDA3000 and CDD3000 hold their state from bit 12 on)
+            drive.SetUInt16(403, (ushort)(type == 13000 ? 3 : 0x2000));
             if (type == 3000) drive.SetValueTexts(107, "-");        // its older script names no unit "-"
             drive.Set(394, ProductName(type) + "-04");
         }

@@ -237,7 +237,11 @@ namespace Main.Tests
             {
                 Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_ManualMode_CDB2000"));
                 Assert.Equal("4500", Find<Label>(view, "MaxSpeed_label").Text);
-                Find<Button>(view, "ManualMode_Start_button").PerformClick();
+                // the drive reports itself ready to switch on: the view's poll (each second) keeps Start enabled
+                for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; ) Application.DoEvents();
+                Button manualStart = Find<Button>(view, "ManualMode_Start_button");
+                Assert.True(manualStart.Enabled);
+                manualStart.PerformClick();
                 Assert.Equal("000A", drive.Get(84));                               // watchdog on
                 Find<SubParaTrackBar>(view, "trackBar_Speed").ShowValue(true);
                 Find<Button>(view, "arrowRightSpeed_button").PerformClick();       // full speed right
