@@ -3,12 +3,16 @@
  * A pseudo terminal is no serial line:
  * - it has no modem lines: TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC fail with ENOTTY (Mono sets DTR and RTS on open).
  *   Where the terminal refuses them, the library answers them and keeps the bits of each descriptor.
+ * - it has no UART: TIOCGSERIAL/TIOCSSERIAL fail with ENOTTY (Mono sets a baud rate that termios does not name,
+ *   e.g. 28800, through the UART's custom divisor). The library answers them as the modem lines, keeping the
+ *   serial settings of each descriptor.
  * - it holds 8 data bits and no parity whatever is asked (the kernel sets them back); the C library reads the line
  *   back after setting it and refuses the setting (EINVAL) when character size or parity differ. Where a pseudo
  *   terminal refuses them so, the library sets the line again with the character size and parity it holds. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
+#include <linux/serial.h>
 #include <stdarg.h>
 #include <string.h>
 #include <sys/ioctl.h>
@@ -19,6 +23,7 @@
 #define MAX_FD 1024
 
 static int lines[MAX_FD];
+static struct serial_struct serials[MAX_FD];
 
 EXPORT int ioctl(int fd, unsigned long request, ...)
 {
@@ -37,6 +42,8 @@ EXPORT int ioctl(int fd, unsigned long request, ...)
     case TIOCMSET: lines[fd] = *bits; return 0;
     case TIOCMBIS: lines[fd] |= *bits; return 0;
     case TIOCMBIC: lines[fd] &= ~*bits; return 0;
+    case TIOCGSERIAL: *(struct serial_struct *)arg = serials[fd]; return 0;
+    case TIOCSSERIAL: serials[fd] = *(struct serial_struct *)arg; return 0;
     }
     errno = ENOTTY;
     return result;

@@ -61,11 +61,12 @@ namespace Main.Tests
         }
 
         /// <summary>
-        /// Adds the drive (of the type) online as the user does, runs job on it, then closes the project; windows shown meanwhile
-        /// (errors) are closed and returned, but for those that dialog takes (the user's answer: true when it took the window).
+        /// Adds the drive (of the type, at the bus address) online as the user does, runs job on it (none: no drive is added),
+        /// then closes the project; windows shown meanwhile (errors) are closed and returned, but for those that dialog takes
+        /// (the user's answer: true when it took the window).
         /// </summary>
         private List<string> OnDrive(Action<ClineDeviceStandIn> prepare, Action<ClineDeviceStandIn, IParaDevice, List<string>> job, Func<Form, bool> dialog = null,
-            uint type = Type)
+            uint type = Type, uint address = 0)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             Views();
@@ -74,7 +75,7 @@ namespace Main.Tests
             var shown = new List<string>();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             int port = int.Parse(Setting("ClinePort"));
-            using (var drive = new ClineDeviceStandIn(port))
+            using (var drive = new ClineDeviceStandIn(port, address))
             using (Timer user = new Timer { Interval = 100 })
             {
                 ClineDrive.Describe(drive, (ushort)type);
@@ -102,8 +103,9 @@ namespace Main.Tests
                     Member("CreateProject", true, "Line", "", root, true);
                     Member("AddDeviceOnline");
                     IParaDevice device = service.Project.Devices.SingleOrDefault();
-                    Assert.True(device != null, string.Join("\n", shown));
-                    job(drive, device, shown);
+                    Assert.True(device != null || job == null, string.Join("\n", shown));
+                    if (job == null) Assert.Null(device);
+                    else job(drive, device, shown);
                 }
                 finally
                 {
@@ -180,6 +182,15 @@ namespace Main.Tests
                 Assert.All(ViewGroups(device).Keys, g => Assert.NotNull(Views().GetType(g)));
             }, type: type);
             Assert.Empty(shown);
+        }
+
+        /// <summary>A port where no drive answers (the drive on the line listens at another bus address): the program's own refusal, once.</summary>
+        [Fact]
+        public void A_port_without_a_drive_is_refused_with_one_message()
+        {
+            List<string> shown = OnDrive(null, null, address: 5);
+            Assert.Single(shown);
+            Assert.Contains("No device was found.", shown[0]);
         }
 
         /// <summary>Every view the tree lists opens from its group with no error box.</summary>
