@@ -62,6 +62,14 @@ namespace Vendor.DriveServiceTool.Interfaces
     [XmlType(Namespace = "http://tempuri.org/DigitalScopeRecord.xsd")]
     public partial class Channel_type
     {
+        // The record format's defaults: no colour of its own (the plot's palette gives one), a line 1 wide;
+        // a record file without these elements reads them.
+        public Channel_type()
+        {
+            SignalColor = (int)Interfaces.SignalColor.UndefinedColor;
+            Thickness = (int)SignalThickness.DefaultOne;
+        }
+
         public int Id { get; set; }
         public bool On { get; set; }
         public bool RightAxis { get; set; }

@@ -52,10 +52,7 @@ namespace Main.Tests
                     scope.Trigger.Mode = DsTriggerModes.RisingEdge;
                     scope.Time.RecordingTime = 0.2;
 
-                    device.DoubleClick(scope);
-                    ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
-                    ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
-                    MainUser.Field<Button>(control, "Start_button").PerformClick();
+                    Start(scope);
                     PlotContainer plot = null;
                     for (int i = 0; i < 100 && plot == null; i++)
                     {
@@ -77,6 +74,16 @@ namespace Main.Tests
             }
         }
 
+        /// <summary>Opens the scope window from the project tree and clicks Start on its Control tab.</summary>
+        private ControlView Start(IDigitalScope scope)
+        {
+            device.DoubleClick(scope);
+            ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
+            ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
+            MainUser.Field<Button>(control, "Start_button").PerformClick();
+            return control;
+        }
+
         [Fact]
         public void The_scope_window_records_sine_and_counter_into_a_plot_and_the_math_menu_gives_the_sines_spectrum()
         {
@@ -88,10 +95,20 @@ namespace Main.Tests
                 Assert.True(sine.Sample.Min(s => s.Value) <= -990 && sine.Sample.Max(s => s.Value) >= 990);
                 Assert.True(counter.Sample.All(s => s.Value >= 0));
 
-                // The plot draws, and a tooltip shows over a point of the sine.
-                C1Chart chart = MainUser.Field<PlotView>(record, "plotView1").c1Chart1;
-                using (var bitmap = new System.Drawing.Bitmap(chart.Width, chart.Height)) chart.DrawToBitmap(bitmap, chart.ClientRectangle);
-                ChartDataSeries series = MainUser.Field<PlotView>(record, "plotView1").Series.Cast<ChartDataSeries>().First(s => s.Label.StartsWith("Sine"));
+                // The plot draws each curve 1 wide in its palette colour (the record leaves the colour to the plot), and a
+                // tooltip shows over a point of the sine.
+                PlotView view = MainUser.Field<PlotView>(record, "plotView1");
+                C1Chart chart = view.c1Chart1;
+                using (var bitmap = new System.Drawing.Bitmap(chart.Width, chart.Height))
+                {
+                    chart.DrawToBitmap(bitmap, chart.ClientRectangle);
+                    foreach (ChartDataSeries curve in view.Series)
+                    {
+                        Assert.Equal(new[] { view.PlotColors[((Channel_type)curve.Tag).Id].ToArgb(), 1 }, new[] { curve.LineStyle.Color.ToArgb(), curve.LineStyle.Thickness });
+                        Assert.Contains(Enumerable.Range(0, chart.Width * chart.Height), i => bitmap.GetPixel(i % chart.Width, i / chart.Width).ToArgb() == curve.LineStyle.Color.ToArgb());
+                    }
+                }
+                ChartDataSeries series = view.Series.Cast<ChartDataSeries>().First(s => s.Label.StartsWith("Sine"));
                 int x = 0, y = 0;
                 Assert.True(chart.ChartGroups.Group0.DataCoordToCoord((double)series.X[50], (double)series.Y[50], ref x, ref y));
                 typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
