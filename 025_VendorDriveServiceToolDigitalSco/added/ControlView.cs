@@ -4,6 +4,7 @@
 // folder, and opened in a plot container.
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.IFrame;
@@ -36,11 +37,17 @@ namespace Vendor.DriveServiceTool.DigitalScope
 
         /// <summary>
         /// Reads the last record of the device into a new record file in the scope documents folder,
-        /// named after the device and the time, and opens it in a plot container.
+        /// named after the device and the time, and opens it in a plot container. With no channel on
+        /// the record would be empty: none is read.
         /// </summary>
         public void ReadRecord()
         {
             scope.Update();
+            if (!scope.Channels.Any(c => c.On))
+            {
+                BService.Instance.MessageCollection.AddInformation("No channel is on: no record is read.", scope);
+                return;
+            }
             IParaDevice device = scope.SearchBackward<IParaDevice>();
             IBaseService service = (IBaseService)BService.Instance;
             string name = service.Directories.ConvertToFileName(string.Format("{0} {1:yyyy.MM.dd HH_mm_ss}", device, DateTime.Now));

@@ -131,6 +131,27 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Start_with_no_channel_on_opens_no_plot_and_the_drive_stays_online()
+        {
+            device.WithDriveOnline((drive, standIn, shown) =>
+            {
+                IDigitalScope scope = (drive as IDmObject).SearchFirst<IDigitalScope>();
+                foreach (IDsChannel channel in scope.Channels) channel.On = false;
+                ControlView control = Start(scope);
+                // Once the scope is ready, the view takes its record (started goes back to false).
+                for (int i = 0; i < 100 && MainUser.Field<bool>(control, "started"); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.False(MainUser.Field<bool>(control, "started"));
+                Assert.Empty(MainDeviceTests.AllControls(form).OfType<PlotContainer>());
+                Assert.True(drive.Online);
+                Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+            });
+        }
+
+        [Fact]
         public void A_recorded_plot_is_saved_as_CSV_and_as_Excel()
         {
             string target = null;
