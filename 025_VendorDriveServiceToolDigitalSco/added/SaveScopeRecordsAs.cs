@@ -31,7 +31,9 @@ namespace Vendor.DriveServiceTool.DigitalScope
             body.Controls.AddRange(new Control[] { path, browse, format });
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 32 };
             Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            // OK needs the folder to save in.
+            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Enabled = false };
+            path.TextChanged += (s, e) => ok.Enabled = path.Text.Trim().Length > 0;
             buttons.Controls.Add(cancel);
             buttons.Controls.Add(ok);
             Controls.Add(body);

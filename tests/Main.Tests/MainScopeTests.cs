@@ -152,6 +152,23 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Save_as_takes_no_OK_before_a_folder_is_given()
+        {
+            bool? closedByOk = null;
+            WithRecordPlotted((plot, record) => MainUser.Click(MainUser.Item(form, "speichernunterToolStripMenuItem"), f => true), dialog =>
+            {
+                // The user clicks OK in the container's "Save as" dialog with no folder chosen, then Cancel.
+                SaveScopeRecordsAs saveAs = dialog as SaveScopeRecordsAs;
+                if (saveAs == null) return false;
+                ((Button)saveAs.AcceptButton).PerformClick();
+                closedByOk = saveAs.DialogResult == DialogResult.OK;
+                saveAs.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+            Assert.False(closedByOk);
+        }
+
+        [Fact]
         public void A_recorded_plot_is_saved_as_CSV_and_as_Excel()
         {
             string target = null;
