@@ -1,6 +1,6 @@
 // Stand-in for a belsabex drive's file system service, part of the drive stand-in: the commands of the
 // belsabex file system (version, user, quit, pwd, cd, dir, DirMore, status, open, Read, Write, close,
-// mkDir, delFile, maxDataLen, setTime, and the x2 drives' ServiceStatus and ServiceStatusText) on folders and
+// mkDir, delFile, maxDataLen, setTime, getTime, and the x2 drives' ServiceStatus and ServiceStatusText) on folders and
 // files kept in memory. The belsabex drives pad the command text and the argument frames to 2 bytes, count the
 // arguments in a UInt16 and give their version as a text; the x2 (SOC) drives (device types 20100-20299) pad to
 // 4 bytes, count in a UInt32 and give their version binary: three UInt16 (product, build, revision). Argument frames: start code 0x335AA719,
@@ -124,6 +124,8 @@ namespace BelsabexDevice
                     case "user": loggedIn = true; break;
                     case "quit": loggedIn = false; break;
                     case "settime": break;
+                    // its clock, month.day.year hour:minute:second as setTime writes it
+                    case "gettime": DateTime now = DateTime.Now; ret.Add(string.Format("{0}.{1}.{2} {3}:{4}:{5}", now.Month, now.Day, now.Year, now.Hour, now.Minute, now.Second)); break;
                     // the x2 drives' service state: 2 while a user is logged in (the tool then waits), 0 else
                     case "servicestatus": ret.Add(loggedIn ? 2 : 0); break;
                     case "servicestatustext": ret.Add(loggedIn ? "User logged in" : "Ready"); break;
