@@ -327,9 +327,9 @@ namespace Vendor.DriveServiceTool.xloaderApplication
                                                                                         // before the help dialog appears.
                                                                                         parsingError = true;
                                                                                         if (useGui)
-                                                                                            MessageBox.Show(String.Format(Properties.Resources.Console_InvalidOption, locarg), "Loader error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                                                                            MessageBox.Show(String.Format(Properties.Resources.Console_InvalidOption, arg), "Loader error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                                                                         else
-                                                                                            Console.WriteLine(String.Format(Properties.Resources.Console_InvalidOption, locarg));
+                                                                                            Console.WriteLine(String.Format(Properties.Resources.Console_InvalidOption, arg));
                                                                                         
                                                                                     }
             }
