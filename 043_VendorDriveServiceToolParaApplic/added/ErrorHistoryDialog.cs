@@ -8,7 +8,7 @@ using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.ParaApplications
 {
-    /// <summary>Lists the error history of a device: number, time, error id, text and remedy.</summary>
+    /// <summary>Lists the error history of a device: number, time, error id, cause and remedy.</summary>
     public class ErrorHistoryDialog : Form
     {
         private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, Name = "errors_listView" };
@@ -20,7 +20,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
             Text = "Error history - " + device.TextId;
             Size = new Size(720, 360);
             StartPosition = FormStartPosition.CenterParent;
-            foreach (string column in new[] { "No.", "Time", "Error", "Text", "Remedy" }) list.Columns.Add(column, column == "Text" || column == "Remedy" ? 220 : 70);
+            foreach (string column in new[] { "No.", "Time", "Error", "Cause", "Remedy" }) list.Columns.Add(column, column == "Cause" || column == "Remedy" ? 220 : 70);
             Controls.Add(list);
             Controls.Add(close);
             AcceptButton = CancelButton = close;
@@ -28,7 +28,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
             for (int i = 0; i < history.Length; i++)
             {
                 IDeviceError error = history[i];
-                list.Items.Add(new ListViewItem(new[] { (i + 1).ToString(), error.Time, error.Id + "." + error.SubId, error.Text, error.Remedy }) { Tag = error });
+                list.Items.Add(new ListViewItem(new[] { (i + 1).ToString(), error.Time, error.Id + "." + error.SubId, error.Description, error.Remedy }) { Tag = error });
             }
         }
     }

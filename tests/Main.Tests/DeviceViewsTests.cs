@@ -297,7 +297,7 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
-        /// <summary>The PSU's state view opens its error memory, which lists the errors the drive holds.</summary>
+        /// <summary>The PSU's state view opens its error memory, which lists the errors the drive holds with their causes.</summary>
         [Fact]
         public void The_error_memory_lists_the_drives_errors()
         {
@@ -323,7 +323,7 @@ namespace Main.Tests
             });
             Assert.Empty(shown);
             Assert.Equal(BelsabexDeviceStandIn.ErrorEntries, (uint)listed.Length);
-            Assert.True(listed.Any(e => e.StartsWith("5.1|") && e.EndsWith("|Check the motor cable")), string.Join("; ", listed));
+            Assert.Contains("5.1|Overcurrent|Check the motor cable", listed);
         }
     }
 }

@@ -21,9 +21,17 @@ namespace ParaControls.Tests
             return set;
         }
 
+        /// <summary>An error whose cause is its description, as the drives' errors give it.</summary>
+        private class ErrorWithCause : EmptyDeviceError
+        {
+            private readonly string cause;
+            public ErrorWithCause(uint id, uint subId, string cause) : base(id, subId) { this.cause = cause; }
+            public override string Description => cause;
+        }
+
         private class DeviceWithErrors : TestDevice
         {
-            public override IDeviceError[] ErrorHistory => new IDeviceError[] { new EmptyDeviceError(12, 3, "Overcurrent"), new EmptyDeviceError(5, 1, "Undervoltage") };
+            public override IDeviceError[] ErrorHistory => new IDeviceError[] { new ErrorWithCause(12, 3, "Overcurrent"), new ErrorWithCause(5, 1, "Undervoltage") };
         }
 
         [Fact]
