@@ -327,7 +327,7 @@ namespace C1.Win.C1FlexGrid
             HitTestTypeEnum type = hitRow < 0 || hitCol < 0 ? HitTestTypeEnum.None
                 : hitRow < Rows.Fixed ? HitTestTypeEnum.ColumnHeader
                 : hitCol < Cols.Fixed ? HitTestTypeEnum.RowHeader : HitTestTypeEnum.Cell;
-            if (type == HitTestTypeEnum.Cell && hitCol == Tree.Column && Rows[hitRow].IsNode
+            if ((type == HitTestTypeEnum.Cell || type == HitTestTypeEnum.RowHeader) && hitCol == Tree.Column && Rows[hitRow].IsNode
                 && x < ColumnLeft(hitCol) + (Rows[hitRow].Node.Level + 1) * Tree.Indent)
                 type = HitTestTypeEnum.OutlineTree;
             return new HitTestInfo(hitRow, hitCol, type, new Point(x, y));

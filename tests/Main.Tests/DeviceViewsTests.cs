@@ -325,5 +325,30 @@ namespace Main.Tests
             Assert.Equal(BelsabexDeviceStandIn.ErrorEntries, (uint)listed.Length);
             Assert.Contains("5.1|Overcurrent|Check the motor cable", listed);
         }
+
+        /// <summary>The safety drive's state view opens the drive's error history (the group of its error stack) with its button.</summary>
+        [Fact]
+        public void The_safety_state_views_error_history_button_opens_the_drives_error_history()
+        {
+            List<string> shown = OnDrive(20005, drive => drive.Set(31, 9, System.Text.Encoding.ASCII.GetBytes("Overcurrent\0")), (drive, device, errors) =>
+            {
+                var state = ViewGroups(device).Single(g => g.Value.TextId == "Safety_ComplexDeviceState");
+                ((IRegisterService)BService.Instance).EditObject(state.Value);
+                Application.DoEvents();
+                Control view = Open(((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(20005u)[0].DialogManager).GetType(state.Key));
+                Find<CallParaAppli_Button>(view).Single().Button.PerformClick();
+                Application.DoEvents();
+                var history = (NaviParaGridAppli)Open(typeof(NaviParaGridAppli));
+                Assert.NotNull(history);
+                Assert.Equal("ErrorHistory", history.LinkObject.TextId);
+                var grid = Find<Vendor.DriveServiceTool.Controls.ParaGrid>(history).Single().c1FlexGrid1;
+                Func<bool> causeShown = () => grid.Rows.Cast<C1.Win.C1FlexGrid.Row>().Any(r => r[Vendor.DriveServiceTool.Controls.ParaGrid.ColName_Value] as string == "Overcurrent");
+                for (int i = 0; i < 50 && !causeShown(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.True(causeShown());
+                Assert.Empty(errors);
+                foreach (IRegister register in ((IRegisterService)BService.Instance).RegisterHandler.Registers.ToArray()) register.Close();
+            });
+            Assert.Empty(shown);
+        }
     }
 }
