@@ -118,6 +118,12 @@ namespace Vendor.DriveServiceTool.ParaApplications
         /// <summary>The object the application was opened for.</summary>
         protected IDmObject Group => base.LinkObject;
 
+        /// <summary>
+        /// The window's name: the object's, as the frame names the window of an object it opens (AApplication.MakeShortName)
+        /// and looks for when the object is opened again.
+        /// </summary>
+        protected override string shortName => Group?.ToString() ?? base.shortName;
+
         /// <summary>An application opened for an object can be shown (the frame shows no application without one).</summary>
         public override bool Valid => Group != null;
 
