@@ -55,7 +55,7 @@ namespace Vendor.DriveServiceTool.Version5
         }
     }
 
-    /// <summary>Name, introduction and folder of a new project (or of the project saved under a new name).</summary>
+    /// <summary>Name, introduction and folder of a new project (or of the project saved under a new name); the folder offered is the projects folder.</summary>
     public class NewProjectForm : FieldsDialog
     {
         private readonly TextBox name, intro, directory;
@@ -70,6 +70,7 @@ namespace Vendor.DriveServiceTool.Version5
             name = AddField("Name");
             intro = AddField("Introduction");
             directory = AddField("Directory");
+            directory.Text = BService.Instance.Directories.DirProjects;
             AddButton("Cancel", DialogResult.Cancel);
             Button ok = AddButton("OK", DialogResult.None);
             AcceptButton = ok;

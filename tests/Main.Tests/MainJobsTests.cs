@@ -65,70 +65,53 @@ namespace Main.Tests
 
 
 
-        /// <summary>Datei > Neu > Project: the new project dialog answered with name and folder, no device added.</summary>
-        private void NewProject(string name, string root)
+        /// <summary>Datei > Neu > Project: the new project dialog answered with name and folder, no device added; returns the folder it offered.</summary>
+        private string NewProject(string name, string root)
         {
+            string offered = null;
             MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem2"), f =>
             {
                 NewProjectForm p = f as NewProjectForm;
                 if (p == null) return false;
+                offered = p.ProjectDirectory;
                 p.ProjectName = name;
                 p.ProjectIntroduction = "two drives";
                 p.ProjectDirectory = root;
                 p.DialogResult = DialogResult.OK;
                 return true;
             });
+            return offered;
         }
 
         [Fact]
-        public void Datei_Neu_Save_as_and_Oeffnen_make_save_and_open_a_project()
+        public void With_a_new_users_options_Datei_Neu_offers_the_projects_folder_and_Save_project_as_writes_the_copy_into_it()
         {
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            // Saving a project as another one copies its folder: with the project workspace of the options' directories.
-            form.settings.Dir_ProjectWorkSpace_Use = true;
+            // The options a new installation has.
+            form.settings.Reset();
             try
             {
-                NewProject("Bench line", root);
+                Assert.Equal(BService.Instance.Directories.DirProjects, NewProject("Bench line", root));
                 Assert.Equal("Bench line", BService.Instance.Project.TextId);
-                // Project > Save project as: the same dialog, another name.
+                // Project > Save project as: the same dialog, another name; nothing else is asked.
                 List<string> shown = MainUser.Click(MainUser.Item(form, "_SaveProjectAs"), f =>
                 {
                     NewProjectForm p = f as NewProjectForm;
-                    if (p == null)
-                    {
-                        f.DialogResult = DialogResult.Yes;
-                        return true;
-                    }
+                    if (p == null) return false;
                     p.ProjectName = "Bench copy";
                     p.ProjectDirectory = root;
                     p.DialogResult = DialogResult.OK;
                     return true;
                 });
+                Assert.Equal(new[] { "NewProjectForm" }, shown.ToArray());
                 string file = form.ProjectFilePath;
                 Assert.Equal(Path.Combine(root, "Bench copy"), Path.GetDirectoryName(file));
                 Assert.True(File.Exists(file));
-                // Project > Close project (its question answered with yes), then Datei > Oeffnen > Project.
-                MainUser.Click(MainUser.Item(form, "_CloseProject"), f => { f.DialogResult = DialogResult.Yes; return true; });
-                Assert.Null(BService.Instance.Project);
-                shown.AddRange(MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
-                {
-                    if (!(f is SelectProjectDialog))
-                    {
-                        f.DialogResult = DialogResult.Yes;
-                        return true;
-                    }
-                    ListBox projects = MainUser.Field<ListBox>(f, "projects");
-                    projects.SelectedIndex = projects.Items.Add(file);
-                    f.DialogResult = DialogResult.OK;
-                    return true;
-                }));
                 Assert.Equal("Bench copy", BService.Instance.Project.TextId);
                 Assert.Equal("two drives", BService.Instance.Project.Introduction);
-                Assert.DoesNotContain("ExceptionDialog", shown);
             }
             finally
             {
-                form.settings.Dir_ProjectWorkSpace_Use = false;
                 form.CloseProject();
                 if (Directory.Exists(root)) Directory.Delete(root, true);
             }

@@ -98,7 +98,7 @@ namespace Vendor.DriveServiceTool.Version5.Properties
         [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string Dir_ProjectWorkSpace_Directory { get { return ((string)(this["Dir_ProjectWorkSpace_Directory"])); } set { this["Dir_ProjectWorkSpace_Directory"] = value; } }
 
-        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool Dir_ProjectWorkSpace_Use { get { return ((bool)(this["Dir_ProjectWorkSpace_Use"])); } set { this["Dir_ProjectWorkSpace_Use"] = value; } }
 
         [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("True")]
