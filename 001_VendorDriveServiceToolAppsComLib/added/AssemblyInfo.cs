@@ -4,5 +4,5 @@ using System.Reflection;
 // (company and file version name the registry key of the kernel folders).
 [assembly: AssemblyTitle("Vendor.DriveServiceTool.Apps.ComLib")]
 [assembly: AssemblyCompany("Vendor")]
-[assembly: AssemblyVersion("5.0.0.0")]
-[assembly: AssemblyFileVersion("5.0.0.0")]
+[assembly: AssemblyVersion("5.11.0.0")]
+[assembly: AssemblyFileVersion("5.11.0.0")]

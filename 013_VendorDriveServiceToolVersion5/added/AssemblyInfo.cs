@@ -5,7 +5,7 @@ using System.Reflection;
 [assembly: AssemblyTitle("DriveService")]
 [assembly: AssemblyProduct("DriveService")]
 [assembly: AssemblyCompany("Vendor")]
-[assembly: AssemblyVersion("5.0.0.0")]
-[assembly: AssemblyFileVersion("5.0.0.0")]
+[assembly: AssemblyVersion("5.11.0.0")]
+[assembly: AssemblyFileVersion("5.11.0.0")]
 // The main program's tests reach its option pages (internal classes) as the options dialog holds them.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Main.Tests")]

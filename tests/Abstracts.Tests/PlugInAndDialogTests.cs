@@ -15,7 +15,7 @@ namespace Abstracts.Tests
         [Fact]
         public void PlugInAssemblyIsLoadedAndItsPackageDescribesIt()
         {
-            TestPackage.Version = "5.1.0.0";
+            TestPackage.Version = "5.12.0.0";
             APlugInManager manager = new APlugInManager();
 
             IPlugInDefinition plug = manager.GetPlugIn(TestAssemblyFile, true);
@@ -35,7 +35,7 @@ namespace Abstracts.Tests
                 var ex = Assert.ThrowsAny<Exception>(() => new APlugInManager().GetPlugIn(TestAssemblyFile, true));
                 Assert.Contains("Test package", ex.ToString());
             }
-            finally { TestPackage.Version = "5.1.0.0"; }
+            finally { TestPackage.Version = "5.12.0.0"; }
         }
 
         [Fact]
@@ -68,7 +68,7 @@ namespace Abstracts.Tests
         [Fact]
         public void DialogIsLoadedFromTheAssemblyAndCreatedForATopic()
         {
-            TestPackage.Version = "5.1.0.0";
+            TestPackage.Version = "5.12.0.0";
             ((APlugInManager)BService.Instance.PlugInManager).GetPlugIn(TestAssemblyFile, true);
             ADialogManager dialogs = new ADialogManager();
 

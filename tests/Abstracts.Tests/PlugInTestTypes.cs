@@ -9,8 +9,8 @@ namespace Abstracts.Tests
     public class TestPackage : IPackage
     {
         public static readonly Guid Id = new Guid("6f1d1c2e-3a4b-4c5d-8e9f-0a1b2c3d4e5f");
-        /// <summary>Software version the package reports; the kernel is 5.0.0.0.</summary>
-        public static string Version = "5.1.0.0";
+        /// <summary>Software version the package reports; the kernel is 5.11.0.0.</summary>
+        public static string Version = "5.12.0.0";
 
         public bool ChangePackageStatus(SoftwareStatus New) { return false; }
 

@@ -118,6 +118,38 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void A_project_that_the_program_saved_opens_again_without_a_migration_question()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                NewProject("Bench line", root);
+                string file = form.ProjectFilePath;
+                // Project > Save project, Project > Close project (a question answered with yes), then Datei > Oeffnen > Project.
+                MainUser.Click(MainUser.Item(form, "_SaveProject"));
+                Assert.True(File.Exists(file));
+                MainUser.Click(MainUser.Item(form, "_CloseProject"), f => { f.DialogResult = DialogResult.Yes; return true; });
+                Assert.Null(BService.Instance.Project);
+                List<string> shown = MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
+                {
+                    if (!(f is SelectProjectDialog)) return false;
+                    ListBox projects = MainUser.Field<ListBox>(f, "projects");
+                    projects.SelectedIndex = projects.Items.Add(file);
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                });
+                Assert.Equal(new[] { "SelectProjectDialog" }, shown.ToArray());
+                Assert.Equal("Bench line", BService.Instance.Project.TextId);
+                Assert.Equal("two drives", BService.Instance.Project.Introduction);
+            }
+            finally
+            {
+                form.CloseProject();
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
         public void The_option_pages_keep_what_is_entered()
         {
             Vendor.DriveServiceTool.Version5.Properties.Settings settings = form.settings;
