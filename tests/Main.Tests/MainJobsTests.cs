@@ -5,6 +5,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.Applications;
+using Vendor.DriveServiceTool.Controls;
+using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Version5;
 using Xunit;
@@ -313,8 +316,20 @@ namespace Main.Tests
         {
             List<string> shown = MainUser.Click(MainUser.Item(form, "infoToolStripMenuItem"));
             Assert.Equal(new[] { "Info" }, shown.ToArray());
+            // Hilfe > Inhalt: the help browser, a window of the main window, on the start page of the program's help book.
             shown = MainUser.Click(MainUser.Item(form, "inhaltToolStripMenuItem"));
-            Assert.DoesNotContain("ExceptionDialog", shown);
+            Assert.Empty(shown);
+            IRegister help = (BService.Instance as IRegisterService).RegisterHandler.Registers.Single(r => r.Document is MultiHelpBrowserAppli);
+            try
+            {
+                SingleHelpBookBrowser page = help.Document.Content.Controls.Find("singleHelpBookBrowser1", true).OfType<SingleHelpBookBrowser>().Single();
+                Assert.Equal("DriveServiceTool", page.PageTitle);
+                Assert.Contains("Datei > Neu > Project", page.PageText);
+            }
+            finally
+            {
+                help.Close();
+            }
         }
 
         [Fact]
