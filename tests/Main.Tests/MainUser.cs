@@ -13,6 +13,16 @@ namespace Main.Tests
     /// </summary>
     public static class MainUser
     {
+        /// <summary>
+        /// Mono's file dialog opens in the folder it showed last, else in the user's Desktop; with both gone (the tests
+        /// delete their projects' folders) its Save shows an error box inside the click that answers it, where no answer
+        /// reaches it. The user's Desktop is there as in a desktop session.
+        /// </summary>
+        static MainUser()
+        {
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
