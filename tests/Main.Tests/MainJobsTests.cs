@@ -5,6 +5,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.Applications;
+using Vendor.DriveServiceTool.Controls;
+using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Version5;
 using Xunit;
@@ -65,70 +68,85 @@ namespace Main.Tests
 
 
 
-        /// <summary>Datei > Neu > Project: the new project dialog answered with name and folder, no device added.</summary>
-        private void NewProject(string name, string root)
+        /// <summary>Datei > Neu > Project: the new project dialog answered with name and folder, no device added; returns the folder it offered.</summary>
+        private string NewProject(string name, string root)
         {
+            string offered = null;
             MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem2"), f =>
             {
                 NewProjectForm p = f as NewProjectForm;
                 if (p == null) return false;
+                offered = p.ProjectDirectory;
                 p.ProjectName = name;
                 p.ProjectIntroduction = "two drives";
                 p.ProjectDirectory = root;
                 p.DialogResult = DialogResult.OK;
                 return true;
             });
+            return offered;
         }
 
         [Fact]
-        public void Datei_Neu_Save_as_and_Oeffnen_make_save_and_open_a_project()
+        public void With_a_new_users_options_Datei_Neu_offers_the_projects_folder_and_Save_project_as_writes_the_copy_into_it()
         {
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            // Saving a project as another one copies its folder: with the project workspace of the options' directories.
-            form.settings.Dir_ProjectWorkSpace_Use = true;
+            // The options a new installation has.
+            form.settings.Reset();
             try
             {
-                NewProject("Bench line", root);
+                Assert.Equal(BService.Instance.Directories.DirProjects, NewProject("Bench line", root));
                 Assert.Equal("Bench line", BService.Instance.Project.TextId);
-                // Project > Save project as: the same dialog, another name.
+                // Project > Save project as: the same dialog, another name; nothing else is asked.
                 List<string> shown = MainUser.Click(MainUser.Item(form, "_SaveProjectAs"), f =>
                 {
                     NewProjectForm p = f as NewProjectForm;
-                    if (p == null)
-                    {
-                        f.DialogResult = DialogResult.Yes;
-                        return true;
-                    }
+                    if (p == null) return false;
                     p.ProjectName = "Bench copy";
                     p.ProjectDirectory = root;
                     p.DialogResult = DialogResult.OK;
                     return true;
                 });
+                Assert.Equal(new[] { "NewProjectForm" }, shown.ToArray());
                 string file = form.ProjectFilePath;
                 Assert.Equal(Path.Combine(root, "Bench copy"), Path.GetDirectoryName(file));
                 Assert.True(File.Exists(file));
-                // Project > Close project (its question answered with yes), then Datei > Oeffnen > Project.
+                Assert.Equal("Bench copy", BService.Instance.Project.TextId);
+                Assert.Equal("two drives", BService.Instance.Project.Introduction);
+            }
+            finally
+            {
+                form.CloseProject();
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void A_project_that_the_program_saved_opens_again_without_a_migration_question()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                NewProject("Bench line", root);
+                string file = form.ProjectFilePath;
+                // Project > Save project, Project > Close project (a question answered with yes), then Datei > Oeffnen > Project.
+                MainUser.Click(MainUser.Item(form, "_SaveProject"));
+                Assert.True(File.Exists(file));
                 MainUser.Click(MainUser.Item(form, "_CloseProject"), f => { f.DialogResult = DialogResult.Yes; return true; });
                 Assert.Null(BService.Instance.Project);
-                shown.AddRange(MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
+                List<string> shown = MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
                 {
-                    if (!(f is SelectProjectDialog))
-                    {
-                        f.DialogResult = DialogResult.Yes;
-                        return true;
-                    }
+                    if (!(f is SelectProjectDialog)) return false;
                     ListBox projects = MainUser.Field<ListBox>(f, "projects");
                     projects.SelectedIndex = projects.Items.Add(file);
                     f.DialogResult = DialogResult.OK;
                     return true;
-                }));
-                Assert.Equal("Bench copy", BService.Instance.Project.TextId);
+                });
+                Assert.Equal(new[] { "SelectProjectDialog" }, shown.ToArray());
+                Assert.Equal("Bench line", BService.Instance.Project.TextId);
                 Assert.Equal("two drives", BService.Instance.Project.Introduction);
-                Assert.DoesNotContain("ExceptionDialog", shown);
             }
             finally
             {
-                form.settings.Dir_ProjectWorkSpace_Use = false;
                 form.CloseProject();
                 if (Directory.Exists(root)) Directory.Delete(root, true);
             }
@@ -298,8 +316,20 @@ namespace Main.Tests
         {
             List<string> shown = MainUser.Click(MainUser.Item(form, "infoToolStripMenuItem"));
             Assert.Equal(new[] { "Info" }, shown.ToArray());
+            // Hilfe > Inhalt: the help browser, a window of the main window, on the start page of the program's help book.
             shown = MainUser.Click(MainUser.Item(form, "inhaltToolStripMenuItem"));
-            Assert.DoesNotContain("ExceptionDialog", shown);
+            Assert.Empty(shown);
+            IRegister help = (BService.Instance as IRegisterService).RegisterHandler.Registers.Single(r => r.Document is MultiHelpBrowserAppli);
+            try
+            {
+                SingleHelpBookBrowser page = help.Document.Content.Controls.Find("singleHelpBookBrowser1", true).OfType<SingleHelpBookBrowser>().Single();
+                Assert.Equal("DriveServiceTool", page.PageTitle);
+                Assert.Contains("Datei > Neu > Project", page.PageText);
+            }
+            finally
+            {
+                help.Close();
+            }
         }
 
         [Fact]
