@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Layouts.Tests
+{
+    /// <summary>
+    /// Shows each view or dialog of an assembly whose InitializeComponent applies its own .resx (a class with
+    /// "<type>.resources" beside it and a parameterless constructor) in a form, and lists what a user could not
+    /// read or click: two visible controls of one container that overlap, or a control outside a container
+    /// that does not scroll.
+    /// </summary>
+    internal static class LayoutCheck
+    {
+        public static IEnumerable<Type> Views(Assembly assembly)
+        {
+            var resources = new HashSet<string>(assembly.GetManifestResourceNames());
+            return assembly.GetTypes().Where(t => typeof(Control).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition
+                && resources.Contains(t.FullName + ".resources")
+                && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null);
+        }
+
+        public static List<string> Faults(params Assembly[] assemblies)
+        {
+            var faults = new List<string>();
+            foreach (Type type in assemblies.SelectMany(Views).OrderBy(t => t.FullName))
+            {
+                Control view;
+                try
+                {
+                    view = (Control)Activator.CreateInstance(type, true);
+                }
+                catch (Exception e)
+                {
+                    faults.Add(type.Name + ": not created: " + (e.InnerException ?? e).Message);
+                    continue;
+                }
+                Form host = view as Form ?? new Form { ClientSize = new System.Drawing.Size(1000, 800) };
+                if (host != view)
+                {
+                    view.Dock = DockStyle.Fill;
+                    host.Controls.Add(view);
+                }
+                host.ShowInTaskbar = false;
+                host.Show();
+                Application.DoEvents();
+                Check(type.Name, view, faults);
+                host.Close();
+                host.Dispose();
+            }
+            return faults;
+        }
+
+        private static void Check(string path, Control container, List<string> faults)
+        {
+            List<Control> shown = container.Controls.Cast<Control>()
+                .Where(c => c.Visible && c.Width > 1 && c.Height > 1 && c.Dock == DockStyle.None && !(c is TabPage)).ToList();
+            for (int i = 0; i < shown.Count; i++)
+                for (int j = i + 1; j < shown.Count; j++)
+                    if (shown[i].Bounds.IntersectsWith(shown[j].Bounds))
+                        faults.Add(string.Format("{0}: {1} {2} overlaps {3} {4}", path, shown[i].Name, shown[i].Bounds, shown[j].Name, shown[j].Bounds));
+            bool scrolls = container is ScrollableControl && ((ScrollableControl)container).AutoScroll || container is SplitterPanel;
+            if (!scrolls && !(container is TabControl))
+                foreach (Control c in shown)
+                    if (c.Right > container.ClientSize.Width + 1 || c.Bottom > container.ClientSize.Height + 1)
+                        faults.Add(string.Format("{0}: {1} {2} outside {3}", path, c.Name, c.Bounds, container.ClientSize));
+            // inside a control of its own (a parameter box, a user control) its own code places the children
+            foreach (Control c in container.Controls)
+                if (c.Visible && c.GetType().Assembly == typeof(Control).Assembly)
+                    Check(path + "/" + c.Name, c, faults);
+        }
+    }
+}
