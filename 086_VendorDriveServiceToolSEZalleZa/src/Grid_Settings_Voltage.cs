@@ -33,7 +33,6 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         #region constructors / Init
         public Grid_Settings_Voltage()
         {
-            InitializeComponent();
             Init();
         }
 
@@ -55,9 +54,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             Init();
         }
         /// <summary>
-        /// Shared by every constructor. The parameterless one calls InitializeComponent itself and
-        /// then here again, and the string[] constructor runs Init through the IDmObject
-        /// constructor and then once more.
+        /// Shared by every constructor; it calls InitializeComponent. The string[] constructor runs
+        /// Init through the IDmObject constructor and then once more.
         /// </summary>
         private void Init()
         {
