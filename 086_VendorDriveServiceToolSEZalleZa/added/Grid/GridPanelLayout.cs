@@ -37,7 +37,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
             for (int i = 0; i + 1 < captionsAndControls.Length; i += 2)
             {
                 string caption = (string)captionsAndControls[i];
-                table.Controls.Add(new Label { Text = dic != null ? dic.Translate(caption) : caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, i / 2);
+                table.Controls.Add(new Label { Text = dic != null ? dic.Translate(caption) : caption, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top }, 0, i / 2);
                 table.Controls.Add((Control)captionsAndControls[i + 1], 1, i / 2);
             }
             return table;
