@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Layouts.Tests
+{
+    public class SmartEnergyViewLayoutTests
+    {
+        [Fact]
+        public void TheSmartEnergyViewsShowEachControlApart()
+        {
+            List<string> faults = LayoutCheck.Faults(typeof(Vendor.DriveServiceTool.SE.ZalleZa.Grid_Settings_Voltage).Assembly);
+            Assert.True(faults.Count == 0, string.Join("\n", faults));
+        }
+    }
+}
