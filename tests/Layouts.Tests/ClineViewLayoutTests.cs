@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Layouts.Tests
+{
+    public class ClineViewLayoutTests
+    {
+        [Fact]
+        public void TheClineDrivesViewsShowEachControlApart()
+        {
+            List<string> faults = LayoutCheck.Faults(typeof(Vendor.DriveServiceTool.clineDevice.CDx_Brake).Assembly);
+            Assert.True(faults.Count == 0, string.Join("\n", faults));
+        }
+    }
+}
