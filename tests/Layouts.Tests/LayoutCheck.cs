@@ -38,25 +38,50 @@ namespace Layouts.Tests
                     continue;
                 }
                 Form host = view as Form ?? new Form { ClientSize = new System.Drawing.Size(1000, 800) };
-                if (host != view)
-                {
-                    view.Dock = DockStyle.Fill;
-                    host.Controls.Add(view);
-                }
                 host.ShowInTaskbar = false;
-                host.Show();
-                Application.DoEvents();
+                // a view's own handler that reads its drive when it is shown or hidden (there is none here) may throw:
+                // its layout is checked all the same, on a new instance at the form's size, not shown
+                try
+                {
+                    if (host != view)
+                    {
+                        view.Dock = DockStyle.Fill;
+                        host.Controls.Add(view);
+                    }
+                    host.Show();
+                    Application.DoEvents();
+                }
+                catch (Exception)
+                {
+                    view = (Control)Activator.CreateInstance(type, true);
+                    view.Size = new System.Drawing.Size(1000, 800);
+                    view.PerformLayout();
+                }
                 Check(type.Name, view, faults);
-                host.Close();
-                host.Dispose();
+                try
+                {
+                    host.Close();
+                    host.Dispose();
+                }
+                catch (Exception)
+                {
+                }
             }
             return faults;
+        }
+
+        private static readonly FieldInfo OwnVisible = typeof(Control).GetField("is_visible", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>Whether the control itself is to be seen (whatever its parents are), as the view's code and layout set it.</summary>
+        private static bool Shown(Control c)
+        {
+            return OwnVisible != null ? (bool)OwnVisible.GetValue(c) : c.Visible;
         }
 
         private static void Check(string path, Control container, List<string> faults)
         {
             List<Control> shown = container.Controls.Cast<Control>()
-                .Where(c => c.Visible && c.Width > 1 && c.Height > 1 && c.Dock == DockStyle.None && !(c is TabPage)).ToList();
+                .Where(c => Shown(c) && c.Width > 1 && c.Height > 1 && c.Dock == DockStyle.None && !(c is TabPage)).ToList();
             for (int i = 0; i < shown.Count; i++)
                 for (int j = i + 1; j < shown.Count; j++)
                     if (shown[i].Bounds.IntersectsWith(shown[j].Bounds))
@@ -68,7 +93,7 @@ namespace Layouts.Tests
                         faults.Add(string.Format("{0}: {1} {2} outside {3}", path, c.Name, c.Bounds, container.ClientSize));
             // inside a control of its own (a parameter box, a user control) its own code places the children
             foreach (Control c in container.Controls)
-                if (c.Visible && c.GetType().Assembly == typeof(Control).Assembly)
+                if (Shown(c) && c.GetType().Assembly == typeof(Control).Assembly)
                     Check(path + "/" + c.Name, c, faults);
         }
     }
