@@ -140,7 +140,14 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         protected override void SubParaChanged()
         {
             base.SubParaChanged();
-            nameLabel.Text = SubPara == null ? "" : ((IDmObject)SubPara).TextId;
+            nameLabel.Text = SubPara == null ? "" : SubParaName();
+        }
+
+        /// <summary>The sub-parameter's name; its parameter's where the kernel has it take its text from its parameter (introAndTextFromParent).</summary>
+        private string SubParaName()
+        {
+            IDmObject sub = (IDmObject)SubPara;
+            return sub is ADmObject && ((ADmObject)sub).introAndTextFromParent && sub.Parent != null ? sub.Parent.TextId : sub.TextId;
         }
 
         public override void ShowValue(bool forceUpdate)
@@ -149,7 +156,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             if (SubPara == null) return;
             unitLabel.Text = SubPara.Unit;
             if (!ToolTipEnable) return;
-            string tip = Caption(T_Name, "Name") + ((IDmObject)SubPara).TextId + Environment.NewLine
+            string tip = Caption(T_Name, "Name") + SubParaName() + Environment.NewLine
                 + Caption(T_ActualValue, "Value") + SubPara.AsString + Environment.NewLine;
             if (SubPara.IsNumerical)
                 tip += Caption(T_MinValue, "Min") + SubPara.AsFormattedString(SubPara.Min) + Environment.NewLine
