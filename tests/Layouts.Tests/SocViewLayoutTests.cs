@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using Xunit;
 
-// The views are shown one test at a time: Mono's WinForms crashed the test host (in its font code) when two test classes
-// showed their views on two threads at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Layouts.Tests
 {
     public class SocViewLayoutTests
