@@ -24,13 +24,22 @@ namespace Layouts.Tests
 
         public static List<string> Faults(params Assembly[] assemblies)
         {
+            return Faults(assemblies.SelectMany(Views).OrderBy(t => t.FullName).ToArray());
+        }
+
+        /// <summary>Checks just the given views and dialogs.</summary>
+        public static List<string> Faults(params Type[] types)
+        {
             var faults = new List<string>();
-            foreach (Type type in assemblies.SelectMany(Views).OrderBy(t => t.FullName))
+            foreach (Type type in types)
             {
                 Control view;
                 try
                 {
-                    view = (Control)Activator.CreateInstance(type, true);
+                    // a dialog without a parameterless constructor (an exception dialog) gets nulls for its arguments
+                    ConstructorInfo ctor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                        .OrderBy(c => c.GetParameters().Length).First();
+                    view = (Control)ctor.Invoke(new object[ctor.GetParameters().Length]);
                 }
                 catch (Exception e)
                 {
