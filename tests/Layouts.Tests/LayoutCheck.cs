@@ -36,10 +36,7 @@ namespace Layouts.Tests
                 Control view;
                 try
                 {
-                    // a dialog without a parameterless constructor (an exception dialog) gets nulls for its arguments
-                    ConstructorInfo ctor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                        .OrderBy(c => c.GetParameters().Length).First();
-                    view = (Control)ctor.Invoke(new object[ctor.GetParameters().Length]);
+                    view = Create(type);
                 }
                 catch (Exception e)
                 {
@@ -62,7 +59,7 @@ namespace Layouts.Tests
                 }
                 catch (Exception)
                 {
-                    view = (Control)Activator.CreateInstance(type, true);
+                    view = Create(type);
                     view.Size = new System.Drawing.Size(1000, 800);
                     view.PerformLayout();
                 }
@@ -77,6 +74,14 @@ namespace Layouts.Tests
                 }
             }
             return faults;
+        }
+
+        /// <summary>A dialog without a parameterless constructor (an exception dialog) gets nulls for its arguments.</summary>
+        private static Control Create(Type type)
+        {
+            ConstructorInfo ctor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .OrderBy(c => c.GetParameters().Length).First();
+            return (Control)ctor.Invoke(new object[ctor.GetParameters().Length]);
         }
 
         private static readonly FieldInfo OwnVisible = typeof(Control).GetField("is_visible", BindingFlags.Instance | BindingFlags.NonPublic);
