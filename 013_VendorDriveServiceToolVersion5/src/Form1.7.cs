@@ -30,7 +30,10 @@ namespace Vendor.DriveServiceTool.Version5
         {
             // A new menu is built on every selection and attached before it is filled. The shared
             // menu items are reused, so adding them here moves them out of the menu built for the
-            // previous node.
+            // previous node. Mono's Items.Add leaves an item in the menu it was in, which takes it back
+            // when laid out (the new menu then shows it blank): the menu that holds Specials, the one
+            // built last (at first contextMenuStrip_Node), lets the items go first.
+            this.Specials_toolStripMenuItem.Owner.Items.Clear();
             ContextMenuStrip contextMenu = new ContextMenuStrip();
             this.dmTreeView_Project.ContextMenuStrip = contextMenu;
             // The cast gives null for a tag that is not an IDmObject, and the next line would then

@@ -58,6 +58,11 @@ namespace Main.Tests
                     // The editor is a local administrator's tool: the user takes the level in the tool bar's box.
                     MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex = (int)UserLevels.LocalAdministrator;
                     Select((IDmObject)drive[drive.SetCount - 1]);
+                    // The set's menu (a right click) holds Specials as its own item, drawn and clickable.
+                    DmTreeView tree = MainUser.Field<DmTreeView>(form, "dmTreeView_Project");
+                    tree.ContextMenuStrip.Show(tree, System.Drawing.Point.Empty);
+                    Assert.Same(tree.ContextMenuStrip, MainUser.Item(form, "Specials_toolStripMenuItem").GetCurrentParent());
+                    tree.ContextMenuStrip.Close();
                     Click("CreateParaView_toolStripMenuItem", "CreateNewParaViewFromDevice_toolStripMenuItemClick_1");
                     ParaViewEditorAppli editor = MainDeviceTests.AllControls(form).OfType<ParaViewEditorAppli>().Single();
                     // Datei > Save as (its windows are answered below), the file named in its dialog.
