@@ -76,6 +76,52 @@ namespace Layouts.Tests
             return faults;
         }
 
+        /// <summary>
+        /// Lists the captions of each view that a user sees without text: a label, button, check, radio or group box
+        /// that shows none and gets no Text from the view's .resx (a value label that the code fills has an empty
+        /// entry), an LED that reads its control's default "LED", an option button its default "button1", a call
+        /// button that names no view.
+        /// </summary>
+        public static List<string> BlankCaptions(params Assembly[] assemblies)
+        {
+            var faults = new List<string>();
+            foreach (Type type in assemblies.SelectMany(Views).OrderBy(t => t.FullName))
+            {
+                Control view = Create(type);
+                var entries = new HashSet<string>();
+                foreach (System.Collections.DictionaryEntry entry in new System.ComponentModel.ComponentResourceManager(type)
+                    .GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, true))
+                    entries.Add((string)entry.Key);
+                BlankCaptions(type.Name, view, entries, faults);
+                view.Dispose();
+            }
+            return faults;
+        }
+
+        private static void BlankCaptions(string path, Control container, HashSet<string> entries, List<string> faults)
+        {
+            foreach (Control c in container.Controls)
+            {
+                Type t = c.GetType();
+                bool blank = string.IsNullOrWhiteSpace(c.Text);
+                if (t == typeof(Label) || t == typeof(Button) || t == typeof(CheckBox) || t == typeof(RadioButton) || t == typeof(GroupBox)
+                    ? blank && !entries.Contains(c.Name + ".Text")
+                    : IsA(t, "LabeledLED") ? blank || c.Text == "LED"
+                    : IsA(t, "SubParaOptionButton") ? blank || c.Text == "button1"
+                    : IsA(t, "CallParaAppli_Button") && string.IsNullOrWhiteSpace((string)t.GetProperty("ButtonText").GetValue(c, null)))
+                    faults.Add(path + "/" + c.Name + ": no caption");
+                if (t.Assembly == typeof(Control).Assembly)
+                    BlankCaptions(path + "/" + c.Name, c, entries, faults);
+            }
+        }
+
+        private static bool IsA(Type type, string name)
+        {
+            for (; type != null; type = type.BaseType)
+                if (type.Name == name) return true;
+            return false;
+        }
+
         /// <summary>A dialog without a parameterless constructor (an exception dialog) gets nulls for its arguments.</summary>
         private static Control Create(Type type)
         {
