@@ -20,5 +20,16 @@ namespace Layouts.Tests
                 typeof(Vendor.DriveServiceTool.SO8.VisuFunctions.WarningStatus).Assembly);
             Assert.True(faults.Count == 0, string.Join("\n", faults));
         }
+
+        [Fact]
+        public void TheSO8ViewsNameTheirFields()
+        {
+            List<string> blank = LayoutCheck.BlankCaptions(
+                typeof(Vendor.DriveServiceTool.SO8.PSU.Visualization.PSU_NewDeviceState).Assembly,
+                typeof(Vendor.DriveServiceTool.SO8.VisuApplications.ASMotorElectrical).Assembly,
+                typeof(Vendor.DriveServiceTool.SO8.VisuDialogs.NormAssiDS402_0).Assembly,
+                typeof(Vendor.DriveServiceTool.SO8.VisuFunctions.WarningStatus).Assembly);
+            Assert.True(blank.Count == 0, string.Join("\n", blank));
+        }
     }
 }
