@@ -293,7 +293,7 @@ namespace Vendor.DriveServiceTool.belsabex
       /// Sets the state on the object and on every object below it: setting an object to the state
       /// it has already changes nothing below it.
       /// </summary>
-      private static void SetOnline(IDmObject obj, bool online)
+      protected static void SetOnline(IDmObject obj, bool online)
       {
          if (obj.Online != online)
             obj.Online = online;

@@ -193,6 +193,37 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_operating_time_of_the_smart_energy_drive_counts_in_its_parameter_grid()
+        {
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                drive.Set(703, 0, BitConverter.GetBytes(93u));
+                OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
+                {
+                    // The group under Others that holds the drive's operating time (MON_OPTIME_RAW 703, seconds), opened from the
+                    // project tree: its grid, scrolled to the row, reads the value on its own timer as it counts on.
+                    IParaGroup group = (device as IDmObject).Search<IParaGroup>().Single(g => !(g is IPara) && ((IDmObject)g).Childs.OfType<IPara>().Any(p => p.Id == 703) && ((IDmObject)g).Parent is IParaGroup p && p.TextId == "Others");
+                    var seen = new List<string>();
+                    Func<IEnumerable<string>> counted = () => seen.Where(v => uint.TryParse(v, out uint n) && n > 93u).Distinct();
+                    DoubleClick((IDmObject)group, opened =>
+                    {
+                        var grid = opened.OfType<Control>().SelectMany(AllControls).OfType<Vendor.DriveServiceTool.Controls.ParaGrid>().Single();
+                        C1.Win.C1FlexGrid.Row row = grid.c1FlexGrid1.Rows.Cast<C1.Win.C1FlexGrid.Row>().Single(r => r.UserData is ISubPara s && s.ParaId == 703);
+                        grid.c1FlexGrid1.ShowCell(row.Index, 0);
+                        for (int i = 0; i < 120 && counted().Count() < 2; i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(50);
+                            seen.Add(Convert.ToString(row[Vendor.DriveServiceTool.Controls.ParaGrid.ColName_Value]));
+                        }
+                    });
+                    Assert.True(counted().Count() >= 2, "703 in the grid: " + string.Join(", ", seen.Distinct()));
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                });
+            }
+        }
+
+        [Fact]
         public void The_smart_energy_drive_added_again_from_the_device_cache_keeps_its_name_in_the_tree()
         {
             using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))

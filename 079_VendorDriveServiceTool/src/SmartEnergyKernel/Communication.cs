@@ -172,6 +172,9 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
           (pDev[0] as ADmObject).AccessLevel = 0;
         }
 
+        // the device went online before the scope and the view sets were added (an added child keeps its own state), so every object of it takes the state now
+        SetOnline(pDev, !sigAvailable);
+
         // move system nodes to the end of device branch
         int indexSubBranch = pDev.ChildCount - 1;
         foreach(IFS_System SysNode in pDev.SearchBranch<IFS_System>())
