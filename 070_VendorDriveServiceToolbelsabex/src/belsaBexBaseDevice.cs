@@ -957,7 +957,11 @@ namespace Vendor.DriveServiceTool.belsabex
                 if (ChildCount == 0) return base.SwVersionString;
                 try
                 {
-                    return this[0].Parameter((uint)OptionalBaseParameter.SwVersionString)[0].AsString;
+                    // The parameter's value once read from the device; before (the scan has not listed it yet, or a
+                    // project opened again: the value is not saved with it) the version the device was made with.
+                    IPara para = this[0].Parameter((uint)OptionalBaseParameter.SwVersionString);
+                    if (para != null && para[0].AsString != string.Empty)
+                        return para[0].AsString;
                 }
                 catch (Exception e)
                 {

@@ -224,6 +224,55 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void A_saved_project_with_the_smart_energy_drive_goes_online_again_with_no_device_change_reported()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            string copy = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), saved = null;
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                try
+                {
+                    // Project > Save project with the drive added online; a copy of the project's folder is kept (the add's folder goes).
+                    OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
+                    {
+                        MainUser.Click(MainUser.Item(form, "_SaveProject"));
+                        string folder = Path.GetDirectoryName(form.ProjectFilePath);
+                        foreach (string f in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                        {
+                            string to = Path.Combine(copy, f.Substring(folder.Length + 1));
+                            Directory.CreateDirectory(Path.GetDirectoryName(to));
+                            File.Copy(f, to);
+                        }
+                        saved = Path.Combine(copy, Path.GetFileName(form.ProjectFilePath));
+                    });
+                    // Datei > Oeffnen > Project; its interface at the drive's port again, then the tool bar's Go online.
+                    MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
+                    {
+                        if (!(f is SelectProjectDialog)) return false;
+                        ListBox projects = MainUser.Field<ListBox>(f, "projects");
+                        projects.SelectedIndex = projects.Items.Add(saved);
+                        f.DialogResult = DialogResult.OK;
+                        return true;
+                    });
+                    IDmObject manager = (service.Project as IDmObject).SearchFirst<IComManager>() as IDmObject;
+                    manager.GetType().GetProperty("UDP_SERVER_PORT").SetValue(manager, int.Parse(Setting("UdpPort")));
+                    var changes = new List<string>();
+                    MessageCollectionAddHandler noted = m => { if (m.Description == "Device change detected") changes.Add(m.Object); };
+                    service.MessageCollection.MessageAdded += noted;
+                    try { MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), null); }
+                    finally { service.MessageCollection.MessageAdded -= noted; }
+                    Assert.True(service.Project.Devices.Single().Online);
+                    Assert.Empty(changes);
+                }
+                finally
+                {
+                    MainUser.Run(() => form.CloseProject(), null);
+                    if (Directory.Exists(copy)) Directory.Delete(copy, true);
+                }
+            }
+        }
+
+        [Fact]
         public void The_smart_energy_drive_added_again_from_the_device_cache_keeps_its_name_in_the_tree()
         {
             using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
