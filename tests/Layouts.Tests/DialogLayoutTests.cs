@@ -17,7 +17,7 @@ namespace Layouts.Tests
             List<string> faults = LayoutCheck.Faults(LayoutCheck.Views(typeof(ParameterViewEditor).Assembly).Concat(new[] {
                 typeof(Vendor.DriveServiceTool.Abstracts.DeviceErrorDialog),
                 typeof(DeviceArchiveBuilderAssi_0), typeof(FirmwareArchiveBuilderAssi_0), typeof(ProjectArchiveBuilderAssi),
-                typeof(DeviceArchiveFragmentSelector), typeof(DeviceSetView),
+                typeof(DeviceArchiveFragmentSelector), typeof(DeviceSetView), typeof(ParameterExplorerAppli),
                 typeof(MultiCultureSelectorForm), typeof(SourceCodeEditorControl), typeof(CompilerOutputControl),
                 typeof(PlotContainer), typeof(SignalView), typeof(NewSignalView), typeof(SingleSelectSignalDialog), typeof(TimeView),
                 typeof(Vendor.DriveServiceTool.FolderBrowser.FolderBrowser),
