@@ -66,7 +66,10 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         public override void ShowValue()
         {
             if (SubPara == null) return;
-            nameLabel.Text = ((IDmObject)SubPara).TextId;
+            // a sub-parameter without a name of its own is named by its parameter (with its index where it has several)
+            IDmObject sub = (IDmObject)SubPara;
+            nameLabel.Text = !string.IsNullOrEmpty(sub.TextId) || sub.Parent == null ? sub.TextId
+                : sub.Parent.ChildCount > 1 ? string.Format("{0}[{1}]", sub.Parent.TextId, sub.Id) : sub.Parent.TextId;
             valueLabel.Text = SubPara.AsString;
             unitLabel.Text = SubPara.Unit;
         }
