@@ -279,6 +279,7 @@ namespace FormsSample
             if (StopTestRequest) return;
             if (env == null || !env.IsProject)
                 InitProject();
+            if (CloseRequest) return;
             // Pre-increment, so the first sequence after Start is number 1.
             AddTitle(string.Format("##### Starting test sequence {0} #####", ++TestCount));
             IsInit = Tests.StartTest(env, this);
@@ -483,7 +484,10 @@ namespace FormsSample
             }
             catch (Exception ex)
             {
-                ShowExecption(ex);
+                // OK keeps running. Cancel closes the project and the form, as the timer does
+                // once the sequence has returned.
+                if (!ShowExecption(ex))
+                    Invoke(new MethodInvoker(delegate { CloseRequest = true; }));
             }
         }
 
