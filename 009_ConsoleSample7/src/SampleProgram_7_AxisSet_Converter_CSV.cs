@@ -82,6 +82,7 @@ namespace ConsoleSample7
         public void Main(string[] args)
         {
             string input_CSVFile = null;
+            string output_Dir = null;
             string ip = "192.168.39.5";
             string ip_copyTo = null;
             uint axIndex_copyTo = 0;
@@ -97,7 +98,7 @@ namespace ConsoleSample7
             {
                 if (arg.StartsWith("-d"))
                 {
-                    string output_Dir = arg.Substring("-d".Length);
+                    output_Dir = arg.Substring("-d".Length);
                 }
                 else if (arg.StartsWith("-I"))
                 {
@@ -198,6 +199,7 @@ namespace ConsoleSample7
                 }                    
 
                 string output_DMAxMotDatFile = Path.ChangeExtension(input_CSVFile, "DmAxMotDat");
+                if (output_Dir != null) output_DMAxMotDatFile = Path.Combine(output_Dir, Path.GetFileName(output_DMAxMotDatFile));
                 Console.WriteLine("Output:\n{0}\n", output_DMAxMotDatFile);
 
                 if (ip_copyTo != null)

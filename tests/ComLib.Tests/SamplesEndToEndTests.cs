@@ -227,6 +227,28 @@ namespace ComLib.Tests
         }
 
         [Fact]
+        public void ConsoleSample7_WritesTheDataSetIntoTheFolderItsDOptionNames()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "sample7-" + Guid.NewGuid().ToString("N"));
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            try
+            {
+                string csv = Path.Combine(folder, "motor.csv");
+                File.WriteAllText(csv, "P457;12\r\n");
+                using (Drive())
+                using (Sample sample = new Sample("009_ConsoleSample7", "ConsoleSample7.exe", "-I" + DeviceAddress + " -c '-d" + output + "' '" + csv + "'"))
+                    sample.WaitFor("Writing axis motor data set");
+                Assert.True(File.Exists(Path.Combine(output, "motor.DmAxMotDat")));
+                Assert.False(File.Exists(Path.Combine(folder, "motor.DmAxMotDat")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void ConsoleSample6_CopiesTheDrivesFilesAndWritesThePowerStageFilesBack()
         {
             string home = Path.Combine(Path.GetTempPath(), "sample6-" + Guid.NewGuid().ToString("N"));
