@@ -734,10 +734,9 @@ namespace Vendor.DriveServiceTool.Abstracts
             // "A\cfg\sub".
             string part1 = file.Directory.FullName.Replace(root.FullName, "").Trim().TrimStart(new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar })
                 .Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar);
-            // part1 must contain a separator, so a file must lie at least two folder levels below
-            // root. Otherwise IndexOf returns -1 and Substring throws. In the example part2 is
-            // "\cfg\sub".
-            string part2 = part1.Substring(part1.IndexOf(Path.DirectorySeparatorChar));
+            // In the example part2 is "\cfg\sub". A file at the volume's root (part1 "A") gets an
+            // empty part2, so it maps to "A:" and its path to "A:\x.bin".
+            string part2 = part1.IndexOf(Path.DirectorySeparatorChar) < 0 ? "" : part1.Substring(part1.IndexOf(Path.DirectorySeparatorChar));
             // The first folder level becomes the device drive name, so "A\cfg\sub" maps to
             // "A:\cfg\sub".
             return part1.Split(new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries)[0] + ":" + part2;

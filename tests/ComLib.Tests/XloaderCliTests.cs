@@ -49,10 +49,15 @@ namespace ComLib.Tests
         public void LoaderCli_LoadsAMadeDeviceArchiveIntoTheDrive()
         {
             string archive = Path.Combine(Path.GetTempPath(), "xloadercli-" + Guid.NewGuid().ToString("N") + ".comdvarc");
-            byte[] firmware = Encoding.ASCII.GetBytes("firmware image 2.0");
+            byte[] firmware = Encoding.ASCII.GetBytes("firmware image 2.0"), rootFile = Encoding.ASCII.GetBytes("root file");
             using (ZipArchive zip = ZipFile.Open(archive, ZipArchiveMode.Create))
-            using (Stream s = zip.CreateEntry("FLASH/fw/app.bin").Open())
-                s.Write(firmware, 0, firmware.Length);
+            {
+                using (Stream s = zip.CreateEntry("FLASH/fw/app.bin").Open())
+                    s.Write(firmware, 0, firmware.Length);
+                // a file at the volume's root
+                using (Stream s = zip.CreateEntry("FLASH/x.bin").Open())
+                    s.Write(rootFile, 0, rootFile.Length);
+            }
             try
             {
                 using (BelsabexDeviceStandIn drive = SamplesEndToEndTests.Drive())
@@ -63,6 +68,7 @@ namespace ComLib.Tests
                     string output;
                     Assert.True(Run("-A" + SamplesEndToEndTests.DeviceAddress + " -T20001 -nu \"" + archive + "\"", out output, SamplesEndToEndTests.BuildFolder("111_xloadercli")) == 0, output);
                     Assert.Equal(firmware, drive.GetFile(@"\FLASH\fw\app.bin"));
+                    Assert.Equal(rootFile, drive.GetFile(@"\FLASH\x.bin"));
                 }
             }
             finally
