@@ -135,7 +135,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel2.Name = "subParaValueLabel2";
             this.subParaValueLabel2.ParaId = ((uint)(3406u));
             this.subParaValueLabel2.ParaSubId = ((uint)(0u));
-            this.subParaValueLabel2.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel2.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel2.TabIndex = 10;
             this.subParaValueLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel2.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -193,7 +193,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel1.Name = "subParaValueLabel1";
             this.subParaValueLabel1.ParaId = ((uint)(3400u));
             this.subParaValueLabel1.ParaSubId = ((uint)(0u));
-            this.subParaValueLabel1.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel1.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel1.TabIndex = 8;
             this.subParaValueLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel1.ToolTipControls = new System.Windows.Forms.Control[] {

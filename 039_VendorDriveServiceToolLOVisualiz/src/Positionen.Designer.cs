@@ -171,7 +171,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel1.Name = "subParaValueLabel1";
             this.subParaValueLabel1.ParaId = ((uint)(3401u));
             this.subParaValueLabel1.ParaSubId = ((uint)(0u));
-            this.subParaValueLabel1.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel1.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel1.TabIndex = 8;
             this.subParaValueLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel1.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -244,7 +244,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel2.Name = "subParaValueLabel2";
             this.subParaValueLabel2.ParaId = ((uint)(3401u));
             this.subParaValueLabel2.ParaSubId = ((uint)(1u));
-            this.subParaValueLabel2.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel2.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel2.TabIndex = 10;
             this.subParaValueLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel2.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -343,7 +343,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel3.Name = "subParaValueLabel3";
             this.subParaValueLabel3.ParaId = ((uint)(3401u));
             this.subParaValueLabel3.ParaSubId = ((uint)(3u));
-            this.subParaValueLabel3.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel3.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel3.TabIndex = 10;
             this.subParaValueLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel3.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -402,7 +402,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel4.Name = "subParaValueLabel4";
             this.subParaValueLabel4.ParaId = ((uint)(3401u));
             this.subParaValueLabel4.ParaSubId = ((uint)(2u));
-            this.subParaValueLabel4.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel4.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel4.TabIndex = 8;
             this.subParaValueLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel4.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -488,7 +488,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel5.Name = "subParaValueLabel5";
             this.subParaValueLabel5.ParaId = ((uint)(3401u));
             this.subParaValueLabel5.ParaSubId = ((uint)(4u));
-            this.subParaValueLabel5.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel5.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel5.TabIndex = 10;
             this.subParaValueLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel5.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -596,7 +596,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel11.Name = "subParaValueLabel11";
             this.subParaValueLabel11.ParaId = ((uint)(3402u));
             this.subParaValueLabel11.ParaSubId = ((uint)(6u));
-            this.subParaValueLabel11.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel11.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel11.TabIndex = 12;
             this.subParaValueLabel11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel11.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -674,7 +674,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel10.Name = "subParaValueLabel10";
             this.subParaValueLabel10.ParaId = ((uint)(3402u));
             this.subParaValueLabel10.ParaSubId = ((uint)(5u));
-            this.subParaValueLabel10.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel10.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel10.TabIndex = 12;
             this.subParaValueLabel10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel10.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -752,7 +752,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel9.Name = "subParaValueLabel9";
             this.subParaValueLabel9.ParaId = ((uint)(3402u));
             this.subParaValueLabel9.ParaSubId = ((uint)(4u));
-            this.subParaValueLabel9.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel9.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel9.TabIndex = 12;
             this.subParaValueLabel9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel9.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -830,7 +830,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel8.Name = "subParaValueLabel8";
             this.subParaValueLabel8.ParaId = ((uint)(3402u));
             this.subParaValueLabel8.ParaSubId = ((uint)(3u));
-            this.subParaValueLabel8.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel8.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel8.TabIndex = 12;
             this.subParaValueLabel8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel8.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -908,7 +908,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel7.Name = "subParaValueLabel7";
             this.subParaValueLabel7.ParaId = ((uint)(3402u));
             this.subParaValueLabel7.ParaSubId = ((uint)(2u));
-            this.subParaValueLabel7.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel7.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel7.TabIndex = 12;
             this.subParaValueLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel7.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -986,7 +986,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel13.Name = "subParaValueLabel13";
             this.subParaValueLabel13.ParaId = ((uint)(3402u));
             this.subParaValueLabel13.ParaSubId = ((uint)(1u));
-            this.subParaValueLabel13.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel13.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel13.TabIndex = 12;
             this.subParaValueLabel13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel13.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -1064,7 +1064,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel6.Name = "subParaValueLabel6";
             this.subParaValueLabel6.ParaId = ((uint)(3402u));
             this.subParaValueLabel6.ParaSubId = ((uint)(0u));
-            this.subParaValueLabel6.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel6.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel6.TabIndex = 12;
             this.subParaValueLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel6.ToolTipControls = new System.Windows.Forms.Control[] {

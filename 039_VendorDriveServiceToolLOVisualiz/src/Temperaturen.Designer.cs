@@ -134,7 +134,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel1.Name = "subParaValueLabel1";
             this.subParaValueLabel1.ParaId = ((uint)(3300u));
             this.subParaValueLabel1.ParaSubId = ((uint)(0u));
-            this.subParaValueLabel1.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel1.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel1.TabIndex = 8;
             this.subParaValueLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel1.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -223,7 +223,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel6.Name = "subParaValueLabel6";
             this.subParaValueLabel6.ParaId = ((uint)(3300u));
             this.subParaValueLabel6.ParaSubId = ((uint)(3u));
-            this.subParaValueLabel6.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel6.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel6.TabIndex = 23;
             this.subParaValueLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel6.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -292,7 +292,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel5.Name = "subParaValueLabel5";
             this.subParaValueLabel5.ParaId = ((uint)(3300u));
             this.subParaValueLabel5.ParaSubId = ((uint)(2u));
-            this.subParaValueLabel5.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel5.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel5.TabIndex = 20;
             this.subParaValueLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel5.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -361,7 +361,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel2.Name = "subParaValueLabel2";
             this.subParaValueLabel2.ParaId = ((uint)(3300u));
             this.subParaValueLabel2.ParaSubId = ((uint)(1u));
-            this.subParaValueLabel2.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel2.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel2.TabIndex = 10;
             this.subParaValueLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel2.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -451,7 +451,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel7.Name = "subParaValueLabel7";
             this.subParaValueLabel7.ParaId = ((uint)(3301u));
             this.subParaValueLabel7.ParaSubId = ((uint)(2u));
-            this.subParaValueLabel7.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel7.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel7.TabIndex = 20;
             this.subParaValueLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel7.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -529,7 +529,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel3.Name = "subParaValueLabel3";
             this.subParaValueLabel3.ParaId = ((uint)(3301u));
             this.subParaValueLabel3.ParaSubId = ((uint)(1u));
-            this.subParaValueLabel3.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel3.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel3.TabIndex = 10;
             this.subParaValueLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel3.ToolTipControls = new System.Windows.Forms.Control[] {
@@ -587,7 +587,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             this.subParaValueLabel4.Name = "subParaValueLabel4";
             this.subParaValueLabel4.ParaId = ((uint)(3301u));
             this.subParaValueLabel4.ParaSubId = ((uint)(0u));
-            this.subParaValueLabel4.Size = new System.Drawing.Size(72, 14);
+            this.subParaValueLabel4.Size = new System.Drawing.Size(72, 15);
             this.subParaValueLabel4.TabIndex = 8;
             this.subParaValueLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.subParaValueLabel4.ToolTipControls = new System.Windows.Forms.Control[] {

@@ -120,7 +120,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
             this.subParaValueLabel1.Location = new System.Drawing.Point(0, 0);
             this.subParaValueLabel1.Mask = "3Fh";
             this.subParaValueLabel1.Name = "subParaValueLabel1";
-            this.subParaValueLabel1.Size = new System.Drawing.Size(262, 13);
+            this.subParaValueLabel1.Size = new System.Drawing.Size(262, 14);
             this.subParaValueLabel1.TabIndex = 0;
             this.subParaValueLabel1.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             this.subParaValueLabel1.Timer_ms = 1000;

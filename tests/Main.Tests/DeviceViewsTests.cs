@@ -297,6 +297,34 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>
+        /// The value labels of the LO drive's temperature, position and speed views and of the SO8 manual mode's state: Mono draws
+        /// no text in a label that is not higher than its font's height, so each label opened from its group holds its font's line.
+        /// </summary>
+        [Fact]
+        public void The_value_labels_of_the_views_hold_their_fonts_line()
+        {
+            foreach (var (type, views) in new[] { (20007u, new[] { "Temperaturen", "Positionen", "Drehzahl" }), (20001u, new[] { "ManualModeState" }) })
+            {
+                var low = new List<string>();
+                List<string> shown = OnDrive(type, null, (drive, device, errors) =>
+                {
+                    foreach (string name in views)
+                    {
+                        var group = ViewGroups(device).Single(g => g.Value.TextId == name);
+                        ((IRegisterService)BService.Instance).EditObject(group.Value);
+                        Application.DoEvents();
+                        Control view = Open(((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(type)[0].DialogManager).GetType(group.Key));
+                        Assert.NotEmpty(Find<SubParaValueLabel>(view));
+                        low.AddRange(Find<SubParaValueLabel>(view).Where(l => l.Label.Height <= l.Label.Font.Height).Select(l => name + "." + l.Name + " " + l.Label.Height));
+                        foreach (IRegister register in ((IRegisterService)BService.Instance).RegisterHandler.Registers.ToArray()) register.Close();
+                    }
+                });
+                Assert.Empty(shown);
+                Assert.Empty(low);
+            }
+        }
+
         /// <summary>The PSU's state view opens its error memory, which lists the errors the drive holds with their causes.</summary>
         [Fact]
         public void The_error_memory_lists_the_drives_errors()
