@@ -57,13 +57,16 @@ namespace BelsabexDevice
                 paras.Describe(152, "DV_StateString", StandInParameters.String, 1);
                 Set(152, 0, Encoding.ASCII.GetBytes("Switch on disabled\0"));
             }
-            // The belsabex servo drives' hardware CPLD id (54) and boot loader version (80), both texts.
+            // The belsabex servo drives' hardware CPLD id (54) and boot loader version (80), both texts; their hardware print id
+            // (50, whose value texts the view file gives) and MAC address (670, its six bytes).
             if (!x2 && deviceTypeID < 30000)
             {
                 paras.Describe(54, "DV_HwCpldID", StandInParameters.String, 1);
                 paras.Describe(80, "DV_SwBootVersion", StandInParameters.String, 1);
                 Set(54, 0, Encoding.ASCII.GetBytes("0103\0"));
                 Set(80, 0, Encoding.ASCII.GetBytes("10203\0"));
+                paras.Describe(50, "DV_HwPrintID", StandInParameters.UInt32, 1);
+                paras.Describe(670, "DV_CAL_MAC_Address", StandInParameters.UInt32, 6);
             }
             // The motor data of a ServoOne (save group Motor, bit 2): motor type, nominal current,
             // speed and torque, linear-motor flag, top speed; kept as UInt32 values like the others.

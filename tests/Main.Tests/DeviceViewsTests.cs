@@ -325,6 +325,33 @@ namespace Main.Tests
             }
         }
 
+        /// <summary>
+        /// The device description (the electronic type plate) reads the drive's hardware ids each second; open for two seconds on
+        /// the SO8 and the PSU it puts no warning into the Messages pane.
+        /// </summary>
+        [Fact]
+        public void The_device_description_reads_the_drive_with_no_warning()
+        {
+            foreach (uint type in new uint[] { 20001, 20003 })
+            {
+                var warnings = new List<string>();
+                List<string> shown = OnDrive(type, null, (drive, device, errors) =>
+                {
+                    MessageCollectionAddHandler noted = m => { if (m.Type == MessageSewerage.Warning) warnings.Add(m.Description); };
+                    BService.Instance.MessageCollection.MessageAdded += noted;
+                    try
+                    {
+                        ((IRegisterService)BService.Instance).EditObject(ViewGroups(device).Values.Single(g => g.TextId == "DeviceDescription"));
+                        for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    }
+                    finally { BService.Instance.MessageCollection.MessageAdded -= noted; }
+                    foreach (IRegister register in ((IRegisterService)BService.Instance).RegisterHandler.Registers.ToArray()) register.Close();
+                });
+                Assert.Empty(shown);
+                Assert.True(warnings.Count == 0, type + ": " + string.Join("; ", warnings));
+            }
+        }
+
         /// <summary>The PSU's state view opens its error memory, which lists the errors the drive holds with their causes.</summary>
         [Fact]
         public void The_error_memory_lists_the_drives_errors()
