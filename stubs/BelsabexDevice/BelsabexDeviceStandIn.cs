@@ -58,7 +58,8 @@ namespace BelsabexDevice
                 Set(152, 0, Encoding.ASCII.GetBytes("Switch on disabled\0"));
             }
             // The belsabex servo drives' hardware CPLD id (54) and boot loader version (80), both texts; their hardware print id
-            // (50, whose value texts the view file gives) and MAC address (670, its six bytes).
+            // (50, whose value texts the view file gives) and MAC address (670, its six bytes); the Sercos scaling exponents the
+            // norm assistant writes (velocity 288 and 10046, torque 294 and 10094), signed.
             if (!x2 && deviceTypeID < 30000)
             {
                 paras.Describe(54, "DV_HwCpldID", StandInParameters.String, 1);
@@ -67,6 +68,7 @@ namespace BelsabexDevice
                 Set(80, 0, Encoding.ASCII.GetBytes("10203\0"));
                 paras.Describe(50, "DV_HwPrintID", StandInParameters.UInt32, 1);
                 paras.Describe(670, "DV_CAL_MAC_Address", StandInParameters.UInt32, 6);
+                foreach (uint id in new uint[] { 288, 294, 10046, 10094 }) paras.Describe(id, "P" + id, StandInParameters.Int32, 1);
             }
             // The motor data of a ServoOne (save group Motor, bit 2): motor type, nominal current,
             // speed and torque, linear-motor flag, top speed; kept as UInt32 values like the others.
