@@ -297,6 +297,61 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>
+        /// The value labels of the LO drive's temperature, position and speed views and of the SO8 manual mode's state: Mono draws
+        /// no text in a label that is not higher than its font's height, so each label opened from its group holds its font's line.
+        /// </summary>
+        [Fact]
+        public void The_value_labels_of_the_views_hold_their_fonts_line()
+        {
+            foreach (var (type, views) in new[] { (20007u, new[] { "Temperaturen", "Positionen", "Drehzahl" }), (20001u, new[] { "ManualModeState" }) })
+            {
+                var low = new List<string>();
+                List<string> shown = OnDrive(type, null, (drive, device, errors) =>
+                {
+                    foreach (string name in views)
+                    {
+                        var group = ViewGroups(device).Single(g => g.Value.TextId == name);
+                        ((IRegisterService)BService.Instance).EditObject(group.Value);
+                        Application.DoEvents();
+                        Control view = Open(((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(type)[0].DialogManager).GetType(group.Key));
+                        Assert.NotEmpty(Find<SubParaValueLabel>(view));
+                        low.AddRange(Find<SubParaValueLabel>(view).Where(l => l.Label.Height <= l.Label.Font.Height).Select(l => name + "." + l.Name + " " + l.Label.Height));
+                        foreach (IRegister register in ((IRegisterService)BService.Instance).RegisterHandler.Registers.ToArray()) register.Close();
+                    }
+                });
+                Assert.Empty(shown);
+                Assert.Empty(low);
+            }
+        }
+
+        /// <summary>
+        /// The device description (the electronic type plate) reads the drive's hardware ids each second; open for two seconds on
+        /// the SO8 and the PSU it puts no warning into the Messages pane.
+        /// </summary>
+        [Fact]
+        public void The_device_description_reads_the_drive_with_no_warning()
+        {
+            foreach (uint type in new uint[] { 20001, 20003 })
+            {
+                var warnings = new List<string>();
+                List<string> shown = OnDrive(type, null, (drive, device, errors) =>
+                {
+                    MessageCollectionAddHandler noted = m => { if (m.Type == MessageSewerage.Warning) warnings.Add(m.Description); };
+                    BService.Instance.MessageCollection.MessageAdded += noted;
+                    try
+                    {
+                        ((IRegisterService)BService.Instance).EditObject(ViewGroups(device).Values.Single(g => g.TextId == "DeviceDescription"));
+                        for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    }
+                    finally { BService.Instance.MessageCollection.MessageAdded -= noted; }
+                    foreach (IRegister register in ((IRegisterService)BService.Instance).RegisterHandler.Registers.ToArray()) register.Close();
+                });
+                Assert.Empty(shown);
+                Assert.True(warnings.Count == 0, type + ": " + string.Join("; ", warnings));
+            }
+        }
+
         /// <summary>The PSU's state view opens its error memory, which lists the errors the drive holds with their causes.</summary>
         [Fact]
         public void The_error_memory_lists_the_drives_errors()
