@@ -20,5 +20,17 @@ namespace Layouts.Tests
                 typeof(Vendor.DriveServiceTool.SO8.VisuFunctions.WarningStatus).Assembly);
             Assert.True(faults.Count == 0, string.Join("\n", faults));
         }
+
+        [Fact]
+        public void TheServoFamiliesViewsNameTheirFields()
+        {
+            List<string> blank = LayoutCheck.BlankCaptions(
+                typeof(Vendor.DriveServiceTool.LO.Visualization.LO_DeviceSummary).Assembly,
+                typeof(Vendor.DriveServiceTool.SO8.HF.Visualization.HF_Control).Assembly,
+                typeof(Vendor.DriveServiceTool.SO8.Safety.Visualization.Safety_IO).Assembly,
+                typeof(Vendor.DriveServiceTool.SO8.ServoPump.Visualization.Hydraulic).Assembly,
+                typeof(Vendor.DriveServiceTool.SO8.VisuStackerCrane.TransmissionSettings1).Assembly);
+            Assert.True(blank.Count == 0, string.Join("\n", blank));
+        }
     }
 }
