@@ -365,6 +365,9 @@ namespace LorbeRex
                     }
 
 
+                    // Function 1 bounds the maximum speed by the axis's stored one: as 002's RangeCalculator,
+                    // it is asked with the cap 32000 in that field, so that the speed can be raised too.
+                    if (P.NormFkt == 1) BitConverter.GetBytes((short)32000).CopyTo(buf, (int)Marshal.OffsetOf(typeof(smx_cfg.SMXConfigPeripherie_TYP), "Axis") + GetInternalAxisID * Marshal.SizeOf(typeof(smx_cfg.AXIS_TYP)) + (int)Marshal.OffsetOf(typeof(smx_cfg.AXIS_TYP), "MaxSpeed"));
                     dllsp100NormCheck(P.NormFkt, buf, P.NormParamValue(Configuration), out ret, out err, Cycletime, GetInternalAxisID, norm_value);
                 }
                 catch (Exception ex)

@@ -318,6 +318,24 @@ namespace Smx.Tests
         }
 
         [Fact]
+        public void Edit_TheAxisMaximumSpeed_CanBeRaisedAboveItsStoredValue()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 0))
+            {
+                RunTool(form =>
+                {
+                    Pump(500);
+                    TreeNode axis = Node(Node(Field<TreeView>(form, "ElementstreeView").Nodes, "AchsBG").Nodes, "Axis-1");
+                    Edit(form, axis, "Maximum speed", "3000");   // stored: 2000
+                    Assert.Empty(messages);
+                    DataGridView grid = Field<DataGridView>(form, "ParametersdataGridView");
+                    Assert.Equal(3000.0, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NameColumn"].Value == "Maximum speed").Cells["ValColumn"].Value);
+                    Assert.Equal((short)3000, BitConverter.ToInt16(Device.Cfg, 1740));
+                }, MakeProject(device));
+            }
+        }
+
+        [Fact]
         public void Diagnosis_ListsTheControllersProcessImage()
         {
             using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
