@@ -233,7 +233,6 @@ namespace ConnectionClassLibrary
             // 
             // SettingOkbutton
             // 
-            this.SettingOkbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.SettingOkbutton.Location = new System.Drawing.Point(73, 361);
             this.SettingOkbutton.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.SettingOkbutton.Name = "SettingOkbutton";

@@ -119,8 +119,8 @@ namespace ConnectionClassLibrary
 
         /// <summary>
         /// Spaces are removed and commas become dots before parsing, so "192,168,0,1" is accepted.
-        /// An empty field is allowed and clears the address. Setting DialogResult to None keeps the
-        /// dialog open, which matters because the designer gives this button DialogResult.OK.
+        /// An empty field is allowed and clears the address. The button has no DialogResult (Mono closes
+        /// a modal dialog on it before this runs), so a refused address keeps the dialog open for the correction.
         /// </summary>
         private void SettingOkbutton_Click(object sender, EventArgs e)
         {
