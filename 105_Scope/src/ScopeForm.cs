@@ -42,6 +42,11 @@ namespace Scope
 
             ScopeControl.OnAxisChange += ScopeControl_OnAxisChange;
             ScopeControl.OnAccessIDChange += ScopeControl_OnAccessIDChange;
+            // The device, access ID and axis counts LorbeRex's scope page gives the control's device
+            // type (Compact, its default); a loaded record selects its device and axis in them.
+            ScopeControl.MaxDevice = 1;
+            ScopeControl.MaxAccessID = 16;
+            ScopeControl.MaxAxis = 2;
         }
 
         private void ScopeControl_OnAxisChange(byte AxisNo)

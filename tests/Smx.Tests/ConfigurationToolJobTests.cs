@@ -118,7 +118,7 @@ namespace Smx.Tests
             }
         }
 
-        private static IEnumerable<Control> All(Control root)
+        internal static IEnumerable<Control> All(Control root)
         {
             foreach (Control c in root.Controls)
             {

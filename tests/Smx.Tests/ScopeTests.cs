@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using AlneZo;
 using ConnectionClassLibrary;
@@ -80,6 +83,95 @@ namespace Smx.Tests
                     Assert.Equal(3, plot.Channels.Count);
                 }
             });
+        }
+
+        /// <summary>
+        /// Scope's start as `mono Scope.exe` runs it (ScopeClass.Main, the connection set to TCP on
+        /// this machine): Connect, Capture and Stop, Save the record, Reset, Load it: it plots again.
+        /// </summary>
+        [Fact]
+        public void Start_ASavedRecordLoadsBackAndPlots()
+        {
+            ConnectClass settings = new ConnectClass(null, false);
+            settings.Connection_Media = DynEnums.ValueOf("Connect_Media.TCP", null);
+            settings.IP = "127.0.0.1";
+            settings.Dispose();
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sxml");
+            List<string> messages = new List<string>();
+            EventHandler<DiMessageHelper.MessageData> told = (s, m) => messages.Add(m.Text);
+            DiMessageHelper.Initialize(true);
+            DiMessageHelper.ShowMessageRequest += told;
+            try
+            {
+                RunOnUiThread(() =>
+                {
+                    using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+                    using (Timer answering = new Timer { Interval = 200 })
+                    {
+                        device.DeviceState = DynEnums.ValueOf("Device_State.Run", null);
+                        // Mono's file dialog lists its folder on a thread of its own: answered after a second
+                        int ticks = 0;
+                        answering.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is ScopeForm)).ToList())
+                            {
+                                Button ok = ConfigurationToolJobTests.All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
+                                ComboBox name = ConfigurationToolJobTests.All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                                if (ok != null && name != null && ++ticks > 5)
+                                {
+                                    ticks = 0;
+                                    name.Text = file;
+                                    ok.PerformClick();
+                                }
+                            }
+                        };
+                        bool started = false;
+                        Exception failure = null;
+                        Application.Idle += (s, e) =>
+                        {
+                            ScopeForm form = Application.OpenForms.OfType<ScopeForm>().FirstOrDefault(f => f.Visible);
+                            if (form == null || started)
+                                return;
+                            started = true;
+                            answering.Start();
+                            try { SaveAndLoad(form, file, messages); }
+                            catch (Exception ex) { failure = ex; }
+                            form.Close();
+                        };
+                        typeof(ScopeClass).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+                        Assert.True(started, "the scope window was not shown");
+                        if (failure != null)
+                            throw failure;
+                    }
+                });
+            }
+            finally
+            {
+                DiMessageHelper.ShowMessageRequest -= told;
+                File.Delete(file);
+            }
+        }
+
+        private static void SaveAndLoad(ScopeForm form, string file, List<string> messages)
+        {
+            Find<Button>(form, "Connectbutton").PerformClick();
+            Button capture = Find<Button>(form, "SSbutton");
+            PumpUntil(() => capture.Enabled, 5000);
+            capture.PerformClick();
+            Ixvotix.PlotLab.Scope plot = Find<Ixvotix.PlotLab.Scope>(form, "IxvotixScope");
+            PumpUntil(() => plot.Channels.Count == 3 && plot.Channels[0].Data.Count >= 10, 8000);
+            capture.PerformClick();
+            double[] recorded = plot.Channels[0].Data.GetYData();
+            Assert.True(recorded.Length >= 10, "samples: " + recorded.Length);
+
+            Find<Button>(form, "Savebutton").PerformClick();
+            Assert.True(File.Exists(file));
+            Find<Button>(form, "Resetbutton").PerformClick();
+            Assert.Equal(0, plot.Channels[0].Data.Count);
+            Find<Button>(form, "Loadbutton").PerformClick();
+            Assert.Empty(messages);
+            Assert.Equal(3, plot.Channels.Count);
+            Assert.Equal(recorded, plot.Channels[0].Data.GetYData());
         }
 
         private static void CaptureSpeedEncoder()
