@@ -118,7 +118,7 @@ namespace Smx.Tests
             }
         }
 
-        private static IEnumerable<Control> All(Control root)
+        internal static IEnumerable<Control> All(Control root)
         {
             foreach (Control c in root.Controls)
             {
@@ -313,6 +313,24 @@ namespace Smx.Tests
                     Assert.Equal(500.0, Shown(form, "SLS-1", "Acceleration limit"));
                     Assert.Equal(new short[] { 1500, 500 }, new[] { BitConverter.ToInt16(Device.Cfg, 1306), BitConverter.ToInt16(Device.Cfg, 1308) });
                     Assert.Equal((short)2000, BitConverter.ToInt16(Device.Cfg, 1740));
+                }, MakeProject(device));
+            }
+        }
+
+        [Fact]
+        public void Edit_TheAxisMaximumSpeed_CanBeRaisedAboveItsStoredValue()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 0))
+            {
+                RunTool(form =>
+                {
+                    Pump(500);
+                    TreeNode axis = Node(Node(Field<TreeView>(form, "ElementstreeView").Nodes, "AchsBG").Nodes, "Axis-1");
+                    Edit(form, axis, "Maximum speed", "3000");   // stored: 2000
+                    Assert.Empty(messages);
+                    DataGridView grid = Field<DataGridView>(form, "ParametersdataGridView");
+                    Assert.Equal(3000.0, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NameColumn"].Value == "Maximum speed").Cells["ValColumn"].Value);
+                    Assert.Equal((short)3000, BitConverter.ToInt16(Device.Cfg, 1740));
                 }, MakeProject(device));
             }
         }
