@@ -236,6 +236,22 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>The PLC process data, opened from its group: each variable by name and value, refreshed each second with no error.</summary>
+        [Fact]
+        public void The_process_data_view_shows_the_variables_and_refreshes_them()
+        {
+            List<string> shown = OnDrive(drive => drive.Set(460, "007B"), (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_PLC_ProcessData"));
+                for (DateTime end = DateTime.Now.AddSeconds(2.5); DateTime.Now < end; ) Application.DoEvents();
+                Assert.Empty(errors);
+                C1.Win.C1FlexGrid.C1FlexGrid integers = Find<C1.Win.C1FlexGrid.C1FlexGrid>(view, "integerFlexGrid");
+                Assert.Equal("H000", integers[1, 0]);
+                Assert.Equal("123", integers[1, 1]);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>Manual mode, opened from its group: started (the user agrees to the safety note), it switches the drive's watchdog on and sends the speed and start commands.</summary>
         [Fact]
         public void Manual_mode_sends_its_speed_and_start_commands()
