@@ -1,6 +1,6 @@
 // Stand-in for the round gauge control of the instruments library (not available here): holds the
 // properties its users set, keeps the caption and range slots chosen by Cap_Idx and Range_Idx, draws
-// a plain arc with scale, needle and captions, and passes on the mouse events.
+// a plain arc with scale, needle and captions (those set at one spot one after another), and passes on the mouse events.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -139,10 +139,18 @@ namespace Vendor.DriveServiceTool.Instruments
                 using (var pen = new Pen(NeedleColor2, NeedleWidth))
                     g.DrawLine(pen, Center, At(AngleOf(value), NeedleRadius));
             }
+            // captions set at one spot (the instruments pool puts value, unit and text at the same point) follow each other on its line
+            var next = new System.Collections.Generic.Dictionary<Point, float>();
             for (int i = 0; i < CapsText.Length; i++)
                 if (!string.IsNullOrEmpty(CapsText[i]))
                     using (var brush = new SolidBrush(CapColors[i]))
-                        g.DrawString(CapsText[i], CaptionFont, brush, CapsPosition[i]);
+                    {
+                        Point p = CapsPosition[i];
+                        float x;
+                        if (!next.TryGetValue(p, out x)) x = p.X;
+                        g.DrawString(CapsText[i], CaptionFont, brush, x, p.Y);
+                        next[p] = x + g.MeasureString(CapsText[i], CaptionFont).Width + g.MeasureString("0", CaptionFont).Width / 2;
+                    }
             base.OnPaint(e);
         }
 
