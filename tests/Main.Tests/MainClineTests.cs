@@ -252,6 +252,23 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>The power stage, opened from its group: its value label shows the drive's value on a line its font fits in (Mono draws no text in a lower label).</summary>
+        [Fact]
+        public void The_power_stage_shows_its_value_on_a_line_its_font_fits_in()
+        {
+            List<string> shown = OnDrive(drive => drive.Set(689, "0005"), (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_PowerStage"));
+                SubParaValueLabel value = Find<SubParaValueLabel>(view, "subParaValueLabel1");
+                value.UpdateValue(OnlineAccessPriority.Highest);
+                value.ShowValue();
+                Assert.Equal("5", value.Label.Text);
+                Assert.True(value.Label.ClientSize.Height > value.Label.Font.Height, value.Label.ClientSize.Height + " px for a line of " + value.Label.Font.Height);
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>Manual mode, opened from its group: started (the user agrees to the safety note), it switches the drive's watchdog on and sends the speed and start commands.</summary>
         [Fact]
         public void Manual_mode_sends_its_speed_and_start_commands()
