@@ -252,6 +252,25 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>The KP200 table, opened from its group: an entry's parameter and value edited in the table and applied are written to the drive.</summary>
+        [Fact]
+        public void The_KP200_table_writes_an_edited_entry_to_the_drive()
+        {
+            List<string> shown = OnDrive(drive => { drive.Set(13, "0064"); drive.Set(12, "0005"); }, (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_KP200"));
+                C1.Win.C1FlexGrid.C1FlexGrid table = Find<C1.Win.C1FlexGrid.C1FlexGrid>(view, "kp200FlexGrid");
+                Assert.Equal(100L, table[1, 1]);
+                table[1, 1] = "269";
+                table[1, 2] = "7";
+                Find<Button>(view, "apply_button").PerformClick();
+                Assert.Equal("010D", drive.Get(13));
+                Assert.Equal("0007", drive.Get(12));
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>The power stage, opened from its group: its value label shows the drive's value on a line its font fits in (Mono draws no text in a lower label).</summary>
         [Fact]
         public void The_power_stage_shows_its_value_on_a_line_its_font_fits_in()
