@@ -236,6 +236,58 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>The PLC process data, opened from its group: each variable by name and value, refreshed each second with no error.</summary>
+        [Fact]
+        public void The_process_data_view_shows_the_variables_and_refreshes_them()
+        {
+            List<string> shown = OnDrive(drive => drive.Set(460, "007B"), (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_PLC_ProcessData"));
+                for (DateTime end = DateTime.Now.AddSeconds(2.5); DateTime.Now < end; ) Application.DoEvents();
+                Assert.Empty(errors);
+                C1.Win.C1FlexGrid.C1FlexGrid integers = Find<C1.Win.C1FlexGrid.C1FlexGrid>(view, "integerFlexGrid");
+                Assert.Equal("H000", integers[1, 0]);
+                Assert.Equal("123", integers[1, 1]);
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>The KP200 table, opened from its group: an entry's parameter and value edited in the table and applied are written to the drive.</summary>
+        [Fact]
+        public void The_KP200_table_writes_an_edited_entry_to_the_drive()
+        {
+            List<string> shown = OnDrive(drive => { drive.Set(13, "0064"); drive.Set(12, "0005"); }, (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_KP200"));
+                C1.Win.C1FlexGrid.C1FlexGrid table = Find<C1.Win.C1FlexGrid.C1FlexGrid>(view, "kp200FlexGrid");
+                Assert.Equal(100L, table[1, 1]);
+                table[1, 1] = "269";
+                table[1, 2] = "7";
+                Find<Button>(view, "apply_button").PerformClick();
+                Assert.Equal("010D", drive.Get(13));
+                Assert.Equal("0007", drive.Get(12));
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>The power stage, opened from its group: its value label shows the drive's value on a line its font fits in (Mono draws no text in a lower label).</summary>
+        [Fact]
+        public void The_power_stage_shows_its_value_on_a_line_its_font_fits_in()
+        {
+            List<string> shown = OnDrive(drive => drive.Set(689, "0005"), (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_PowerStage"));
+                SubParaValueLabel value = Find<SubParaValueLabel>(view, "subParaValueLabel1");
+                value.UpdateValue(OnlineAccessPriority.Highest);
+                value.ShowValue();
+                Assert.Equal("5", value.Label.Text);
+                Assert.True(value.Label.ClientSize.Height > value.Label.Font.Height, value.Label.ClientSize.Height + " px for a line of " + value.Label.Font.Height);
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>Manual mode, opened from its group: started (the user agrees to the safety note), it switches the drive's watchdog on and sends the speed and start commands.</summary>
         [Fact]
         public void Manual_mode_sends_its_speed_and_start_commands()
