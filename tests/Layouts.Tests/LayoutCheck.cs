@@ -24,11 +24,21 @@ namespace Layouts.Tests
 
         public static List<string> Faults(params Assembly[] assemblies)
         {
-            return Faults(assemblies.SelectMany(Views).OrderBy(t => t.FullName).ToArray());
+            return Faults(false, assemblies);
+        }
+
+        /// <summary>
+        /// With designed, a view whose parameterless constructor builds none of its controls (x2AxisState's) is checked
+        /// with its designer code run on it (the cline views are not checked so yet: CDx_InitialCommissioning's designer
+        /// code places controls on each other).
+        /// </summary>
+        public static List<string> Faults(bool designed, params Assembly[] assemblies)
+        {
+            return Faults(assemblies.SelectMany(Views).OrderBy(t => t.FullName).ToArray(), designed);
         }
 
         /// <summary>Checks just the given views and dialogs.</summary>
-        public static List<string> Faults(params Type[] types)
+        public static List<string> Faults(Type[] types, bool designed = false)
         {
             var faults = new List<string>();
             foreach (Type type in types)
@@ -36,7 +46,7 @@ namespace Layouts.Tests
                 Control view;
                 try
                 {
-                    view = Create(type);
+                    view = Create(type, designed);
                 }
                 catch (Exception e)
                 {
@@ -59,11 +69,11 @@ namespace Layouts.Tests
                 }
                 catch (Exception)
                 {
-                    view = Create(type);
+                    view = Create(type, designed);
                     view.Size = new System.Drawing.Size(1000, 800);
                     view.PerformLayout();
                 }
-                Check(type.Name, view, faults);
+                Check(type.Name, view, DesignedControls(view), faults);
                 try
                 {
                     host.Close();
@@ -122,12 +132,31 @@ namespace Layouts.Tests
             return false;
         }
 
-        /// <summary>A dialog without a parameterless constructor (an exception dialog) gets nulls for its arguments.</summary>
-        private static Control Create(Type type)
+        /// <summary>
+        /// Created by its constructor with the fewest arguments (a dialog without a parameterless constructor, an
+        /// exception dialog, gets nulls for its arguments); with designed, where that builds none of the view's controls
+        /// (x2AxisState's parameterless one), its designer code is run on it.
+        /// </summary>
+        private static Control Create(Type type, bool designed = false)
         {
             ConstructorInfo ctor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .OrderBy(c => c.GetParameters().Length).First();
-            return (Control)ctor.Invoke(new object[ctor.GetParameters().Length]);
+            Control view = (Control)ctor.Invoke(new object[ctor.GetParameters().Length]);
+            MethodInfo designer = type.GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+            if (designed && designer != null && type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                .All(f => !typeof(Control).IsAssignableFrom(f.FieldType) || f.GetValue(view) == null))
+                designer.Invoke(view, null);
+            return view;
+        }
+
+        /// <summary>The controls the view's designer code made (its fields).</summary>
+        private static HashSet<Control> DesignedControls(Control view)
+        {
+            var controls = new HashSet<Control>();
+            for (Type t = view.GetType(); t != null && t.Assembly != typeof(Control).Assembly; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (f.GetValue(view) is Control c && c != view) controls.Add(c);
+            return controls;
         }
 
         private static readonly FieldInfo OwnVisible = typeof(Control).GetField("is_visible", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -138,7 +167,7 @@ namespace Layouts.Tests
             return OwnVisible != null ? (bool)OwnVisible.GetValue(c) : c.Visible;
         }
 
-        private static void Check(string path, Control container, List<string> faults)
+        private static void Check(string path, Control container, HashSet<Control> designed, List<string> faults)
         {
             List<Control> shown = container.Controls.Cast<Control>()
                 .Where(c => Shown(c) && c.Width > 1 && c.Height > 1 && c.Dock == DockStyle.None && !(c is TabPage)).ToList();
@@ -151,10 +180,11 @@ namespace Layouts.Tests
                 foreach (Control c in shown)
                     if (c.Right > container.ClientSize.Width + 1 || c.Bottom > container.ClientSize.Height + 1)
                         faults.Add(string.Format("{0}: {1} {2} outside {3}", path, c.Name, c.Bounds, container.ClientSize));
-            // inside a control of its own (a parameter box, a user control) its own code places the children
+            // inside a control of its own (a parameter box, a user control) its own code places the children, unless the
+            // view's designer code placed them (a parameter panel's)
             foreach (Control c in container.Controls)
-                if (Shown(c) && c.GetType().Assembly == typeof(Control).Assembly)
-                    Check(path + "/" + c.Name, c, faults);
+                if (Shown(c) && (c.GetType().Assembly == typeof(Control).Assembly || c.Controls.Cast<Control>().Any(designed.Contains)))
+                    Check(path + "/" + c.Name, c, designed, faults);
         }
     }
 }

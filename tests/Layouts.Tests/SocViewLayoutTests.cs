@@ -8,7 +8,7 @@ namespace Layouts.Tests
         [Fact]
         public void TheSocDrivesViewsShowEachControlApart()
         {
-            List<string> faults = LayoutCheck.Faults(typeof(Vendor.DriveServiceTool.SOC.VisuApplications.x2PSMotor).Assembly,
+            List<string> faults = LayoutCheck.Faults(true, typeof(Vendor.DriveServiceTool.SOC.VisuApplications.x2PSMotor).Assembly,
                 typeof(Vendor.DriveServiceTool.SOC.VisuFunctions.x2AxisState).Assembly,
                 typeof(Vendor.DriveServiceTool.SOC.VisuTools.x2SingleAxisStateControl).Assembly,
                 typeof(Vendor.DriveServiceTool.SOC.VisuDialogs.x2NormAssiStart).Assembly);
