@@ -143,11 +143,15 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             nameLabel.Text = SubPara == null ? "" : SubParaName();
         }
 
-        /// <summary>The sub-parameter's name; its parameter's where the kernel has it take its text from its parameter (introAndTextFromParent).</summary>
+        /// <summary>
+        /// The sub-parameter's name; its parameter's where the kernel has it take its text from its parameter (introAndTextFromParent),
+        /// its parameter's with its index where it has none of its own (a value of the SOC kernel's parameter of several values).
+        /// </summary>
         private string SubParaName()
         {
             IDmObject sub = (IDmObject)SubPara;
-            return sub is ADmObject && ((ADmObject)sub).introAndTextFromParent && sub.Parent != null ? sub.Parent.TextId : sub.TextId;
+            if (sub is ADmObject && ((ADmObject)sub).introAndTextFromParent && sub.Parent != null) return sub.Parent.TextId;
+            return string.IsNullOrEmpty(sub.TextId) && sub.Parent != null ? sub.Parent.TextId + "[" + sub.Id + "]" : sub.TextId;
         }
 
         public override void ShowValue(bool forceUpdate)

@@ -233,6 +233,18 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void A_box_of_one_of_a_parameters_values_names_the_parameter_and_the_values_index()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                IDmObject speedLimits = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "afe560d5-10d8-4156-b3c7-a40673289866");
+                SubParaFullTextBox box = ParaView.ChildControls((Control)Open(speedLimits)).OfType<SubParaFullTextBox>().First(b => b.IdPara == "3051" && b.IdSubPara == "1");
+                Assert.Equal("P3051[1]", box.NameLabel.Text);
+                Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
         public void The_DS402_norm_assistant_steps_through_its_pages()
         {
             OnTheDrive((drive, device, views) =>
