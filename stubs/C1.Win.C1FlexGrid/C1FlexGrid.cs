@@ -1,6 +1,7 @@
 // Stand-in for the grid component (C1.Win.C1FlexGrid), which no package registry serves:
 // a WinForms control that paints its rows and columns (with header row, styles and an outline
-// tree), scrolls, selects, and edits a cell in a text box (double click, F2 or typing).
+// tree), scrolls (its scroll bars follow the rows and columns added and the columns' widths), selects, and edits a
+// cell in a text box (double click, F2 or typing).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,12 +16,13 @@ namespace C1.Win.C1FlexGrid
     public partial class C1FlexGrid : Control, ISupportInitialize
     {
         private readonly VScrollBar vScroll = new VScrollBar { Dock = DockStyle.Right };
+        private readonly HScrollBar hScroll = new HScrollBar { Dock = DockStyle.Bottom, Visible = false };
         private readonly Dictionary<long, CellStyle> cellStyles = new Dictionary<long, CellStyle>();
         private readonly HashSet<RowCol> selected = new HashSet<RowCol>();
         private TextBox editor;
         private int editRow = -1, editCol = -1;
         private int row = -1, col = -1, rowSel = -1, colSel = -1;
-        private int topRow;
+        private int topRow, leftCol;
         private string columnInfo, styleInfo;
 
         public C1FlexGrid()
@@ -35,6 +37,8 @@ namespace C1.Win.C1FlexGrid
             BackColor = SystemColors.Window;
             Controls.Add(vScroll);
             vScroll.ValueChanged += (s, e) => { CellRange old = ViewRange; topRow = vScroll.Value; Invalidate(); AfterScroll?.Invoke(this, new RangeEventArgs(old, ViewRange)); };
+            Controls.Add(hScroll);
+            hScroll.ValueChanged += (s, e) => { CellRange old = ViewRange; leftCol = hScroll.Value; Invalidate(); AfterScroll?.Invoke(this, new RangeEventArgs(old, ViewRange)); };
         }
 
         #region model
@@ -255,12 +259,13 @@ namespace C1.Win.C1FlexGrid
                     if (!Rows[r].Shown) continue;
                     y += Rows[r].HeightDisplay;
                     last = r;
-                    if (y >= ClientSize.Height) break;
+                    if (y >= ClientSize.Height - (hScroll.Visible ? hScroll.Height : 0)) break;
                 }
                 return Math.Min(last, Rows.Count - 1);
             }
         }
-        public int LeftCol { get { return Cols.Fixed; } }
+        /// <summary>First scrollable column shown at the left.</summary>
+        public int LeftCol { get { return Math.Max(Cols.Fixed, Math.Min(leftCol, Cols.Count - 1)); } }
         private CellRange ViewRange { get { return new CellRange(this, TopRow, LeftCol, BottomRow, Cols.Count - 1); } }
         public void ShowCell(int row, int col)
         {
@@ -272,7 +277,8 @@ namespace C1.Win.C1FlexGrid
         {
             get { int h = 0; for (int r = 0; r < Rows.Fixed && r < Rows.Count; r++) if (Rows[r].Visible) h += Rows[r].HeightDisplay; return h; }
         }
-        private void UpdateScroll()
+        /// <summary>Sets the scroll bars to the rows and columns (a vertical one for more than one row, a horizontal one for columns wider than the grid).</summary>
+        internal void UpdateScroll()
         {
             int max = Math.Max(Rows.Fixed, Rows.Count - 1);
             vScroll.Minimum = Rows.Fixed;
@@ -280,6 +286,13 @@ namespace C1.Win.C1FlexGrid
             vScroll.LargeChange = 1;
             vScroll.Value = Math.Max(vScroll.Minimum, Math.Min(topRow < Rows.Fixed ? Rows.Fixed : topRow, max));
             vScroll.Visible = ScrollBars != ScrollBars.None && ScrollBars != ScrollBars.Horizontal && Rows.Count > Rows.Fixed + 1;
+            int cols = Math.Max(Cols.Fixed, Cols.Count - 1), width = 0;
+            for (int c = 0; c < Cols.Count; c++) if (Cols[c].Visible) width += Cols[c].WidthDisplay;
+            hScroll.Minimum = Cols.Fixed;
+            hScroll.Maximum = cols;
+            hScroll.LargeChange = 1;
+            hScroll.Value = Math.Max(hScroll.Minimum, Math.Min(leftCol < Cols.Fixed ? Cols.Fixed : leftCol, cols));
+            hScroll.Visible = ScrollBars != ScrollBars.None && ScrollBars != ScrollBars.Vertical && width > ClientSize.Width - (vScroll.Visible ? vScroll.Width : 0);
         }
         #endregion
 
@@ -287,8 +300,13 @@ namespace C1.Win.C1FlexGrid
         private int ColumnLeft(int c)
         {
             int x = 0;
-            for (int i = 0; i < c; i++) if (Cols[i].Visible) x += Cols[i].WidthDisplay;
+            for (int i = 0; i < c; i++) if (Cols[i].Visible && !ScrolledOut(i)) x += Cols[i].WidthDisplay;
             return x;
+        }
+        /// <summary>A scrollable column left of LeftCol.</summary>
+        private bool ScrolledOut(int c)
+        {
+            return c >= Cols.Fixed && c < LeftCol;
         }
         private int RowTop(int r)
         {
@@ -309,7 +327,7 @@ namespace C1.Win.C1FlexGrid
             int hitCol = -1, left = 0;
             for (int c = 0; c < Cols.Count; c++)
             {
-                if (!Cols[c].Visible) continue;
+                if (!Cols[c].Visible || ScrolledOut(c)) continue;
                 int w = Cols[c].WidthDisplay;
                 if (x >= left && x < left + w) { hitCol = c; break; }
                 left += w;
@@ -386,7 +404,7 @@ namespace C1.Win.C1FlexGrid
                 for (int c = 0; c < Cols.Count; c++)
                 {
                     Column cl = Cols[c];
-                    if (!cl.Visible) continue;
+                    if (!cl.Visible || ScrolledOut(c)) continue;
                     int w = cl.WidthDisplay;
                     if (ExtendLastCol && c == lastVisible) w = Math.Max(w, width - x);
                     Rectangle rect = new Rectangle(x, y, w, rw.HeightDisplay);

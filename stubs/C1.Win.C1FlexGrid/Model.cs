@@ -190,7 +190,8 @@ namespace C1.Win.C1FlexGrid
     {
         internal Column(C1FlexGrid grid) : base(grid) { }
         public override int Index { get { return grid == null ? -1 : grid.Cols.IndexOf(this); } }
-        public int Width { get; set; } = -1;
+        private int width = -1;
+        public int Width { get { return width; } set { width = value; grid?.UpdateScroll(); } }
         public int WidthDisplay { get { return Width < 0 ? (grid == null ? 75 : grid.Cols.DefaultSize) : Width; } set { Width = value; grid?.Invalidate(); } }
         public IDictionary ImageMap { get; set; }
         public bool ImageAndText { get; set; } = true;
@@ -305,7 +306,7 @@ namespace C1.Win.C1FlexGrid
         }
         /// <summary>Where Add puts a new item (rows: before the new-row template).</summary>
         protected virtual int AddAt { get { return items.Count; } }
-        protected virtual void Changed() { grid?.Invalidate(); }
+        protected virtual void Changed() { grid?.UpdateScroll(); grid?.Invalidate(); }
         public int Fixed { get; set; }
         public int Frozen { get; set; }
         public int DefaultSize { get; set; }

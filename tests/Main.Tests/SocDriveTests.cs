@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -286,6 +287,25 @@ namespace Main.Tests
                 Assert.Equal("Overcurrent", grid.Cols[1][4]);
                 Assert.Equal("Check the motor cable", grid.Cols[1][5]);
                 Assert.Equal("Undervoltage", grid.Cols[2][4]);
+                Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void The_error_memory_scrolls_to_its_last_error_and_last_row()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                IDmObject memory = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "1f57ec46-4813-4bd1-b8c7-5f09697210bd");
+                C1FlexGrid grid = ParaView.ChildControls((Control)Open(memory)).OfType<C1FlexGrid>().First();
+                Wait(() => "Undervoltage".Equals(grid.Cols[2][4]));
+                // the user scrolls the grid's scroll bars to their ends: the last error's last row shows inside the grid
+                ScrollBar[] bars = grid.Controls.OfType<ScrollBar>().Where(b => b.Visible).ToArray();
+                foreach (ScrollBar bar in bars) bar.Value = bar.Maximum;
+                Rectangle cells = grid.ClientRectangle;
+                foreach (ScrollBar bar in bars)
+                    if (bar is VScrollBar) cells.Width -= bar.Width; else cells.Height -= bar.Height;
+                Assert.True(cells.Contains(grid.GetCellRect(grid.Rows.Count - 1, grid.Cols.Count - 1).Location), "the last error's last row is not shown");
                 Assert.Empty(shown);
             });
         }
