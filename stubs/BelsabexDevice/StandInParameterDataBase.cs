@@ -147,16 +147,16 @@ namespace BelsabexDevice
             for (uint sub = 0; sub < (d.SubTypes != null ? d.Count : 1); sub++)
             {
                 byte type = d.TypeOf(sub);
-                string[] limits = Limits(type, d.StringSize);
+                string[] limits = Limits(type, d.StringSize), texts = d.TextsSub == null || d.TextsSub == sub ? d.Texts : null;
                 w.WriteStartElement("TBx_SubParameter");
                 Elements(w, "Id", sub, "Name", d.Name, "Introduction", d.Name, "Unit", "", "DataType", type, "sDataTypeName", limits[3],
-                    "Min", limits[0], "Max", d.Texts != null && !d.Binary ? (d.Texts.Length - 1).ToString() : limits[1], "Default", limits[2],
-                    "MaxStringLen", type == StandInParameters.String ? d.StringSize - 1 : 0, "Attributes", d.Texts == null ? 0 : d.Binary ? ShowBinary : ShowValueList);
+                    "Min", limits[0], "Max", texts != null && !d.Binary ? (texts.Length - 1).ToString() : limits[1], "Default", limits[2],
+                    "MaxStringLen", type == StandInParameters.String ? d.StringSize - 1 : 0, "Attributes", texts == null ? 0 : d.Binary ? ShowBinary : ShowValueList);
                 // the names of the bits or the texts of the values
-                for (int i = 0; d.Texts != null && i < d.Texts.Length; i++)
+                for (int i = 0; texts != null && i < texts.Length; i++)
                 {
                     w.WriteStartElement("TBx_SubParaText");
-                    Elements(w, "TextId", i, "SubParaId", sub, "Name", d.Texts[i], "Introduction", d.Texts[i]);
+                    Elements(w, "TextId", i, "SubParaId", sub, "Name", texts[i], "Introduction", texts[i]);
                     w.WriteEndElement();
                 }
                 w.WriteEndElement();

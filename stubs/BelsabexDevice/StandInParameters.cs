@@ -46,6 +46,8 @@ namespace BelsabexDevice
 
             /// <summary>The names of its bits (Binary) or the texts of its values 0, 1, ... (a value list), else null.</summary>
             public string[] Texts;
+            /// <summary>Of a parameter of entries (SubTypes), the one sub id that Texts describe; null: every sub id.</summary>
+            public uint? TextsSub;
             public bool Binary;
 
             public int ElementSize { get { return DataType == String ? StringSize : 4; } }

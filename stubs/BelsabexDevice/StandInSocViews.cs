@@ -2,7 +2,8 @@
 // the drive stand-in: described as UInt32 values, some with the names of their bits or the texts of their values, each
 // with as many sub ids as the views read of it, and the drive's error memory: the error stack (100, each entry cause, remedy, id,
 // location, axis, repetitions, comment id, comment, source line, source file and time), the system and axis states at
-// each error (101, 102) and the stack pointer (105, the newest entry), holding two errors of the device. The drive
+// each error (101, 102) and the stack pointer (105, the newest entry), holding two errors of the device; the encoder
+// channels (3057) and channel 1's encoder type (2848[0]) with the values the encoder selection view tells apart. The drive
 // started from the command line as an x2 type describes them (Describe).
 using System;
 using System.Text;
@@ -71,6 +72,19 @@ namespace BelsabexDevice
         /// <summary>The axis' scaling: user defined or the DS402 standard's (the norm assistant's choice).</summary>
         private const uint Scaling = 2298;
 
+        /// <summary>
+        /// The encoder channels of speed, position and motor control (3057: ENC_CH_Set) and the settings of channel 1 (2848:
+        /// ENC_CH1_Settings, its encoder type the first), valued as the encoder selection view's ENC_CH_Set_value and
+        /// ENC_CH1_Settings_value, by which it picks the panel it shows.
+        /// </summary>
+        private const uint EncoderChannels = 3057, Channel1Settings = 2848;
+        private static readonly string[] Channels = { "CH1", "CH2", "CH3", "EC1", "EC2", "EC3", "CH4" };
+        private static readonly string[] Channel1Types =
+        {
+            "NONE", "TTL", "SINCOS", "RESOLVER", "ENDAT22", "SSI", "notdefined1", "MODEL", "SDENC", "FluxModel", "not_used_10",
+            "not_used_11", "not_used_12", "TMGW", "PANA", "BISS",
+        };
+
         /// <summary>The data types of an error stack entry's sub ids.</summary>
         private static readonly byte[] ErrorEntry =
         {
@@ -100,6 +114,14 @@ namespace BelsabexDevice
                 }
                 else if (Array.IndexOf(ValueListed, id) >= 0) d.Texts = new[] { "Off", "Mode 1", "Mode 2", "Mode 3" };
                 else if (id == Scaling) d.Texts = new[] { "USER", "DS402" };
+                else if (id == EncoderChannels || id == Channel1Settings)
+                {
+                    // each sub id described on its own (the kernel gives a parameter described once for all its sub ids the
+                    // value texts on its last sub id only)
+                    d.SubTypes = new[] { StandInParameters.UInt32 };
+                    d.Texts = id == EncoderChannels ? Channels : Channel1Types;
+                    if (id == Channel1Settings) d.TextsSub = 0;
+                }
             }
             uint entries = (uint)Errors.Length;
             drive.Describe(100, "ERR_Stack", StandInParameters.String, entries * (uint)ErrorEntry.Length);

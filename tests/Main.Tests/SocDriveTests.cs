@@ -68,10 +68,10 @@ namespace Main.Tests
     }
 
     /// <summary>
-    /// The SOC drive in the main window: the drive stand-in started as a ServoOne CM (device type 20100) at the address
-    /// and port of device.settings, added online as the user adds it ("TCP_IP ServoOne" and the drive's address in the
-    /// "Add device" dialog); its views are the groups of its parameter view file, each opened by a double-click in the
-    /// project tree.
+    /// The SOC drive in the main window: the drive stand-in started as a ServoOne CM (device type 20100; or a ServoOne CMX,
+    /// 20150) at the address and port of device.settings, added online as the user adds it ("TCP_IP ServoOne" and the drive's
+    /// address in the "Add device" dialog); its views are the groups of its parameter view file, each opened by a double-click
+    /// in the project tree.
     /// </summary>
     public class SocDriveTests : IClassFixture<SocFormFixture>
     {
@@ -110,16 +110,16 @@ namespace Main.Tests
         }
 
         /// <summary>
-        /// Starts the drive stand-in, adds it online to a new project and runs the job on its device (the view set of its
-        /// parameter view file), the dialogs that open closed (and noted in shown) as the user would.
+        /// Starts the drive stand-in (as the device type given), adds it online to a new project and runs the job on its
+        /// device (the view set of its parameter view file), the dialogs that open closed (and noted in shown) as the user would.
         /// </summary>
-        private void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job)
+        private void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job, uint typeId = TypeId, string viewSet = "ServoOne CM")
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string address = Setting("DeviceAddress");
             int port = int.Parse(Setting("TcpPort"));
-            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), TypeId, "SOCM-1.xx06"))
+            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), typeId, "SOCM-1.xx06"))
             using (Timer user = SocFormFixture.CloseModalForms(shown))
             {
                 StandInSocViews.Describe(drive);
@@ -142,7 +142,7 @@ namespace Main.Tests
                     (service.Project as IADmObject).Add(manager as IDmObject);
                     manager.Online = true;
                     TcpClient client = new TcpClient(address, port);
-                    ICom com = service.DeviceManager.CreateIpChannelInstance(TypeId, address, port, client.GetStream(), client, true);
+                    ICom com = service.DeviceManager.CreateIpChannelInstance(typeId, address, port, client.GetStream(), client, true);
                     (manager as IADmObject).Add(com as IDmObject);
                     ICachedDeviceTypeSignature signature = new ADeviceCacheSignature(((ACom)com).DeviceIdentification_Online, null, com);
                     service.DeviceCacheManager.Remove(signature);
@@ -151,7 +151,7 @@ namespace Main.Tests
                     Member("AddDeviceOnline");
                     IParaDevice device = (com as IDmObject).SearchFirst<IParaDevice>();
                     Assert.NotNull(device);
-                    IParaSet views = device.ParaSets.Single(s => s.TextId == "ServoOne CM");
+                    IParaSet views = device.ParaSets.Single(s => s.TextId == viewSet);
                     job(drive, device, views);
                 }
                 finally
@@ -308,6 +308,20 @@ namespace Main.Tests
                 Assert.True(cells.Contains(grid.GetCellRect(grid.Rows.Count - 1, grid.Cols.Count - 1).Location), "the last error's last row is not shown");
                 Assert.Empty(shown);
             });
+        }
+
+        [Fact]
+        public void The_ServoOne_CMX_encoder_selection_shows_the_panel_of_the_encoder_type_chosen()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                IDmObject selection = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "6d2cc4c4-f355-4be3-95dd-f9d2d475e43a");
+                Control view = (Control)Open(selection);
+                SubParaComboBoxCallback channel1Type = ParaView.ChildControls(view).OfType<SubParaComboBoxCallback>().Single(b => b.Name == "subParaComboBoxCallback1");
+                channel1Type.ComboBox.SelectedItem = "ENDAT22";
+                Assert.Contains(ParaView.ChildControls(view), c => c.GetType().Name == "EndatChannel1" && c.Visible);
+                Assert.Empty(shown);
+            }, 20150, "ServoOne CMX");
         }
     }
 }
