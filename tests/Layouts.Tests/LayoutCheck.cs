@@ -167,7 +167,7 @@ namespace Layouts.Tests
             return OwnVisible != null ? (bool)OwnVisible.GetValue(c) : c.Visible;
         }
 
-        private static void Check(string path, Control container, HashSet<Control> designed, List<string> faults)
+        private static void Check(string path, Control container, HashSet<Control> viewControls, List<string> faults)
         {
             List<Control> shown = container.Controls.Cast<Control>()
                 .Where(c => Shown(c) && c.Width > 1 && c.Height > 1 && c.Dock == DockStyle.None && !(c is TabPage)).ToList();
@@ -183,8 +183,8 @@ namespace Layouts.Tests
             // inside a control of its own (a parameter box, a user control) its own code places the children, unless the
             // view's designer code placed them (a parameter panel's)
             foreach (Control c in container.Controls)
-                if (Shown(c) && (c.GetType().Assembly == typeof(Control).Assembly || c.Controls.Cast<Control>().Any(designed.Contains)))
-                    Check(path + "/" + c.Name, c, designed, faults);
+                if (Shown(c) && (c.GetType().Assembly == typeof(Control).Assembly || c.Controls.Cast<Control>().Any(viewControls.Contains)))
+                    Check(path + "/" + c.Name, c, viewControls, faults);
         }
     }
 }
