@@ -14,7 +14,7 @@ namespace Layouts.Tests
         [Fact]
         public void TheSocDrivesViewsShowEachControlApart()
         {
-            List<string> faults = LayoutCheck.Faults(SocViews);
+            List<string> faults = LayoutCheck.Faults(true, SocViews);
             Assert.True(faults.Count == 0, string.Join("\n", faults));
         }
 
