@@ -426,6 +426,9 @@ namespace Vendor.DriveServiceTool.Version5
 
           if (saveFileDialog_FirmwareArchive.ShowDialog(this.FindForm()) == DialogResult.OK)
           {
+            // The offered name ends in the drive's version ("..._1.0"), which the dialog takes for an extension.
+            if (!saveFileDialog_FirmwareArchive.FileName.EndsWith("." + saveFileDialog_FirmwareArchive.DefaultExt))
+              saveFileDialog_FirmwareArchive.FileName += "." + saveFileDialog_FirmwareArchive.DefaultExt;
             try
             {
               settings.LastFirmwareArchive = saveFileDialog_FirmwareArchive.FileName;

@@ -156,8 +156,9 @@ namespace Main.Tests
         [Fact]
         public void The_firmware_archive_of_the_drive_holds_its_firmware_package()
         {
-            string archive = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".comfwarc");
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
             bool accepted = false;
+            Directory.CreateDirectory(folder);
             try
             {
                 device.WithDriveOnline((drive, standIn, shown) =>
@@ -177,8 +178,10 @@ namespace Main.Tests
                         accepted = true;
                         return true;
                     }
-                    return MainSettingTests.AnswerFileDialog(dialog, archive);
+                    return MainSettingTests.AnswerFileDialog(dialog, folder);
                 });
+                // The name the save dialog offers, saved with the firmware archive's extension.
+                string archive = Directory.GetFiles(folder, "*.comfwarc").Single();
                 // The package holds the drive's software update volume, the one that a device archive takes a package by.
                 string root = Extract(archive);
                 Assert.Equal("power stage", File.ReadAllText(Path.Combine(root, "Software update", "DV_MO", "ServoBaseSoft", "Power_Stage", "stage.bin")));
@@ -187,16 +190,16 @@ namespace Main.Tests
             finally
             {
                 Level(before);
-                File.Delete(archive);
-                if (Directory.Exists(archive + ".read")) Directory.Delete(archive + ".read", true);
+                Directory.Delete(folder, true);
             }
         }
 
         [Fact]
         public void The_project_archive_holds_the_drives_device_archive_which_the_loader_window_lists()
         {
-            string archive = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".comprjarc");
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
             bool project = false, deviceStep = false;
+            Directory.CreateDirectory(folder);
             try
             {
                 device.WithDriveOnline((drive, standIn, shown) =>
@@ -207,7 +210,9 @@ namespace Main.Tests
                     Assert.True(project && deviceStep);
                     Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
 
-                    // The saved project, and the drive's device archive (named after its interface and channel).
+                    // The name the save dialog offers, saved with the project archive's extension: the saved project, and the
+                    // drive's device archive (named after its interface and channel).
+                    string archive = Directory.GetFiles(folder, "*.comprjarc").Single();
                     string root = Extract(archive);
                     Assert.True(File.Exists(Path.Combine(root, "Project", "Line." + Vendor.DriveServiceTool.Abstracts.BProject.ProjectFileExtension)));
                     string deviceArchive = Directory.GetFiles(Path.Combine(root, "Devices"), "*.comdvarc").Single();
@@ -241,13 +246,12 @@ namespace Main.Tests
                         dialog.DialogResult = DialogResult.OK;
                         return true;
                     }
-                    return MainSettingTests.AnswerFileDialog(dialog, archive);
+                    return MainSettingTests.AnswerFileDialog(dialog, folder);
                 });
             }
             finally
             {
-                File.Delete(archive);
-                if (Directory.Exists(archive + ".read")) Directory.Delete(archive + ".read", true);
+                Directory.Delete(folder, true);
             }
         }
     }

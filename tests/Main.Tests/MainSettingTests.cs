@@ -26,13 +26,16 @@ namespace Main.Tests
             device = new MainDeviceTests(fixture);
         }
 
-        /// <summary>Answers a file dialog (Mono's own form) with a file name, as the user types it and presses Save or Open.</summary>
+        /// <summary>
+        /// Answers a file dialog (Mono's own form) with a file name, as the user types it and presses Save or Open; a folder
+        /// (ending in a separator) keeps the name the dialog offers, as the user goes to the folder and presses Save.
+        /// </summary>
         internal static bool AnswerFileDialog(Form dialog, string file)
         {
             ComboBox name = MainDeviceTests.AllControls(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             Button ok = MainDeviceTests.AllControls(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Contains("Save") || b.Text.Contains("Open"));
             if (name == null || ok == null) return false;
-            name.Text = file;
+            name.Text = file.EndsWith(Path.DirectorySeparatorChar.ToString()) ? file + name.Text : file;
             ok.PerformClick();
             return true;
         }
@@ -90,9 +93,10 @@ namespace Main.Tests
         [Fact]
         public void The_device_archive_of_the_drive_holds_its_files_and_its_setting()
         {
-            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string archive = root + ".comdvarc";
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+            string root = folder + "read";
             bool accepted = false, folderOffered = false;
+            Directory.CreateDirectory(folder);
             try
             {
                 device.WithDriveOnline((drive, standIn, shown) =>
@@ -124,8 +128,10 @@ namespace Main.Tests
                         dialog.DialogResult = DialogResult.OK;
                         return true;
                     }
-                    return AnswerFileDialog(dialog, archive);
+                    return AnswerFileDialog(dialog, folder);
                 });
+                // The name the save dialog offers, saved with the device archive's extension.
+                string archive = Directory.GetFiles(folder, "*.comdvarc").Single();
                 var zip = new Vendor.DriveServiceTool.BaseTools.ZentemexZipFile(archive);
                 zip.ExtractToFolder(root);
                 zip.Close();
@@ -134,8 +140,7 @@ namespace Main.Tests
             }
             finally
             {
-                File.Delete(archive);
-                if (Directory.Exists(root)) Directory.Delete(root, true);
+                Directory.Delete(folder, true);
             }
         }
 
