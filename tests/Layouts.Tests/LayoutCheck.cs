@@ -141,10 +141,13 @@ namespace Layouts.Tests
         private static void Check(string path, Control container, List<string> faults)
         {
             List<Control> shown = container.Controls.Cast<Control>()
-                .Where(c => Shown(c) && c.Width > 1 && c.Height > 1 && c.Dock == DockStyle.None && !(c is TabPage)).ToList();
+                .Where(c => Shown(c) && c.Width > 1 && c.Height > 1 && !(c is TabPage)).ToList();
+            // two placed controls, or two docked ones of the view: one docked after a sibling that fills the container lands
+            // on it (Mono's up-down box docks its unnamed parts its own way)
             for (int i = 0; i < shown.Count; i++)
                 for (int j = i + 1; j < shown.Count; j++)
-                    if (shown[i].Bounds.IntersectsWith(shown[j].Bounds))
+                    if ((shown[i].Dock == DockStyle.None ? shown[j].Dock == DockStyle.None : shown[j].Dock != DockStyle.None && shown[i].Name != "" && shown[j].Name != "")
+                        && shown[i].Bounds.IntersectsWith(shown[j].Bounds))
                         faults.Add(string.Format("{0}: {1} {2} overlaps {3} {4}", path, shown[i].Name, shown[i].Bounds, shown[j].Name, shown[j].Bounds));
             bool scrolls = container is ScrollableControl && ((ScrollableControl)container).AutoScroll || container is SplitterPanel;
             if (!scrolls && !(container is TabControl))
