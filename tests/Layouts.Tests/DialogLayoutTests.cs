@@ -19,7 +19,7 @@ namespace Layouts.Tests
                 typeof(DeviceArchiveBuilderAssi_0), typeof(FirmwareArchiveBuilderAssi_0), typeof(ProjectArchiveBuilderAssi),
                 typeof(DeviceArchiveFragmentSelector), typeof(DeviceSetView), typeof(ParameterExplorerAppli),
                 typeof(MultiCultureSelectorForm), typeof(SourceCodeEditorControl), typeof(CompilerOutputControl),
-                typeof(PlotContainer), typeof(SignalView), typeof(NewSignalView), typeof(SingleSelectSignalDialog), typeof(TimeView),
+                typeof(PlotContainer), typeof(SignalView), typeof(NewSignalView), typeof(SingleSelectSignalDialog), typeof(SingleSelectSignalView), typeof(TimeView),
                 typeof(Vendor.DriveServiceTool.FolderBrowser.FolderBrowser),
                 typeof(Vendor.DriveServiceTool.GuiServices.CommErrorDialog), typeof(Vendor.DriveServiceTool.GuiServices.DeviceErrorDialog),
                 typeof(Vendor.DriveServiceTool.GuiServices.ExceptionDialog), typeof(Vendor.DriveServiceTool.ServiceEnvironment.ExceptionDialog) }).ToArray());
