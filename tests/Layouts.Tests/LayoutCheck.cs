@@ -97,18 +97,18 @@ namespace Layouts.Tests
             var faults = new List<string>();
             foreach (Type type in assemblies.SelectMany(Views).OrderBy(t => t.FullName))
             {
-                Control view = Create(type);
+                Control view = Create(type, true);
                 var entries = new HashSet<string>();
                 foreach (System.Collections.DictionaryEntry entry in new System.ComponentModel.ComponentResourceManager(type)
                     .GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, true))
                     entries.Add((string)entry.Key);
-                BlankCaptions(type.Name, view, entries, faults);
+                BlankCaptions(type.Name, view, entries, DesignedControls(view), faults);
                 view.Dispose();
             }
             return faults;
         }
 
-        private static void BlankCaptions(string path, Control container, HashSet<string> entries, List<string> faults)
+        private static void BlankCaptions(string path, Control container, HashSet<string> entries, HashSet<Control> viewControls, List<string> faults)
         {
             foreach (Control c in container.Controls)
             {
@@ -120,8 +120,8 @@ namespace Layouts.Tests
                     : IsA(t, "SubParaOptionButton") ? blank || c.Text == "button1"
                     : IsA(t, "CallParaAppli_Button") && string.IsNullOrWhiteSpace((string)t.GetProperty("ButtonText").GetValue(c, null)))
                     faults.Add(path + "/" + c.Name + ": no caption");
-                if (t.Assembly == typeof(Control).Assembly)
-                    BlankCaptions(path + "/" + c.Name, c, entries, faults);
+                if (t.Assembly == typeof(Control).Assembly || c.Controls.Cast<Control>().Any(viewControls.Contains))
+                    BlankCaptions(path + "/" + c.Name, c, entries, viewControls, faults);
             }
         }
 
