@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.ServiceEnvironment;
 
 namespace Vendor.DriveServiceTool.Version5
 {
@@ -104,7 +105,11 @@ namespace Vendor.DriveServiceTool.Version5
         }
     }
 
-    /// <summary>The testable objects below the checked topics of the global test bench, with the test timing per test type.</summary>
+    /// <summary>
+    /// The tests that the global test bench offers, 050's project tests: the topic test over the checked topics (their
+    /// views opened together), the project load test and the register test (as many windows a step as the dialog count
+    /// of the bench's main type); with the test timing per test type.
+    /// </summary>
     public class Test_List
     {
         /// <summary>Test timing of one test type: step time in ms, sequences and simultaneous dialogs.</summary>
@@ -133,32 +138,60 @@ namespace Vendor.DriveServiceTool.Version5
         public ITestableObject[] GetTestObjects()
         {
             List<ITestableObject> list = new List<ITestableObject>();
-            foreach (IDmObject topic in topics.Length > 0 ? topics : (highest == null ? new IDmObject[0] : new[] { highest }))
-                Collect(topic, list);
-            objects = list.Distinct().ToArray();
+            if (topics.Length > 0) list.Add(new Test_TopicNodes(topics));
+            list.Add(new Test_ProjectLoad());
+            list.Add(new Test_Register(Data[TestType.Realtime].DialogCount));
+            objects = list.ToArray();
             selection = new bool[objects.Length];
             return objects;
         }
 
-        private static void Collect(IDmObject obj, List<ITestableObject> list)
-        {
-            if (obj is ITestableObject) list.Add(obj as ITestableObject);
-            foreach (IDmObject child in obj.Childs) Collect(child, list);
-        }
-
         public void SetSelection(bool[] sel) { selection = sel; }
 
-        /// <summary>The test of the first selected object for the test type; with automatic online status the object is put in its recommended state.</summary>
+        /// <summary>
+        /// The test of the given type that runs the selected tests one after the other (each selected object's test of
+        /// that type, else of its own type); with none selected it does not open. With automatic online status the
+        /// uppermost checked object is put in the state the selected tests recommend.
+        /// </summary>
         public ITestObject GetTest(TestType type)
         {
+            List<ITestableObject> chosen = new List<ITestableObject>();
             for (int i = 0; i < objects.Length && i < selection.Length; i++)
             {
                 if (!selection[i]) continue;
-                if (autoOnline && objects[i] is IDmObject)
-                    (objects[i] as IDmObject).Online = objects[i].GetTestRecommendedOnlineStatus(objects[i] as IDmObject);
-                return objects[i].GetTest(type);
+                if (autoOnline && highest != null)
+                    highest.Online = objects[i].GetTestRecommendedOnlineStatus(highest);
+                ITestObject test = objects[i].GetTest(type);
+                foreach (TestType own in Enum.GetValues(typeof(TestType)))
+                    if (test == null) test = objects[i].GetTest(own);
+                chosen.Add(new Chosen(objects[i], test));
             }
-            return null;
+            return new SelectedTests(type, chosen.ToArray());
+        }
+
+        /// <summary>A selected object as a client of the bench's test: it gives its chosen test for any type.</summary>
+        private class Chosen : ITestableObject
+        {
+            private readonly ITestableObject owner;
+            private readonly ITestObject test;
+            public Chosen(ITestableObject owner, ITestObject test) { this.owner = owner; this.test = test; }
+            public ITestObject GetTest(TestType type) { return test; }
+            public bool CanTestOffline { get { return owner.CanTestOffline; } }
+            public bool CanTestOnline { get { return owner.CanTestOnline; } }
+            public bool GetTestRecommendedOnlineStatus(IDmObject obj) { return owner.GetTestRecommendedOnlineStatus(obj); }
+            public bool IsAutoTestModeActive { get { return owner.IsAutoTestModeActive; } set { owner.IsAutoTestModeActive = value; } }
+        }
+
+        /// <summary>The bench's test: a step a selected test.</summary>
+        private class SelectedTests : ATestParentObject
+        {
+            private readonly TestType type;
+            private readonly ITestableObject[] clients;
+            public SelectedTests(TestType type, ITestableObject[] clients) { this.type = type; this.clients = clients; }
+            protected override ITestableObject[] DetermineTestableClients() { return clients.Length > 0 ? clients : null; }
+            public override TestType GetTestType() { return type; }
+            public override string TestPath { get { return "Test bench"; } }
+            public override string TestIntroduction { get { return string.Format("{0} selected tests", clients.Length); } }
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Vendor.DriveServiceTool.GuiServices
     /// Provides all service functions that are specific to the GUI. A single instance of this
     /// service always exists while the application is running.
     /// </summary>
-    public class GuiService : GuiBaseService, IService
+    public class GuiService : GuiBaseService, IService, ITestService
     {
 
         #region private members

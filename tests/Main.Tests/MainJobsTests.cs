@@ -312,6 +312,49 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_test_bench_offers_the_project_tests_and_Start_runs_the_selected_one()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            NewProject("Bench line", root);
+            GlobalTestBench bench = null;
+            try
+            {
+                MainUser.Run(() => MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex = (int)UserLevels.DeviceInternal, null);
+                MainUser.Click(MainUser.Item(form, "topicDialogTestForEntireProjectToolStripMenuItem"));
+                bench = Application.OpenForms.OfType<GlobalTestBench>().Single();
+                // The effort "Low"; the bench lists its tests once it has taken in the change.
+                MainUser.Field<ComboBox>(bench, "_TestEffort").SelectedItem = "Low";
+                CheckedListBox tests = MainUser.Field<CheckedListBox>(bench, "_testSelection");
+                for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; ) Application.DoEvents();
+                string[] offered = tests.Items.Cast<object>().Select(t => t.ToString()).ToArray();
+                Assert.Contains("Multiple project file load with actual device and axis change", offered);
+                Assert.Contains("Multiple open and close of windows with parameter controls", offered);
+                // None selected: Start tells that the test could not be opened.
+                for (int i = 0; i < tests.Items.Count; i++) tests.SetItemChecked(i, false);
+                Button start = MainUser.Field<Button>(bench, "_Start");
+                List<string> shown = MainUser.Run(start.PerformClick, null);
+                Assert.Equal(new[] { "MessageBoxForm", "  Test initialization failed!\nFor more information see test protocol." }, shown.ToArray());
+                // The register test selected: Start runs it, a step opens its test window.
+                tests.SetItemChecked(Array.IndexOf(offered, "Multiple open and close of windows with parameter controls"), true);
+                IRegisterService registers = BService.Instance as IRegisterService;
+                shown = MainUser.Run(() =>
+                {
+                    start.PerformClick();
+                    for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !registers.RegisterHandler.Registers.Any(r => r.Document.Path.StartsWith("Test step")); )
+                        Application.DoEvents();
+                }, null);
+                Assert.Empty(shown);
+                Assert.Contains(registers.RegisterHandler.Registers, r => r.Document.Path == "Test step 0, window 0");
+            }
+            finally
+            {
+                if (bench != null) MainUser.Run(bench.Close, null);
+                form.CloseProject();
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
         public void Hilfe_shows_the_contents_and_the_info()
         {
             List<string> shown = MainUser.Click(MainUser.Item(form, "infoToolStripMenuItem"));
