@@ -194,9 +194,6 @@ namespace Vendor.DriveServiceTool.GuiServices {
 
         IsExceptionProceeded = true;
 
-        showException(e, AnyParent, Info);
-
-       
         try {
 
           haltCyclics();
@@ -220,8 +217,7 @@ namespace Vendor.DriveServiceTool.GuiServices {
     }
 
     /// <summary>
-    /// Shows the generic details dialog with cyclics paused. Clearing the flag here also clears the
-    /// caller's flag before its own dialog opens.
+    /// Shows the generic details dialog with cyclics paused, and clears the flag once it is closed.
     /// </summary>
     private void showException(Exception e, Object AnyParent, string Info = "") {
       try {

@@ -355,6 +355,23 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void A_damaged_scope_record_shows_one_error_box()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dmdsr");
+            File.WriteAllText(file, "no scope record");
+            try
+            {
+                // Datei > Oeffnen > Digital scope record, the file named in its dialog.
+                List<string> shown = MainUser.Click(MainUser.Item(form, "digitalScopeRecordToolStripMenuItem"), f => MainSettingTests.AnswerFileDialog(f, file));
+                Assert.Single(shown, w => w == "ExceptionDialog");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void Hilfe_shows_the_contents_and_the_info()
         {
             List<string> shown = MainUser.Click(MainUser.Item(form, "infoToolStripMenuItem"));
