@@ -75,7 +75,7 @@ namespace Vendor.DriveServiceTool.BaseTools
 
 			lock(MessageArray)
 			{
-				foreach (BMessage msg in MessageArray)
+				foreach (IMessage msg in MessageArray)
 				{
 					try
 					{

@@ -73,6 +73,32 @@ namespace Main.Tests
             }
         }
 
+        private static int SessionsClosed(string log)
+        {
+            return System.IO.File.Exists(log) ? System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(log), "Application session closed").Count : 0;
+        }
+
+        [Fact]
+        public void Closing_the_main_window_writes_the_log_file_of_the_day()
+        {
+            Form1 form = new Form1(new string[0]);
+            try
+            {
+                MainFormFixture.Init(form);
+                typeof(Form1).GetField("firstRun", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
+                form.Show();
+                string log = form.TodaysLogFileName;
+                int before = SessionsClosed(log);
+                List<string> shown = MainUser.Run(form.Close, null);
+                Assert.Empty(shown);
+                Assert.True(SessionsClosed(log) > before);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
         [Fact]
         public void Select_boot_loader_type_starts_on_the_first_device_and_returns_the_chosen_one()
         {
