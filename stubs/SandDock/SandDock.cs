@@ -55,6 +55,8 @@ namespace TD.SandDock
     {
         private readonly List<DockControl> controls = new List<DockControl>();
         private TabControl documents;
+        /// <summary>The layout system that holds the open tabbed documents.</summary>
+        private readonly ControlLayoutSystem documentLayout = new ControlLayoutSystem();
         private Control dockSystemContainer;
         private DockControl activeTabbedDocument;
 
@@ -143,7 +145,10 @@ namespace TD.SandDock
             for (int i = 0; i < documents.TabCount; i++)
             {
                 if (documents.GetTabRect(i).Contains(e.Location))
+                {
                     ShowControlContextMenu?.Invoke(this, new ShowControlContextMenuEventArgs(documents.TabPages[i].Tag as DockControl, e.Location));
+                    return;
+                }
             }
             if (e.Y < documents.DisplayRectangle.Top && ShowActiveFilesList != null)
             {
@@ -161,6 +166,7 @@ namespace TD.SandDock
                 control.Dock = DockStyle.Fill;
                 page.Controls.Add(control);
                 Documents.TabPages.Add(page);
+                if (control.LayoutSystem == null) documentLayout.Controls.Add(control);
             }
             control.Visible = true;
             if (method != WindowOpenMethod.OnScreen || Documents.TabCount == 1)
@@ -180,6 +186,7 @@ namespace TD.SandDock
                 documents.TabPages.Remove(page);
                 page.Dispose();
             }
+            documentLayout.Controls.Remove(control);
             if (activeTabbedDocument == control)
                 SetActiveDocument(documents.SelectedTab?.Tag as DockControl, false);
         }

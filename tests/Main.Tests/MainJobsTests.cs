@@ -372,6 +372,32 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_menu_of_a_document_tab_opens()
+        {
+            MainUser.Click(MainUser.Item(form, "inhaltToolStripMenuItem"));
+            IRegister help = (BService.Instance as IRegisterService).RegisterHandler.Registers.Single(r => r.Document is MultiHelpBrowserAppli);
+            ContextMenuStrip menu = MainUser.Field<ContextMenuStrip>(form, "ctxWindow");
+            try
+            {
+                // A right click on the document's tab.
+                TabControl tabs = MainDeviceTests.AllControls(form).OfType<TabControl>().Single(t => t.Name == "SandDockDocuments");
+                int tab = tabs.TabPages.IndexOf(tabs.TabPages.Cast<TabPage>().Single(p => p.Tag == ((Vendor.DriveServiceTool.ServiceEnvironment.Register)help).Window));
+                System.Drawing.Rectangle place = tabs.GetTabRect(tab);
+                List<string> shown = MainUser.Run(() => typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tabs, new object[] { new MouseEventArgs(MouseButtons.Right, 1, place.X + 2, place.Y + 2, 0) }), null);
+                Assert.Empty(shown);
+                Assert.True(menu.Visible);
+                Assert.True(MainUser.Field<ToolStripMenuItem>(form, "mnuWindowNewHorizontalTabGroup").Visible);
+                Assert.Equal("&Close", MainUser.Field<ToolStripMenuItem>(form, "mnuWindowClose").Text);
+            }
+            finally
+            {
+                menu.Close();
+                help.Close();
+            }
+        }
+
+        [Fact]
         public void Hilfe_shows_the_contents_and_the_info()
         {
             List<string> shown = MainUser.Click(MainUser.Item(form, "infoToolStripMenuItem"));
