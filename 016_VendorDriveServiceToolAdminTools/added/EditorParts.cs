@@ -306,9 +306,20 @@ namespace Vendor.DriveServiceTool.AdminTools
             editor.OptionalFileInformation = new FileInfo(fileName);
         }
 
-        /// <summary>A new view of the set's parameters, of the kind and header chosen in viewType.</summary>
+        /// <summary>A new view of the set's parameters, of the kind and header chosen in viewType; the window is linked to the set.</summary>
         public ParaViewEditorAppli(IParaSet set, Form_ViewTypeSelector viewType) : this(new ParameterViewBuilder(set, viewType).View)
         {
+            LinkObject = set;
+        }
+
+        /// <summary>The view's name, and the set it is made of (e.g. "Motor of Parameter set").</summary>
+        protected override string shortName
+        {
+            get
+            {
+                if (LinkObject != null) return string.Format("{0} of {1}", view.TB_Header[0].ViewName, LinkObject.TextId);
+                return view.TB_Header[0].ViewName;
+            }
         }
 
         private static TB_ParameterView ReadView(string fileName)

@@ -46,8 +46,9 @@ namespace Main.Tests
         /// Runs a job on the drive stand-in added online as the user adds it: a new project, the kernels' TCP/IP interface
         /// at the drive's address in the "Add device" dialog, no password for the drive's user level. Any other window (an
         /// error shown) that the job does not answer itself (answer gives true) is noted in the list handed to the job and closed.
+        /// With describeView the drive describes the parameters of its type's view file, as it does started with the file.
         /// </summary>
-        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job, Func<Form, bool> answer = null)
+        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job, Func<Form, bool> answer = null, bool describeView = false)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             // The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).
@@ -70,6 +71,7 @@ namespace Main.Tests
             using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), 20001u, "Axis 1"))
             using (Timer user = new Timer { Interval = 100 })
             {
+                if (describeView) drive.DescribeView(Path.Combine(plugIn, "firmdata", "ParaViews", "20001", "ServoOne_AC.dmpview"));
                 IComManager manager = service.DeviceManager.Factory_TCPComMan.First();
                 user.Tick += (s, e) =>
                 {

@@ -33,6 +33,15 @@ namespace Main.Tests
             tree.treeView1.SelectedNode = tree.SearchNodeOf(obj);
         }
 
+        private static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode c in Nodes(n.Nodes)) yield return c;
+            }
+        }
+
         private void Click(string item, string handler)
         {
             typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { MainUser.Item(form, item), EventArgs.Empty });
@@ -88,6 +97,44 @@ namespace Main.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void The_view_editor_opens_the_value_substitutions_and_leaves_them_without_an_error()
+        {
+            device.WithDriveOnline((drive, standIn, shown) =>
+            {
+                MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex = (int)UserLevels.LocalAdministrator;
+                IDmObject set = (IDmObject)drive[drive.SetCount - 1];
+                Select(set);
+                Click("CreateParaView_toolStripMenuItem", "CreateNewParaViewFromDevice_toolStripMenuItemClick_1");
+                ParaViewEditorAppli editor = MainDeviceTests.AllControls(form).OfType<ParaViewEditorAppli>().Single();
+                try
+                {
+                    // The window names the view and its set.
+                    Assert.StartsWith(set.TextId + " of " + set.TextId, editor.ShortName);
+                    // The editor's tree: its value substitutions, then the view's header.
+                    TreeView tree = MainUser.Field<TreeView>(editor.Editor, "treeView1");
+                    tree.SelectedNode = Nodes(tree.Nodes).First(n => n.ImageKey == ParameterViewEditor.Key_Subst);
+                    Application.DoEvents();
+                    Assert.NotEmpty(((ListBox)editor.Editor.Controls.Find("Keys_List", true).Single()).Items);
+                    tree.SelectedNode = tree.Nodes[0];
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    editor.Close();
+                }
+                Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+            }, f =>
+            {
+                if (f is Form_ViewTypeSelector || f.GetType().Name == "MessageBoxForm")
+                {
+                    f.DialogResult = f is Form_ViewTypeSelector ? DialogResult.OK : DialogResult.Yes;
+                    return true;
+                }
+                return AnswerLevelPassword(f);
+            }, describeView: true);
         }
 
         [Fact]
