@@ -132,9 +132,9 @@ namespace Vendor.DriveServiceTool.Version5
 			
 			// ------------------------------------------------------------------------------
 			// AfterOpenProjectLoad
-			Form1.AfterOpenProjectLoad e = Form1.AfterOpenProjectLoad.AllDevices;
+			Form1.AfterOpenProjectLoad e = Form1.AfterOpenProjectLoad.EntireProject;
 			// A null, empty or unknown stored name makes Enum.Parse throw. The value then falls
-			// back to AllDevices, and all four radio buttons below end up unchecked.
+			// back to EntireProject, the load that Form1 takes for such a name.
 			try
 			{
 				e = (Form1.AfterOpenProjectLoad)Enum.Parse(typeof(Form1.AfterOpenProjectLoad), setting.AfterOpenProjectLoad);

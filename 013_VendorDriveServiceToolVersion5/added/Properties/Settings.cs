@@ -20,7 +20,7 @@ namespace Vendor.DriveServiceTool.Version5.Properties
         [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ActualDevice_TakeLayout { get { return ((bool)(this["ActualDevice_TakeLayout"])); } set { this["ActualDevice_TakeLayout"] = value; } }
 
-        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("Ask")]
+        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("EntireProject")]
         public string AfterOpenProjectLoad { get { return ((string)(this["AfterOpenProjectLoad"])); } set { this["AfterOpenProjectLoad"] = value; } }
 
         [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("4")]
