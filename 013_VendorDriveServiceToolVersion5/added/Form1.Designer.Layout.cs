@@ -78,6 +78,7 @@ namespace Vendor.DriveServiceTool.Version5
             this.UserLevel_toolStripComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.UserLevel_toolStripComboBox.Name = "UserLevel_toolStripComboBox";
             this.UserLevel_toolStripComboBox.Text = "";
+            this.UserLevel_toolStripComboBox.Size = new System.Drawing.Size(190, 25);
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator10.Name = "toolStripSeparator10";
             this.hilfeToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -1262,6 +1263,9 @@ namespace Vendor.DriveServiceTool.Version5
             this.New_toolStripSplitButton.DropDownItems.AddRange(new ToolStripItem[] { this.newProjectToolStripMenuItem, this._NewSmartPLCSequenceProgram });
             this.toolStripSplitButton1.DropDownItems.AddRange(new ToolStripItem[] { this.projectToolStripMenuItem3, this.digitalScopeRecordToolStripMenuItem1, this.deviceSettingToolStripMenuItem1, this.messageLoggerToolStripMenuItem1, this._OpenSmartPLCSequenceProgram, this.toolStripMenuItem25 });
             this.toolStrip_ActiveDevice.Items.AddRange(new ToolStripItem[] { this.ProjectOnOffline_toolStripButton6, this._AddDeviceToProject_toolStripButton, this._RemoveDeviceFromProject_StripButton, this.toolStripSeparator1, this.toolStripLabel1, this.ActualDevice_toolStripComboBox, this.ActualAxis_toolStripComboBox, this.toolStripSeparator18, this.DeviceSave_toolStripButton, this.DeviceToFile_toolStripButton, this.FileToDevice_toolStripButton, this.toolStripButton_CreateArchive, this.toolStripButton_LoadArchive, this.toolStripButton_Build_FoE_Archive, this.DeviceScope_toolStripButton, this.LoadAxisData_toolStripButton, this.SaveAxisData_toolStripButton, this.toolStripSeparator19, this.NaviBack_toolStripButton, this.NaviForward_toolStripButton, this.NaviUp_toolStripButton, this.NaviHome_toolStripButton });
+            // No item of the bar goes to its overflow: Mono draws an item that comes back from the overflow at its place
+            // there (the last one over the first item of the bar).
+            foreach (ToolStripItem item in this.toolStrip_ActiveDevice.Items) item.Overflow = ToolStripItemOverflow.Never;
             this.toolStrip4.Items.AddRange(new ToolStripItem[] { this.Log_toolStripButton, this.Info_toolStripButton, this.Warning_toolStripButton, this.Error_toolStripButton, this.toolStripSeparator8, this.toolStripButton1, this.toolStripButton2, this._ClearLogsOfTheDay });
             this.toolStrip5.Items.AddRange(new ToolStripItem[] { this.ClearParameterChangeHistory_toolStripButton, this.ClearUndoneParameterChanges_toolStripButton, this.UndoGlobalParameterChange_toolStripButton3, this.RedoGlobalParameterChange_toolStripButton, this.EditChangedParameter_toolStripButton, this.toolStripSeparator20, this.ParaMacro_StartRecording_toolStripButton, this.ParaMacro_StopRecording_toolStripButton, this.ParaMacro_PlayRecord_toolStripButton });
             this.toolStrip3.Items.AddRange(new ToolStripItem[] { this.toolStripComboBox1, this.toolStripTextBox1 });

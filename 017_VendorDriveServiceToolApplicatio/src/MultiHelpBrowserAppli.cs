@@ -402,6 +402,7 @@ namespace Vendor.DriveServiceTool.Applications
             this.splitContainer1.Panel2.Controls.Add(this.singleHelpBookBrowser1);
             this.splitContainer1.Size = new System.Drawing.Size(870, 608);
             this.splitContainer1.SplitterDistance = 273;
+            this.splitContainer1.Panel1MinSize = 320;
             this.splitContainer1.TabIndex = 2;
             // 
             // MultiHelpBrowserAppli
