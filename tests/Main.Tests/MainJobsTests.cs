@@ -312,6 +312,92 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_test_bench_offers_the_project_tests_and_Start_runs_the_selected_one()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            NewProject("Bench line", root);
+            GlobalTestBench bench = null;
+            try
+            {
+                MainUser.Run(() => MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox").SelectedIndex = (int)UserLevels.DeviceInternal, null);
+                MainUser.Click(MainUser.Item(form, "topicDialogTestForEntireProjectToolStripMenuItem"));
+                bench = Application.OpenForms.OfType<GlobalTestBench>().Single();
+                // The effort "Low"; the bench lists its tests once it has taken in the change.
+                MainUser.Field<ComboBox>(bench, "_TestEffort").SelectedItem = "Low";
+                CheckedListBox tests = MainUser.Field<CheckedListBox>(bench, "_testSelection");
+                for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; ) Application.DoEvents();
+                string[] offered = tests.Items.Cast<object>().Select(t => t.ToString()).ToArray();
+                Assert.Contains("Multiple project file load with actual device and axis change", offered);
+                Assert.Contains("Multiple open and close of windows with parameter controls", offered);
+                // None selected: Start tells that the test could not be opened.
+                for (int i = 0; i < tests.Items.Count; i++) tests.SetItemChecked(i, false);
+                Button start = MainUser.Field<Button>(bench, "_Start");
+                List<string> shown = MainUser.Run(start.PerformClick, null);
+                Assert.Equal(new[] { "MessageBoxForm", "  Test initialization failed!\nFor more information see test protocol." }, shown.ToArray());
+                // The register test selected: Start runs it, a step opens its test window.
+                tests.SetItemChecked(Array.IndexOf(offered, "Multiple open and close of windows with parameter controls"), true);
+                IRegisterService registers = BService.Instance as IRegisterService;
+                shown = MainUser.Run(() =>
+                {
+                    start.PerformClick();
+                    for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !registers.RegisterHandler.Registers.Any(r => r.Document.Path.StartsWith("Test step")); )
+                        Application.DoEvents();
+                }, null);
+                Assert.Empty(shown);
+                Assert.Contains(registers.RegisterHandler.Registers, r => r.Document.Path == "Test step 0, window 0");
+            }
+            finally
+            {
+                if (bench != null) MainUser.Run(bench.Close, null);
+                form.CloseProject();
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void A_damaged_scope_record_shows_one_error_box()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dmdsr");
+            File.WriteAllText(file, "no scope record");
+            try
+            {
+                // Datei > Oeffnen > Digital scope record, the file named in its dialog.
+                List<string> shown = MainUser.Click(MainUser.Item(form, "digitalScopeRecordToolStripMenuItem"), f => MainSettingTests.AnswerFileDialog(f, file));
+                Assert.Single(shown, w => w == "ExceptionDialog");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void The_menu_of_a_document_tab_opens()
+        {
+            MainUser.Click(MainUser.Item(form, "inhaltToolStripMenuItem"));
+            IRegister help = (BService.Instance as IRegisterService).RegisterHandler.Registers.Single(r => r.Document is MultiHelpBrowserAppli);
+            ContextMenuStrip menu = MainUser.Field<ContextMenuStrip>(form, "ctxWindow");
+            try
+            {
+                // A right click on the document's tab.
+                TabControl tabs = MainDeviceTests.AllControls(form).OfType<TabControl>().Single(t => t.Name == "SandDockDocuments");
+                int tab = tabs.TabPages.IndexOf(tabs.TabPages.Cast<TabPage>().Single(p => p.Tag == ((Vendor.DriveServiceTool.ServiceEnvironment.Register)help).Window));
+                System.Drawing.Rectangle place = tabs.GetTabRect(tab);
+                List<string> shown = MainUser.Run(() => typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tabs, new object[] { new MouseEventArgs(MouseButtons.Right, 1, place.X + 2, place.Y + 2, 0) }), null);
+                Assert.Empty(shown);
+                Assert.True(menu.Visible);
+                Assert.True(MainUser.Field<ToolStripMenuItem>(form, "mnuWindowNewHorizontalTabGroup").Visible);
+                Assert.Equal("&Close", MainUser.Field<ToolStripMenuItem>(form, "mnuWindowClose").Text);
+            }
+            finally
+            {
+                menu.Close();
+                help.Close();
+            }
+        }
+
+        [Fact]
         public void Hilfe_shows_the_contents_and_the_info()
         {
             List<string> shown = MainUser.Click(MainUser.Item(form, "infoToolStripMenuItem"));
