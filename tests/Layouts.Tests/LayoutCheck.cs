@@ -102,26 +102,29 @@ namespace Layouts.Tests
                 foreach (System.Collections.DictionaryEntry entry in new System.ComponentModel.ComponentResourceManager(type)
                     .GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, true))
                     entries.Add((string)entry.Key);
-                BlankCaptions(type.Name, view, entries, DesignedControls(view), faults);
+                BlankCaptions(type.Name, view, entries, DesignedControls(view), false, faults);
                 view.Dispose();
             }
             return faults;
         }
 
-        private static void BlankCaptions(string path, Control container, HashSet<string> entries, HashSet<Control> viewControls, List<string> faults)
+        /// <summary>
+        /// Inside a control of its own (a parameter box, a bit container that moves the view's radio buttons into its own
+        /// panel) only the controls that the view's designer code made are the view's captions.
+        /// </summary>
+        private static void BlankCaptions(string path, Control container, HashSet<string> entries, HashSet<Control> viewControls, bool own, List<string> faults)
         {
             foreach (Control c in container.Controls)
             {
                 Type t = c.GetType();
                 bool blank = string.IsNullOrWhiteSpace(c.Text);
-                if (t == typeof(Label) || t == typeof(Button) || t == typeof(CheckBox) || t == typeof(RadioButton) || t == typeof(GroupBox)
+                if ((!own || viewControls.Contains(c)) && (t == typeof(Label) || t == typeof(Button) || t == typeof(CheckBox) || t == typeof(RadioButton) || t == typeof(GroupBox)
                     ? blank && !entries.Contains(c.Name + ".Text")
                     : IsA(t, "LabeledLED") ? blank || c.Text == "LED"
                     : IsA(t, "SubParaOptionButton") ? blank || c.Text == "button1"
-                    : IsA(t, "CallParaAppli_Button") && string.IsNullOrWhiteSpace((string)t.GetProperty("ButtonText").GetValue(c, null)))
+                    : IsA(t, "CallParaAppli_Button") && string.IsNullOrWhiteSpace((string)t.GetProperty("ButtonText").GetValue(c, null))))
                     faults.Add(path + "/" + c.Name + ": no caption");
-                if (t.Assembly == typeof(Control).Assembly || c.Controls.Cast<Control>().Any(viewControls.Contains))
-                    BlankCaptions(path + "/" + c.Name, c, entries, viewControls, faults);
+                BlankCaptions(path + "/" + c.Name, c, entries, viewControls, own || t.Assembly != typeof(Control).Assembly, faults);
             }
         }
 
