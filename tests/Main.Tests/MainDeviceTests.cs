@@ -217,11 +217,14 @@ namespace Main.Tests
         /// </summary>
         private void WithDriveAdded(Action<IParaDevice, BelsabexDeviceStandIn> job)
         {
+            // While the job runs it answers the windows itself; before and after it (the project closed, which may ask
+            // for the drive's password) they are cancelled as the user would.
             bool added = false;
             WithDriveOnline((device, drive, shown) =>
             {
                 added = true;
-                job(device, drive);
+                try { job(device, drive); }
+                finally { added = false; }
             }, f => added);
         }
 
