@@ -291,7 +291,7 @@ namespace Main.Tests
                 pages.Add(f.GetType().Name);
                 // the user's click, after this timer tick (the next page opens in a loop of its own)
                 Button next = Find<Button>(f).Single(b => b.Name == "button_Continue");
-                f.BeginInvoke((Action)(() => next.PerformClick()));
+                f.BeginInvoke((Action)(() => { if (!MainUser.ClickIfEnabled(next)) pages.Remove(f.GetType().Name); }));
                 return true;
             });
             Assert.Empty(shown);

@@ -174,7 +174,7 @@ namespace Main.Tests
                     if (AnswerLevelPassword(dialog)) return true;
                     if (dialog is FirmwareArchiveBuilderAssi_0 builder)
                     {
-                        if (!accepted) builder.BeginInvoke((Action)(() => ((Button)builder.AcceptButton).PerformClick()));
+                        if (!accepted) builder.BeginInvoke((Action)(() => accepted = MainUser.ClickIfEnabled((Button)builder.AcceptButton)));
                         accepted = true;
                         return true;
                     }
@@ -227,7 +227,7 @@ namespace Main.Tests
                     if (AnswerLevelPassword(dialog)) return true;
                     if (dialog is ProjectArchiveBuilderAssi builder)
                     {
-                        if (!project) builder.BeginInvoke((Action)(() => ((Button)builder.Controls.Find("Ok_button", true).Single()).PerformClick()));
+                        if (!project) builder.BeginInvoke((Action)(() => project = MainUser.ClickIfEnabled((Button)builder.Controls.Find("Ok_button", true).Single())));
                         project = true;
                         return true;
                     }
@@ -236,7 +236,7 @@ namespace Main.Tests
                         if (!deviceStep)
                         {
                             MainDeviceTests.AllControls(deviceBuilder).OfType<DeviceArchiveFragmentSelector>().First().FragmentChecked = false;
-                            deviceBuilder.BeginInvoke((Action)(() => ((Button)deviceBuilder.AcceptButton).PerformClick()));
+                            deviceBuilder.BeginInvoke((Action)(() => deviceStep = MainUser.ClickIfEnabled((Button)deviceBuilder.AcceptButton)));
                         }
                         deviceStep = true;
                         return true;

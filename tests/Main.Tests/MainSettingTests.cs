@@ -120,7 +120,7 @@ namespace Main.Tests
                         folderOffered = fragments.Any(f => f.fragment is IFS_Folder && f.Source == DeviceArchiveFragmentSelector.SourceType.Device);
                         fragments[0].FragmentChecked = false;
                         accepted = true;
-                        builder.BeginInvoke((Action)(() => ((Button)builder.AcceptButton).PerformClick()));
+                        builder.BeginInvoke((Action)(() => accepted = MainUser.ClickIfEnabled((Button)builder.AcceptButton)));
                         return true;
                     }
                     if (dialog is CommissioningFileIntro)

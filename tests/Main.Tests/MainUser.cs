@@ -47,6 +47,17 @@ namespace Main.Tests
             }, answer);
         }
 
+        /// <summary>
+        /// Clicks the button as the user does, when its window takes the click: false while another modal window (e.g. the
+        /// drive's password prompt that the main window's timer opens) disables it, so that the click is made again later.
+        /// </summary>
+        public static bool ClickIfEnabled(Button button)
+        {
+            if (!button.CanSelect) return false;
+            button.PerformClick();
+            return true;
+        }
+
         /// <summary>Runs the action while the user answers each modal window once; returns the types of the windows shown.</summary>
         public static List<string> Run(Action action, Func<Form, bool> answer)
         {

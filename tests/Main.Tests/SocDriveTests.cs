@@ -261,7 +261,7 @@ namespace Main.Tests
                         pages.Add(page);
                         foreach (RadioButton ds402 in page.Controls.Find("STD_402_radioButton", true)) ds402.Checked = true;
                         Button next = (Button)page.Controls.Find("button_Continue", true).Single();
-                        page.BeginInvoke(new Action(next.PerformClick));
+                        page.BeginInvoke(new Action(() => { if (!MainUser.ClickIfEnabled(next)) pages.Remove(page); }));
                     };
                     IDmObject start = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "316f0adc-0355-4585-9046-79c79f958ea8");
                     Assert.Equal("x2NormAssiStart", Open(start)?.GetType().Name);
