@@ -213,12 +213,11 @@ namespace Main.Tests
 
         /// <summary>
         /// A job on the drive added online, whose windows the test user of MainUser answers (WithDriveOnline's own user
-        /// leaves them to it once the drive is added).
+        /// leaves them to it while the job runs, and cancels those before and after it, e.g. the drive's password prompt
+        /// that closing the project may show).
         /// </summary>
         private void WithDriveAdded(Action<IParaDevice, BelsabexDeviceStandIn> job)
         {
-            // While the job runs it answers the windows itself; before and after it (the project closed, which may ask
-            // for the drive's password) they are cancelled as the user would.
             bool added = false;
             WithDriveOnline((device, drive, shown) =>
             {
