@@ -203,7 +203,6 @@ namespace ConnectionClassLibrary
             {
                 case Keys.Enter:
                     SettingOkbutton_Click(sender, EventArgs.Empty);
-                    DialogResult = DialogResult.OK;
                     break;
                 case Keys.Escape:
                     DialogResult = DialogResult.Cancel;

@@ -1,5 +1,9 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using AlneZo;
 using ConnectionClassLibrary;
 using SmxDevice;
@@ -61,6 +65,42 @@ namespace Smx.Tests
                 {
                     cc.Dispose();
                 }
+            }
+        }
+
+        [Fact]
+        public void Setup_EnterAfterARefusedAddressKeepsTheDialogOpen()
+        {
+            List<string> told = new List<string>();
+            System.EventHandler<DiMessageHelper.MessageData> tell = (s, m) => told.Add(m.Text);
+            int enters = 0;
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += (s, e) =>
+            {
+                // the user types a refused address and presses Enter; the next time the dialog is still there: Escape
+                SetupForm form = Application.OpenForms.OfType<SetupForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                MethodInfo keyDown = typeof(SetupForm).GetMethod("SetupForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                form.Controls.Find("IPmaskedTextBox", true)[0].Text = "300.1.2.3";
+                keyDown.Invoke(form, new object[] { form, new KeyEventArgs(++enters == 1 ? Keys.Enter : Keys.Escape) });
+            };
+            ConnectClass cc = new ConnectClass(null, false);
+            DiMessageHelper.Initialize(true);
+            DiMessageHelper.ShowMessageRequest += tell;
+            try
+            {
+                cc.IP = "127.0.0.1";
+                user.Start();
+                cc.ShowSetting();
+                Assert.Contains("IP address is not valid.", told);
+                Assert.Equal(2, enters);
+                Assert.Equal("127.0.0.1", cc.IP);
+            }
+            finally
+            {
+                DiMessageHelper.ShowMessageRequest -= tell;
+                user.Dispose();
+                cc.Dispose();
             }
         }
 
