@@ -1,10 +1,12 @@
 // Handlers MainWindow.xaml and its constructor name and no first-commit file declares: the
 // messages the editor sends to the window, the printer list of the print preview ribbon, and the
-// application menu's Settings and About, which open 104's settings and about windows.
+// application menu's Settings and About, which open 104's settings and about windows, and the pane
+// items of the Window and Debug pages, which restore the pane their Tag names.
 using System.Linq;
 using System.Printing;
 using System.Windows;
 using DevExpress.Xpf.Bars;
+using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Editors.Settings;
 using GalaSoft.MvvmLight.Messaging;
 using SafePLC.Core;
@@ -44,6 +46,13 @@ namespace SafePLCApp
     private void EventAboutClick(object sender, ItemClickEventArgs e)
     {
       new AboutWindow { Owner = this }.ShowDialog();
+    }
+
+    private void EventRestorePaneClick(object sender, ItemClickEventArgs e)
+    {
+      var pane = (BaseLayoutItem)FindName((string)e.Item.Tag);
+      _dockLayoutManager.DockController.Restore(pane);
+      _dockLayoutManager.DockController.Activate(pane);
     }
 
     private void BPrintPrinter_OnLoaded(object sender, RoutedEventArgs e)

@@ -56,6 +56,7 @@ namespace SafePLC.Core.Commands
             }
 
             MainVM.DocVM = new DocumentVM(MainVM.LibraryVM);
+            MainVM.FunctionalOutputTableVM.Refresh();
             SafePlcApi.Current.LocalizationMgr.ReloadLanguage();
 
             UndoRoot.Current.IsUndoEnabled = realUndoState;

@@ -17,6 +17,7 @@ namespace SafePLCApp.MVVM.View
       // settings view, since no sender or token is checked.
       Messenger.Default.Register<NotificationMessage>(this, NotificationMessageReceived);
       DataContext = new SettingsVM();
+      Closing += (s, e) => ((SettingsVM)DataContext).WindowClosingCommand.Execute(e);
     }
 
     private void NotificationMessageReceived(NotificationMessage msg)
