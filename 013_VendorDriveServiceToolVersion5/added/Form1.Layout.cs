@@ -1,6 +1,7 @@
 // Written for a gap of this part: the loading counterpart of Form1.SaveLayout. It reads the register
 // file (the documents with their type, docking, text, image and arguments) and the docking layout that
-// SaveLayout wrote, opens each document again through its constructor taking the arguments, then
+// SaveLayout wrote, closes the open windows (the layout takes their place, as LoadStandardDesktop closes
+// them where no layout fits), opens each document again through its constructor taking the arguments, then
 // applies the docking layout. A layout bound to a device and axis (a device's standard desktop) is
 // applied only while they are still the active ones.
 using System;
@@ -23,6 +24,7 @@ namespace Vendor.DriveServiceTool.Version5
             string RegisterFileName = LayoutFileName + ((type == DesktopLayoutTypes.User) ? FileExtension_Register_user : FileExtension_Register_standard);
             if (!File.Exists(RegisterFileName)) return;
             IRegisterHandler handler = (BService.Instance as IRegisterService).RegisterHandler;
+            handler.CloseAll();
             Desktop ds = new Desktop();
             ds.ReadXml(RegisterFileName);
             foreach (Desktop.TB_RegisterRow row in ds.TB_Register.Rows)

@@ -126,6 +126,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                 ((ADmObject)c.parent).Separate(c);
             if (!Nodes.Contains(c))
                 Nodes.Add(c);
+            // A child given no id of its own takes its index, so that its IdRootPath names it alone.
+            if (c.IdMode == IdSettingMode.ByIndex) c.id = (uint)Nodes.IndexOf(c);
             c.parent = this;
             c.OnAfterDmObjectAdded();
             AfterDmObjectAdded?.Invoke(c);

@@ -88,6 +88,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         public AParaSet( string textId, uint level )
             : base( textId, level )
         {
+            IdMode = IdSettingMode.ByIndex;
             Guid dummyGuid = Guid.Empty;
             dialogGuid = dummyGuid.ToString();
         }

@@ -43,6 +43,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 		public BParaGroup(string textId)
 			: base(textId)
 		{
+			IdMode = IdSettingMode.ByIndex;
 		}
 
 		public BParaGroup()

@@ -44,9 +44,9 @@ namespace Main.Tests
         /// Adds a drive online as the user does in a new project: "Add device" with the interface of the device family and the
         /// drive's address (the interface in the project at the port given: its own is the drives' fixed one), then
         /// runs job on the device. The error boxes shown meanwhile, and the errors the add put in the Messages pane, are handed
-        /// to job (other dialogs are cancelled); the project is closed at the end.
+        /// to job (other dialogs are cancelled, unless answer takes them); the project is closed at the end.
         /// </summary>
-        internal void OnDriveOnline(string family, uint deviceTypeId, string address, int port, Action<IParaDevice, List<string>> job)
+        internal void OnDriveOnline(string family, uint deviceTypeId, string address, int port, Action<IParaDevice, List<string>> job, Func<Form, bool> answer = null)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainEnergyDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
@@ -64,6 +64,7 @@ namespace Main.Tests
                     {
                         if (!(f is Form_SelectNetwork))
                         {
+                            if (answer != null && answer(f)) continue;
                             // The error boxes are noted; the views' own dialogs (a file to pick, a note) are cancelled.
                             if (f.GetType().Name.EndsWith("ExceptionDialog")) shown.Add(f.GetType().Name + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                             f.DialogResult = DialogResult.Cancel;
@@ -188,6 +189,40 @@ namespace Main.Tests
                     });
                     Assert.Equal(95u, BitConverter.ToUInt32(drive.Get(499, 0), 0));
                     Assert.True(shown.Count == 0, string.Join("\n", shown));
+                });
+            }
+        }
+
+        [Fact]
+        public void The_smart_energy_drive_renamed_with_its_windows_open_keeps_one_window_of_each_on_its_group_and_stays_online()
+        {
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
+                {
+                    // A group of Others (its parameter grid: Device, or the native list's of a drive built from the device cache) and IPAddress (086's view), opened from the project tree and left open.
+                    var tree = (Vendor.DriveServiceTool.Controls.DmTreeView)Member("dmTreeView_Project");
+                    IParaGroup[] groups = (device as IDmObject).Search<IParaGroup>().Where(g => !(g is IPara)).ToArray();
+                    IDmObject[] opened = { (IDmObject)groups.First(g => ((IDmObject)g).Parent is IParaGroup p && p.TextId == "Others"), (IDmObject)groups.Single(g => g.TextId == "IPAddress") };
+                    foreach (IDmObject group in opened)
+                    {
+                        tree.treeView1.SelectedNode = tree.SearchNodeOf(group);
+                        Member("treeView1_DoubleClick", null, null);
+                    }
+                    // The tree's Rename on the drive; the main window's timer then takes the new name in (its windows saved and loaded again).
+                    tree.treeView1.SelectedNode = tree.SearchNodeOf((IDmObject)device);
+                    MainUser.Item(form, "toolStripMenuItem_Rename").PerformClick();
+                    for (int i = 0; i < 100 && (bool)Member("Demand_dmTreeView_Project_OnDeviceRenamed"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    IRegister[] windows = ((IRegisterService)BService.Instance).RegisterHandler.Registers;
+                    Assert.Equal(opened, windows.Select(r => (r.Document as IApplication)?.LinkObject).OrderBy(o => Array.IndexOf(opened, o)));
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                    Assert.True(device.Online);
+                }, f =>
+                {
+                    if (!(f is FormRenameDevice)) return false;
+                    ((FormRenameDevice)f).DeviceName = "PV renamed";
+                    f.DialogResult = DialogResult.OK;
+                    return true;
                 });
             }
         }
