@@ -88,14 +88,21 @@ namespace Layouts.Tests
 
         /// <summary>
         /// Lists the captions of each view that a user sees without text: a label, button, check, radio or group box
-        /// that shows none and gets no Text from the view's .resx (a value label that the code fills has an empty
-        /// entry), an LED that reads its control's default "LED", an option button its default "button1", a call
-        /// button that names no view.
+        /// that shows none and gets no Text from the view's .resx (a value label or own-draw call button that the code
+        /// fills has an empty entry), an LED that reads its control's default "LED" (an I/O LED "Bit -1"), an option
+        /// button its default "button1", a call button that names no view, a bit box or gauge without text, a direct
+        /// button whose inner button has none or is too low to show it.
         /// </summary>
         public static List<string> BlankCaptions(params Assembly[] assemblies)
         {
+            return BlankCaptions(assemblies.SelectMany(Views).OrderBy(t => t.FullName).ToArray());
+        }
+
+        /// <summary>Checks just the given views and dialogs.</summary>
+        public static List<string> BlankCaptions(Type[] types)
+        {
             var faults = new List<string>();
-            foreach (Type type in assemblies.SelectMany(Views).OrderBy(t => t.FullName))
+            foreach (Type type in types)
             {
                 Control view = Create(type, true);
                 var entries = new HashSet<string>();
@@ -122,10 +129,21 @@ namespace Layouts.Tests
                     ? blank && !entries.Contains(c.Name + ".Text")
                     : IsA(t, "LabeledLED") ? blank || c.Text == "LED"
                     : IsA(t, "SubParaOptionButton") ? blank || c.Text == "button1"
+                    : IsA(t, "Provided_IO") ? blank || c.Text == "Bit -1"
+                    : IsA(t, "Provided_BitCheckBox") ? string.IsNullOrWhiteSpace((string)t.GetProperty("CheckBoxText").GetValue(c, null))
+                    : IsA(t, "AParaDefinedInstrument") ? blank
+                    : IsA(t, "SubParaTimerControl") && t.GetProperty("Button") != null ? Unreadable((Button)t.GetProperty("Button").GetValue(c, null))
+                    : IsA(t, "CallParaAppli_OwnDrawButton") ? blank && !entries.Contains(c.Name + ".Text")
                     : IsA(t, "CallParaAppli_Button") && string.IsNullOrWhiteSpace((string)t.GetProperty("ButtonText").GetValue(c, null))))
                     faults.Add(path + "/" + c.Name + ": no caption");
                 BlankCaptions(path + "/" + c.Name, c, entries, viewControls, own || t.Assembly != typeof(Control).Assembly, faults);
             }
+        }
+
+        /// <summary>A direct button's inner button: Mono draws no text in a button lower than 22 px.</summary>
+        private static bool Unreadable(Button button)
+        {
+            return string.IsNullOrWhiteSpace(button.Text) || button.Height < 22;
         }
 
         private static bool IsA(Type type, string name)
