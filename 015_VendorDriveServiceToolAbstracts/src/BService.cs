@@ -397,6 +397,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 haltTimerGuid = Guid.Empty;
                 MessageCollection.AddLog("Global timer released", "Service", stackTrace, sourceFilePath,
                     sourceLineNumber);
+                TimerController.OnHaltEnded();
                 return true;
             }
             finally { Monitor.Exit(haltTimersSyncObject); }

@@ -28,6 +28,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             enabled = timer.Enabled;
             container.VisibleChanged += Container_VisibleChanged;
             container.Disposed += Container_Disposed;
+            HaltEnded += Service_HaltEnded;
             Apply();
         }
 
@@ -69,6 +70,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             container.VisibleChanged -= Container_VisibleChanged;
             container.Disposed -= Container_Disposed;
+            HaltEnded -= Service_HaltEnded;
         }
 
         private void Apply()
@@ -94,7 +96,13 @@ namespace Vendor.DriveServiceTool.Abstracts
             }
         }
 
+        private static event EventHandler HaltEnded;
+        /// <summary>The services' ProposeStartTimer calls this when the halt of the timers ends: each controller runs its timer again.</summary>
+        public static void OnHaltEnded() { HaltEnded?.Invoke(null, EventArgs.Empty); }
+
         private void Container_VisibleChanged(object sender, EventArgs e) { Apply(); }
+        /// <summary>The halt may end on a worker thread (the project loader's): the timer is started on the container's.</summary>
+        private void Service_HaltEnded(object sender, EventArgs e) { if (container.InvokeRequired) container.BeginInvoke(new MethodInvoker(Apply)); else Apply(); }
         private void Container_Disposed(object sender, EventArgs e) { Close(); }
     }
 }

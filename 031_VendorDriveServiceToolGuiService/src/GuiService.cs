@@ -379,6 +379,7 @@ namespace Vendor.DriveServiceTool.GuiServices
                 // Any non-empty GUID reaching this point clears the halt.
                 haltTimerGuid = Guid.Empty;
                 MessageCollection.AddLog("Global timer released", "Service", stackTrace);
+                TimerController.OnHaltEnded();
                 return true;
             }
             finally

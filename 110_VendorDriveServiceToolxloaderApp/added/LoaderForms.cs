@@ -2,8 +2,9 @@
 // their namespace is the one Program imports). Form_DeviceLoader loads a device archive (firmware and
 // settings) into the device at the given address: it opens the device through the plug-ins' communication
 // managers for the interface (over TCP/IP: the plug-in of the type the drive reports), builds the device, and runs the device's own loader on the file;
-// the archive's device settings go into the device unless skipped (-sc).
-// Form_ProjectLoader lists the device archives a project archive holds. Both refuse a file that does not exist.
+// the archive's device settings go into the device unless skipped (-s).
+// Form_ProjectLoader loads each device archive of a project archive as Form_DeviceLoader does, into the drive that the
+// project names for it. Both refuse a file that does not exist.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -14,11 +15,13 @@ using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.belsabex;
 using Vendor.DriveServiceTool.DataSet;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
+using Vendor.DriveServiceTool.KernelTools;
 using Vendor.DriveServiceTool.xloaderApplication;
 using XRes = Vendor.DriveServiceTool.xloaderApplication.Properties.Resources;
 
@@ -130,9 +133,14 @@ namespace Vendor.DriveServiceTool.OEM_Resources.xLoader.forms
 
         protected override LoaderReturnCode Run()
         {
+            return Load(filePath, port != null ? port.PortName : (address ?? IPAddress.Parse(settings.DeviceAddress)).ToString(), settings.DevicePort);
+        }
+
+        /// <summary>Loads the archive file into the device at target (over TCP/IP at that port).</summary>
+        protected LoaderReturnCode Load(string filePath, string target, int devicePort)
+        {
             // Ethernet means the drive's TCP/IP service; a serial port is addressed by its name.
             InterfaceType itf = type == InterfaceType.Ethernet ? InterfaceType.TCP_IP : type;
-            string target = port != null ? port.PortName : (address ?? IPAddress.Parse(settings.DeviceAddress)).ToString();
             Report(string.Format(XRes.Loader_Loading, Path.GetFileName(filePath), target));
 
             BProject project = new BProject("xloader");
@@ -144,11 +152,11 @@ namespace Vendor.DriveServiceTool.OEM_Resources.xLoader.forms
                 // The drive's TCP service is asked for its device type on a connection of its own (the
                 // managers' Open pings first, which a drive answering on this PC's own address fails),
                 // and the plug-in of that type builds the channel and the device on the same connection.
-                TcpClient client = new TcpClient(target, settings.DevicePort);
-                TcpChannel probe = new TcpChannel(target, settings.DevicePort, client.GetStream(), client, true);
+                TcpClient client = new TcpClient(target, devicePort);
+                TcpChannel probe = new TcpChannel(target, devicePort, client.GetStream(), client, true);
                 uint deviceTypeID = probe.GetDeviceTypeID(1u);
                 probe.CloseWithoutConnection();
-                ITCPCom com = environment.DeviceManager.CreateIpChannelInstance(deviceTypeID, target, settings.DevicePort, client.GetStream(), client, true);
+                ITCPCom com = environment.DeviceManager.CreateIpChannelInstance(deviceTypeID, target, devicePort, client.GetStream(), client, true);
                 if (com == null)
                 {
                     client.Close();
@@ -213,25 +221,56 @@ namespace Vendor.DriveServiceTool.OEM_Resources.xLoader.forms
         }
     }
 
-    /// <summary>Opens a project archive (.comprjarc) and lists the device archives it holds.</summary>
-    public class Form_ProjectLoader : LoaderFormBase
+    /// <summary>Opens a project archive (.comprjarc) and loads each device archive it holds into the drive the project names for it.</summary>
+    public class Form_ProjectLoader : Form_DeviceLoader
     {
         public Form_ProjectLoader(string filePath, bool skipConfig, string logDir, string logFileName, CultureInfo culture)
-            : base(filePath, logDir, logFileName, culture)
+            : base(filePath, null, 0, null, InterfaceType.Ethernet, null, skipConfig, false, false, false, false, false, logDir, logFileName, culture)
         {
         }
 
         protected override LoaderReturnCode Run()
         {
-            List<string> archives = new List<string>();
-            using (ZipArchive zip = ZipFile.OpenRead(filePath))
-                foreach (ZipArchiveEntry entry in zip.Entries)
-                    if (entry.Name.EndsWith(".comdvarc", StringComparison.OrdinalIgnoreCase) || entry.Name.EndsWith(".comfwarc", StringComparison.OrdinalIgnoreCase))
-                        archives.Add(entry.FullName);
-            Report(string.Format(XRes.Loader_ProjectEntries, Path.GetFileName(filePath), archives.Count));
-            foreach (string a in archives)
-                Report(a);
-            return archives.Count == 0 ? LoaderReturnCode.NothingToDo : LoaderReturnCode.Ok;
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            ZipFile.ExtractToDirectory(filePath, root);
+            try
+            {
+                // The project's channels (in its project and sub-project files, deflated XML), by the name that
+                // ProjectArchiveBuilderAssi gives the device archive of each channel's drive: <interface>/<channel>.
+                Dictionary<string, XElement> channels = new Dictionary<string, XElement>();
+                foreach (string project in Directory.GetFiles(Path.Combine(root, xProjectLoader.VolumeName_Project)))
+                    using (DeflateStream xml = new DeflateStream(File.OpenRead(project), CompressionMode.Decompress))
+                        foreach (XElement channel in XDocument.Load(xml).Descendants("dmChilds").Elements())
+                            if (channel.Parent.Parent.Attribute("dmTextId") != null && channel.Attribute("dmTextId") != null)
+                                channels[environment.Directories.ConvertToFileName(channel.Parent.Parent.Attribute("dmTextId").Value + ADmObject.PathSeperator + channel.Attribute("dmTextId").Value)] = channel;
+                string[] archives = Directory.GetFiles(Path.Combine(root, xProjectLoader.VolumeName_Devices));
+                Report(string.Format(XRes.Loader_ProjectEntries, Path.GetFileName(filePath), archives.Length));
+                LoaderReturnCode result = archives.Length == 0 ? LoaderReturnCode.NothingToDo : LoaderReturnCode.Ok;
+                foreach (string archive in archives)
+                {
+                    XElement channel;
+                    LoaderReturnCode loaded = LoaderReturnCode.DeviceError;
+                    if (!channels.TryGetValue(Path.GetFileNameWithoutExtension(archive), out channel))
+                        Report(string.Format(XRes.Loader_NoDrive, Path.GetFileName(archive)));
+                    else
+                        try
+                        {
+                            // The channel's address; its TCP port where the project holds one other than the drives' usual.
+                            loaded = Load(archive, channel.Attribute("dmTextId").Value, (int?)channel.Element("Port") ?? settings.DevicePort);
+                        }
+                        catch (Exception e)
+                        {
+                            Report(e.Message);
+                        }
+                    if (loaded != LoaderReturnCode.Ok && loaded != LoaderReturnCode.SuccessWithWarning)
+                        result = loaded;
+                }
+                return result;
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
         }
     }
 }

@@ -248,22 +248,30 @@ namespace C1.Win.C1FlexGrid
             get { return Math.Max(Rows.Fixed, Math.Min(topRow, Rows.Count - 1)); }
             set { topRow = Math.Max(Rows.Fixed, value); UpdateScroll(); Invalidate(); }
         }
-        /// <summary>Last row that fits on screen.</summary>
+        /// <summary>Last row that fits on screen (kept for the top row and height it was found for, until Invalidate).</summary>
         public int BottomRow
         {
             get
             {
+                int height = ClientSize.Height - (hScroll.Visible ? hScroll.Height : 0);
+                if (bottomRow >= 0 && bottomRowFor == new Point(TopRow, height)) return bottomRow;
                 int y = FixedHeight, last = TopRow;
+                bool[] shown = ShownRows();
                 for (int r = TopRow; r < Rows.Count; r++)
                 {
-                    if (!Rows[r].Shown) continue;
+                    if (!shown[r]) continue;
                     y += Rows[r].HeightDisplay;
                     last = r;
-                    if (y >= ClientSize.Height - (hScroll.Visible ? hScroll.Height : 0)) break;
+                    if (y >= height) break;
                 }
-                return Math.Min(last, Rows.Count - 1);
+                bottomRowFor = new Point(TopRow, height);
+                return bottomRow = Math.Min(last, Rows.Count - 1);
             }
         }
+        private int bottomRow = -1;
+        private Point bottomRowFor;
+        /// <summary>Each change of the rows, their nodes, sizes or values calls this: BottomRow is found again.</summary>
+        public new void Invalidate() { bottomRow = -1; base.Invalidate(); }
         /// <summary>First scrollable column shown at the left.</summary>
         public int LeftCol { get { return Math.Max(Cols.Fixed, Math.Min(leftCol, Cols.Count - 1)); } }
         private CellRange ViewRange { get { return new CellRange(this, TopRow, LeftCol, BottomRow, Cols.Count - 1); } }
@@ -272,6 +280,20 @@ namespace C1.Win.C1FlexGrid
             if (row < Rows.Fixed) return;
             if (row < TopRow) TopRow = row;
             else if (row > BottomRow) TopRow = TopRow + (row - BottomRow);
+        }
+        /// <summary>Row.Shown of each row, in one pass over the rows (not a look back from each).</summary>
+        internal bool[] ShownRows()
+        {
+            bool[] shown = new bool[Rows.Count];
+            int collapsed = int.MaxValue;   // the level of the collapsed node whose rows are hidden
+            for (int r = 0; r < shown.Length; r++)
+            {
+                Node n = Rows[r].Node;
+                if (n != null && n.Level <= collapsed) collapsed = int.MaxValue;
+                shown[r] = collapsed == int.MaxValue && Rows[r].Visible;
+                if (collapsed == int.MaxValue && n != null && n.Collapsed) collapsed = n.Level;
+            }
+            return shown;
         }
         private int FixedHeight
         {
@@ -308,12 +330,13 @@ namespace C1.Win.C1FlexGrid
         {
             return c >= Cols.Fixed && c < LeftCol;
         }
-        private int RowTop(int r)
+        private int RowTop(int r, bool[] shown = null)
         {
             if (r < Rows.Fixed) { int y = 0; for (int i = 0; i < r; i++) if (Rows[i].Visible) y += Rows[i].HeightDisplay; return y; }
             if (r < TopRow) return -1;
             int top = FixedHeight;
-            for (int i = TopRow; i < r; i++) if (Rows[i].Shown) top += Rows[i].HeightDisplay;
+            shown = shown ?? ShownRows();
+            for (int i = TopRow; i < r; i++) if (shown[i]) top += Rows[i].HeightDisplay;
             return top;
         }
         public Rectangle GetCellRect(int r, int c)
@@ -333,11 +356,12 @@ namespace C1.Win.C1FlexGrid
                 left += w;
             }
             int hitRow = -1, top = 0;
+            bool[] shown = ShownRows();
             for (int r = 0; r < Rows.Count; r++)
             {
                 if (r == Rows.Fixed) r = Math.Max(r, TopRow);
                 if (r >= Rows.Count) break;
-                if (!Rows[r].Shown) continue;
+                if (!shown[r]) continue;
                 int h = Rows[r].HeightDisplay;
                 if (y >= top && y < top + h) { hitRow = r; break; }
                 top += h;
@@ -391,13 +415,14 @@ namespace C1.Win.C1FlexGrid
             base.OnPaint(e);
             Graphics g = e.Graphics;
             int width = ClientSize.Width - (vScroll.Visible ? vScroll.Width : 0);
+            bool[] shown = ShownRows();
             for (int r = 0; r < Rows.Count; r++)
             {
                 if (r == Rows.Fixed) r = Math.Max(r, TopRow);
                 if (r >= Rows.Count) break;
                 Row rw = Rows[r];
-                if (!rw.Shown) continue;
-                int y = RowTop(r);
+                if (!shown[r]) continue;
+                int y = RowTop(r, shown);
                 if (y > ClientSize.Height) break;
                 int x = 0, lastVisible = -1;
                 for (int c = 0; c < Cols.Count; c++) if (Cols[c].Visible) lastVisible = c;

@@ -98,6 +98,7 @@ namespace C1.Win.C1FlexGrid
     public abstract class RowCol
     {
         internal C1FlexGrid grid;
+        internal int place = -1;
         private bool visible = true;
         internal RowCol(C1FlexGrid grid) { this.grid = grid; }
         public C1FlexGrid Grid { get { return grid; } }
@@ -130,7 +131,8 @@ namespace C1.Win.C1FlexGrid
         /// <summary>The template row at the bottom while the grid allows adding rows.</summary>
         internal bool IsNew { get; set; }
         public override int Index { get { return grid == null ? -1 : grid.Rows.IndexOf(this); } }
-        public int Height { get; set; } = -1;
+        private int height = -1;
+        public int Height { get { return height; } set { height = value; grid?.Invalidate(); } }
         /// <summary>The item of the bound list that the row shows, and its index in that list.</summary>
         public object DataSource { get; internal set; }
         public int DataIndex { get; internal set; } = -1;
@@ -170,7 +172,7 @@ namespace C1.Win.C1FlexGrid
             {
                 int level = node != null ? node.Level : int.MaxValue;
                 int i = Index;
-                for (int r = i - 1; r >= 0 && grid != null; r--)
+                for (int r = i - 1; r >= 0 && grid != null && level > 0; r--)
                 {
                     Node n = grid.Rows[r].Node;
                     if (n == null || n.Level >= level) continue;
@@ -223,7 +225,8 @@ namespace C1.Win.C1FlexGrid
         private bool collapsed;
         internal Node(Row row) { Row = row; }
         public Row Row { get; }
-        public int Level { get; set; }
+        private int level;
+        public int Level { get { return level; } set { level = value; Row.Grid?.Invalidate(); } }
         public object Tag { get { return Row.UserData; } set { Row.UserData = value; } }
         public object Data { get { return Row.Grid == null ? null : Row[Row.Grid.Tree.Column]; } set { Row[Row.Grid.Tree.Column] = value; } }
         public bool Collapsed { get { return collapsed; } set { collapsed = value; Row.Grid?.Invalidate(); } }
@@ -313,7 +316,8 @@ namespace C1.Win.C1FlexGrid
         public int MinSize { get; set; }
         public int MaxSize { get; set; }
         public T this[int index] { get { return items[index]; } }
-        public int IndexOf(T item) { return items.IndexOf(item); }
+        /// <summary>The item's place, looked for only when the place found last no longer holds it.</summary>
+        public int IndexOf(T item) { if (item.place < 0 || item.place >= items.Count || items[item.place] != item) item.place = items.IndexOf(item); return item.place; }
         public T Add() { T t = Create(); items.Insert(AddAt, t); Changed(); return t; }
         /// <summary>Adds count items and returns the last one added.</summary>
         public T Add(int count) { T t = null; for (int i = 0; i < count; i++) t = Add(); return t; }

@@ -67,21 +67,37 @@ namespace Main.Tests
             return root;
         }
 
-        /// <summary>Runs the loader window (110) as the README starts it, with the file given; gives its journal.</summary>
+        /// <summary>
+        /// Runs the loader window (110) as the README starts it, with the file given, on the plug-in repository that the
+        /// program's first start writes (its plug-in folder registered; the repository found before is given back); gives its journal.
+        /// </summary>
         private static string RunLoader(string file)
         {
-            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..",
-                "110_VendorDriveServiceToolxloaderApp", "bin", "Debug", "net48", "Vendor.DriveServiceTool.xloaderApplication.exe"));
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+            string exe = Path.Combine(root, "110_VendorDriveServiceToolxloaderApp", "bin", "Debug", "net48", "Vendor.DriveServiceTool.xloaderApplication.exe");
+            FileInfo repository = new FileInfo(Path.Combine(Vendor.DriveServiceTool.Abstracts.APlugInManager.StaticDefaultRepositoryDirectory.FullName, "PackageRepository.xml"));
+            string before = repository.Exists ? File.ReadAllText(repository.FullName) : null;
+            var plugIns = new Vendor.DriveServiceTool.PlugInManager.PlugInManager();
+            plugIns.RegisterPackage(Path.Combine(root, "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool", "DriveServiceTool.package.xml"), false);
+            plugIns.SaveRepository(repository);
             string log = file + ".log";
             var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" \"-ld" + Path.GetDirectoryName(log) + "\" \"-lf" + Path.GetFileName(log) + "\" \"" + file + "\"")
             {
                 UseShellExecute = false,
             };
-            using (var loader = System.Diagnostics.Process.Start(start))
+            try
             {
-                for (int i = 0; i < 120 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++)
-                    System.Threading.Thread.Sleep(500);
-                if (!loader.HasExited) loader.Kill();
+                using (var loader = System.Diagnostics.Process.Start(start))
+                {
+                    for (int i = 0; i < 120 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++)
+                        System.Threading.Thread.Sleep(500);
+                    if (!loader.HasExited) loader.Kill();
+                }
+            }
+            finally
+            {
+                if (before != null) File.WriteAllText(repository.FullName, before);
+                else repository.Delete();
             }
             string journal = File.ReadAllText(log);
             File.Delete(log);
@@ -154,6 +170,51 @@ namespace Main.Tests
     
 
         [Fact]
+        public void After_a_large_upload_the_file_systems_clock_runs_on_and_Log_out_enables_it_again()
+        {
+            string pc = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            File.WriteAllBytes(pc, new byte[200 * 1024]);
+            try
+            {
+                device.WithDriveOnline((drive, standIn, shown) =>
+                {
+                    standIn.AddFile(@"\FLASH\app\app.bin", Encoding.ASCII.GetBytes("application image"));
+                    IDmObject fs = (drive as IDmObject).SearchFirst<IFS_System>() as IDmObject;
+                    Level(UserLevels.GlobalAdministrator);
+                    device.DoubleClick(fs);
+                    FileSystemNodeAppli view = MainDeviceTests.AllControls(form).OfType<FileSystemNodeAppli>().Single();
+                    MainUser.Field<ToolStripButton>(view, "LogIn_toolStripButton").PerformClick();
+                    view.SelectedObject = ((IFS_System)fs).Volumes.Single(v => v.TextId == "FLASH").FsFolders.Single(f => f.TextId == "app");
+
+                    // The upload halts the timers; once it ended, the explorer's clock goes on, and Log out enables it again.
+                    MainUser.Field<ToolStripButton>(view, "Upload_toolStripButton").PerformClick();
+                    Assert.Equal(200 * 1024, standIn.GetFile(@"\FLASH\app\" + Path.GetFileName(pc)).Length);
+                    ToolStripLabel clock = MainUser.Field<ToolStripLabel>(view, "Time_toolStripLabel");
+                    string time = clock.Text;
+                    MainUser.Field<ToolStripButton>(view, "LogOut_toolStripButton").PerformClick();
+                    for (int i = 0; i < 100 && (clock.Text == time || !view.Enabled); i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    Assert.NotEqual(time, clock.Text);
+                    Assert.True(view.Enabled);
+                    Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+                }, dialog =>
+                {
+                    if (dialog is FS_LogInDialog)
+                        dialog.DialogResult = DialogResult.OK;
+                    return dialog is FS_LogInDialog || AnswerLevelPassword(dialog) || MainSettingTests.AnswerFileDialog(dialog, pc);
+                });
+            }
+            finally
+            {
+                Level(before);
+                File.Delete(pc);
+            }
+        }
+
+        [Fact]
         public void The_firmware_archive_of_the_drive_holds_its_firmware_package()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
@@ -195,7 +256,7 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void The_project_archive_holds_the_drives_device_archive_which_the_loader_window_lists()
+        public void The_project_archive_holds_the_drives_device_archive_which_the_loader_window_loads_into_the_drive()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
             bool project = false, deviceStep = false;
@@ -220,8 +281,11 @@ namespace Main.Tests
                     Assert.Equal("application image", File.ReadAllText(Path.Combine(Extract(deviceArchive), "FLASH", "app", "app.bin")));
                     Assert.Single(Directory.GetFiles(Path.Combine(deviceArchive + ".read", "Device setting"), "*.dmdvadj"));
 
-                    // The loader window (110) started with the project archive lists the drive's device archive.
-                    Assert.Contains("Devices/" + Path.GetFileName(deviceArchive), RunLoader(archive));
+                    // The loader window (110) started with the project archive loads the device archive into the drive that the
+                    // project names for it (its address and port): the file changed on the drive since is the archive's again.
+                    standIn.AddFile(@"\FLASH\app\app.bin", Encoding.ASCII.GetBytes("changed"));
+                    Assert.Contains("Load of '" + Path.GetFileName(deviceArchive) + "' ended: NOERROR", RunLoader(archive));
+                    Assert.Equal("application image", Encoding.ASCII.GetString(standIn.GetFile(@"\FLASH\app\app.bin")));
                 }, dialog =>
                 {
                     if (AnswerLevelPassword(dialog)) return true;

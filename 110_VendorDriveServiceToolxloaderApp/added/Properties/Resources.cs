@@ -37,6 +37,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication.Properties
         internal static string Loader_Result { get { return ResourceManager.GetString("Loader_Result"); } }
         internal static string Loader_Close { get { return ResourceManager.GetString("Loader_Close"); } }
         internal static string Loader_ProjectEntries { get { return ResourceManager.GetString("Loader_ProjectEntries"); } }
+        internal static string Loader_NoDrive { get { return ResourceManager.GetString("Loader_NoDrive"); } }
         internal static string LoaderName { get { return ResourceManager.GetString("LoaderName"); } }
     }
 }
