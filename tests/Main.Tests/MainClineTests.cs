@@ -271,6 +271,22 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>A call button of a view opened from its group opens the view it names: the motion profile's "Basic settings" (its group in the drive's view file carries the button's Guid).</summary>
+        [Fact]
+        public void A_call_button_opens_the_view_it_names()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDB2000_MotionProfile"));
+                Assert.True(MainUser.ClickIfEnabled(Find<CallParaAppli_Button>(view, "basicSettings_callParaAppli_Button2").Button));
+                Application.DoEvents();
+                Type basics = Views().GetType(new Guid(((IGraficUserInterface)ViewGroups(device).Values.Single(g => g.TextId == "CDx_MotionProfile_BasicSettings")).DialogGuid));
+                Assert.Contains(Application.OpenForms.Cast<Form>().SelectMany(f => Find<Control>(f)), c => basics.IsInstanceOfType(c));
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>The power stage, opened from its group: its value label shows the drive's value on a line its font fits in (Mono draws no text in a lower label).</summary>
         [Fact]
         public void The_power_stage_shows_its_value_on_a_line_its_font_fits_in()
