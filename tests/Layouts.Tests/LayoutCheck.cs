@@ -90,7 +90,7 @@ namespace Layouts.Tests
         /// Lists the captions of each view that a user sees without text: a label, button, check, radio or group box
         /// that shows none and gets no Text from the view's .resx (a value label or own-draw call button that the code
         /// fills has an empty entry), an LED that reads its control's default "LED" (an I/O LED "Bit -1"), an option
-        /// button its default "button1", a call button that names no view, a bit box or gauge without text, a direct
+        /// button its default "button1", a call button that opens a view and does not name it, a bit box or gauge without text, a direct
         /// button whose inner button has none or is too low to show it.
         /// </summary>
         public static List<string> BlankCaptions(params Assembly[] assemblies)
@@ -115,6 +115,27 @@ namespace Layouts.Tests
             return faults;
         }
 
+        private static HashSet<string> viewGroupGuids;
+
+        /// <summary>
+        /// A call button opens a view when a group of the project's view files carries its Guid; one whose view
+        /// nothing in the code tells carries a Guid no view file names, and keeps its caption as it came.
+        /// </summary>
+        private static bool OpensAView(Control button)
+        {
+            if (viewGroupGuids == null)
+            {
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!System.IO.Directory.Exists(System.IO.Path.Combine(root, "013_VendorDriveServiceToolVersion5")))
+                    root = System.IO.Path.GetDirectoryName(root.TrimEnd('/', '\\'));
+                viewGroupGuids = new HashSet<string>(System.IO.Directory.GetFiles(System.IO.Path.Combine(root, "013_VendorDriveServiceToolVersion5", "added", "plug-in", "firmdata", "ParaViews"), "*.dmpview", System.IO.SearchOption.AllDirectories)
+                    .SelectMany(f => System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(f), "<Guid>([^<]+)</Guid>").Cast<System.Text.RegularExpressions.Match>())
+                    .Select(m => m.Groups[1].Value.Trim().ToLowerInvariant()));
+            }
+            string guid = (string)button.GetType().GetProperty("Guid").GetValue(button, null);
+            return guid != null && viewGroupGuids.Contains(guid.Trim().ToLowerInvariant());
+        }
+
         /// <summary>
         /// Inside a control of its own (a parameter box, a bit container that moves the view's radio buttons into its own
         /// panel) only the controls that the view's designer code made are the view's captions.
@@ -133,8 +154,8 @@ namespace Layouts.Tests
                     : IsA(t, "Provided_BitCheckBox") ? string.IsNullOrWhiteSpace((string)t.GetProperty("CheckBoxText").GetValue(c, null))
                     : IsA(t, "AParaDefinedInstrument") ? blank
                     : IsA(t, "SubParaTimerControl") && t.GetProperty("Button") != null ? Unreadable((Button)t.GetProperty("Button").GetValue(c, null))
-                    : IsA(t, "CallParaAppli_OwnDrawButton") ? blank && !entries.Contains(c.Name + ".Text")
-                    : IsA(t, "CallParaAppli_Button") && string.IsNullOrWhiteSpace((string)t.GetProperty("ButtonText").GetValue(c, null))))
+                    : IsA(t, "CallParaAppli_OwnDrawButton") ? blank && !entries.Contains(c.Name + ".Text") && OpensAView(c)
+                    : IsA(t, "CallParaAppli_Button") && string.IsNullOrWhiteSpace((string)t.GetProperty("ButtonText").GetValue(c, null)) && OpensAView(c)))
                     faults.Add(path + "/" + c.Name + ": no caption");
                 BlankCaptions(path + "/" + c.Name, c, entries, viewControls, own || t.Assembly != typeof(Control).Assembly, faults);
             }
