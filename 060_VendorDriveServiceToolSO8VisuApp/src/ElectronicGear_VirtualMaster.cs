@@ -254,7 +254,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             // 
             subParaDirectButton1.BackColor = SystemColors.ButtonFace;
             subParaDirectButton1.Bit = -1;
-            subParaDirectButton1.Button.Dock = DockStyle.None;
+            subParaDirectButton1.Button.Dock = DockStyle.Fill;
             subParaDirectButton1.Button.ImeMode = ImeMode.NoControl;
             subParaDirectButton1.Button.Location = new Point(0, 0);
             subParaDirectButton1.Button.Name = "button1";
@@ -286,7 +286,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaUnitLabel3.Label.ImeMode = ImeMode.NoControl;
             subParaUnitLabel3.Label.Location = new Point(0, 0);
             subParaUnitLabel3.Label.Name = "label1";
-            subParaUnitLabel3.Label.Size = new Size(0, 0);
+            subParaUnitLabel3.Label.Size = new Size(100, 20);
             subParaUnitLabel3.Label.TabIndex = 0;
             subParaUnitLabel3.Label.Text = "--";
             resources.ApplyResources(subParaUnitLabel3, "subParaUnitLabel3");
@@ -308,7 +308,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaValueLabel3.Label.ImeMode = ImeMode.NoControl;
             subParaValueLabel3.Label.Location = new Point(0, 0);
             subParaValueLabel3.Label.Name = "label1";
-            subParaValueLabel3.Label.Size = new Size(0, 0);
+            subParaValueLabel3.Label.Size = new Size(100, 20);
             subParaValueLabel3.Label.TabIndex = 0;
             subParaValueLabel3.Label.Text = "--";
             subParaValueLabel3.Label.TextAlign = ContentAlignment.TopLeft;
@@ -332,7 +332,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaUnitLabel2.Label.ImeMode = ImeMode.NoControl;
             subParaUnitLabel2.Label.Location = new Point(0, 0);
             subParaUnitLabel2.Label.Name = "label1";
-            subParaUnitLabel2.Label.Size = new Size(0, 0);
+            subParaUnitLabel2.Label.Size = new Size(100, 20);
             subParaUnitLabel2.Label.TabIndex = 0;
             subParaUnitLabel2.Label.Text = "--";
             resources.ApplyResources(subParaUnitLabel2, "subParaUnitLabel2");
@@ -354,7 +354,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaValueLabel2.Label.ImeMode = ImeMode.NoControl;
             subParaValueLabel2.Label.Location = new Point(0, 0);
             subParaValueLabel2.Label.Name = "label1";
-            subParaValueLabel2.Label.Size = new Size(0, 0);
+            subParaValueLabel2.Label.Size = new Size(100, 20);
             subParaValueLabel2.Label.TabIndex = 0;
             subParaValueLabel2.Label.Text = "--";
             subParaValueLabel2.Label.TextAlign = ContentAlignment.TopLeft;
@@ -378,7 +378,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaUnitLabel1.Label.ImeMode = ImeMode.NoControl;
             subParaUnitLabel1.Label.Location = new Point(0, 0);
             subParaUnitLabel1.Label.Name = "label1";
-            subParaUnitLabel1.Label.Size = new Size(0, 0);
+            subParaUnitLabel1.Label.Size = new Size(100, 20);
             subParaUnitLabel1.Label.TabIndex = 0;
             subParaUnitLabel1.Label.Text = "--";
             resources.ApplyResources(subParaUnitLabel1, "subParaUnitLabel1");
@@ -400,7 +400,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaValueLabel1.Label.ImeMode = ImeMode.NoControl;
             subParaValueLabel1.Label.Location = new Point(0, 0);
             subParaValueLabel1.Label.Name = "label1";
-            subParaValueLabel1.Label.Size = new Size(0, 0);
+            subParaValueLabel1.Label.Size = new Size(100, 20);
             subParaValueLabel1.Label.TabIndex = 0;
             subParaValueLabel1.Label.Text = "--";
             subParaValueLabel1.Label.TextAlign = ContentAlignment.TopLeft;
@@ -432,7 +432,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             // 
             subParaDirectButton3.BackColor = SystemColors.ButtonFace;
             subParaDirectButton3.Bit = -1;
-            subParaDirectButton3.Button.Dock = DockStyle.None;
+            subParaDirectButton3.Button.Dock = DockStyle.Fill;
             subParaDirectButton3.Button.ImeMode = ImeMode.NoControl;
             subParaDirectButton3.Button.Location = new Point(0, 0);
             subParaDirectButton3.Button.Name = "button1";
@@ -457,7 +457,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             // 
             subParaDirectButton2.BackColor = SystemColors.ButtonFace;
             subParaDirectButton2.Bit = -1;
-            subParaDirectButton2.Button.Dock = DockStyle.None;
+            subParaDirectButton2.Button.Dock = DockStyle.Fill;
             subParaDirectButton2.Button.ImeMode = ImeMode.NoControl;
             subParaDirectButton2.Button.Location = new Point(0, 0);
             subParaDirectButton2.Button.Name = "button1";
@@ -489,7 +489,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaLabel3.Label.ImeMode = ImeMode.NoControl;
             subParaLabel3.Label.Location = new Point(0, 0);
             subParaLabel3.Label.Name = "label1";
-            subParaLabel3.Label.Size = new Size(0, 0);
+            subParaLabel3.Label.Size = new Size(100, 20);
             subParaLabel3.Label.TabIndex = 0;
             subParaLabel3.Label.Text = "--";
             resources.ApplyResources(subParaLabel3, "subParaLabel3");
@@ -512,7 +512,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaLabel2.Label.ImeMode = ImeMode.NoControl;
             subParaLabel2.Label.Location = new Point(0, 0);
             subParaLabel2.Label.Name = "label1";
-            subParaLabel2.Label.Size = new Size(0, 0);
+            subParaLabel2.Label.Size = new Size(100, 20);
             subParaLabel2.Label.TabIndex = 0;
             subParaLabel2.Label.Text = "--";
             resources.ApplyResources(subParaLabel2, "subParaLabel2");
@@ -535,7 +535,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             subParaLabel1.Label.ImeMode = ImeMode.NoControl;
             subParaLabel1.Label.Location = new Point(0, 0);
             subParaLabel1.Label.Name = "label1";
-            subParaLabel1.Label.Size = new Size(0, 0);
+            subParaLabel1.Label.Size = new Size(100, 20);
             subParaLabel1.Label.TabIndex = 0;
             subParaLabel1.Label.Text = "--";
             resources.ApplyResources(subParaLabel1, "subParaLabel1");
@@ -561,7 +561,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             resources.ApplyResources(subParaFullTextBox6, "subParaFullTextBox6");
             subParaFullTextBox6.Name = "subParaFullTextBox6";
             subParaFullTextBox6.ParameterChangesDetectionEnabled = true;
-            subParaFullTextBox6.TextBox.Dock = DockStyle.None;
+            subParaFullTextBox6.TextBox.Dock = DockStyle.Fill;
             subParaFullTextBox6.TextBox.Location = new Point(0, 16);
             subParaFullTextBox6.TextBox.Name = "textBox1";
             subParaFullTextBox6.TextBox.Size = new Size(49, 20);
@@ -585,7 +585,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             resources.ApplyResources(subParaFullTextBox4, "subParaFullTextBox4");
             subParaFullTextBox4.Name = "subParaFullTextBox4";
             subParaFullTextBox4.ParameterChangesDetectionEnabled = true;
-            subParaFullTextBox4.TextBox.Dock = DockStyle.None;
+            subParaFullTextBox4.TextBox.Dock = DockStyle.Fill;
             subParaFullTextBox4.TextBox.Location = new Point(0, 16);
             subParaFullTextBox4.TextBox.Name = "textBox1";
             subParaFullTextBox4.TextBox.Size = new Size(49, 20);
@@ -609,7 +609,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             resources.ApplyResources(subParaFullTextBox5, "subParaFullTextBox5");
             subParaFullTextBox5.Name = "subParaFullTextBox5";
             subParaFullTextBox5.ParameterChangesDetectionEnabled = true;
-            subParaFullTextBox5.TextBox.Dock = DockStyle.None;
+            subParaFullTextBox5.TextBox.Dock = DockStyle.Fill;
             subParaFullTextBox5.TextBox.Location = new Point(0, 16);
             subParaFullTextBox5.TextBox.Name = "textBox1";
             subParaFullTextBox5.TextBox.Size = new Size(49, 20);
@@ -628,7 +628,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             resources.ApplyResources(subParaFullTextBox3, "subParaFullTextBox3");
             subParaFullTextBox3.Name = "subParaFullTextBox3";
             subParaFullTextBox3.ParameterChangesDetectionEnabled = true;
-            subParaFullTextBox3.TextBox.Dock = DockStyle.None;
+            subParaFullTextBox3.TextBox.Dock = DockStyle.Fill;
             subParaFullTextBox3.TextBox.Location = new Point(0, 16);
             subParaFullTextBox3.TextBox.Name = "textBox1";
             subParaFullTextBox3.TextBox.Size = new Size(49, 20);
@@ -647,7 +647,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             resources.ApplyResources(subParaFullTextBox2, "subParaFullTextBox2");
             subParaFullTextBox2.Name = "subParaFullTextBox2";
             subParaFullTextBox2.ParameterChangesDetectionEnabled = true;
-            subParaFullTextBox2.TextBox.Dock = DockStyle.None;
+            subParaFullTextBox2.TextBox.Dock = DockStyle.Fill;
             subParaFullTextBox2.TextBox.Location = new Point(0, 16);
             subParaFullTextBox2.TextBox.Name = "textBox1";
             subParaFullTextBox2.TextBox.Size = new Size(49, 20);

@@ -1,6 +1,6 @@
 // Written for the gap `x2Para.SubPara_Ids` and `GetSerialzer`: the ids of the x2 drives' parameter-set
 // command parameters that x2ParaSet writes (the save/reset command 20, whose sub ids are
-// PARA_SetCmd_SubIds, and the current save group 28, as x2ParaSet writes it by number), and the XML
+// PARA_SetCmd_SubIds, and the current save group 30, as x2Channel names PN_PARA_CurrentSaveGroup), and the XML
 // serializer of the parameter's own fields.
 using System.Xml.Serialization;
 
@@ -11,7 +11,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
         public enum SubPara_Ids : uint
         {
             SetCommand = 20,
-            CurrentSaveGroup = 28,
+            CurrentSaveGroup = 30,
         }
 
         protected XmlSerializer GetSerialzer()

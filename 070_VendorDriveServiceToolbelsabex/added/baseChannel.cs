@@ -205,12 +205,14 @@ namespace Vendor.DriveServiceTool.belsabex
         /// <summary>
         /// The identification of the connected device of the given type, from its basic identification
         /// parameters (2 name, 4 software version, 5 family name, 8 vendor name); a parameter the
-        /// device does not answer stays empty.
+        /// device does not answer stays empty. A drive of this channel has one axis (as its device's
+        /// identification gives it).
         /// </summary>
         protected IDeviceIdentification DeviceIdentification_Factory(uint deviceTypeId)
         {
             BDeviceIdentification di = new BDeviceIdentification();
             di.DeviceID = deviceTypeId;
+            di.AxisCount = 1;
             di.DeviceName = ReadIdentString(2);
             di.SwVersionString = ReadIdentString(4);
             di.OemFamilyName = ReadIdentString(5);

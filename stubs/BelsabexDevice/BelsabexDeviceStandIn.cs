@@ -46,8 +46,9 @@ namespace BelsabexDevice
                 paras.Describe(id, "BufferSize", StandInParameters.UInt32, 1);
                 Set(id, 0, BitConverter.GetBytes(8192u));
             }
-            // The set commands (11; on the x2 drives, 20100-20299, a text): save, restore, reset, check,
-            // each done at once (back to 0, ready), and the upload flag (11[4]) kept as written.
+            // The set commands (11; on the x2 drives, 20100-20299, where 11 is a text, 20 and its further commands up to the
+            // axis reset 20[8], with the current save group 30): save, restore, reset, check, ..., each done at once (back
+            // to 0, ready), and the upload flag ([4]) kept as written; the x2 drives answer no description interface (19-22).
             // The belsabex drives' alias name (3, none given) and state text (152), both texts.
             bool x2 = deviceTypeID >= 20100 && deviceTypeID < 20300;
             if (!x2)
@@ -57,11 +58,22 @@ namespace BelsabexDevice
                 paras.Describe(152, "DV_StateString", StandInParameters.String, 1);
                 Set(152, 0, Encoding.ASCII.GetBytes("Switch on disabled\0"));
             }
+            else
+            {
+                paras.DescriptionInterface = false;
+                paras.Describe(20, "PARA_SetCmd", StandInParameters.Int32, 9);
+                paras.Describe(30, "PARA_CurrentSaveGroup", StandInParameters.Int32, 1);
+            }
             // The belsabex servo drives' hardware CPLD id (54) and boot loader version (80), both texts; their hardware print id
             // (50, whose value texts the view file gives) and MAC address (670, its six bytes); the Sercos scaling exponents the
-            // norm assistant writes (velocity 288 and 10046, torque 294 and 10094), signed.
+            // norm assistant writes (velocity 288 and 10046, torque 294 and 10094), signed; their version extension (9), a text
+            // (none: the drive has no variant, as its identification read online gives it); their device state (150): switch on
+            // disabled (2), as their state text says, a state in which the drive takes the manual mode.
             if (!x2 && deviceTypeID < 30000)
             {
+                paras.Describe(9, "DV_VersionExtension", StandInParameters.String, 1);
+                paras.Describe(150, "StateEnum", StandInParameters.Int32, 1);
+                Set(150, 0, BitConverter.GetBytes(2));
                 paras.Describe(54, "DV_HwCpldID", StandInParameters.String, 1);
                 paras.Describe(80, "DV_SwBootVersion", StandInParameters.String, 1);
                 Set(54, 0, Encoding.ASCII.GetBytes("0103\0"));
@@ -293,7 +305,7 @@ namespace BelsabexDevice
                     Array.Copy(value, i, element, 0, Math.Min(element.Length, value.Length - i));
                     Set(id, (uint)sub, element);
                     scope.Written(id, (uint)sub);
-                    if (id == 11 && d.DataType == StandInParameters.Int32 && sub < 4) Set(id, (uint)sub, new byte[4]);
+                    if ((id == 11 || id == 20) && d.DataType == StandInParameters.Int32 && sub != 4) Set(id, (uint)sub, new byte[4]);
                 }
                 rep.Write(0);
             }

@@ -89,11 +89,14 @@ namespace BelsabexDevice
         /// <summary>True for the parameters of the description interface itself.</summary>
         public static bool IsInterface(uint id) { return id == 19 || id == 20 || id == 21 || id == 22 || id == 48; }
 
+        /// <summary>The device answers the description interface (19-22, 48); the x2 drives describe their parameters in a file.</summary>
+        public bool DescriptionInterface = true;
+
         /// <summary>True for the parameters of the description interfaces this device answers (a read of readCount values).</summary>
         public bool Interface(uint id, int readCount = 0)
         {
             if (OlderInterface && (id == 15 || id == 17 || id == 18 || id == 56)) return true;
-            return IsInterface(id) && !(LoaderState && id == 21 && readCount == 1);
+            return DescriptionInterface && IsInterface(id) && !(LoaderState && id == 21 && readCount == 1);
         }
 
         /// <summary>Writes a selection (20[1], 21[0], 21[1]).</summary>

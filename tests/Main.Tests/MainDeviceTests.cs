@@ -46,9 +46,10 @@ namespace Main.Tests
         /// Runs a job on the drive stand-in added online as the user adds it: a new project, the kernels' TCP/IP interface
         /// at the drive's address in the "Add device" dialog, no password for the drive's user level. Any other window (an
         /// error shown) that the job does not answer itself (answer gives true) is noted in the list handed to the job and closed.
-        /// With describeView the drive describes the parameters of its type's view file, as it does started with the file.
+        /// With describeView the drive describes the parameters of its type's view file, as it does started with the file; the
+        /// drive listens at the address of the setting named.
         /// </summary>
-        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job, Func<Form, bool> answer = null, bool describeView = false)
+        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job, Func<Form, bool> answer = null, bool describeView = false, string addressSetting = "DeviceAddress")
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             // The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).
@@ -66,7 +67,7 @@ namespace Main.Tests
             }
             var shown = new List<string>();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string address = Setting("DeviceAddress");
+            string address = Setting(addressSetting);
             int port = int.Parse(Setting("TcpPort"));
             using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), 20001u, "Axis 1"))
             using (Timer user = new Timer { Interval = 100 })
@@ -216,7 +217,7 @@ namespace Main.Tests
         /// leaves them to it while the job runs, and cancels those before and after it, e.g. the drive's password prompt
         /// that closing the project may show).
         /// </summary>
-        private void WithDriveAdded(Action<IParaDevice, BelsabexDeviceStandIn> job)
+        private void WithDriveAdded(Action<IParaDevice, BelsabexDeviceStandIn> job, string addressSetting = "DeviceAddress")
         {
             bool added = false;
             WithDriveOnline((device, drive, shown) =>
@@ -224,7 +225,7 @@ namespace Main.Tests
                 added = true;
                 try { job(device, drive); }
                 finally { added = false; }
-            }, f => added);
+            }, f => added, addressSetting: addressSetting);
         }
 
         /// <summary>Selects the object's node in the project tree, as a click on it does (the tree takes a new device in while the window's timer runs).</summary>
@@ -259,6 +260,30 @@ namespace Main.Tests
                 Assert.StartsWith("Save", MainUser.Item(form, "speichernunterToolStripMenuItem").Text);
                 view.Document.Close();
             });
+        }
+
+        [Fact]
+        public void The_drive_goes_offline_and_online_again_with_no_device_change_reported()
+        {
+            // The drive at an address the interface's own going online reaches (not the PC's own first address).
+            WithDriveAdded((device, drive) =>
+            {
+                ServiceEnv service = (ServiceEnv)BService.Instance;
+                var changes = new List<string>();
+                MessageCollectionAddHandler noted = m => { if (m.Description == "Device change detected") changes.Add(m.Object); };
+                service.MessageCollection.MessageAdded += noted;
+                try
+                {
+                    // The tool bar's Go offline, then Go online.
+                    MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), null);
+                    Assert.False(device.Online);
+                    MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), null);
+                }
+                finally { service.MessageCollection.MessageAdded -= noted; }
+                Assert.Empty(changes);
+                Assert.True(device.Online);
+                Assert.Contains(device, service.Project.Devices);
+            }, "OnlineAgainAddress");
         }
     }
 }

@@ -28,6 +28,12 @@ namespace Main.Tests
         /// <summary>Selects the object in the project tree as a click does, once the window has taken in what is pending.</summary>
         private void Select(IDmObject obj)
         {
+            // the window's timer sorts the tree it was asked to (a drive added), which selects the project again
+            for (int i = 0; i < 50 && MainUser.Field<bool>(form, "sortProjectTreeRequest"); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
             Application.DoEvents();
             DmTreeView tree = MainUser.Field<DmTreeView>(form, "dmTreeView_Project");
             tree.treeView1.SelectedNode = tree.SearchNodeOf(obj);

@@ -276,6 +276,19 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Save_setting_inside_device_saves_the_SOC_drives_setting_with_no_error_box()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                // The tool bar's Save setting inside device: the drive saves every save group (the current save group All, -1).
+                Member("DeviceSave_toolStripButton_Click", null, EventArgs.Empty);
+                Assert.Empty(shown);
+                Assert.Equal(-1, BitConverter.ToInt32(drive.Get(30, 0), 0));
+                Assert.True(device.Online);
+            });
+        }
+
+        [Fact]
         public void The_error_memory_lists_the_drives_errors_newest_first()
         {
             OnTheDrive((drive, device, views) =>
