@@ -95,11 +95,21 @@ namespace Layouts.Tests
         /// </summary>
         public static List<string> BlankCaptions(params Assembly[] assemblies)
         {
-            return BlankCaptions(assemblies.SelectMany(Views).OrderBy(t => t.FullName).ToArray());
+            return BlankCaptions(false, assemblies);
+        }
+
+        /// <summary>
+        /// With cut, an own-draw call button whose one line of text, drawn from its TextPosition, ends outside it is listed
+        /// too (the servo and cline views are not checked so yet: Control_VF's VFC sync and ServoA_InitialCommissioning's
+        /// Limitations are cut).
+        /// </summary>
+        public static List<string> BlankCaptions(bool cut, params Assembly[] assemblies)
+        {
+            return BlankCaptions(assemblies.SelectMany(Views).OrderBy(t => t.FullName).ToArray(), cut);
         }
 
         /// <summary>Checks just the given views and dialogs.</summary>
-        public static List<string> BlankCaptions(Type[] types)
+        public static List<string> BlankCaptions(Type[] types, bool cut = false)
         {
             var faults = new List<string>();
             foreach (Type type in types)
@@ -109,7 +119,7 @@ namespace Layouts.Tests
                 foreach (System.Collections.DictionaryEntry entry in new System.ComponentModel.ComponentResourceManager(type)
                     .GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, true))
                     entries.Add((string)entry.Key);
-                BlankCaptions(type.Name, view, entries, DesignedControls(view), false, faults);
+                BlankCaptions(type.Name, view, entries, DesignedControls(view), false, cut, faults);
                 view.Dispose();
             }
             return faults;
@@ -140,7 +150,7 @@ namespace Layouts.Tests
         /// Inside a control of its own (a parameter box, a bit container that moves the view's radio buttons into its own
         /// panel) only the controls that the view's designer code made are the view's captions.
         /// </summary>
-        private static void BlankCaptions(string path, Control container, HashSet<string> entries, HashSet<Control> viewControls, bool own, List<string> faults)
+        private static void BlankCaptions(string path, Control container, HashSet<string> entries, HashSet<Control> viewControls, bool own, bool cut, List<string> faults)
         {
             foreach (Control c in container.Controls)
             {
@@ -157,8 +167,16 @@ namespace Layouts.Tests
                     : IsA(t, "CallParaAppli_OwnDrawButton") ? blank && !entries.Contains(c.Name + ".Text") && OpensAView(c)
                     : IsA(t, "CallParaAppli_Button") && string.IsNullOrWhiteSpace((string)t.GetProperty("ButtonText").GetValue(c, null)) && OpensAView(c)))
                     faults.Add(path + "/" + c.Name + ": no caption");
-                BlankCaptions(path + "/" + c.Name, c, entries, viewControls, own || t.Assembly != typeof(Control).Assembly, faults);
+                else if (cut && (!own || viewControls.Contains(c)) && IsA(t, "CallParaAppli_OwnDrawButton") && Cut(c))
+                    faults.Add(path + "/" + c.Name + ": caption cut");
+                BlankCaptions(path + "/" + c.Name, c, entries, viewControls, own || t.Assembly != typeof(Control).Assembly, cut, faults);
             }
+        }
+
+        private static bool Cut(Control button)
+        {
+            var at = (System.Drawing.Point)button.GetType().GetProperty("TextPosition").GetValue(button, null);
+            return at != System.Drawing.Point.Empty && at.X + TextRenderer.MeasureText(button.Text, button.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width > button.Width;
         }
 
         /// <summary>A direct button's inner button: Mono draws no text in a button lower than 22 px.</summary>

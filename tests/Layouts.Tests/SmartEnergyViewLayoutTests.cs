@@ -15,7 +15,7 @@ namespace Layouts.Tests
         [Fact]
         public void TheSmartEnergyViewsNameTheirFields()
         {
-            List<string> blank = LayoutCheck.BlankCaptions(typeof(Vendor.DriveServiceTool.SE.ZalleZa.Grid_Settings_Voltage).Assembly);
+            List<string> blank = LayoutCheck.BlankCaptions(true, typeof(Vendor.DriveServiceTool.SE.ZalleZa.Grid_Settings_Voltage).Assembly);
             Assert.True(blank.Count == 0, string.Join("\n", blank));
         }
     }
