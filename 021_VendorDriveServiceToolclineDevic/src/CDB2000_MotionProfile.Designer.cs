@@ -133,7 +133,7 @@ namespace Vendor.DriveServiceTool.clineDevice
          // 
          resources.ApplyResources(this.fixValuesOpenLoop_callParaAppli_Button1,    "fixValuesOpenLoop_callParaAppli_Button1");
          this.fixValuesOpenLoop_callParaAppli_Button1.BackColor                    = System.Drawing.SystemColors.Control;
-         this.fixValuesOpenLoop_callParaAppli_Button1.Guid                         = "f40e7334-7a0b-4909-a048-c914ed273ff7";
+         this.fixValuesOpenLoop_callParaAppli_Button1.Guid                         = "38e2766a-0469-466f-b621-477202d4865f";
          this.fixValuesOpenLoop_callParaAppli_Button1.Name                         = "fixValuesOpenLoop_callParaAppli_Button1";
          // 
          // fixValues_callParaAppli_Button10

@@ -813,6 +813,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
 			// callParaAppli_Button1
 			// 
 			this.callParaAppli_Button1.BackColor = System.Drawing.SystemColors.Control;
+			this.callParaAppli_Button1.ButtonText = "Stop ramps";
 			this.callParaAppli_Button1.CtrlMode = Vendor.DriveServiceTool.ParaControlBasics.CallParaAppli_Control.CtrlModeEnum.Button;
 			this.callParaAppli_Button1.Guid = "c0bcfc48-9cbd-4dfe-a457-fedc10755ae4";
 			this.callParaAppli_Button1.Location = new System.Drawing.Point(11, 469);

@@ -271,19 +271,25 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
-        /// <summary>A call button of a view opened from its group opens the view it names: the motion profile's "Basic settings" (its group in the drive's view file carries the button's Guid).</summary>
-        [Fact]
-        public void A_call_button_opens_the_view_it_names()
+        /// <summary>
+        /// A call button of a view opened from its group opens the view it names (its group in the drive's view file carries the
+        /// button's Guid): the motion profile's "Basic settings"; on a CDA3000 the I/O state's "Digital inputs" (the family's
+        /// digital inputs view, whose own "Digital inputs" button names the same Guid).
+        /// </summary>
+        [Theory]
+        [InlineData(Type, "CDB2000_MotionProfile", "basicSettings_callParaAppli_Button2", "CDx_MotionProfile_BasicSettings")]
+        [InlineData(3000u, "CDx_IOState", "callParaAppli_Button1", "CDB3000_DigitalInputs")]
+        public void A_call_button_opens_the_view_it_names(uint type, string group, string button, string opened)
         {
             List<string> shown = OnDrive(null, (drive, device, errors) =>
             {
-                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDB2000_MotionProfile"));
-                Assert.True(MainUser.ClickIfEnabled(Find<CallParaAppli_Button>(view, "basicSettings_callParaAppli_Button2").Button));
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == group));
+                Assert.True(MainUser.ClickIfEnabled(Find<CallParaAppli_Button>(view, button).Button));
                 Application.DoEvents();
-                Type basics = Views().GetType(new Guid(((IGraficUserInterface)ViewGroups(device).Values.Single(g => g.TextId == "CDx_MotionProfile_BasicSettings")).DialogGuid));
-                Assert.Contains(Application.OpenForms.Cast<Form>().SelectMany(f => Find<Control>(f)), c => basics.IsInstanceOfType(c));
+                Type target = Views().GetType(new Guid(((IGraficUserInterface)ViewGroups(device).Values.Single(g => g.TextId == opened)).DialogGuid));
+                Assert.Contains(Application.OpenForms.Cast<Form>().SelectMany(f => Find<Control>(f)), c => target.IsInstanceOfType(c));
                 Assert.Empty(errors);
-            });
+            }, type: type);
             Assert.Empty(shown);
         }
 
