@@ -419,6 +419,24 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Hilfe_Device_help_shows_both_lists_whole()
+        {
+            // Hilfe > Device help: the device list and the language list lie whole in their pane, their drop-down buttons in sight.
+            List<string> shown = MainUser.Click(MainUser.Item(form, "deviceHelpToolStripMenuItem"), f =>
+            {
+                if (!(f is DeviceHelpSummaryDialog)) return false;
+                foreach (string name in new[] { "comboBox1", "comboBox_Cultures" })
+                {
+                    Control list = f.Controls.Find(name, true).Single();
+                    Assert.True(list.Right <= list.Parent.ClientSize.Width, name + " " + list.Bounds + " in " + list.Parent.ClientSize);
+                }
+                f.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+            Assert.Equal(new[] { "DeviceHelpSummaryDialog" }, shown.ToArray());
+        }
+
+        [Fact]
         public void A_first_start_creates_the_dialogs_of_the_plug_in_views_without_an_error()
         {
             // What the plug-in manager does on a first start (no dialog cache): a dialog manager filled from each view

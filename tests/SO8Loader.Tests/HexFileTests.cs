@@ -31,7 +31,7 @@ namespace SO8Loader.Tests
         /// The loader's message table, as LC_Msg.MsgInit reads it from the program's folder ("en\<assembly>.loc");
         /// the test host's program folder is the SDK's, so the table shipped next to this test is put in place.
         /// </summary>
-        private static void UseMessageTable()
+        internal static void UseMessageTable()
         {
             BootDB table = new BootDB();
             table.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "en", LC_Msg.GetAppName() + ".loc"));
