@@ -1,9 +1,8 @@
 // Written for gaps of this part: Form1's helper that makes the communication objects of a device
 // known only from the device cache. The cached type signature names the types of the channel and its
-// manager and holds their serialized settings; both are created from them.
+// manager and holds their settings as the program serializes its objects; 015's signature rebuilds them.
 using System;
-using System.IO;
-using System.Xml.Serialization;
+using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.Version5
@@ -12,18 +11,7 @@ namespace Vendor.DriveServiceTool.Version5
     {
         private void GetComFromSignature(ICachedDeviceTypeSignature sig, out IComManager comMan, out ICom com)
         {
-            comMan = (IComManager)CreateFromSignature(sig.ComManagerFullTypeName, sig.ComManagerFullTypeAssemblyName, sig.Serialzed_ComManager);
-            com = (ICom)CreateFromSignature(sig.ComFullTypeName, sig.ComFullTypeAssemblyName, sig.Serialzed_Com);
-        }
-
-        /// <summary>The object of the named type, read from its serialized settings when the cache has them ("?" or "" when not).</summary>
-        internal static object CreateFromSignature(string typeName, string assemblyName, string serialized)
-        {
-            Type type = Type.GetType(string.IsNullOrEmpty(assemblyName) ? typeName : typeName + ", " + assemblyName, true);
-            if (string.IsNullOrEmpty(serialized) || serialized == "?")
-                return Activator.CreateInstance(type);
-            using (var reader = new StringReader(serialized))
-                return new XmlSerializer(type).Deserialize(reader);
+            com = ADeviceCacheSignature.GetCom(sig, out comMan);
         }
     }
 }

@@ -356,8 +356,8 @@ namespace Vendor.DriveServiceTool.Version5
                 ICachedDeviceTypeSignature sig = SelectedSignature;
                 for (int i = 0; i < Count; i++)
                 {
-                    IComManager comMan = (IComManager)Form1.CreateFromSignature(sig.ComManagerFullTypeName, sig.ComManagerFullTypeAssemblyName, sig.Serialzed_ComManager);
-                    ICom com = (ICom)Form1.CreateFromSignature(sig.ComFullTypeName, sig.ComFullTypeAssemblyName, sig.Serialzed_Com);
+                    IComManager comMan;
+                    ICom com = ADeviceCacheSignature.GetCom(sig, out comMan);
                     string first = Address.Length > 0 ? Address : com.TextId;
                     (com as IADmObject).textId = AddressOf(first, i, com is IIPCom);
                     result.Add(new KeyValuePair<ICom, IComManager>(com, comMan));

@@ -1570,11 +1570,11 @@ namespace Vendor.DriveServiceTool.SOCKernel
 						break;
 					// The signature stores the power stage with an "A" suffix, which is stripped
 					// for sub index 18. Example: "4.5A" becomes "4.5". "Any" or an empty value
-					// clears it.
+					// clears it to 0 (the float takes no empty text).
 					default:
 						// determine powerstage implicit ccurrent value
 						if (adaptSig.PowerStage.Equals("Any") || adaptSig.PowerStage == "")
-							SetCachedParameter(null, null, null, ParaCache, Convert.ToUInt32(BasicDeviceIdentParameter.PST_AM_CurrentValues), 18, "");
+							SetCachedParameter(null, null, null, ParaCache, Convert.ToUInt32(BasicDeviceIdentParameter.PST_AM_CurrentValues), 18, "0");
 						else
 							SetCachedParameter(null, null, null, ParaCache, Convert.ToUInt32(BasicDeviceIdentParameter.PST_AM_CurrentValues), 18, adaptSig.PowerStage.Replace("A", ""));
 						break;

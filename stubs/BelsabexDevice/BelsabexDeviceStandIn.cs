@@ -356,7 +356,8 @@ namespace BelsabexDevice
             int tcpPort = args.Length > 1 ? int.Parse(args[1]) : 50481;
             int udpPort = args.Length > 2 ? int.Parse(args[2]) : 50482;
             uint type = args.Length > 3 ? uint.Parse(args[3]) : 4711u;
-            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(address, tcpPort, udpPort, type))
+            // a ServoOne CM (20100) names itself as its article number begins (11, SOCM-1.xx06.xxxx.x): the SOC kernel reads its variant by the name
+            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(address, tcpPort, udpPort, type, type == 20100 ? "SOCM-1.xx06" : "belsabex stand-in"))
             {
                 // the parameters of the device type's views (a parameter view file as fifth argument)
                 if (args.Length > 4) drive.DescribeView(args[4]);

@@ -51,7 +51,7 @@ namespace Main.Tests
             Timer user = new Timer { Interval = 100 };
             user.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Form_SelectNetwork) && !(f is Assi)).ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Form_SelectNetwork) && !(f is Assi) && !(f is Form_AddDeviceOffline)).ToArray())
                 {
                     shown.Add(f.GetType().Name + ": " + string.Join(" | ", ParaView.ChildControls(f).Select(c => c.Text).Where(t => t != "")));
                     f.DialogResult = DialogResult.Cancel;
@@ -197,6 +197,53 @@ namespace Main.Tests
                 Assert.Equal("ServoOne", device.ParaSets[0].Parameter(5)[0].AsString);
                 Assert.Equal(3000, views.Parameter(3051)[1].AsInt);
                 Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void The_SOC_drive_added_online_is_added_offline_from_the_device_cache_in_a_new_project_with_its_groups()
+        {
+            OnTheDrive((drive, online, views) =>
+            {
+                ServiceEnv service = (ServiceEnv)BService.Instance;
+                int entry = service.DeviceCacheManager.EntryList.ToList().FindIndex(s => s.DeviceTypeID == TypeId && s.ComHardware == InterfaceType.TCP);
+                form.CloseProject();
+                string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                using (Timer user = new Timer { Interval = 100 })
+                {
+                    // Project > Add device in a new offline project: the user chooses the drive's entry of the device cache, OK.
+                    user.Tick += (s, e) =>
+                    {
+                        foreach (Form_AddDeviceOffline f in Application.OpenForms.OfType<Form_AddDeviceOffline>().ToArray())
+                        {
+                            f.Controls.OfType<ListBox>().Single().SelectedIndex = entry;
+                            f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                        }
+                    };
+                    user.Start();
+                    try
+                    {
+                        Member("CreateProject", false, "Offline", "", root, true);
+                        Member("AddDevice_toolStripMenuItem_Click", null, EventArgs.Empty);
+                        Assert.True(shown.Count == 0, string.Join("\n", shown));
+                        IParaDevice device = service.Project.Devices.Single();
+                        Assert.False(device.Online);
+                        Assert.Equal(TypeId, device.DeviceIdentification.DeviceID);
+                        // its group of the speed limits opens with the value the cache holds
+                        IDmObject speedLimits = Groups(device.ParaSets.Single(p => p.TextId == "ServoOne CM")).Single(g => ((IGraficUserInterface)g).DialogGuid == "afe560d5-10d8-4156-b3c7-a40673289866");
+                        Wait(() => ((DmTreeView)Member("dmTreeView_Project")).SearchNodeOf(speedLimits) != null);
+                        SubParaFullTextBox box = ParaView.ChildControls((Control)Open(speedLimits)).OfType<SubParaFullTextBox>().First(b => b.IdPara == "3051" && b.IdSubPara == "1");
+                        Assert.Equal("3000", box.BasicControl.Text);
+                        Assert.Empty(shown);
+                    }
+                    finally
+                    {
+                        user.Stop();
+                        (service as IRegisterService).RegisterHandler.CloseAll();
+                        form.CloseProject();
+                        if (Directory.Exists(root)) Directory.Delete(root, true);
+                    }
+                }
             });
         }
 
