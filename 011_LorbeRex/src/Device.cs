@@ -709,9 +709,11 @@ namespace LorbeRex
 
                 if (Standalone)
                 {
-                    // Application.Run blocks until the form closes. Cleanup then follows on the
-                    // same thread.
-                    System.Windows.Forms.Application.Run(mform);
+                    // ShowDialog blocks until the form closes. Cleanup then follows on the same
+                    // thread. (Application.Run ends only on the quit message the closed form posts,
+                    // which under Mono a DoEvents running then takes: a ConnectClass.Wait, as in
+                    // every tick of the scope's clock.)
+                    mform.ShowDialog();
                     FinalizeRequest();
 
                 }

@@ -227,6 +227,41 @@ namespace Smx.Tests
             }
         }
 
+        /// <summary>
+        /// File > Exit > Yes with a project open, the click handled while the scope's clock tick waits
+        /// on the connection (its wait pumps the window messages; a third of the clicks land there):
+        /// the tool's start returns.
+        /// </summary>
+        [Fact]
+        public void Exit_WhileTheScopeClockWaits_EndsTheTool()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 0))
+            {
+                string project = MakeProject(device);
+                Exception error = null;
+                System.Threading.Thread tool = new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        RunTool(form =>
+                        {
+                            Pump(500);
+                            form.BeginInvoke(new Action(() => Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick()));
+                            typeof(Scope.ScopeControl).GetMethod("DeviceClockGen_Clock", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(Field<Scope.ScopeControl>(form, "ScopeControl"), new object[] { null, EventArgs.Empty });
+                            Assert.False(form.Visible);
+                        }, project);
+                    }
+                    catch (Exception ex) { error = ex; }
+                }) { IsBackground = true };
+                tool.SetApartmentState(System.Threading.ApartmentState.STA);   // the program's Main thread
+                tool.Start();
+                Assert.True(tool.Join(30000), "the tool did not end after Exit > Yes");
+                if (error != null)
+                    throw new Exception(error.Message, error);
+            }
+        }
+
         /// <summary>Connection > Connect with the password (the controller's serial number).</summary>
         private void Connect(DialogForm form, string password)
         {
