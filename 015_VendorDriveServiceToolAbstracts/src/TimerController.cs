@@ -15,6 +15,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         private readonly Control container;
         private readonly bool ignoreVisibility;
         private bool enabled;
+        private bool applied;
         private bool closed;
 
         public TimerController(IService service, Timer timer, Control container) : this(service, timer, container, false) { }
@@ -77,6 +78,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             bool run = enabled && !closed && !service.HaltTimers && (ignoreVisibility || container.Visible);
             if (run) timer.Start(); else timer.Stop();
+            applied = run;
         }
 
         private static int updateFactor = 100;
@@ -100,9 +102,11 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// <summary>The services' ProposeStartTimer calls this when the halt of the timers ends: each controller runs its timer again.</summary>
         public static void OnHaltEnded() { HaltEnded?.Invoke(null, EventArgs.Empty); }
 
-        private void Container_VisibleChanged(object sender, EventArgs e) { Apply(); }
+        /// <summary>A timer that the code started itself since the controller last ran or stopped it keeps running.</summary>
+        private void Follow() { if (timer.Enabled && !applied) enabled = true; Apply(); }
+        private void Container_VisibleChanged(object sender, EventArgs e) { Follow(); }
         /// <summary>The halt may end on a worker thread (the project loader's): the timer is started on the container's.</summary>
-        private void Service_HaltEnded(object sender, EventArgs e) { if (container.InvokeRequired) container.BeginInvoke(new MethodInvoker(Apply)); else Apply(); }
+        private void Service_HaltEnded(object sender, EventArgs e) { if (container.InvokeRequired) container.BeginInvoke(new MethodInvoker(Follow)); else Follow(); }
         private void Container_Disposed(object sender, EventArgs e) { Close(); }
     }
 }

@@ -6,7 +6,8 @@
 // read, an error number (0, or 1 for an unknown parameter) and the data; service 2 (parameter write)
 // carries data set, id, sub id and the data, keeps the value and is answered with data set, id, sub id
 // and the error number. Parameter 1 holds the device type ID, 2 the device name, 4 the software version,
-// 11 the set commands, 450-493 the motor data, 31 and 70 the error memory (3403 the LO drives' state bits);
+// 11 the set commands, 450-493 the motor data, 31 and 70 the error memory, 33 and 71 the actual error
+// (3403 the LO drives' state bits); a fault reset clears the fault (FaultReset);
 // given a parameter view file, it also describes the parameters its views show (DescribeView).
 // Service 3 (file system) carries a command (text, argument count, argument frames) and is answered
 // with a status, the return values and an error text; the device keeps its files in memory, the
@@ -38,6 +39,7 @@ namespace BelsabexDevice
 
         public BelsabexDeviceStandIn(IPAddress address, int tcpPort, int udpPort, uint deviceTypeID, string deviceName = "belsabex stand-in", string swVersion = "1.0")
         {
+            deviceType = deviceTypeID;
             paras.Describe(1, "DeviceId", StandInParameters.UInt32, 1);
             paras.Describe(2, "DeviceName", StandInParameters.String, 1);
             paras.Describe(4, "SwVersion", StandInParameters.String, 1);
@@ -132,6 +134,7 @@ namespace BelsabexDevice
         }
 
         private Timer operatingTime;
+        private readonly uint deviceType;
 
         private readonly StandInFileSystem fileSystem;
         private readonly StandInParameters paras = new StandInParameters();
@@ -155,14 +158,18 @@ namespace BelsabexDevice
         /// <summary>
         /// The error memory of the belsabex drives: the error stack (31, texts; an entry's nine sub ids are cause, remedy,
         /// error id, sub id, time, comment id, comment, source line and file) and its extension (70, eight values an
-        /// entry: count, state, power stage time, current, voltage, speed, two temperatures); an empty entry is error 0.
+        /// entry: count, state, power stage time, current, voltage, speed, two temperatures); an empty entry is error 0;
+        /// likewise the actual error (33, one entry) and its extension (71).
         /// </summary>
         private void DescribeErrorMemory()
         {
             paras.Describe(31, "ERR_Stack", StandInParameters.String, ErrorEntries * 9);
             paras.Describe(70, "ERR_StackExt", StandInParameters.Int32, ErrorEntries * 8);
+            paras.Describe(33, "ERR_ActualError", StandInParameters.String, 9);
+            paras.Describe(71, "ERR_ActualErrorExt", StandInParameters.Int32, 8);
             for (uint entry = 0; entry < ErrorEntries; entry++)
                 for (uint sub = 2; sub <= 4; sub++) Set(31, entry * 9 + sub, Encoding.ASCII.GetBytes("0\0"));
+            for (uint sub = 2; sub <= 4; sub++) Set(33, sub, Encoding.ASCII.GetBytes("0\0"));
         }
 
         /// <summary>
@@ -307,6 +314,7 @@ namespace BelsabexDevice
                     scope.Written(id, (uint)sub);
                     if ((id == 11 || id == 20) && d.DataType == StandInParameters.Int32 && sub != 4) Set(id, (uint)sub, new byte[4]);
                 }
+                if (value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1) FaultReset(id);
                 rep.Write(0);
             }
             else
@@ -314,6 +322,18 @@ namespace BelsabexDevice
                 return null;
             }
             return Frame(deviceId, service, ms.ToArray());
+        }
+
+        /// <summary>
+        /// A fault reset (1 written to 153 on the servo drives, 94 on the smart-energy drives, 2252 on the x2 drives' axis)
+        /// clears the fault: the fault bit (3) of the status word (151, 91), the error id of the x2 axis's actual error (2148[2]).
+        /// </summary>
+        private void FaultReset(uint id)
+        {
+            bool x2 = deviceType >= 20100 && deviceType < 20300, smartEnergy = deviceType >= 30000 && deviceType <= 30005;
+            uint status = id == 153 && !x2 && deviceType < 30000 ? 151u : id == 94 && smartEnergy ? 91u : 0u;
+            if (status != 0) Set(status, 0, BitConverter.GetBytes(BitConverter.ToUInt32(Get(status, 0) ?? new byte[4], 0) & ~8u));
+            else if (id == 2252 && x2) Set(2148, 2, new byte[4]);
         }
 
         public static byte[] Frame(uint deviceId, uint service, byte[] data)
@@ -363,8 +383,9 @@ namespace BelsabexDevice
                 // a motor of 10 Nm nominal torque and torque limits of 100 % (the manual mode's torque slider scales by them)
                 drive.Set(460, 0, BitConverter.GetBytes(10u));
                 foreach (uint id in new uint[] { 329, 330, 331 }) drive.Set(id, 0, BitConverter.GetBytes(100));
-                // no parameter password (94, a text) and a firmware loader in the file system (49 = 1)
-                drive.Describe(94, "PARA_PSW_ParaDownloadAndSave", StandInParameters.String, 1);
+                // no parameter password (94, a text; on the smart-energy drives 94 is the fault reset) and a firmware loader in
+                // the file system (49 = 1)
+                if (type < 30000 || type > 30005) drive.Describe(94, "PARA_PSW_ParaDownloadAndSave", StandInParameters.String, 1);
                 drive.Set(49, 0, BitConverter.GetBytes(1u));
                 // the volumes the loaders and the file samples fill or read
                 drive.AddFile(@"\FLASH\fw\app.bin", Encoding.ASCII.GetBytes("firmware image"));

@@ -74,7 +74,12 @@ namespace BelsabexDevice
             drive.Set(14, 0, BitConverter.GetBytes(1u));
             drive.Describe(2380, "PST_AM_CurrentValues", StandInParameters.Float, 19);
             drive.Set(2380, 18, BitConverter.GetBytes(6f));
-            drive.Describe(2148, "ERR_Actual", StandInParameters.UInt32, 8);
+            // the axis's actual error (cause, remedy, id, location, comment id, comment, source line, source file; error 0: none)
+            // and the axis state at it (speed, current, power stage time, state, inverter temperature)
+            drive.Describe(2148, "ERR_Actual", StandInParameters.String, 8);
+            drive.Description(2148).SubTypes = new[] { StandInParameters.String, StandInParameters.String, StandInParameters.UInt32, StandInParameters.UInt32,
+                StandInParameters.UInt32, StandInParameters.String, StandInParameters.UInt32, StandInParameters.String };
+            drive.Describe(2150, "ERR_Actual_AxisState", StandInParameters.UInt32, 5);
             drive.Describe(2248, "MPRO_DRVCOM_Status", StandInParameters.UInt32, 1);
             drive.Describe(2249, "MPRO_DRVCOM_StatusText", StandInParameters.String, 1);
             drive.Set(2249, 0, Encoding.ASCII.GetBytes("Switch On Disabled\0"));

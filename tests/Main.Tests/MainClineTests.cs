@@ -342,5 +342,28 @@ namespace Main.Tests
             });
             Assert.Empty(shown);
         }
+
+        [Fact]
+        public void A_drive_fault_shows_the_device_error_dialog_with_no_error_box()
+        {
+            var dialogs = new List<string>();
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                // the actual error (ERR1): error 1 (overcurrent); the fault bit (3) of the status word (BSTAT)
+                drive.Set(95, "00000001");
+                drive.SetUInt16(410, 8);
+                for (DateTime end = DateTime.Now.AddSeconds(30); dialogs.Count == 0 && DateTime.Now < end; ) Application.DoEvents();
+                Assert.Equal(new[] { "overcurrent | overcurrent" }, dialogs);
+                Assert.Empty(errors);
+            }, f =>
+            {
+                if (!(f is DeviceErrorDialog)) return false;
+                if (f.DialogResult == DialogResult.None)
+                    dialogs.Add(Find<Label>(f, "Error_label").Text + " | " + Find<Label>(f, "Cause_label").Text);
+                f.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+            Assert.Empty(shown);
+        }
     }
 }

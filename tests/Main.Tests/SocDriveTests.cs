@@ -336,5 +336,22 @@ namespace Main.Tests
                 Assert.Empty(shown);
             }, 20150, "ServoOne CMX");
         }
+
+        [Fact]
+        public void An_axis_fault_shows_the_device_error_dialog_with_no_error_box()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                // the axis's actual error (2148): cause, remedy, error 5 at location 1
+                drive.Set(2148, 0, System.Text.Encoding.ASCII.GetBytes("Overcurrent in the power stage\0"));
+                drive.Set(2148, 1, System.Text.Encoding.ASCII.GetBytes("Check the motor cable\0"));
+                drive.Set(2148, 3, BitConverter.GetBytes(1u));
+                drive.Set(2148, 2, BitConverter.GetBytes(5u));
+                Wait(() => shown.Count > 0, 30);
+                Assert.StartsWith("DeviceErrorDialog: ", Assert.Single(shown));
+                foreach (string text in new[] { "SOCM-1.xx06 (First axis)", "Error 5-1", "Overcurrent in the power stage", "Check the motor cable" })
+                    Assert.Contains(" " + text + " |", shown[0]);
+            });
+        }
     }
 }
