@@ -16,7 +16,7 @@ namespace Vendor.DriveServiceTool.belsabex
         /// from the row's stream, and added to paraSet when one is given. A parameter the cache does
         /// not hold throws.
         /// </summary>
-        public APara GetCachedParameter(IxViewDevice device, IAParaSet paraSet, belsaBexDeviceParaCache paraCache, uint paraId)
+        public APara GetCachedParameter(IxViewDevice device, IADmObject paraSet, belsaBexDeviceParaCache paraCache, uint paraId)
         {
             belsaBexDeviceParaCache.TB_ParameterRow row = GetCachedParameterRow(paraCache, paraId);
             bool[] saveGroups = new bool[32];
@@ -54,6 +54,49 @@ namespace Vendor.DriveServiceTool.belsabex
             para.InitStream();
             para[index].AsString = newValue;
             GetCachedParameterRow(paraCache, paraId).Stream = para.ParaStream.ConvertToString();
+        }
+
+        /// <summary>The sub parameter classes by the device's data type number (CachedSubParameter's); any other is a string (9).</summary>
+        private static readonly Type[] CachedDataTypes = { null, typeof(BSubParaUInt8), typeof(BSubParaUInt16), typeof(BSubParaUInt32), typeof(BSubParaInt8),
+            typeof(BSubParaInt16), typeof(BSubParaInt32), typeof(BSubParaFloat), typeof(BSubParaBool32), null, null, typeof(BSubParaBool8), typeof(BSubParaBool16) };
+
+        /// <summary>
+        /// The cached parameter descriptions of a scanned device, as CreateParaDevice_Offline reads them: its identification,
+        /// save groups, the groups of its native parameter list with their parameters (the values read in their streams) and
+        /// sub parameters.
+        /// </summary>
+        public belsaBexDeviceParaCache ParaCacheOf(IxViewDevice device)
+        {
+            belsaBexDeviceParaCache cache = new belsaBexDeviceParaCache();
+            IDeviceIdentification ident = device.DeviceIdentification;
+            IDmObject nativeParaList = device.Childs[0];
+            belsaBexDeviceParaCache.TB_DeviceDescriptionRow desc = cache.TB_DeviceDescription.AddTB_DeviceDescriptionRow(ident.DeviceID, ident.DeviceName,
+                ident.SwVersionString, Convert.ToUInt32(ident.SwVersion), (uint)nativeParaList.Search<APara>().Length);
+            belsaBexDeviceParaCache.TB_SaveGroupsRow saveGroups = cache.TB_SaveGroups.AddTB_SaveGroupsRow(desc);
+            foreach (string name in device.saveGroupsText) cache.TB_SaveGroupList.AddTB_SaveGroupListRow(name, saveGroups);
+            belsaBexDeviceParaCache.TB_GroupsRow groups = cache.TB_Groups.AddTB_GroupsRow(desc);
+            for (int group = 0; group < nativeParaList.ChildCount; group++)
+            {
+                cache.TB_GroupList.AddTB_GroupListRow(nativeParaList.Childs[group].TextId, groups);
+                foreach (APara para in nativeParaList.Childs[group].Childs)
+                {
+                    belsaBexDeviceParaCache.TB_ParameterRow row = cache.TB_Parameter.NewTB_ParameterRow();
+                    row.Id = para.Id; row.SubCount = (uint)para.ChildCount; row.Name = para.TextId; row.Introduction = para.Introduction;
+                    row.ReadLevel = (byte)para.ReadLevel; row.WriteLevel = (byte)para.WriteLevel; row.Attributes = para.Attributes; row.DisplayAttributes = 0;
+                    row.IsComplex = true; row.IsInteractive = para.IsInteractive; row.GroupId = (uint)group; row.SaveGroups = 0;
+                    for (int i = 0; i < para.SaveGroups.Length; i++) if (para.SaveGroups[i]) row.SaveGroups |= 1u << i;
+                    row.Stream = para.ChildCount > 0 ? para.ParaStream.ConvertToString() : "";
+                    row.TB_DeviceDescriptionRow = desc;
+                    cache.TB_Parameter.AddTB_ParameterRow(row);
+                    foreach (ASubPara sub in para.Childs)
+                    {
+                        int dataType = Array.IndexOf(CachedDataTypes, sub.GetType());
+                        cache.TB_SubParameter.AddTB_SubParameterRow(sub.Id, sub.TextId, sub.BaseUnit, sub.Introduction, dataType < 0 ? 9u : (uint)dataType, sub.GetType().Name, 0,
+                            Convert.ToString(sub.OMin), Convert.ToString(sub.OMax), Convert.ToString(sub.ODefault), (uint)sub.MaxStringLength, row);
+                    }
+                }
+            }
+            return cache;
         }
 
         private belsaBexDeviceParaCache.TB_ParameterRow GetCachedParameterRow(belsaBexDeviceParaCache paraCache, uint paraId)

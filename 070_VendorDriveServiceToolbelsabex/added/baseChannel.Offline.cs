@@ -1,7 +1,7 @@
 // Written for 079 (the smart-energy channel calls it): a device built from its cached parameter
 // descriptions (belsaBexDeviceParaCache) without asking the device: the device class of the type id,
 // named as the signature names it (else as the cache does), with the native parameter list holding
-// the cache's parameter groups and parameters, and the cache's save group names.
+// the cache's parameter groups, each parameter in its group (as the scan puts it), and the cache's save group names.
 using System.Collections.Generic;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
@@ -50,12 +50,16 @@ namespace Vendor.DriveServiceTool.belsabex
 
             foreach (belsaBexDeviceParaCache.TB_ParameterRow row in cache.TB_Parameter.Rows)
             {
-                GetCachedParameter(dev, nativeParaList, cache, row.Id);
+                GetCachedParameter(dev, (IADmObject)nativeParaList.Child(row.GroupId), cache, row.Id);
             }
             // The device reads its name from its name parameter (belsaBexBaseDevice.DeviceName), whose value in the cache
-            // is the one the scan read, not the name: the name the device is made with goes into it.
-            if (nativeParaList.Parameter((uint)belsaBexChannel.BasicDeviceIdentParameter.PN_DV_DeviceName) != null)
+            // is the one the scan read, not the name: the name the device is made with goes into it, as no change made offline.
+            IPara name = nativeParaList.Parameter((uint)belsaBexChannel.BasicDeviceIdentParameter.PN_DV_DeviceName);
+            if (name != null)
+            {
                 ((AParaDevice)dev).DeviceName = ident.DeviceName;
+                ((IADmObject)name[0]).OfflineChanged = false;
+            }
             if (!silent) OnProgressCreate(100, this);
             return dev as AParaDevice;
         }

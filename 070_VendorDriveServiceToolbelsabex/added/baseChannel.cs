@@ -173,14 +173,28 @@ namespace Vendor.DriveServiceTool.belsabex
         }
 
         /// <summary>
-        /// Builds the device the channel is connected to: the device class comes from the device type
-        /// the device reports, and its parameters from the device's own parameter descriptions (the
-        /// device frame scan), extended by the given parameter ids, else by every parameter it describes.
+        /// Builds the device of the signature from its cache file in the device cache, else the device the channel is
+        /// connected to: the device class comes from the device type the device reports, and its parameters from the
+        /// device's own parameter descriptions (the device frame scan), extended by the given parameter ids, else by every
+        /// parameter it describes; they are written to its cache file, and its signature to the device cache.
         /// </summary>
         protected virtual IParaDevice CreateNativeParaDevice(bool silent, ICachedDeviceTypeSignature sig, uint[] usedParaIds)
         {
+            if (sig != null)
+            {
+                belsaBexDeviceParaCache cache = new belsaBexDeviceParaCache();
+                cache.ReadXml(ACom.BuildCacheFilePath(sig).FullName);
+                return CreateParaDevice_Offline(cache, sig.DeviceTypeID, silent, sig);
+            }
             IParaDevice dev = CreateParaDeviceFrame(silent, usedParaIds ?? DescribedParaIds());
             IsDeviceFrame = false;
+            if (dev != null)
+            {
+                sig = dev.CacheSignature();
+                ParaCacheOf((IxViewDevice)dev).WriteXml(ACom.BuildCacheFilePath(sig).FullName);
+                BService.Instance.DeviceCacheManager.Add(sig);
+                BService.Instance.DeviceCacheManager.Save();
+            }
             return dev;
         }
 

@@ -81,6 +81,12 @@ namespace BelsabexDevice
                 paras.Describe(50, "DV_HwPrintID", StandInParameters.UInt32, 1);
                 paras.Describe(670, "DV_CAL_MAC_Address", StandInParameters.UInt32, 6);
                 foreach (uint id in new uint[] { 288, 294, 10046, 10094 }) paras.Describe(id, "P" + id, StandInParameters.Int32, 1);
+                // The further basic and identification parameters that the servo kernels' frame scan asks for (messages, error
+                // pointers, restart, loader, blink, level passwords, state, software id, serial, article and product numbers,
+                // vendor, family, nominal current, voltage, ...), one UInt32 each as any parameter the device is asked about,
+                // held from the start: a drive built from the device cache reads them going online.
+                foreach (uint id in new uint[] { 6, 7, 10, 23, 32, 33, 40, 41, 42, 49, 71, 90, 91, 92, 93, 95, 96, 153, 239, 674, 675, 676, 677, 678, 702, 1008, 1080, 4100, 4101, 4102, 4103 })
+                    paras.Describe(id, "P" + id, StandInParameters.UInt32, 1);
             }
             // The motor data of a ServoOne (save group Motor, bit 2): motor type, nominal current,
             // speed and torque, linear-motor flag, top speed; kept as UInt32 values like the others.

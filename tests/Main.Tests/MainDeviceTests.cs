@@ -53,8 +53,7 @@ namespace Main.Tests
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             // The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).
-            string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
-                "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+            string plugIn = PlugIn;
             service.PlugInVisuSupport = false;
             try
             {
@@ -115,6 +114,9 @@ namespace Main.Tests
                 }
             }
         }
+
+        private static string PlugIn => Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
+            "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
 
         /// <summary>Opens an object of the project tree as its double click does.</summary>
         internal void DoubleClick(IDmObject obj)
@@ -284,6 +286,56 @@ namespace Main.Tests
                 Assert.True(device.Online);
                 Assert.Contains(device, service.Project.Devices);
             }, "OnlineAgainAddress");
+        }
+
+        [Fact]
+        public void The_drive_added_online_once_is_added_offline_from_the_device_cache_and_goes_online_at_its_address()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            string address = Setting("OnlineAgainAddress");
+            int port = int.Parse(Setting("TcpPort"));
+            // An earlier session: the drive added online.
+            ICachedDeviceTypeSignature scanned = null;
+            WithDriveOnline((device, drive, shown) => scanned = device.CacheSignature(), describeView: true, addressSetting: "OnlineAgainAddress");
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), 20001u, "Axis 1"))
+            {
+                drive.DescribeView(Path.Combine(PlugIn, "firmdata", "ParaViews", "20001", "ServoOne_AC.dmpview"));
+                try
+                {
+                    // A new project offline: Project > Add device offers the drive type of the device cache, added at the drive's address.
+                    Member("CreateProject", false, "Line", "", root, true);
+                    List<string> shown = MainUser.Click(MainUser.Item(form, "_AddDevice_toolStripMenuItem"), f =>
+                    {
+                        if (!(f is Form_AddDeviceOffline)) return false;
+                        var signatures = MainUser.Field<ICachedDeviceTypeSignature[]>(f, "signatures");
+                        MainUser.Field<ListBox>(f, "types").SelectedIndex = Array.IndexOf(signatures, signatures.First(s => s.Equals(scanned)));
+                        ((Form_AddDeviceOffline)f).Address = address;
+                        f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                        return true;
+                    });
+                    IParaDevice device = service.Project.Devices.Single();
+                    Assert.False(device.Online);
+                    // Its view groups; its parameters in the groups the drive describes, with the values read online.
+                    Assert.Contains((device as IDmObject).Search<IParaGroup>(), g => g.TextId == "ManualMode");
+                    Assert.Equal("Device", ((IDmObject)device[0].Parameter(1)).Parent.TextId);
+                    Assert.Equal("20001", device[0].Parameter(1)[0].AsString);
+                    // The tool bar's Go online (the channel at the drive's port): the drive's values are read.
+                    IDmObject com = ((IDmObject)device).Parent;
+                    com.GetType().GetProperty("Port").SetValue(com, port);
+                    drive.Set(457, 0, BitConverter.GetBytes(7u));
+                    shown.AddRange(MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), null));
+                    Assert.True(device.Online);
+                    ((IDmObject)device[0].Parameter(457)).Update();
+                    Assert.Equal("7", device[0].Parameter(457)[0].AsString);
+                    Assert.DoesNotContain(shown, s => s.Contains("Exception"));
+                }
+                finally
+                {
+                    form.CloseProject();
+                    if (Directory.Exists(root)) Directory.Delete(root, true);
+                }
+            }
         }
     }
 }

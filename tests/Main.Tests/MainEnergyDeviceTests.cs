@@ -323,6 +323,26 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_smart_energy_drive_built_from_the_device_cache_has_the_groups_of_the_scan_under_Others()
+        {
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                // The first add writes the device cache (if an earlier run has not); the second builds the drive from it.
+                for (int session = 0; session < 2; session++)
+                    OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
+                    {
+                        // Under Others each parameter in a group named after the group the drive describes it in (as the scan
+                        // puts it): the operating time (703) under Others > Device.
+                        IDmObject others = (IDmObject)(device as IDmObject).Search<IParaGroup>().Single(g => g.TextId == "Others");
+                        IDmObject[] paras = others.Search<IPara>().Cast<IDmObject>().ToArray();
+                        Assert.Equal(new[] { "Device", "Scope" }, paras.Select(p => p.Parent.TextId).Distinct().OrderBy(n => n));
+                        Assert.Empty(paras.Where(p => p.Parent.TextId != StandInParameters.Groups[drive.Description(p.Id).Group]).Select(p => p.Id));
+                        Assert.Equal("Device", paras.Single(p => p.Id == 703).Parent.TextId);
+                    });
+            }
+        }
+
+        [Fact]
         public void The_wind_energy_drive_is_added_online_with_a_group_for_each_view_made_for_any_device()
         {
             // At the wind-energy channel's own port: its channel opens the drive there, whatever its interface's port.

@@ -765,7 +765,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
               ((IBaseService)BService.Instance).ShowException(e, this);
             }
           }
-          ((IBaseService)BService.Instance).DeviceCacheManager.Add(pDev.CacheSignature());
+          ((IBaseService)BService.Instance).DeviceCacheManager.Add(sig);
           ((IBaseService)BService.Instance).DeviceCacheManager.Save();
           return pDev as AParaDevice;
         } finally
