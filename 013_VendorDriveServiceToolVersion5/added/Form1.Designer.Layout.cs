@@ -489,7 +489,9 @@ namespace Vendor.DriveServiceTool.Version5
             this.SaveLayout_toolStripButton.Name = "SaveLayout_toolStripButton";
             this.SaveLayout_toolStripButton.Text = "Save layout";
             this.openFileDialog_Layout = new System.Windows.Forms.OpenFileDialog();
+            this.openFileDialog_Layout.Filter = "User layout (*.reguser)|*.reguser|Standard layout (*.regdef)|*.regdef";
             this.saveFileDialog_Layout = new System.Windows.Forms.SaveFileDialog();
+            this.saveFileDialog_Layout.Filter = "User layout (*.reguser)|*.reguser|Standard layout (*.regdef)|*.regdef";
             this.toolStripSeparator22 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator22.Name = "toolStripSeparator22";
             this.saveDesktopLayoutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

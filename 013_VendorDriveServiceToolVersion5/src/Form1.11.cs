@@ -808,7 +808,7 @@ namespace Vendor.DriveServiceTool.Version5
 
                     // On the first layout load the first matching user layout file is used; its
                     // path is passed without the extension.
-                    var registryLayouts = di.GetFiles("*lastdesktoplayout*.reguser");
+                    var registryLayouts = di.GetFiles("*LastDesktopLayout*.reguser");
                     if (registryLayouts.Length > 0)
                     {
                         try

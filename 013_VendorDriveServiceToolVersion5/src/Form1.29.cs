@@ -447,7 +447,7 @@ namespace Vendor.DriveServiceTool.Version5
                     DirectoryInfo di = new DirectoryInfo(BService.Instance.Directories.DirDocuments_General);
                     // When several files match, only the first one returned is loaded; the path is
                     // passed without its extension.
-                    FileInfo[] fia = di.GetFiles("*lastdesktoplayout*.reguser");
+                    FileInfo[] fia = di.GetFiles("*LastDesktopLayout*.reguser");
 
                     if (fia.Length > 0)
                         LoadLayout(Path.Combine(di.FullName, Path.GetFileNameWithoutExtension(fia[0].FullName)), Form1.DesktopLayoutTypes.User);

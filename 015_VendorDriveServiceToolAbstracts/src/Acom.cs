@@ -1399,11 +1399,14 @@ namespace Vendor.DriveServiceTool.Abstracts
             : base(textId)
         {
             Init();
+            // A connection made by name (its address) takes its index as its id, so that a window's id path names its drive alone.
+            IdMode = IdSettingMode.ByIndex;
         }
         public ACom(string textId, uint level)
             : base(textId, level)
         {
             Init();
+            IdMode = IdSettingMode.ByIndex;
         }
         public ACom(uint id, string textId, uint level)
             : base(id, textId, level)

@@ -476,6 +476,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
                 device = value;
                 TriggerContextMember.Clear();
+                if (device == null) return;
                 TriggerContextMember.Add(TrigWhat = device[0].Parameter(1617)[0]);
                 TriggerContextMember.Add(TrigId = device[0].Parameter(1618)[0]);
                 TriggerContextMember.Add(TrigSubId = device[0].Parameter(1627)[0]);
