@@ -15,10 +15,11 @@ namespace LorbeRex
         /// <summary>Raised when the progress bar changes (ChangeProgressValue).</summary>
         public event EventHandler ProgressChanged;
 
-        /// <summary>Units the scope shows for an axis (smx_cfg.Einheit_* index + 1); none = no unit.</summary>
+        /// <summary>Units the scope shows for an axis (smx_cfg.Einheit_* index + 1); none = no unit of the axis known:
+        /// 1, the unit the scope and diagnosis start with and take for 0 (the scope reads its texts at Einheit - 1).</summary>
         public static class Einheit
         {
-            public const short none = 0;
+            public const short none = 1;
         }
     }
 

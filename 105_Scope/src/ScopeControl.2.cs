@@ -151,9 +151,11 @@ namespace Scope
                         IxvotixScope.Cursors.Clear();
                         Outputsscope.Cursors.Clear();
 
-                        // Signal channels are recreated when the schema changed or when none exist
-                        // yet. An unchanged schema with channels present keeps its recorded data.
-                        if (changed || Fullscope.Channels.Count == 0)
+                        // Signal channels are recreated when the schema changed or when their count
+                        // is not the schema's (none yet, or another schema's: the combo box's sync
+                        // above re-enters this setter with the new schema before its channels exist).
+                        // An unchanged schema with its channels present keeps its recorded data.
+                        if (changed || Fullscope.Channels.Count != graphCount)
                         {
                             Fullscope.Channels.Clear();
                             IxvotixScope.Channels.Clear();

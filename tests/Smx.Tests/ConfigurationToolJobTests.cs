@@ -194,7 +194,7 @@ namespace Smx.Tests
             package.AddFile("job.PEXML", Encoding.UTF8.GetBytes(pex.ToString()));
             string dir = Path.Combine(Path.GetTempPath(), "smx_job_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string path = Path.Combine(dir, "job.PMT");
+            string path = Path.Combine(dir, "job.pmt");
             Assert.Equal(1, package.SavePackage(path, null));
             return path;
         }
@@ -269,6 +269,79 @@ namespace Smx.Tests
             passwords.Enqueue(password);
             Click(form, "connectToolStripMenuItem");
             Pump(1000);
+        }
+
+        /// <summary>Clicks item in the drop-down of menu, as a user reaches it.</summary>
+        private static void ClickIn(DialogForm form, string menu, string item)
+        {
+            Assert.Same(Field<ToolStripMenuItem>(form, menu), Field<ToolStripMenuItem>(form, item).OwnerItem);
+            Click(form, menu);
+            Click(form, item);
+        }
+
+        /// <summary>A click on the tab named page of the main tab control.</summary>
+        private static void ClickTab(DialogForm form, string page)
+        {
+            Field<TabControl>(form, "MaintabControl").SelectedTab = Field<TabPage>(form, page);
+            Pump(1500);
+        }
+
+        [Fact]
+        public void ScopeTab_Connected_ShowsTheScopeWithTheAxisUnit()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                RunTool(form =>
+                {
+                    Connect(form, device.SerialNumber.ToString());
+                    ClickTab(form, "ScopetabPage");
+                    Assert.Empty(messages);
+                    Assert.True(form.Visible);
+                    Scope.ScopeControl scope = Field<Scope.ScopeControl>(form, "ScopeControl");
+                    DataGridView cursors = (DataGridView)typeof(Scope.ScopeControl).GetField("CursordataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scope);
+                    Assert.Contains(cursors.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText.Contains("(mm/s)"));
+                }, MakeProject(device));
+            }
+        }
+
+        [Fact]
+        public void ControlTab_ListsTheReportTypes()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 0))
+            {
+                RunTool(form =>
+                {
+                    Pump(500);
+                    ClickTab(form, "ControltabPage");
+                    Assert.Empty(messages);
+                    Assert.True(form.Visible);
+                    ComboBox types = Field<ComboBox>(form, "P_PMTReportTypecomboBox");
+                    Assert.Equal(new[] { "HTML", "Excel" }, types.Items.Cast<string>());
+                    Assert.Equal("HTML", types.SelectedItem);
+                }, MakeProject(device));
+            }
+        }
+
+        [Fact]
+        public void SendAndRead_Configuration_FromTheirMenus()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                string project = MakeProject(device), read = Path.Combine(Path.GetDirectoryName(project), "read.CFD");
+                RunTool(form =>
+                {
+                    Connect(form, device.SerialNumber.ToString());
+                    filePaths.Enqueue(read);
+                    ClickIn(form, "readToolStripMenuItem", "DL_configurationToolStripMenuItem");
+                    byte[] file = File.ReadAllBytes(read);
+                    Assert.Equal(device.Configuration, file.Skip(500).ToArray());
+                    BitConverter.GetBytes((short)1234).CopyTo(file, 1306);
+                    File.WriteAllBytes(read, file);
+                    filePaths.Enqueue(read);
+                    ClickIn(form, "sendToolStripMenuItem", "UL_configurationToolStripMenuItem");
+                    Assert.Equal(1234, BitConverter.ToInt16(device.Configuration, 1306 - 500));
+                }, project);
+            }
         }
 
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Smx.Tests
 {
-    /// <summary>The configuration tool opening a password-protected project package (.PMT) as Device.Init does.</summary>
+    /// <summary>The configuration tool opening a password-protected project package (.pmt) as Device.Init does.</summary>
     [Collection("DynEnums")]
     public class ProjectPackageTests
     {
@@ -21,7 +21,7 @@ namespace Smx.Tests
             SimplePackage.Package pkg = new SimplePackage.Package();
             pkg.AddFile("job.CFD", cfg);
             pkg.AddFile("job.PEXML", System.Text.Encoding.UTF8.GetBytes("<PEX VendorID=\"3\"></PEX>"));
-            string path = Path.Combine(dir, "job.PMT");
+            string path = Path.Combine(dir, "job.pmt");
             Assert.Equal(1, pkg.SavePackage(path, password));
             return path;
         }
