@@ -430,7 +430,7 @@ namespace LorbeRex
             this.SendConfigtoolStripButton.Text = "SendConfig";
             this.prfSmfCRCToolStripMenuItem = new ToolStripMenuItem();
             this.prfSmfCRCToolStripMenuItem.Name = "prfSmfCRCToolStripMenuItem";
-            this.prfSmfCRCToolStripMenuItem.Text = "prfSmfCRC";
+            this.prfSmfCRCToolStripMenuItem.Text = "PRF/SMF CRC";
             this.SendPDFtoolStripButton = new ToolStripButton();
             this.SendPDFtoolStripButton.Name = "SendPDFtoolStripButton";
             this.SendPDFtoolStripButton.Text = "SendPDF";
@@ -555,7 +555,7 @@ namespace LorbeRex
             this.readModularToolStripMenuItem.Text = "readModular";
             this.versionToolStripMenuItem = new ToolStripMenuItem();
             this.versionToolStripMenuItem.Name = "versionToolStripMenuItem";
-            this.versionToolStripMenuItem.Text = "version";
+            this.versionToolStripMenuItem.Text = "Version";
             this.ControltabPage = new TabPage();
             this.ControltabPage.Name = "ControltabPage";
             this.ControltabPage.Text = "Control";
