@@ -336,6 +336,17 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         /// <summary>Writes the edited value; derived controls call this around their write.</summary>
         public virtual void FlushValue() { }
 
+        /// <summary>Writes the user's edit at once (a pick, a click, a release, Enter); a refused value is reported and the device's value shown again.</summary>
+        protected void FlushEdit()
+        {
+            try { FlushValue(); }
+            catch (Exception ex)
+            {
+                BService.Instance.MessageCollection.AddWarning(ex);
+                ShowValue(true);
+            }
+        }
+
         protected void StartFlushValue()
         {
             valueBeforeFlush = SubPara?.AsString;

@@ -1,5 +1,5 @@
 // Written for the gaps of 045: the combo box of a parameter view. It lists the sub-parameter's range,
-// selects its value and writes the selected entry back to the device on FlushValue.
+// selects its value and writes the entry the user picks to the device at once (FlushValue).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -28,7 +28,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             Controls.Add(comboBox1);
             Size = new Size(150, 21);
             ToolTipControls = new Control[] { this, comboBox1 };
-            comboBox1.SelectedIndexChanged += (s, e) => { if (!showing) SetDirty(); };
+            comboBox1.SelectedIndexChanged += (s, e) => { if (!showing) { SetDirty(); FlushEdit(); } };
             comboBox1.KeyDown += (s, e) => SubParaControl_KeyDown(s, e);
             if (SubPara != null) SubParaChanged();
         }

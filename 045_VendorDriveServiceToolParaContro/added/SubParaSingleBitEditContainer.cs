@@ -1,6 +1,6 @@
 // Written for the gaps of 045: the container of radio buttons that edit one bit of a sub-parameter.
 // Each radio button's Tag holds the bit value (0 or 1) it stands for; the designer adds them to the
-// container, which keeps them on its inner panel.
+// container, which keeps them on its inner panel; the bit of the one the user checks is written at once.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -34,7 +34,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             if (radio == null) return;
             Controls.Remove(radio);
             panel1.Controls.Add(radio);
-            radio.CheckedChanged += (s, a) => { if (!showing && radio.Checked) SetDirty(); };
+            radio.CheckedChanged += (s, a) => { if (!showing && radio.Checked) { SetDirty(); FlushEdit(); } };
         }
 
         private static int TagOf(RadioButton radio)

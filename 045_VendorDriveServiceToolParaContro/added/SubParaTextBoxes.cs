@@ -76,17 +76,6 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         /// <summary>Writes the entered text to the device.</summary>
         protected virtual void WriteValue(string text) { SubPara.DirectAsString = text; }
 
-        /// <summary>Writes the pending edit (on Enter and when the box loses the focus); a refused value is reported and the device's value shown again.</summary>
-        private void FlushEdit()
-        {
-            try { FlushValue(); }
-            catch (Exception ex)
-            {
-                BService.Instance.MessageCollection.AddWarning(ex);
-                ShowValue(true);
-            }
-        }
-
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)

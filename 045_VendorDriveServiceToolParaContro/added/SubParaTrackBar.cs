@@ -132,16 +132,6 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             SetDirty();
         }
 
-        private void FlushEdit()
-        {
-            try { FlushValue(); }
-            catch (Exception ex)
-            {
-                BService.Instance.MessageCollection.AddWarning(ex);
-                ShowValue(true);
-            }
-        }
-
         /// <summary>Shows the sub-parameter's value unless the user's slide is pending.</summary>
         public override void ShowValue(bool forceUpdate)
         {

@@ -1,6 +1,6 @@
 // Written for the gaps of 045 (used by 061-064, 089): containers of radio buttons that each stand for
 // one value of a sub-parameter. The designer adds the radio buttons; the container keeps them on its
-// inner panel, checks the one of the device value and writes the checked one's value on FlushValue.
+// inner panel, checks the one of the device value and writes the value of the one the user checks at once (FlushValue).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -43,7 +43,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             if (radio == null) return;
             Controls.Remove(radio);
             panel1.Controls.Add(radio);
-            radio.CheckedChanged += (s, a) => { if (!showing && radio.Checked) SetDirty(); };
+            radio.CheckedChanged += (s, a) => { if (!showing && radio.Checked) { SetDirty(); FlushEdit(); } };
         }
 
         /// <summary>The value the radio button stands for: its Tag, else its text.</summary>

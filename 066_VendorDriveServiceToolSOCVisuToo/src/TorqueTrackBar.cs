@@ -79,6 +79,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
             this.trackBar1.TabIndex = 0;
             this.trackBar1.TickStyle = TickStyle.Both;
             this.trackBar1.Scroll += new EventHandler(this.trackBar1_Scroll);
+            // The slid value is written when the slider is let go.
+            this.trackBar1.MouseUp += (s, e) => base.FlushEdit();
+            this.trackBar1.KeyUp += (s, e) => base.FlushEdit();
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             base.Controls.Add(this.trackBar1);
             base.IdPara = "234";

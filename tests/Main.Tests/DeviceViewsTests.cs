@@ -405,5 +405,72 @@ namespace Main.Tests
             });
             Assert.Empty(shown);
         }
+
+        /// <summary>
+        /// The ServoOne manual mode opened from its group and started at the level local administrator (the drive's passwords are
+        /// 0; the safety note agreed): in position control (the drive's 300 = 3) a pick in the speed selector's combo box (301) and
+        /// a click on a radio button of 229's value container, in torque control (300 = 1, started again) the torque slider let go
+        /// are written to the drive at once.
+        /// </summary>
+        [Fact]
+        public void The_manual_modes_combo_box_radio_button_and_torque_slider_write_to_the_drive_at_once()
+        {
+            ToolStripComboBox level = MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox");
+            int before = level.SelectedIndex;
+            List<string> shown = OnDrive(20001, drive =>
+            {
+                drive.Set(300, 0, BitConverter.GetBytes(3));
+                drive.Set(301, 0, BitConverter.GetBytes(0));
+                drive.Set(460, 0, BitConverter.GetBytes(10u));   // nominal torque 10, torque limits 100 %
+                foreach (uint limit in new uint[] { 329, 330, 331 }) drive.Set(limit, 0, BitConverter.GetBytes(100));
+            }, (drive, device, errors) =>
+            {
+                level.SelectedIndex = (int)UserLevels.LocalAdministrator;
+                try
+                {
+                    var group = ViewGroups(device).Single(g => g.Value.TextId == "ManualMode");
+                    ((IRegisterService)BService.Instance).EditObject(group.Value);
+                    Application.DoEvents();
+                    Control view = Open(((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(20001)[0].DialogManager).GetType(group.Key));
+                    Button start = Find<Button>(view).Single(b => b.Name == "ManualMode_Start");
+                    TabControl pages = Find<TabControl>(view).Single(t => t.Name == "tabControl1");
+                    Func<uint, uint> value = id => BitConverter.ToUInt32(drive.Get(id, 0), 0);
+                    start.PerformClick();
+                    Assert.Empty(errors);
+                    pages.SelectedTab = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "StandardMode_PCON");
+                    ComboBox speeds = Find<SubParaComboBox>(view).Single(c => c.Name == "subParaComboBox4").ComboBox;
+                    speeds.SelectedIndex = speeds.Items.IndexOf("1");
+                    Assert.Equal(1u, value(301));
+                    Find<RadioButton>(view).Single(r => r.Name == "radioButton3").PerformClick();   // 80000h under the mask A0000h
+                    Assert.Equal(0x80000u, value(229) & 0xA0000u);
+
+                    Find<Button>(view).Single(b => b.Name == "ManualMode_Stop").PerformClick();
+                    drive.Set(300, 0, BitConverter.GetBytes(1));
+                    start.PerformClick();
+                    pages.SelectedTab = pages.TabPages.Cast<TabPage>().Single(p => p.Name == "StandardMode_TCON");
+                    TrackBar slider = Find<TrackBar>(view).Single(t => t.Parent.Name == "torqueTrackBar1");
+                    slider.Value = 50;   // the user's slide to 50 % and the release
+                    typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(slider, new object[] { EventArgs.Empty });
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(slider, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                    Assert.Equal(5.0, device[0].Parameter(234)[0].DirectAsDouble);
+                    Assert.Empty(errors);
+                    foreach (IRegister register in ((IRegisterService)BService.Instance).RegisterHandler.Registers.ToArray()) register.Close();
+                }
+                finally { level.SelectedIndex = before; }
+            }, f =>
+            {
+                if (f.GetType().Name == "DevicePasswordPrompt" || f.GetType().Name == "ManualModePasswordPrompt")
+                {
+                    Find<TextBox>(f).Single().Text = "0";
+                    ((Button)f.AcceptButton).PerformClick();
+                    return true;
+                }
+                if (f.GetType().Name != "SecurityNote") return false;
+                Find<CheckBox>(f).Single(c => c.Name == "agree_checkBox").Checked = true;
+                Find<Button>(f).Single(b => b.Name == "Continue_button").PerformClick();
+                return true;
+            });
+            Assert.Empty(shown);
+        }
     }
 }

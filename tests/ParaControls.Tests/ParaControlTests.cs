@@ -66,9 +66,7 @@ namespace ParaControls.Tests
             Assert.Equal(new object[] { "0", "1", "2", "3" }, new System.Collections.ArrayList(list.Items).ToArray());
             Assert.Equal(2, list.SelectedIndex);
 
-            list.SelectedIndex = 3;
-            Assert.True(combo.IsValueDirty);
-            combo.FlushValue();
+            list.SelectedIndex = 3;                   // the pick is written at once
             Assert.Equal(3UL, Sub(set, 200, 0).AsUnsigned);
             Assert.False(combo.IsValueDirty);
         }

@@ -73,9 +73,7 @@ namespace ParaControls.Tests
             Assert.True(on.Checked);
             Assert.False(off.Checked);
 
-            off.Checked = true;
-            Assert.True(container.IsValueDirty);
-            container.FlushValue();
+            off.Checked = true;                       // the click is written at once
             Assert.Equal(0UL, Sub(set, 200, 0).AsUnsigned);
             Assert.False(container.IsValueDirty);
         }
