@@ -467,6 +467,12 @@ namespace Vendor.DriveServiceTool.Version5
                                 }
                                 catch (Exception E) { BService.Instance.MessageCollection.AddError(E); }
                             }
+                            // The entire project: the other drives' sub projects are loaded too, before the project and its desktop
+                            // are shown (they were queued for AllDevices only and stayed placeholders, their windows without a drive).
+                            if (AfterOpenThisProjectLoadSetting(P) == AfterOpenProjectLoad.EntireProject)
+                                foreach (DEF.ISubProject SP in P.SearchBranch<DEF.ISubProject>())
+                                    try { SP.LoadToProject(P); }
+                                    catch (Exception E) { BService.Instance.MessageCollection.AddError(E); }
                         }
                         catch (Exception e) { BService.Instance.MessageCollection.AddError(e); }
                         #endregion

@@ -582,14 +582,30 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             SerializeInnerObject(writer, childLevel, false);
         }
-        /// <summary>Writes this object; with a crossNode only the part down to it and below it.</summary>
+        /// <summary>Writes this object; with a crossNode only the objects on the way down to it, and it with all below it.</summary>
         public void Serialize(XmlTextWriter writer, IDmObject crossNode = null)
         {
             if (crossNode == null || crossNode == this) { Serialize(writer, int.MaxValue); return; }
-            List<IDmObject> all = new List<IDmObject>(Nodes);
-            Nodes.RemoveAll(c => c != crossNode && !crossNode.IsChildOf(c));
-            try { Serialize(writer, int.MaxValue); }
-            finally { Nodes.Clear(); Nodes.AddRange(all); }
+            // The way down is written into copies of the elements, the child lists stay as they are: the drives' sub projects
+            // are saved at the same time (removing the other children of the top level only wrote every drive of the
+            // interface into each drive's file, and the parallel saves lost children and files).
+            System.IO.StringWriter text = new System.IO.StringWriter();
+            using (XmlTextWriter top = new XmlTextWriter(text)) Serialize(top, 0);
+            System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Parse(text.ToString()), element = null;
+            foreach (System.Xml.Linq.XElement e in root.DescendantsAndSelf())
+                if (element == null && (string)e.Attribute(AttrGuid) == Guid.ToString()) element = e;
+            for (ADmObject o = this; o != crossNode; )
+            {
+                o = (ADmObject)o.Nodes.Find(c => c == crossNode || crossNode.IsChildOf(c));
+                System.Xml.Linq.XDocument doc = new System.Xml.Linq.XDocument();
+                using (XmlWriter w = doc.CreateWriter()) o.SerializeInnerObject(w, o == crossNode ? int.MaxValue : 0);
+                System.Xml.Linq.XElement child = doc.Root;
+                child.Remove();
+                element.Add(new System.Xml.Linq.XElement(ChildsElement, child));
+                element = child;
+            }
+            root.WriteTo(writer);
+            writer.Flush();
         }
         /// <summary>Reads an object written by Serialize, of the type written there, and adds it below this object.</summary>
         public virtual object DeSerialize(XmlTextReader xmlReader)

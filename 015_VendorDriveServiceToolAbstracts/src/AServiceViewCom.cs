@@ -212,7 +212,6 @@ namespace Vendor.DriveServiceTool.Abstracts
                 if (hideOthers)
                 {
                     otherGroup = device.ParaGroupFactory(Properties.Resource1.OthersGroupName) as BParaGroup;
-                    set.Add(otherGroup);
                 }
                 // This count drives the progress percentage. It covers only the parameters of the
                 // device's first set.
@@ -278,6 +277,11 @@ namespace Vendor.DriveServiceTool.Abstracts
                         BService.Instance.MessageCollection.AddWarning(exc);
                     }
                 }
+
+                // The others group joins the set after the view file's axes: it takes its index as its id, which is not the
+                // first axis's id 0 (added first, both had id 0 and a window of Others came back on a group of the axis).
+                if (hideOthers)
+                    set.Add(otherGroup);
 
                 //
                 // parameter instantiation

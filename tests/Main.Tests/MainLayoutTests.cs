@@ -208,5 +208,65 @@ namespace Main.Tests
                 return true;
             });
         }
+
+        [Fact]
+        public void A_saved_project_with_two_drives_opens_again_with_both_drives_and_their_windows()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            string address = Setting("OnlineAgainAddress");
+            int port = int.Parse(Setting("TcpPort"));
+            bool second = false, running = false;
+            device.WithDriveOnline((first, standIn, shown) =>
+            {
+                using (var standIn2 = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), 20001u, "Axis 2"))
+                {
+                    // The second drive of the same type at its own address, added online as the first; a window of each open.
+                    IComManager manager = (IComManager)((IDmObject)first).SearchBackward(typeof(IComManager));
+                    TcpClient client = new TcpClient(address, port);
+                    ICom com = service.DeviceManager.CreateIpChannelInstance(20001u, address, port, client.GetStream(), client, true);
+                    (manager as IADmObject).Add(com as IDmObject);
+                    second = true;
+                    typeof(Form1).GetMethod("AddDeviceOnline", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(form, null);
+                    IParaDevice drive2 = (com as IDmObject).SearchFirst<IParaDevice>();
+                    IParaGroup[] groups = { GroupOfP5(first), GroupOfP5(drive2) };
+                    foreach (IParaGroup g in groups) device.DoubleClick((IDmObject)g);
+                    string[] windows = groups.Select(g => ((IDmObject)g).RootPath).ToArray(), drives = { first.ToString(), drive2.ToString() };
+                    string file = form.ProjectFilePath;
+
+                    // Project > Save project, Project > Close project, Datei > Oeffnen > Project (the default options).
+                    running = true;
+                    try
+                    {
+                        List<string> boxes = MainUser.Click(MainUser.Item(form, "_SaveProject"));
+                        boxes.AddRange(MainUser.Click(MainUser.Item(form, "_CloseProject"), f => { f.DialogResult = DialogResult.No; return true; }));
+                        boxes.AddRange(MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
+                        {
+                            if (!(f is SelectProjectDialog)) return false;
+                            ListBox projects = MainUser.Field<ListBox>(f, "projects");
+                            projects.SelectedIndex = projects.Items.Add(file);
+                            f.DialogResult = DialogResult.OK;
+                            return true;
+                        }));
+                        boxes.AddRange(MainUser.Run(() =>
+                        {
+                            for (int i = 0; i < 100 && WindowObjects().Length < 2; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                        }, null));
+                        Assert.True(!boxes.Any(w => w.Contains("ExceptionDialog")), string.Join("\n", boxes));
+                        Assert.Equal(drives, service.Project.Devices.Select(d => d.ToString()).OrderBy(d => Array.IndexOf(drives, d)));
+                        Assert.Equal(windows, WindowObjects().Select(o => o?.RootPath).OrderBy(w => Array.IndexOf(windows, w)));
+                    }
+                    finally { running = false; }
+                }
+            }, f =>
+            {
+                if (running) return true;
+                if (!second || !(f is Form_SelectNetwork)) return false;
+                IComManager manager = service.DeviceManager.Factory_TCPComMan.First();
+                f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
+                f.Controls.OfType<TextBox>().Single().Text = address;
+                f.DialogResult = DialogResult.OK;
+                return true;
+            });
+        }
     }
 }

@@ -45,13 +45,13 @@ namespace Main.Tests
                     Assert.True(BService.Instance.PlugInManager.Add(plugIn));
         }
 
-        /// <summary>A user closing each dialog that opens (an error shown, noted with its texts).</summary>
-        public static Timer CloseModalForms(List<string> shown)
+        /// <summary>A user closing each dialog that opens (an error shown, noted with its texts), but those a test answers itself (leave).</summary>
+        public static Timer CloseModalForms(List<string> shown, Func<Form, bool> leave = null)
         {
             Timer user = new Timer { Interval = 100 };
             user.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Form_SelectNetwork) && !(f is Assi) && !(f is Form_AddDeviceOffline)).ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Form_SelectNetwork) && !(f is Assi) && !(f is Form_AddDeviceOffline) && (leave == null || !leave(f))).ToArray())
                 {
                     shown.Add(f.GetType().Name + ": " + string.Join(" | ", ParaView.ChildControls(f).Select(c => c.Text).Where(t => t != "")));
                     f.DialogResult = DialogResult.Cancel;
@@ -113,14 +113,14 @@ namespace Main.Tests
         /// Starts the drive stand-in (as the device type given), adds it online to a new project and runs the job on its
         /// device (the view set of its parameter view file), the dialogs that open closed (and noted in shown) as the user would.
         /// </summary>
-        private void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job, uint typeId = TypeId, string viewSet = "ServoOne CM")
+        private void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job, uint typeId = TypeId, string viewSet = "ServoOne CM", Func<Form, bool> leave = null)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string address = Setting("DeviceAddress");
             int port = int.Parse(Setting("TcpPort"));
             using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), typeId, "SOCM-1.xx06"))
-            using (Timer user = SocFormFixture.CloseModalForms(shown))
+            using (Timer user = SocFormFixture.CloseModalForms(shown, leave))
             {
                 StandInSocViews.Describe(drive);
                 IComManager manager = service.DeviceManager.Factory_TCPComMan.First(m => m.SupportedDeviceFamilyName == "ServoOne");
@@ -399,6 +399,30 @@ namespace Main.Tests
                 foreach (string text in new[] { "SOCM-1.xx06 (First axis)", "Error 5-1", "Overcurrent in the power stage", "Check the motor cable" })
                     Assert.Contains(" " + text + " |", shown[0]);
             });
+        }
+
+        [Fact]
+        public void A_window_of_the_SOC_drives_Others_group_comes_back_on_its_own_group_with_Load_layout()
+        {
+            bool running = false;
+            OnTheDrive((drive, device, views) =>
+            {
+                // Others > Device opened from the tree; the tool bar's Save layout, the window closed, Load layout.
+                IDmObject group = views.Childs.Last().Childs.Single(g => g.TextId == "Device");
+                Open(group);
+                IRegisterHandler registers = ((IRegisterService)BService.Instance).RegisterHandler;
+                string layout = Path.Combine(BService.Instance.Directories.DirDocuments_General, "SOC desk");
+                running = true;
+                try
+                {
+                    List<string> boxes = MainUser.Click(MainUser.Field<ToolStripItem>(form, "SaveLayout_toolStripButton"), f => MainSettingTests.AnswerFileDialog(f, layout));
+                    registers.CloseAll();
+                    boxes.AddRange(MainUser.Click(MainUser.Field<ToolStripItem>(form, "LoadLayout_toolStripSplitButton"), f => MainSettingTests.AnswerFileDialog(f, layout + ".reguser")));
+                    Assert.Equal(new[] { group }, registers.Registers.Select(r => (r.Document as IApplication)?.LinkObject).ToArray());
+                    Assert.DoesNotContain(boxes, w => w.Contains("ExceptionDialog"));
+                }
+                finally { running = false; }
+            }, leave: f => running);
         }
     }
 }
