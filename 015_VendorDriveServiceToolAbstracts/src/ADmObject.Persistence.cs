@@ -82,9 +82,10 @@ namespace Vendor.DriveServiceTool.Abstracts
             try
             {
                 XmlSerializer serializer = new XmlSerializer(GetType());
-                XDocument doc = new XDocument();
-                using (XmlWriter w = doc.CreateWriter()) serializer.Serialize(w, this);
-                element = doc.Root;
+                // Written as text first: an XDocument's own writer takes no base64 data (a parameter's StreamData).
+                StringWriter text = new StringWriter(CultureInfo.InvariantCulture);
+                using (XmlWriter w = XmlWriter.Create(text)) serializer.Serialize(w, this);
+                element = XDocument.Parse(text.ToString(), LoadOptions.PreserveWhitespace).Root;
             }
             catch (Exception ex) when (ex is InvalidOperationException || ex is NotSupportedException)
             {
@@ -133,7 +134,8 @@ namespace Vendor.DriveServiceTool.Abstracts
             try
             {
                 XmlSerializer serializer = new XmlSerializer(type);
-                using (XmlReader r = element.CreateReader()) obj = serializer.Deserialize(r) as ADmObject;
+                // Read from text: an XElement's own reader reads no base64 data (see SerializeInnerObject).
+                using (XmlReader r = XmlReader.Create(new StringReader(element.ToString()))) obj = serializer.Deserialize(r) as ADmObject;
             }
             catch (Exception ex) when (ex is InvalidOperationException || ex is NotSupportedException)
             {

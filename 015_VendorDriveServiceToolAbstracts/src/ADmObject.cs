@@ -558,8 +558,13 @@ namespace Vendor.DriveServiceTool.Abstracts
             set { offlineChanged = value; }
         }
         private bool offlineChanged;
+        /// <summary>Set on this object and every object below it (IDmObject: all flushable objects below it).</summary>
         [XmlIgnore]
-        public bool ApplyOfflineChanges { get { return applyOfflineChanges; } set { applyOfflineChanges = value; } }
+        public bool ApplyOfflineChanges
+        {
+            get { return applyOfflineChanges; }
+            set { applyOfflineChanges = value; foreach (IDmObject c in Nodes.ToArray()) c.ApplyOfflineChanges = value; }
+        }
         public void GetOfflineChangedChilds(ArrayList array, Type type)
         {
             foreach (IDmObject c in Nodes)

@@ -288,6 +288,97 @@ namespace Main.Tests
             }, "OnlineAgainAddress");
         }
 
+        /// <summary>Enters the value in the parameter grid of the parameter's group, opened from the project tree.</summary>
+        internal void EnterInGrid(IPara para, string value)
+        {
+            DoubleClick(((IDmObject)para).Parent);
+            ParaGrid grid = AllControls(form).OfType<ParaGrid>().Single();
+            C1.Win.C1FlexGrid.Row row = grid.c1FlexGrid1.Rows.Cast<C1.Win.C1FlexGrid.Row>().Single(r => r.UserData == para[0]);
+            Assert.True(grid.c1FlexGrid1.StartEditing(row.Index, grid.c1FlexGrid1.Cols[ParaGrid.ColName_Value].Index));
+            grid.c1FlexGrid1.Editor.Text = value;
+            grid.c1FlexGrid1.FinishEditing();
+        }
+
+        [Fact]
+        public void A_value_entered_offline_is_written_to_the_drive_when_going_online_with_Yes()
+        {
+            WithDriveAdded((device, drive) =>
+            {
+                IParaGroup others = (IParaGroup)((IDmObject)device[device.SetCount - 1]).Childs.Last();
+                IPara p5 = others.Parameter(5) ?? ((IParaGroup)device[0]).Parameter(5);
+                // The tool bar's Go offline, 4711 entered in the grid, Go online: the question lists it, Yes.
+                MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), null);
+                EnterInGrid(p5, "4711");
+                string listed = null;
+                MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), f =>
+                {
+                    if (!(f is ShowOfflineChanges)) return false;
+                    listed = ((ShowOfflineChanges)f).ChangeText;
+                    f.DialogResult = DialogResult.Yes;
+                    return true;
+                });
+                Assert.Contains(((IDmObject)p5).RootPath, listed);
+                Assert.True(device.Online);
+                Assert.Equal(BitConverter.GetBytes(4711u), drive.Get(5, 0));
+                Assert.False(((IDmObject)p5).OfflineChanged);
+            }, "OnlineAgainAddress");
+        }
+
+        [Fact]
+        public void A_project_saved_offline_keeps_the_value_entered_and_writes_it_going_online_after_it_is_opened()
+        {
+            string copy = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), saved = null;
+            try
+            {
+                // Go offline, 4711 entered in the grid, Project > Save project; a copy of the project's folder is kept.
+                WithDriveAdded((device, drive) =>
+                {
+                    MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), null);
+                    IParaGroup others = (IParaGroup)((IDmObject)device[device.SetCount - 1]).Childs.Last();
+                    EnterInGrid(others.Parameter(5) ?? ((IParaGroup)device[0]).Parameter(5), "4711");
+                    MainUser.Click(MainUser.Item(form, "_SaveProject"));
+                    string folder = Path.GetDirectoryName(form.ProjectFilePath);
+                    foreach (string f in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                    {
+                        string to = Path.Combine(copy, f.Substring(folder.Length + 1));
+                        Directory.CreateDirectory(Path.GetDirectoryName(to));
+                        File.Copy(f, to);
+                    }
+                    saved = Path.Combine(copy, Path.GetFileName(form.ProjectFilePath));
+                }, "OnlineAgainAddress");
+                using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("OnlineAgainAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 20001u, "Axis 1"))
+                {
+                    // Datei > Oeffnen > Project: the drive's parameter holds the value, marked as changed offline.
+                    MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
+                    {
+                        if (!(f is SelectProjectDialog)) return false;
+                        ListBox projects = MainUser.Field<ListBox>(f, "projects");
+                        projects.SelectedIndex = projects.Items.Add(saved);
+                        f.DialogResult = DialogResult.OK;
+                        return true;
+                    });
+                    IParaDevice device = BService.Instance.Project.Devices.Single();
+                    IParaGroup others = (IParaGroup)((IDmObject)device[device.SetCount - 1]).Childs.Last();
+                    IPara p5 = others.Parameter(5) ?? ((IParaGroup)device[0]).Parameter(5);
+                    Assert.Equal("4711", p5[0].AsString);
+                    Assert.True(((IDmObject)p5).OfflineChanged);
+                    // Go online, Yes: the drive takes it.
+                    MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), f =>
+                    {
+                        if (!(f is ShowOfflineChanges)) return false;
+                        f.DialogResult = DialogResult.Yes;
+                        return true;
+                    });
+                    Assert.Equal(BitConverter.GetBytes(4711u), drive.Get(5, 0));
+                }
+            }
+            finally
+            {
+                MainUser.Run(() => form.CloseProject(), null);
+                if (Directory.Exists(copy)) Directory.Delete(copy, true);
+            }
+        }
+
         [Fact]
         public void The_drive_added_online_once_is_added_offline_from_the_device_cache_and_goes_online_at_its_address()
         {
