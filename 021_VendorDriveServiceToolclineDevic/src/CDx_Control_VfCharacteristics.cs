@@ -195,7 +195,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 
                 long val = 0;
                 val =  pp[0].DirectAsInt;
-                CDS1BasicValue_checkBox.Checked = val == 0;
+                CDS1BasicValue_checkBox.Checked = val != 0;
                  // Setting Checked raises CheckedChanged only when the value changes, so the
                  // handler is called directly. This makes the panel visibility match even when the
                  // box already held that state. The call also writes the value back to index 0.
@@ -203,7 +203,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
                 long val1 = 0;
                 val1 = pp[1].DirectAsInt;
-                CDS2BasicValue_checkBox.Checked = val1 == 0;
+                CDS2BasicValue_checkBox.Checked = val1 != 0;
                 // The handler ignores its sender, so which checkbox is passed has no effect.
                 CDS2BasicValue_checkBox_CheckedChanged(CDS1BasicValue_checkBox, new EventArgs());
 

@@ -154,7 +154,7 @@ namespace BelsabexDevice
                 byte type = d.TypeOf(sub);
                 string[] limits = Limits(type, d.StringSize), texts = d.TextsSub == null || d.TextsSub == sub ? d.Texts : null;
                 w.WriteStartElement("TBx_SubParameter");
-                Elements(w, "Id", sub, "Name", d.Name, "Introduction", d.Name, "Unit", "", "DataType", type, "sDataTypeName", limits[3],
+                Elements(w, "Id", sub, "Name", d.Name, "Introduction", d.Introductions?[sub] ?? d.Name, "Unit", "", "DataType", type, "sDataTypeName", limits[3],
                     "Min", limits[0], "Max", texts != null && !d.Binary ? (texts.Length - 1).ToString() : limits[1], "Default", limits[2],
                     "MaxStringLen", type == StandInParameters.String ? d.StringSize - 1 : 0, "Attributes", texts == null ? 0 : d.Binary ? ShowBinary : ShowValueList);
                 // the names of the bits or the texts of the values

@@ -49,6 +49,8 @@ namespace BelsabexDevice
             /// <summary>Of a parameter of entries (SubTypes), the one sub id that Texts describe; null: every sub id.</summary>
             public uint? TextsSub;
             public bool Binary;
+            /// <summary>Of a parameter of entries (SubTypes), each sub id's introduction (the name where null).</summary>
+            public string[] Introductions;
 
             public int ElementSize { get { return DataType == String ? StringSize : 4; } }
 

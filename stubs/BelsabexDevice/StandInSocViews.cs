@@ -85,6 +85,36 @@ namespace BelsabexDevice
             "not_used_11", "not_used_12", "TMGW", "PANA", "BISS",
         };
 
+        /// <summary>
+        /// The error reactions of the device (103) and of the axis (2153): a sub id an error, its introduction the text of the
+        /// x2ErrorReactions view's label (063) for the sub id, the error it reacts to, else the sub id as the program writes it
+        /// (P 103[n]); its values the reactions, listed as the other value lists.
+        /// </summary>
+        private const uint DeviceReactions = 103, AxisReactions = 2153;
+        private static readonly System.Collections.Generic.Dictionary<uint, string> DeviceReactionErrors = new System.Collections.Generic.Dictionary<uint, string>
+        {
+            { 1, "Error reaction I2t overload servo amplifier" },
+            { 2, "Error reaction I2t overload motor" },
+            { 3, "Error reaction position tracking faulty" },
+            { 4, "Error reaction safe operating stop" },
+            { 5, "Error reaction software limit position exceeded" },
+            { 6, "Error reaction Interpolation error Drive in REF_SOURCE" },
+            { 7, "Error reaction motor overspeed" },
+            { 8, "Error reaction auxiliary temperature - Temp" },
+            { 9, "Error reaction mains voltage phase failing" },
+            { 10, "Error reaction and limitation of regenerative power" },
+            { 11, "Error reaction supply phase loss (fast stop active)" },
+            { 12, "Error reaction adaptive USR" },
+            { 13, "Error reaction motor temperature" },
+            { 14, "Error reaction over-temperature" },
+            { 15, "Error reaction under-temperature" },
+            { 16, "Error reaction supply phase loss" },
+            { 17, "Error reaction over voltage" },
+            { 18, "Error reaction under voltage" },
+            { 20, "Error reaction electronic thermal motor mode" },
+            { 21, "Error reaction motor stall protection" },
+        };
+
         /// <summary>The data types of an error stack entry's sub ids.</summary>
         private static readonly byte[] ErrorEntry =
         {
@@ -113,6 +143,14 @@ namespace BelsabexDevice
                     for (int bit = 0; bit < 32; bit++) d.Texts[bit] = "Bit " + bit;
                 }
                 else if (Array.IndexOf(ValueListed, id) >= 0) d.Texts = new[] { "Off", "Mode 1", "Mode 2", "Mode 3" };
+                else if (id == DeviceReactions || id == AxisReactions)
+                {
+                    d.SubTypes = new[] { StandInParameters.UInt32 };
+                    d.Texts = new[] { "Off", "Mode 1", "Mode 2", "Mode 3" };
+                    d.Introductions = new string[d.Count];
+                    for (uint sub = 0; sub < d.Count; sub++)
+                        d.Introductions[sub] = id == DeviceReactions && DeviceReactionErrors.ContainsKey(sub) ? DeviceReactionErrors[sub] : "P " + id + "[" + sub + "]";
+                }
                 else if (id == Scaling) d.Texts = new[] { "USER", "DS402" };
                 else if (id == EncoderChannels || id == Channel1Settings)
                 {

@@ -8,6 +8,7 @@
 // code "20ppp" reads/writes parameter ppp, "70pppsssssnn" nn elements of its field from element sssss. The stand-in
 // keeps the value text written to each element and returns it when read. A parameter it does not hold is answered
 // with NAK and sets the "unknown parameter" bit (0x20) of the status parameter 85, which the next read of 85 clears.
+// A save started (1 written to 150, SAVE) ends at once: the stand-in clears SAVE.
 // It answers the drive's parameter script as the channel's parameter scan reads it: writing a parameter number to
 // 34 selects its description, read from 34; writing a parameter number to 35 and a value to 108 selects the value's
 // text, read from 35 (the unit texts are the value texts of 107, the menus those of 8). The drives of the older script
@@ -29,7 +30,7 @@ namespace ClineDevice
         public const uint StatusParameter = 85;
         public const byte UnknownParameter = 0x20;
         const byte STX = 0x02, ETX = 0x03, EOT = 0x04, ENQ = 0x05, ACK = 0x06, NAK = 0x15;
-        const uint Script = 34, ValueText = 35, ValueNumber = 108, Units = 107, Menus = 8;
+        const uint Script = 34, ValueText = 35, ValueNumber = 108, Units = 107, Menus = 8, Save = 150;
 
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
         private readonly Dictionary<uint, string> descriptions = new Dictionary<uint, string>();
@@ -229,6 +230,8 @@ namespace ClineDevice
                 }
                 for (uint i = 0; ok && i < count; i++) ok = Get(id, subId + i) != null && (count == 1 || value.Length == count * width);
                 for (uint i = 0; ok && i < count; i++) Set(id, subId + i, count == 1 ? value : value.Substring((int)i * width, width));
+                // a save (1 written to SAVE) ends at once: the drive clears SAVE, as it does when its write to the EEPROM is done
+                if (ok && id == Save && Convert.ToUInt32(value, 16) == 1) Set(Save, new string('0', width));
             }
             if (!ok) SetStatus((byte)(status | UnknownParameter));
             return ok;

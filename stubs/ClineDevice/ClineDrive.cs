@@ -2,7 +2,7 @@
 // its parameter script describes them, with values of its own: its identification (the device type, software
 // version, power stage, names and numbers, operating times that the channel and the console samples read), the
 // status and error-reset parameters, the menus of its script, the parameters the cline kernels scan, and those that
-// the cline views (021) show.
+// the cline views (021) show, among them the functions of the digital inputs and the PLC state.
 using System;
 using System.Collections.Generic;
 
@@ -18,6 +18,7 @@ namespace ClineDevice
         {
             { 95, Errors }, { 96, Errors }, { 97, Errors }, { 98, Errors },
             { 151, Solutions }, { 152, Solutions },
+            { 210, Inputs }, { 211, Inputs }, { 212, Inputs }, { 213, Inputs },
             { 260, "OFF,TERM,KPAD,SIO,OPTN-1,OPTN-2" },
             { 280, Sources }, { 281, Sources },
             { 300, "VFCON,TCON,SCON,PCON,ICON" },
@@ -25,6 +26,8 @@ namespace ClineDevice
         };
         private const string Errors = "no error,overcurrent,overvoltage,undervoltage,overtemperature";
         private const string Solutions = "OFF,DRV 1,DRV 2,DRV 3,DRV 4,DRV 5,ROT 1,ROT 2,ROT 3,BUS 1,BUS 2,BUS 3,M_S 1,M_S 2,M_S 3,M_S 4,ROT 4,ROT 5,ROT 6,BUS 4,BUS 5";
+        /// <summary>The functions of the digital inputs (021 CDx_ParameterBackup's TV3_FIS00-03 selections, its texts; OFF, PM10V its names).</summary>
+        private const string Inputs = "OFF,STR,STL,INV,STOP,SADD1,SADD2,E.EXT,RSERR,MP+,MP-,CUSEL,FFTB0,FFTB1,FFTB2,UM0,UM1,LCW,LCCW,SIO,OPTN1,OPTN2,USER0,USER1,USER2,USER3,MAN,ENC,FMSI,0-10V,SCALE,PM10V,0-20,4-20,INCLK,E.EX";
         private const string Sources = "FCON,FA0,FA1,FSIO,FCLK,FDIG,FOPT-1,FOPT-2,FFTB,FFIX,FMIN,FMAX";
 
         /// <summary>The parameters, comma-separated: id, name, type as the script codes it (see ClineDeviceStandIn.Describe), elements.</summary>
@@ -53,7 +56,7 @@ namespace ClineDevice
             375 P375 4 1, 390 TYPE 4 1, 394 ARNR ; 16, 397 CFPNM 4 1, 403 STAT 4 1, 405 P405 4 1
             406 P406 4 1, 407 P407 4 1, 408 P408 4 1, 410 BSTAT 4 1, 412 DSTAT 4 1, 416 P416 4 1
             417 P417 4 1, 419 P419 4 1, 425 P425 4 1, 427 P427 4 1, 430 ECTYP 4 1, 432 P432 4 2
-            434 ECOFF 4 1, 435 P435 4 2, 436 P436 4 2, 438 P438 4 1, 447 P447 4 2, 448 P448 4 2
+            434 ECOFF 4 1, 435 P435 4 2, 436 P436 4 2, 438 P438 4 1, 447 P447 4 2, 448 P448 4 2, 450 PLCST 7 1
             460 PLC_H 4 1, 461 PLC_M 4 1, 462 PLC_Z 4 1, 463 PLC_C 4 1, 465 PLC_F 4 1, 473 PCG 4 1
             474 PCTS 4 1, 475 CFREC 4 1, 480 P480 4 1, 481 P481 4 1, 482 P482 4 1, 483 P483 4 1
             484 P484 4 1, 500 P500 4 1, 501 P501 4 1, 502 P502 4 1, 503 P503 4 1, 504 P504 4 1
@@ -78,7 +81,7 @@ namespace ClineDevice
             842 MOR_S 4 1, 843 MOR_R 4 1, 844 MONPP 4 1, 850 MOL_M 4 1, 851 LCOFA 4 1, 852 MOMNM 4 1
             854 ANREF 4 1, 855 AMREF 4 1, 897 SCMRC 4 1, 910 MGSEL 4 1, 911 P911 4 2, 912 P912 4 2
             913 P913 4 1, 914 P914 4 1, 915 BRSEL 4 1, 916 P916 4 2, 917 P917 4 2, 918 P918 4 1
-            919 VFSEL 4 1, 920 SYSEL 4 1, 921 P921 4 1, 922 P922 4 1, 923 P923 4 1, 925 P925 4 1
+            919 VFSEL 4 2, 920 SYSEL 4 1, 921 P921 4 1, 922 P922 4 1, 923 P923 4 1, 925 P925 4 1
             926 P926 4 2, 927 P927 4 2, 928 P928 4 1, 929 P929 4 1, 930 IRSEL 4 1, 931 P931 4 2
             932 P932 4 2, 934 UNT 4 1, 935 UNTAC 2 1, 936 P936 4 1, 937 P937 4 1, 938 P938 4 1
             939 P939 4 1";
@@ -121,6 +124,8 @@ namespace ClineDevice
             drive.SetUInt16(403, (ushort)(type == 13000 ? 3 : 0x2000));
             if (type == 3000) drive.SetValueTexts(107, "-");        // its older script names no unit "-"
             drive.Set(394, ProductName(type) + "-04");
+            // its PLC stopped (450): the value the cline kernel writes to stop it (020 clineDevice, PLC_Status.Stop)
+            drive.SetUInt16(450, 13);
         }
     }
 }

@@ -4,7 +4,7 @@
 // count of values (16 bits), for a write the data. A read is answered with magic, command, 0, id, sub id, the
 // count read, the access result (0 ok, 2 failed) and the length of the data, then the data; a write with
 // magic, command, 0, id, sub id and the access result; a write keeps the values. The drive holds the
-// parameters that the kernel identifies it by and names (069 ParaID) and describes them to the channel's
+// parameters that the kernel identifies it by and names (069 ParaID), its actual error (33) and describes them to the channel's
 // device frame scan through the belsabex drive stand-in's description interface (StandInParameters);
 // 21 read as one value is its loader state (0, in operation). A parameter it does not hold fails. The channel's
 // file-system telegrams (the belsabex service frames of service 3, see BelsabexDeviceStandIn) are answered by the
@@ -49,6 +49,10 @@ namespace WindEnergyDevice
             Describe(0x19, "LD_SWRESET", StandInParameters.UInt32, 0u);
             paras.Describe(0x1F, "ERRORSTACK", StandInParameters.UInt32, 8);
             Describe(0x20, "ERRORSTACKPTR", StandInParameters.UInt32, 0u);
+            // the actual error that the kernel's belsabex device reads the fault from (33, as the belsabex drives: nine
+            // texts, cause, remedy, error id, sub id, time, comment id, comment, source line and file; no error is error 0)
+            paras.Describe(0x21, "ERR_ActualError", StandInParameters.String, 9);
+            for (uint sub = 2; sub <= 4; sub++) Set(0x21, sub, Encoding.ASCII.GetBytes("0\0"));
             paras.Describe(0x2F, "ERRORHISTORY", StandInParameters.UInt32, 8);
             Describe(0x3D, "DV_SERIALNUMBER", StandInParameters.String, "4711");
             Describe(0x29, "TC_SYSSTARTUPCOUNTER", StandInParameters.UInt32, 1u);

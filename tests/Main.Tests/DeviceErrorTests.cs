@@ -159,5 +159,32 @@ namespace Main.Tests
                 }, Answer(dialogs, () => true));
             }
         }
+
+        [Fact]
+        public void A_wind_energy_drives_error_stack_entry_shows_the_device_error_dialog_with_no_error_box()
+        {
+            var dialogs = new List<string>();
+            string address = MainEnergyDeviceTests.Setting("WindEnergyAddress");
+            int port = WindEnergyDevice.WindEnergyDeviceStandIn.DefaultPort;
+            using (var drive = new WindEnergyDevice.WindEnergyDeviceStandIn(System.Net.IPAddress.Parse(address), port, 10001u, "PM II"))
+            {
+                energy.OnDriveOnline("WindEnergy devices", 10001u, address, port, (device, shown) =>
+                {
+                    // the error stack empty: nothing shows
+                    Wait(() => dialogs.Count > 0, 6);
+                    Assert.Empty(dialogs);
+                    // an entry in the error stack (its pointer, 32) and the actual error (33: cause, remedy, error 7, location 2)
+                    drive.Set(33, 0, Text("Overspeed of the rotor"));
+                    drive.Set(33, 1, Text("Check the pitch"));
+                    drive.Set(33, 2, Text("7"));
+                    drive.Set(33, 3, Text("2"));
+                    drive.Set(32, 0, BitConverter.GetBytes(1u));
+                    Wait(() => dialogs.Count > 0, 30);
+                    Assert.Equal(new[] { "Error 7-2 | Overspeed of the rotor | Check the pitch" }, dialogs);
+                    Assert.Equal(Color.Red, NodeColor(device));
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                }, Answer(dialogs, () => true));
+            }
+        }
     }
 }

@@ -349,6 +349,54 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>Units, opened from its group: Activate change and its note show after a unit change; the click saves (the drive clears SAVE when done) and the program goes on.</summary>
+        [Fact]
+        public void Units_shows_Activate_change_after_a_unit_change_and_its_click_saves_on_the_drive()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_Units"));
+                Button activate = Find<Button>(view, "ActivateChange_button");
+                Label note = Find<Label>(view, "Note_label");
+                Assert.False(activate.Visible || note.Visible);
+                Find<RadioButton>(view, "U_min_radioButton").PerformClick();
+                Assert.Equal("0001", drive.Get(934));
+                Assert.True(activate.Visible && note.Visible);
+                activate.PerformClick();
+                Assert.Equal("00", drive.Get(150));
+                Assert.False(activate.Visible || note.Visible);
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>The V/f characteristic, opened from its group (twice): each box shows its own VFSEL value and opening writes nothing.</summary>
+        [Fact]
+        public void The_VF_characteristic_shows_each_VFSEL_value_and_opening_it_writes_nothing()
+        {
+            var messages = new List<string>();
+            MessageCollectionAddHandler noted = m => messages.Add(m.Description);
+            List<string> shown = OnDrive(drive => drive.Set(919, 1, "0001"), (drive, device, errors) =>
+            {
+                BService.Instance.MessageCollection.MessageAdded += noted;
+                try
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_Control_VfCharacteristics"));
+                        Assert.Equal(new[] { "0000", "0001" }, new[] { drive.Get(919, 0), drive.Get(919, 1) });
+                        Assert.False(Find<CheckBox>(view, "CDS1BasicValue_checkBox").Checked);
+                        Assert.True(Find<CheckBox>(view, "CDS2BasicValue_checkBox").Checked);
+                        foreach (IRegister register in ((IRegisterService)BService.Instance).RegisterHandler.Registers.ToArray()) register.Close();
+                    }
+                }
+                finally { BService.Instance.MessageCollection.MessageAdded -= noted; }
+                Assert.True(!messages.Any(m => m.Contains("Object reference")), string.Join("\n", messages.Where(m => m.Contains("Object reference"))));
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
         [Fact]
         public void A_drive_fault_shows_the_device_error_dialog_with_no_error_box()
         {
