@@ -71,14 +71,15 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         /// <summary>
         /// Opens the parameter grid (NaviParaGridAppli) of group in the frame, docked and floating as
-        /// asked, as the grid registers its bit applications.
+        /// asked, as the grid registers its bit applications: a window named "&lt;group&gt; (List)"
+        /// (ParaGridNameFormatter, as the frame names a group's list), not the open view's name.
         /// </summary>
         protected void OpenParameterGrid(IDmObject group, bool docked = true, bool openFloating = true)
         {
             if (group == null) throw new ArgumentNullException(nameof(group));
             IRegisterHandler handler = (BService.Instance as IRegisterService)?.RegisterHandler;
             if (handler == null) throw new InvalidOperationException("No frame to open the parameters of " + group.TextId + " in.");
-            var grid = new NaviParaGridAppli(group) { Docked = docked, OpenFloating = openFloating };
+            var grid = new NaviParaGridAppli(group, SingedSimpleAppli.ParaGridNameFormatter) { Docked = docked, OpenFloating = openFloating };
             handler.Add(grid, group.Icon);
         }
 
@@ -127,10 +128,13 @@ namespace Vendor.DriveServiceTool.ParaApplications
         /// <summary>An application opened for an object can be shown (the frame shows no application without one).</summary>
         public override bool Valid => Group != null;
 
-        /// <summary>Opens the application of editObject through the frame's register service and returns it.</summary>
+        /// <summary>
+        /// Opens the application of editObject through the frame's register service and returns it; no object
+        /// (a group that no view file carries) opens nothing.
+        /// </summary>
         public virtual IApplication EditObject(IDmObject editObject)
         {
-            if (editObject == null) throw new ArgumentNullException(nameof(editObject));
+            if (editObject == null) return null;
             IRegisterService register = BService.Instance as IRegisterService;
             if (register == null) throw new InvalidOperationException("No frame to open " + editObject.TextId + " in.");
             return register.EditObject(editObject) as IApplication;
@@ -198,7 +202,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
         /// <summary>Shows editObject here and puts it into the history after the current entry.</summary>
         public override IApplication EditObject(IDmObject editObject)
         {
-            if (editObject == null) throw new ArgumentNullException(nameof(editObject));
+            if (editObject == null) return null;
             history.RemoveRange(position + 1, history.Count - position - 1);
             history.Add(editObject);
             position = history.Count - 1;

@@ -352,6 +352,33 @@ namespace Main.Tests
             }
         }
 
+        /// <summary>
+        /// The ServoOne auto commutation view's "Option" button opens the group's parameter list in a window of its own,
+        /// named as the view's window with " (List)", beside the view.
+        /// </summary>
+        [Fact]
+        public void The_auto_commutation_views_option_button_opens_the_groups_parameter_list()
+        {
+            List<string> shown = OnDrive(20001, null, (drive, device, errors) =>
+            {
+                IRegisterHandler handler = ((IRegisterService)BService.Instance).RegisterHandler;
+                var group = ViewGroups(device).Single(g => g.Value.TextId == "AutoCommutation");
+                ((IRegisterService)BService.Instance).EditObject(group.Value);
+                Application.DoEvents();
+                Control view = Open(((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(20001u)[0].DialogManager).GetType(group.Key));
+                Assert.True(MainUser.ClickIfEnabled(Find<Button>(view).Single(b => b.Name == "option_button")));
+                Application.DoEvents();
+                IRegister list = handler.Registers.SingleOrDefault(r => r.Document is NaviParaGridAppli);
+                Assert.NotNull(list);
+                Assert.Equal(handler.Registers.Single(r => (object)r.Document == view).OrgName + " (List)", list.OrgName);
+                Assert.Same(group.Value, ((NaviParaGridAppli)list.Document).LinkObject);
+                Assert.Equal(2, handler.Registers.Length);
+                Assert.Empty(errors);
+                foreach (IRegister register in handler.Registers.ToArray()) register.Close();
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>The PSU's state view opens its error memory, which lists the errors the drive holds with their causes.</summary>
         [Fact]
         public void The_error_memory_lists_the_drives_errors()

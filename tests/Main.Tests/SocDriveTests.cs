@@ -370,6 +370,27 @@ namespace Main.Tests
             });
         }
 
+        /// <summary>
+        /// The error memory of the one-axis drive enables the buttons of its axis alone; axis 1's "Warning thresholds", whose
+        /// group no view file carries, opens nothing, with no error.
+        /// </summary>
+        [Fact]
+        public void The_error_memory_enables_the_buttons_of_the_drives_axes_alone_and_no_click_throws()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                IDmObject memory = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "1f57ec46-4813-4bd1-b8c7-5f09697210bd");
+                Button[] buttons = ParaView.ChildControls((Control)Open(memory)).OfType<Button>().ToArray();
+                Func<string, Button> button = name => buttons.Single(b => b.Name == name);
+                Assert.Equal(new[] { true, true, false, false, false, false },
+                    new[] { "errorAxis1_button", "warningThresholds_button1", "errorAxis2_button", "warningThresholds_button2", "errorAxis3_button", "warningThresholds_button3" }
+                    .Select(n => button(n).Enabled));
+                Assert.True(MainUser.ClickIfEnabled(button("warningThresholds_button1")));
+                Wait(() => false, 1);
+                Assert.Empty(shown);
+            });
+        }
+
         [Fact]
         public void The_ServoOne_CMX_encoder_selection_shows_the_panel_of_the_encoder_type_chosen()
         {
