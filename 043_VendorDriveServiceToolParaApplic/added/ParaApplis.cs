@@ -71,15 +71,19 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         /// <summary>
         /// Opens the parameter grid (NaviParaGridAppli) of group in the frame, docked and floating as
-        /// asked, as the grid registers its bit applications: a window named "&lt;group&gt; (List)"
-        /// (ParaGridNameFormatter, as the frame names a group's list), not the open view's name.
+        /// asked, as the grid registers its bit applications. As the frame opens a group's list (050
+        /// ServiceEnv.OpenAsParameterGrid): beside the open view it is the window "&lt;group&gt; (List)"
+        /// (ParaGridNameFormatter); asked for while the view is made (not open yet), it takes the view's place.
         /// </summary>
         protected void OpenParameterGrid(IDmObject group, bool docked = true, bool openFloating = true)
         {
             if (group == null) throw new ArgumentNullException(nameof(group));
             IRegisterHandler handler = (BService.Instance as IRegisterService)?.RegisterHandler;
             if (handler == null) throw new InvalidOperationException("No frame to open the parameters of " + group.TextId + " in.");
-            var grid = new NaviParaGridAppli(group, SingedSimpleAppli.ParaGridNameFormatter) { Docked = docked, OpenFloating = openFloating };
+            bool beside = Array.Exists(handler.Registers, r => (object)r.Document == this);
+            var grid = beside ? new NaviParaGridAppli(group, SingedSimpleAppli.ParaGridNameFormatter) : new NaviParaGridAppli(group);
+            grid.Docked = docked;
+            grid.OpenFloating = openFloating;
             handler.Add(grid, group.Icon);
         }
 
