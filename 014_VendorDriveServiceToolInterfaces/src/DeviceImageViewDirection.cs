@@ -12,7 +12,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         /// name.
         /// </summary>
         Buttom,
-        // Further names the callers use; FRONT and e_frontView name the front view.
-        FRONT = Front, e_frontView = Front, UnknownView = Buttom + 1, left,
+        // Further names the callers use; FRONT and e_frontView name the front view, and so does UnknownView (the view the
+        // device help asks each device's picture in: as a value of its own, past Buttom, no device had an image for it).
+        FRONT = Front, e_frontView = Front, UnknownView = Front, left = Buttom + 1,
     }
 }

@@ -29,7 +29,8 @@ namespace Vendor.DriveServiceTool.DigitalScope
             table.ColumnCount = 2;
             table.AutoScroll = true;
             Mode_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            foreach (DsTriggerModes m in Enum.GetValues(typeof(DsTriggerModes))) Mode_comboBox.Items.Add(m);
+            // The scope's trigger modes, Auto to BothSymmetrical (not the further names of the enum, see UpdateFromTrigger).
+            for (DsTriggerModes m = DsTriggerModes.Auto; m <= DsTriggerModes.BothSymmetrical; m++) Mode_comboBox.Items.Add(m);
             TriggerBit_numeric.Minimum = 0;
             TriggerBit_numeric.Maximum = 31;
             BitTrigger_checkBox.Text = "Bit trigger";
@@ -77,7 +78,11 @@ namespace Vendor.DriveServiceTool.DigitalScope
             {
                 ISignal signal = trigger.Signal;
                 Signal_button.Text = signal == null ? "-" : signal.Name;
-                Mode_comboBox.SelectedItem = trigger.Mode;
+                DsTriggerModes mode = trigger.Mode;
+                // A trigger that takes the enum's further names (the cline drives': automatic, rising, ...) is offered every name.
+                if (!Mode_comboBox.Items.Contains(mode))
+                    foreach (DsTriggerModes m in Enum.GetValues(typeof(DsTriggerModes))) if (!Mode_comboBox.Items.Contains(m)) Mode_comboBox.Items.Add(m);
+                Mode_comboBox.SelectedItem = mode;
                 Level_textBox.Text = trigger.Level.ToString(CultureInfo.CurrentCulture);
                 PreTrigger_textBox.Text = trigger.PreTrigger.ToString(CultureInfo.CurrentCulture);
                 BitTrigger_checkBox.Enabled = TriggerBit_numeric.Enabled = trigger.CanBitTrigger;

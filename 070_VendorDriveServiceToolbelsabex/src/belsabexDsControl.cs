@@ -125,9 +125,9 @@ namespace Vendor.DriveServiceTool.belsabex
             ParameterChangesDetectionDisable();
             try
             {
-                // A manual trigger is sent only while the scope is waiting for a trigger, and is
-                // ignored otherwise.
-                if (State == DsScopeStates.ReadyToBeTriggered)
+                // A manual trigger is sent only while the scope is waiting for a trigger (the state
+                // the drive reports, WaitingForTrigger), and is ignored otherwise.
+                if (State == DsScopeStates.WaitingForTrigger)
                     paraControl.DirectAsDouble = 2;
             }
             finally

@@ -1,7 +1,7 @@
 // Stand-in for the grid component (C1.Win.C1FlexGrid), which no package registry serves:
 // a WinForms control that paints its rows and columns (with header row, styles and an outline
 // tree), scrolls (its scroll bars follow the rows and columns added and the columns' widths), selects, and edits a
-// cell in a text box (double click, F2 or typing).
+// cell in a text box (double click, F2 or typing); a cell of a bool column is a check box that a click ticks.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -109,6 +109,7 @@ namespace C1.Win.C1FlexGrid
                             case "Visible": c.Visible = bool.Parse(p.Value); break;
                             case "AllowEditing": c.AllowEditing = bool.Parse(p.Value); break;
                             case "Format": c.Format = p.Value; break;
+                            case "DataType": c.DataType = Type.GetType(p.Value); break;
                             case "TextAlign": c.TextAlign = (TextAlignEnum)Enum.Parse(typeof(TextAlignEnum), p.Value); break;
                         }
                     }
@@ -436,7 +437,8 @@ namespace C1.Win.C1FlexGrid
                     x += w;
                     if (editor != null && r == editRow && c == editCol) continue;
                     CellStyle style = StyleOf(r, c);
-                    string text = GetDataDisplay(r, c);
+                    bool check = cl.DataType == typeof(bool) && r >= Rows.Fixed;
+                    string text = check ? "" : GetDataDisplay(r, c);
                     Image image = null;
                     if (cl.ImageMap != null && this[r, c] != null && cl.ImageMap.Contains(this[r, c]))
                     {
@@ -459,6 +461,7 @@ namespace C1.Win.C1FlexGrid
                         style = args.Style; text = args.Text; image = args.Image;
                     }
                     PaintCell(g, rect, style, text, image);
+                    if (check) ControlPaint.DrawCheckBox(g, rect.X + (rect.Width - 13) / 2, rect.Y + (rect.Height - 13) / 2, 13, 13, Equals(this[r, c], true) ? ButtonState.Checked : ButtonState.Normal);
                     if (ShowErrors && GetCellErrorInfo != null && r >= Rows.Fixed)
                     {
                         GetErrorInfoEventArgs error = new GetErrorInfoEventArgs(r, c);
@@ -533,6 +536,7 @@ namespace C1.Win.C1FlexGrid
             {
                 if ((ModifierKeys & Keys.Shift) != 0 && row >= 0) Select(row, col, hit.Row, hit.Column);
                 else Select(hit.Row, hit.Column);
+                if (hit.Type == HitTestTypeEnum.Cell && Cols[hit.Column].DataType == typeof(bool)) ToggleCheck(hit.Row, hit.Column);
             }
             base.OnMouseDown(e);
         }
@@ -581,11 +585,23 @@ namespace C1.Win.C1FlexGrid
         /// <summary>The cell editor while a cell is edited, else null.</summary>
         public Control Editor { get { return editor; } }
 
-        /// <summary>Opens the text editor on a cell unless editing is off there or BeforeEdit cancels.</summary>
+        /// <summary>A click on a check box cell: its value turns to the other bool, as an edit (BeforeEdit may cancel, AfterEdit follows).</summary>
+        private void ToggleCheck(int r, int c)
+        {
+            if (!AllowEditing || !Rows[r].AllowEditing || !Cols[c].AllowEditing) return;
+            RowColEventArgs args = new RowColEventArgs(r, c);
+            BeforeEdit?.Invoke(this, args);
+            if (args.Cancel) return;
+            this[r, c] = !Equals(this[r, c], true);
+            Invalidate();
+            AfterEdit?.Invoke(this, new RowColEventArgs(r, c));
+        }
+
+        /// <summary>Opens the text editor on a cell unless editing is off there, it is a check box or BeforeEdit cancels.</summary>
         public bool StartEditing(int r, int c)
         {
             if (r < Rows.Fixed || r >= Rows.Count || c < Cols.Fixed || c >= Cols.Count) return false;
-            if (!AllowEditing || !Rows[r].AllowEditing || !Cols[c].AllowEditing) return false;
+            if (!AllowEditing || !Rows[r].AllowEditing || !Cols[c].AllowEditing || Cols[c].DataType == typeof(bool)) return false;
             RowColEventArgs args = new RowColEventArgs(r, c);
             BeforeEdit?.Invoke(this, args);
             if (args.Cancel) return false;

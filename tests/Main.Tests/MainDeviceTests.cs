@@ -52,18 +52,8 @@ namespace Main.Tests
         internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job, Func<Form, bool> answer = null, bool describeView = false, string addressSetting = "DeviceAddress")
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
-            // The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).
             string plugIn = PlugIn;
-            service.PlugInVisuSupport = false;
-            try
-            {
-                if (!service.PlugInManager.IsSupported(20001u))
-                    Assert.True(service.PlugInManager.Add(new APlugInDefinition(Path.Combine(plugIn, "DriveServiceTool.package.xml"))));
-            }
-            finally
-            {
-                service.PlugInVisuSupport = true;
-            }
+            AddPlugIn();
             var shown = new List<string>();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string address = Setting(addressSetting);
@@ -112,6 +102,22 @@ namespace Main.Tests
                     user.Stop();
                     if (Directory.Exists(root)) Directory.Delete(root, true);
                 }
+            }
+        }
+
+        /// <summary>The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).</summary>
+        internal static void AddPlugIn()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            service.PlugInVisuSupport = false;
+            try
+            {
+                if (!service.PlugInManager.IsSupported(20001u))
+                    Assert.True(service.PlugInManager.Add(new APlugInDefinition(Path.Combine(PlugIn, "DriveServiceTool.package.xml"))));
+            }
+            finally
+            {
+                service.PlugInVisuSupport = true;
             }
         }
 

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using Vendor.DriveServiceTool.Applications;
 using Vendor.DriveServiceTool.Controls;
 using Vendor.DriveServiceTool.Interfaces;
@@ -34,7 +38,7 @@ namespace Main.Tests
         }
 
         /// <summary>Answers the drive's password prompt for a user level with its password (parameters 90-93: the drive holds 0).</summary>
-        private static bool AnswerLevelPassword(Form dialog)
+        internal static bool AnswerLevelPassword(Form dialog)
         {
             if (dialog.GetType().Name != "DevicePasswordPrompt") return false;
             dialog.Controls.OfType<TextBox>().Single().Text = "0";
@@ -316,6 +320,104 @@ namespace Main.Tests
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void The_boot_loader_takes_the_adapter_ticked_active_and_searches_on_it()
+        {
+            string hex = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".hex");
+            File.WriteAllText(hex, ":00000001FF\r\n");
+            // The loader reads its message table beside the program that runs (en\<assembly>.loc), here the test host: the
+            // table that the build puts beside the tests is put there while the test runs.
+            string tables = Path.Combine(Application.StartupPath, "en"), table = Path.Combine(tables, "Vendor.DriveServiceTool.SO8HexLoader.BootP.loc");
+            bool ownTables = !Directory.Exists(tables), ownTable = !File.Exists(table);
+            if (ownTable)
+            {
+                Directory.CreateDirectory(tables);
+                File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainFileSystemTests).Assembly.CodeBase).LocalPath), "en", Path.GetFileName(table)), table);
+            }
+            bool loadClicked = false, loaderOpened = false, loaderClosed = false, ticked = false, searchEnabled = false;
+            string adapter = null, loaderAddress = null;
+            var searchLog = new List<string>();
+            try
+            {
+                device.WithDriveOnline((drive, standIn, shown) =>
+                {
+                    // A boot loader version above 0x01000000 (the drive's text 80): Load opens the SO8 boot loader.
+                    standIn.Set(80, 0, Encoding.ASCII.GetBytes("20000000\0"));
+                    // The drive's menu > Firmware loader, Load (a job from the level "end customer 2" on); the power note
+                    // taken, the hex file picked.
+                    Level(UserLevels.GlobalAdministrator);
+                    Menu("SpecDevicefirmwareLoaderToolStripMenuItem_Click", drive as IDmObject);
+                    Assert.True(loaderClosed, string.Join(", ", shown));
+                }, dialog =>
+                {
+                    if (AnswerLevelPassword(dialog)) return true;
+                    if (dialog is LoaderNote note)
+                    {
+                        if (loaderClosed) return false;
+                        if (!loadClicked) note.BeginInvoke((Action)((Button)note.Controls.Find("button_DoLoad", true).Single()).PerformClick);
+                        return loadClicked = true;
+                    }
+                    if (dialog.GetType().Name == "MessageBoxForm" && !loaderOpened)
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                        return true;
+                    }
+                    if (dialog.GetType().Name == "LF_BootPLoader")
+                    {
+                        if (!loaderOpened) dialog.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                // Settings: Ethernet; the user ticks the Active cell of an adapter that is up.
+                                MainUser.Field<RadioButton>(dialog, "rBETH").Checked = true;
+                                C1FlexGrid grid = MainUser.Field<C1FlexGrid>(dialog, "_c1FGAdapter");
+                                Func<Row> row = () => grid.Rows.Cast<Row>().Skip(1).First(r => Equals(r.UserData, OperationalStatus.Up) && r["Adapter"].ToString() != "0.0.0.0");
+                                adapter = row()["Adapter"].ToString();
+                                Action tick = () =>
+                                {
+                                    Rectangle cell = grid.GetCellRect(row().Index, grid.Cols["Activ"].Index);
+                                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid,
+                                        new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+                                };
+                                // Active from an earlier session (the loader keeps its address): the user unticks it first.
+                                if (Equals(row()["Activ"], true)) tick();
+                                tick();
+                                ticked = Equals(row()["Activ"], true);
+                                loaderAddress = string.Join(".", new[] { "tBIP1", "tBIP2", "tBIP3" }.Select(b => MainUser.Field<TextBox>(dialog, b).Text));
+                                Button search = MainUser.Field<Button>(dialog, "bSearch");
+                                searchEnabled = search.Enabled;
+                                // Search at a drive address beside the adapter's, where no drive is in boot mode: the Info log
+                                // (newest first) takes the search's messages.
+                                MainUser.Field<TextBox>(dialog, "tBIP4").Text = "250";
+                                C1FlexGrid log = MainUser.Field<C1FlexGrid>(dialog, "c1FG");
+                                int logged = log.Rows.Count;
+                                search.PerformClick();
+                                searchLog.AddRange(Enumerable.Range(1, log.Rows.Count - logged).Select(r => log.GetDataDisplay(r, log.Cols["Action"].Index)));
+                            }
+                            finally
+                            {
+                                loaderClosed = true;
+                                dialog.Close();
+                            }
+                        }));
+                        return loaderOpened = true;
+                    }
+                    return MainSettingTests.AnswerFileDialog(dialog, hex);
+                });
+                Assert.True(ticked);
+                Assert.Equal(string.Join(".", adapter.Split('.').Take(3)), loaderAddress);
+                Assert.True(searchEnabled);
+                Assert.Contains(searchLog, m => m.Contains(adapter));
+            }
+            finally
+            {
+                Level(before);
+                File.Delete(hex);
+                if (ownTable) File.Delete(table);
+                if (ownTables) Directory.Delete(tables);
             }
         }
     }

@@ -437,6 +437,49 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Hilfe_Device_help_lists_the_cultures_of_the_plug_ins_help_books_with_their_buttons()
+        {
+            // The plug-in's device help books: the program's own help book, in firmdata/Help/en and firmdata/Help/de.
+            MainDeviceTests.AddPlugIn();
+            string book = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainJobsTests).Assembly.CodeBase).LocalPath),
+                "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "added", "Help", "en");
+            var made = new List<string>();
+            foreach (IPlugInDefinition plugIn in BService.Instance.PlugInManager.GetPluginDefinitions(20001u, true, false))
+            {
+                string help = Path.Combine(plugIn.FirmDataFolder.FullName, "Help");
+                if (Directory.Exists(help)) continue;
+                made.Add(help);
+                foreach (string culture in new[] { "en", "de" })
+                    foreach (string file in Directory.GetFiles(book, "*", SearchOption.AllDirectories))
+                    {
+                        string copy = Path.Combine(help, culture, file.Substring(book.Length + 1));
+                        Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                        File.Copy(file, copy);
+                    }
+            }
+            try
+            {
+                string[] cultures = null;
+                int buttons = 0;
+                List<string> shown = MainUser.Click(MainUser.Item(form, "deviceHelpToolStripMenuItem"), f =>
+                {
+                    if (!(f is DeviceHelpSummaryDialog)) return false;
+                    cultures = ((ComboBox)f.Controls.Find("comboBox_Cultures", true).Single()).Items.Cast<object>().Select(c => c.ToString()).ToArray();
+                    buttons = f.Controls.Find("flowLayoutPanel1", true).Single().Controls.OfType<Button>().Count();
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+                Assert.Equal(new[] { "DeviceHelpSummaryDialog" }, shown.ToArray());
+                Assert.Equal(new[] { "de", "en" }.Select(c => new System.Globalization.CultureInfo(c).DisplayName).OrderBy(c => c), cultures.OrderBy(c => c));
+                Assert.True(buttons > 0);
+            }
+            finally
+            {
+                foreach (string help in made) Directory.Delete(help, true);
+            }
+        }
+
+        [Fact]
         public void A_first_start_creates_the_dialogs_of_the_plug_in_views_without_an_error()
         {
             // What the plug-in manager does on a first start (no dialog cache): a dialog manager filled from each view

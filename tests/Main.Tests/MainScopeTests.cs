@@ -29,7 +29,7 @@ namespace Main.Tests
         /// the scope window that the project tree opens: Start on its Control tab; the record read when the scope is ready
         /// opens in a plot container. The record files go to a folder of their own.
         /// </summary>
-        private void WithRecordPlotted(Action<PlotContainer, PlotAppli> job, Func<Form, bool> answer = null)
+        private void WithRecordPlotted(Action<PlotContainer, PlotAppli> job, Func<Form, bool> answer = null, Action<IDigitalScope> start = null)
         {
             var settings = form.settings;
             bool useDefault = settings.Dir_DocumentsScope_UseDefault;
@@ -52,7 +52,7 @@ namespace Main.Tests
                     scope.Trigger.Mode = DsTriggerModes.RisingEdge;
                     scope.Time.RecordingTime = 0.2;
 
-                    Start(scope);
+                    if (start == null) Start(scope); else start(scope);
                     PlotContainer plot = null;
                     for (int i = 0; i < 100 && plot == null; i++)
                     {
@@ -128,6 +128,46 @@ namespace Main.Tests
                 Sample_type peak = spectrum.Record.Channels.Single().Sample.OrderByDescending(s => s.Value).First();
                 Assert.InRange(peak.TimeStamp, 9.0, 11.0);
             });
+        }
+
+        [Fact]
+        public void The_drives_menu_opens_the_scope_whose_Trigger_button_triggers_the_record_it_waits_for()
+        {
+            ToolStripComboBox level = MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox");
+            int before = level.SelectedIndex;
+            try
+            {
+                WithRecordPlotted((plot, record) => Assert.Equal(200, record.Record.Channels.Single(c => c.Signal.Name == "Sine").Sample.Length),
+                    MainFileSystemTests.AnswerLevelPassword, scope =>
+                {
+                    // Level 5000, which the sine (-1000 to 1000) never reaches: after Start the scope waits for its trigger.
+                    scope.Trigger.Level = 5000;
+                    // The drive's menu > Digital scope (once the window has made the drive its active device; a job from the
+                    // level "local administrator" on, whose password the drive asks), Start on the Control tab.
+                    for (int i = 0; i < 100 && BService.Instance.Project.ActualDevice == null; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    level.SelectedIndex = (int)UserLevels.LocalAdministrator;
+                    Assert.Empty(MainUser.Click(MainUser.Item(form, "digitalScopeToolStripMenuItem")));
+                    ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
+                    ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
+                    MainUser.Field<Button>(control, "Start_button").PerformClick();
+                    for (int i = 0; i < 100 && scope.Control.State != DsScopeStates.WaitingForTrigger; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    Assert.Equal(DsScopeStates.WaitingForTrigger, scope.Control.State);
+                    // Trigger: the record is triggered, read and plotted.
+                    MainUser.Field<Button>(control, "Trigger_button").PerformClick();
+                });
+            }
+            finally
+            {
+                level.SelectedIndex = before;
+            }
         }
 
         [Fact]
