@@ -323,6 +323,10 @@ namespace Main.Tests
             }
         }
 
+        /// <summary>
+        /// The SO8 boot loader lists the PC's Ethernet adapters: the test needs one that is up with an IPv4 address (in a
+        /// network namespace of its own: a veth pair, and /sys mounted there, where Mono reads an adapter's state).
+        /// </summary>
         [Fact]
         public void The_boot_loader_takes_the_adapter_ticked_active_and_searches_on_it()
         {
