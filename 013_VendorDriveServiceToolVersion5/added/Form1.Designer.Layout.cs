@@ -1492,8 +1492,9 @@ namespace Vendor.DriveServiceTool.Version5
             this.thawProjectMenuItem.Click += this.thawProjectMenuItem_Click;
             this.ActualDeviceMain_toolStripMenuItem.DropDownOpening += this.ActualDeviceMain_toolStripMenuItem_DropDownOpening;
             this.workToolStripMenuItem.Click += this.workToolStripMenuItem_Click;
-            this._ActAxis_SettingFromFile.Click += this.LoadAxisData_toolStripButton_Click;
-            this._ActAxis_SettingToFile.Click += this.SaveAxisData_toolStripButton_Click;
+            // The bodies of these handlers save the axis to a file (LoadAxisData_) and load a file into it (SaveAxisData_).
+            this._ActAxis_SettingFromFile.Click += this.SaveAxisData_toolStripButton_Click;
+            this._ActAxis_SettingToFile.Click += this.LoadAxisData_toolStripButton_Click;
             this._ActAxis_Reset.Click += this.AxisReset_toolStripButton_Click;
             this.Save_toolStripMenuItem28.Click += this.DeviceSave_toolStripButton_Click;
             this.DeviceToFile_toolStripMenuItem29.Click += this.DeviceToFile_toolStripButton_Click;
@@ -1581,8 +1582,8 @@ namespace Vendor.DriveServiceTool.Version5
             this.toolStripButton_LoadArchive.Click += this.toolStripButton_LoadArchive_Click;
             this.toolStripButton_Build_FoE_Archive.Click += this.toolStripButton_Build_FoE_Archive_Click;
             this.DeviceScope_toolStripButton.Click += this.DeviceScope_toolStripButton_Click;
-            this.LoadAxisData_toolStripButton.Click += this.LoadAxisData_toolStripButton_Click;
-            this.SaveAxisData_toolStripButton.Click += this.SaveAxisData_toolStripButton_Click;
+            this.LoadAxisData_toolStripButton.Click += this.SaveAxisData_toolStripButton_Click;
+            this.SaveAxisData_toolStripButton.Click += this.LoadAxisData_toolStripButton_Click;
             this.NaviBack_toolStripButton.Click += this.NaviBack_toolStripButton_Click;
             this.NaviForward_toolStripButton.Click += this.NaviForward_toolStripButton_Click;
             this.NaviUp_toolStripButton.Click += this.NaviUp_toolStripButton_Click;

@@ -393,10 +393,11 @@ namespace Vendor.DriveServiceTool.Version5
                                         // Interface type, family name, port and address are all
                                         // read here because the communication node and the device
                                         // are removed below and cannot be queried afterwards.
-                                        InterfaceType interfacetype = com.InterfaceHardware;
-
                                         // Parent = Project (ggf. CommunicationManager) = IParaCommunication = IParaDevice
                                         IComManager comman = ((com as IDmObject).SearchBackward(typeof(IComManager)) as IComManager);
+                                        // The manager's interface type, as the factory's managers name it (the channel
+                                        // names its own TCP or USBSIO, which no manager gives: none was found).
+                                        InterfaceType interfacetype = comman.InterfaceHardware;
                                         string devfamilyname = comman.SupportedDeviceFamilyName;
 
                                         string oldPort = comman.TextId;

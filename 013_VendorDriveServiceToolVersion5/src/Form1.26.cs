@@ -378,7 +378,8 @@ namespace Vendor.DriveServiceTool.Version5
                 // null application is passed on.
                 if (ActualAxis != null)
                 {
-                    appli = new ParaApplications.DeviceAppli(ActualAxis);
+                    // The device application is a device's (it closes itself for an axis): the axis's device.
+                    appli = new ParaApplications.DeviceAppli(ActualAxis.Device);
                     image = ActualAxis.Icon;
                 }
                 else if (ActualDevice != null)

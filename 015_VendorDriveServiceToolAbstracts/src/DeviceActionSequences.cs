@@ -74,8 +74,14 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             if (device == null) throw new System.ArgumentNullException("device");
             device.BeginReset();
-            if (!device.EndReset())
-                throw new System.Exception("Reset of the device setting failed");
+            // EndReset is false while the drive is busy: it is asked again each second, up to 30 s, as the batch reset does.
+            System.DateTime end = System.DateTime.Now.AddSeconds(30);
+            while (!device.EndReset())
+            {
+                if (System.DateTime.Now > end)
+                    throw new System.Exception("Reset of the device setting failed");
+                BService.Instance.Sleep(1000);
+            }
         }
 
         /// <summary>Resets the parameter sets of one axis of the device to their defaults.</summary>

@@ -35,6 +35,8 @@ namespace BelsabexDevice
         private readonly TcpListener listener;
         private readonly UdpClient udp;
         private readonly Dictionary<ulong, byte[]> values = new Dictionary<ulong, byte[]>();
+        /// <summary>The values held before the first write of each: the defaults that a reset (1 written to 11[2], 20[2]) brings back.</summary>
+        private readonly Dictionary<ulong, byte[]> defaults = new Dictionary<ulong, byte[]>();
         private volatile bool running = true;
 
         public BelsabexDeviceStandIn(IPAddress address, int tcpPort, int udpPort, uint deviceTypeID, string deviceName = "belsabex stand-in", string swVersion = "1.0")
@@ -64,6 +66,8 @@ namespace BelsabexDevice
             {
                 paras.DescriptionInterface = false;
                 paras.Describe(20, "PARA_SetCmd", StandInParameters.Int32, 9);
+                // the axis a set command is for (an axis's setting loaded into it selects the axis here)
+                paras.Describe(28, "PARA_SetCmdAxis", StandInParameters.Int32, 1);
                 paras.Describe(30, "PARA_CurrentSaveGroup", StandInParameters.Int32, 1);
             }
             // The belsabex servo drives' hardware CPLD id (54) and boot loader version (80), both texts; their hardware print id
@@ -316,11 +320,14 @@ namespace BelsabexDevice
                 {
                     byte[] element = new byte[d.SizeOf((uint)sub)];
                     Array.Copy(value, i, element, 0, Math.Min(element.Length, value.Length - i));
+                    lock (values) if (!defaults.ContainsKey(Key(id, (uint)sub))) defaults[Key(id, (uint)sub)] = Get(id, (uint)sub);
                     Set(id, (uint)sub, element);
                     scope.Written(id, (uint)sub);
                     if ((id == 11 || id == 20) && d.DataType == StandInParameters.Int32 && sub != 4) Set(id, (uint)sub, new byte[4]);
                 }
                 if (value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1) FaultReset(id);
+                if ((id == 11 || id == 20) && subId == 2 && value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1)
+                    lock (values) foreach (var d0 in defaults) if (d0.Key != Key(id, 2)) { if (d0.Value == null) values.Remove(d0.Key); else values[d0.Key] = d0.Value; }
                 rep.Write(0);
             }
             else

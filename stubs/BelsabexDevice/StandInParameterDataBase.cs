@@ -56,6 +56,8 @@ namespace BelsabexDevice
         /// </summary>
         private static bool IsAxisParameter(uint id) { return id >= 2000 && id < 4000 && id != 2380 || id >= 0x6000 && id < 0x7000; }
         private const uint FirstAxisParameter = 32 | 64;
+        /// <summary>The attribute bit by which the kernel counts a parameter to the drive's setting (data set member): one in a save group.</summary>
+        private const uint DataSetMember = 16;
         /// <summary>Sub parameter attributes: shown in binary with the names of its bits, shown as a value list.</summary>
         private const uint ShowBinary = 1u << 4, ShowValueList = 1u << 6;
 
@@ -146,7 +148,7 @@ namespace BelsabexDevice
             }
             w.WriteStartElement("TBx_Parameter");
             Elements(w, "Id", d.Id, "SubCount", d.Count, "Name", d.Name, "ReadLevel", 0, "WriteLevel", 0, "Introduction", d.Name,
-                "DetailedDescription", "", "Attributes", IsAxisParameter(d.Id) ? FirstAxisParameter : 0, "ServiceAttributes", 0, "GroupId", d.Group, "SaveGroups", d.SaveGroups,
+                "DetailedDescription", "", "Attributes", (IsAxisParameter(d.Id) ? FirstAxisParameter : 0) | (d.SaveGroups != 0 ? DataSetMember : 0), "ServiceAttributes", 0, "GroupId", d.Group, "SaveGroups", d.SaveGroups,
                 "IsComplex", d.SubTypes != null ? "true" : "false", "IsInteractive", "false", "Stream", stream);
             // one description for all sub ids, or one a sub id for a parameter of entries of several types
             for (uint sub = 0; sub < (d.SubTypes != null ? d.Count : 1); sub++)

@@ -47,9 +47,9 @@ namespace Main.Tests
         /// at the drive's address in the "Add device" dialog, no password for the drive's user level. Any other window (an
         /// error shown) that the job does not answer itself (answer gives true) is noted in the list handed to the job and closed.
         /// With describeView the drive describes the parameters of its type's view file, as it does started with the file; the
-        /// drive listens at the address of the setting named.
+        /// drive listens at the address of the setting named (at the port given, else at TcpPort).
         /// </summary>
-        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job, Func<Form, bool> answer = null, bool describeView = false, string addressSetting = "DeviceAddress")
+        internal void WithDriveOnline(Action<IParaDevice, BelsabexDeviceStandIn, List<string>> job, Func<Form, bool> answer = null, bool describeView = false, string addressSetting = "DeviceAddress", int port = 0)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             // The kernels as the program loads them, from the plug-in that its build ships beside it (its views are not tested here).
@@ -67,7 +67,7 @@ namespace Main.Tests
             var shown = new List<string>();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string address = Setting(addressSetting);
-            int port = int.Parse(Setting("TcpPort"));
+            if (port == 0) port = int.Parse(Setting("TcpPort"));
             using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), 20001u, "Axis 1"))
             using (Timer user = new Timer { Interval = 100 })
             {
@@ -219,7 +219,7 @@ namespace Main.Tests
         /// leaves them to it while the job runs, and cancels those before and after it, e.g. the drive's password prompt
         /// that closing the project may show).
         /// </summary>
-        private void WithDriveAdded(Action<IParaDevice, BelsabexDeviceStandIn> job, string addressSetting = "DeviceAddress")
+        private void WithDriveAdded(Action<IParaDevice, BelsabexDeviceStandIn> job, string addressSetting = "DeviceAddress", int port = 0)
         {
             bool added = false;
             WithDriveOnline((device, drive, shown) =>
@@ -227,7 +227,7 @@ namespace Main.Tests
                 added = true;
                 try { job(device, drive); }
                 finally { added = false; }
-            }, f => added, addressSetting: addressSetting);
+            }, f => added, addressSetting: addressSetting, port: port);
         }
 
         /// <summary>Selects the object's node in the project tree, as a click on it does (the tree takes a new device in while the window's timer runs).</summary>
@@ -336,6 +336,31 @@ namespace Main.Tests
                     if (Directory.Exists(root)) Directory.Delete(root, true);
                 }
             }
+        }
+
+        [Fact]
+        public void Reset_device_parameter_cache_reads_the_drive_again_into_the_tree()
+        {
+            // The drive at the kernels' own TCP port (2317), where the reset opens its address again.
+            WithDriveAdded((device, drive) =>
+            {
+                ServiceEnv service = (ServiceEnv)BService.Instance;
+                // The drive's menu (a right click on its node) > Specials > Reset device parameter cache.
+                Select(device as IDmObject);
+                DmTreeView tree = (DmTreeView)Member("dmTreeView_Project");
+                tree.ContextMenuStrip.Show(tree, System.Drawing.Point.Empty);
+                List<string> shown = MainUser.Click(MainUser.Item(form, "ResetDeviceParaCache_toolStripMenuItem"));
+                tree.ContextMenuStrip.Close();
+                Assert.Empty(shown.Where(w => w != "DevicePasswordPrompt"));
+                // A new drive read from the device stands at its address, online, with its view groups, in the tree.
+                IParaDevice again = service.Project.Devices.Single();
+                Assert.NotSame(device, again);
+                Assert.True(again.Online);
+                Assert.Equal(Setting("OnlineAgainAddress"), ((IDmObject)again).Parent.TextId);
+                Assert.Equal(device.SetCount, again.SetCount);
+                Assert.NotNull(again[0].Parameter(1));
+                Select(again as IDmObject);
+            }, "OnlineAgainAddress", 2317);
         }
     }
 }

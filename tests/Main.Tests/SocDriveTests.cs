@@ -45,14 +45,16 @@ namespace Main.Tests
                     Assert.True(BService.Instance.PlugInManager.Add(plugIn));
         }
 
-        /// <summary>A user closing each dialog that opens (an error shown, noted with its texts).</summary>
-        public static Timer CloseModalForms(List<string> shown)
+        /// <summary>A user closing each dialog that opens (an error shown, noted with its texts) that answer (once a dialog) does not take.</summary>
+        public static Timer CloseModalForms(List<string> shown, Func<Form, bool> answer = null)
         {
             Timer user = new Timer { Interval = 100 };
+            var answered = new HashSet<Form>();
             user.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Form_SelectNetwork) && !(f is Assi) && !(f is Form_AddDeviceOffline)).ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is Form_SelectNetwork) && !(f is Assi) && !(f is Form_AddDeviceOffline) && !answered.Contains(f)).ToArray())
                 {
+                    if (answer != null && answer(f)) { answered.Add(f); continue; }
                     shown.Add(f.GetType().Name + ": " + string.Join(" | ", ParaView.ChildControls(f).Select(c => c.Text).Where(t => t != "")));
                     f.DialogResult = DialogResult.Cancel;
                 }
@@ -113,14 +115,14 @@ namespace Main.Tests
         /// Starts the drive stand-in (as the device type given), adds it online to a new project and runs the job on its
         /// device (the view set of its parameter view file), the dialogs that open closed (and noted in shown) as the user would.
         /// </summary>
-        private void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job, uint typeId = TypeId, string viewSet = "ServoOne CM")
+        private void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job, uint typeId = TypeId, string viewSet = "ServoOne CM", Func<Form, bool> answer = null)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string address = Setting("DeviceAddress");
             int port = int.Parse(Setting("TcpPort"));
             using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), typeId, "SOCM-1.xx06"))
-            using (Timer user = SocFormFixture.CloseModalForms(shown))
+            using (Timer user = SocFormFixture.CloseModalForms(shown, answer))
             {
                 StandInSocViews.Describe(drive);
                 IComManager manager = service.DeviceManager.Factory_TCPComMan.First(m => m.SupportedDeviceFamilyName == "ServoOne");
@@ -399,6 +401,42 @@ namespace Main.Tests
                 foreach (string text in new[] { "SOCM-1.xx06 (First axis)", "Error 5-1", "Overcurrent in the power stage", "Check the motor cable" })
                     Assert.Contains(" " + text + " |", shown[0]);
             });
+        }
+
+        [Fact]
+        public void Actual_axis_Setting_to_file_saves_the_axis_setting_and_Setting_from_file_loads_it_back()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".DmAxDataSet");
+            try
+            {
+                OnTheDrive((drive, device, views) =>
+                {
+                    byte[] limit = drive.Get(3051, 1);
+                    // The main menu's actual device > Actual axis > Setting to file, the file named in the Save dialog.
+                    MainUser.Click(MainUser.Item(form, "_ActAxis_SettingToFile"), f => true);
+                    Assert.True(File.Exists(file), string.Join("\n", shown));
+                    // The drive's value changes; Setting from file, the file picked, loads the file's value into the axis.
+                    drive.Set(3051, 1, BitConverter.GetBytes(BitConverter.ToInt32(limit, 0) + 1));
+                    MainUser.Click(MainUser.Item(form, "_ActAxis_SettingFromFile"), f => true);
+                    Assert.Equal(limit, drive.Get(3051, 1));
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                }, answer: f =>
+                {
+                    // The save or copy window shows what it did: the user closes it.
+                    if (f is Vendor.DriveServiceTool.Tools.SaveAxisDataToFile || f is Vendor.DriveServiceTool.Tools.CopyAxisDataFromFile)
+                    {
+                        f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK));
+                        return true;
+                    }
+                    // An Open dialog before the file is written is cancelled (its Open would show an error box inside the click).
+                    if (!File.Exists(file) && MainDeviceTests.AllControls(f).OfType<Button>().Any(b => b.Text == "Open")) return false;
+                    return MainSettingTests.AnswerFileDialog(f, file);
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
