@@ -401,7 +401,8 @@ namespace Vendor.DriveServiceTool.Version5
                                         string devfamilyname = comman.SupportedDeviceFamilyName;
 
                                         string oldPort = comman.TextId;
-                                        string oldAdress = com.TextId;
+                                        // A channel without a text id (the cline channel) has its bus address as its id.
+                                        string oldAdress = com.TextId ?? (com as IDmObject).Id.ToString();
 
                                         // COMMUNICATION
                                         (com as IACom).Remove();
