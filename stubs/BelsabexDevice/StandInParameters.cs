@@ -11,7 +11,7 @@
 // described parameter holds elements of a fixed size: reads give its values (the default, 0, where none
 // was written), writes are split into its elements. An id the device was asked to describe and does not
 // know becomes a plain UInt32 parameter. The smart-energy drives also answer the older interface that
-// their kernel scans: 15 (by index, as 20[0]), 17 (group names, as 22), 18 (save group names, as 48) and
+// their kernel scans (their 48 is a parameter): 15 (by index, as 20[0]), 17 (group names, as 22), 18 (save group names, as 48) and
 // 56 (56[0] an id, 56[1] a sub id select the sub parameter whose description 56 reads: ids, name, unit,
 // introduction, data type, options, value text, limits and default). On the smart-energy and wind-energy
 // drives 21 read as one value is the loader state (LoaderState).
@@ -51,6 +51,8 @@ namespace BelsabexDevice
             public bool Binary;
             /// <summary>Of a parameter of entries (SubTypes), each sub id's introduction (the name where null).</summary>
             public string[] Introductions;
+            /// <summary>Of a Float parameter, each sub id's maximum in turn (its minimum then 0); null: the type's whole range.</summary>
+            public float[] Max;
 
             public int ElementSize { get { return DataType == String ? StringSize : 4; } }
 
@@ -98,7 +100,7 @@ namespace BelsabexDevice
         public bool Interface(uint id, int readCount = 0)
         {
             if (OlderInterface && (id == 15 || id == 17 || id == 18 || id == 56)) return true;
-            return DescriptionInterface && IsInterface(id) && !(LoaderState && id == 21 && readCount == 1);
+            return DescriptionInterface && IsInterface(id) && !(LoaderState && id == 21 && readCount == 1) && !(OlderInterface && id == 48);
         }
 
         /// <summary>Writes a selection (20[1], 21[0], 21[1]).</summary>
@@ -165,7 +167,7 @@ namespace BelsabexDevice
                 bw.Write(d.DataType);
                 bw.Write(1u);       // options: process suitable
                 WriteString(bw, "", TextSize);
-                WriteLimits(bw, d);
+                WriteLimits(bw, d, selectedOlderSubId);
             }
             else
             {
@@ -183,15 +185,16 @@ namespace BelsabexDevice
                 bw.Write(0f);
                 bw.Write(0f);
                 WriteString(bw, "", TextSize);
-                WriteLimits(bw, d);
+                WriteLimits(bw, d, selectedSubId);
             }
             return ms.ToArray();
         }
 
         /// <summary>Minimum, maximum and default of a sub parameter (for a text: 0, its size, 0).</summary>
-        private static void WriteLimits(BinaryWriter bw, Description d)
+        private static void WriteLimits(BinaryWriter bw, Description d, uint sub)
         {
-            if (d.DataType == Int32) { bw.Write(int.MinValue); bw.Write(int.MaxValue); bw.Write(0); }
+            if (d.DataType == Float && d.Max != null) { bw.Write(0f); bw.Write(d.Max[sub % d.Max.Length]); bw.Write(0f); }
+            else if (d.DataType == Int32) { bw.Write(int.MinValue); bw.Write(int.MaxValue); bw.Write(0); }
             else if (d.DataType == UInt32) { bw.Write(0u); bw.Write(uint.MaxValue); bw.Write(0u); }
             else if (d.DataType == Float) { bw.Write(float.MinValue); bw.Write(float.MaxValue); bw.Write(0f); }
             else { bw.Write(0u); bw.Write((uint)d.StringSize); bw.Write(0u); }

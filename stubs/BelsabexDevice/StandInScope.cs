@@ -76,6 +76,7 @@ namespace BelsabexDevice
             for (uint id = 1604; id <= 1607; id++) paras.Describe(id, strings[id - 1603], StandInParameters.String, SignalSlots, 1);
             paras.Describe(1608, "NumScopeVals", StandInParameters.UInt32, 1, 1);
             paras.Describe(1609, "Time", StandInParameters.Float, 3, 1);
+            paras.Find(1609).Max = new[] { 1000f, 4096000f, 4096f };   // sampling every 1 s at most, 4096 samples
             paras.Describe(1610, "ChannelWhat", StandInParameters.Int32, Channels, 1);
             paras.Describe(1611, "ChannelId", StandInParameters.Int32, Channels, 1);
             paras.Describe(1612, "State", StandInParameters.Int32, 1, 1);

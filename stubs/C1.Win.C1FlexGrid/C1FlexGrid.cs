@@ -279,7 +279,7 @@ namespace C1.Win.C1FlexGrid
         {
             if (row < Rows.Fixed) return;
             if (row < TopRow) TopRow = row;
-            else if (row > BottomRow) TopRow = TopRow + (row - BottomRow);
+            else while (row > BottomRow) TopRow = TopRow + 1;   // rows under collapsed nodes take no room
         }
         /// <summary>Row.Shown of each row, in one pass over the rows (not a look back from each).</summary>
         internal bool[] ShownRows()

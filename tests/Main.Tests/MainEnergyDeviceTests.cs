@@ -259,6 +259,39 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_error_history_of_the_smart_energy_drive_lists_its_errors_with_no_warning()
+        {
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                // The newest entry of the drive's error history: error 3 at location 1, not acknowledged and still active (48[3] bit 1).
+                drive.Set(32, 0, BitConverter.GetBytes(3u));
+                drive.Set(33, 0, BitConverter.GetBytes(1u));
+                drive.Set(34, 0, BitConverter.GetBytes(1700000000u));
+                drive.Set(995, 0, BitConverter.GetBytes(1u));
+                drive.Set(48, 3, BitConverter.GetBytes(2u));
+                OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
+                {
+                    Dialogs(device, "ALVERO.ZalleZa");
+                    // the view's own warnings (the drive's power stage name, 1008, is another matter)
+                    var warnings = new List<string>();
+                    MessageCollectionAddHandler noted = m => { if (m.Type == MessageSewerage.Warning && (m.Position ?? "").Contains("ErrorHistory")) warnings.Add(m.Description); };
+                    BService.Instance.MessageCollection.MessageAdded += noted;
+                    try
+                    {
+                        DoubleClick((IDmObject)ViewGroups(device).Single(g => ((IDmObject)g).TextId == "ErrorHistory"), opened =>
+                        {
+                            var grid = opened.OfType<Control>().SelectMany(AllControls).OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+                            for (int i = 0; i < 60 && Convert.ToString(grid.Rows[1][2]) != "3"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                            Assert.Equal(new[] { "3", "1" }, new[] { grid.Rows[1][2], grid.Rows[1][3] }.Select(Convert.ToString));
+                        });
+                    }
+                    finally { BService.Instance.MessageCollection.MessageAdded -= noted; }
+                    Assert.True(shown.Count == 0 && warnings.Count == 0, string.Join("\n", shown.Concat(warnings)));
+                });
+            }
+        }
+
+        [Fact]
         public void A_saved_project_with_the_smart_energy_drive_goes_online_again_with_no_device_change_reported()
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
