@@ -51,7 +51,8 @@ namespace BelsabexDevice
             public bool Binary;
             /// <summary>Of a parameter of entries (SubTypes), each sub id's introduction (the name where null).</summary>
             public string[] Introductions;
-            /// <summary>Of a Float parameter, each sub id's maximum in turn (its minimum then 0); null: the type's whole range.</summary>
+            /// <summary>Of a Float parameter, each sub id's maximum in turn (its minimum then 0) as the older interface describes it
+            /// a sub id at a time (the description interface describes all sub ids as one: the type's whole range); null: that range.</summary>
             public float[] Max;
 
             public int ElementSize { get { return DataType == String ? StringSize : 4; } }
@@ -185,15 +186,15 @@ namespace BelsabexDevice
                 bw.Write(0f);
                 bw.Write(0f);
                 WriteString(bw, "", TextSize);
-                WriteLimits(bw, d, selectedSubId);
+                WriteLimits(bw, d);
             }
             return ms.ToArray();
         }
 
         /// <summary>Minimum, maximum and default of a sub parameter (for a text: 0, its size, 0).</summary>
-        private static void WriteLimits(BinaryWriter bw, Description d, uint sub)
+        private static void WriteLimits(BinaryWriter bw, Description d, uint? sub = null)
         {
-            if (d.DataType == Float && d.Max != null) { bw.Write(0f); bw.Write(d.Max[sub % d.Max.Length]); bw.Write(0f); }
+            if (d.DataType == Float && d.Max != null && sub != null) { bw.Write(0f); bw.Write(d.Max[sub.Value % d.Max.Length]); bw.Write(0f); }
             else if (d.DataType == Int32) { bw.Write(int.MinValue); bw.Write(int.MaxValue); bw.Write(0); }
             else if (d.DataType == UInt32) { bw.Write(0u); bw.Write(uint.MaxValue); bw.Write(0u); }
             else if (d.DataType == Float) { bw.Write(float.MinValue); bw.Write(float.MaxValue); bw.Write(0f); }
