@@ -1417,7 +1417,8 @@ namespace LorbeRex
             this.Applybutton.Click += this.Applybutton_Click;
             this.ParameterstabPage.Leave += this.ParameterstabPage_Leave;
             this.AgreementcheckBox.CheckedChanged += this.AgreementcheckBox_CheckedChanged;
-            this.programToolStripMenuItem.Click += this.programToolStripMenuItem_Click;
+            this.UL_programToolStripMenuItem.Click += this.programToolStripMenuItem_Click;
+            this.programToolStripMenuItem.Click += this.programToolStripMenuItem_Click_1;
             this.E_ExportReportOpen.Click += this.E_ExportReportOpen_Click;
             this.P_PMTReportOpen.Click += this.P_PMTReportOpen_Click;
             this.ParametersdataGridView.PreviewKeyDown += this.ParametersdataGridView_PreviewKeyDown;

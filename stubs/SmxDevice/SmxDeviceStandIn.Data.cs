@@ -4,8 +4,9 @@
 // the value each parameter's Default gives), served block by block to DL_REQDATABLOCK_CFG and taken
 // back block by block from the uploads (Upload_Sequence of the protocol tables: the Initialize
 // command picks what is written, the Finilize command stores it); its PMT CRC table and offset table
-// the same way; and its process image (FL_PROZESSDATA, read in chunks): the speed monitors (SLS) of
-// the description, enabled when configured and on while the moving speed stays under their limit.
+// the same way; its SMF matrix, served block by block to the SMF requests; and its process image
+// (FL_PROZESSDATA, read in chunks): the speed monitors (SLS) of the description, enabled when
+// configured and on while the moving speed stays under their limit.
 using System;
 using System.IO;
 using System.Xml;
@@ -19,6 +20,7 @@ namespace SmxDevice
         private const int UploadBlock = 26;     // data bytes of one upload frame
         private const int DownloadBlock = 16;   // MAX_DOWNLOADDATA.Compact
         private const int ProcessImageLength = 220;
+        private const int SmfHeader = 208;
 
         public uint SerialNumber { get; set; }
         public ushort UploadCount { get; private set; }
@@ -26,6 +28,12 @@ namespace SmxDevice
         public byte[] CrcTable { get; set; }
         public byte[] OffsetTable { get; set; }
         public byte[] OriginalConfiguration { get; private set; }
+        /// <summary>
+        /// Its SMF matrix as the controller sends it: a 208-byte head (ID, memory mark, CRC_Frame,
+        /// class ID, General_flags, CRC of the cells, Anzahl_X at 16, Anzahl_Y at 18), then the
+        /// Anzahl_X * Anzahl_Y cells row by row; at start none is loaded (0 x 0).
+        /// </summary>
+        public byte[] Smf { get; set; }
 
         private XmlDocument description;
         private byte[] pending;
@@ -47,6 +55,7 @@ namespace SmxDevice
             }
             CrcTable = new byte[DynEnums.ValueOf("Device_PMT_CRC_Len.Compact", null)];
             OffsetTable = new byte[DynEnums.ValueOf("Device_PMT_OFFSET_Len.Compact", null)];
+            Smf = new byte[SmfHeader];
         }
 
         private static int Field(XmlElement e, string name, int def)
@@ -107,6 +116,22 @@ namespace SmxDevice
                 BitConverter.GetBytes(SerialNumber).CopyTo(reply, 20);
                 reply[24] = 4;                                    // firmware 4.9.0.0
                 reply[25] = 9;
+            }
+            else if (Is(cmd, "DL_REQDATABLOCK_CFG") && frame[5] >= 3 && frame[5] <= 5)
+            {
+                // the SMF transfer, its type in the first data byte: 3 opens it, 4 asks a block
+                // (answered with the SMF mark 4 and the matrix from the offset, as far as the reply
+                // holds: the first block carries the matrix size), 5 its CRC
+                lastBlockCommand = cmd;
+                int offset = BitConverter.ToUInt16(frame, 9);
+                if (frame[5] == 4)
+                {
+                    reply[11] = 4;
+                    if (offset < Smf.Length)
+                        Array.Copy(Smf, offset, reply, 12, Math.Min(ReplyLength - 12, Smf.Length - offset));
+                }
+                else if (frame[5] == 5)
+                    Array.Copy(Smf, 4, reply, 12, 4);                // CRC_Frame of the matrix
             }
             else if (Is(cmd, "DL_REQDATABLOCK_CFG") || Is(cmd, "DS_DNLDATABLOCK_CRC") || Is(cmd, "DS_DNLDATABLOCK_OFFSET") || Is(cmd, "DS_DNLDATABLOCK_TEST_OFFSET"))
             {

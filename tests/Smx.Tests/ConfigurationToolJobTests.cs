@@ -345,6 +345,31 @@ namespace Smx.Tests
         }
 
         [Fact]
+        public void Read_SmfMatrix_SavesTheControllersMatrix()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                // a 3 x 2 matrix: its head (Anzahl_X at 16, Anzahl_Y at 18), then the cells row by row
+                device.Smf = new byte[208 + 6];
+                device.Smf[16] = 3;
+                device.Smf[18] = 2;
+                for (int i = 0; i < 6; i++)
+                    device.Smf[208 + i] = (byte)(10 + i);
+                string project = MakeProject(device), read = Path.Combine(Path.GetDirectoryName(project), "read.SMF");
+                RunTool(form =>
+                {
+                    Connect(form, device.SerialNumber.ToString());
+                    // a read that never ends is given up
+                    System.Threading.Timer abort = new System.Threading.Timer(_ => form.ConnectClass.Transmit_State = DynEnums.ValueOf("Transmit_State.Abort", null), null, 20000, -1);
+                    filePaths.Enqueue(read);
+                    ClickIn(form, "readToolStripMenuItem", "DL_sMFMatrixToolStripMenuItem");
+                    abort.Dispose();
+                    Assert.Equal(device.Smf, File.ReadAllBytes(read));
+                }, project);
+            }
+        }
+
+        [Fact]
         public void Connect_RefusesAWrongPassword_AndConnectsWithTheControllersSerial()
         {
             using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
