@@ -178,12 +178,12 @@ namespace Smx.Tests
 
         // The project: the stand-in's image with the first speed monitor's limit set to 1000, its
         // original, a CRC table and the parameter export naming the parameters offered.
-        private static string MakeProject(SmxDeviceStandIn device)
+        private static string MakeProject(SmxDeviceStandIn device, string description = "")
         {
             byte[] cfg = new byte[500 + device.Configuration.Length];
             device.Configuration.CopyTo(cfg, 500);
             BitConverter.GetBytes((short)1000).CopyTo(cfg, 1306);
-            StringBuilder pex = new StringBuilder("<PEX VendorID=\"0\">");
+            StringBuilder pex = new StringBuilder("<PEX VendorID=\"0\">" + description);
             foreach (string id in new[] { "Supervision(Axis=\"0\")/SLS(Id=\"0\")/SpeedMax", "Supervision(Axis=\"0\")/SLS(Id=\"0\")/AccMax", "AchsBG(Id=\"0\")/Axis(Id=\"0\")/MaxSpeed", "AchsBG(Id=\"0\")/Axis(Id=\"0\")/Sensor(Id=\"0\")/Resolution", "Timer(Axis=\"0\")/T1" })
                 pex.Append("<Parameter><PMT_ID>&lt;PMT/" + id.Replace("\"", "&quot;") + "&gt;</PMT_ID></Parameter>");
             pex.Append("</PEX>");
@@ -319,6 +319,40 @@ namespace Smx.Tests
                     Assert.Equal(new[] { "HTML", "Excel" }, types.Items.Cast<string>());
                     Assert.Equal("HTML", types.SelectedItem);
                 }, MakeProject(device));
+            }
+        }
+
+        /// <summary>Asserts that control shows within the visible area of page, on it and not hidden.</summary>
+        private static void AssertShown(Control control, TabPage page)
+        {
+            for (Control c = control; c != page; c = c.Parent)
+                Assert.True(c != null && c.Visible, control.Name + " is not shown on " + page.Name);
+            Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(control.RectangleToScreen(control.ClientRectangle))), control.Name + " is out of sight");
+        }
+
+        [Fact]
+        public void ControlTab_BatchWithAgreement_RunsTheTickedStepAndLogsIt()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                // a project that lets the user choose the steps
+                RunTool(form =>
+                {
+                    Connect(form, device.SerialNumber.ToString());
+                    ClickTab(form, "ControltabPage");
+                    TabPage page = Field<TabPage>(form, "ControltabPage");
+                    CheckBox config = Field<CheckBox>(form, "P_ConfigcheckBox"), agreement = Field<CheckBox>(form, "AgreementcheckBox");
+                    Button apply = Field<Button>(form, "Applybutton");
+                    TextBox log = Field<TextBox>(form, "LogtextBox");
+                    foreach (Control c in new Control[] { config, agreement, apply, log })
+                        AssertShown(c, page);
+                    config.Checked = true;
+                    agreement.Checked = true;
+                    apply.PerformClick();
+                    Assert.Contains("Sending PMT Configuration done", log.Text);
+                    Assert.Contains("Sequence ended Successfully", log.Text);
+                    Assert.Equal(1000, BitConverter.ToInt16(device.Configuration, 1306 - 500));
+                }, MakeProject(device, "<Description><PMTAllowCP>True</PMTAllowCP></Description>"));
             }
         }
 
