@@ -6,7 +6,7 @@
 // read, an error number (0, or 1 for an unknown parameter) and the data; service 2 (parameter write)
 // carries data set, id, sub id and the data, keeps the value and is answered with data set, id, sub id
 // and the error number. Parameter 1 holds the device type ID, 2 the device name, 4 the software version,
-// 11 the set commands, 450-493 the motor data, 31 and 70 the error memory, 33 and 71 the actual error
+// 11 the set commands (2257 the x2 axis's init action), 450-493 the motor data, 31 and 70 the error memory, 33 and 71 the actual error
 // (3403 the LO drives' state bits); a fault reset clears the fault (FaultReset);
 // given a parameter view file, it also describes the parameters its views show (DescribeView).
 // Service 3 (file system) carries a command (text, argument count, argument frames) and is answered
@@ -52,7 +52,8 @@ namespace BelsabexDevice
             }
             // The set commands (11; on the x2 drives, 20100-20299, where 11 is a text, 20 and its further commands up to the
             // axis reset 20[8], with the current save group 30): save, restore, reset, check, ..., each done at once (back
-            // to 0, ready), and the upload flag ([4]) kept as written; the x2 drives answer no description interface (19-22).
+            // to 0, ready), and the upload flag ([4]) kept as written, as is the x2 axis's init action (2257: the initialization,
+            // name plate or error quit written, back to 0, READY); the x2 drives answer no description interface (19-22).
             // The belsabex drives' alias name (3, none given) and state text (152), both texts.
             bool x2 = deviceTypeID >= 20100 && deviceTypeID < 20300;
             if (!x2)
@@ -323,7 +324,7 @@ namespace BelsabexDevice
                     lock (values) if (!defaults.ContainsKey(Key(id, (uint)sub))) defaults[Key(id, (uint)sub)] = Get(id, (uint)sub);
                     Set(id, (uint)sub, element);
                     scope.Written(id, (uint)sub);
-                    if ((id == 11 || id == 20) && d.DataType == StandInParameters.Int32 && sub != 4) Set(id, (uint)sub, new byte[4]);
+                    if ((id == 11 || id == 20) && d.DataType == StandInParameters.Int32 && sub != 4 || id == 2257) Set(id, (uint)sub, new byte[4]);
                 }
                 if (value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1) FaultReset(id);
                 if ((id == 11 || id == 20) && subId == 2 && value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1)
