@@ -295,6 +295,66 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Each_box_of_the_axis_error_reactions_stands_on_the_row_of_its_errors_label()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                IDmObject reactions = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "9f2256bf-8d6b-4f17-845c-d93597eeafa7");
+                Control[] controls = ParaView.ChildControls((Control)Open(reactions)).ToArray();
+                foreach (SubParaComboBox box in controls.OfType<SubParaComboBox>())
+                {
+                    SubParaIntroductionLabel label = controls.OfType<SubParaIntroductionLabel>().Single(l => l.IdSubPara == box.IdSubPara);
+                    int row = label.Top + label.Height / 2;
+                    Assert.True(box.Top <= row && row < box.Bottom && label.Right <= box.Left, "P2153[" + box.IdSubPara + "]: box at " + box.Location + ", label at " + label.Location);
+                }
+                Assert.Empty(shown);
+            });
+        }
+
+        [Fact]
+        public void Start_calculate_cos_phi_warns_what_may_change()
+        {
+            string warning = null;
+            ToolStripComboBox level = MainUser.Field<ToolStripComboBox>(form, "UserLevel_toolStripComboBox");
+            int before = level.SelectedIndex;
+            OnTheDrive((drive, device, views) =>
+            {
+                level.SelectedIndex = (int)UserLevels.LocalAdministrator;
+                try
+                {
+                    IDmObject motor = Groups(views).Single(g => ((IGraficUserInterface)g).DialogGuid == "9f9dd1e5-e0fb-4674-b70e-98a271bb63c3");
+                    ParaView.ChildControls((Control)Open(motor)).OfType<Button>().Single(b => b.Name == "startCalculateCosPhi_button").PerformClick();
+                }
+                finally { level.SelectedIndex = before; }
+                Assert.Contains("motor data and control settings", warning);
+                Assert.Empty(shown);
+            }, answer: f =>
+            {
+                // the user reads the warning and cancels
+                if (f.GetType().Name != "ParameterMightChangeWarning") return false;
+                warning = ParaView.ChildControls(f).OfType<RichTextBox>().Single().Text;
+                f.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+        }
+
+        [Fact]
+        public void Initialize_of_the_friction_compensation_reports_its_result_and_its_button_comes_back()
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                IDmObject friction = Groups(views).Single(g => string.Equals(((IGraficUserInterface)g).DialogGuid, "06dc5e81-4866-475e-89d9-218e1e386f48", StringComparison.OrdinalIgnoreCase));
+                Button initialize = ParaView.ChildControls((Control)Open(friction)).OfType<Button>().Single(b => b.Name == "initialize_button");
+                initialize.PerformClick();
+                Assert.False(initialize.Enabled);
+                Wait(() => initialize.Enabled, 10);
+                Assert.True(initialize.Enabled);
+                Assert.StartsWith("OKCancelDialog: ", Assert.Single(shown));
+                Assert.Contains(Vendor.DriveServiceTool.GeneralRessources.Text.ActionSuccessfully, shown[0]);
+            });
+        }
+
+        [Fact]
         public void The_DS402_norm_assistant_steps_through_its_pages()
         {
             OnTheDrive((drive, device, views) =>
