@@ -26,6 +26,6 @@ namespace Vendor.DriveServiceTool.Interfaces
         PDF = 3,
         // Further names the callers use.
         CCHM, Frame, HTML, MadCap, MadCapXDoc, MadCapXml, MadCapXmlBook, MsonlineHelpProtected,
-        none,
+        none = None,
     }
 }

@@ -214,8 +214,8 @@ namespace Vendor.DriveServiceTool.Abstracts
             try { if (viewTo.TB_Device[0].HelpFileName == "") viewTo.TB_Device[0].HelpFileName = viewFrom.TB_Device[0].HelpFileName; }
             catch { try { viewTo.TB_Device[0].HelpFileName = viewFrom.TB_Device[0].HelpFileName; } catch { viewTo.TB_Device[0].HelpFileName = ""; } }
 
-            try { if (viewTo.TB_Device[0].HelpFileFormat.Equals(HelpFormat.none.ToString())) viewTo.TB_Device[0].HelpFileFormat = viewFrom.TB_Device[0].HelpFileFormat; }
-            catch { try { viewTo.TB_Device[0].HelpFileFormat = viewFrom.TB_Device[0].HelpFileFormat; } catch { viewTo.TB_Device[0].HelpFileFormat = HelpFormat.none.ToString(); } }
+            try { if (viewTo.TB_Device[0].HelpFileFormat.Equals(nameof(HelpFormat.none))) viewTo.TB_Device[0].HelpFileFormat = viewFrom.TB_Device[0].HelpFileFormat; }
+            catch { try { viewTo.TB_Device[0].HelpFileFormat = viewFrom.TB_Device[0].HelpFileFormat; } catch { viewTo.TB_Device[0].HelpFileFormat = nameof(HelpFormat.none); } }
 
             if (viewTo.TB_SaveGroup.Rows.Count == 0)
             {

@@ -437,9 +437,9 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void Hilfe_Device_help_lists_the_cultures_of_the_plug_ins_help_books_with_their_buttons()
+        public void Hilfe_Device_help_lists_the_cultures_of_the_plug_ins_help_books_with_their_buttons_and_no_device_without_help()
         {
-            // The plug-in's device help books: the program's own help book, in firmdata/Help/en and firmdata/Help/de.
+            // The plug-in's device help books: the program's own help book with a Book.mchelp, in firmdata/Help/en and firmdata/Help/de.
             MainDeviceTests.AddPlugIn();
             string book = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainJobsTests).Assembly.CodeBase).LocalPath),
                 "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "added", "Help", "en");
@@ -456,22 +456,26 @@ namespace Main.Tests
                         Directory.CreateDirectory(Path.GetDirectoryName(copy));
                         File.Copy(file, copy);
                     }
+                foreach (string culture in new[] { "en", "de" }) File.WriteAllText(Path.Combine(help, culture, "Book.mchelp"), "");
             }
             try
             {
-                string[] cultures = null;
+                string[] cultures = null, devices = null;
                 int buttons = 0;
                 List<string> shown = MainUser.Click(MainUser.Item(form, "deviceHelpToolStripMenuItem"), f =>
                 {
                     if (!(f is DeviceHelpSummaryDialog)) return false;
                     cultures = ((ComboBox)f.Controls.Find("comboBox_Cultures", true).Single()).Items.Cast<object>().Select(c => c.ToString()).ToArray();
                     buttons = f.Controls.Find("flowLayoutPanel1", true).Single().Controls.OfType<Button>().Count();
+                    devices = ((ComboBox)f.Controls.Find("comboBox1", true).Single()).Items.Cast<object>().Select(d => d.ToString()).ToArray();
                     f.DialogResult = DialogResult.Cancel;
                     return true;
                 });
                 Assert.Equal(new[] { "DeviceHelpSummaryDialog" }, shown.ToArray());
                 Assert.Equal(new[] { "de", "en" }.Select(c => new System.Globalization.CultureInfo(c).DisplayName).OrderBy(c => c), cultures.OrderBy(c => c));
                 Assert.True(buttons > 0);
+                // The ServoOne CM's BIOS ("[BIOS] D3") says it has no help.
+                Assert.DoesNotContain("[BIOS] D3", devices);
             }
             finally
             {
