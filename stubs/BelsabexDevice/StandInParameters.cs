@@ -124,7 +124,8 @@ namespace BelsabexDevice
         {
             MemoryStream ms = new MemoryStream();
             BinaryWriter bw = new BinaryWriter(ms);
-            if (id == 15) id = 20;
+            bool older = id == 15;
+            if (older) id = 20;
             else if (id == 17) id = 22;
             else if (id == 18) id = 48;
             if (id == 19)
@@ -151,7 +152,7 @@ namespace BelsabexDevice
                 bw.Write((byte)0);  // write level
                 bw.Write(0u);
                 bw.Write(0u);       // show type: decimal
-                bw.Write(0u);       // one description for all sub ids
+                bw.Write(older && d.Max != null ? 1u : 0u);   // one description for all sub ids (the older interface: one a sub id where their maxima differ)
                 bw.Write(0u);       // not interactive
                 bw.Write(d.Group);
                 bw.Write(d.SaveGroups);
