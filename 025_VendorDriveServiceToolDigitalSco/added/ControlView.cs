@@ -37,7 +37,8 @@ namespace Vendor.DriveServiceTool.DigitalScope
 
         /// <summary>
         /// Reads the last record of the device into a new record file in the scope documents folder,
-        /// named after the device and the time, and opens it in a plot container. With no channel on
+        /// named after the device and the time, and opens it in a plot container (the one open on that folder, else a new
+        /// one). With no channel on
         /// the record would be empty: none is read.
         /// </summary>
         public void ReadRecord()
@@ -53,8 +54,13 @@ namespace Vendor.DriveServiceTool.DigitalScope
             string name = service.Directories.ConvertToFileName(string.Format("{0} {1:yyyy.MM.dd HH_mm_ss}", device, DateTime.Now));
             string path = Path.Combine(service.Directories.DirDocuments_Scope, name + ADsControl.RecordFileExtension);
             scope.Control.ReadScopeData(path);
-            if (File.Exists(path))
-                (BService.Instance as IRegisterService).OpenAnyFile(path, device);
+            if (!File.Exists(path)) return;
+            // A plot container open on the records' folder stays the one shown (the service brings it to the front and
+            // closes the new one); the record joins it, selected.
+            PlotContainer open = (BService.Instance as IScopeService).ContainerList.OfType<PlotContainer>().FirstOrDefault(c => c.Path == new FileInfo(path).DirectoryName);
+            (BService.Instance as IRegisterService).OpenAnyFile(path, device);
+            if (open != null)
+                open.OpenPlotAppli(new PlotAppli(path));
         }
 
         public void SetControl(IDigitalScope Scope)

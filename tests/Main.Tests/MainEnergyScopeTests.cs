@@ -136,5 +136,80 @@ namespace Main.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// The SE drive's scope window opened from the tree (the sine on channel 0), Start on its Control tab twice: each
+        /// Start records, and the second record joins the open plot container, selected there.
+        /// </summary>
+        [Fact]
+        public void A_second_start_on_the_smart_energy_scope_window_shows_its_record_in_the_open_plot_container()
+        {
+            ServiceEnv service = (ServiceEnv)BService.Instance;
+            string plugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainEnergyScopeTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
+                "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+            if (!service.PlugInManager.IsSupported(30001u))
+                Assert.True(service.PlugInManager.Add(new APlugInDefinition(Path.Combine(plugIn, "DriveServiceTool.package.xml"))));
+            var settings = form.settings;
+            bool useDefault = settings.Dir_DocumentsScope_UseDefault;
+            string dir = settings.Dir_DocumentsScope_Directory;
+            string records = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), root = records + ".project";
+            Directory.CreateDirectory(records);
+            settings.Dir_DocumentsScope_UseDefault = false;
+            settings.Dir_DocumentsScope_Directory = records;
+            string address = Setting("DeviceAddress");
+            int port = int.Parse(Setting("UdpPort"));
+            IComManager manager = service.DeviceManager.Factory_ComMan.First(m => m.SupportedDeviceFamilyName == "SmartEnergy devices");
+            using (new BelsabexDeviceStandIn(IPAddress.Parse(address), int.Parse(Setting("TcpPort")), port, 30001u, "PV master"))
+            {
+                try
+                {
+                    ToolStripComboBox list = null;
+                    MainUser.Run(() =>
+                    {
+                        Call("CreateProject", true, "Line", "", root, true);
+                        (service.Project as IADmObject).Add(manager as IDmObject);
+                        manager.GetType().GetProperty("UDP_SERVER_PORT").SetValue(manager, port);
+                        manager.Online = true;
+                        Call("AddDeviceOnline");
+                        IDigitalScope scope = (manager as IDmObject).SearchFirst<IDigitalScope>();
+                        scope.Channels[0].Signal = scope.Signals.Array.Single(s => s.Name == "Sine");
+                        scope.Channels[0].On = true;
+                        scope.Time.RecordingTime = 0.2;
+                        for (int start = 1; start <= 2; start++)
+                        {
+                            // The scope window (behind the plot container after the first record) is brought to the front.
+                            tree.DoubleClick(scope);
+                            ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
+                            ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
+                            MainUser.Field<Button>(control, "Start_button").PerformClick();
+                            for (int i = 0; i < 100 && (list == null || list.Items.Count < start); i++)
+                            {
+                                Application.DoEvents();
+                                System.Threading.Thread.Sleep(100);
+                                PlotContainer plot = MainDeviceTests.AllControls(form).OfType<PlotContainer>().FirstOrDefault();
+                                if (plot != null) list = MainUser.Field<ToolStripComboBox>(plot, "PlotAppliSelectBox");
+                            }
+                        }
+                    }, f =>
+                    {
+                        if (!(f is Form_SelectNetwork)) return false;
+                        f.Controls.OfType<ComboBox>().Single().SelectedItem = manager.InterfaceHardware + " " + manager.SupportedDeviceFamilyName;
+                        f.Controls.OfType<TextBox>().Single().Text = address;
+                        f.DialogResult = DialogResult.OK;
+                        return true;
+                    });
+                    Assert.Equal(2, Directory.GetFiles(records, "*.dmdsr").Length);
+                    Assert.Equal(2, list.Items.Count);
+                    Assert.Equal(1, list.SelectedIndex);
+                }
+                finally
+                {
+                    form.CloseProject();
+                    settings.Dir_DocumentsScope_UseDefault = useDefault;
+                    settings.Dir_DocumentsScope_Directory = dir;
+                    foreach (string d in new[] { records, root }) if (Directory.Exists(d)) Directory.Delete(d, true);
+                }
+            }
+        }
     }
 }
