@@ -134,10 +134,10 @@ namespace Vendor.DriveServiceTool.SOCKernel
             ParameterChangesDetectionDisable();
             try
             {
-                // Writes 0 only while recording is neither done nor idle. Each State read queries
-                // the device.
-                if (State != DsScopeStates.Done
-                    && State != DsScopeStates.Idle)
+                // Writes 0 only while recording is neither done nor idle (the drive reports Ready and
+                // Off). Each State read queries the device.
+                if (State != DsScopeStates.Ready
+                    && State != DsScopeStates.Off)
                 {
                     paraControl.DirectAsDouble = 0x00;
                 }
@@ -156,8 +156,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
             ParameterChangesDetectionDisable();
             try
             {
-                // Triggers only in the two waiting states and otherwise does nothing.
-                if (State == DsScopeStates.WaitForTrigger
+                // Triggers only in the two waiting states (the drive reports WaitingForTrigger) and
+                // otherwise does nothing.
+                if (State == DsScopeStates.WaitingForTrigger
                     || State == DsScopeStates.InTimeTriggerTime)
                 {
                     paraControl.DirectAsDouble = 0x02;
@@ -231,13 +232,13 @@ namespace Vendor.DriveServiceTool.SOCKernel
         DigitalScopeRecord CheckState(IDigitalScope scope)
         {
             checkDevice();
-            // Acts only while a sequence is started. Idle at that point means the settings changed
-            // mid-recording, and the record is rejected.
+            // Acts only while a sequence is started. Idle (Off) at that point means the settings
+            // changed mid-recording, and the record is rejected; the record is done at Ready.
             if (Started)
             {
-                if (State == DsScopeStates.Idle)
+                if (State == DsScopeStates.Off)
                     throw new Exception("Scope setting changed while it was active, record invalid");
-                else if (State == DsScopeStates.Done)
+                else if (State == DsScopeStates.Ready)
                 {
                     Guid aGuidTimer = Guid.NewGuid();
                     bool paused = false;

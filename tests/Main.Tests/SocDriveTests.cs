@@ -11,6 +11,7 @@ using BelsabexDevice;
 using C1.Win.C1FlexGrid;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Controls;
+using Vendor.DriveServiceTool.DigitalScope;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.ParaApplications;
@@ -482,6 +483,73 @@ namespace Main.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// Records the stand-in's sine (trigger on the rising sine at the level given, 0.2 s) with the drive's "Digital
+        /// Scope" opened from the project tree: Start on its Control tab, then the clicks given; the record plotted holds the
+        /// drive's sine, with no error box and the drive online (the record files go to a folder of their own).
+        /// </summary>
+        private void RecordSine(double level, Action<ControlView, IDigitalScope> clicks)
+        {
+            var settings = form.settings;
+            bool useDefault = settings.Dir_DocumentsScope_UseDefault;
+            string dir = settings.Dir_DocumentsScope_Directory;
+            string records = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(records);
+            settings.Dir_DocumentsScope_UseDefault = false;
+            settings.Dir_DocumentsScope_Directory = records;
+            try
+            {
+                OnTheDrive((drive, device, views) =>
+                {
+                    IDigitalScope scope = (device as IDmObject).SearchFirst<IDigitalScope>();
+                    ISignal sine = scope.Signals.Array.Single(s => s.Name == "Sine");
+                    scope.Channels[0].Signal = sine;
+                    scope.Channels[0].On = true;
+                    scope.Trigger.Signal = sine;
+                    scope.Trigger.Mode = DsTriggerModes.RisingEdge;
+                    scope.Trigger.Level = level;
+                    scope.Time.RecordingTime = 0.2;
+                    Open(scope as IDmObject);
+                    ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
+                    ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
+                    MainUser.Field<Button>(control, "Start_button").PerformClick();
+                    clicks(control, scope);
+                    PlotContainer plot = null;
+                    Wait(() => (plot = MainDeviceTests.AllControls(form).OfType<PlotContainer>().FirstOrDefault()) != null);
+                    Assert.True(plot != null, string.Join("\n", shown));
+                    int index = 0;
+                    Channel_type plotted = plot.GetActualPlotAppli(ref index).Record.Channels.Single(c => c.Signal.Name == "Sine");
+                    Assert.True(plotted.Sample.Min(s => s.Value) <= -990 && plotted.Sample.Max(s => s.Value) >= 990);
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                    Assert.True(device.Online);
+                });
+            }
+            finally
+            {
+                settings.Dir_DocumentsScope_UseDefault = useDefault;
+                settings.Dir_DocumentsScope_Directory = dir;
+                Directory.Delete(records, true);
+            }
+        }
+
+        [Fact]
+        public void The_SOC_drives_scope_record_is_plotted_with_the_drives_values_and_no_error_box_and_the_drive_stays_online()
+        {
+            RecordSine(0, (control, scope) => { });
+        }
+
+        [Fact]
+        public void The_SOC_drives_scope_Trigger_triggers_the_record_it_waits_for()
+        {
+            // Level 5000, which the sine (-1000 to 1000) never reaches: after Start the scope waits for its trigger.
+            RecordSine(5000, (control, scope) =>
+            {
+                Wait(() => scope.Control.State == DsScopeStates.WaitingForTrigger);
+                Assert.Equal(DsScopeStates.WaitingForTrigger, scope.Control.State);
+                MainUser.Field<Button>(control, "Trigger_button").PerformClick();
+            });
         }
     }
 }
