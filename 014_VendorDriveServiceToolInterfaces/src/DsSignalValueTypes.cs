@@ -19,6 +19,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         F32,
         // Further names the callers use.
         BoS16, BoU32, BoU8, DINT, DWORD, Double, FLOAT32, Int16, Int32, Int8, REAL, Real, SINT,
-        UINT, UInt16, UInt32, UInt8, USINT, Undefined, WORD, raw,
+        UINT, UInt16, UInt32, UInt8, USINT, Undefined, WORD,
+        // the cline scope's values, raw on the bus: no value type of the record's.
+        raw = None,
     };
 }

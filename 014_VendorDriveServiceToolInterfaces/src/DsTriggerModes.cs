@@ -17,8 +17,8 @@ namespace Vendor.DriveServiceTool.Interfaces
         RisingEdgeSymmetrical,
         BothSymmetrical,
         // Further names the callers use.
-        @event, DsTrigger_No, Rising, Single, all, automatic, both, dstrDirect, dstrSignal,
-        // rising and falling are single bits: the cline trigger takes rising | falling as both edges.
-        falling = 0x200, levelTouch, rising = 0x100, tmTime,
+        @event, DsTrigger_No, Rising, Single, all, dstrDirect = 14, dstrSignal, levelTouch = 0x201, tmTime = 0x101,
+        // The cline trigger's names of the same modes: rising and falling are single bits, rising | falling is both edges.
+        automatic = Auto, falling = FallingEdge, rising = RisingEdge, both = Both,
     }
 }

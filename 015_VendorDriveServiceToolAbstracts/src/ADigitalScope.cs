@@ -119,9 +119,10 @@ namespace Vendor.DriveServiceTool.Abstracts
                s.SubId = sig.SubId;
                s.Name = sig.Name;
                s.Unit = sig.Unit;
-               // Enum values are mapped by name, so both enums must keep the same member names or
-               // Enum.Parse throws.
-               s.ValueType = (SignalValueType_Type)Enum.Parse(typeof(SignalValueType_Type), sig.ValueType.ToString());
+               // The value types have the same numbers in both enums up to F32; a kernel names some in its own
+               // way (the x2 scope's BoS16 is 8, the record's F64), so a number the record has is kept and any
+               // other is looked up by name.
+               s.ValueType = Enum.IsDefined(typeof(SignalValueType_Type), (int)sig.ValueType) ? (SignalValueType_Type)(int)sig.ValueType : (SignalValueType_Type)Enum.Parse(typeof(SignalValueType_Type), sig.ValueType.ToString());
                s.Introduction = sig.Description;
                // The four signal types have the same numbers in both enums (a type has several
                // names, so its name may differ); any other kind is still looked up by name.
@@ -162,7 +163,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             digiRec.Trigger.Level = Trigger.Level;
             digiRec.Trigger.IsBitTrigger = Trigger.BitTriggerMode;
             digiRec.Trigger.TriggerBitNo = Trigger.TriggerBit;
-            digiRec.Trigger.TriggerMode = (TriggerMode_type)Enum.Parse(typeof(TriggerMode_type), Trigger.Mode.ToString());
+            digiRec.Trigger.TriggerMode = (TriggerMode_type)Trigger.Mode;
             digiRec.Trigger.Signal = ConvertSignal(Trigger.Signal);
             digiRec.TimeSetting.Sample = Time.SamplingTime;
             digiRec.TimeSetting.Record = Time.RecordingTime;

@@ -1,6 +1,6 @@
 // Written for the gap `ControlView` of 025 (the view of ControlAppli): starts and stops the
 // scope, triggers it by hand and shows its state, read again once a second. A record started here
-// is read from the device once the scope is ready, into a record file in the scope documents
+// is read from the device once the scope is ready (the cline scope: ready for the next record), into a record file in the scope documents
 // folder, and opened in a plot container.
 using System;
 using System.IO;
@@ -86,7 +86,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
             {
                 DsScopeStates state = scope.Control.State;
                 State_label.Text = state.ToString();
-                if (started && state == DsScopeStates.Ready)
+                if (started && (state == DsScopeStates.Ready || state == DsScopeStates.dssReadyForRecording))
                 {
                     // The recording ends (so that Start starts the next one) and its record is read.
                     started = false;

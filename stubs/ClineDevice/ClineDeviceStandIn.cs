@@ -30,6 +30,8 @@ namespace ClineDevice
         public const uint StatusParameter = 85;
         public const byte UnknownParameter = 0x20;
         const byte STX = 0x02, ETX = 0x03, EOT = 0x04, ENQ = 0x05, ACK = 0x06, NAK = 0x15;
+        /// <summary>A telegram's value holds at most 128 characters: a field's answer holds the elements that fit.</summary>
+        const int MaxValue = 128;
         const uint Script = 34, ValueText = 35, ValueNumber = 108, Units = 107, Menus = 8, Save = 150;
 
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
@@ -87,10 +89,10 @@ namespace ClineDevice
         /// (SetValueTexts first) name its values, 1024: a field).
         /// Elements not yet set hold zero (an empty string).
         /// </summary>
-        public void Describe(uint id, string name, char type, uint size = 1, uint menu = 0, bool kept = true, uint attributes = 0)
+        public void Describe(uint id, string name, char type, uint size = 1, uint menu = 0, bool kept = true, uint attributes = 0, string maximum = null)
         {
             int width = type == '2' || type == '<' ? 2 : type == '4' || type == '5' || type == '7' ? 4 : type == ';' ? 0 : 8;
-            string max = type == '2' ? "000000FF" : type == '4' || type == '5' ? "0000FFFF" : type == '7' ? "00007FFF" : type == '<' ? "0000007F" : type == '9' ? "47C35000" : type == ';' ? "00000000" : type == '>' || type == ':' ? "FFFFFFFF" : "7FFFFFFF";
+            string max = maximum ?? (type == '2' ? "000000FF" : type == '4' || type == '5' ? "0000FFFF" : type == '7' ? "00007FFF" : type == '<' ? "0000007F" : type == '9' ? "47C35000" : type == ';' ? "00000000" : type == '>' || type == ':' ? "FFFFFFFF" : "7FFFFFFF");
             string min = type == '7' ? "00008000" : type == '<' ? "0000FF80" : type == '9' ? "C7C35000" : type == '=' || type == '8' ? "80000000" : "00000000";
             lock (values)
             {
@@ -109,6 +111,9 @@ namespace ClineDevice
                     if (Get(id, sub) == null) Set(id, sub, new string('0', width));
             }
         }
+
+        /// <summary>Raised (on the line's thread) before a parameter is read, and after one was written: its number.</summary>
+        public event Action<uint> Reading, Written;
 
         /// <summary>The levels of the described parameters, in the drive's numbering (the kernel harmonizes them).</summary>
         public const int ReadLevel = 3, WriteLevel = 3;
@@ -195,13 +200,14 @@ namespace ClineDevice
                 lock (values)
                     return code[0] == '6' ? ValueTextOf(id) : oldStyleDescriptions.TryGetValue(id, out value) ? value : "";
             if (!Parse(code, out id, out subId, out count)) return null;
+            Reading?.Invoke(id);
             lock (values)
             {
                 if (id == Script && descriptions.ContainsKey(scriptSelected)) value = descriptions[scriptSelected];
                 else if (id == Script) value = "";
                 else if (id == ValueText) value = ValueTextOf(valueTextSelected);
                 else
-                    for (uint sub = subId; sub < subId + Math.Max(count, 1) && Get(id, sub) != null; sub++) value += Get(id, sub);
+                    for (uint sub = subId; sub < subId + Math.Max(count, 1) && Get(id, sub) != null && (value ?? "").Length + Get(id, sub).Length <= MaxValue; sub++) value += Get(id, sub);
             }
             if (value == null) SetStatus((byte)(status | UnknownParameter));
             else if (id == StatusParameter) SetStatus(0);
@@ -234,6 +240,7 @@ namespace ClineDevice
                 if (ok && id == Save && Convert.ToUInt32(value, 16) == 1) Set(Save, new string('0', width));
             }
             if (!ok) SetStatus((byte)(status | UnknownParameter));
+            else Written?.Invoke(id);
             return ok;
         }
 

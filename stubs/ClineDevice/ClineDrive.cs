@@ -2,7 +2,7 @@
 // its parameter script describes them, with values of its own: its identification (the device type, software
 // version, power stage, names and numbers, operating times that the channel and the console samples read), the
 // status and error-reset parameters, the menus of its script, the parameters the cline kernels scan, and those that
-// the cline views (021) show, among them the functions of the digital inputs and the PLC state.
+// the cline views (021) show, among them the functions of the digital inputs and the PLC state; its scope is ClineScope's.
 using System;
 using System.Collections.Generic;
 
@@ -51,7 +51,7 @@ namespace ClineDevice
             274 P274 2 16, 276 P276 4 16, 277 P277 4 16, 280 RSSL1 2 1, 281 RSSL2 2 1, 284 RSIO = 1
             289 P289 4 1, 290 P290 4 1, 300 CFCON 2 1, 302 P302 4 1, 303 P303 4 1, 308 P308 4 1
             315 P315 4 1, 316 P316 4 1, 317 P317 4 1, 337 P337 4 1, 339 P339 4 1, 340 PFSEL 4 1
-            341 P341 4 1, 342 P342 4 1, 350 TCTS 4 1, 360 P360 4 1, 361 P361 4 1, 362 PSW2 6 1
+            341 P341 4 1, 342 P342 4 1, 360 P360 4 1, 361 P361 4 1, 362 PSW2 6 1
             363 PSW3 6 1, 364 PSW4 6 1, 365 PSW5 6 1, 366 PSW6 6 1, 367 PSWCT 4 1, 374 P374 4 1
             375 P375 4 1, 390 TYPE 4 1, 394 ARNR ; 16, 397 CFPNM 4 1, 403 STAT 4 1, 405 P405 4 1
             406 P406 4 1, 407 P407 4 1, 408 P408 4 1, 410 BSTAT 4 1, 412 DSTAT 4 1, 416 P416 4 1
@@ -126,6 +126,7 @@ namespace ClineDevice
             drive.Set(394, ProductName(type) + "-04");
             // its PLC stopped (450): the value the cline kernel writes to stop it (020 clineDevice, PLC_Status.Stop)
             drive.SetUInt16(450, 13);
+            new ClineScope(drive);
         }
     }
 }

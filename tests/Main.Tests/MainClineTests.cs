@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ClineDevice;
 using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.DigitalScope;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.ParaControlLibrary;
@@ -24,10 +25,12 @@ namespace Main.Tests
     {
         private const uint Type = 13000;
         private readonly Form1 form;
+        private readonly MainDeviceTests tree;
 
         public MainClineTests(MainFormFixture fixture)
         {
             form = fixture.Form;
+            tree = new MainDeviceTests(fixture);
         }
 
         private static readonly string PlugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainClineTests).Assembly.CodeBase).LocalPath),
@@ -418,6 +421,58 @@ namespace Main.Tests
                 return true;
             });
             Assert.Empty(shown);
+        }
+
+        /// <summary>
+        /// The drive's Digital Scope opened from the tree, its time since power on (TSYS, 32 bits) on channel 0 and its status
+        /// (STAT) on channel 1, Start on the Control tab: the record read when the drive's scope is done opens in a plot container.
+        /// </summary>
+        [Fact]
+        public void The_scope_window_records_the_drives_time_and_status_into_a_plot()
+        {
+            var settings = form.settings;
+            bool useDefault = settings.Dir_DocumentsScope_UseDefault;
+            string dir = settings.Dir_DocumentsScope_Directory, records = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(records);
+            settings.Dir_DocumentsScope_UseDefault = false;
+            settings.Dir_DocumentsScope_Directory = records;
+            try
+            {
+                List<string> shown = OnDrive(null, (drive, device, errors) =>
+                {
+                    IDigitalScope scope = (device as IDmObject).SearchFirst<IDigitalScope>();
+                    tree.DoubleClick(scope);
+                    foreach (var channel in new[] { "TSYS", "STAT" }.Select((name, i) => new { name, i }))
+                    {
+                        scope.Channels[channel.i].Signal = scope.Signals.Array.Single(s => s.Name == channel.name);
+                        scope.Channels[channel.i].On = true;
+                    }
+                    ControlView control = MainDeviceTests.AllControls(form).OfType<ControlView>().Single();
+                    ((TabControl)control.Parent.Parent).SelectedTab = (TabPage)control.Parent;
+                    MainUser.Field<Button>(control, "Start_button").PerformClick();
+                    PlotContainer plot = null;
+                    for (int i = 0; i < 100 && plot == null; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                        plot = MainDeviceTests.AllControls(form).OfType<PlotContainer>().FirstOrDefault();
+                    }
+                    Assert.NotNull(plot);
+                    int index = 0;
+                    Channel_type[] channels = plot.GetActualPlotAppli(ref index).Record.Channels;
+                    double[] time = channels.Single(c => c.Signal.Name == "TSYS").Sample.Select(s => s.Value).ToArray();
+                    Assert.Equal(4096 / 6, time.Length);
+                    Assert.True(time.Last() - time.First() > 0.5 && time.Zip(time.Skip(1), (a, b) => b >= a).All(up => up), string.Join(" ", time.Take(10)));
+                    Assert.All(channels.Single(c => c.Signal.Name == "STAT").Sample, s => Assert.Equal(3, s.Value));
+                });
+                Assert.Empty(shown);
+            }
+            finally
+            {
+                settings.Dir_DocumentsScope_UseDefault = useDefault;
+                settings.Dir_DocumentsScope_Directory = dir;
+                Directory.Delete(records, true);
+            }
         }
     }
 }
