@@ -163,7 +163,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             digiRec.Trigger.Level = Trigger.Level;
             digiRec.Trigger.IsBitTrigger = Trigger.BitTriggerMode;
             digiRec.Trigger.TriggerBitNo = Trigger.TriggerBit;
-            digiRec.Trigger.TriggerMode = (TriggerMode_type)Enum.Parse(typeof(TriggerMode_type), Trigger.Mode.ToString());
+            digiRec.Trigger.TriggerMode = (TriggerMode_type)Trigger.Mode;
             digiRec.Trigger.Signal = ConvertSignal(Trigger.Signal);
             digiRec.TimeSetting.Sample = Time.SamplingTime;
             digiRec.TimeSetting.Record = Time.RecordingTime;
