@@ -118,7 +118,7 @@ namespace BelsabexDevice
 
         /// <summary>
         /// A smart-energy drive (30000-30005): the parameters of SmartEnergyParameters.txt, described also through
-        /// the older interface that its kernel scans, and the loader state (0: in operation) and identification that the kernel reads (software id
+        /// the older interface that its kernel scans (its selections with their values as range), and the loader state (0: in operation) and identification that the kernel reads (software id
         /// 10000, a grid device; serial and article number, nominal current); its texts are empty, its passwords 0 (none).
         /// </summary>
         private void DescribeSmartEnergy()
@@ -132,6 +132,7 @@ namespace BelsabexDevice
                     if (line.StartsWith("#") || f.Length < 4) continue;
                     byte type = f[3] == "S" ? StandInParameters.String : f[3] == "F" ? StandInParameters.Float : StandInParameters.UInt32;
                     paras.Describe(uint.Parse(f[0]), f[1], type, uint.Parse(f[2]));
+                    if (f.Length > 4) paras.Find(uint.Parse(f[0])).Texts = f[4].Split(',');
                 }
             }
             Set(21, 0, new byte[4]);

@@ -191,10 +191,11 @@ namespace BelsabexDevice
             return ms.ToArray();
         }
 
-        /// <summary>Minimum, maximum and default of a sub parameter (for a text: 0, its size, 0).</summary>
+        /// <summary>Minimum, maximum and default of a sub parameter (for a text: 0, its size, 0; for a value list: its values).</summary>
         private static void WriteLimits(BinaryWriter bw, Description d, uint? sub = null)
         {
             if (d.DataType == Float && d.Max != null && sub != null) { bw.Write(0f); bw.Write(d.Max[sub.Value % d.Max.Length]); bw.Write(0f); }
+            else if (d.DataType == UInt32 && d.Texts != null && !d.Binary) { bw.Write(0u); bw.Write((uint)d.Texts.Length - 1); bw.Write(0u); }
             else if (d.DataType == Int32) { bw.Write(int.MinValue); bw.Write(int.MaxValue); bw.Write(0); }
             else if (d.DataType == UInt32) { bw.Write(0u); bw.Write(uint.MaxValue); bw.Write(0u); }
             else if (d.DataType == Float) { bw.Write(float.MinValue); bw.Write(float.MaxValue); bw.Write(0f); }

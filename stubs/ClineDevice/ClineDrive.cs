@@ -13,22 +13,40 @@ namespace ClineDevice
         /// <summary>Menus of the drive's script (value texts of parameter 8); a parameter's menu is its index here.</summary>
         public static readonly string[] Menus = { "Device", "Motor", "Control", "Inputs and outputs", "Profiles" };
 
-        /// <summary>The value texts of the parameters that name their values (from value 0): selections and the error history.</summary>
+        /// <summary>
+        /// The value texts of the parameters that name their values (from value 0): the error history and the selections,
+        /// those the views show in combo boxes among them (described as USIGN8, the type whose value texts the script gives).
+        /// </summary>
         private static readonly Dictionary<uint, string> Texts = new Dictionary<uint, string>
         {
             { 95, Errors }, { 96, Errors }, { 97, Errors }, { 98, Errors },
             { 151, Solutions }, { 152, Solutions },
             { 210, Inputs }, { 211, Inputs }, { 212, Inputs }, { 213, Inputs },
+            { 214, Inputs }, { 215, Inputs }, { 216, Inputs }, { 217, Inputs }, { 218, Inputs }, { 219, Inputs }, { 220, Inputs },
+            { 221, Inputs }, { 222, Inputs }, { 223, Inputs }, { 224, Inputs }, { 225, Inputs },
+            { 240, Outputs }, { 241, Outputs }, { 242, Outputs }, { 243, Outputs }, { 244, Outputs }, { 245, Outputs },
+            { 246, Outputs }, { 248, Outputs }, { 249, Outputs }, { 250, Outputs }, { 251, Outputs },
             { 260, "OFF,TERM,KPAD,SIO,OPTN-1,OPTN-2" },
             { 280, Sources }, { 281, Sources },
             { 300, "VFCON,TCON,SCON,PCON,ICON" },
+            { 340, "OFF,NOFCT,RETRN,NORET,NOLIM" }, { 475, "OFF,TTLSI,HTL" }, { 597, "LIN,NOT1,NOT2,JERK" },
+            { 600, "OFF,ON,ACC,ONCE" }, { 607, OnOff }, { 610, OnOff }, { 631, "OFF,CCWFR,CCWFS" },
+            { 651, "OFF,FLIM,TERM,ROT,SIO,OPTION-1,OPTION-2,FI-ABS" },
             { 730, "TYPE 0,TYPE 1,TYPE 2,TYPE 3,TYPE 4,TYPE 5,TYPE 6,TYPE 7" },
+            { 910, OnOff }, { 915, OnOff }, { 920, OnOff }, { 930, OnOff },
+            { 7, Plain }, { 289, Plain }, { 290, Plain }, { 308, Plain }, { 430, Plain }, { 438, Plain }, { 483, Plain },
+            { 484, Plain }, { 589, Plain }, { 640, Plain }, { 663, Plain }, { 688, Plain }, { 690, Plain }, { 731, Plain },
+            { 773, Plain }, { 775, Plain }, { 795, Plain }, { 936, Plain },
         };
         private const string Errors = "no error,overcurrent,overvoltage,undervoltage,overtemperature";
         private const string Solutions = "OFF,DRV 1,DRV 2,DRV 3,DRV 4,DRV 5,ROT 1,ROT 2,ROT 3,BUS 1,BUS 2,BUS 3,M_S 1,M_S 2,M_S 3,M_S 4,ROT 4,ROT 5,ROT 6,BUS 4,BUS 5";
         /// <summary>The functions of the digital inputs (021 CDx_ParameterBackup's TV3_FIS00-03 selections, its texts; OFF, PM10V its names).</summary>
         private const string Inputs = "OFF,STR,STL,INV,STOP,SADD1,SADD2,E.EXT,RSERR,MP+,MP-,CUSEL,FFTB0,FFTB1,FFTB2,UM0,UM1,LCW,LCCW,SIO,OPTN1,OPTN2,USER0,USER1,USER2,USER3,MAN,ENC,FMSI,0-10V,SCALE,PM10V,0-20,4-20,INCLK,E.EX";
         private const string Sources = "FCON,FA0,FA1,FSIO,FCLK,FDIG,FOPT-1,FOPT-2,FFTB,FFIX,FMIN,FMAX";
+        /// <summary>The functions of the digital outputs (021 CDx_ParameterBackup's TV3_FOS00-02 and TV3_FOE00-03 selections).</summary>
+        private const string Outputs = "OFF,ERR,WARN,/ERR,/WARN,ACTIV,ROT_R,ROT_L,ROT_0,LIMIT,REF,SIO,OPTN1,OPTN2,BRK1,BRK2,WUV,WOV,WIIT,WOTM,WOTI,WOTD,WIS,WFOUT,WFDIG,WIT,S_RDY,C_RDY,DCV,USER0,USER1,USER2,USER3,FMSO,OCLK,WTQ,ENMO,/ENMO";
+        /// <summary>The selections the views name OFF and ON (their *_option enums); a plain list for those whose values the code does not name.</summary>
+        private const string OnOff = "OFF,ON", Plain = "OFF,MODE 1,MODE 2,MODE 3";
 
         /// <summary>The parameters, comma-separated: id, name, type as the script codes it (see ClineDeviceStandIn.Describe), elements.</summary>
         private const string Parameters =
@@ -104,7 +122,7 @@ namespace ClineDevice
                 uint id = uint.Parse(p[0]);
                 string texts;
                 if (Texts.TryGetValue(id, out texts)) drive.SetValueTexts(id, texts.Split(','));
-                drive.Describe(id, p[1], p[2][0], uint.Parse(p[3]), Math.Min(id / 200, (uint)Menus.Length - 1), true, texts != null ? 32u : 0u);
+                drive.Describe(id, p[1], texts != null && p[2][0] == '4' ? '2' : p[2][0], uint.Parse(p[3]), Math.Min(id / 200, (uint)Menus.Length - 1), true, texts != null ? 32u : 0u);
             }
             drive.Set(3, ProductName(type));
             drive.Set(5, "Stand-in drives");

@@ -370,6 +370,19 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>The digital inputs (Device summary > IO > Digital inputs): each input's box lists the input functions by name.</summary>
+        [Fact]
+        public void The_digital_inputs_list_the_input_functions_by_name()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDB2000_DigitalInputs"));
+                Assert.All(new[] { 1, 2, 3, 4 }, i => Assert.Equal("STR", Find<SubParaComboBox>(view, "subParaComboBox" + i).ComboBox.Items[1]));
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>The V/f characteristic, opened from its group (twice): each box shows its own VFSEL value and opening writes nothing.</summary>
         [Fact]
         public void The_VF_characteristic_shows_each_VFSEL_value_and_opening_it_writes_nothing()

@@ -193,6 +193,31 @@ namespace Main.Tests
             }
         }
 
+        /// <summary>Each combo box of the smart-energy views lists the drive's choices; a pick (Grid_Control's P300) is written to the drive.</summary>
+        [Fact]
+        public void Each_combo_box_of_the_smart_energy_views_lists_its_choices_and_a_pick_is_written()
+        {
+            using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+                OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
+                {
+                    var empty = new List<string>();
+                    int boxes = 0;
+                    Dialogs(device, "ALVERO.ZalleZa");
+                    foreach (IParaGroup group in ViewGroups(device))
+                        DoubleClick((IDmObject)group, opened =>
+                        {
+                            var combos = opened.OfType<Control>().SelectMany(AllControls).OfType<Vendor.DriveServiceTool.ParaControlLibrary.SubParaComboBox>().ToArray();
+                            boxes += combos.Count(c => c.SubPara != null);
+                            empty.AddRange(combos.Where(c => c.SubPara != null && c.ComboBox.Items.Count == 0).Select(c => group.TextId + " P" + c.IdPara));
+                        });
+                    Assert.True(boxes > 40 && empty.Count == 0, boxes + " boxes, empty: " + string.Join(", ", empty));
+                    DoubleClick((IDmObject)ViewGroups(device).Single(g => g.TextId == "Grid_Control"), opened =>
+                        AllControls((Control)opened.Single()).OfType<Vendor.DriveServiceTool.ParaControlLibrary.SubParaComboBox>().Single(c => c.IdPara == "300").ComboBox.SelectedIndex = 2);
+                    Assert.Equal(2u, BitConverter.ToUInt32(drive.Get(300, 0), 0));
+                    Assert.True(shown.Count == 0, string.Join("\n", shown));
+                });
+        }
+
         [Fact]
         public void The_smart_energy_drive_renamed_with_its_windows_open_keeps_one_window_of_each_on_its_group_and_stays_online()
         {
