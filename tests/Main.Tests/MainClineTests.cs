@@ -370,6 +370,26 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>
+        /// Units: after Activate change (the drive saves, restarts and is read again, a device of its own) the preselected solution,
+        /// opened from the tree, shows its value's text, and the program goes on.
+        /// </summary>
+        [Fact]
+        public void After_Activate_change_in_Units_the_views_show_the_value_texts_of_the_drive_read_again()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                Control units = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_Units"));
+                Find<RadioButton>(units, "U_min_radioButton").PerformClick();
+                Find<Button>(units, "ActivateChange_button").PerformClick();
+                Control view = Open(ViewGroups(BService.Instance.Project.Devices.Single()).Values.Single(g => g.TextId == "CDx_PreselectSolutions"));
+                for (DateTime end = DateTime.Now.AddSeconds(2); DateTime.Now < end; ) Application.DoEvents();
+                Assert.StartsWith("OFF(0)", Find<SubParaValueDescriptionLabel>(view).Single(l => l.IdPara == "151").Label.Text);
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>The digital inputs (Device summary > IO > Digital inputs): each input's box lists the input functions by name.</summary>
         [Fact]
         public void The_digital_inputs_list_the_input_functions_by_name()
