@@ -197,6 +197,8 @@ namespace Main.Tests
         [Fact]
         public void Each_combo_box_of_the_smart_energy_views_lists_its_choices_and_a_pick_is_written()
         {
+            // the drive's parameter description as the scan reads it now, not from the cache of an earlier test
+            foreach (string cache in Directory.GetFiles(BService.Instance.Directories.DirDeviceRepository, "30001_*")) File.Delete(cache);
             using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
                 OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
                 {
