@@ -373,6 +373,39 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>
+        /// Units: after Activate change (the drive saves, restarts and is read again, a device of its own) the preselected solution,
+        /// opened from the tree, shows its value's text, and the program goes on.
+        /// </summary>
+        [Fact]
+        public void After_Activate_change_in_Units_the_views_show_the_value_texts_of_the_drive_read_again()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                Control units = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDx_Units"));
+                Find<RadioButton>(units, "U_min_radioButton").PerformClick();
+                Find<Button>(units, "ActivateChange_button").PerformClick();
+                Control view = Open(ViewGroups(BService.Instance.Project.Devices.Single()).Values.Single(g => g.TextId == "CDx_PreselectSolutions"));
+                for (DateTime end = DateTime.Now.AddSeconds(2); DateTime.Now < end; ) Application.DoEvents();
+                Assert.StartsWith("OFF(0)", Find<SubParaValueDescriptionLabel>(view).Single(l => l.IdPara == "151").Label.Text);
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
+        /// <summary>The digital inputs (Device summary > IO > Digital inputs): each input's box lists the input functions by name.</summary>
+        [Fact]
+        public void The_digital_inputs_list_the_input_functions_by_name()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                Control view = Open(ViewGroups(device).Values.Single(g => g.TextId == "CDB2000_DigitalInputs"));
+                Assert.All(new[] { 1, 2, 3, 4 }, i => Assert.Equal("STR", Find<SubParaComboBox>(view, "subParaComboBox" + i).ComboBox.Items[1]));
+                Assert.Empty(errors);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>The V/f characteristic, opened from its group (twice): each box shows its own VFSEL value and opening writes nothing.</summary>
         [Fact]
         public void The_VF_characteristic_shows_each_VFSEL_value_and_opening_it_writes_nothing()
