@@ -130,6 +130,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             XElement childs = element.Element(ChildsElement);
             if (childs != null) childs.Remove();
+            // A parameter's sub parameters are read from dmChilds alone, with their ids (the serializer's subParaList adds them again).
+            if (childs != null) element.Element("subParaList")?.Remove();
             ADmObject obj = null;
             try
             {
