@@ -260,6 +260,71 @@ namespace Main.Tests
             }
         }
 
+        /// <summary>The drive's parameter 5, as the project tree shows it (see MainDeviceTests).</summary>
+        private static IPara P5(IParaDevice device)
+        {
+            return ((IParaGroup)((IDmObject)device[device.SetCount - 1]).Childs.Last()).Parameter(5) ?? ((IParaGroup)device[0]).Parameter(5);
+        }
+
+        /// <summary>
+        /// A project saved offline with values typed in a view and in a group's grid opens again (Project > Close project,
+        /// Datei > Oeffnen > Project) with each sub parameter once: both windows come back with the values typed, still
+        /// marked as changed offline.
+        /// </summary>
+        [Fact]
+        public void A_project_saved_offline_opens_again_with_the_values_typed_in_a_view_and_the_grid()
+        {
+            bool running = false;
+            Guid limits = new Guid("7c93bdf2-16ce-4ded-89fa-f8a0c629aa4d");
+            List<string> shown = OnDrive(20001, null, (drive, device, errors) =>
+            {
+                running = true;
+                try
+                {
+                    IRegisterHandler windows = ((IRegisterService)BService.Instance).RegisterHandler;
+                    Type viewType = ((ADialogManager)BService.Instance.PlugInManager.GetPluginDefinitions(20001)[0].DialogManager).GetType(limits);
+                    string file = form.ProjectFilePath;
+                    // The tool bar's Go offline; 42 typed in the limits view at P329, 4711 in the grid of P5's group (under Others).
+                    List<string> boxes = MainUser.Run(() => Member("ProjectOnOffline_toolStripButton6_Click", null, EventArgs.Empty), null);
+                    ((IRegisterService)BService.Instance).EditObject(ViewGroups(device)[limits]);
+                    SubParaFullTextBox box = Find<SubParaFullTextBox>(Open(viewType)).Single(b => b.IdPara == "329");
+                    box.BasicControl.Text = "42";
+                    box.FlushValue();
+                    ((IRegisterService)BService.Instance).EditObject(((IDmObject)P5(device)).Parent);
+                    var grid = Find<Vendor.DriveServiceTool.Controls.ParaGrid>(form).Single().c1FlexGrid1;
+                    int value = grid.Cols[Vendor.DriveServiceTool.Controls.ParaGrid.ColName_Value].Index;
+                    Assert.True(grid.StartEditing(grid.Rows.Cast<C1.Win.C1FlexGrid.Row>().Single(r => r.UserData == P5(device)[0]).Index, value));
+                    grid.Editor.Text = "4711";
+                    grid.FinishEditing();
+
+                    // Project > Save project, Project > Close project, Datei > Oeffnen > Project: the windows come back.
+                    boxes.AddRange(MainUser.Click(MainUser.Item(form, "_SaveProject")));
+                    boxes.AddRange(MainUser.Click(MainUser.Item(form, "_CloseProject"), f => { f.DialogResult = DialogResult.No; return true; }));
+                    boxes.AddRange(MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), f =>
+                    {
+                        if (!(f is SelectProjectDialog)) return false;
+                        ListBox projects = MainUser.Field<ListBox>(f, "projects");
+                        projects.SelectedIndex = projects.Items.Add(file);
+                        f.DialogResult = DialogResult.OK;
+                        return true;
+                    }));
+                    for (int i = 0; i < 100 && windows.Registers.Length < 2; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    IParaDevice opened = BService.Instance.Project.Devices.Single();
+                    box = Find<SubParaFullTextBox>(Open(viewType)).Single(b => b.IdPara == "329");
+                    Assert.Equal("42", box.BasicControl.Text);
+                    grid = Find<Vendor.DriveServiceTool.Controls.ParaGrid>(form).Single().c1FlexGrid1;
+                    C1.Win.C1FlexGrid.Row row = grid.Rows.Cast<C1.Win.C1FlexGrid.Row>().Single(r => r.UserData == P5(opened)[0]);
+                    for (int i = 0; i < 100 && row[value] == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Assert.Equal("4711", row[value]);
+                    Assert.Equal(new[] { 1, 1 }, new[] { box.SubPara.Parent, P5(opened) }.Select(p => ((IDmObject)p).ChildCount));
+                    Assert.True(((IDmObject)box.SubPara).OfflineChanged && ((IDmObject)P5(opened)[0]).OfflineChanged);
+                    Assert.DoesNotContain(boxes, w => w.Contains("ExceptionDialog"));
+                }
+                finally { running = false; }
+            }, f => running);
+            Assert.Empty(shown);
+        }
+
         /// <summary>The SO8 norm assistant (CiA DS402) steps from its start page through its pages and writes the drive's units.</summary>
         [Fact]
         public void The_SO8_norm_assistant_steps_through_its_pages_and_writes_its_units()
