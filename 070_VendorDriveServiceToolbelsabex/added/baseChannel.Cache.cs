@@ -2,6 +2,7 @@
 // a parameter of a device's cached parameter descriptions (belsaBexDeviceParaCache) built as a
 // parameter object, its values from the row's stored stream, and a value written back into that stream.
 using System;
+using System.Globalization;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 
@@ -92,7 +93,7 @@ namespace Vendor.DriveServiceTool.belsabex
                     {
                         int dataType = Array.IndexOf(CachedDataTypes, sub.GetType());
                         cache.TB_SubParameter.AddTB_SubParameterRow(sub.Id, sub.TextId, sub.BaseUnit, sub.Introduction, dataType < 0 ? 9u : (uint)dataType, sub.GetType().Name, 0,
-                            Convert.ToString(sub.OMin), Convert.ToString(sub.OMax), Convert.ToString(sub.ODefault), (uint)sub.MaxStringLength, row);
+                            Convert.ToString(sub.OMin, CultureInfo.InvariantCulture), Convert.ToString(sub.OMax, CultureInfo.InvariantCulture), Convert.ToString(sub.ODefault, CultureInfo.InvariantCulture), (uint)sub.MaxStringLength, row);
                     }
                 }
             }
@@ -108,21 +109,22 @@ namespace Vendor.DriveServiceTool.belsabex
             throw new belsaBexException(ExceptionClassification.PARA_ERR, Errors.ParaIdentError, this, string.Format("Parameter {0} is not in the parameter cache", paraId));
         }
 
-        /// <summary>The sub parameter subId of a cached description, by the device's data type number.</summary>
+        /// <summary>The sub parameter subId of a cached description, by the device's data type number, with the row's minimum, maximum and default.</summary>
         private static ASubPara CachedSubParameter(belsaBexDeviceParaCache.TB_SubParameterRow sub, uint subId)
         {
+            CultureInfo inv = CultureInfo.InvariantCulture;
             switch (sub.DataType)
             {
-                case 1: return new BSubParaUInt8(subId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 2: return new BSubParaUInt16(subId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 3: return new BSubParaUInt32(subId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 4: return new BSubParaInt8(subId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 5: return new BSubParaInt16(subId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 6: return new BSubParaInt32(subId, sub.Name, ShowTypes.Standard, sub.Unit);
-                case 7: return new BSubParaFloat(subId, sub.Name, sub.Unit);
-                case 8: return new BSubParaBool32(subId, sub.Name);
-                case 11: return new BSubParaBool8(subId, sub.Name);
-                case 12: return new BSubParaBool16(subId, sub.Name);
+                case 1: return new BSubParaUInt8(subId, sub.Name, ShowTypes.Standard, sub.Unit, Convert.ToByte(sub.Min, inv), Convert.ToByte(sub.Max, inv), Convert.ToByte(sub.Value, inv));
+                case 2: return new BSubParaUInt16(subId, sub.Name, ShowTypes.Standard, sub.Unit, Convert.ToUInt16(sub.Min, inv), Convert.ToUInt16(sub.Max, inv), Convert.ToUInt16(sub.Value, inv));
+                case 3: return new BSubParaUInt32(subId, sub.Name, ShowTypes.Standard, sub.Unit, Convert.ToUInt32(sub.Min, inv), Convert.ToUInt32(sub.Max, inv), Convert.ToUInt32(sub.Value, inv));
+                case 4: return new BSubParaInt8(subId, sub.Name, ShowTypes.Standard, sub.Unit, Convert.ToSByte(sub.Min, inv), Convert.ToSByte(sub.Max, inv), Convert.ToSByte(sub.Value, inv));
+                case 5: return new BSubParaInt16(subId, sub.Name, ShowTypes.Standard, sub.Unit, Convert.ToInt16(sub.Min, inv), Convert.ToInt16(sub.Max, inv), Convert.ToInt16(sub.Value, inv));
+                case 6: return new BSubParaInt32(subId, sub.Name, ShowTypes.Standard, sub.Unit, Convert.ToInt32(sub.Min, inv), Convert.ToInt32(sub.Max, inv), Convert.ToInt32(sub.Value, inv));
+                case 7: return new BSubParaFloat(subId, sub.Name, sub.Unit, Convert.ToDouble(sub.Min, inv), Convert.ToDouble(sub.Max, inv), Convert.ToDouble(sub.Value, inv));
+                case 8: return new BSubParaBool32(subId, sub.Name, Convert.ToUInt32(sub.Value, inv) != 0);
+                case 11: return new BSubParaBool8(subId, sub.Name, Convert.ToUInt32(sub.Value, inv) != 0);
+                case 12: return new BSubParaBool16(subId, sub.Name, Convert.ToUInt32(sub.Value, inv) != 0);
                 default: return new BSubParaString(subId, sub.Name, Convert.ToInt32(sub.Length), sub.Value);
             }
         }

@@ -237,6 +237,8 @@ namespace Vendor.DriveServiceTool.belsabex
             public string Unit { get { return Get<string>("Unit"); } }
             public string Introduction { get { return Get<string>("Introduction"); } }
             public uint DataType { get { return Get<uint>("DataType"); } }
+            public string Min { get { return Get<string>("Min"); } }
+            public string Max { get { return Get<string>("Max"); } }
             public string Value { get { return Get<string>("Value"); } set { this["Value"] = value; } }
             public uint Length { get { return Get<uint>("Length"); } }
         }

@@ -197,9 +197,11 @@ namespace Main.Tests
         [Fact]
         public void Each_combo_box_of_the_smart_energy_views_lists_its_choices_and_a_pick_is_written()
         {
-            // the drive's parameter description as the scan reads it now, not from the cache of an earlier test
-            foreach (string cache in Directory.GetFiles(BService.Instance.Directories.DirDeviceRepository, "30001_*")) File.Delete(cache);
             using (var drive = new BelsabexDeviceStandIn(IPAddress.Parse(Setting("DeviceAddress")), int.Parse(Setting("TcpPort")), int.Parse(Setting("UdpPort")), 30001u, "PV master"))
+            {
+                // the drive built from its cache file (written by an earlier test, else by a first scan here)
+                if (Directory.GetFiles(BService.Instance.Directories.DirDeviceRepository, "30001_*").Length == 0)
+                    OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) => { });
                 OnDriveOnline("SmartEnergy devices", 30001u, Setting("DeviceAddress"), int.Parse(Setting("UdpPort")), (device, shown) =>
                 {
                     var empty = new List<string>();
@@ -218,6 +220,7 @@ namespace Main.Tests
                     Assert.Equal(2u, BitConverter.ToUInt32(drive.Get(300, 0), 0));
                     Assert.True(shown.Count == 0, string.Join("\n", shown));
                 });
+            }
         }
 
         [Fact]
