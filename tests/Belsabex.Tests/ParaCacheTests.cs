@@ -13,7 +13,7 @@ namespace Belsabex.Tests
             belsaBexDeviceParaCache.TB_DeviceDescriptionRow device = cache.TB_DeviceDescription.AddTB_DeviceDescriptionRow(20001u, "cached drive", "V2.10", 210u, 0u);
             foreach (uint id in new uint[] { 1, 2, 3, 4, 5, 8, 9, 672, 674, 676, 701, 1008, 712, 1080 })
             {
-                // The power stage's nominal currents are floats in ampere, the other identification parameters strings.
+                // The power stage's nominal currents are floats in ampere (with their range), the other identification parameters strings.
                 bool current = id == 701 || id == 1008 || id == 712;
                 belsaBexDeviceParaCache.TB_ParameterRow para = cache.TB_Parameter.NewTB_ParameterRow();
                 para.Id = id; para.SubCount = 8; para.Name = "P" + id; para.ReadLevel = 0; para.WriteLevel = 0; para.Introduction = "";
@@ -21,7 +21,7 @@ namespace Belsabex.Tests
                 para.Stream = ""; para.TB_DeviceDescriptionRow = device;
                 cache.TB_Parameter.AddTB_ParameterRow(para);
                 for (uint sub = 0; sub < 8; sub++)
-                    cache.TB_SubParameter.AddTB_SubParameterRow(sub, "S" + sub, current ? "A" : "", "", current ? 7u : 10u, current ? "FLOAT32" : "STRING", 0u, "", "", "", 32u, para);
+                    cache.TB_SubParameter.AddTB_SubParameterRow(sub, "S" + sub, current ? "A" : "", "", current ? 7u : 10u, current ? "FLOAT32" : "STRING", 0u, current ? "0" : "", current ? "1000" : "", current ? "0" : "", 32u, para);
             }
             return cache;
         }
