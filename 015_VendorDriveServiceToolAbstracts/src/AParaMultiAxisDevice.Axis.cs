@@ -1,3 +1,4 @@
+using System.Xml.Serialization;
 using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.Abstracts
@@ -11,6 +12,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// <summary>The instance of the given parameter in the axis with the given id.</summary>
         public abstract IPara GetAxisParaOf(IPara ipara, uint axisID);
         /// <summary>Error history collected over the axes, read from the device.</summary>
+        [XmlIgnore]
         public abstract IMultiAxisDeviceError[] ErrorHistoryAxis { get; }
     }
 }
