@@ -386,6 +386,39 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void A_saved_project_opened_again_opens_the_SOC_drives_speed_limits_view_with_the_saved_values()
+        {
+            string file = null;
+            // The user saves nothing more on Close project, stays offline on opening and chooses the saved project in Datei > Oeffnen > Project.
+            Func<Form, bool> answer = f =>
+            {
+                if (f is SelectProjectDialog)
+                {
+                    ListBox projects = MainUser.Field<ListBox>(f, "projects");
+                    projects.SelectedIndex = projects.Items.Add(file);
+                    f.DialogResult = DialogResult.OK;
+                }
+                else if (f is YesNoCancelDialog || f.Text == Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Question) f.DialogResult = DialogResult.No;
+                else return false;
+                return true;
+            };
+            OnTheDrive((drive, device, views) =>
+            {
+                file = form.ProjectFilePath;
+                MainUser.Click(MainUser.Item(form, "_SaveProject"), answer);
+                MainUser.Click(MainUser.Item(form, "_CloseProject"), answer);
+                MainUser.Click(MainUser.Item(form, "projectToolStripMenuItem"), answer);
+                IDmObject speedLimits = Groups(BService.Instance.Project.Devices.Single().ParaSets.Single(s => s.TextId == "ServoOne CM"))
+                    .Single(g => ((IGraficUserInterface)g).DialogGuid == "afe560d5-10d8-4156-b3c7-a40673289866");
+                // The user double-clicks it once the opened project's desktop is set up (its windows placed).
+                Wait(() => false, 3);
+                SubParaFullTextBox box = ParaView.ChildControls((Control)Open(speedLimits)).OfType<SubParaFullTextBox>().First(b => b.IdPara == "3051" && b.IdSubPara == "1");
+                Assert.Equal("3000", box.BasicControl.Text);
+                Assert.Empty(shown);
+            }, answer: answer);
+        }
+
+        [Fact]
         public void Save_setting_inside_device_saves_the_SOC_drives_setting_with_no_error_box()
         {
             OnTheDrive((drive, device, views) =>
