@@ -31,6 +31,9 @@ namespace Vendor.DriveServiceTool.DigitalScope
             Mode_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             // The scope's trigger modes, Auto to BothSymmetrical (not the further names of the enum, see UpdateFromTrigger).
             for (DsTriggerModes m = DsTriggerModes.Auto; m <= DsTriggerModes.BothSymmetrical; m++) Mode_comboBox.Items.Add(m);
+            // Auto and Both have the cline trigger's names too (automatic, both): the seven modes show the record's names.
+            Mode_comboBox.FormattingEnabled = true;
+            Mode_comboBox.Format += (s, e) => { if (Enum.IsDefined(typeof(TriggerMode_type), (int)(DsTriggerModes)e.ListItem)) e.Value = ((TriggerMode_type)(DsTriggerModes)e.ListItem).ToString(); };
             TriggerBit_numeric.Minimum = 0;
             TriggerBit_numeric.Maximum = 31;
             BitTrigger_checkBox.Text = "Bit trigger";

@@ -123,6 +123,7 @@ namespace Scope.Tests
                 ComboBox mode = All(appli).OfType<ComboBox>().Single();
                 TextBox[] boxes = All(appli).OfType<TextBox>().ToArray();
                 Assert.Equal(DsTriggerModes.Auto, mode.SelectedItem);
+                Assert.Equal("Auto", mode.Text);
                 Assert.Equal((12.5).ToString(), boxes[0].Text);
 
                 mode.SelectedItem = DsTriggerModes.RisingEdge;

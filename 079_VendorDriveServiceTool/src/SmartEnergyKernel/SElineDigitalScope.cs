@@ -257,11 +257,12 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             // holds for the trigger and channels rows.
             DigitalScopeRecordv1.RecordRow recordrow = record.Record[0];
 
+            // The record's trigger mode is a TriggerMode_type name, which V1ToVact parses (DsTriggerModes has further names of its values).
             record.TB_Trigger.AddTB_TriggerRow(Trigger.PreTriggerTime,
                                                Trigger.Level,
                                                Trigger.BitTriggerMode,
                                                Trigger.TriggerBit,
-                                               Trigger.Mode.ToString(),
+                                               ((TriggerMode_type)Trigger.Mode).ToString(),
                                                recordrow);
 
             DigitalScopeRecordv1.TB_TriggerRow triggerrow = record.TB_Trigger[0];
