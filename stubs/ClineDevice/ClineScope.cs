@@ -127,10 +127,19 @@ namespace ClineDevice
         /// <summary>Records the channels on, at the sampling time, from the trigger on; done, the record replaces the last one and DSRUN is 2.</summary>
         private void Record(int mine)
         {
+            // the channels' settings as the record starts: on, 32-bit, signal index
             var channels = new List<uint>();
-            for (uint ch = 4; ch-- > 0;) if ((Get(DSM0 + 2 * ch) & On) != 0) channels.Add(ch);
+            bool[] wide = new bool[4];
+            uint[] signal = new uint[4];
+            for (uint ch = 4; ch-- > 0;)
+            {
+                uint chMode = Get(DSM0 + 2 * ch);
+                wide[ch] = (chMode & Is32Bit) != 0;
+                signal[ch] = Get(DSV0 + 2 * ch);
+                if ((chMode & On) != 0) channels.Add(ch);
+            }
             int rowSize = 0;
-            foreach (uint ch in channels) rowSize += (Get(DSM0 + 2 * ch) & Is32Bit) != 0 ? 4 : 2;
+            foreach (uint ch in channels) rowSize += wide[ch] ? 4 : 2;
             int rows = rowSize == 0 ? 0 : (int)Get(DSMSZ) / rowSize, pre = rows * (int)Get(DSPRT) / 100, start = -1;
             int mode = (short)Get(DSTM);
             uint trigger = Get(DSTCH);
@@ -144,11 +153,10 @@ namespace ClineDevice
                 double wait = k * period - time.Elapsed.TotalSeconds;
                 if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(wait));
                 long[] row = new long[4];
-                foreach (uint ch in channels) row[ch] = Sample((Get(DSM0 + 2 * ch) & Is32Bit) != 0, Get(DSV0 + 2 * ch));
-                bool trigger32 = (Get(DSM0 + 2 * trigger) & Is32Bit) != 0;
-                long t = Sample(trigger32, Get(DSV0 + 2 * trigger));
+                foreach (uint ch in channels) row[ch] = Sample(wide[ch], signal[ch]);
+                long t = Sample(wide[trigger], signal[trigger]);
                 samples.Add(row);
-                levels.Add((short)(trigger32 ? t >> 16 : t));
+                levels.Add((short)(wide[trigger] ? t >> 16 : t));
                 if (start >= 0) continue;
                 int n = levels.Count;
                 bool rising = n > 1 && levels[n - 2] < level && levels[n - 1] >= level, falling = n > 1 && levels[n - 2] > level && levels[n - 1] <= level;
@@ -161,7 +169,7 @@ namespace ClineDevice
             int at = 0;
             for (int r = start; start >= 0 && r < start + rows; r++)
                 foreach (uint ch in channels)
-                    for (int b = (Get(DSM0 + 2 * ch) & Is32Bit) != 0 ? 3 : 1; b >= 0; b--) bytes[at++] = (byte)(samples[r][ch] >> (8 * b));
+                    for (int b = wide[ch] ? 3 : 1; b >= 0; b--) bytes[at++] = (byte)(samples[r][ch] >> (8 * b));
             lock (this)
                 if (generation == mine) { record = bytes; drive.SetUInt16(DSRUN, 2); }
         }
