@@ -86,7 +86,8 @@ namespace Vendor.DriveServiceTool.Tools
             }
         }
 
-        /// <summary>Loads a settings file the user chooses into the device.</summary>
+        /// <summary>Loads a settings file the user chooses into the device: every parameter of it is copied as the
+        /// setting view's "Copy setting to" does, whose window then shows the copy's report.</summary>
         public void LoadSettingFromFile()
         {
             foreach (IParaDevice d in devices)
@@ -95,7 +96,11 @@ namespace Vendor.DriveServiceTool.Tools
                 {
                     dlg.InitialDirectory = BService.Instance.Directories.DirDocuments_DeviceSettings;
                     if (dlg.ShowDialog() != DialogResult.OK) return;
-                    (BService.Instance as IRegisterService).OpenAnyFile(dlg.FileName, d);
+                    using (CopyFromFile copy = new CopyFromFile(new DeviceAdjustment(dlg.FileName).Setting, d))
+                    {
+                        copy.Shown += (s, e) => copy.CopyWithoutDialog();
+                        copy.ShowDialog();
+                    }
                 }
             }
         }

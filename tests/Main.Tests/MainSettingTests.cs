@@ -60,10 +60,10 @@ namespace Main.Tests
                     Menu("toFileToolStripMenuItem_Click");
                     Assert.Contains("4711", File.ReadAllText(file));
 
-                    // The drive's value changes; Device setting > Load opens the file, whose view copies it into the drive.
+                    // The drive's value changes; Datei > Öffnen > Device setting opens the file, whose view copies it into the drive.
                     standIn.Set(5, 0, BitConverter.GetBytes(0u));
                     DmTreeSelect(drive);
-                    Menu("valueFileToolStripMenuItem_Click");
+                    Menu("deviceSettingToolStripMenuItem_Click");
                     DeviceSetView view = MainDeviceTests.AllControls(form).OfType<DeviceSetView>().Single();
                     ToolStripMenuItem copyTo = (ToolStripMenuItem)view.c1FlexGrid1.ContextMenuStrip.Items.Find("copySettingToToolStripMenuItem", false).Single();
                     view.c1FlexGrid1.ContextMenuStrip.Show(view.c1FlexGrid1, System.Drawing.Point.Empty);
