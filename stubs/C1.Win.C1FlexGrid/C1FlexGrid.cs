@@ -1,7 +1,7 @@
 // Stand-in for the grid component (C1.Win.C1FlexGrid), which no package registry serves:
 // a WinForms control that paints its rows and columns (with header row, styles and an outline
 // tree), scrolls (its scroll bars follow the rows and columns added and the columns' widths), selects, and edits a
-// cell in a text box (double click, F2 or typing); a cell of a bool column is a check box that a click ticks.
+// cell in a text box (double click, F2 or typing; the text taken as the column's DataType); a cell of a bool column is a check box that a click ticks.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -637,10 +637,15 @@ namespace C1.Win.C1FlexGrid
                 editor = null;
                 cancel = validate.Cancel;
             }
+            // The text typed is taken as the column's DataType (empty: no value); text that is none is not taken.
+            object value = box.Text;
+            if (!cancel && Cols[c].DataType != null)
+                try { value = box.Text.Length == 0 ? null : TypeDescriptor.GetConverter(Cols[c].DataType).ConvertFromString(null, CultureInfo.CurrentCulture, box.Text); }
+                catch (Exception) { cancel = true; }
             if (!cancel)
             {
                 Row edited = Rows[r];
-                this[r, c] = box.Text;
+                this[r, c] = value;
                 if (edited.IsNew)
                 {
                     edited.IsNew = false;
