@@ -246,6 +246,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 ConverterDeviceSettings devSettings = new ConverterDeviceSettings();
                 devSettings.Device = dev.DeviceName;
                 _converter.Converter.Devices.Add(devSettings);
+                comboBoxDevice.SelectedIndex = comboBoxDevice.Items.Count - 1;
             }
         }
 
@@ -256,9 +257,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 // SelectedIndexChanged Event will fire and deletes the Grid...
                 try
                 {
-                    // Unhooked so that removing the item does not run SaveDataToConverter and
-                    // store the grid under a shifted index. The handler is hooked back only inside
-                    // the index check, so the index must be checked before it is unhooked.
+                    // Unhooked so that removing the item and selecting the first device do not run
+                    // SaveDataToConverter and store the grid under a shifted index. The handler is
+                    // hooked back once the first device is selected and its rows fill the grid.
                     comboBoxDevice.SelectedIndexChanged -= comboBoxDevice_SelectedIndexChanged;
                     int index = comboBoxDevice.SelectedIndex;
                     if (index >= 0)
@@ -267,7 +268,6 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                             comboBoxDevice.Items.RemoveAt(index);
                         if (index >= 0 && index < _converter.Converter.Devices.Count)
                             _converter.Converter.Devices.RemoveAt(index);
-                        comboBoxDevice.SelectedIndexChanged += comboBoxDevice_SelectedIndexChanged;
                     }
 
                     // Row 0 is the fixed header, so the range starts at 1. With only the header
@@ -282,6 +282,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 {
 
                 }
+                _lastIndex = comboBoxDevice.SelectedIndex;
+                FillGrid(_lastIndex);
+                comboBoxDevice.SelectedIndexChanged += comboBoxDevice_SelectedIndexChanged;
             }
         }
 
@@ -303,9 +306,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 if (fileSaveDialog.ShowDialog() == DialogResult.OK)
                 {
                     string saveFileName = fileSaveDialog.FileName;
-                    // The converter table is first written back from the grid so the current edits
-                    // are used. This index assumes a device is selected; with none, SelectedIndex
-                    // is -1 and the indexer throws.
+                    // The converter table was first written back from the grid so the current edits
+                    // are used. A device added is selected; with none in the list, SelectedIndex is
+                    // -1 and the indexer throws.
                     string res = _converter.Convert(_dic, _device, _converter.Converter.Devices[comboBoxDevice.SelectedIndex], originalFile, saveFileName);
                     if (!string.IsNullOrEmpty(res))
                     {
