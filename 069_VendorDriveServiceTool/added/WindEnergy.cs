@@ -2,7 +2,9 @@
 // type repository registers for the type ids 10000-10002 and that the loaders open on its
 // WindEnergyUDPChannel. A belsabex device; its identification from a parameter cache is the cache's
 // device description; it is in error while its error stack holds an entry (ERRORSTACKPTR not 0). The
-// wind-energy parameters name no fault reset, so clearing the error state sends nothing.
+// wind-energy parameters name no fault reset, so clearing the error state sends nothing. Its firmware loader is
+// its kernel's HexLoader; 1 written to its software reset (LD_SWRESET) switches it into its boot loader.
+using System;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.belsabex;
@@ -37,6 +39,23 @@ namespace WindEnergyKernel
         public override void ErrorState_UpdateCache()
         {
             this[0].Parameter(ParaID.ERRORSTACKPTR)[0].Update();
+        }
+
+        public override IHexLoader GetHexLoaderInstance()
+        {
+            return new HexLoader(this);
+        }
+
+        public override void ActivateOnlineLoader()
+        {
+            try
+            {
+                (com as ACom).WriteParaStreamSync(0, ParaID.LD_SWRESET, 0, BitConverter.GetBytes(1u));
+            }
+            catch (Exception exception)
+            {
+                BService.Instance.MessageCollection.AddWarning(exception);
+            }
         }
 
         public override System.Drawing.Image GetDeviceImage(DeviceImageViewDirection view, ICachedDeviceTypeSignature sig)

@@ -120,11 +120,13 @@ namespace BelsabexDevice
         /// <summary>
         /// A smart-energy drive (30000-30005): the parameters of SmartEnergyParameters.txt, described also through
         /// the older interface that its kernel scans (its selections with their values as range), and the loader state (0: in operation) and identification that the kernel reads (software id
-        /// 10000, a grid device; serial and article number, nominal current); its texts are empty, its passwords 0 (none).
+        /// 10000, a grid device; serial and article number, nominal current); its texts are empty, its passwords 0 (none);
+        /// its boot loader (StandInBootLoader), which 1 written to 25 switches it into.
         /// </summary>
         private void DescribeSmartEnergy()
         {
             paras.OlderInterface = paras.LoaderState = true;
+            BootLoader = new StandInBootLoader();
             using (StreamReader r = new StreamReader(GetType().Assembly.GetManifestResourceStream("SmartEnergyParameters.txt")))
             {
                 for (string line; (line = r.ReadLine()) != null;)
@@ -146,6 +148,9 @@ namespace BelsabexDevice
         }
 
         private Timer operatingTime;
+
+        /// <summary>The smart-energy drives' boot loader, else null.</summary>
+        public StandInBootLoader BootLoader { get; private set; }
         private readonly uint deviceType;
 
         private readonly StandInFileSystem fileSystem;
@@ -288,6 +293,9 @@ namespace BelsabexDevice
             rep.Write(id);
             rep.Write(subId);
             StandInParameters.Description d = paras.Find(id);
+            // the smart-energy drives' boot loader (StandInBootLoader), switched in by 1 written to 25
+            if (BootLoader != null && BootLoader.Answer(id, subId, service == ServiceParaWrite ? data.Skip(12).ToArray() : null, rep, ParaNotPresent))
+                return Frame(deviceId, service, ms.ToArray());
             if (service == ServiceParaRead)
             {
                 int count = req.ReadUInt16();

@@ -8,10 +8,12 @@
 // device frame scan through the belsabex drive stand-in's description interface (StandInParameters);
 // 21 read as one value is its loader state (0, in operation). A parameter it does not hold fails. The channel's
 // file-system telegrams (the belsabex service frames of service 3, see BelsabexDeviceStandIn) are answered by the
-// belsabex drive stand-in's file system (StandInFileSystem), its folders and files kept in memory.
+// belsabex drive stand-in's file system (StandInFileSystem), its folders and files kept in memory. 1 written to 25
+// (LD_SWRESET) switches it into its boot loader (StandInBootLoader), which then answers 20-28.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -30,6 +32,9 @@ namespace WindEnergyDevice
         private readonly StandInParameters paras = new StandInParameters { LoaderState = true };
         private readonly Dictionary<ulong, byte[]> values = new Dictionary<ulong, byte[]>();
         private readonly StandInFileSystem fileSystem;
+
+        /// <summary>The drive's boot loader.</summary>
+        public readonly StandInBootLoader BootLoader = new StandInBootLoader();
         private volatile bool running = true;
 
         public WindEnergyDeviceStandIn(IPAddress address, int port, uint deviceTypeID, string deviceName = "wind-energy stand-in")
@@ -122,6 +127,8 @@ namespace WindEnergyDevice
             w.Write(id);
             w.Write(subId);
             StandInParameters.Description d = paras.Find(id);
+            // its boot loader (StandInBootLoader), switched in by 1 written to 25 (LD_SWRESET)
+            if (BootLoader.Answer(id, subId, command == 2 ? request.Skip(20).ToArray() : null, w, AccessFailed)) return ms.ToArray();
             if (command == 1)
             {
                 int count = request.Length >= 22 ? r.ReadUInt16() : 1;
