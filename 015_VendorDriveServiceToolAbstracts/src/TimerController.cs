@@ -6,7 +6,8 @@ namespace Vendor.DriveServiceTool.Abstracts
 {
     /// <summary>
     /// Runs a visualisation timer only while the service lets timers run (no halt) and, unless
-    /// told to ignore it, while its container is visible; Close stops it for good.
+    /// told to ignore it, while its container is visible; Close stops it for good. A control that hides itself before it is
+    /// placed (a screen that only runs a job and closes itself by its timer) is never shown: its timer runs hidden.
     /// </summary>
     public class TimerController : ITimerController
     {
@@ -25,7 +26,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             this.service = service;
             this.timer = timer;
             this.container = container;
-            this.ignoreVisibility = ignoreVisibility;
+            this.ignoreVisibility = ignoreVisibility || container.Parent == null && !container.Visible;
             enabled = timer.Enabled;
             container.VisibleChanged += Container_VisibleChanged;
             container.Disposed += Container_Disposed;
