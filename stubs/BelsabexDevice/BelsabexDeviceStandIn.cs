@@ -328,6 +328,7 @@ namespace BelsabexDevice
                     if ((id == 11 || id == 20) && d.DataType == StandInParameters.Int32 && sub != 4 || id == 2257) Set(id, (uint)sub, new byte[4]);
                 }
                 if (value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1) FaultReset(id);
+                if (id == 1790 && deviceType >= 30000 && deviceType <= 30005) BusInfo(subId == 1);
                 if ((id == 11 || id == 20) && subId == 2 && value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1)
                     lock (values) foreach (var d0 in defaults) if (d0.Key != Key(id, 2)) { if (d0.Value == null) values.Remove(d0.Key); else values[d0.Key] = d0.Value; }
                 rep.Write(0);
@@ -349,6 +350,19 @@ namespace BelsabexDevice
             uint status = id == 153 && !x2 && deviceType < 30000 ? 151u : id == 94 && smartEnergy ? 91u : 0u;
             if (status != 0) Set(status, 0, BitConverter.GetBytes(BitConverter.ToUInt32(Get(status, 0) ?? new byte[4], 0) & ~8u));
             else if (id == 2252 && x2) Set(2148, 2, new byte[4]);
+        }
+
+        /// <summary>
+        /// The smart-energy drives' bus information (CAN_BUSINFO_PLINE 1790): a parameter id written to 1790[0] (and a sub id to
+        /// 1790[1], an entry) selects the parameter whose CANopen object 1790[2..5] then give: its index (0x2000 + id), object
+        /// type (7 a value or an entry, 8 an array, 9 a record of entries of several types), access type (0, read and write) and
+        /// 2 (a parameter of the drive's); a parameter it does not describe gives zeros.
+        /// </summary>
+        private void BusInfo(bool entry)
+        {
+            StandInParameters.Description d = paras.Find(BitConverter.ToUInt32(Get(1790, 0), 0));
+            uint[] info = d == null ? new uint[4] : new[] { 0x2000 + d.Id, entry || d.Count == 1 ? 7u : d.SubTypes == null ? 8u : 9u, 0u, 2u };
+            for (uint i = 0; i < 4; i++) Set(1790, 2 + i, BitConverter.GetBytes(info[i]));
         }
 
         public static byte[] Frame(uint deviceId, uint service, byte[] data)
