@@ -173,7 +173,9 @@ namespace Main.Tests
                         Type view = dialogs.Entry(new Guid(group.DialogGuid)).GetType();
                         object[] opened = DoubleClick((IDmObject)group);
                         if (view.Name == "DeviceDebug" && BService.Instance.GlobalUserLevel < 4) view = typeof(Vendor.DriveServiceTool.ParaApplications.NaviParaGridAppli);
-                        if (!opened.Any(o => o.GetType() == view))
+                        // the screens that only run a job (a file picked, here cancelled; the power stage refused) close once done
+                        bool closes = new[] { "DictionaryImport", "EdsExport", "ProtectedPowerStageSettings", "SubstitutionImport" }.Contains(view.Name);
+                        if (closes ? opened.Length > 0 : !opened.Any(o => o.GetType() == view))
                         { string why = ""; try { Activator.CreateInstance(view, group); } catch (Exception ex) { why = (ex.InnerException ?? ex).ToString(); } failed.Add(group.TextId + ": " + string.Join(", ", opened) + why); }
                     }
                     Assert.True(failed.Count == 0, string.Join("\n=====\n", failed));
