@@ -288,7 +288,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
     }
 
     /// <summary>
-    /// A parameter control that the user edits: it reports BecomeDirty on the first edit and writes
+    /// A parameter control that the user edits: it reports BecomeDirty on the first edit (a text box as the edit is committed) and writes
     /// the value back to the device on FlushValue.
     /// </summary>
     public class SubParaEditControl : SubParaTimerControl, IParaEditControl
@@ -336,10 +336,13 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
         /// <summary>Writes the edited value; derived controls call this around their write.</summary>
         public virtual void FlushValue() { }
 
-        /// <summary>Writes the user's edit at once (a pick, a click, a release, Enter); a refused value is reported and the device's value shown again.</summary>
-        protected void FlushEdit()
+        /// <summary>
+        /// Writes the user's edit at once (a pick, a click, a release, Enter); a refused value is reported and the device's value shown again.
+        /// raiseDirty: BecomeDirty is raised first, with the whole value entered (a text box's edit, as it is committed).
+        /// </summary>
+        protected void FlushEdit(bool raiseDirty = false)
         {
-            try { FlushValue(); }
+            try { if (raiseDirty && BecomeDirty != null) BecomeDirty(this); FlushValue(); }
             catch (Exception ex)
             {
                 BService.Instance.MessageCollection.AddWarning(ex);

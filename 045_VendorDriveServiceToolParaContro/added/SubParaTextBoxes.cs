@@ -13,7 +13,8 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 {
     /// <summary>
     /// Text box of one sub-parameter: shows its value, becomes dirty on an edit and writes the text on
-    /// FlushValue (Enter writes at once, Escape shows the device value again).
+    /// FlushValue (Enter writes at once, Escape shows the device value again); BecomeDirty is raised as the
+    /// edit is committed (Enter, leaving the box), not at each keystroke.
     /// </summary>
     public class SubParaTextBox : SubParaEditControl, IParaTextControl
     {
@@ -30,9 +31,9 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             Controls.Add(textBox1);
             Size = new Size(100, 20);
             ToolTipControls = new Control[] { this, textBox1 };
-            textBox1.TextChanged += (s, e) => { if (!showing) SetDirty(); };
+            textBox1.TextChanged += (s, e) => { if (!showing) isDirty = true; };
             textBox1.KeyDown += TextBox_KeyDown;
-            textBox1.Leave += (s, e) => { if (isDirty) FlushEdit(); };
+            textBox1.Leave += (s, e) => { if (isDirty) FlushEdit(true); };
         }
 
         public override Control BasicControl => textBox1;
@@ -80,7 +81,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         {
             if (e.KeyCode == Keys.Enter)
             {
-                FlushEdit();
+                FlushEdit(isDirty);
                 e.Handled = true;
             }
             else if (e.KeyCode == Keys.Escape)

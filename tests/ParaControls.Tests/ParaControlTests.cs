@@ -43,7 +43,7 @@ namespace ParaControls.Tests
             box.BasicControl.Text = "5";
             box.BasicControl.Text = "55";
             Assert.True(box.IsValueDirty);
-            Assert.Equal(1, dirty);
+            Assert.Equal(0, dirty);                   // BecomeDirty comes as the edit is committed (Enter, leaving the box)
             box.ShowValue(false);                     // a pending edit is not overwritten
             Assert.Equal("55", box.BasicControl.Text);
 
