@@ -136,6 +136,8 @@ namespace BelsabexDevice
                     if (f.Length > 4) paras.Find(uint.Parse(f[0])).Texts = f[4].Split(',');
                 }
             }
+            // Its motor data (name, nominal frequency, voltage, current, speed and power, pole pairs) in save group 13 too, as the drive has them.
+            foreach (uint id in new uint[] { 1291, 1293, 1294, 1295, 1296, 1297, 1301 }) paras.Find(id).SaveGroups |= 1u << 13;
             Set(21, 0, new byte[4]);
             Set(6, 0, BitConverter.GetBytes(10000u));
             Set(610, 0, Encoding.ASCII.GetBytes("4711\0"));
