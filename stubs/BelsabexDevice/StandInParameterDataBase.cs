@@ -71,6 +71,8 @@ namespace BelsabexDevice
             }
             drive.Describe(6, "DV_SwVersionId", StandInParameters.UInt32, 1);
             drive.Set(6, 0, BitConverter.GetBytes(1u));
+            // the alias name of each axis (one axis)
+            drive.Describe(12, "DV_AxisAlias", StandInParameters.String, 1);
             drive.Describe(13, "PARA_MultiAxisOffset", StandInParameters.UInt32, 1);
             drive.Describe(14, "DV_AxisCount", StandInParameters.UInt32, 1);
             drive.Set(14, 0, BitConverter.GetBytes(1u));

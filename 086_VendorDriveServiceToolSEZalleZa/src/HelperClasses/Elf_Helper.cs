@@ -212,7 +212,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                 // System.Int16 uses ToInt16.
                 if (typeName.Contains("Byte") || typeName.Contains("SByte"))
                     return ret = val[0];
-                else ret = typeof(BitConverter).GetMethod("To" + typeName.Remove(0, typeName.LastIndexOf(".") + 1)).Invoke(null, new object[] { val, 0 });
+                else ret = typeof(BitConverter).GetMethod("To" + typeName.Remove(0, typeName.LastIndexOf(".") + 1), new Type[] { typeof(byte[]), typeof(int) }).Invoke(null, new object[] { val, 0 });
             }
             catch (Exception e)
             {
