@@ -689,10 +689,11 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             set
             {
-                if (ChildCount != 0)
+                if (ChildCount != 0 && this[0].Parameter((uint)DeviceIdentParameter.OEM_SerialNumber) != null)
                 {
                     // The value is written to the set and OfflineChanged is then cleared, so
-                    // identification data is not treated as a pending user edit.
+                    // identification data is not treated as a pending user edit. A set without the parameter (the
+                    // smart-energy drive's) keeps the value in the base alone, as UpdateDeviceIdentification skips it.
                     this[0].Parameter((uint)DeviceIdentParameter.OEM_SerialNumber)[0].AsString = value;
                     ((this[0].Parameter((uint)DeviceIdentParameter.OEM_SerialNumber)) as IAPara).OfflineChanged = false;
                 }
@@ -715,7 +716,7 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             set
             {
-                if (ChildCount != 0)
+                if (ChildCount != 0 && this[0].Parameter((uint)DeviceIdentParameter.SerialNumber) != null)
                 {
                     this[0].Parameter((uint)DeviceIdentParameter.SerialNumber)[0].AsString = value;
                     ((this[0].Parameter((uint)DeviceIdentParameter.SerialNumber)) as IAPara).OfflineChanged = false;
@@ -739,7 +740,7 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             set
             {
-                if (ChildCount != 0)
+                if (ChildCount != 0 && this[0].Parameter((uint)DeviceIdentParameter.ArticleNumber) != null)
                 {
                     this[0].Parameter((uint)DeviceIdentParameter.ArticleNumber)[0].AsString = value;
                     ((this[0].Parameter((uint)DeviceIdentParameter.ArticleNumber)) as IAPara).OfflineChanged = false;
@@ -813,7 +814,7 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             set
             {
-                if (ChildCount != 0)
+                if (ChildCount != 0 && this[0].Parameter((uint)DeviceIdentParameter.VendorName) != null)
                 {
                     this[0].Parameter((uint)DeviceIdentParameter.VendorName)[0].AsString = value;
                     ((this[0].Parameter((uint)DeviceIdentParameter.VendorName)) as IAPara).OfflineChanged = false;
@@ -1030,7 +1031,7 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             set
             {
-                if (ChildCount != 0)
+                if (ChildCount != 0 && this[0].Parameter((uint)OptionalBaseParameter.PST_NomCurr) != null)
                 {
                     this[0].Parameter((uint)OptionalBaseParameter.PST_NomCurr)[0].AsString = value.Replace("A", "");
                     ((this[0].Parameter((uint)OptionalBaseParameter.PST_NomCurr)) as IAPara).OfflineChanged = false;
@@ -1058,7 +1059,7 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             set
             {
-                if (ChildCount != 0)
+                if (ChildCount != 0 && this[0].Parameter((uint)OptionalBaseParameter.PST_VoltageDefault) != null)
                 {
                     this[0].Parameter((uint)OptionalBaseParameter.PST_VoltageDefault)[0].AsString = value.Replace("V", "");
                     ((this[0].Parameter((uint)OptionalBaseParameter.PST_VoltageDefault)) as IAPara).OfflineChanged = false;

@@ -51,7 +51,8 @@ namespace Main.Tests
 
         /// <summary>
         /// The drive added online, at the level global administrator (the drive's password 0), Extras > Firmware loader, the drive
-        /// in the loader note, Load, the file picked: gives the texts of the boxes shown and the errors put in the Messages pane.
+        /// in the loader note, Load, the file picked: gives the texts of the boxes shown and the errors put in the Messages pane,
+        /// then the error boxes noted (ExceptionDialog).
         /// </summary>
         private List<string> Load(string family, uint type, string address, int port, string file)
         {
@@ -66,6 +67,7 @@ namespace Main.Tests
                 BService.Instance.MessageCollection.MessageAdded += noted;
                 try { MainUser.Item(form, "firmwareLoaderToolStripMenuItem").PerformClick(); }
                 finally { BService.Instance.MessageCollection.MessageAdded -= noted; level.SelectedIndex = before; }
+                notes.AddRange(shown);
             }, f =>
             {
                 if (MainFileSystemTests.AnswerLevelPassword(f)) return true;
@@ -120,6 +122,7 @@ namespace Main.Tests
                 Assert.False(drive.BootLoader.Active);
                 notes = Load("SmartEnergy devices", 30001u, address, port, Firmware(true));
                 Assert.Contains(notes, n => n.StartsWith("Firmware update failed!") && n.EndsWith("Reason:Parse header failed"));
+                Assert.DoesNotContain(notes, n => n.StartsWith("ExceptionDialog"));
                 Assert.Empty(drive.BootLoader.Image);
             }
         }
