@@ -52,7 +52,7 @@ namespace BelsabexDevice
             3016, "P3016", 4, 3020, "P3020", 2, 3025, "CON_VFC_ActVal", 16, 3030, "P3030", 8, 3037, "P3037", 2,
             3049, "P3049", 14, 3051, "P3051", 5, 3053, "CON_TSIG_Ctrl", 16, 3054, "CON_TSIG_Settings", 16, 3057, "ENC_CH_Set", 3,
             3059, "P3059", 2, 3060, "CON_SwitchFreq", 2, 3061, "CON_SwitchFreqMask", 48, 3062, "CON_SwitchFreqMask_Sel", 1,
-            3063, "P3063", 2, 3064, "MON_OperationEnTime", 48, 3068, "SCD_MotorIdent", 2, 3070, "SCD_State", 48,
+            3063, "P3063", 11, 3064, "MON_OperationEnTime", 48, 3068, "SCD_MotorIdent", 2, 3070, "SCD_State", 48,
             3072, "P3072", 6, 3073, "P3073", 1, 3074, "MON_Load_Axis", 21, 3075, "MON_Load_Axis_Settings", 16, 5121, "P5121", 1,
             7169, "P7169", 1, 24666, "P24666", 1, 24667, "P24667", 1, 24668, "P24668", 1, 24669, "P24669", 1, 24670, "P24670", 1,
             24673, "P24673", 48, 24700, "P24700", 1, 24701, "P24701", 2, 24702, "P24702", 1, 24709, "P24709", 1,
@@ -65,7 +65,8 @@ namespace BelsabexDevice
 
         /// <summary>
         /// Shown in binary with the names of their bits: the axis' warning state and the switching frequency selection;
-        /// shown as value lists: the control and reference selections, the reference mode, 3063 and the homing method.
+        /// shown as value lists: the control and reference selections, the reference mode, the motor temperature sensor (3063: its
+        /// type the first sub id, its source the eleventh, as the data set configurator reads them) and the homing method.
         /// </summary>
         private static readonly uint[] BitNamed = { 2151, 3062 }, ValueListed = { 2288, 2289, 2963, 3063, 24728 };
 
@@ -142,7 +143,12 @@ namespace BelsabexDevice
                     d.Texts = new string[32];
                     for (int bit = 0; bit < 32; bit++) d.Texts[bit] = "Bit " + bit;
                 }
-                else if (Array.IndexOf(ValueListed, id) >= 0) d.Texts = new[] { "Off", "Mode 1", "Mode 2", "Mode 3" };
+                else if (Array.IndexOf(ValueListed, id) >= 0)
+                {
+                    d.Texts = new[] { "Off", "Mode 1", "Mode 2", "Mode 3" };
+                    // one of several sub ids (3063) described on its own, each with the texts (see the encoder channels)
+                    if (d.Count > 1) d.SubTypes = new[] { StandInParameters.UInt32 };
+                }
                 else if (id == DeviceReactions || id == AxisReactions)
                 {
                     d.SubTypes = new[] { StandInParameters.UInt32 };

@@ -80,7 +80,7 @@ namespace Main.Tests
     {
         public const uint TypeId = 20100;
         private readonly Form1 form;
-        private readonly List<string> shown = new List<string>();
+        internal readonly List<string> shown = new List<string>();
 
         public SocDriveTests(SocFormFixture fixture)
         {
@@ -116,7 +116,7 @@ namespace Main.Tests
         /// Starts the drive stand-in (as the device type given), adds it online to a new project and runs the job on its
         /// device (the view set of its parameter view file), the dialogs that open closed (and noted in shown) as the user would.
         /// </summary>
-        private void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job, uint typeId = TypeId, string viewSet = "ServoOne CM", Func<Form, bool> answer = null)
+        internal void OnTheDrive(Action<BelsabexDeviceStandIn, IParaDevice, IParaSet> job, uint typeId = TypeId, string viewSet = "ServoOne CM", Func<Form, bool> answer = null)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -167,7 +167,7 @@ namespace Main.Tests
         }
 
         /// <summary>Double-clicks the group in the project tree and returns what opened: its document or form.</summary>
-        private object Open(IDmObject group)
+        internal object Open(IDmObject group)
         {
             DmTreeView tree = (DmTreeView)Member("dmTreeView_Project");
             tree.treeView1.SelectedNode = tree.SearchNodeOf(group);
