@@ -54,7 +54,7 @@ namespace Main.Tests
         /// (the user's answer: true when it took the window), the others (other than the address dialog and a drive password
         /// prompt) are closed and returned.
         /// </summary>
-        private List<string> OnDrive(uint type, Action<BelsabexDeviceStandIn> prepare, Action<BelsabexDeviceStandIn, IParaDevice, List<string>> job, Func<Form, bool> dialog = null)
+        internal List<string> OnDrive(uint type, Action<BelsabexDeviceStandIn> prepare, Action<BelsabexDeviceStandIn, IParaDevice, List<string>> job, Func<Form, bool> dialog = null)
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             var shown = new List<string>();
@@ -108,7 +108,7 @@ namespace Main.Tests
         }
 
         /// <summary>The groups of the device's parameter view that open a view (their DialogGuid), by the view's Guid.</summary>
-        private static Dictionary<Guid, IDmObject> ViewGroups(IParaDevice device)
+        internal static Dictionary<Guid, IDmObject> ViewGroups(IParaDevice device)
         {
             var groups = new Dictionary<Guid, IDmObject>();
             var todo = new Stack<IDmObject>(((IDmObject)device).Childs.OfType<IParaSet>().Cast<IDmObject>());

@@ -17,11 +17,13 @@ namespace Main.Tests
     public class FieldBusAndSocFileTests : IClassFixture<SocFormFixture>
     {
         private readonly SocDriveTests soc;
+        private readonly DeviceViewsTests servo;
         private readonly string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
         public FieldBusAndSocFileTests(SocFormFixture fixture)
         {
             soc = new SocDriveTests(fixture);
+            servo = new DeviceViewsTests(fixture);
         }
 
         /// <summary>The group of the view set that opens the view of the Guid given.</summary>
@@ -67,6 +69,38 @@ namespace Main.Tests
             {
                 File.Delete(file);
                 File.Delete(saved);
+            }
+        }
+
+        [Fact]
+        public void Each_entry_of_a_loaded_Modbus_table_is_written_to_the_drives_mapping_parameters()
+        {
+            // 3 input registers (P100[0..2]) and 2 holding registers (P200[0..1]), each of 2 elements
+            string[] entries = { "Input", "Input", "Input", "Holding", "Holding" };
+            File.WriteAllText(file, "<ModbusCommunicationDatabase xmlns=\"http://tempuri.org/ModbusCommunicationDatabase.xsd\">" + string.Concat(entries.Select((kind, i) =>
+                string.Format("<{0}Register ParaId=\"{1}\" ParaSubId=\"{2}\" Length=\"2\" />", kind, kind == "Input" ? 100 : 200, i % 3))) + "</ModbusCommunicationDatabase>");
+            try
+            {
+                List<string> shown = servo.OnDrive(20001, null, (drive, device, errors) =>
+                {
+                    // DeviceSummary > FieldBus > ModbusCommunication: Load tables, "write mapping parameter" ticked, Create CSV mapping file.
+                    Control view = (Control)soc.Open(DeviceViewsTests.ViewGroups(device)[new Guid("9a9e1ae4-3b1c-49d7-b74c-1b89c6b6d75e")]);
+                    MainUser.Field<Button>(view, "loadTables_button").PerformClick();
+                    MainUser.Field<CheckBox>(view, "writeMappingParameter_checkBox").Checked = true;
+                    MainUser.Field<Button>(view, "createCSVMappingFile_button").PerformClick();
+                    for (uint i = 0; i < 3; i++)
+                    {
+                        Assert.Equal(100 << 16 | (int)i << 8, BitConverter.ToInt32(drive.Get(8225, i), 0));
+                        Assert.Equal(2, BitConverter.ToInt32(drive.Get(8227, i), 0));
+                        Assert.Equal(i < 2 ? 200 << 16 | (int)i << 8 : 0, BitConverter.ToInt32(drive.Get(8226, i) ?? new byte[4], 0));
+                        Assert.Equal(i < 2 ? 2 : 0, BitConverter.ToInt32(drive.Get(8228, i) ?? new byte[4], 0));
+                    }
+                }, f => MainSettingTests.AnswerFileDialog(f, file) || f.GetType().Name == "ModbusCSVForm" && (f.DialogResult = DialogResult.OK) == DialogResult.OK);
+                Assert.Empty(shown);
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }
