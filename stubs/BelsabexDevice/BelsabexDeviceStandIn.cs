@@ -13,7 +13,8 @@
 // with a status, the return values and an error text; the device keeps its files in memory, the
 // volumes being the folders of its root (see AddFile). The device describes its parameters to the
 // channel's frame scan (see StandInParameters; described parameters are read and written as arrays of
-// fixed-size elements) and has a digital scope (see StandInScope).
+// fixed-size elements) and has a digital scope (see StandInScope); a ServoOne also has its EDS file and FTPP service
+// parameters (see StandInFieldBusFiles).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -104,6 +105,7 @@ namespace BelsabexDevice
             // The LO drives (CaldeVel 20007, CaldeVel M 20011): their state bits (3403), by which the LO kernel shows the drive's state.
             if (deviceTypeID == 20007 || deviceTypeID == 20011) paras.Describe(3403, "LO_StateBits", StandInParameters.UInt32, 1);
             scope = new StandInScope(this, paras, x2);
+            fieldBus = StandInFieldBusFiles.For(deviceTypeID, this);
             if (x2) StandInParameterDataBase.DescribeX2(this);
             if (deviceTypeID >= 30000 && deviceTypeID <= 30005) DescribeSmartEnergy();
             fileSystem = new StandInFileSystem(deviceTypeID, this, paras);
@@ -151,6 +153,8 @@ namespace BelsabexDevice
         private readonly StandInFileSystem fileSystem;
         private readonly StandInParameters paras = new StandInParameters();
         private readonly StandInScope scope;
+        /// <summary>A ServoOne's EDS file and FTPP service parameters (see StandInFieldBusFiles), else null.</summary>
+        private readonly StandInFieldBusFiles fieldBus;
 
         /// <summary>Puts a file into the device's file system, e.g. @"\FLASH\setup.txt" (folders are made).</summary>
         public void AddFile(string path, byte[] content) { fileSystem.AddFile(path, content); }
@@ -327,6 +331,7 @@ namespace BelsabexDevice
                     scope.Written(id, (uint)sub);
                     if ((id == 11 || id == 20) && d.DataType == StandInParameters.Int32 && sub != 4 || id == 2257) Set(id, (uint)sub, new byte[4]);
                 }
+                fieldBus?.Written(id);
                 if (value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1) FaultReset(id);
                 if ((id == 11 || id == 20) && subId == 2 && value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1)
                     lock (values) foreach (var d0 in defaults) if (d0.Key != Key(id, 2)) { if (d0.Value == null) values.Remove(d0.Key); else values[d0.Key] = d0.Value; }

@@ -178,7 +178,9 @@ namespace BelsabexDevice
                         int position = (int)args[0], length = Math.Min((int)args[1], MaxDataLen);
                         byte[] block = openFile.Content.Skip(position).Take(length).ToArray();
                         int next = position + block.Length;
-                        ret.Add(next >= openFile.Content.Length ? -1 : next);
+                        // the next position; -1 for a read at the file's end, which gives nothing (the FTPP view stops there and
+                        // writes no data of that read; the kernels' readers write the data of each read, then stop at -1)
+                        ret.Add(block.Length == 0 ? -1 : next);
                         ret.Add(block.Length);
                         ret.Add(block);
                         break;

@@ -158,8 +158,7 @@ namespace Main.Tests
 
         /// <summary>
         /// The views each drive type lists: its family's views (the Junior's field bus view only on the Junior, the safety views
-        /// on the safety drives, the device description also on the PSU). The EDS file upload and the FTPP service find their
-        /// parameters by name alone (COM_CAN_EDSCtrl, FTPP_Status, ...), whose ids no file gives: their groups hold nothing.
+        /// on the safety drives, the device description also on the PSU).
         /// </summary>
         private static IEnumerable<Type> Expected(IParaDevice device)
         {
@@ -170,7 +169,7 @@ namespace Main.Tests
                 case 20007:
                     return Registered(device, "ALVERO.LOVisualization").Values.Where(t => !t.Name.StartsWith("LOM_"));
                 default:
-                    return Registered(device, device.DeviceType == 20005 ? SO8.Concat(new[] { "ALVERO.SO8_Safety_Visualization" }).ToArray() : SO8).Values.Where(t => t.Name != "FieldBus_Junior" && t.Name != "EdsFileUpload" && t.Name != "FTPPxs_Service");
+                    return Registered(device, device.DeviceType == 20005 ? SO8.Concat(new[] { "ALVERO.SO8_Safety_Visualization" }).ToArray() : SO8).Values.Where(t => t.Name != "FieldBus_Junior");
             }
         }
 

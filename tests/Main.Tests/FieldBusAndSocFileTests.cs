@@ -103,5 +103,77 @@ namespace Main.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>Waits (the views' timers running) until the drive's job is done.</summary>
+        private static void Wait(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void The_EDS_file_upload_writes_the_drives_EDS_file()
+        {
+            try
+            {
+                List<string> shown = servo.OnDrive(20001, null, (drive, device, errors) =>
+                {
+                    // DeviceSummary > FieldBus > EdsFileUpload: Select file, Start upload, until the drive's "ready" box.
+                    Control view = (Control)soc.Open(DeviceViewsTests.ViewGroups(device)[new Guid("1b581126-83ec-4edd-b892-689875b533cd")]);
+                    MainUser.Field<Button>(view, "button_SelectFile").PerformClick();
+                    MainUser.Field<Button>(view, "button_StartUpload").PerformClick();
+                    Wait(() => errors.Count > 0);
+                }, f => MainSettingTests.AnswerFileDialog(f, file));
+                Assert.StartsWith("MessageBoxForm", Assert.Single(shown));
+                Assert.Equal("[FileInfo]\r\nFileName=Axis 1.eds\r\n[DeviceInfo]\r\nVendorName=stand-in\r\nProductName=Axis 1\r\nProductNumber=20001\r\n", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void The_FTPP_service_logs_in_and_copies_a_file_to_the_drive_and_back()
+        {
+            string back = file + ".back", chosen = file;
+            File.WriteAllText(file, "from the PC");
+            try
+            {
+                List<string> shown = servo.OnDrive(20001, null, (drive, device, errors) =>
+                {
+                    // DeviceSummary > FieldBus > FTPPxs_Service: Log in, a binary upload to the drive, a download back.
+                    Control view = (Control)soc.Open(DeviceViewsTests.ViewGroups(device)[new Guid("7176b855-d419-4572-b32d-853ef7bdd383")]);
+                    MainUser.Field<Button>(view, "LogIn_button").PerformClick();
+                    Button start = MainUser.Field<Button>(view, "StartAccess_button");
+                    Wait(() => start.Enabled);
+                    MainUser.Field<RadioButton>(view, "Binary_radioButton").Checked = MainUser.Field<RadioButton>(view, "Upload_radioButton").Checked = true;
+                    start.PerformClick();
+                    // the view writes its whole buffer (the file's bytes, then zeros) and reads the drive's file back as it is
+                    byte[] onDrive = drive.GetFile(@"\pc.txt");
+                    Assert.StartsWith("from the PC\0", System.Text.Encoding.ASCII.GetString(onDrive));
+                    chosen = back;
+                    MainUser.Field<RadioButton>(view, "Download_radioButton").Checked = true;
+                    start.PerformClick();
+                    Assert.Equal(onDrive, File.ReadAllBytes(back));
+                }, f =>
+                {
+                    // the login as the user's name, the file on the drive named pc.txt (in its file system's root)
+                    if (f.GetType().Name == "FTPP_NameOfDeviceFile") f.Controls.OfType<TextBox>().Single().Text = "pc.txt";
+                    else if (!(f is Vendor.DriveServiceTool.Applications.FS_LogInDialog)) return MainSettingTests.AnswerFileDialog(f, chosen);
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                });
+                Assert.Equal(new[] { "MessageBoxForm", "MessageBoxForm" }, shown.Select(w => w.Split(':')[0]));
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(back);
+            }
+        }
     }
 }
