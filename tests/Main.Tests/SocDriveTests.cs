@@ -80,7 +80,7 @@ namespace Main.Tests
     {
         public const uint TypeId = 20100;
         private readonly Form1 form;
-        private readonly List<string> shown = new List<string>();
+        internal readonly List<string> shown = new List<string>();
 
         public SocDriveTests(SocFormFixture fixture)
         {
