@@ -103,7 +103,7 @@ namespace BelsabexDevice
             if (!x2) DescribeErrorMemory();
             // The LO drives (CaldeVel 20007, CaldeVel M 20011): their state bits (3403), by which the LO kernel shows the drive's state.
             if (deviceTypeID == 20007 || deviceTypeID == 20011) paras.Describe(3403, "LO_StateBits", StandInParameters.UInt32, 1);
-            scope = new StandInScope(this, paras, x2);
+            scope = new StandInScope(this, paras, x2, deviceTypeID >= 30000 && deviceTypeID <= 30005);
             if (x2) StandInParameterDataBase.DescribeX2(this);
             if (deviceTypeID >= 30000 && deviceTypeID <= 30005) DescribeSmartEnergy();
             fileSystem = new StandInFileSystem(deviceTypeID, this, paras);

@@ -2,7 +2,10 @@
 // to 1629 as the belsabex scope reads them (on an x2 drive, 20100-20299, the x2 scope's 508 to 528, named
 // in brackets below). The device makes four signals of its own, a counter (sample
 // tick modulo 1000), a sine and a cosine (1000 sin / cos, period 100 ticks) and a triangle (-1000 to
-// 1000 and back, period 200 ticks), all Int32, on a 1 ms base tick; the belsabex drive describes them in
+// 1000 and back, period 200 ticks), all Int32, on a 1 ms base tick; a smart-energy drive also its motor's, which its
+// step responses pick by name: the speed and d-current references "nref (motor)" and "isdref (motor)", a step between
+// -1000 and 1000 every 100 ticks, the actual values "nact (motor)" and "isd (motor)" following them 10 ticks later, and
+// "isq (motor)", "mact (motor)", "usdref (motor)" the difference (reference less actual value); the belsabex drive describes them in
 // 1601-1607, the x2 drive in its file \Meta Data\DigitalScope\XML\SignalDataBase.xml. Writing
 // 1 to the control (1624 [523]) starts a record: the switched-on channels (1628 [527]) sample their signal (1611 [510])
 // every sampling time (1609[0] [508[0]], ms) for the recording time (1609[1] [508[1]], ms), the record holding
@@ -18,6 +21,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -26,10 +30,10 @@ namespace BelsabexDevice
 {
     public class StandInScope
     {
-        public const int Channels = 4, SignalSlots = 8, BlockSize = 128;
+        public const int Channels = 4, SignalSlots = 12, BlockSize = 128;
         public const int Off = 0, FillingPreTrigger = 2, WaitingForTrigger = 3, FillingPostTrigger = 4, Ready = 7;
         public const int ErrorTriggerChannel = -1, ErrorScopeChannel = -2;
-        public const int CounterId = 1, SineId = 2, CosineId = 3, TriangleId = 4;
+        public const int CounterId = 1, SineId = 2, CosineId = 3, TriangleId = 4, NrefId = 5, NactId = 6, IsqId = 7, MactId = 8, UsdrefId = 9, IsdId = 10, IsdrefId = 11;
 
         /// <summary>The ids of the scope's parameters.</summary>
         private class Ids
@@ -51,6 +55,7 @@ namespace BelsabexDevice
 
         private static readonly string[] SignalNames = { "Counter", "Sine", "Cosine", "Triangle" };
         private static readonly string[] SubGroups = { "Ticks", "Sine", "Sine", "Ticks" };
+        private static readonly string[] MotorNames = { "nref (motor)", "nact (motor)", "isq (motor)", "mact (motor)", "usdref (motor)", "isd (motor)", "isdref (motor)" };
 
         private readonly BelsabexDeviceStandIn device;
         private readonly StandInParameters paras;
@@ -62,8 +67,11 @@ namespace BelsabexDevice
         private int[][] record = new int[Channels][];
         private int recordSize;
 
-        /// <summary>The scope of a belsabex drive, or with x2 of an x2 drive (whose scope parameters the drive describes itself).</summary>
-        public StandInScope(BelsabexDeviceStandIn device, StandInParameters paras, bool x2 = false)
+        /// <summary>
+        /// The scope of a belsabex drive (with smartEnergy of a smart-energy drive, with its motor's signals), or with x2 of
+        /// an x2 drive (whose scope parameters the drive describes itself).
+        /// </summary>
+        public StandInScope(BelsabexDeviceStandIn device, StandInParameters paras, bool x2 = false, bool smartEnergy = false)
         {
             this.device = device;
             this.paras = paras;
@@ -98,16 +106,17 @@ namespace BelsabexDevice
             paras.Describe(1628, "ChannelEn", StandInParameters.UInt32, Channels, 1);
             paras.Describe(1629, "yAxis", StandInParameters.Int32, Channels, 1);
 
-            for (uint slot = 0; slot < SignalNames.Length; slot++)
+            string[] names = smartEnergy ? SignalNames.Concat(MotorNames).ToArray() : SignalNames;
+            for (uint slot = 0; slot < names.Length; slot++)
             {
                 device.Set(1601, slot, BitConverter.GetBytes((int)slot + CounterId));
-                device.Set(1602, slot, Text(SignalNames[slot]));
+                device.Set(1602, slot, Text(names[slot]));
                 device.Set(1603, slot, BitConverter.GetBytes(6u));    // Int32
-                device.Set(1604, slot, Text(SignalNames[slot] + " made by the stand-in"));
+                device.Set(1604, slot, Text(names[slot] + " made by the stand-in"));
                 device.Set(1606, slot, Text("Stand-in"));
-                device.Set(1607, slot, Text(SubGroups[slot]));
+                device.Set(1607, slot, Text(slot < SubGroups.Length ? SubGroups[slot] : "Motor"));
             }
-            device.Set(1608, 0, BitConverter.GetBytes(4u));
+            device.Set(1608, 0, BitConverter.GetBytes((uint)names.Length));
             device.Set(1609, 0, BitConverter.GetBytes(1f));
             device.Set(1609, 1, BitConverter.GetBytes(100f));
             device.Set(1609, 2, BitConverter.GetBytes(4096f));
@@ -160,6 +169,10 @@ namespace BelsabexDevice
             if (id == SineId) return (int)Math.Round(1000 * Math.Sin(2 * Math.PI * tick / 100.0));
             if (id == CosineId) return (int)Math.Round(1000 * Math.Cos(2 * Math.PI * tick / 100.0));
             if (id == TriangleId) { int p = (int)(tick % 200); return p < 100 ? -1000 + 20 * p : 3000 - 20 * p; }
+            int reference = tick % 200 < 100 ? -1000 : 1000, actual = (tick + 190) % 200 < 100 ? -1000 : 1000;
+            if (id == NrefId || id == IsdrefId) return reference;
+            if (id == NactId || id == IsdId) return actual;
+            if (id == IsqId || id == MactId || id == UsdrefId) return reference - actual;
             return null;
         }
 
@@ -205,7 +218,8 @@ namespace BelsabexDevice
             int mode = Int(ids.TrigMode, 0);
             if (mode != 0 && Signal(Int(ids.TrigId, 0), 0) == null) { state = ErrorTriggerChannel; return; }
             int step = Math.Max(1, (int)Math.Round(Real(ids.Time, 0) / Math.Max(Real(ids.TimeBase, 0), 1e-6f)));
-            int size = (int)Math.Min(Math.Round(Real(ids.Time, 1) / Real(ids.Time, 0)) + 1, Math.Max(Real(ids.Time, 2), 2));
+            // a sampling time below the base tick (0, as a torque step response sets it) samples every base tick
+            int size = (int)Math.Min(Math.Round(Real(ids.Time, 1) / (step * Math.Max(Real(ids.TimeBase, 0), 1e-6f))) + 1, Math.Max(Real(ids.Time, 2), 2));
             int pre = (int)((size - 1) * Math.Min(Math.Max(Real(ids.PreTrig, 0), 0), 100) / 100) + 1;
             pre = Math.Min(pre, size - 1);
             manualTrigger = false;
