@@ -321,8 +321,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
 
         /// <summary>
-        /// Returns null when no record is ready on the first check, when the temp file cannot be
-        /// written, or when the timeout passes; the finally block always clears Started.
+        /// Returns null when the temp file cannot be written, or when the timeout passes with no
+        /// record ready; the finally block always clears Started.
         /// </summary>
         public virtual DigitalScopeRecord StartRecordingSequence(TimeSpan TimeOut)
         {
@@ -335,10 +335,10 @@ namespace Vendor.DriveServiceTool.Abstracts
                 while ((DateTime.Now - Start) < TimeOut)
                 {
                     record = CheckState(scope);
-                    // CheckState returns null when not started or not yet triggered, so the loop
-                    // leaves after the first check instead of waiting.
+                    // CheckState returns null when not started or while the record is not ready yet,
+                    // so the loop checks again until the time-out.
                     if (record == null)
-                        break; // exit while loop, no record ready
+                        continue; // no record ready yet
 
 
                     #region Write record to xml file in BService temp folder to avoid 200mB RAM single object allocation limit problems within set processing
@@ -400,8 +400,9 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
 
         /// <summary>
-        /// Throws when the device reports Invalid while started, meaning the settings changed
-        /// mid-recording.
+        /// Throws when the device reports Off while started, meaning the settings changed
+        /// mid-recording (the scope stopped); true once it waits for the trigger (the states the
+        /// drive reports).
         /// </summary>
         protected virtual bool CheckSimpleScopeState(IDigitalScope scope)
         {
@@ -409,11 +410,11 @@ namespace Vendor.DriveServiceTool.Abstracts
 
             if (Started)
             {
-                if (this.State == DsScopeStates.Invalid)
+                if (this.State == DsScopeStates.Off)
                 {
                     throw new Exception("Scope setting changed while it was active, record invalid");
                 }
-                if (State == DsScopeStates.WaitForTrigger)
+                if (State == DsScopeStates.WaitingForTrigger)
                 {
                     ret = true;
                 }
@@ -422,18 +423,18 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
 
         /// <summary>
-        /// On WaitForTrigger the last record is fetched before Stop is called, so the data is read
-        /// before the scope is stopped.
+        /// On Ready (the record is done, as the drive reports it) the last record is fetched before
+        /// Stop is called, so the data is read before the scope is stopped; Off while started throws.
         /// </summary>
         protected virtual DigitalScopeRecord CheckState(IDigitalScope scope)
         {
             if (Started)
             {
-                if (this.State == DsScopeStates.Invalid)
+                if (this.State == DsScopeStates.Off)
                 {
                     throw new Exception("Scope setting changed while it was active, record invalid");
                 }
-                if (State == DsScopeStates.WaitForTrigger)
+                if (State == DsScopeStates.Ready)
                 {
                     DigitalScopeRecord record = scope.GetLastRecord();
                     Stop();
