@@ -17,8 +17,10 @@ namespace Vendor.DriveServiceTool.Interfaces
         RisingEdgeSymmetrical,
         BothSymmetrical,
         // Further names the callers use.
-        @event, DsTrigger_No, Rising, Single, all, dstrDirect = 14, dstrSignal, levelTouch = 0x201, tmTime = 0x101,
+        @event, DsTrigger_No, Single = 10, all, dstrDirect = 14, dstrSignal, levelTouch = 0x201, tmTime = 0x101,
         // The cline trigger's names of the same modes: rising and falling are single bits, rising | falling is both edges.
         automatic = Auto, falling = FallingEdge, rising = RisingEdge, both = Both,
+        // The step responses' name of the rising edge (a record holds only the seven modes).
+        Rising = RisingEdge,
     }
 }
