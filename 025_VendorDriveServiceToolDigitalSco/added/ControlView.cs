@@ -1,11 +1,13 @@
 // Written for the gap `ControlView` of 025 (the view of ControlAppli): starts and stops the
 // scope, triggers it by hand and shows its state, read again once a second. A record started here
-// is read from the device once the scope is ready (the cline scope: ready for the next record), into a record file in the scope documents
-// folder, and opened in a plot container.
+// is read from the device once the scope is ready (the cline scope: ready for the next record); it, and any record the scope's
+// control hands on (a recording sequence's, as a step response's), is written into a record file in the scope documents
+// folder and opened in a plot container.
 using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
@@ -36,9 +38,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
         }
 
         /// <summary>
-        /// Reads the last record of the device into a new record file in the scope documents folder,
-        /// named after the device and the time, and opens it in a plot container (the one open on that folder, else a new
-        /// one). With no channel on
+        /// Reads the last record of the device, which the control hands to Show. With no channel on
         /// the record would be empty: none is read.
         /// </summary>
         public void ReadRecord()
@@ -49,12 +49,21 @@ namespace Vendor.DriveServiceTool.DigitalScope
                 BService.Instance.MessageCollection.AddInformation("No channel is on: no record is read.", scope);
                 return;
             }
+            scope.Control.ReadScopeData();
+        }
+
+        /// <summary>
+        /// A record the scope's control hands on (RecordFinishedEvent), written into a new record file in the scope documents
+        /// folder, named after the device and the time, and opened in a plot container (the one open on that folder, else a
+        /// new one).
+        /// </summary>
+        private void Show(DigitalScopeRecord[] records, IDigitalScope recorded)
+        {
             IParaDevice device = scope.SearchBackward<IParaDevice>();
             IBaseService service = (IBaseService)BService.Instance;
             string name = service.Directories.ConvertToFileName(string.Format("{0} {1:yyyy.MM.dd HH_mm_ss}", device, DateTime.Now));
             string path = Path.Combine(service.Directories.DirDocuments_Scope, name + ADsControl.RecordFileExtension);
-            scope.Control.ReadScopeData(path);
-            if (!File.Exists(path)) return;
+            using (StreamWriter w = File.CreateText(path)) new XmlSerializer(typeof(DigitalScopeRecord)).Serialize(w, records[0]);
             // A plot container open on the records' folder stays the one shown (the service brings it to the front and
             // closes the new one); the record joins it, selected.
             PlotContainer open = (BService.Instance as IScopeService).ContainerList.OfType<PlotContainer>().FirstOrDefault(c => c.Path == new FileInfo(path).DirectoryName);
@@ -65,7 +74,9 @@ namespace Vendor.DriveServiceTool.DigitalScope
 
         public void SetControl(IDigitalScope Scope)
         {
+            if (scope != null && scope.Control != null) scope.Control.RecordFinishedEvent -= Show;
             scope = Scope;
+            if (scope != null && scope.Control != null) scope.Control.RecordFinishedEvent += Show;
             UpdateState();
             timer.Enabled = scope != null;
         }
@@ -108,6 +119,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
         public void Close()
         {
             timer.Enabled = false;
+            if (scope != null && scope.Control != null) scope.Control.RecordFinishedEvent -= Show;
         }
 
         protected override void Dispose(bool disposing)
