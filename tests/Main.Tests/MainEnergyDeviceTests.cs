@@ -97,7 +97,7 @@ namespace Main.Tests
         }
 
         /// <summary>The groups of the device's views (a view's Guid as their DialogGuid).</summary>
-        private static IParaGroup[] ViewGroups(IParaDevice device)
+        internal static IParaGroup[] ViewGroups(IParaDevice device)
         {
             return (device as IDmObject).Search<IParaGroup>().Where(g => !(g is IPara) && !string.IsNullOrEmpty(g.DialogGuid) && new Guid(g.DialogGuid) != Guid.Empty).ToArray();
         }
@@ -106,7 +106,7 @@ namespace Main.Tests
         /// The plug-in's dialog manager with the views of the view part (assembly) given: an earlier test may have registered
         /// the kernels alone, then the part is registered as the plug-in manager registers it.
         /// </summary>
-        private static IDialogManager Dialogs(IParaDevice device, string part)
+        internal static IDialogManager Dialogs(IParaDevice device, string part)
         {
             IPlugInDefinition plugIn = BService.Instance.PlugInManager.GetPluginDefinitions(device.DeviceType)[0];
             ADialogManager dialogs = (ADialogManager)plugIn.DialogManager;
