@@ -382,7 +382,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     // written back.
                     if (n <= 0)
                     {
-                        MessageBox.Show("", Dic.Translate("Timeout reached for parameter ActState"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Dic.Translate("Timeout reached for parameter ActState"), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
@@ -400,7 +400,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     // Only the finally block runs, which closes the wait message.
                     if (n <= 0)
                     {
-                        MessageBox.Show("", Dic.Translate("Timeout reached for parameter ActState"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Dic.Translate("Timeout reached for parameter ActState"), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
