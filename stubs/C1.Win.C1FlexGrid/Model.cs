@@ -156,7 +156,8 @@ namespace C1.Win.C1FlexGrid
         }
         internal object this[Column c]
         {
-            get { object v; return data.TryGetValue(c, out v) ? v : null; }
+            // the first fixed row shows the columns' captions: its cells hold them
+            get { object v; return data.TryGetValue(c, out v) ? v : grid != null && grid.Rows.Fixed > 0 && Index == 0 ? c.Caption : null; }
             set { data[c] = value; grid?.Invalidate(); }
         }
         public bool IsNode
