@@ -13,7 +13,8 @@
 // with a status, the return values and an error text; the device keeps its files in memory, the
 // volumes being the folders of its root (see AddFile). The device describes its parameters to the
 // channel's frame scan (see StandInParameters; described parameters are read and written as arrays of
-// fixed-size elements) and has a digital scope (see StandInScope).
+// fixed-size elements) and has a digital scope (see StandInScope). A smart-energy drive also answers its short write
+// telegram on a UDP port of its own (see ServeShortWrites).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +35,7 @@ namespace BelsabexDevice
 
         private readonly TcpListener listener;
         private readonly UdpClient udp;
+        private UdpClient shortWrites;
         private readonly Dictionary<ulong, byte[]> values = new Dictionary<ulong, byte[]>();
         /// <summary>The values held before the first write of each: the defaults that a reset (1 written to 11[2], 20[2]) brings back.</summary>
         private readonly Dictionary<ulong, byte[]> defaults = new Dictionary<ulong, byte[]>();
@@ -141,6 +143,9 @@ namespace BelsabexDevice
             Set(610, 0, Encoding.ASCII.GetBytes("4711\0"));
             Set(615, 0, Encoding.ASCII.GetBytes("SE-1\0"));
             Set(1006, 0, BitConverter.GetBytes(16f));
+            // The power-stage settings' password (972, a text): the MD5 of the password, Base64, as the view reads and writes it;
+            // the password is 0, as the level passwords.
+            Set(972, 0, Encoding.ASCII.GetBytes(Convert.ToBase64String(System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.ASCII.GetBytes("0"))) + "\0"));
             // The operating time (MON_OPTIME_RAW 703), in seconds, counts on while the drive runs.
             operatingTime = new Timer(_ => Set(703, 0, BitConverter.GetBytes(BitConverter.ToUInt32(Get(703, 0) ?? new byte[4], 0) + 1)), null, 1000, 1000);
         }
@@ -270,6 +275,41 @@ namespace BelsabexDevice
             }
         }
 
+        /// <summary>
+        /// Serves the smart-energy drive's short write telegram on the UDP port given (the kernel's calibration view sends it to
+        /// the drive's port 11133): the first word holds the type (2) in bits 0-1, the id in bits 2-17 and the sub id from bit 18,
+        /// the second 0x55 in its top byte and the length of the value + 4 below, then a CRC-16 of the value, two pad bytes and
+        /// the value. The value is written as a parameter write (service 2) and the telegram answered with its first word and
+        /// 0xAA in the top byte of the second, the access result (0, written) in its bits 10-13.
+        /// </summary>
+        public void ServeShortWrites(IPAddress address, int port)
+        {
+            shortWrites = new UdpClient(new IPEndPoint(address, port));
+            new Thread(() =>
+            {
+                while (running)
+                {
+                    try
+                    {
+                        IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                        byte[] tel = shortWrites.Receive(ref from);
+                        if (tel.Length < 12 || (tel[0] & 3) != 2 || tel[7] != 0x55) continue;
+                        byte[] data = new byte[12 + Math.Max(0, Math.Min(tel.Length - 12, (int)(BitConverter.ToUInt32(tel, 4) & 0xFFFFFF) - 4))];
+                        BitConverter.GetBytes((BitConverter.ToUInt32(tel, 0) >> 2) & 0xFFFF).CopyTo(data, 4);
+                        BitConverter.GetBytes(BitConverter.ToUInt32(tel, 0) >> 18).CopyTo(data, 8);
+                        Array.Copy(tel, 12, data, 12, data.Length - 12);
+                        Answer(Frame(0, ServiceParaWrite, data).Take(24).ToArray(), data);
+                        byte[] reply = new byte[8];
+                        Array.Copy(tel, reply, 4);
+                        reply[7] = 0xAA;
+                        shortWrites.Send(reply, reply.Length, from);
+                    }
+                    catch (SocketException) { if (!running) return; }
+                    catch (ObjectDisposedException) { return; }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
         /// <summary>Checks a request frame and builds the answer frame (null: no answer).</summary>
         private byte[] Answer(byte[] header, byte[] data)
         {
@@ -328,6 +368,9 @@ namespace BelsabexDevice
                     if ((id == 11 || id == 20) && d.DataType == StandInParameters.Int32 && sub != 4 || id == 2257) Set(id, (uint)sub, new byte[4]);
                 }
                 if (value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1) FaultReset(id);
+                // the smart-energy drive's power-stage access (PST_ACCESS 1000): made writeable (314159) it reads 1, its data saved (31415926) 0
+                uint access = value.Length >= 4 ? BitConverter.ToUInt32(value, 0) : 0;
+                if (id == 1000 && deviceType >= 30000 && deviceType <= 30005 && (access == 314159 || access == 31415926)) Set(1000, 0, BitConverter.GetBytes(access == 314159 ? 1u : 0u));
                 if ((id == 11 || id == 20) && subId == 2 && value.Length >= 4 && BitConverter.ToUInt32(value, 0) == 1)
                     lock (values) foreach (var d0 in defaults) if (d0.Key != Key(id, 2)) { if (d0.Value == null) values.Remove(d0.Key); else values[d0.Key] = d0.Value; }
                 rep.Write(0);
@@ -383,6 +426,7 @@ namespace BelsabexDevice
             operatingTime?.Dispose();
             listener.Stop();
             udp.Close();
+            shortWrites?.Close();
         }
 
         public static void Main(string[] args)
@@ -409,6 +453,8 @@ namespace BelsabexDevice
                 drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\Power_Stage\stage.bin", Encoding.ASCII.GetBytes("power stage"));
                 // an x2 (SOC) drive: the parameters its views read and its error memory
                 if (type >= 20100 && type < 20300) StandInSocViews.Describe(drive);
+                // a smart-energy drive: its short write telegrams at the port its kernel sends them to (sixth argument, else 11133)
+                if (type >= 30000 && type <= 30005) drive.ServeShortWrites(address, args.Length > 5 ? int.Parse(args[5]) : 11133);
                 Console.WriteLine("belsabex device stand-in on {0}, TCP {1}, UDP {2}, device type {3}; Enter ends.", address, tcpPort, udpPort, type);
                 Console.ReadLine();
             }
