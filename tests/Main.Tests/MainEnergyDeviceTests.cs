@@ -106,7 +106,7 @@ namespace Main.Tests
         /// The plug-in's dialog manager with the views of the view part (assembly) given: an earlier test may have registered
         /// the kernels alone, then the part is registered as the plug-in manager registers it.
         /// </summary>
-        private static IDialogManager Dialogs(IParaDevice device, string part)
+        internal static IDialogManager Dialogs(IParaDevice device, string part)
         {
             IPlugInDefinition plugIn = BService.Instance.PlugInManager.GetPluginDefinitions(device.DeviceType)[0];
             ADialogManager dialogs = (ADialogManager)plugIn.DialogManager;
