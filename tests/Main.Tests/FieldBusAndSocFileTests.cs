@@ -145,6 +145,8 @@ namespace Main.Tests
             {
                 List<string> shown = servo.OnDrive(20001, null, (drive, device, errors) =>
                 {
+                    // The program tells the views of the drive now online at its next tick (600 ms), and this view closes at that news: opened later.
+                    for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; ) Application.DoEvents();
                     // DeviceSummary > FieldBus > FTPPxs_Service: Log in, a binary upload to the drive, a download back.
                     Control view = (Control)soc.Open(DeviceViewsTests.ViewGroups(device)[new Guid("7176b855-d419-4572-b32d-853ef7bdd383")]);
                     MainUser.Field<Button>(view, "LogIn_button").PerformClick();
