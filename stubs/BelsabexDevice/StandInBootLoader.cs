@@ -88,7 +88,7 @@ namespace BelsabexDevice
             if (command == 4) Active = false;
             if (command == 5)
             {
-                byte[] image = records.Values.SelectMany(r => r).ToArray();
+                byte[] image = Image;
                 bool ok = image.Length == Value(AppHeader, 0, 8) && BelsabexDeviceStandIn.Crc32(image, image.Length) == Value(AppHeader, 0, 12);
                 held[Key(State, 0)] = BitConverter.GetBytes(ok ? StateCrcOk : StateCrcError);
             }
