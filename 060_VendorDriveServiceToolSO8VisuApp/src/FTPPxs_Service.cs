@@ -475,10 +475,12 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                         throw new Exception("User break in FTPP file transfer");
                     }
                     read = hostStream.Read(dataBuffer, 0, dataBuffer.Length);
+                    byte[] block = dataBuffer;
+                    if (read < dataBuffer.Length) Array.Resize(ref block, read);
                     // The position is passed by ref and moved on by the file system. A false
                     // return is taken to mean the device copy needs no further writes, and the
                     // transfer ends with a message.
-                    if (!this.fileSystem.fs_Write(ref position, dataBuffer))
+                    if (!this.fileSystem.fs_Write(ref position, block))
                     {
                         MessageBox.Show(this, String.Format("File \"{0}\" already up to date, no further write access needed", hostFile), "FTPPxs_Service", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;

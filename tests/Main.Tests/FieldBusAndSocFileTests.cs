@@ -154,13 +154,12 @@ namespace Main.Tests
                     Wait(() => start.Enabled);
                     MainUser.Field<RadioButton>(view, "Binary_radioButton").Checked = MainUser.Field<RadioButton>(view, "Upload_radioButton").Checked = true;
                     start.PerformClick();
-                    // the view writes its whole buffer (the file's bytes, then zeros) and reads the drive's file back as it is
-                    byte[] onDrive = drive.GetFile(@"\pc.txt");
-                    Assert.StartsWith("from the PC\0", System.Text.Encoding.ASCII.GetString(onDrive));
+                    // the drive's file holds the file's 11 bytes (less than a block of 256) and no more; the download brings them back
+                    Assert.Equal(File.ReadAllBytes(file), drive.GetFile(@"\pc.txt"));
                     chosen = back;
                     MainUser.Field<RadioButton>(view, "Download_radioButton").Checked = true;
                     start.PerformClick();
-                    Assert.Equal(onDrive, File.ReadAllBytes(back));
+                    Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(back));
                 }, f =>
                 {
                     // the login as the user's name, the file on the drive named pc.txt (in its file system's root)
