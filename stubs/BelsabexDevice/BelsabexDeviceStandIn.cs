@@ -28,7 +28,7 @@ using System.Xml.Linq;
 
 namespace BelsabexDevice
 {
-    public class BelsabexDeviceStandIn : IDisposable
+    public class BelsabexDeviceStandIn : IDisposable, StandInScope.IValues
     {
         public const uint Magic = 0xA012340A;
         public const uint ServiceParaRead = 1, ServiceParaWrite = 2, ServiceFileSystem = 3;

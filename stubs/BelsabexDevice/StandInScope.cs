@@ -1,4 +1,4 @@
-// Stand-in for a belsabex drive's digital scope, part of the drive stand-in: the scope parameters 1601
+// Stand-in for a belsabex drive's digital scope, part of the drive stand-in (the wind-energy drive stand-in's too): the scope parameters 1601
 // to 1629 as the belsabex scope reads them (on an x2 drive, 20100-20299, the x2 scope's 508 to 528, named
 // in brackets below). The device makes four signals of its own, a counter (sample
 // tick modulo 1000), a sine and a cosine (1000 sin / cos, period 100 ticks) and a triangle (-1000 to
@@ -57,7 +57,14 @@ namespace BelsabexDevice
         private static readonly string[] SubGroups = { "Ticks", "Sine", "Sine", "Ticks" };
         private static readonly string[] MotorNames = { "nref (motor)", "nact (motor)", "isq (motor)", "mact (motor)", "usdref (motor)", "isd (motor)", "isdref (motor)" };
 
-        private readonly BelsabexDeviceStandIn device;
+        /// <summary>The values of the drive stand-in the scope is part of (the belsabex or the wind-energy drive's).</summary>
+        public interface IValues
+        {
+            byte[] Get(uint id, uint subId);
+            void Set(uint id, uint subId, byte[] value);
+        }
+
+        private readonly IValues device;
         private readonly StandInParameters paras;
         private readonly Ids ids;
         private readonly Stopwatch clock = Stopwatch.StartNew();
@@ -71,7 +78,7 @@ namespace BelsabexDevice
         /// The scope of a belsabex drive (with smartEnergy of a smart-energy drive, with its motor's signals), or with x2 of
         /// an x2 drive (whose scope parameters the drive describes itself).
         /// </summary>
-        public StandInScope(BelsabexDeviceStandIn device, StandInParameters paras, bool x2 = false, bool smartEnergy = false)
+        public StandInScope(IValues device, StandInParameters paras, bool x2 = false, bool smartEnergy = false)
         {
             this.device = device;
             this.paras = paras;

@@ -9,7 +9,8 @@
 // 21 read as one value is its loader state (0, in operation). A parameter it does not hold fails. The channel's
 // file-system telegrams (the belsabex service frames of service 3, see BelsabexDeviceStandIn) are answered by the
 // belsabex drive stand-in's file system (StandInFileSystem), its folders and files kept in memory. 1 written to 25
-// (LD_SWRESET) switches it into its boot loader (StandInBootLoader), which then answers 20-28.
+// (LD_SWRESET) switches it into its boot loader (StandInBootLoader), which then answers 20-28. Its digital scope is the
+// belsabex drive stand-in's (StandInScope, parameters 1601-1629), recording that scope's own counter, sine, cosine and triangle.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,7 +23,7 @@ using BelsabexDevice;
 
 namespace WindEnergyDevice
 {
-    public class WindEnergyDeviceStandIn : IDisposable
+    public class WindEnergyDeviceStandIn : IDisposable, StandInScope.IValues
     {
         public const uint Magic = 0xA012340A;
         public const int DefaultPort = 11133;
@@ -32,6 +33,7 @@ namespace WindEnergyDevice
         private readonly StandInParameters paras = new StandInParameters { LoaderState = true };
         private readonly Dictionary<ulong, byte[]> values = new Dictionary<ulong, byte[]>();
         private readonly StandInFileSystem fileSystem;
+        private readonly StandInScope scope;
 
         /// <summary>The drive's boot loader.</summary>
         public readonly StandInBootLoader BootLoader = new StandInBootLoader();
@@ -70,6 +72,7 @@ namespace WindEnergyDevice
             Describe(0x2C3, "MON_OPTIME_RAW", StandInParameters.UInt32, 3600u);
             Describe(0x1B65, "PSC_ACCESS", StandInParameters.UInt32, 0u);
             Set(21, 0, new byte[4]);
+            scope = new StandInScope(this, paras);
             fileSystem = new StandInFileSystem(deviceTypeID);
             udp = new UdpClient(new IPEndPoint(address, port));
             new Thread(Loop) { IsBackground = true }.Start();
@@ -142,7 +145,7 @@ namespace WindEnergyDevice
                 }
                 for (; read < count && d != null && subId + read < d.Count; read++)
                 {
-                    byte[] v = Get(id, subId + (uint)read) ?? new byte[d.ElementSize];
+                    byte[] v = scope.Read(id, subId + (uint)read) ?? Get(id, subId + (uint)read) ?? new byte[d.ElementSize];
                     Array.Resize(ref v, d.ElementSize);
                     data.Write(v, 0, v.Length);
                 }
@@ -162,6 +165,7 @@ namespace WindEnergyDevice
                     byte[] element = new byte[d.ElementSize];
                     Array.Copy(value, i, element, 0, Math.Min(element.Length, value.Length - i));
                     Set(id, subId + (uint)(i / d.ElementSize), element);
+                    scope.Written(id, subId + (uint)(i / d.ElementSize));
                 }
                 w.Write(known ? AccessOk : AccessFailed);
             }
