@@ -289,7 +289,7 @@ namespace C1.Win.C1FlexGrid
             int collapsed = int.MaxValue;   // the level of the collapsed node whose rows are hidden
             for (int r = 0; r < shown.Length; r++)
             {
-                Node n = Rows[r].Node;
+                Node n = Rows[r].node;
                 if (n != null && n.Level <= collapsed) collapsed = int.MaxValue;
                 shown[r] = collapsed == int.MaxValue && Rows[r].Visible;
                 if (collapsed == int.MaxValue && n != null && n.Collapsed) collapsed = n.Level;

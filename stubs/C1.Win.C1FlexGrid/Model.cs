@@ -126,7 +126,7 @@ namespace C1.Win.C1FlexGrid
     public class Row : RowCol
     {
         internal readonly Dictionary<Column, object> data = new Dictionary<Column, object>();
-        private Node node;
+        internal Node node;
         internal Row(C1FlexGrid grid) : base(grid) { }
         /// <summary>The template row at the bottom while the grid allows adding rows.</summary>
         internal bool IsNew { get; set; }
@@ -165,7 +165,16 @@ namespace C1.Win.C1FlexGrid
             get { return node != null; }
             set { node = value ? (node ?? new Node(this)) : null; grid?.Invalidate(); }
         }
-        public Node Node { get { return node; } }
+        /// <summary>The row's node; for a row that is no node, the node that holds it (the nearest node above), as the control's.</summary>
+        public Node Node
+        {
+            get
+            {
+                for (int r = Index - 1; node == null && r >= 0; r--)
+                    if (grid.Rows[r].node != null) return grid.Rows[r].node;
+                return node;
+            }
+        }
         /// <summary>True when an enclosing node above the row is collapsed (the row is hidden).</summary>
         public bool IsCollapsed
         {
@@ -175,7 +184,7 @@ namespace C1.Win.C1FlexGrid
                 int i = Index;
                 for (int r = i - 1; r >= 0 && grid != null && level > 0; r--)
                 {
-                    Node n = grid.Rows[r].Node;
+                    Node n = grid.Rows[r].node;
                     if (n == null || n.Level >= level) continue;
                     if (n.Collapsed) return true;
                     level = n.Level;
@@ -237,7 +246,7 @@ namespace C1.Win.C1FlexGrid
         {
             if (type != NodeTypeEnum.LastChild) throw new NotSupportedException("Only LastChild nodes are added here.");
             int at = Row.Index + 1;
-            while (at < Row.Grid.Rows.Count && (Row.Grid.Rows[at].Node == null || Row.Grid.Rows[at].Node.Level > Level)) at++;
+            while (at < Row.Grid.Rows.Count && (Row.Grid.Rows[at].node == null || Row.Grid.Rows[at].node.Level > Level)) at++;
             Row row = Row.Grid.Rows.Insert(at);
             row.IsNode = true;
             row.Node.Level = Level + 1;
@@ -251,7 +260,7 @@ namespace C1.Win.C1FlexGrid
             {
                 for (int r = Row.Index - 1; r >= 0; r--)
                 {
-                    Node n = Row.Grid.Rows[r].Node;
+                    Node n = Row.Grid.Rows[r].node;
                     if (n != null && n.Level < Level) return n;
                 }
                 return null;
@@ -265,7 +274,7 @@ namespace C1.Win.C1FlexGrid
                 int count = 0;
                 for (int r = Row.Index + 1; r < Row.Grid.Rows.Count; r++)
                 {
-                    Node n = Row.Grid.Rows[r].Node;
+                    Node n = Row.Grid.Rows[r].node;
                     if (n == null) continue;
                     if (n.Level <= Level) break;
                     if (n.Parent == this) count++;

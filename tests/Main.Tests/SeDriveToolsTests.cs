@@ -32,7 +32,7 @@ namespace Main.Tests
         /// Adds the drive (its stand-in set up first) online, takes the level local administrator (the drive asks its level
         /// password: 0) and runs job; the texts of the message boxes shown are noted in boxes, the dialogs answered by answer.
         /// </summary>
-        private void OnDrive(uint type, Action<BelsabexDeviceStandIn> setUp, Action<BelsabexDeviceStandIn, IParaDevice> job, List<string> boxes, Func<Form, bool> answer)
+        internal void OnDrive(uint type, Action<BelsabexDeviceStandIn> setUp, Action<BelsabexDeviceStandIn, IParaDevice> job, List<string> boxes, Func<Form, bool> answer)
         {
             string address = MainEnergyDeviceTests.Setting("DeviceAddress");
             int port = int.Parse(MainEnergyDeviceTests.Setting("UdpPort"));
@@ -63,13 +63,13 @@ namespace Main.Tests
         }
 
         /// <summary>Opens the group's view by the tree's double click; use gets the view.</summary>
-        private object[] Open(IParaDevice device, string group, Action<Control> use = null)
+        internal object[] Open(IParaDevice device, string group, Action<Control> use = null)
         {
             IDmObject g = (device as IDmObject).Search<IParaGroup>().Cast<IDmObject>().Single(o => o.TextId == group);
             return energy.DoubleClick(g, opened => use?.Invoke(opened.OfType<Control>().Single()));
         }
 
-        private static Button Button(Control view, string name)
+        internal static Button Button(Control view, string name)
         {
             return MainDeviceTests.AllControls(view).OfType<Button>().Single(b => b.Name == name);
         }
