@@ -145,8 +145,10 @@ namespace Main.Tests
             {
                 List<string> shown = servo.OnDrive(20001, null, (drive, device, errors) =>
                 {
-                    // The program tells the views of the drive now online at its next tick (600 ms), and this view closes at that news: opened later.
-                    for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; ) Application.DoEvents();
+                    // The program tells the views of the drive now online at the tick (600 ms) that empties its queue of online changes,
+                    // and this view closes at that news: opened after it.
+                    var onlineNews = MainUser.Field<List<IDmObject>>(BService.Instance, "List_AfterOnlineStateChangedObjects");
+                    Wait(() => onlineNews.Count == 0);
                     // DeviceSummary > FieldBus > FTPPxs_Service: Log in, a binary upload to the drive, a download back.
                     Control view = (Control)soc.Open(DeviceViewsTests.ViewGroups(device)[new Guid("7176b855-d419-4572-b32d-853ef7bdd383")]);
                     MainUser.Field<Button>(view, "LogIn_button").PerformClick();
@@ -168,7 +170,7 @@ namespace Main.Tests
                     f.DialogResult = DialogResult.OK;
                     return true;
                 });
-                Assert.Equal(new[] { "MessageBoxForm", "MessageBoxForm" }, shown.Select(w => w.Split(':')[0]));
+                Assert.True(shown.Count == 2 && shown.All(w => w.StartsWith("MessageBoxForm")), string.Join("\n", shown));
             }
             finally
             {
