@@ -162,6 +162,8 @@ namespace Main.Tests
                     MainUser.Field<RadioButton>(view, "Download_radioButton").Checked = true;
                     start.PerformClick();
                     Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(back));
+                    // logged out before the project closes (closing it logged in sends the quit as the drive goes offline)
+                    MainUser.Field<Button>(view, "LogOut_button").PerformClick();
                 }, f =>
                 {
                     // the login as the user's name, the file on the drive named pc.txt (in its file system's root)
