@@ -172,7 +172,7 @@ namespace Main.Tests
                     f.DialogResult = DialogResult.OK;
                     return true;
                 });
-                Assert.True(shown.Count == 2 && shown.All(w => w.StartsWith("MessageBoxForm")), string.Join("\n", shown));
+                Assert.Equal(new[] { "MessageBoxForm", "MessageBoxForm" }, shown.Select(w => w.Split(':')[0]));
             }
             finally
             {

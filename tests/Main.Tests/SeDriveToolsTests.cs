@@ -69,6 +69,22 @@ namespace Main.Tests
             return energy.DoubleClick(g, opened => use?.Invoke(opened.OfType<Control>().Single()));
         }
 
+        /// <summary>
+        /// Answers the power-stage settings' password dialog with password, typed and clicked after this answer (a refusal shows
+        /// its box meanwhile; an exception of the click is noted in boxes); false for another window.
+        /// </summary>
+        internal static bool AnswerPassword(Form f, string password, List<string> boxes)
+        {
+            if (f.GetType().Name != "ProtectedPowerStageSettingsPassword") return false;
+            MainUser.Field<TextBox>(f, "textBoxPassword").Text = password;
+            f.BeginInvoke((Action)(() =>
+            {
+                try { Button(f, "buttonPasswordOk").PerformClick(); }
+                catch (Exception ex) { boxes.Add(ex.Message); f.DialogResult = DialogResult.Cancel; }
+            }));
+            return true;
+        }
+
         internal static Button Button(Control view, string name)
         {
             return MainDeviceTests.AllControls(view).OfType<Button>().Single(b => b.Name == name);
@@ -153,17 +169,7 @@ namespace Main.Tests
                     Assert.Equal(16000u, BitConverter.ToUInt32(drive.Get(1030, 0), 0));
                 }, boxes, f =>
                 {
-                    if (f.GetType().Name == "ProtectedPowerStageSettingsPassword")
-                    {
-                        // typed and clicked after this answer (a refusal shows its box meanwhile)
-                        MainUser.Field<TextBox>(f, "textBoxPassword").Text = password;
-                        f.BeginInvoke((Action)(() =>
-                        {
-                            try { Button(f, "buttonPasswordOk").PerformClick(); }
-                            catch (Exception ex) { boxes.Add(ex.Message); f.DialogResult = DialogResult.Cancel; }
-                        }));
-                        return true;
-                    }
+                    if (AnswerPassword(f, password, boxes)) return true;
                     if (f.GetType().Name != "MessageBoxForm") return MainSettingTests.AnswerFileDialog(f, file);
                     // the save's note taken, its restart declined
                     f.DialogResult = boxes.Last().Contains("restart") ? DialogResult.No : DialogResult.OK;

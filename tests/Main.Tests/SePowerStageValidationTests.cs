@@ -36,12 +36,7 @@ namespace Main.Tests
                 for (uint sub = 0; sub < levels.Length; sub++) Assert.Equal(levels[sub], BitConverter.ToUInt32(drive.Get(1040, sub), 0));
             }, boxes, f =>
             {
-                if (f.GetType().Name == "ProtectedPowerStageSettingsPassword")
-                {
-                    MainUser.Field<TextBox>(f, "textBoxPassword").Text = "0";
-                    f.BeginInvoke((Action)(() => SeDriveToolsTests.Button(f, "buttonPasswordOk").PerformClick()));
-                    return true;
-                }
+                if (SeDriveToolsTests.AnswerPassword(f, "0", boxes)) return true;
                 if (f.GetType().Name != "MessageBoxForm") return false;
                 f.DialogResult = DialogResult.No;
                 return true;
