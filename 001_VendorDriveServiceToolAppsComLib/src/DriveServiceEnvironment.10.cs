@@ -783,6 +783,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             // The device's first IDigitalScope is used even if it has more than one. A device
             // without one gives a null Scope here.
             Scope = this.GetDevice(DeviceId).SearchFirst(typeof(IDigitalScope)) as IDigitalScope;
+            if (Scope == null)
+            { throw new Exception(String.Format("Device {0} has no digital scope", DeviceId)); }
             // Update runs before GetLastRecord, so the record is read only after the scope has
             // been updated.
             Scope.Update();
@@ -813,6 +815,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             string file = Path.Combine(Directory, BService.Instance.Directories.ConvertToFileName(FileNameOnlyWithoutExtension)) + CsvFileExtension;
             IDigitalScope Scope = null;
             Scope = this.GetDevice(DeviceId).SearchFirst(typeof(IDigitalScope)) as IDigitalScope;
+            if (Scope == null)
+            { throw new Exception(String.Format("Device {0} has no digital scope", DeviceId)); }
             Scope.Update();
             DigitalScopeRecordConverter.ToCSVFile(this.DigitalScope_WorkAround_CompleteScopeRecord(Scope.GetLastRecord()), file);
         }
