@@ -207,7 +207,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
 				// The key is taken from the nearest ICom above the device in the object tree.
 				ICom com = device.SearchBackward(typeof(ICom)) as ICom;
 
-				List.Add(getKey(com), device);
+				ulong key = getKey(com);
+				while (List.ContainsKey(key))
+					key++;
+				List.Add(key, device);
 			}
 			return List;
 		}
@@ -663,13 +666,13 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
 				throw new Exception(string.Format("Device '{0}' has no serial communication support!", device == null ? typeId.ToString() : device.TextId));
 			}
 
-			// Without a port filter every serial com manager with the same hardware and family is
-			// removed, whatever port argument is given.
+			// Only the serial com manager on the given port with the same hardware and family is
+			// removed.
 			foreach (IAUSBSIOComMan computerInterface in Project.Search<IAUSBSIOComMan>(4))
 			{
 				ServiceProvider.SwitchContext(InstanceName);
 
-				if (thisComManager.InterfaceHardware == computerInterface.InterfaceHardware && thisComManager.SupportedDeviceFamilyName == computerInterface.SupportedDeviceFamilyName)
+				if ((computerInterface as IUSBSIOInfo).COM == port && thisComManager.InterfaceHardware == computerInterface.InterfaceHardware && thisComManager.SupportedDeviceFamilyName == computerInterface.SupportedDeviceFamilyName)
 				{
 					ServiceProvider.SwitchContext(InstanceName);
 
