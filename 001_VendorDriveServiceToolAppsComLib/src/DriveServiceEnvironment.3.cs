@@ -40,7 +40,11 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     // This assigns through the property rather than the field, so the setter also
                     // refreshes actualCom from the device it finds. The search runs only while
                     // actdev is null.
-                    ActualDevice = Project.SearchFirst(typeof(Vendor.DriveServiceTool.Interfaces.IParaDevice)) as Vendor.DriveServiceTool.Interfaces.IParaDevice;
+                    IParaDevice found = Project.SearchFirst(typeof(Vendor.DriveServiceTool.Interfaces.IParaDevice)) as Vendor.DriveServiceTool.Interfaces.IParaDevice;
+                    if (found != null)
+                    {
+                        ActualDevice = found;
+                    }
                 }
                 // Once a device has been found it stays cached, and later reads return it without
                 // searching the project again. A null Project short-circuits before the cache is
