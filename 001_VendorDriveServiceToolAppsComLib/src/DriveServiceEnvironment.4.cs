@@ -699,7 +699,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     // Each header line takes its text and unit from the channel's first signal
                     // row.
                     sw.WriteLine((" " + ch.GetTB_SignalRows()[0].Introduction + " [" + ch.GetTB_SignalRows()[0].Unit + "]"));
-                    if (i > numChannels)
+                    if (i >= numChannels)
                     {
                         // Choose the correct ServiceProvider instance
                         ServiceProvider.SwitchContext(InstanceName);
