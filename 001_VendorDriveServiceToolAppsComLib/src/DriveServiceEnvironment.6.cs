@@ -106,10 +106,9 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                             if (deviceAdjustment.ResultErrorCount != 0)
                             {
                                 ServiceProvider.SwitchContext(InstanceName);
-                                // This callback is called without a null check. When no handler is
-                                // assigned and a file has errors, the call throws, and the outer
-                                // catch journals the message and rethrows it.
-                                if (!BatchComLoader_AskForContinueAfterDeviceError(((IDmObject)paraDevice).RootPath, string.Format(Properties.Resources.Ask_ContinueAfterParaCopyErrors, ((IDmObject)paraDevice).TextId, deviceAdjustment.ResultErrorCount, deviceAdjustment.ResultWarningCount)))
+                                // When no handler is assigned and a file has errors, the batch
+                                // stops as if the user had declined to continue.
+                                if (BatchComLoader_AskForContinueAfterDeviceError == null || !BatchComLoader_AskForContinueAfterDeviceError(((IDmObject)paraDevice).RootPath, string.Format(Properties.Resources.Ask_ContinueAfterParaCopyErrors, ((IDmObject)paraDevice).TextId, deviceAdjustment.ResultErrorCount, deviceAdjustment.ResultWarningCount)))
                                 {
                                     ServiceProvider.SwitchContext(InstanceName);
                                     string test;
