@@ -48,9 +48,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     //check COM string
                     if (itf == InterfaceType.Serial)
                     {
-                        // The address is upper-cased before the comparison but COMstr is not, so
-                        // "com3" matches a manager holding "COM3". A manager holding "com3" never
-                        // matches.
+                        // The address is upper-cased before the comparison, as COMstr is when the
+                        // manager is created, so "com3" matches a manager holding "COM3".
                         if (!address.ToUpper().Equals((e as IUSBSIOComMan).COMstr)) { ServiceProvider.SwitchContext(InstanceName); continue; }
                     }
 
@@ -198,7 +197,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                         {
                             ServiceProvider.SwitchContext(InstanceName);
 
-                            (xman as IUSBSIOComMan).COMstr = address;
+                            (xman as IUSBSIOComMan).COMstr = address.ToUpper();
                         }
                         break;
                     }
@@ -808,7 +807,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 }
 
                 //start waiting
-                BService.Instance.MessageCollection.AddLog($"Waiting for connection to {xman.COMstr}", null);
+                BService.Instance.MessageCollection.AddLog($"Waiting for connection to {port}", null);
 
                 ICom connection = null;
 
