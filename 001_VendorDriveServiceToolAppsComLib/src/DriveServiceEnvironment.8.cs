@@ -316,6 +316,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     {
                         ServiceProvider.SwitchContext(this.InstanceName);
                         // 3.1 Open progress viewer
+                        Progress = this.service.ProgressView;
                         Progress.Show(string.Format("Scanning parameter interface of {0} devices", list.Count));
                         Progress.ValueInPercent = 0;
                         // Integer step, so the bar stops short of 100 when the count does not
@@ -536,6 +537,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             }
 
             ICachedDeviceTypeSignature devicesignature = null;
+            ICom existingChannel = (cm != null) ? channel : null;
             // Search must return at least one signature here, or the indexer throws before the
             // loop. A type ID with no cached signatures ends in an exception, not in
             // NoRepositoryAvailable.
@@ -602,7 +604,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 (cm as IUSBSIOComMan).COMstr = address;
             }
             
-            (cm as ADmObject).Add(channel);
+            if (existingChannel != null)
+                channel = existingChannel;
+            else
+                (cm as ADmObject).Add(channel);
             // The channel is attached to the manager before the device is created on it from the
             // merged signature.
             channel.CreateParaDevice(false, true, devicesignature);
