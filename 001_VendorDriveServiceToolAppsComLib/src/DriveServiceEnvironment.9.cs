@@ -594,7 +594,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                             try
                             {
                                 ServiceProvider.SwitchContext(InstanceName);
-                                comman.Online = false;
+                                comman.Online = wasOnline;
                             }
                             catch
                             {
@@ -748,7 +748,14 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                                     catch
                                     {
                                         ServiceProvider.SwitchContext(InstanceName);
-                                        (comm as IADmObject).Remove();
+                                        try
+                                        {
+                                            comm.Online = online;
+                                        }
+                                        catch
+                                        {
+                                            ServiceProvider.SwitchContext(InstanceName);
+                                        }
                                     }
                                     break;
                                 }
@@ -789,7 +796,15 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                                 catch
                                 {
                                     ServiceProvider.SwitchContext(InstanceName);
-                                    (comman as IADmObject).Remove(); continue;
+                                    try
+                                    {
+                                        comman.Online = online;
+                                    }
+                                    catch
+                                    {
+                                        ServiceProvider.SwitchContext(InstanceName);
+                                    }
+                                    continue;
                                 }
 
                                 IDeviceIdentification DeviceIdentification = null;
