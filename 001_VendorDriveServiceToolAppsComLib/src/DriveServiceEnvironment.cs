@@ -87,8 +87,22 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 Project_Close();
 
                 // The context is removed last, after events are unlinked and the project is
-                // closed. Both of those steps still need the context. The instance itself is never
-                // taken out of the shared instance list here.
+                // closed. Both of those steps still need the context. The instance is also taken
+                // out of the shared instance list and its service links are detached.
+                lock (sema)
+                {
+                    instances.Remove(this);
+                }
+                service.WaitMessage.WaitMessageClosed -= WaitMessage_WaitMessageClosed;
+                service.WaitMessage.WaitMessageOpened -= WaitMessage_WaitMessageOpened;
+                service.WaitMessage.WaitMessageUpdated -= WaitMessage_WaitMessageUpdated;
+                service.ProgressView.Start -= ProgressView_Start;
+                service.ProgressView.End -= ProgressView_End;
+                service.ProgressView.Progress -= ProgressView_Progress;
+                service.ProgressView.TextChanged -= ProgressView_TextChanged;
+                service.MessageCollection.MessageAdded -= MessageCollection_MessageAdded;
+                service.DM5Exception -= exceptionViewer_DM5Exception;
+                service.Exception -= exceptionViewer_Exception;
                 ServiceProvider.RemoveContext(InstanceName);
             }
         }
@@ -288,11 +302,12 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 if (instances.Count > 0)
                 {
                     // Only the default name is replaced. With two instances already present the
-                    // new one becomes "Additional instance 2", so its context key does not collide
-                    // with the first instance. An explicit name is kept even if it is already in
-                    // use.
+                    // new one becomes "Additional instance 2", or the next number that no instance
+                    // still in the list holds, so its context key does not collide with another
+                    // instance. An explicit name is kept even if it is already in use.
                     if (thisInstanceName == defaultInstanceName)
-                        thisInstanceName = string.Format("Additional instance {0}", instances.Count);
+                        for (int n = instances.Count; thisInstanceName == defaultInstanceName || instances.Exists(i => i.InstanceName == thisInstanceName); n++)
+                            thisInstanceName = string.Format("Additional instance {0}", n);
 
                     // The sleep runs inside the lock, so every later constructor is delayed by one
                     // second while the lock is held. The message text says 5 seconds, but the code
@@ -535,12 +550,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             string InstanceName,
             bool PlugInVisuSupport,
             string ProfileName)
-            : this(PlugInVisuSupport, ProfileName)
+            : this(PlugInVisuSupport, ProfileName, InstanceName)
         {
-            // Changing the name after construction means InstanceName no longer matches the key
-            // used in AddContext. Later SwitchContext, LockContext and RemoveContext calls then
-            // use the new name.
-            instanceName = InstanceName;
+            // The name is passed to the main constructor, so InstanceName matches the key used in
+            // AddContext.
         }
 
         public string InstanceName
@@ -605,12 +618,11 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         }
 
         /// <summary>
-        /// Returns the host's answer, or false when no DM5Exception handler is attached. In that
-        /// case the plain Exception handler is not called either.
+        /// Returns the host's answer, or false when no matching handler is attached.
         /// </summary>
         private bool showException(Exception ex, ExceptionClassification type)
         {
-            if (DM5Exception != null)
+            if (DM5Exception != null || Exception != null)
             {
                 string msg = ex.Message;
 
@@ -624,8 +636,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 }
 
                 // Exceptions that implement IException are routed to DM5Exception with the root
-                // path of the error object. They never reach the plain Exception handler.
-                if (ex is IException)
+                // path of the error object when such a handler is attached.
+                if (ex is IException && DM5Exception != null)
                 {
                     IException exDM5 = ex as IException;
                     msg += "\n Additional Info: ";
@@ -979,10 +991,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         /// <param name="msg"></param>
         private void WaitMessage_WaitMessageUpdated(IWaitMessage msg)
         {
-            Journal_Add(msg.Message);
             // An update is reported as closing the previous message and then opening the new one.
-            // The journal therefore receives the new text twice, once here and once in the Opened
-            // handler.
+            // The journal receives the new text once, in the Opened handler.
             if (LastOpenedMessage != null)
                 WaitMessage_WaitMessageClosed(LastOpenedMessage);
             WaitMessage_WaitMessageOpened(msg);
@@ -1193,11 +1203,17 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         {
             ServiceProvider.SwitchContext(InstanceName);
             // Channel events are detached while the project is serialized, so no create or device
-            // notices reach the host during the save. If BeginSerialize throws, they are not
-            // reconnected.
+            // notices reach the host during the save. They are reconnected even if BeginSerialize
+            // throws.
             DisconnetProjectEvents();
-            Project.BeginSerialize(ProjectPath);
-            ConnectProjectEvents();
+            try
+            {
+                Project.BeginSerialize(ProjectPath);
+            }
+            finally
+            {
+                ConnectProjectEvents();
+            }
         }
 
         public void DecompressProjectFileToXml(string ProjectFilePath, string XmlFilePath)

@@ -101,6 +101,25 @@ namespace ComLib.Tests
         }
 
         [Fact]
+        public void TryBuildProject_ForADeviceTypeWithoutItsKernel_TellsTheExceptionHandler()
+        {
+            // A host that handles only the plain Exception event gets the refusal of a Try call.
+            string told = null;
+            SystemExceptionHandler handler = (message, type) => { told = message; return false; };
+            env.Exception += handler;
+            try
+            {
+                Assert.False(env.TryBuildProject(InterfaceType.TCP_IP, "127.0.0.1", (uint)DriveServiceEnvironment.DeviceTypeID.ServoOneCM));
+                Assert.Contains("no plug-in for device '20100'", told);
+            }
+            finally
+            {
+                env.Exception -= handler;
+                env.Project_Close();
+            }
+        }
+
+        [Fact]
         public void RS232_CallsOnAPortNotOpened_AreRefused()
         {
             Assert.False(env.RS232_IsOpen(77));
