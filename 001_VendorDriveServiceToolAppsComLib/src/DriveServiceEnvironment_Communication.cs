@@ -350,6 +350,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             }
             #endregion
             #region value parse & write
+            try
+            {
 
             Type baseType = SubPara_GetBaseType(valueType);
             Type tSubPara = SubPara_GetType(valueType);
@@ -400,9 +402,12 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
             // The sub-parameter value is sent as raw bytes with no resolution or scaling applied.
             assignedClient.WriteParaStream(-1, ParaId, SubId, buffer);
             #endregion
+            }
+            finally
+            {
             #region exit
 
-            // With stayOnline false the client is taken offline after the write. If its manager
+            // With stayOnline false the client is taken offline after the write, even when it fails. If its manager
             // holds only one node, the manager itself is also taken offline and removed; otherwise
             // only this client is removed. Any failure here propagates to the caller, unlike in
             // the read methods.
@@ -410,6 +415,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 if ((((IADmObject)assignedClient).Parent as IComManager).MaxNodes == 1) { ServiceProvider.SwitchContext(InstanceName); (((IADmObject)assignedClient).Parent as IADmObject).Online = false; (((IADmObject)assignedClient).Parent as IADmObject).Remove(); }
                 else { ServiceProvider.SwitchContext(InstanceName); ((IADmObject)assignedClient).Remove(); } }
             #endregion
+            }
         }
         /// <summary>
         /// Closes the channel the same way the read and write methods do, but every error,
