@@ -14,7 +14,7 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         private IDmObject errorObject;
         private string msg = "";
         private string addInfo = "";
-        public MyException(string Msg, IDmObject ErrorObject)
+        public MyException(string Msg, IDmObject ErrorObject) : base(Msg)
         {
             msg = Msg;
             errorObject = ErrorObject;
@@ -41,8 +41,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
         }
 
         /// <summary>
-        /// Declared without override, so code that holds this object as Exception reads the base
-        /// Message, not msg.
+        /// Declared without override; code that holds this object as Exception reads the base
+        /// Message, which the constructor sets to the same text.
         /// </summary>
         public string Message
         {

@@ -101,6 +101,13 @@ namespace ComLib.Tests
         }
 
         [Fact]
+        public void TestDM5Exception_ThrowsTheExceptionViewerText()
+        {
+            Exception exc = Assert.ThrowsAny<Exception>(() => env.Test_DM5Exception());
+            Assert.Equal("Test exception of the exception viewer (object error)", exc.Message);
+        }
+
+        [Fact]
         public void TryBuildProject_ForADeviceTypeWithoutItsKernel_TellsTheExceptionHandler()
         {
             // A host that handles only the plain Exception event gets the refusal of a Try call.
