@@ -123,8 +123,8 @@ namespace Configuration
         }
 
         /// <summary>
-        /// m_bPosProcEnabled and m_SingleTurnEnabled are not cleared here, so they keep the values
-        /// of the last record copied. The encoder filter list is static and is also left as it is.
+        /// m_bPosProcEnabled and m_SingleTurnEnabled are cleared here as well. The encoder filter
+        /// list is static and is left as it is.
         /// </summary>
         public void Reset()
         {
@@ -137,6 +137,8 @@ namespace Configuration
             m_ImpulsMultiplierB = 1;
             m_bDir_A_Enabled = false;
             m_bDir_B_Enabled = false;
+            m_bPosProcEnabled = false;
+            m_SingleTurnEnabled = false;
             m_DefaultModeLinear = 0;
             m_DefaultModeRotate = 0;
             m_ActExchgArrayPos = 0;
@@ -404,7 +406,7 @@ namespace Configuration
             for (int i = 0; i < AxisID_Table.safePLC_AxisCfgIdTable.Length; i++)
             {
                 // Reset runs first, so this check also throws away any loaded configuration. Only
-                // the static filter list and the two flags Reset leaves alone survive it.
+                // the static filter list survives it.
                 if (
                     (encA == AxisID_Table.safePLC_AxisCfgIdTable[i].typEncoderA) &&
                     (encB == AxisID_Table.safePLC_AxisCfgIdTable[i].typEncoderB) &&
