@@ -573,8 +573,6 @@ namespace Configuration
             // A zero bitfield returns 0 before the list is cleared or the cursor is reset.
             if (m_FilterTimeBitfield == 0) { return 0; }
 
-            int k = 0;
-
             c_FiltertimeExchgArray.Clear();
 
             // Each tested bit equals the FILTERTIMETYP value it adds, from 1 up to 1024. The list
@@ -637,7 +635,7 @@ namespace Configuration
             // Set the array pointer to the first entry
             m_ActFilterTimeArrayPos = 0;
 
-            return k;
+            return c_FiltertimeExchgArray.Count;
         }
 
         //***************************************************************************************
@@ -660,8 +658,7 @@ namespace Configuration
         //***************************************************************************************
         public int SetFirstListenerSamplingTimeValue()
         {
-            if (m_EncVoltBitfield == 0) { return 0; }
-            int k = 0;
+            if (m_SamplingTimeBitfield == 0) { return 0; }
 
             c_SampingTimeExchgArray.Clear();
 
@@ -763,7 +760,7 @@ namespace Configuration
             // Set the array pointer to the first entry
             m_ActSamplingTimeArrayPos = 0;
 
-            return k;
+            return c_SampingTimeExchgArray.Count;
         }
 
         //***************************************************************************************
