@@ -89,5 +89,24 @@ namespace Build.Tests
             Assert.False((bool)table["ValueValidation"]);
             Assert.Equal("Axis is not connected.", table["ValidationResult"]);
         }
+
+        [Fact]
+        public void CutoffThresholdAboveTheSectionLength_IsLimitedToTheLength()
+        {
+            // A 1000 mm axis with position processing (position factor 1000): a cutoff above
+            // the length is normalized as the length itself, 1000 * 1000.
+            var table = new Dictionary<string, object>();
+            RangeCalculator.GetAxisCutoffThresholdPosVariables(table);
+            table["IDP_Cutoff_Threshold_Incr.DefaultValue"] = 0.0;
+            table["IDP_PositionProcessingEnabled"] = true;
+            table["IDP_Cfg_Unit"] = 1;
+            table["MyEncoder1.IDP_Cfg_Resolution"] = 1000;
+            table["IDP_Cfg_SectionLength"] = 1000;
+            table["IDP_Sect_Length_Default"] = 1000;
+            table["IDP_Cutoff_Threshold_Incr"] = 1000.0;
+            Assert.Equal(1000000, RangeCalculator.GetAxisCutoffThresholdPos(table));
+            table["IDP_Cutoff_Threshold_Incr"] = 5000.0;
+            Assert.Equal(1000000, RangeCalculator.GetAxisCutoffThresholdPos(table));
+        }
     }
 }

@@ -3035,7 +3035,7 @@ namespace Configuration
 
             if (cutOff > measureDistance)
             {
-                cutOff = ROUND(measureDistance * factorPos, X_10_factorPos, true);
+                cutOff = ROUND(measureDistance, X_10_factorPos, true);
             }
             else
             {
@@ -5818,7 +5818,7 @@ namespace Configuration
         /// <summary>
         /// The number of digits is a power-of-ten exponent of the step, with the sign flipped
         /// inside: 1 rounds to tens and -1 rounds to tenths. roundMode true rounds half up on the
-        /// magnitude; false takes the ceiling of the magnitude. The sign is restored afterwards, so
+        /// magnitude; false takes the floor of the magnitude. The sign is restored afterwards, so
         /// -2.5 rounded to whole numbers gives -3.
         /// </summary>
         private static double ROUND(double eNumber, int iDigits, bool roundMode)
@@ -5835,7 +5835,7 @@ namespace Configuration
             }
             else
             {
-                eNumber = Math.Ceiling(positiveDouble * dTemp) / dTemp;
+                eNumber = Math.Floor(positiveDouble * dTemp) / dTemp;
             }
 
             if (bNeg)
