@@ -779,7 +779,7 @@ namespace Configuration
             pos_check = i_posValue;
             if (pos_check > io_pTypTmp.Messlaenge)
             {
-                pos_check = (double)(ROUND((io_pTypTmp.Messlaenge * io_pTypTmp.FaktorPos), (int)(X_10), 1));
+                pos_check = (double)(ROUND((io_pTypTmp.Messlaenge), (int)(X_10), 1));
                 pos_check *= io_pTypTmp.FaktorPos;
             }
             else
