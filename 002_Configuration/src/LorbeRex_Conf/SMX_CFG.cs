@@ -907,9 +907,10 @@ namespace LorbeRex_Conf
             {
                 SMX_Link = new SMX_Link_TYP();
                 SMX_Link.Initialize();
-                // SMXConfigSupervision_TYP is created here without its Initialize call, so its
-                // block arrays stay null at this point.
+                // SMXConfigSupervision_TYP is created here and its Initialize call allocates
+                // the block arrays.
                 Supervision = new SMXConfigSupervision_TYP();
+                Supervision.Initialize();
                 Peripherie = new SMXConfigPeripherie_TYP();
                 Peripherie.Initialize();
                 Profil = new SMXABGProfile_TYP();
