@@ -1102,7 +1102,7 @@ namespace LorbeRex_Conf
 
 
 		/* mm/s */
-		public const int GEBER_TYP_MM_SPEED = 500000;
+		public const int GEBER_TYP_MM_SPEED = 50000;
 
 
 
