@@ -87,7 +87,8 @@ namespace ConnectionClassLibrary
                 DoEvents();
                 recvBytes = SP.BytesToRead;
             }
-            else if (ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId)) recvBytes = 32;
+            else if (ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId) ||
+                     ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.EncoderBox", DeviceId)) recvBytes = 32;
             else if (ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId) ||
                      ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.SCP", DeviceId) ||
                      ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular200", DeviceId)) recvBytes = 140;
