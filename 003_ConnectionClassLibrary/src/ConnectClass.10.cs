@@ -86,6 +86,7 @@ namespace ConnectionClassLibrary
                         if (DebugMode) DiMessageHelper.ShowMessage((e.InnerException ?? e).Message);
                         Is_CSharp_RPC = false;
                     }
+                    Is_CSharp_RPC = false;
                 }
             }
 
