@@ -569,26 +569,30 @@ namespace ConnectionClassLibrary
                 // this thread. Without message pumping it may not fully repaint.
                 MessageForm frm = new MessageForm();
                 frm.Show();
-                
-                if (AWL_SCP == null)
+                try
                 {
-                    if (!Diag_AWL_SCP(ref AWL_SCP))
+                    if (AWL_SCP == null)
                     {
-                        AWL_SCP = null;
+                        if (!Diag_AWL_SCP(ref AWL_SCP))
+                        {
+                            AWL_SCP = null;
+                        }
+                    }
+
+                    if (AWL_Trans_SCP == null)
+                    {
+                        // false selects access ID 2 inside Diag_AWL_SCP, which reads the second
+                        // table instead of the original one.
+                        if (!Diag_AWL_SCP(ref AWL_Trans_SCP, false))
+                            AWL_Trans_SCP = null;
                     }
                 }
-
-                if (AWL_Trans_SCP == null)
+                finally
                 {
-                    // false selects access ID 2 inside Diag_AWL_SCP, which reads the second table
-                    // instead of the original one.
-                    if (!Diag_AWL_SCP(ref AWL_Trans_SCP, false))
-                        AWL_Trans_SCP = null;
+                    // Closed and disposed once both reads are done, also when a read throws.
+                    frm.Close();
+                    frm.Dispose();
                 }
-
-                // Hidden, not disposed, once both reads are done. If a read throws, the form stays
-                // visible.
-                frm.Hide();
 
                 
             }
