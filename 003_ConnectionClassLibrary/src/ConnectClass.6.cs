@@ -544,14 +544,16 @@ namespace ConnectionClassLibrary
             if (sreial == null)
             {
                
-                InputForm iform = new InputForm();
-                iform.Titlelabel.Text = FastTranslate.Translate("Input Device Serial No. :", LanguageID);
-                // ShowDialog blocks until the form closes, so the result is read afterwards.
-                iform.ShowDialog();
-                iform.Focus();
-                if (iform.DialogResult != System.Windows.Forms.DialogResult.OK)
-                    return ret;
-                sreial = iform.InputtextBox.Text;
+                using (InputForm iform = new InputForm())
+                {
+                    iform.Titlelabel.Text = FastTranslate.Translate("Input Device Serial No. :", LanguageID);
+                    // ShowDialog blocks until the form closes, so the result is read afterwards.
+                    iform.ShowDialog();
+                    iform.Focus();
+                    if (iform.DialogResult != System.Windows.Forms.DialogResult.OK)
+                        return ret;
+                    sreial = iform.InputtextBox.Text;
+                }
             }
             if (!uint.TryParse(sreial, out m_Cmd.TCPNonStopValue))
                 return false;
