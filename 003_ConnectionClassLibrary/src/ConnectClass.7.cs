@@ -139,7 +139,7 @@ namespace ConnectionClassLibrary
                         if (cmd.UploadDataBufferLength == 0) { retry_stopmode = true; break; }
                         cmd.SendCounter = MaxCounter;
 
-                        cmd.TotalBlocks = (Int16)(buffer.Length / cmd.UploadDataBufferLength);
+                        cmd.TotalBlocks = (Int16)(tempCounter / cmd.UploadDataBufferLength);
                         if (tempCounter % cmd.UploadDataBufferLength != 0) { cmd.TotalBlocks = (Int16)(cmd.TotalBlocks + 1); }
                             
                         Buffer.BlockCopy(buffer, Counter, cmd.StopModeSendPacket.Data, 0, tempPageSize);
@@ -186,9 +186,9 @@ namespace ConnectionClassLibrary
                     }
                     else if (ConnectedDeviceType == (int)DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId) || ConnectedDeviceType == (int)DynEnums.ValueOf("Connected_Device_Type.SCP", DeviceId) || ConnectedDeviceType == (int)DynEnums.ValueOf("Connected_Device_Type.Modular200", DeviceId)) //Modular and SCP
                     {
-                        // Modular, SCP and Modular200 succeed when every byte of the buffer is
+                        // Modular, SCP and Modular200 succeed when every byte to be sent is
                         // acknowledged. For any other device type the result stays None.
-                        if (Counter == buffer.Length) { result = (int)DynEnums.ValueOf("Upload_State.Success", DeviceId); }
+                        if (Counter == tempCounter) { result = (int)DynEnums.ValueOf("Upload_State.Success", DeviceId); }
                     }
                 }
             }
@@ -345,6 +345,7 @@ namespace ConnectionClassLibrary
 
             startDate = DateTime.Now;
             int tempCounter = buffer.Length;
+            int Counter = 0;
 
             //Flash sector set to sector 1
             if (SetFlashSector((int)DynEnums.ValueOf("Command_Code.DS_SETFLASHSECTOR1", DeviceId)) == false) { result = (int)DynEnums.ValueOf("Upload_State.PacketSendError", DeviceId); }
@@ -352,7 +353,7 @@ namespace ConnectionClassLibrary
             // A failed sector switch sends no data, but the upload still ends with SYSTEM_IDLE.
             if ((result == (int)DynEnums.ValueOf("Upload_State.None", DeviceId)) && (Transmit_State != (int)DynEnums.ValueOf("Transmit_State.Abort", DeviceId)))
             {
-                int Counter = 0;
+                Counter = 0;
                 Int16 MaxCounter = 1;
                 Int16 PacketFailure = 0;
                 bool retry_stopmode = false;
@@ -439,9 +440,9 @@ namespace ConnectionClassLibrary
                 }
             }
 
-            // Any FRAM upload that ended with None counts as Success, including one stopped by an
-            // abort.
-            if (result == (int)DynEnums.ValueOf("Upload_State.None", DeviceId)) { result = (int)DynEnums.ValueOf("Upload_State.Success", DeviceId); }
+            // A FRAM upload that ended with None counts as Success only when every byte was
+            // acknowledged.
+            if ((result == (int)DynEnums.ValueOf("Upload_State.None", DeviceId)) && (Counter == tempCounter)) { result = (int)DynEnums.ValueOf("Upload_State.Success", DeviceId); }
 
             SendCommand((int)DynEnums.ValueOf("Command_Code.SYSTEM_IDLE", DeviceId), 0x00, CurrentSendMode);
             Transmit_State = (int)DynEnums.ValueOf("Transmit_State.Idle", DeviceId);
@@ -452,9 +453,9 @@ namespace ConnectionClassLibrary
         {
             DateTime startDate = DateTime.Now;
             if (buffer == null) { UploadState = (int)DynEnums.ValueOf("Upload_State.None", DeviceId); return; }
-            // A raw upload starts as Success. Only a packet failure changes it, so an abort also
-            // reports Success.
-            int result = (int)DynEnums.ValueOf("Upload_State.Success", DeviceId);
+            // A raw upload starts as None. It becomes Success only when every byte is
+            // acknowledged, so an abort reports None.
+            int result = (int)DynEnums.ValueOf("Upload_State.None", DeviceId);
             if (Device_State != (int)DynEnums.ValueOf("Device_State.Stop", DeviceId)) { UploadState = (int)DynEnums.ValueOf("Upload_State.None", DeviceId); return; }
 
             startDate = DateTime.Now;
@@ -473,6 +474,7 @@ namespace ConnectionClassLibrary
                     // Upload_Sequence.
                     ConnectionConfig.Command cmd = new ConnectionConfig.Command(ConnectedDeviceType, UploadCmd, 0, CurrentSendMode, DeviceId);
                     if (cmd.DataBufferLength == 0) { result = (int)DynEnums.ValueOf("Upload_State.PacketSendError", DeviceId); break; }
+                    if (cmd.UploadDataBufferLength == 0) { retry_stopmode = true; break; }
                     cmd.TotalBlocks = (Int16)(tempCounter / cmd.UploadDataBufferLength);
                     if (tempCounter % cmd.UploadDataBufferLength != 0) { cmd.TotalBlocks = (Int16)(cmd.TotalBlocks + 1); }
                     cmd.SendCounter = MaxCounter;
@@ -535,6 +537,7 @@ namespace ConnectionClassLibrary
 
                     if (retry_stopmode) { PacketFailure = (Int16)(PacketFailure + 1); }
                 }
+                if ((result == (int)DynEnums.ValueOf("Upload_State.None", DeviceId)) && (Counter == tempCounter)) { result = (int)DynEnums.ValueOf("Upload_State.Success", DeviceId); }
             }
 
             SendCommand((int)DynEnums.ValueOf("Command_Code.SYSTEM_IDLE", DeviceId), 0x00, CurrentSendMode);
