@@ -149,6 +149,12 @@ namespace ConnectionClassLibrary
                 if (this.Connection_Media == DynEnums.ValueOf("Connect_Media.TCP", DeviceId))
                 {
                     this.NS.Flush();
+
+                    byte[] stale = new byte[1024];
+                    while (this.NS.DataAvailable)
+                    {
+                        this.NS.Read(stale, 0, stale.Length);
+                    }
                 }
                 else if (this.Connection_Media == DynEnums.ValueOf("Connect_Media.Serial", DeviceId))
                 {
