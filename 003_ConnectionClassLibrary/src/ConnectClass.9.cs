@@ -334,7 +334,8 @@ namespace ConnectionClassLibrary
                 {
                     // The head command is marked Success before disconnecting, so any waiter sees
                     // that the disconnect completed.
-                    Commands[0].State = DynEnums.ValueOf("Command_State.Success", DeviceId);
+                    if (Commands.Count != 0)
+                        Commands[0].State = DynEnums.ValueOf("Command_State.Success", DeviceId);
                     FinlizeDisconnect();
                 }
                 else if ((TempPacket.CommandAck == DynEnums.ValueOf("Command_Code.SYSTEM_GOTORUN_ACK", DeviceId)))
