@@ -234,6 +234,10 @@ namespace ConnectionClassLibrary
                             retu = !((int)this.CSharp_WriteData.Invoke(this.RPCClassObj, new object[] { (ushort)Data.Length, Data }) == 0);
                         }
                     }
+                    else if (this.ExtendedReadWriteRPC)
+                    {
+                        retu = !(this.writedataEx(RPCAddress, (ushort)Data.Length, Data) == 0);
+                    }
                     else
                     {
                         retu = !(this.writedata((ushort)Data.Length, Data) == 0);

@@ -536,8 +536,10 @@ namespace ConnectionClassLibrary
                     // early would fail.
                     while (SP.IsOpen) // Wenn ja, dann warten ...
                         Wait(100);
-                    // The handlers are attached again on every Connect and never removed here. A
-                    // second Connect on the same object therefore adds them a second time.
+                    // The handlers are removed before they are attached, so a second Connect on
+                    // the same object attaches them only once.
+                    SP.DataReceived -= new SerialDataReceivedEventHandler(SP_DataReceived);
+                    SP.ErrorReceived -= new SerialErrorReceivedEventHandler(SP_ErrorReceived);
                     SP.DataReceived += new SerialDataReceivedEventHandler(SP_DataReceived);
                     SP.ErrorReceived += new SerialErrorReceivedEventHandler(SP_ErrorReceived);
                     SP.BaudRate = 38400;
@@ -564,11 +566,10 @@ namespace ConnectionClassLibrary
                         TCPSocket = new TcpClient(AddressFamily.InterNetwork);
                         // The device is always reached on TCP port 50000.
                         TCPresult = TCPSocket.BeginConnect(SmxAddr, 50000, null, null);
-                        // Integer division makes this whole seconds. For example, 5000 ms gives 5
-                        // s, and any value under 1000 gives 0 s, so the wait returns at once.
-                        bool success = TCPresult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(ConnectionConfig.Command_Timeout_Interval/1000));
+                        // The wait uses the command timeout in milliseconds.
+                        bool success = TCPresult.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(ConnectionConfig.Command_Timeout_Interval));
 
-                        if (success)
+                        if (success && TCPSocket.Connected)
                         {
                             // The receive thread starts before NS is assigned, so its first pass
                             // may still see no stream.
@@ -586,6 +587,12 @@ namespace ConnectionClassLibrary
                     }
                     if (!Connected)
                     {
+                        if (TCPSocket != null)
+                        {
+                            TCPSocket.Close();
+                            TCPSocket = null;
+                            TCPresult = null;
+                        }
                         Connection_State = DynEnums.ValueOf("Connect_State.Disconnected", DeviceId);
                         return false;
                     }
@@ -829,7 +836,10 @@ namespace ConnectionClassLibrary
                     else if (!bExtendedReceive)
                     {
                         PacketHeader = new byte[Length];
-                        bSuccess = (0 != readdata.Invoke((ushort)Length, PacketHeader, ref TotalBytes));
+                        if (ExtendedReadWriteRPC)
+                            bSuccess = (0 != readdataEx.Invoke(RPCAddress, (ushort)Length, PacketHeader, ref TotalBytes));
+                        else
+                            bSuccess = (0 != readdata.Invoke((ushort)Length, PacketHeader, ref TotalBytes));
                     }
                     if (bSuccess)
                     {

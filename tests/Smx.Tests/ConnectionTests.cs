@@ -69,6 +69,29 @@ namespace Smx.Tests
         }
 
         [Fact]
+        public void Connect_WithATimeoutBelowOneSecond_ReachesTheController()
+        {
+            using (new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                ConnectClass cc = new ConnectClass(null, false);
+                try
+                {
+                    cc.Connection_Media = DynEnums.ValueOf("Connect_Media.TCP", null);
+                    cc.Timeout_Interval = 500;   // milliseconds, as the setup dialog takes it
+                    cc.IP = "127.0.0.1";
+                    Assert.True(cc.Connect(), cc.ErrorMessage);
+                    Assert.Equal(DynEnums.ValueOf("Connect_State.Connected", null), cc.Connection_State);
+
+                    cc.Disconnect();
+                }
+                finally
+                {
+                    cc.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void Setup_EnterAfterARefusedAddressKeepsTheDialogOpen()
         {
             List<string> told = new List<string>();
