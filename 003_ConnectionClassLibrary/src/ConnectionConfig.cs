@@ -1568,7 +1568,7 @@ namespace ConnectionClassLibrary
             /// <summary>
             /// The cast to Int16 makes the result negative whenever bit 15 is set.
             /// </summary>
-            public Int16 Treiber2InOut { get { return (Int16)(ushort1 & 0x8E00); } }
+            public Int16 Treiber2InOut { get { return (Int16)(ushort1 & 0x8000); } }
 
             public Int16 U_Diff_Treiber2 { get { return (Int16)(ushort2 & 0x003F); } }
             public Int16 U_Ref { get { return (Int16)(ushort2 & 0x03C0); } }
