@@ -199,7 +199,8 @@ namespace ConnectionClassLibrary
             }
             else if (MyParentClass.Connection_State == DynEnums.ValueOf("Connect_State.Connected", DeviceId))
             {
-                Connectbutton.ImageKey = Connectbutton.Text = Txt_DisConnect;
+                Connectbutton.ImageKey = "Disconnect";
+                Connectbutton.Text = Txt_DisConnect;
                 Settingsbutton.Enabled = false;
                 Connectbutton.Enabled = true;
                 // Filled once per connection; the Disconnected branch clears it, so the next
@@ -288,7 +289,8 @@ namespace ConnectionClassLibrary
             else if (MyParentClass.Connection_State == DynEnums.ValueOf("Connect_State.Disconnected", DeviceId))
             {
                 DI_Devicelabel.Text = "";
-                Connectbutton.ImageKey = Connectbutton.Text = Txt_Connect;
+                Connectbutton.ImageKey = "Connect";
+                Connectbutton.Text = Txt_Connect;
                 Connectbutton.Enabled = Settingsbutton.Enabled = true;
                 Databutton.Enabled = Runbutton.Enabled = false;
                 DIgroupBox.Visible = false;
@@ -658,7 +660,7 @@ namespace ConnectionClassLibrary
             int len = Marshal.SizeOf(obj);
             Byte[] arr = new Byte[len];
             IntPtr ptr = Marshal.AllocHGlobal(len);
-            Marshal.StructureToPtr(obj, ptr, true);
+            Marshal.StructureToPtr(obj, ptr, false);
             Marshal.Copy(ptr, arr, 0, len);
             Marshal.FreeHGlobal(ptr);
             return arr;
@@ -835,10 +837,6 @@ namespace ConnectionClassLibrary
             // file itself.
             Byte[] smfData = new Byte[cfdFile.Length];
             cfdFile.Read(smfData, 0, smfData.Length);
-            cfdFile.Close();
-
-            cfdFile =  new FileStream(openDialog.FileName, FileMode.Truncate);
-            cfdFile.Write(smfData, 0, smfData.Length);
             cfdFile.Close();
 
             DiMessageHelper.ShowMessage("Data upload state : " + MyParentClass.Upload(smfData, DynEnums.ValueOf("UploadCommand.SMF", DeviceId)));
