@@ -36,6 +36,7 @@ namespace ConsoleSample
                 }
                 msg += "\nStack:\n";
                 msg += exc.StackTrace;
+                System.Console.WriteLine(msg);
             }
 
         }

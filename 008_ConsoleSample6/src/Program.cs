@@ -39,6 +39,7 @@ namespace ConsoleSample6
 
                 all_texts += "\nStack:\n";
                 all_texts += exc.StackTrace;
+                Console.WriteLine(all_texts);
             }
         }
     }

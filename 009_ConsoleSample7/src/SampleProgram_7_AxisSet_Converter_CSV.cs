@@ -35,6 +35,7 @@ namespace ConsoleSample7
 
                 strException += "\nStack:\n";
                 strException += exc.StackTrace;
+                Console.WriteLine(strException);
             }
         }
     }

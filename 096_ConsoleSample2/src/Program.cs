@@ -32,6 +32,7 @@ namespace ConsoleSample2
                 }
                 error += "\nStack:\n";
                 error += exc.StackTrace;
+                Console.WriteLine(error);
             }
         }
     }

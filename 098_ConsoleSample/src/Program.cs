@@ -54,9 +54,9 @@ namespace ConsoleSample
 
                 // get staktrace of base exception
                 ErrorString += "\nStack:\n";
-                // The stack trace is taken from the outermost exception only. The assembled text
-                // is not written anywhere by this method.
+                // The stack trace is taken from the outermost exception only.
                 ErrorString += Exc.StackTrace;
+                Console.WriteLine(ErrorString);
                 }
             }
         }
