@@ -38,7 +38,7 @@ namespace ConsoleSample1
 
                 string errortext = "";
                 // Walks the InnerException chain so the root cause is kept, joining each level
-                // with an arrow; the text is built here but never written out.
+                // with an arrow; the text is built here and written out below.
                 for (System.Exception err = ex; err != null; err = err.InnerException)
                 {
                     errortext += err.Message;
@@ -49,6 +49,7 @@ namespace ConsoleSample1
                 // Only the outermost exception's stack trace is appended, not those of the inner
                 // ones.
                 errortext += ex.StackTrace;
+                System.Console.WriteLine(errortext);
             }
         }
 
