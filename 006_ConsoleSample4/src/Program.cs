@@ -35,6 +35,7 @@ namespace ConsoleSample4
                 }
                 err += "\nStack:\n";
                 err += e.StackTrace;
+                Console.WriteLine(err);
             }
         }
     }
