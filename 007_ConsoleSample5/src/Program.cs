@@ -34,8 +34,10 @@ namespace ConsoleSample5
                         all += "\n---> ";
                 }
                 all += "\nStack:\n";
-                // The collected text is built but never shown or logged.
+                // The collected text is written to the error stream and a failure exit code is set.
                 all += exc.StackTrace;
+                Console.Error.WriteLine(all);
+                Environment.ExitCode = 1;
             }
         }
     }
