@@ -37,6 +37,8 @@ namespace ConsoleSample8
                 }
                 t += "\nStack:\n";
                 t += exc.StackTrace;
+                Console.WriteLine(t);
+                Environment.ExitCode = 1;
             }
         }
     }
@@ -378,10 +380,15 @@ namespace ConsoleSample8
                 string file = "";
                 if (!RS232GiveItATry)
                 {
-                    switch (PlugInterface)
+                    switch ((DriveServiceEnvironment.DeviceTypeID)Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID))
                     {
-                        // Every interface currently falls to the default entry, so the project
-                        // path always uploads FileServoA.
+                        // The firmware file is chosen by the configured device type, matching the
+                        // table checked above.
+                        case DriveServiceEnvironment.DeviceTypeID.CDA3000: file = FileCDA; break;
+                        case DriveServiceEnvironment.DeviceTypeID.CDD3000: file = FileCDD; break;
+                        case DriveServiceEnvironment.DeviceTypeID.ServoOne_AC: file = FileServoOne; break;
+                        case DriveServiceEnvironment.DeviceTypeID.ServoOneCM: file = FileServoOne; break;
+                        case DriveServiceEnvironment.DeviceTypeID.ServoOne_Junior: file = FileServoOneJunior; break;
                         default: file = FileServoA; break;
                     }
                 }
