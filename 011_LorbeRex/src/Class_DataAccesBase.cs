@@ -358,10 +358,12 @@ namespace LorbeRex
                 // Outside Export mode the font is left unchanged.
                 if (Config.FormCase == Config.ShowingCase.Export)
                 {
+                    Font old_font = this.Tree_Node.NodeFont;
                     if (found_parameter)
                         this.Tree_Node.NodeFont = new Font(this.Tree_Node.NodeFont, FontStyle.Bold);
                     else
                         this.Tree_Node.NodeFont = new Font(this.Tree_Node.NodeFont, FontStyle.Regular);
+                    old_font.Dispose();
                     //damit die Oberfläche aktualisiert wird
                     this.Tree_Node.Text = this.Tree_Node.Text;
                 }
