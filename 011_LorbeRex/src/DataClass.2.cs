@@ -142,6 +142,7 @@ namespace LorbeRex
 					// table's Send_Mode.
 					ConnectionClassLibrary.ConnectionConfig.PMT_OFFSET_TYPE offset_table = this.Get_Offset_Table(out d1, false);
 					if (offset_table == null) {
+						Boarding = "";
 
 						error_message = FastTranslate.Translate("Cannot generate offset table !", MyParentClass.languageID);
 						if (warn)
@@ -236,10 +237,10 @@ namespace LorbeRex
 						}
 					} else if (MyParentClass.Device_Type == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId)) {
 						// Modular devices select the PMT offsets sector and upload with the Config
-						// command. If SetFlashSector fails, the upload is skipped without any
-						// error, and execution continues.
-						if (ConnectClass.SetFlashSector(AlneZo.DynEnums.ValueOf("Command_Code.DS_PMT_OFFSETS", DeviceId)))
-							if (ConnectClass.Upload(data0, AlneZo.DynEnums.ValueOf("UploadCommand.Config", DeviceId)) != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId)) {
+						// command. If SetFlashSector fails, the upload is skipped and the send
+						// is reported as failed.
+						if (!ConnectClass.SetFlashSector(AlneZo.DynEnums.ValueOf("Command_Code.DS_PMT_OFFSETS", DeviceId))
+							|| ConnectClass.Upload(data0, AlneZo.DynEnums.ValueOf("UploadCommand.Config", DeviceId)) != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId)) {
 								error_message = FastTranslate.Translate("cannot Send Offset Table !", MyParentClass.languageID);
 								if (warn)
 									AlneZo.DiMessageHelper.ShowMessage(error_message, "",
