@@ -210,6 +210,13 @@ namespace LorbeRex
 
                 Table = Get_Offset_Table(out Counter, false);
 
+                if (Table == null)
+                {
+                    error_message = FastTranslate.Translate("Cannot generate offset table !", MyParentClass.languageID);
+                    if (warn) AlneZo.DiMessageHelper.ShowMessage(error_message);
+                    return false;
+                }
+
                 // In the direct path nothing is read from the device, so both CRC tables are
                 // replaced with new default instances. The CRC, serial and build settings added
                 // later come from these instances and not from the device. This also clears the
@@ -510,7 +517,7 @@ namespace LorbeRex
                         if (StateStop)
                         while (DateTime.Now.Subtract(startedWaitingAt).TotalMilliseconds < ConnectionClassLibrary.ConnectionConfig.FirmwareRetriveTimeout &&
                             (!(ConnectClass.Connection_State == AlneZo.DynEnums.ValueOf("Connect_State.Connected", DeviceId) && ConnectClass.Device_State == AlneZo.DynEnums.ValueOf("Device_State.Run", DeviceId))
-                            || !(ConnectClass.Device_State == AlneZo.DynEnums.ValueOf("Device_State.RunIntern", DeviceId))))
+                            && !(ConnectClass.Device_State == AlneZo.DynEnums.ValueOf("Device_State.RunIntern", DeviceId))))
                         {
                             ConnectionClassLibrary.ConnectClass.Wait(500);
                         }
@@ -579,7 +586,7 @@ namespace LorbeRex
             ConnectionClassLibrary.ConnectionConfig.PMT_OFFSET_TYPE RReturn = new ConnectionClassLibrary.ConnectionConfig.PMT_OFFSET_TYPE();
             UInt32[] Table = RGen.GetParamTable();
             // A null parameter table from the generator gives a null offset table. ExportReport
-            // reads Table.ModifiedVarsTable without checking for null.
+            // checks for a null offset table and stops the export.
             if (null == Table)
                 return null;
             RReturn.ModifiedVarsTable = new ConnectionClassLibrary.ConnectionConfig.PMT_VAR_TYPE[Table.Length];
