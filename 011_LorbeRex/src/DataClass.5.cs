@@ -102,6 +102,7 @@ namespace LorbeRex
                 if (config == null)
                 {
                     error_message = FastTranslate.Translate("Cannot read back device configuration!",MyParentClass.languageID);
+                    RestoreRunState(devState);
                     if (warn)
                         AlneZo.DiMessageHelper.ShowMessage(error_message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     Boarding = "";
@@ -152,6 +153,7 @@ namespace LorbeRex
                     { 
                         ReportGen = null;
                         error_message = FastTranslate.Translate("Cannot read back device PRF Data!",MyParentClass.languageID);
+                        RestoreRunState(devState);
                         if (warn)
                             AlneZo.DiMessageHelper.ShowMessage(error_message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Boarding = "";
@@ -176,6 +178,7 @@ namespace LorbeRex
                     else
                     {
                         error_message = FastTranslate.Translate("Cannot read back device SMF Data!", MyParentClass.languageID);
+                        RestoreRunState(devState);
                         if (warn)
                             AlneZo.DiMessageHelper.ShowMessage(error_message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Boarding = "";
@@ -191,6 +194,7 @@ namespace LorbeRex
                 if (pmtOffsetType == null)
                 {
                     error_message = FastTranslate.Translate("Cannot read back device Offset Table!",MyParentClass.languageID);
+                    RestoreRunState(devState);
 
                     if (warn)
                         AlneZo.DiMessageHelper.ShowMessage(error_message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -488,9 +492,11 @@ namespace LorbeRex
 
                 if (MyParentClass.PMTValidationReport != null && MyParentClass.PMTValidationReport.Length > 0 && fileName != null)
                 {
-                    FileStream sr = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None);
-                    sr.Write(MyParentClass.PMTValidationReport, 0, MyParentClass.PMTValidationReport.Length);
-                    sr.Close();
+                    using (FileStream sr = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None))
+                    {
+                        sr.Write(MyParentClass.PMTValidationReport, 0, MyParentClass.PMTValidationReport.Length);
+                        sr.Close();
+                    }
                     // Opened as the complete report is; a system with no program for its type
                     // keeps the saved file.
                     try { System.Diagnostics.Process.Start(fileName); } catch (System.ComponentModel.Win32Exception) { }
@@ -585,9 +591,11 @@ namespace LorbeRex
             MyParentClass.PMTCompleteReportFileName = GetSaveAsPath(MyParentClass.PMTCompleteReportFileName, MyParentClass.PMTCompleteReportFileName, ReportGenerator.ReportType.PDFReport);
             if (ComBuf != null && ComBuf.Length > 0 && MyParentClass.PMTCompleteReportFileName !=null)
             {
-                FileStream sr = new FileStream(MyParentClass.PMTCompleteReportFileName, FileMode.Create, FileAccess.Write, FileShare.None);
-                sr.Write(ComBuf, 0, ComBuf.Length);
-                sr.Close();
+                using (FileStream sr = new FileStream(MyParentClass.PMTCompleteReportFileName, FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    sr.Write(ComBuf, 0, ComBuf.Length);
+                    sr.Close();
+                }
                 System.Diagnostics.Process.Start(MyParentClass.PMTCompleteReportFileName);
             }
             else
@@ -676,10 +684,17 @@ namespace LorbeRex
             if (od.ShowDialog() == DialogResult.Cancel)
                 return;
             FileStream fs = null;
-            fs = new FileStream(od.FileName, FileMode.Open);
-            byte[] smfbuf = new byte[fs.Length];
-            fs.Read(smfbuf, 0, smfbuf.Length);
-            fs.Close();
+            fs = new FileStream(od.FileName, FileMode.Open, FileAccess.Read);
+            byte[] smfbuf;
+            try
+            {
+                smfbuf = new byte[fs.Length];
+                fs.Read(smfbuf, 0, smfbuf.Length);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
             UInt32 CrcSum = 0;
             // The file is processed in 26-byte frames, and each frame goes into a 28-byte buffer
@@ -704,6 +719,14 @@ namespace LorbeRex
             }
 
             AlneZo.DiMessageHelper.ShowMessage("CRC_Frame:" + CrcSum);
+        }
+
+        private void RestoreRunState(int devState)
+        {
+            if (devState != AlneZo.DynEnums.ValueOf("Device_State.Stop", DeviceId))
+            {
+                bool restored = ConnectClass.GotoRun;
+            }
         }
 
         public static T[] SubArray<T>(T[] data, int index, int length)
