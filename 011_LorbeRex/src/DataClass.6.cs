@@ -457,9 +457,11 @@ namespace LorbeRex
                         try
                         {
 
-                            FileStream fi = new FileStream(strFileName, FileMode.Create, FileAccess.Write, FileShare.None);
-                            fi.Write(MyParentClass.ValidationReport, 0, MyParentClass.ValidationReport.Length);
-                            fi.Close();
+                            using (FileStream fi = new FileStream(strFileName, FileMode.Create, FileAccess.Write, FileShare.None))
+                            {
+                                fi.Write(MyParentClass.ValidationReport, 0, MyParentClass.ValidationReport.Length);
+                                fi.Close();
+                            }
                             // Open the saved file with the program Windows associates with its
                             // extension.
                             System.Diagnostics.Process.Start(strFileName);
