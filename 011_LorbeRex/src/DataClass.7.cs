@@ -356,46 +356,59 @@ namespace LorbeRex
                     #region Export CFD
                     if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
                     {
-                        // OpenOrCreate does not truncate an existing file. If the old file was
-                        // longer than the bytes written now, its tail remains after them, unlike
-                        // the FileMode.Create used for the CRC files.
-                        Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD", System.IO.FileMode.OpenOrCreate));
-                        Binwriter.Write(Device.Cfg);
-                        Binwriter.Close();
+                        // FileMode.Create truncates an existing file, so each file holds exactly
+                        // the bytes written now, as with the CRC files.
+                        using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD", System.IO.FileMode.Create)))
+                        {
+                            Binwriter.Write(Device.Cfg);
+                            Binwriter.Close();
+                        }
                         if (Config.FormCase == Config.ShowingCase.PMT)
                         {
-                            Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD_ORI", System.IO.FileMode.OpenOrCreate));
-                            Binwriter.Write(Device.OrgCfg);
-                            Binwriter.Close();
+                            using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD_ORI", System.IO.FileMode.Create)))
+                            {
+                                Binwriter.Write(Device.OrgCfg);
+                                Binwriter.Close();
+                            }
                         }
                         else
                         {
-                            Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD_ORI", System.IO.FileMode.OpenOrCreate));
-                            Binwriter.Write(Device.Cfg);
-                            Binwriter.Close();
+                            using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD_ORI", System.IO.FileMode.Create)))
+                            {
+                                Binwriter.Write(Device.Cfg);
+                                Binwriter.Close();
+                            }
                         }
                     }
                     else if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId))
                     {
-                        Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD100CONF1", System.IO.FileMode.OpenOrCreate));
-                        Binwriter.Write(Device.Cfg);
-                        Binwriter.Close();
+                        using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD100CONF1", System.IO.FileMode.Create)))
+                        {
+                            Binwriter.Write(Device.Cfg);
+                            Binwriter.Close();
+                        }
 
-                        Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD100PROG1", System.IO.FileMode.OpenOrCreate));
-                        Binwriter.Write(MyParentClass.ProgBuffer);
-                        Binwriter.Close();
+                        using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD100PROG1", System.IO.FileMode.Create)))
+                        {
+                            Binwriter.Write(MyParentClass.ProgBuffer);
+                            Binwriter.Close();
+                        }
 
                         if (Config.FormCase == Config.ShowingCase.PMT)
                         {
-                            Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD100CONF1_ORI", System.IO.FileMode.OpenOrCreate));
-                            Binwriter.Write(Device.OrgCfg);
-                            Binwriter.Close();
+                            using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD100CONF1_ORI", System.IO.FileMode.Create)))
+                            {
+                                Binwriter.Write(Device.OrgCfg);
+                                Binwriter.Close();
+                            }
                         }
                         else
                         {
-                            Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD100CONF1_ORI", System.IO.FileMode.OpenOrCreate));
-                            Binwriter.Write(Device.Cfg);
-                            Binwriter.Close();
+                            using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CFD100CONF1_ORI", System.IO.FileMode.Create)))
+                            {
+                                Binwriter.Write(Device.Cfg);
+                                Binwriter.Close();
+                            }
                         }
                     }
                     #endregion
@@ -406,15 +419,19 @@ namespace LorbeRex
                         {
                             // FileMode.Create truncates an existing file, so the CRC table file
                             // holds exactly Bytebuffer.
-                            Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CRC", FileMode.Create));
-                            Binwriter.Write(Bytebuffer);
-                            Binwriter.Close();
+                            using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CRC", FileMode.Create)))
+                            {
+                                Binwriter.Write(Bytebuffer);
+                                Binwriter.Close();
+                            }
                         }
                         else if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId))
                         {
-                            Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CRCM", FileMode.Create));
-                            Binwriter.Write(Bytebuffer);
-                            Binwriter.Close();
+                            using (Binwriter = new BinaryWriter(File.Open(MyParentClass.outputFilename + ".CRCM", FileMode.Create)))
+                            {
+                                Binwriter.Write(Bytebuffer);
+                                Binwriter.Close();
+                            }
                         }
                     }
                     #endregion
