@@ -756,8 +756,12 @@ namespace LorbeRex
                         if (Config.FormCase == Config.ShowingCase.Export)
                         {
                             bool f = Tree_Node.NodeFont.Bold;
-                            if (b) Tree_Node.NodeFont = new System.Drawing.Font(Tree_Node.NodeFont, System.Drawing.FontStyle.Bold);
-                            else Tree_Node.NodeFont = new System.Drawing.Font(Tree_Node.NodeFont, System.Drawing.FontStyle.Regular);
+                            if (b != f)
+                            {
+                                System.Drawing.Font oldFont = Tree_Node.NodeFont;
+                                Tree_Node.NodeFont = new System.Drawing.Font(oldFont, b ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
+                                oldFont.Dispose();
+                            }
                             // A bold font is wider, and setting the text again makes the TreeView
                             // measure the node again so the label is not clipped.
                             if (Tree_Node.NodeFont.Bold != f) Tree_Node.Text = Tree_Node.Text;                            
