@@ -439,7 +439,7 @@ namespace LorbeRex
 
 					// The success message is shown only when the upload actually succeeded. A None
 					// result returns without any message.
-					if (warn && ret==UploadState.Success)
+					if (warn && ShowSuccess && ret==UploadState.Success)
 						AlneZo.DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 					return ret;
 				} }

@@ -325,7 +325,7 @@ namespace LorbeRex
             // The progress text is cleared on every path that reaches this point. The
             // NotCompatible return above skips it, so Boarding can keep its old text.
             Boarding = "";
-            if (warn && ret_State == UploadState.Success) DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (warn && ShowSuccess && ret_State == UploadState.Success) DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return ret_State;
         }
 
@@ -386,7 +386,7 @@ namespace LorbeRex
                 }
             }
             Boarding = "";
-            if (warn && ret_State == UploadState.Success) DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (warn && ShowSuccess && ret_State == UploadState.Success) DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return ret_State;
         }
         public UploadState SendPRF(bool ShowSuccess = true, bool warn = true)
@@ -421,7 +421,7 @@ namespace LorbeRex
                 }
             }
             Boarding = "";
-            if (warn && ret_State == UploadState.Success) DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (warn && ShowSuccess && ret_State == UploadState.Success) DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return ret_State;
         }
 
@@ -457,7 +457,7 @@ namespace LorbeRex
                 }
             }
             Boarding = "";
-            if (warn && ret_State == UploadState.Success) DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (warn && ShowSuccess && ret_State == UploadState.Success) DiMessageHelper.ShowMessage(FastTranslate.Translate("Sending Successfull.", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return ret_State;
         }
 
