@@ -222,6 +222,11 @@ namespace LorbeRex
                             }
                         }
                     }
+                    else
+                    {
+                        ConnectClass.Transmit_State = DynEnums.ValueOf("Transmit_State.Idle", DeviceId);
+                        _uploadstate = UploadState.Error;
+                    }
                 }
             }
             else if (this.ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
