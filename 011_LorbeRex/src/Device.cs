@@ -1094,10 +1094,10 @@ namespace LorbeRex
 
                 int len = Marshal.SizeOf(obj);
                 UInt32[] tmp_buffer = new UInt32[len - index];
-                int[] arr = new int[len];
-                IntPtr pStructure = Marshal.AllocHGlobal(len);
+                int[] arr = new int[(len + 3) / 4];
+                IntPtr pStructure = Marshal.AllocHGlobal(arr.Length * 4);
                 Marshal.StructureToPtr(obj, pStructure, true);
-                Marshal.Copy(pStructure, arr, 0, len);
+                Marshal.Copy(pStructure, arr, 0, arr.Length);
                 Buffer.BlockCopy(arr, index, tmp_buffer, 0, len - index);
                 Marshal.FreeHGlobal(pStructure);
                 return tmp_buffer;
@@ -2305,6 +2305,7 @@ namespace LorbeRex
                             }
                             catch (System.Exception ex)
                             {
+                                if (ufile != null) ufile.Close();
                                 AlneZo.DiMessageHelper.ShowMessage(ex.Message);
                                 return false;
                             }
@@ -2336,7 +2337,7 @@ namespace LorbeRex
 
 
             // Without a known device type, loading fails here even though Cfg is already filled.
-            if (Device_Type == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Unknown", this.DeviceId)) return false;
+            if (Device_Type == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Unknown", this.DeviceId) || Cfg == null) return false;
             LorbeRex_pmt_xml_org = new XmlDocument();
 
             if (Device_Type == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Compact", this.DeviceId))
