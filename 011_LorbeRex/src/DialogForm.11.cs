@@ -221,8 +221,13 @@ namespace LorbeRex
                 // A failed RUN step ends the sequence before the lock step, so a device that could
                 // not be set running is never locked here.
                 if (!noError)
+                {
+                    ErrorpictureBox.Visible = true;
+                    StatuspictureBox.Visible = false;
                     return;
+                }
 
+                noError = false;
                 // Locking comes after RUN, so a lock is only attempted once every earlier checked
                 // step has passed.
                 if (D_LockcheckBox.Checked)
@@ -258,8 +263,11 @@ namespace LorbeRex
 
                 LogtextBox.AppendText(Jetz + FastTranslate.Translate("Sequence ended Successfully", MyParentClass.languageID) + Environment.NewLine);
             }
-            catch
+            catch (Exception ex)
             {
+                LogtextBox.AppendText(Jetz + ex.Message + Environment.NewLine);
+                ErrorpictureBox.Visible = true;
+                StatuspictureBox.Visible = false;
             }
         }
 
@@ -493,8 +501,11 @@ namespace LorbeRex
                 StatuspictureBox.Visible = false;
                 LogtextBox.AppendText(Jetz + FastTranslate.Translate("Sequence ended Successfully", MyParentClass.languageID) + Environment.NewLine);
             }
-            catch
+            catch (Exception ex)
             {
+                LogtextBox.AppendText(Jetz + ex.Message + Environment.NewLine);
+                ErrorpictureBox.Visible = true;
+                StatuspictureBox.Visible = false;
             }
         }
 
@@ -799,8 +810,11 @@ namespace LorbeRex
                 StatuspictureBox.Visible = false;
                 LogtextBox.AppendText(Jetz + FastTranslate.Translate("Sequence ended Successfully", MyParentClass.languageID) + Environment.NewLine);
             }
-            catch
+            catch (Exception ex)
             {
+                LogtextBox.AppendText(Jetz + ex.Message + Environment.NewLine);
+                ErrorpictureBox.Visible = true;
+                StatuspictureBox.Visible = false;
             }
         }
 
