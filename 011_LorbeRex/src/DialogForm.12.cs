@@ -41,7 +41,7 @@ namespace LorbeRex
                     }
                     else
                     {
-                        FileStream inStream = new FileStream(path, FileMode.Open);
+                        FileStream inStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         byte[] buf = new byte[inStream.Length];
                         inStream.Read(buf, 0, buf.Length);
                         inStream.Close();
@@ -85,7 +85,7 @@ namespace LorbeRex
                     }
                     else
                     {
-                        FileStream inStream = new FileStream(path, FileMode.Open);
+                        FileStream inStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                         byte[] buf = new byte[inStream.Length];
                         inStream.Read(buf, 0, buf.Length);
@@ -125,7 +125,7 @@ namespace LorbeRex
                     }
                     else
                     {
-                        FileStream inStream = new FileStream(path, FileMode.Open);
+                        FileStream inStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                         byte[] buf = new byte[inStream.Length];
                         inStream.Read(buf, 0, buf.Length);
@@ -404,7 +404,9 @@ namespace LorbeRex
             prompt.AcceptButton = confirmation;
 
             prompt.ShowDialog();
-            return textBox.Text;
+            string result = textBox.Text;
+            prompt.Dispose();
+            return result;
         }
         #endregion
 
@@ -418,7 +420,7 @@ namespace LorbeRex
         private void readFRAMToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int l = 8200;
-            if (!int.TryParse(ShowDialog("length to read", "FRam"), out l))
+            if (!int.TryParse(ShowDialog("length to read", "FRam"), out l) || l < 0 || l > short.MaxValue)
             {
                 DiMessageHelper.ShowMessage("Invalid Value!");
                 return;
@@ -426,9 +428,9 @@ namespace LorbeRex
             byte[] Block = new byte[l];
             byte[] temp = new byte[20];
             DateTime x = DateTime.Now;
-            for (short i = 0; i < l; i += 20)
+            for (int i = 0; i < l; i += 20)
             {
-                ConnectClass.DownloadFRamBlock(out temp, i);
+                ConnectClass.DownloadFRamBlock(out temp, (short) i);
                 // The last block may be partial: with a length of 50, the block at 40 copies only
                 // 10 bytes.
                 if (temp.Length != 0) Buffer.BlockCopy(temp, 0, Block, i, Math.Min(20, l - i));
