@@ -181,15 +181,17 @@ namespace LorbeRex
 											System.Runtime.InteropServices.Marshal.StructureToPtr(_modularPMT, pnt, true);
 											System.Runtime.InteropServices.Marshal.Copy(pnt, cmd.StopModeSendPacket.Data, 0, System.Runtime.InteropServices.Marshal.SizeOf(_modularPMT));
 											System.Runtime.InteropServices.Marshal.FreeHGlobal(pnt);
-											// The result of this send is not checked.
-											ConnectClass.SendCommand(ref cmd);
+											// A failed send is reported to the user.
+											if (ConnectClass.SendCommand(ref cmd) != AlneZo.DynEnums.ValueOf("Command_State.Success", DeviceId))
+												AlneZo.DiMessageHelper.ShowMessage(FastTranslate.Translate("Cannot send CRC table !", this.MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 										}
 									}
 								}
 
 							}
-							catch
+							catch (Exception ex)
 							{
+								AlneZo.DiMessageHelper.ShowMessage(ex.Message);
 							}
 
 						}
