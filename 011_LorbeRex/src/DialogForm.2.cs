@@ -375,10 +375,10 @@ namespace LorbeRex
                 node.Attributes["Axis"].InnerText = "0";
                 if (rootNode[CID.PMT_Cat] == null)
                     rootNode.AppendChild(node);
-                // When an existing node of this name lacks Axis, the new node is appended anyway
-                // so there is one with Axis. If the first append already ran, this check sees the
-                // new node and does not append again.
-                if (rootNode[CID.PMT_Cat].Attributes["Axis"] == null)
+                // When a node of this name already exists, the new node is appended anyway so
+                // there is one with Axis and no Id. If the first append already ran, this check
+                // sees the new node attached and does not append again.
+                if (node.ParentNode == null)
                     rootNode.AppendChild(node);
                 rootNode = node;
             }
@@ -470,7 +470,7 @@ namespace LorbeRex
                 rootNode = node;
             }
 
-            XmlNode item = MyParentClass.LorbeRex_pmt_xml_org.CreateNode(System.Xml.XmlNodeType.Element, CID.PMT_name, "");
+            XmlNode item = CID.PMT_name != "" ? MyParentClass.LorbeRex_pmt_xml_org.CreateNode(System.Xml.XmlNodeType.Element, CID.PMT_name, "") : rootNode;
             if (CID.PMT_name != "")
             {
                 rootNode.AppendChild(item);
@@ -482,9 +482,9 @@ namespace LorbeRex
             if (StructNodes[CID.Name] == null)
                 return;
 
-            // item is a freshly created element, so its "Struct" attribute is read from a node
-            // that carries no attributes yet.
-            string struct_name = item.Attributes["Struct"].Value;
+            // The "Struct" attribute is read from the header structure definition, as
+            // SubNodeTraverse does for its definition node.
+            string struct_name = StructNodes[CID.Name].Attributes["Struct"].Value;
             int offset = 0;
             if (StructNodes[struct_name] == null)
                 return;
