@@ -178,16 +178,16 @@ namespace LorbeRex
             if (Config.FormCase == Config.ShowingCase.Export || Config.FormCase == Config.ShowingCase.Device)
                 if (File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + "\\Pic\\splash.bmp"))
                 {
-                    // Both images are decoded from one in-memory copy of the bytes, so the bitmap
-                    // file is not held open by the image. The stream is never closed here, and
-                    // GDI+ may need it to stay readable for as long as an image built from it is
+                    // Each image is decoded from its own in-memory copy of the bytes, so the bitmap
+                    // file is not held open by the image. The streams are never closed here, and
+                    // GDI+ may need them to stay readable for as long as an image built from it is
                     // alive.
                     MemoryStream stream = new MemoryStream(File.ReadAllBytes(Path.GetDirectoryName(Application.ExecutablePath) + "\\Pic\\splash.bmp"));
                     MyParentClass.PictureBoxImage = Image.FromStream(stream);
                     // The logo box gets its own decoded image and does not share PictureBoxImage,
                     // so the MakeTransparent call below alters only the logo. The cast to Bitmap
                     // holds only because the file is a bitmap.
-                    LogopictureBox.Image = Image.FromStream(stream);
+                    LogopictureBox.Image = Image.FromStream(new MemoryStream(stream.ToArray()));
                     ((System.Drawing.Bitmap)LogopictureBox.Image).MakeTransparent(Color.White);
                     LogopictureBox.BackColor = Color.Transparent;
                 }
