@@ -118,9 +118,10 @@ namespace LorbeRex
                 // no csv is opened
                 if (!DataDoc.ModularCase || !MyParentClass.IsConfigLoaded)
                 {
-                    // This return skips the IsSync update at the end, so IsSync keeps its previous
-                    // value when no modular configuration is open.
+                    // This return skips the IsSync update at the end, so IsSync is cleared here
+                    // when no modular configuration is open.
                     CurrentSyncState = Config.SyncState.NoConfig;
+                    ConnectClass.IsSync = false;
                     return;
                 }
 
@@ -228,12 +229,16 @@ namespace LorbeRex
             if (pval != pdef)
             {
                 d.Style.ForeColor = Color.Blue;
-                d.Style.Font = new Font(d.Style.Font, FontStyle.Bold);
+                Font oldFont = d.Style.Font;
+                d.Style.Font = new Font(oldFont, FontStyle.Bold);
+                oldFont.Dispose();
             }
             else
             {
                 d.Style.ForeColor = Color.Black;
-                d.Style.Font = new Font(d.Style.Font, FontStyle.Regular);
+                Font oldFont = d.Style.Font;
+                d.Style.Font = new Font(oldFont, FontStyle.Regular);
+                oldFont.Dispose();
             }
         }
 
@@ -346,7 +351,7 @@ namespace LorbeRex
                                 {
                                     // If the value exceeds the item count, the list is emptied so
                                     // no wrong entry is shown.
-                                    if (P.Val <= ((DataGridViewComboBoxCell)tempVal).Items.Count)
+                                    if (P.Val + idx < ((DataGridViewComboBoxCell)tempVal).Items.Count)
                                         ((DataGridViewComboBoxCell)tempVal).Value = P.GetParamDatalist(MyParentClass.languageID)[(int)P.Val + idx];
                                     else
                                         ((DataGridViewComboBoxCell)tempVal).Items.Clear();
@@ -403,8 +408,7 @@ namespace LorbeRex
                         DataGridViewRow RowCells = new DataGridViewRow();
                         RowCells.Cells.AddRange(tempActive, tempName, tempRange, tempVal, tempMin, tempMax, tempUnit, tempDescr);
                         int NewRow = ParametersdataGridView.Rows.Add(RowCells);
-                        // In PMT mode CellEndEdit finds the parameter again through this row
-                        // number. Other modes match on the name cell instead.
+                        // CellEndEdit finds the parameter again through this row number.
                         P.RowID = NewRow;
 
                         // Non-editable parameters lock the whole row. CellEndEdit checks this flag
@@ -503,10 +507,10 @@ namespace LorbeRex
             if (ActiveParams == null)
                 return;
             // A row that maps to no parameter is ignored, so P is non-null below.
-            if (ActiveParams.Exists(p => (Config.FormCase == Config.ShowingCase.PMT ? p.RowID == e.RowIndex : p.Name == (string)ParametersdataGridView.Rows[e.RowIndex].Cells["NameColumn"].Value)) == false)
+            if (ActiveParams.Exists(p => (Config.FormCase == Config.ShowingCase.PMT ? p.RowID == e.RowIndex : p.Visible && p.RowID == e.RowIndex)) == false)
                 return;
 
-            DataClass.Parameter P = ActiveParams.Find(p => (Config.FormCase == Config.ShowingCase.PMT ? p.RowID == e.RowIndex : p.Name == (string)ParametersdataGridView.Rows[e.RowIndex].Cells["NameColumn"].Value));
+            DataClass.Parameter P = ActiveParams.Find(p => (Config.FormCase == Config.ShowingCase.PMT ? p.RowID == e.RowIndex : p.Visible && p.RowID == e.RowIndex));
 
             // Resolve all current parameter respectively the corresponding row of the table first.
             DataGridViewCell tActive = new DataGridViewCheckBoxCell();
@@ -555,7 +559,10 @@ namespace LorbeRex
                     if (P.ParamType.ToUpper() == "IDX")
                         idx = 1;
                     if (P.DataList == null)
-                        double.TryParse(tVal.Value.ToString().Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture.NumberFormat, out l_NewVal);
+                    {
+                        if (!double.TryParse(tVal.Value.ToString().Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture.NumberFormat, out l_NewVal))
+                            l_NewVal = l_OldVal;
+                    }
                     else
                         try
                         {
@@ -663,9 +670,9 @@ namespace LorbeRex
                     DataClass.Parameter DripFeedK_Param = P.GetDependAddiererFactorParameter();
                     if (null != DripFeedK_Param)
                     {
-                        // The position in ActiveParameters is used as the grid row number, which
-                        // holds only while rows are laid out in that list's order.
-                        int DummyK_Index = DripFeedK_Param.Parent.ActiveParameters.IndexOf(DripFeedK_Param);                        
+                        // The grid row stored for the parameter is used while the parameter is
+                        // shown in the grid.
+                        int DummyK_Index = (DripFeedK_Param.Visible && DripFeedK_Param.Active) ? DripFeedK_Param.RowID : -1;
                         if ((DummyK_Index > -1) && (ParametersdataGridView.Rows.Count > DummyK_Index))
                         {
                             DataGridViewCell tempDummyK = ParametersdataGridView.Rows[DummyK_Index].Cells["ValColumn"];
@@ -713,10 +720,12 @@ namespace LorbeRex
                 if (P.IsMinMaxUsed)
                 {
                     // Convert all edited values to the parameter and do a live recalc.  
-                    double.TryParse(tMin.Value.ToString().Replace(',', '.'), NumberStyles.Any,
-                        CultureInfo.InvariantCulture.NumberFormat, out tminval);
-                    double.TryParse(tMax.Value.ToString().Replace(',', '.'), NumberStyles.Any,
-                        CultureInfo.InvariantCulture.NumberFormat, out tmaxval);
+                    if (!double.TryParse(tMin.Value.ToString().Replace(',', '.'), NumberStyles.Any,
+                        CultureInfo.InvariantCulture.NumberFormat, out tminval))
+                        tminval = P.MinVal;
+                    if (!double.TryParse(tMax.Value.ToString().Replace(',', '.'), NumberStyles.Any,
+                        CultureInfo.InvariantCulture.NumberFormat, out tmaxval))
+                        tmaxval = P.MaxVal;
 
                     // Show a messagebox that the value is out of range, and skip the edit.
                     if (tminval > P.Val)
@@ -785,7 +794,7 @@ namespace LorbeRex
                     DataClass.Parameter DripFeedK_Param = P.Parent.ActiveParameters.Find(p => (p.ParamName == P_LimitName));
                     if (null != DripFeedK_Param)
                     {
-                        int DummyK_Index = DripFeedK_Param.Parent.ActiveParameters.IndexOf(DripFeedK_Param);
+                        int DummyK_Index = (DripFeedK_Param.Visible && DripFeedK_Param.Active) ? DripFeedK_Param.RowID : -1;
                         if ((DummyK_Index > -1) && (ParametersdataGridView.Rows.Count > DummyK_Index))
                         {
                             DataGridViewCell tempDummyK = ParametersdataGridView.Rows[DummyK_Index].Cells["ValColumn"];
