@@ -92,7 +92,7 @@ namespace LorbeRex
                 }
             }
 
-            if (ParametersdataGridView.RowCount > 0)
+            if (ParametersdataGridView.RowCount > 0 && iSelected.Count > 0)
             {
                 if (Config.FormCase == Config.ShowingCase.Export) ParametersdataGridView.CurrentCell = ParametersdataGridView.Rows[iSelected[0]].Cells[0];
                 else ParametersdataGridView.CurrentCell = ParametersdataGridView.Rows[iSelected[0]].Cells[1];
@@ -154,7 +154,7 @@ namespace LorbeRex
             }
             ElementstreeView_AfterSelect(null, null);
 
-            if (ParametersdataGridView.RowCount > 0)
+            if (ParametersdataGridView.RowCount > 0 && iSelected.Count > 0)
             {
                 if (Config.FormCase == Config.ShowingCase.Export) ParametersdataGridView.CurrentCell = ParametersdataGridView.Rows[iSelected[0]].Cells[0];
                 else ParametersdataGridView.CurrentCell = ParametersdataGridView.Rows[iSelected[0]].Cells[1];
@@ -477,14 +477,16 @@ namespace LorbeRex
                     {
                         Authenticate_state = DialogForm.Authenticate_States.Deny;
                         DiMessageHelper.ShowMessage(FastTranslate.Translate("Wrong password!", MyParentClass.languageID), FastTranslate.Translate("Wrong password!", MyParentClass.languageID), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        HoldAll(false);
                         return;
                     } 
-                }else return;
+                }else { Authenticate_state = DialogForm.Authenticate_States.None; HoldAll(false); return; }
                 
                 if (deviceSerial == 0)
                 {
                     Authenticate_state = DialogForm.Authenticate_States.Deny;
                     DiMessageHelper.ShowMessage(FastTranslate.Translate("Wrong password!", MyParentClass.languageID), FastTranslate.Translate("Wrong password!", MyParentClass.languageID), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    HoldAll(false);
                     return;
                 }
                

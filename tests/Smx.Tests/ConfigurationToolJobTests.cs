@@ -102,8 +102,10 @@ namespace Smx.Tests
             {
                 if (f is PasswordForm && passwords.Count > 0)
                 {
-                    ((PasswordForm)f).PasstextBox.Text = passwords.Dequeue();
-                    f.DialogResult = DialogResult.OK;
+                    // a null answer cancels the prompt
+                    string password = passwords.Dequeue();
+                    ((PasswordForm)f).PasstextBox.Text = password ?? "";
+                    f.DialogResult = password == null ? DialogResult.Cancel : DialogResult.OK;
                 }
                 Button save = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
                 ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
@@ -416,6 +418,23 @@ namespace Smx.Tests
                     messages.Clear();
                     Connect(form, device.SerialNumber.ToString());
                     Assert.Empty(messages);
+                    Assert.True(form.IsConnected);
+                }, MakeProject(device));
+            }
+        }
+
+        [Fact]
+        public void Connect_Cancelled_LeavesTheTabsToChoose_AndConnectsAfterwards()
+        {
+            using (SmxDeviceStandIn device = new SmxDeviceStandIn(IPAddress.Loopback, 50000))
+            {
+                RunTool(form =>
+                {
+                    Connect(form, null);
+                    Assert.False(form.IsConnected);
+                    ClickTab(form, "ControltabPage");
+                    Assert.Same(Field<TabPage>(form, "ControltabPage"), Field<TabControl>(form, "MaintabControl").SelectedTab);
+                    Connect(form, device.SerialNumber.ToString());
                     Assert.True(form.IsConnected);
                 }, MakeProject(device));
             }
