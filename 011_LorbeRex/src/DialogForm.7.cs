@@ -402,7 +402,9 @@ namespace LorbeRex
 						DeviceLock(false);
 					// Transfer commands stay locked while the Scope or Diagnosis page is active,
 					// because those pages use the link continuously.
-					if (IsInScope == false & IsInDiag == false & Device_DU_Locked)
+					if (!(Authenticate_state == Authenticate_States.Allow))
+						Device_DU_Lock(true);
+					else if (IsInScope == false & IsInDiag == false & Device_DU_Locked)
 						Device_DU_Lock(false);
 					// The PMT report needs a loaded configuration, so it is disabled again after
 					// the unlock above enabled it.
