@@ -532,7 +532,11 @@ namespace LorbeRex
 					}
 					XCountlabel.Text = profile.PositionTables.Used_Pos_X.ToString();
 				}
-				else PRFXdataGridView.Visible=false;
+				else
+				{
+					PRFXdataGridView.Visible=false;
+					PRFXdataGridView.ColumnCount = 0;
+				}
 
 
 
@@ -558,6 +562,11 @@ namespace LorbeRex
 					YCountlabel.Text = profile.PositionTables.Used_Pos_Y.ToString();
 				}
 				else PRFYdataGridView.Visible=false;
+			}
+			else
+			{
+				PRFXdataGridView.Visible=false;
+				PRFYdataGridView.Visible=false;
 			}
 
 			if (SMF != null)
