@@ -653,6 +653,10 @@ namespace LorbeRex
 			}
 			Command cmd = new Command(this.ConnectClass.ConnectedDeviceType, AlneZo.DynEnums.ValueOf("Command_Code.DL_PMT_CRC", DeviceId), 0, this.ConnectClass.CurrentSendMode, DeviceId);
 			byte[] array = this.DataDoc.LoadfileRequest("PMT CRC Modlar Files|*.pcm", 0);
+			if (array == null || array.Length < Marshal.SizeOf(pmt_CRC_Modular))
+			{
+				return;
+			}
 			// Exactly the structure's size is copied from the loaded file into the packet. The
 			// file must be at least that long.
 			Buffer.BlockCopy(array, 0, cmd.StopModeSendPacket.Data, 0, Marshal.SizeOf(pmt_CRC_Modular));
@@ -771,7 +775,12 @@ namespace LorbeRex
 				if (flag2)
 				{
 					byte[] array = this.DataDoc.LoadfileRequest("Offset Table Files|*.ot", 0);
-					bool flag3 = this.ConnectClass.Upload(array, AlneZo.DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId);
+					int num = this.ConnectClass.Upload(array, AlneZo.DynEnums.ValueOf("UploadCommand.Config", DeviceId));
+					bool flag3 = num == AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId);
+					if (!flag3)
+					{
+						DiMessageHelper.ShowMessage(FastTranslate.Translate("Offset Table send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					}
 				}
 			}
 		}
