@@ -58,7 +58,7 @@ namespace LorbeRex
 					{"Cycle Time: ","Zykluszeit: "},
 					{" and "," bis "},
 					{" allowed"," erlaubt."},
-					{" value out of limit\nInput between ","Wert ausserhalb des Wertebereichs.\nErlaubter Wertebereich von "},
+					{" value out of limit\nInput between "," Wert ausserhalb des Wertebereichs.\nErlaubter Wertebereich von "},
 					{" Min value out of limit\nInput less than "," Minimum ausserhalb des Wertebereichs. Eingabe bis "},
 					{" Max value out of limit\nInput greater than "," Maximum ausserhalb des Wertebereichs. Eingabe bis "},
 					{"Do you want to Reset all values to default?","Möchten sie alle Werte zurücksetzen?"},
@@ -203,11 +203,11 @@ namespace LorbeRex
 					{"Alarm","Alarm"},
 					{"Program","Programm"},
 					{"All parameter values will be reset to the last saved version. Do you want to continue?","Die Werte aller Parameter werden auf die zuletzt gespeicherte Version zurückgesetzt. Wollen sie fortfahren?"},
-					{"All parameter name and Min/Max values will be reset to the default values! Do you want to continue?","Die Name und Min/Max Werte aller Parameter werden auf die zuletzt gespeicherte Version zurückgesetzt. Wollen sie fortfahren?"},
+					{"All parameter name and Min/Max values will be reset to the default values! Do you want to continue?","Die Name und Min/Max Werte aller Parameter werden auf die Default-Werte zurückgesetzt. Wollen sie fortfahren?"},
 					{"All parameters will be reset to the default values. Do you want to discard all changes and continue?","Alle Parameter werden auf die Default-Werte zurückgesetzt. Möchten sie alle Änderungen verwerfen und fortfahren?"},
 					{"Values are locked for editing in SafePMT and can\nbe unlocked by entering correct password in\nUnlock menu or by clicking on this icon","Die Parameter sind gesperrt und müssen vor dem Ändern über das Schloss Symbol oder über das Menü entsperrt werden."},
 					{"Values are locked for editing and\ncan be unlocked by entering correct password in\nUnlock menu or by clicking on this icon","Die Parameter sind gesperrt und müssen vor dem Ändern über das Schloss Symbol oder über das Menü entsperrt werden."},
-					{"There is no CRC file included in this project! This project is not yet validated for export.","Das Projekt ist noch nicht validiert und enthält enthält CRC-Datei!"},
+					{"There is no CRC file included in this project! This project is not yet validated for export.","Das Projekt ist noch nicht validiert und enthält keine CRC-Datei!"},
 					{"CRCs are not generated! Please generate export first.","Es wurde noch keine CRC-Tabelle erstellt. Bitte erstellen sie zunächst einen Report."},
 					{"Device CRCs are changed! Please generate export again.","Durch eine Änderung wurden die Validierung verworfen. Bitte erstellen sie zunächst einen Report."},
 					{"The values cannot be used because the configuration on the device was created with a different PMT project.","Die Parameter können nicht aus dem Gerät übernommen werden, da die Projekte nicht zusammenpassen."},
@@ -390,12 +390,14 @@ namespace LorbeRex
                 // null and the loop below throws.
                 XmlNode node = xmlDoc.SelectSingleNode("/Translate/DeviceInterface");
                 {
-                    // Each child of DeviceInterface is one entry. Its first three child nodes are
+                    // Each element child of DeviceInterface is one entry; other nodes such as
+                    // comments are skipped. Its first three child nodes are
                     // read by position as German, English and ID. Element names are not checked,
                     // so the order in the file is what counts, and an entry with fewer than three
                     // children throws.
                     foreach (XmlNode n in node.ChildNodes)
                     {
+                        if (n.NodeType != XmlNodeType.Element) continue;
                         XmlNodeList xn = n.ChildNodes;                        
                         FillDict(xn[0].InnerText, xn[1].InnerText, xn[2].InnerText);                
                     }
