@@ -146,6 +146,7 @@ namespace LorbeRex
             if (!Directory.Exists(ProfilesFolder)) return;
 
             Profileslist.Clear();
+            Profiles.Clear();
             XmlDocument xdoc = new XmlDocument();
 
             // Only direct subfolders are scanned. Any file whose name contains def_ and whose
