@@ -29,7 +29,7 @@ namespace Diagnosis
 
         if (ConnectClass == null || Hold)
         {
-          ConnectClass.Wait(40);
+          if (ConnectClass != null) ConnectClass.Wait(40); else Thread.Sleep(40);
           // Inside a do-while, continue jumps to the loop condition, so a paused loop still ends
           // on abort or disposal. Chronometer keeps its last value while paused.
           continue;
