@@ -340,22 +340,22 @@ namespace Diagnosis
                     break;
                 case "SMMC0":
                     // Each SMMC module owns two bytes of EAE_SMMC, so module 1 starts at index 2.
-                    // The bit index passed on is not reduced by the byte offset, so numbers above
-                    // 8 depend on how GetBitValue treats positions beyond 7.
+                    // The bit index passed on is reduced by the byte offset, so number 9 reads
+                    // bit 0 of the module's second byte.
                     numshift = ((int)(VarValue - 1) / 8);
-                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift], VarValue-1);
+                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift], VarValue-1-(numshift*8));
                     break;
                 case "SMMC1":
                     numshift = ((int)(VarValue - 1) / 8);
-                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+2], VarValue-1);
+                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+2], VarValue-1-(numshift*8));
                     break;
                 case "SMMC2":
                     numshift = ((int)(VarValue - 1) / 8);
-                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+4], VarValue-1);
+                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+4], VarValue-1-(numshift*8));
                     break;
                 case "SMMC3":
                     numshift = ((int)(VarValue - 1) / 8);
-                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+6], VarValue-1);
+                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+6], VarValue-1-(numshift*8));
                     break;
                 case "SMMC_EN":
                     Values = GetBitValue(PI.PAA.EAA_SMMC, VarValue-1);
@@ -546,7 +546,7 @@ namespace Diagnosis
             {
                 code = 18;
             }
-            if (varName == "PLCTimer")
+            if (varName == "PLCTimer" || varName == "PLCT")
             {
                 code = 19;
             }
@@ -674,7 +674,7 @@ namespace Diagnosis
             {
                 code = 50;
             }
-            if (varName == "PLCTimer_EN")
+            if (varName == "PLCTimer_EN" || varName == "PLCT_EN")
             {
                 code = 51;
             }
