@@ -288,8 +288,8 @@ namespace Diagnosis
 
         public void HidePMTInfo()
         {
-            // This clears SystemInfodataGridView, not the PMT grid filled by ShowPMTInfo.
-            foreach (DataGridViewRow Row in SystemInfodataGridView.Rows)
+            // This clears the PMT grid filled by ShowPMTInfo.
+            foreach (DataGridViewRow Row in PMTInfodataGridView.Rows)
             {
                 Row.Cells[1].Value = "-";
             }
