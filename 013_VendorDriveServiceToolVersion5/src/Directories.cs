@@ -481,9 +481,9 @@ namespace Vendor.DriveServiceTool.Version5
 		public void RenameProject(string newName)
 		{
 			string path = newProjectPath;
-			// The parent of the current project folder becomes the move target. An empty
-			// newProjectPath gives "".
-			path = stripLast(path);
+			// The move target is newName inside the parent of the current project folder. An
+			// empty newProjectPath gives an empty parent.
+			path = Path.Combine(stripLast(path), ConvertToFileName(newName));
 			RenameProject(newName, path);
 		}
 		
@@ -498,14 +498,14 @@ namespace Vendor.DriveServiceTool.Version5
 				string newPath = newProjectPath;
 				string oldPath = newPath;				
 				
-				// newProjectPath is switched to newDir before the move, so it points there even
-				// when the move fails or no old folder existed. Directory.Move fails when newDir
-				// already exists, and that failure is only logged.
-				newProjectPath = newDir;
+				// newProjectPath is switched to newDir only after the move succeeds or when no old
+				// folder existed. Directory.Move fails when newDir already exists, and that failure
+				// is only logged.
 				try
 				{
 					if(Directory.Exists(oldPath))
-						Directory.Move(oldPath, newProjectPath);
+						Directory.Move(oldPath, newDir);
+					newProjectPath = newDir;
 				}
 				catch(Exception ex)
 				{

@@ -328,7 +328,7 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
         public void RenameProject(string newName)
         {
             string x = newProjectPath;
-            x = stripLast(x);
+            x = Path.Combine(stripLast(x), ConvertToFileName(newName));
             RenameProject(newName, x);
         }
         public void RenameProject(string newName, string newDir)
@@ -337,12 +337,12 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
             {
 
                 string oldPath = newProjectPath;
-                // The stored path switches to the new folder before the move, so it keeps the new
-                // value even when the move fails and only a warning is logged.
-                newProjectPath = newDir;
+                // The stored path switches to the new folder only after the move succeeds or when
+                // no old folder exists; a failed move is only logged as a warning.
                 try
                 {
-                    if (Directory.Exists(oldPath)) Directory.Move(oldPath, newProjectPath);
+                    if (Directory.Exists(oldPath)) Directory.Move(oldPath, newDir);
+                    newProjectPath = newDir;
                 }
                 catch (Exception e)
                 {

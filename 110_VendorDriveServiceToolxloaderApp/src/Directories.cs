@@ -416,12 +416,12 @@ namespace Vendor.DriveServiceTool.xloaderApplication
         }
 
         /// <summary>
-        /// Passes the parent folder of the current project path as the new directory.
+        /// Passes newName inside the parent folder of the current project path as the new directory.
         /// </summary>
         public void RenameProject(String newName)
         {
             String temp = newProjectPath;
-            temp = stripLast(temp);
+            temp = Path.Combine(stripLast(temp), ConvertToFileName(newName));
             RenameProject(newName, temp);
         }
 
@@ -430,17 +430,16 @@ namespace Vendor.DriveServiceTool.xloaderApplication
         {
             if (settings.Dir_ProjectWorkSpace_Use)
             {
-                // The stored path is switched before the move. If the move fails or the old folder
-                // is missing, later lookups still use the new directory, and the log entry is
-                // written either way.
+                // The stored path is switched only after the move succeeds or when the old folder
+                // is missing; the log entry is written either way.
                 String oldPath = newProjectPath;
-                newProjectPath = newDir;
                 try
                 {
                     if (Directory.Exists(oldPath))
                     {
-                        Directory.Move(oldPath, newProjectPath);
+                        Directory.Move(oldPath, newDir);
                     }
+                    newProjectPath = newDir;
                 }
                 catch (Exception e)
                 {
