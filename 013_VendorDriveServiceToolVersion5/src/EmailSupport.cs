@@ -220,13 +220,14 @@ namespace Vendor.DriveServiceTool.Version5
         }
         protected override bool Send(string consignor, string recipient, string cc, string subject, string body, FileInfo[] files)
         {
+            MailMessage msg = null;
             try
             {
                 // When direct sending is off, the whole request goes to the base mail route, and
                 // the cleanup in the finally block still runs on the files.
                 if (!settings.Email_DirectSend) return base.Send(consignor, recipient, cc, subject, body, files);
 
-                MailMessage msg = new MailMessage(consignor, recipient, subject, body);
+                msg = new MailMessage(consignor, recipient, subject, body);
 
                 foreach (FileInfo fi in files) msg.Attachments.Add(new Attachment(fi.FullName));
                 if (cc != null && cc != "") msg.CC.Add(cc);
@@ -254,6 +255,7 @@ namespace Vendor.DriveServiceTool.Version5
             {
                 // This runs after both success and failure, so temporary archives never outlive a
                 // send through this method. A failed delete is only recorded as a warning.
+                if (msg != null) msg.Dispose();
                 foreach (FileInfo fi in files)
                 {
                     try
@@ -261,7 +263,7 @@ namespace Vendor.DriveServiceTool.Version5
                         // Anything inside the user's temp folder is deleted after the send
                         // attempt, whether it succeeded or failed. The match ignores case and
                         // looks for the temp path anywhere in the directory name.
-                        if (fi.Directory.FullName.ToLower().Contains(System.IO.Path.GetTempPath().ToLower())
+                        if ((fi.Directory.FullName + System.IO.Path.DirectorySeparatorChar).ToLower().Contains(System.IO.Path.GetTempPath().ToLower())
                             ) { fi.Delete(); continue; }
                         // Files whose extension contains "_archive" are also removed, wherever
                         // they are stored. Every other attachment, such as the live log file, is
