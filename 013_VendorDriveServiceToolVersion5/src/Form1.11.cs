@@ -108,7 +108,7 @@ namespace Vendor.DriveServiceTool.Version5
 
 
                 // The COM port name is stored trimmed and upper-cased; the lookup below
-                // upper-cases but does not trim.
+                // trims and upper-cases the same way.
                 if (type is IAUSBSIOComMan)
                 {
                     (type as IAUSBSIOComMan).COMstr = comStr.Trim().ToUpper();
@@ -123,7 +123,7 @@ namespace Vendor.DriveServiceTool.Version5
 
             if (gateway != null)
             {
-                IDmObject child = gateway.Child(comStr.ToUpper());
+                IDmObject child = gateway.Child(comStr.Trim().ToUpper());
                 if (child != null)
                 {
                     // An existing entry with the same type signature and a finished identification
@@ -260,9 +260,9 @@ namespace Vendor.DriveServiceTool.Version5
                     settings.LogFileCheck)
                 {
 
-                    // The log check runs when no owned form is open, or when the cursor is not the
+                    // The log check runs only when no owned form is open and the cursor is the
                     // default one.
-                    if (OwnedForms.Length == 0 || Cursor != Cursors.Default)
+                    if (OwnedForms.Length == 0 && Cursor == Cursors.Default)
                     {
 
                         // Day and megabyte thresholds become a TimeSpan and a byte count: 10 MB
