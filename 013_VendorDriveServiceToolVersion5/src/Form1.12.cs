@@ -42,6 +42,7 @@ namespace Vendor.DriveServiceTool.Version5
         private DeviceEvent afterParaSetUntLocked = null;
         private bool AllChanges_Log = false;
 #endif
+        private bool projectSaveFailed = false;
 
         #region Actually Project Operations
 
@@ -124,6 +125,10 @@ namespace Vendor.DriveServiceTool.Version5
                 (BService.Instance.Project as BProject).Introduction = f.ProjectIntroduction;
 
                 SaveProject(oldFilePath, true, !onlinenow, false);
+                if (projectSaveFailed)
+                {
+                    return;
+                }
                 RemoveProject(false);
 
                 OpenProject(oldFilePath, false, false);
@@ -259,6 +264,7 @@ namespace Vendor.DriveServiceTool.Version5
         /// </summary>
         private void SaveProject(string FileName, bool GoOfflineAfterSaving, bool CheckProjectSynchronized = true, bool noInterAction = false)
         {
+            projectSaveFailed = false;
             if (noInterAction)
             {
                 CheckProjectSynchronized = false;
@@ -433,15 +439,21 @@ namespace Vendor.DriveServiceTool.Version5
 
                 wm.ShowMessage(Resource1.SaveProjectFile + " \"" + FileName + "\"");
 
-                // A serialization error is shown but does not stop the rest of the routine. The
-                // file is still added to the recent list and the dictionaries are still saved.
+                // A serialization error stops the rest of the routine. It is thrown in no-interaction
+                // mode and shown otherwise; the file is not added to the recent list.
                 try
                 {
                     BService.Instance.Project.BeginSerialize(FileName);
                 }
                 catch (System.Exception e)
                 {
+                    projectSaveFailed = true;
+                    if (noInterAction)
+                    {
+                        throw;
+                    }
                     BService.Instance.ShowException(e, this);
+                    return;
                 }
                 LastProjects.Add(FileName);
                 this.Refresh();
@@ -552,7 +564,7 @@ namespace Vendor.DriveServiceTool.Version5
                 // Hole aktives Control
                 IDocument d = ActiveDocument();
                 // A document that can be saved is saved only when it is dirty, but the dirty
-                // status is refreshed in either case. The wait message is not closed if Save
+                // status is refreshed in either case. The wait message is closed even if Save
                 // throws.
                 if (d.CanSave)
                 {
@@ -560,8 +572,14 @@ namespace Vendor.DriveServiceTool.Version5
                     {
                         IWaitMessage wm = BService.Instance.WaitMessage;
                         wm.ShowMessage(String.Format(Resource1.Wait_SavingDocument, d.ShortName));
-                        d.Save();
-                        wm.Close();
+                        try
+                        {
+                            d.Save();
+                        }
+                        finally
+                        {
+                            wm.Close();
+                        }
                     }
                     this.ShowDirtyStatus();
                 }
