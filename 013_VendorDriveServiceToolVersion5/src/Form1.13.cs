@@ -504,8 +504,8 @@ namespace Vendor.DriveServiceTool.Version5
                         }
                         catch (Exception E)
                         {
-                            new Exception("Error while procedure of changing active device after project load", E);
-                            BService.Instance.MessageCollection.AddWarning(E);
+                            BService.Instance.MessageCollection.AddWarning(
+                              new Exception("Error while procedure of changing active device after project load", E));
                         }
                     }
 
