@@ -114,7 +114,7 @@ namespace Vendor.DriveServiceTool.Version5
                 string oldProjectFileName = GenerateProjectFileName(ProjectName);
                 // Despite its name, this is the new project path: the chosen directory, plus the
                 // new project name, plus the new file name.
-                string oldFilePath = System.IO.Path.Combine(f.ProjectDirectory, f.ProjectName);
+                string oldFilePath = System.IO.Path.Combine(f.ProjectDirectory, BService.Instance.Directories.ConvertToFileName(f.ProjectName));
                 oldFilePath = System.IO.Path.Combine(oldFilePath, newProjectFileName);
 
                 // The project frame is copied from the old location to the new one before the

@@ -150,7 +150,7 @@ namespace Vendor.DriveServiceTool.Version5
                                 return "";
                         }
 
-                        String path = Path.Combine(this.directories.DirProjects, ProjectName);
+                        String path = Path.Combine(this.directories.DirProjects, BService.Instance.Directories.ConvertToFileName(ProjectName));
                         // The folder is created only on request and only when it is missing. An
                         // existing folder is left as is.
                         if (CreateDir && !Directory.Exists(path))
@@ -489,14 +489,17 @@ namespace Vendor.DriveServiceTool.Version5
                                         throw Ex;
                                 }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
                                 IWaitMessage WaitMessage = BService.Instance.WaitMessage;
                                 try
                                 {
                                         WaitMessage.ShowMessage(String.Format(Resource1.Error_CannotRebuildDevice, device));
 
-                                        (device as AParaDevice).Remove();
+                                        if (device != null)
+                                        {
+                                                (device as AParaDevice).Remove();
+                                        }
                                 }
                                 catch (Exception ex1)
                                 {
@@ -508,6 +511,7 @@ namespace Vendor.DriveServiceTool.Version5
                                         // even when removal or the report throws.
                                         WaitMessage.Close();
                                 }
+                                (BService.Instance as IRegisterService).ShowException(ex, this);
                         }
                 }
 
@@ -562,8 +566,10 @@ namespace Vendor.DriveServiceTool.Version5
                 {
                         try
                         {
-                                Options form1 = new Options(settings, this);
-                                form1.ShowDialog(this);
+                                using (Options form1 = new Options(settings, this))
+                                {
+                                        form1.ShowDialog(this);
+                                }
                         }
                         catch (Exception ex)
                         {

@@ -100,7 +100,7 @@ namespace Vendor.DriveServiceTool.Version5
 			{
 				throw new Exception("invalid project name/path combination");
 			}
-			string text2 = Path.Combine(text, BService.Instance.Project.TextId);
+			string text2 = Path.Combine(text, BService.Instance.Directories.ConvertToFileName(BService.Instance.Project.TextId));
 			if (Directory.Exists(text2))
 			{
 				if (MessageBox.Show(this, string.Format(Resource1.AskForReplaceDirectory, text2), GeneralRessources.Text.Caption_Question, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Cancel)
@@ -127,7 +127,7 @@ namespace Vendor.DriveServiceTool.Version5
 				projectFilePath = "";
 			}
 			directories.RenameProject(BService.Instance.Project.TextId, text2);
-			projectFilePath = Path.Combine(text, BService.Instance.Project.TextId);
+			projectFilePath = text2;
 			projectFilePath = Path.Combine(projectFilePath, GenerateProjectFileName(BService.Instance.Project.TextId));
 			LastProjects.Add(ProjectFilePath);
 			SaveProject(noInterAction: false);
