@@ -298,6 +298,8 @@ namespace Vendor.DriveServiceTool.Version5
 						DialogResult result = dlg.ShowDialog(this.FindForm());
 						if (result == DialogResult.OK)
 						{
+							SaveParaApplications();
+
 							ParaDeviceActions actions = new ParaDeviceActions(dlg.devicesList);
 							actions.SaveAllDeviceSettingsToFile();
                             runsingle = false;
@@ -542,10 +544,10 @@ namespace Vendor.DriveServiceTool.Version5
 			{
 				// With no active parameter application, both buttons are disabled and both menus
 				// are emptied.
-				Undo_toolStripButton.Enabled  = false;
+				Undo_toolStripButton.Enabled  = rückgängigToolStripMenuItem.Enabled = false;
 				Undo_toolStripButton.DropDownItems.Clear();
 
-				Repeat_toolStripButton.Enabled = false;
+				Repeat_toolStripButton.Enabled = wiederholenToolStripMenuItem.Enabled = false;
 				Repeat_toolStripButton.DropDownItems.Clear();
 			}
 		}
@@ -681,7 +683,9 @@ namespace Vendor.DriveServiceTool.Version5
 						// The history and navigator handlers are subscribed on every activation of
 						// a parameter tab. AfterIndexChanged shares the cleared-up handler because
 						// both only need the buttons refreshed.
+						DetachParaAppli(ParaAppli);
 						ParaAppli = m.ActiveTabbedDocument.Tag as IParaAppli;
+						DetachParaAppli(ParaAppli);
 
 						ParaAppli.NavigatorStatusChanged += new NaviChanged(appli_NavigatorStatusChanged);
 						ParaAppli.NavigatorContentChanged += new NaviContentChanged(ParaAppli_NavigatorContentChanged);
@@ -700,6 +704,7 @@ namespace Vendor.DriveServiceTool.Version5
 					{
 						// A tab that is not a parameter application clears ParaAppli, so undo and
 						// redo are disabled.
+						DetachParaAppli(ParaAppli);
 						ParaAppli = null;
 						appli_NavigatorStatusChanged(ParaAppli);
 						SetParameterChangeHistoryButtons();
@@ -736,6 +741,8 @@ namespace Vendor.DriveServiceTool.Version5
 		/// </summary>
 		private void ParaAppli_NavigatorContentChanged(IParaAppli OldContent, IParaAppli NewContent)
 		{
+			DetachParaAppli(OldContent);
+			DetachParaAppli(NewContent);
 			ParaAppli = NewContent;
 
 			if(ParaAppli != null)
@@ -753,6 +760,21 @@ namespace Vendor.DriveServiceTool.Version5
 			}
 
 			appli_NavigatorStatusChanged(ParaAppli);
+		}
+
+		private void DetachParaAppli(IParaAppli appli)
+		{
+			if(appli == null)
+				return;
+
+			appli.NavigatorStatusChanged -= new NaviChanged(appli_NavigatorStatusChanged);
+			appli.NavigatorContentChanged -= new NaviContentChanged(ParaAppli_NavigatorContentChanged);
+
+			appli.ParaView.ParaChangeHistory.AfterChangeAdded -= new HistorySubParaChange(ParaChangeHistory_AfterChangeAdded);
+			appli.ParaView.ParaChangeHistory.AfterChangeRedone -= new HistorySubParaChange(ParaChangeHistory_AfterChangeRedone);
+			appli.ParaView.ParaChangeHistory.AfterChangesClearedUp -= new HistoryChange(ParaChangeHistory_AfterChangesClearedUp);
+			appli.ParaView.ParaChangeHistory.AfterIndexChanged -= new HistoryChange(ParaChangeHistory_AfterChangesClearedUp);
+			appli.ParaView.ParaChangeHistory.AfterChangeUndone -= new HistorySubParaChange(ParaChangeHistory_AfterChangeUndone);
 		}
 	}
 }
