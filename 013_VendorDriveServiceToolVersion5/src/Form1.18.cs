@@ -466,7 +466,7 @@ namespace Vendor.DriveServiceTool.Version5
 			SetParameterChangesButtons();
 			if (ParaChanges_c1FlexGrid.Rows.Count > 1 && ParaChanges_c1FlexGrid.Rows[TopRow].UserData != null && ParaChanges_c1FlexGrid.Rows[TopRow].UserData is IParaChange)
 			{
-				Sel_Change_Edit = ((TopRow - BottomRow) <= 2);
+				Sel_Change_Edit = ((BottomRow - TopRow) <= 2);
 				bool Done = false;
 				bool Undone = false;
 				for(int t = TopRow;t <= BottomRow; t++)
