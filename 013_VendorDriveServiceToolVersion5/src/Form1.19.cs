@@ -83,9 +83,9 @@ namespace Vendor.DriveServiceTool.Version5
 							// Redoing one change brings its sub parameter to that state, so older
 							// undone changes of the same sub parameter are marked done as well and
 							// are not redone again later in the loop.
-							hist.Redo(change);
+							hist.Redo(lastUndoneChange);
                             // all changes done until this change are redone too
-                            foreach (Vendor.DriveServiceTool.Interfaces.IParaChange undoneChange in hist.GetOlderUndoneChangesOf(sub, change.Time))
+                            foreach (Vendor.DriveServiceTool.Interfaces.IParaChange undoneChange in hist.GetOlderUndoneChangesOf(sub, lastUndoneChange.Time))
                             {
                                 undoneChange.Done = true;
                             }
@@ -131,6 +131,7 @@ namespace Vendor.DriveServiceTool.Version5
                 device.SearchBranch(typeof(Vendor.DriveServiceTool.Interfaces.IParaSet), sets);
 
                 //change to last set to get last group in gui editor
+                Exception lastError = null;
                 for (int j = sets.Count - 1; j >= 0; j--)
                 {
                     try
@@ -174,10 +175,20 @@ namespace Vendor.DriveServiceTool.Version5
 
                         break;
                     }
-                    catch (Exception){}
+                    catch (Exception ex)
+                    {
+                        lastError = ex;
+                    }
+                }
+                if (lastError != null)
+                {
+                    (BService.Instance as IRegisterService).ShowException(lastError, this);
                 }
             }
-            catch (Exception){}
+            catch (Exception ec)
+            {
+                (BService.Instance as IRegisterService).ShowException(ec, this);
+            }
         }
         #endregion
 
