@@ -356,6 +356,7 @@ namespace Vendor.DriveServiceTool.Version5
       // finally can unhook the handler and close the view, whichever path is taken.
       IProgressView ProgressView = null;
       ProgressViewHandler progress_SelectAndScanOneNetwork = null;
+      bool partialUpdateBegun = false;
       try
       {
         // The abort flag and the manager are reset before the null check, so a leftover abort from
@@ -453,6 +454,7 @@ namespace Vendor.DriveServiceTool.Version5
         }
 
         // Here we can suppress new error message while progress happens
+        ProgressView.AfterUserAborted -= progress_SelectAndScanOneNetwork;
         ProgressView.Close();
         ProgressView = BService.Instance.ProgressView;
         ProgressView.Show(Vendor.DriveServiceTool.Version5.Resources.Resource1.Info_CreatingDeviceNodes);
@@ -472,6 +474,7 @@ namespace Vendor.DriveServiceTool.Version5
           {
             // Be silent and use autoselection of parameter sets
             dmTreeView_Project.BeginPartialUpdate(ip_man, true);
+            partialUpdateBegun = true;
             try
             {
               ip_man.BeginCreateDevicesAsyncComplete(selected_ip_addresses.ToArray());
@@ -527,6 +530,7 @@ namespace Vendor.DriveServiceTool.Version5
             {
               // The tree update is closed in a finally, so the partial update begun above is
               // always ended even if device creation throws.
+              partialUpdateBegun = false;
               dmTreeView_Project.EndPartialUpdate(ip_man, true);        // Show all the devices in the tree      
             }
 
@@ -553,7 +557,8 @@ namespace Vendor.DriveServiceTool.Version5
         }
 
         // Later we takes both ip_man- and tree-update-progresses
-        this.dmTreeView_Project.EndPartialUpdate(ip_man, true);
+        if (partialUpdateBegun)
+          this.dmTreeView_Project.EndPartialUpdate(ip_man, true);
 
         // Der Normalstatus muss wieder angezeigt werden
         this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -680,7 +685,7 @@ namespace Vendor.DriveServiceTool.Version5
           // On Cancel, the start button is unchecked again. The macro is cleared either way.
           if (MessageBox.Show(this, String.Format(Resources.Resource1.Ask_StartMacroRecoder, ActualDevice.ToString()), GeneralRessources.Text.Caption_Question, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
           {
-            parameterMacroDevice = ActualDevice;
+            parameterMacroDevice = null;
             ParaMacro_StopRecording_toolStripButton.Enabled = false;
             ParaMacro_StartRecording_toolStripButton.Checked = false;
           }
