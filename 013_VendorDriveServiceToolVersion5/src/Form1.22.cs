@@ -508,8 +508,15 @@ namespace Vendor.DriveServiceTool.Version5
         //---------------------------------------------------------------------------------
         private void setFrameSizeToolStripMenuItem_DropDownClosed(object sender, EventArgs e)
         {
-            // Non-numeric text throws FormatException here, and this handler has no catch.
-            SetDesktopBounds(DesktopLocation.X, DesktopLocation.Y, Convert.ToInt32(Horizontal_toolStripTextBox.Text), Convert.ToInt32(Vertical_toolStripTextBox.Text));
+            // Non-numeric text throws FormatException here; it is shown like other handler errors.
+            try
+            {
+                SetDesktopBounds(DesktopLocation.X, DesktopLocation.Y, Convert.ToInt32(Horizontal_toolStripTextBox.Text), Convert.ToInt32(Vertical_toolStripTextBox.Text));
+            }
+            catch (System.Exception exc)
+            {
+                BService.Instance.ShowException(exc, this);
+            }
         }
 
         //---------------------------------------------------------------------------------

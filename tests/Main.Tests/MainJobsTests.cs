@@ -355,6 +355,26 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void Set_frame_size_with_the_width_cleared_shows_one_error_box_and_keeps_the_size()
+        {
+            ToolStripMenuItem frameSize = MainUser.Item(form, "setFrameSizeToolStripMenuItem");
+            System.Drawing.Size before = form.Size;
+            // Set frame size opens with the window's size in its boxes; the user clears the width and closes the menu.
+            List<string> shown = MainUser.Run(() =>
+            {
+                var menus = new List<ToolStripDropDownItem>();
+                for (ToolStripItem i = frameSize.OwnerItem; i != null; i = i.OwnerItem) menus.Insert(0, (ToolStripDropDownItem)i);
+                foreach (ToolStripDropDownItem menu in menus) menu.ShowDropDown();
+                frameSize.ShowDropDown();
+                MainUser.Field<ToolStripTextBox>(form, "Horizontal_toolStripTextBox").Text = "";
+                frameSize.HideDropDown();
+                foreach (ToolStripDropDownItem menu in menus.AsEnumerable().Reverse()) menu.HideDropDown();
+            }, null);
+            Assert.Single(shown, w => w == "ExceptionDialog");
+            Assert.Equal(before, form.Size);
+        }
+
+        [Fact]
         public void A_damaged_scope_record_shows_one_error_box()
         {
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dmdsr");
