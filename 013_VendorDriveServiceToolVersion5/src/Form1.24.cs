@@ -110,7 +110,7 @@ namespace Vendor.DriveServiceTool.Version5
 
                         // Name der Settings-Datei (temporär)
                         string directoryTemp = Path.Combine(Path.GetTempPath(), "TempArchive", "Device setting");
-                        string fileNameTemp  = ((IDmObject)paraDevice).ToString() + ".dmdvadj";
+                        string fileNameTemp  = fileName + ".dmdvadj";
                         string zipfileTemp   = Path.Combine(directoryTemp, fileNameTemp);
 
                         DirectoryInfo directoryInfo = new DirectoryInfo(directoryTemp);
@@ -123,6 +123,8 @@ namespace Vendor.DriveServiceTool.Version5
                         // Save DeviceAdjustment file (temporary to temp-directory of Windows-user)
                         if ((waitMessage = ((IBaseService)BService.Instance).WaitMessage) != null)
                             waitMessage.ShowMessage(string.Format(Resources.Resource1.CreatingArchiveFile_Wait, ((IDmObject)paraDevice).ToString()));
+                        try
+                        {
                         // The settings file goes into "TempArchive\Device setting". The archive is
                         // built from the parent "TempArchive" folder, so it holds this subfolder
                         // plus Introduction.txt.
@@ -161,17 +163,18 @@ namespace Vendor.DriveServiceTool.Version5
                             }
 
                             ZentemexZipFile zipfile = new ZentemexZipFile(zipfileOutput, true);
-                            // The whole parent folder is packed recursively with every file, so
-                            // anything left in TempArchive ends up in this device's archive.
-                            zipfile.AddFolder(directoryInfo.Parent.FullName, "*.*", true);
-                            zipfile.Close();
+                            try
+                            {
+                                // The whole parent folder is packed recursively with every file, so
+                                // anything left in TempArchive ends up in this device's archive.
+                                zipfile.AddFolder(directoryInfo.Parent.FullName, "*.*", true);
+                            }
+                            finally
+                            {
+                                zipfile.Close();
+                            }
 
                             ((IBaseService)BService.Instance).MessageCollection.AddWarning(string.Format("Archive file '{0}' successfully created.", zipfileOutput), "SaveAllCommissioningFiles(List<IParaDevice> _paraDevicesList)", "");
-
-                            // The wait message is closed only on the path where the temp file was
-                            // created.
-                            if (waitMessage != null)
-                                waitMessage.Close();
 
                             if (directoryInfo.Parent.Exists)
                             {
@@ -186,6 +189,13 @@ namespace Vendor.DriveServiceTool.Version5
                         }
                         else
                             ((IBaseService)BService.Instance).MessageCollection.AddWarning(string.Format("Can't create temporary file '{0}'", zipfileTemp), "SaveAllCommissioningFiles(List<IParaDevice> _paraDevicesList)", "");
+                        }
+                        finally
+                        {
+                            // The wait message is closed on every path.
+                            if (waitMessage != null)
+                                waitMessage.Close();
+                        }
                     }
                 }
             }
@@ -287,6 +297,7 @@ namespace Vendor.DriveServiceTool.Version5
                         if (folderBDialog.ShowDialog(this) != DialogResult.OK)
                             return null;
                         zipfileTempDir = new DirectoryInfo(folderBDialog.SelectedPath);
+                        tempDir = folderBDialog.SelectedPath;
                     }
                 }
             }
@@ -601,7 +612,8 @@ namespace Vendor.DriveServiceTool.Version5
                     FileInfo zipfileProjectFile = new FileInfo(saveFileDialog_ProjectArchive.FileName);
 
                     // Only archives outside project root are valid
-                    if (zipfileProjectFile.Directory.FullName.Contains(new DirectoryInfo(((IBaseService)BService.Instance).Directories.DirDocuments_Project).FullName))
+                    string projectRoot = new DirectoryInfo(((IBaseService)BService.Instance).Directories.DirDocuments_Project).FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                    if ((zipfileProjectFile.Directory.FullName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar).StartsWith(projectRoot, StringComparison.OrdinalIgnoreCase))
                     {
                         MessageBox.Show(this, Resources.Resource1.Warning_SaveArchiveToProjectDirNotAllowed,
                                         GeneralRessources.Text.Caption_Note, MessageBoxButtons.OK, MessageBoxIcon.Information);

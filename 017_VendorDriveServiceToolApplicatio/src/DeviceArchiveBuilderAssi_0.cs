@@ -454,7 +454,7 @@ namespace Vendor.DriveServiceTool.Applications
                         }
                         else if (setFrag.Source == DeviceArchiveFragmentSelector.SourceType.Device)
                         {
-                            FileInfo fi = new FileInfo(Path.Combine(setFrag.Directory.FullName, Device.ToString() + ".dmdvadj"));
+                            FileInfo fi = new FileInfo(Path.Combine(setFrag.Directory.FullName, Device.ToString().Replace('/', '_').Replace('\\', '_') + ".dmdvadj"));
                             // Saving the device settings is refused while the parameter set is
                             // locked. The exception reaches the outer catch and no archive is
                             // created.
