@@ -466,12 +466,13 @@ namespace Vendor.DriveServiceTool.Version5
                         }
                         else if (i.IsParaSetProtected() == true)
                         {
-                            // A protected device is not added to toBeSaved even when the password
-                            // prompt returns OK, so it is not saved in this pass.
+                            // A protected device is added to toBeSaved once the password prompt
+                            // returns OK.
                             if (new DataSetPasswordPrompt(i).ShowDialog() != DialogResult.OK)
                             {
                                 return savingFinished.ToArray(); //Saving - Finished
                             }
+                            toBeSaved.Add(i);
                         }
                         else
                         {

@@ -452,8 +452,9 @@ namespace Vendor.DriveServiceTool.Version5
                             continue;
                         }
 
-                        // Locked and password-protected devices are never added to liDeviceList,
-                        // so they are not reset even when the user confirms with OK.
+                        // Locked devices are never added to liDeviceList, so they are not reset
+                        // even when the user confirms with OK; a protected device is added once the
+                        // password prompt returns OK.
                         if (device.ParaSetLocked)
                         {
                             if (MessageBox.Show(this, string.Format(Resources.Resource1.Ask_AllDevicesReset_OneIsLocked, device), GeneralRessources.Text.Caption_Note, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel)
@@ -467,6 +468,8 @@ namespace Vendor.DriveServiceTool.Version5
                             {
                                 return restartedDevices.ToArray();
                             }
+                            hasExtendedReset |= device.HasExtendedReset;
+                            liDeviceList.Add(device);
                         }
                         else
                         {
