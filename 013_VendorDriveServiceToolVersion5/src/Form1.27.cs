@@ -143,7 +143,11 @@ namespace Vendor.DriveServiceTool.Version5
 
                     // This counts the devices still pending; a device leaves the count once it has
                     // an exception or is in restartedDevices, and no device is ever in both.
-                    int wait = liDeviceList.Count - dicExceptions.Count - restartedDevices.Count;
+                    int wait = 0;
+                    foreach (IParaDevice pending in liDeviceList)
+                    {
+                        if (!dicExceptions.ContainsKey(pending) && !restartedDevices.Contains(pending)) wait++;
+                    }
 
                     // secondsWaited goes up by one on each update, so the message is refreshed at
                     // most once per elapsed second, even though the loop polls without sleeping.
@@ -487,16 +491,18 @@ namespace Vendor.DriveServiceTool.Version5
                     }
                 }
 
-                var dialog = new GeneralRessources.ResetFactorySettings(hasExtendedReset);
-                if (dialog.ShowDialog() == DialogResult.Yes)
+                using (var dialog = new GeneralRessources.ResetFactorySettings(hasExtendedReset))
                 {
-                    // From here on, hasExtendedReset holds the user's choice from the dialog
-                    // rather than the device capability.
-                    hasExtendedReset = dialog.ResetIPAddress;
-                }
-                else
-                {
-                    return new IParaDevice[0];
+                    if (dialog.ShowDialog() == DialogResult.Yes)
+                    {
+                        // From here on, hasExtendedReset holds the user's choice from the dialog
+                        // rather than the device capability.
+                        hasExtendedReset = dialog.ResetIPAddress;
+                    }
+                    else
+                    {
+                        return new IParaDevice[0];
+                    }
                 }
 
                 msg = BService.Instance.WaitMessage;
