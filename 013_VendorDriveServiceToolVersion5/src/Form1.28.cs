@@ -369,9 +369,9 @@ namespace Vendor.DriveServiceTool.Version5 {
             // when it is not USB and the connection type has only one factory, or when its device
             // family equals the open one. The last matching open manager decides.
             if (((!(aAvailable is IUSBComMan)) && (BService.Instance.DeviceManager.Factory(sel.Connection).Length == 1)) || (aAvailable.SupportedDeviceFamilyName == aOpen.SupportedDeviceFamilyName)) {
-              // Usable only while MaxNodes exceeds ChildCount - 1; e.g. MaxNodes 4 with 4 children
-              // gives 4 > 3, so still listed, and 5 children gives 4 > 4, so hidden.
-              aCanuse = (aAvailable.MaxNodes > (aAvailable.ChildCount - 1));
+              // Usable only while the open manager's MaxNodes exceeds its ChildCount; e.g. MaxNodes
+              // 4 with 3 children is still listed, and 4 children is hidden.
+              aCanuse = (aOpen.MaxNodes > aOpen.ChildCount);
             }
           }
 
@@ -384,8 +384,8 @@ namespace Vendor.DriveServiceTool.Version5 {
         return;
       }
 
-      // Loops until a device is opened, an error is shown, or a not-found error is answered with
-      // anything but Cancel; Cancel or CancelAll on not-found retries the whole lookup and open.
+      // Loops until a device is opened or an error is shown; a not-found error ends the loop
+      // whatever the answer, including Cancel or CancelAll.
       while (!aContinue) {
         aComMan = null;
         // The last matching manager wins; a USB serial manager matches only when its port string
@@ -455,9 +455,7 @@ namespace Vendor.DriveServiceTool.Version5 {
             if ((aException as IException).ErrorType == ExceptionClassification.Comm_Device_Not_Found) {
               ShowExceptionReaction aReaction;
               BService.Instance.ShowException(aException as IException, this, out aReaction, false);
-              if ((aReaction != ShowExceptionReaction.Cancel) && (aReaction != ShowExceptionReaction.CancelAll)) {
-                aContinue = true;
-              }
+              aContinue = true;
               showed = true;
             } else {
               // Other typed errors are also put into the warning collection, then shown below like
