@@ -134,6 +134,8 @@ namespace Vendor.DriveServiceTool.Version5
                                 {
                                     IF.IParaDevice dev = BService.Instance.Project.AddDeviceOffline(kvp.Key, kvp.Value, frmAddDevOffline.SelectedSignature, frmAddDevOffline.AxisCluster);
 
+                                    if (dev == null) continue;
+
                                     // The first device of the selection becomes the cluster head
                                     // end, and every later device is registered as a member of
                                     // that head end, so the order of SelectedList decides which
