@@ -421,12 +421,12 @@ namespace Vendor.DriveServiceTool.Version5
     /// </summary>
     private void Form1_AfterDevicesRemoved( IParaDevice[] devices )
     {
-      // Cross-thread removal is marshalled onto the UI thread with a blocking Invoke. Only the
-      // direct branch also clears the current device; on the Invoke path ActualDevice stays
-      // unchanged.
+      // Cross-thread removal is marshalled onto the UI thread with a blocking Invoke, which runs
+      // this handler again there, so the current device is cleared on both paths.
       if ( this.InvokeRequired )
       {
-        this.Invoke( new devicesDelegate( RemoveDevicesDesktopLinks ), new object[] { devices } );
+        this.Invoke( new devicesDelegate( Form1_AfterDevicesRemoved ), new object[] { devices } );
+        return;
       }
       else
       {
