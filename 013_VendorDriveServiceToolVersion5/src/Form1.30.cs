@@ -238,7 +238,9 @@ namespace Vendor.DriveServiceTool.Version5
                     devs.AddRange(f.SelectedDevices);
                 }
                 else
-                    devs.AddRange(obj.SearchBranch<IParaDevice>());
+                    foreach (IParaDevice d in obj.SearchBranch<IParaDevice>())
+                        if (d is IDoubleUseFieldBusConnector)
+                            devs.Add(d);
 
                 // Returning here avoids the division by zero in the step size below.
                 if (devs.Count == 0)
@@ -338,7 +340,7 @@ namespace Vendor.DriveServiceTool.Version5
                 IParaDevice device = this.dmTreeView_Project.treeView1.SelectedNode.Tag as IParaDevice;
                 // The device is brought up to date before unloading only for online devices when
                 // the settings ask for it, and only if the user agrees.
-                if (AskForSynchronizedBeforeUnload(device))
+                if (device != null && AskForSynchronizedBeforeUnload(device))
                 {
                     IWaitMessage wait = BService.Instance.WaitMessage;
                     wait.ShowMessage(Resources.Resource1.UpdateProjectBeforeSave);
@@ -540,11 +542,14 @@ namespace Vendor.DriveServiceTool.Version5
                 if (BService.Instance.Project == null)
                     return;
 
+                if (this.DeviceUnload.UnloadPending)
+                    return;
+
                 foreach (IDmObject obj in BService.Instance.Project.SearchBranch<ISubProject>())
                 {
                     // Each sub-project node is removed from the tree before loading is started, so
-                    // the loaded device does not appear twice. If an unload is pending,
-                    // LoadSubProject refuses, but the node has already been removed.
+                    // the loaded device does not appear twice. Nothing is removed while an unload
+                    // is pending.
                     dmTreeView_Project.Remove(obj);
                     this.LoadSubProject(obj as ISubProject);
                 }
