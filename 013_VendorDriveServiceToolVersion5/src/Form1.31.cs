@@ -32,6 +32,8 @@ namespace Vendor.DriveServiceTool.Version5
   {
     #region CheckErrorDialog
 
+    private readonly object _errorDialogLock = new object();
+
     /// <summary>
     /// shows a pending error dialog
     /// </summary>
@@ -111,10 +113,13 @@ namespace Vendor.DriveServiceTool.Version5
     {
       // Only one request is handled at a time. A second one returns silently and its dialog is
       // never shown.
-      if (!_errorDialogPending)
-        _errorDialogPending = true;
-      else 
-        return;
+      lock (_errorDialogLock)
+      {
+        if (!_errorDialogPending)
+          _errorDialogPending = true;
+        else 
+          return;
+      }
       #region ShowExceptionDialogRequest
       // Any exception while handing over the dialog is logged, not thrown.
       try
@@ -178,10 +183,13 @@ namespace Vendor.DriveServiceTool.Version5
     public DialogResult ShowExceptionDialogBlocking( object AnyParent, Form errorDialog, string failMessage=null, string failInfo=null )
     {
       // A second concurrent call gets Cancel without any dialog being shown.
-      if (!_errorDialogPending)
-        _errorDialogPending = true;
-      else
-        return DialogResult.Cancel;
+      lock (_errorDialogLock)
+      {
+        if (!_errorDialogPending)
+          _errorDialogPending = true;
+        else
+          return DialogResult.Cancel;
+      }
       #region ShowExceptionDialogBlocking
       // The deadline counts from the call, so the time spent resolving the parent form is
       // included.
@@ -226,9 +234,9 @@ namespace Vendor.DriveServiceTool.Version5
         try
         {
           _errorDialog = errorDialog;
-          // Polls every 50 ms until CheckErrorDialog sets _errorDialogActive. The timeout applies
-          // only while the dialog is still stored.
-          while (!_errorDialogActive)
+          // Polls every 50 ms until CheckErrorDialog sets _errorDialogActive or has already cleared
+          // the dialog. The timeout applies only while the dialog is still stored.
+          while (!_errorDialogActive && _errorDialog != null)
           {
             // => Windows-Message-Loop freezed!!!
             if (DateTime.Now > timeOut && _errorDialog != null)
