@@ -76,9 +76,25 @@ namespace Vendor.DriveServiceTool.Version5
             /// </summary>
             public void Close()
             {
-                // Only the pending flag is reset. Counts and lists stay as they are until the next
+                // Checking is switched off and counts and lists are reset. The next
                 // BeginLoadSubProject starts a fresh batch.
-                loadPending = false;
+                Monitor.Enter(SyncObject);
+                try
+                {
+                    checkEnabled = false;
+                    loadPending = false;
+                    count = 0;
+                    ActualDevice = null;
+                    RequestUpdateVisu = false;
+                    ReadyToCheckList.Clear();
+                    DoneList.Clear();
+                }
+                finally
+                {
+                    Monitor.Exit(SyncObject);
+                }
+                // Check no longer runs to hide the progress of the loads dropped here.
+                main.dmTreeView_Project.HideProgress();
             }
 
             /// <summary>
@@ -749,7 +765,10 @@ namespace Vendor.DriveServiceTool.Version5
 
             public override void QuerySave()
             {
-                Save();
+                if (CanSave)
+                {
+                    Save();
+                }
             }
 
             public override bool CanSaveAs
