@@ -745,7 +745,7 @@ namespace Vendor.DriveServiceTool.Version5
                     if (reg.Document is IApplication)
                     {
                         IDmObject chkObj = (reg.Document as IApplication).LinkObject;
-                        if (chkObj != null && chkObj.IsChildOf(device))
+                        if (chkObj != null && (ReferenceEquals(chkObj, device) || chkObj.IsChildOf(device)))
                         {
                             return true;
                         }
