@@ -492,7 +492,7 @@ public partial class Form1 : System.Windows.Forms.Form, IMainForm, IServiceHostP
                 ActualAxis_toolStripComboBox.Items.Clear();
                 ActualAxis_toolStripComboBox.SelectedIndex = -1;
                 foreach (IParaAxis axis in (dev).Axis)
-                    ActualAxis_toolStripComboBox.Items.Add(axis);
+                    ActualAxis_toolStripComboBox.Items.Add(GetHighestDataSetAxis(axis));
 
                 if (prevIndex < ActualAxis_toolStripComboBox.Items.Count)
                     ActualAxis_toolStripComboBox.SelectedIndex = prevIndex;
