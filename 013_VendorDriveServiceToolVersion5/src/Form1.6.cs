@@ -368,8 +368,9 @@ namespace Vendor.DriveServiceTool.Version5
 							// close.
 							if (dmTreeView_Project.treeView1.Nodes.Count != 0)
 							{
-								foreach (TreeNode node in dmTreeView_Project.treeView1.Nodes)
+								for (int i = dmTreeView_Project.treeView1.Nodes.Count - 1; i >= 0; i--)
 								{
+									TreeNode node = dmTreeView_Project.treeView1.Nodes[i];
 									try
 									{
 										node.Remove();
