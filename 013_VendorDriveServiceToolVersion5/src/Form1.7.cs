@@ -34,8 +34,16 @@ namespace Vendor.DriveServiceTool.Version5
             // when laid out (the new menu then shows it blank): the menu that holds Specials, the one
             // built last (at first contextMenuStrip_Node), lets the items go first.
             this.Specials_toolStripMenuItem.Owner.Items.Clear();
+            ContextMenuStrip previousMenu = this.dmTreeView_Project.ContextMenuStrip;
             ContextMenuStrip contextMenu = new ContextMenuStrip();
             this.dmTreeView_Project.ContextMenuStrip = contextMenu;
+            // The menu shown without a project is set again when the project closes, so it is kept.
+            if (previousMenu != null && previousMenu != this.NoProject_contextMenuStrip)
+            {
+                // The shared items are detached first, so releasing the old menu leaves them intact.
+                previousMenu.Items.Clear();
+                previousMenu.Dispose();
+            }
             // The cast gives null for a tag that is not an IDmObject, and the next line would then
             // throw. Every node is expected to carry an IDmObject.
             IDmObject obj = this.dmTreeView_Project.treeView1.SelectedNode.Tag as IDmObject;
@@ -403,6 +411,8 @@ namespace Vendor.DriveServiceTool.Version5
         #endregion
         #region Global Online State Update
 
+        private readonly object _changeOnlineStateRequest_Lock = new object();
+
         /// <summary>
         /// Queues a request without waiting for it. Any further request is ignored until
         /// CheckOnlineChangeRequest has handled this one, and the outcome goes only to
@@ -410,14 +420,17 @@ namespace Vendor.DriveServiceTool.Version5
         /// </summary>
         public void ChangeOnlineStateRequest(IDmObject obj, bool NewState)
         {
-            if (_changeOnlineStateRequest_Pending)
-                return;
+            lock (_changeOnlineStateRequest_Lock)
+            {
+                if (_changeOnlineStateRequest_Pending)
+                    return;
 
-            this._changeOnlineStateRequest_Pending = true;
-            this._changeOnlineStateRequest_Object = obj;
-            this._changeOnlineStateRequest_NewState = NewState;
-            _changeOnlineStateRequest_Silent = false;
-            this._changeOnlineStateRequestObject_ShowErrors = true;
+                this._changeOnlineStateRequest_Object = obj;
+                this._changeOnlineStateRequest_NewState = NewState;
+                _changeOnlineStateRequest_Silent = false;
+                this._changeOnlineStateRequestObject_ShowErrors = true;
+                this._changeOnlineStateRequest_Pending = true;
+            }
         }
 
         /// <summary>
@@ -436,13 +449,20 @@ namespace Vendor.DriveServiceTool.Version5
 
         public bool ChangeOnlineStateBlocking(IDmObject obj, bool NewState, bool silent, bool ShowErrors)
         {
-            // Returning true here reports success without doing anything, so a second blocking
-            // caller cannot tell its request was dropped while another one is still pending.
-            if (_changeOnlineStateRequest_Pending)
-                return true;
-            // The pending flag is set before the request fields are filled in, so
-            // CheckOnlineChangeRequest can run in between and use the previous object and state.
-            _changeOnlineStateRequest_Pending = true;
+            // Returning false here tells a second blocking caller that its request was not
+            // carried out while another one is still pending.
+            lock (_changeOnlineStateRequest_Lock)
+            {
+                if (_changeOnlineStateRequest_Pending)
+                    return false;
+                // The request fields are filled in before the pending flag is set, so
+                // CheckOnlineChangeRequest never sees the flag with the previous object and state.
+                _changeOnlineStateRequest_Object = obj;
+                _changeOnlineStateRequest_NewState = NewState;
+                _changeOnlineStateRequest_Silent = silent;
+                _changeOnlineStateRequestObject_ShowErrors = ShowErrors;
+                _changeOnlineStateRequest_Pending = true;
+            }
             bool result;
 
             if (this.InvokeRequired == false)
@@ -460,15 +480,9 @@ namespace Vendor.DriveServiceTool.Version5
             }
             else
             {
+                bool requestHandled = false;
                 try
                 {
-                    // These fields are the handoff to CheckOnlineChangeRequest on the UI thread.
-                    // They must be written before the flag is polled, because the UI side reads
-                    // them as soon as it sees the flag.
-                    _changeOnlineStateRequest_Object = obj;
-                    _changeOnlineStateRequest_NewState = NewState;
-                    _changeOnlineStateRequest_Silent = silent;
-                    _changeOnlineStateRequestObject_ShowErrors = ShowErrors;
                     // The worker thread polls in steps of 100 ms until CheckOnlineChangeRequest
                     // clears the flag on the UI thread. The wait has no timeout, so this call
                     // never returns if CheckOnlineChangeRequest is not reached.
@@ -479,11 +493,13 @@ namespace Vendor.DriveServiceTool.Version5
                     // The UI side writes the result before it clears the flag, so the value read
                     // after the wait belongs to this request.
                     result = _changeOnlineState_result;
+                    requestHandled = true;
 
                 }
                 finally
                 {
-                    _changeOnlineStateRequest_Pending = false;
+                    if (requestHandled == false)
+                        _changeOnlineStateRequest_Pending = false;
                 }
             }
 
