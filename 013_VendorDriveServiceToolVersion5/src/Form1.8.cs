@@ -166,7 +166,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
 
             // update device
-            if (NewState && (transmissionErrors.Length == 0))
+            if (NewState && ((transmissionErrors == null) || (transmissionErrors.Length == 0)))
             {
               try
               {
