@@ -78,7 +78,8 @@ namespace Vendor.DriveServiceTool.Version5
                                 , DateTime.Now.ToLongDateString()
                                 );
 
-                xProjectLoaderDialog_Async dialog = new xProjectLoaderDialog_Async(BService.Instance.Project, new System.IO.FileInfo(ProjectCommissioningFile));
+                using (xProjectLoaderDialog_Async dialog = new xProjectLoaderDialog_Async(BService.Instance.Project, new System.IO.FileInfo(ProjectCommissioningFile)))
+                {
                 dialog.ShowJournalAfterDownload = true;
                 dialog.JournalListner += new journalDelegate(this.dialog_JournalListner);
                 dialog.IdForActiveSystemTimerAfterDownloadReady = guid;
@@ -129,6 +130,7 @@ namespace Vendor.DriveServiceTool.Version5
                             BService.Instance.ShowException(ex, this);
                         }
                     }
+                }
                 }
             }
             finally
@@ -262,7 +264,8 @@ namespace Vendor.DriveServiceTool.Version5
 			{
 				this.journalGeneral = string.Format("{0} {1} ({2}) {3}", Vendor.DriveServiceTool.Version5.Resources.Resource1.Title_Journal, LoaderDevice.ToString(), LoaderDevice.RootPath, DateTime.Now.ToLongDateString());
 
-				xDeviceLoaderDialog dialog = new xDeviceLoaderDialog(LoaderDevice as IxLoaderDevice, null);
+				using (xDeviceLoaderDialog dialog = new xDeviceLoaderDialog(LoaderDevice as IxLoaderDevice, null))
+				{
 				dialog.ShowJournalAfterDownload = false;
 				dialog.JournalListner += new journalDelegate(this.dialog_JournalListner);
 				dialog.ArchiveFile = new FileInfo(deviceCommissioningFile.FullName);
@@ -292,6 +295,7 @@ namespace Vendor.DriveServiceTool.Version5
 				{
 					if (dialog.Request_RestartAllDevices)
 						AllDevices_RestartDevice(BService.Instance.Project.Devices, false);
+				}
 				}
 			}
 			finally
@@ -374,6 +378,13 @@ namespace Vendor.DriveServiceTool.Version5
 					if(!TftpSelectionDone)
 					{
 						throw new Exception(string.Format("Device '{0}' doesn�t support commissioning via TFTP service", LoaderDevice.RootPath));
+					}
+				}
+				else
+				{
+					if(LoaderDevice is IxCloneLoaderDevice && (LoaderDevice as IxCloneLoaderDevice).Has_TFTP_Loader)
+					{
+						(LoaderDevice as IxCloneLoaderDevice).Enable_TFTP_Loader = false;
 					}
 				}
 
