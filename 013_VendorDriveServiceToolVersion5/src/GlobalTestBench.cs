@@ -159,10 +159,9 @@ namespace Vendor.DriveServiceTool.Version5
 			// Copies the numeric fields into the highlighted type's entry before rebuilding.
 			OvertakeTestData();
 
-      // Built only on the first rebuild, from the checked tree nodes, _testData and the
-      // online-status flag as they are at that moment. Later rebuilds reuse it and only refresh
-      // the list box.
-      if(AllTests == null) AllTests = new Test_List(HighestChecked, GetCheckTopics(), _testData, (BService.Instance as IRegisterService).MainForm as IMainForm, setRecommendedOnlineStatusAutomatically);
+      // Built on every rebuild, from the checked tree nodes, _testData and the online-status flag
+      // as they are at that moment.
+      AllTests = new Test_List(HighestChecked, GetCheckTopics(), _testData, (BService.Instance as IRegisterService).MainForm as IMainForm, setRecommendedOnlineStatusAutomatically);
       _testSelection.Items.Clear();
       allTestObjects = AllTests.GetTestObjects();
       // One entry per testable object and checked type. Pairs without a test are left out, so an
@@ -227,7 +226,7 @@ namespace Vendor.DriveServiceTool.Version5
       wm.ShowMessage("Please wait, opening test in progress...");
       try
       {
-        involvedTestableObjects = new List<ITestableObject>();
+        if(involvedTestableObjects == null) involvedTestableObjects = new List<ITestableObject>();
         // setSel is index-parallel to allTestObjects, and matching is by reference. An object with
         // several checked test types is added to involvedTestableObjects once per type.
         bool[] setSel = new bool[allTestObjects.Length];
@@ -550,10 +549,10 @@ namespace Vendor.DriveServiceTool.Version5
     {
       try
       {
-        // Only No keeps the form open, and No is the default button. Yes and Cancel both let it
-        // close.
+        // Only Yes lets the form close, and No is the default button. No and Cancel both keep it
+        // open.
         if(!Stop() && MessageBox.Show(this, "Cannot close running test!\nMay be that some resources are not disposed!\n\nDo you want to leave anyway?", "Warning",
-          MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No) e.Cancel = true;
+          MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.Yes) e.Cancel = true;
       }
       catch(Exception exp)
       {
@@ -838,7 +837,7 @@ namespace Vendor.DriveServiceTool.Version5
 
     private void checkBox1_CheckedChanged(object sender, EventArgs e)
     {
-      // Test_List receives this flag only when it is first built in InitTestSelection.
+      // Test_List receives this flag when it is rebuilt in InitTestSelection.
       setRecommendedOnlineStatusAutomatically = checkBox1.Checked;
       InitTestSelection_Request();
     }

@@ -180,6 +180,36 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_test_bench_offers_the_topic_test_only_while_topics_of_the_drive_are_checked()
+        {
+            WithDriveOnline((device, drive, shown) =>
+            {
+                MainUser.Run(() => ((ToolStripComboBox)Member("UserLevel_toolStripComboBox")).SelectedIndex = (int)UserLevels.DeviceInternal, null);
+                MainUser.Click(MainUser.Item(form, "topicDialogTestForEntireProjectToolStripMenuItem"));
+                GlobalTestBench bench = Application.OpenForms.OfType<GlobalTestBench>().Single();
+                try
+                {
+                    CheckedListBox tests = MainUser.Field<CheckedListBox>(bench, "_testSelection");
+                    Func<string[]> offered = () =>
+                    {
+                        for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; ) Application.DoEvents();
+                        return tests.Items.Cast<object>().Select(t => t.ToString()).ToArray();
+                    };
+                    // The whole project is checked: its parameter groups are the topics.
+                    Assert.Contains(offered(), t => t.StartsWith("Test of "));
+                    // The user unchecks the project in the bench's tree and ticks the online status box.
+                    MainUser.Field<DmStaticCheckedTreeView>(bench, "dmStaticCheckedTreeView1").treeView1.Nodes[0].Checked = false;
+                    MainUser.Field<CheckBox>(bench, "checkBox1").Checked = true;
+                    Assert.DoesNotContain(offered(), t => t.StartsWith("Test of "));
+                }
+                finally
+                {
+                    MainUser.Run(bench.Close, null);
+                }
+            });
+        }
+
+        [Fact]
         public void A_value_written_in_the_parameter_grid_reaches_the_drive_and_a_new_session_reads_it()
         {
             WithDriveOnline((device, drive, shown) =>
