@@ -459,6 +459,10 @@ namespace Vendor.DriveServiceTool.Version5
                             warnError = true;
                         }
                     }
+                    else
+                    {
+                        warnError = true;
+                    }
                 }
                 else //es muß ein einfacher Laderstart aus dem Systemmenü
                 {
@@ -512,6 +516,7 @@ namespace Vendor.DriveServiceTool.Version5
 
                     if (seldev.ShowDialog((BService.Instance as Vendor.DriveServiceTool.IFrame.IRegisterService).MainForm as IWin32Window) != DialogResult.OK)
                     {
+                        warnError = true;
                         return;
                     }
 
@@ -528,6 +533,7 @@ namespace Vendor.DriveServiceTool.Version5
                                 // prompt.
                                 if (!loader.IsValid)
                                 {
+                                    warnError = true;
                                     return;
                                 }
 
@@ -730,14 +736,14 @@ namespace Vendor.DriveServiceTool.Version5
         }
 
         /// <summary>
-        /// Same as the overload above, with the dialog's own form as the owner.
+        /// Same as the overload above, without an explicit owner.
         /// </summary>
         public new System.Windows.Forms.DialogResult ShowDialog()
         {
             try
             {
                 DetermineLoaderDevices();
-                return base.ShowDialog(this.FindForm());
+                return base.ShowDialog();
             }
             catch (System.Exception ex)
             {

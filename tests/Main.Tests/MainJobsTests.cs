@@ -302,7 +302,7 @@ namespace Main.Tests
                     f.BeginInvoke((Action)load.PerformClick);
                     return true;
                 });
-                Assert.Equal(new[] { "LoaderNote", "SelectBootloaderType" }, shown.Take(2).ToArray());
+                Assert.Equal(new[] { "LoaderNote", "SelectBootloaderType" }, shown.ToArray());
             }
             finally
             {
