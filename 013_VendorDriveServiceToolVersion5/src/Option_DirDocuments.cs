@@ -141,7 +141,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = setting.Dir_DocumentsDeviceSettings_Directory;
             }
             // Only the UseDefault choice comes from the settings object. Both paths come from the
             // directories object.
@@ -170,7 +170,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = setting.Dir_DocumentsLog_Directory;
             }
             directory.UseDefault = setting.Dir_DocumentsLog_UseDefault;
             this.option_SingleDirectory_Logger.Directory = directory;
@@ -194,7 +194,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = setting.Dir_Tmp_Directory;
             }
             directory.UseDefault = setting.Dir_Tmp_UseDefault;
             this.option_SingleDirectory_Tmp.Directory = directory;
@@ -218,7 +218,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = setting.Dir_LocalViews_Directory;
             }
             directory.UseDefault = setting.Dir_LocalViews_UseDefault;
             this.option_SingleDirectory_ParaViews.Directory = directory;
@@ -242,7 +242,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = setting.Dir_DocumentsProject_Directory;
             }
             directory.UseDefault = setting.Dir_DocumentsProject_UseDefault;
             this.option_SingleDirectory_Projects.Directory = directory;
@@ -266,7 +266,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = setting.Dir_DocumentsScope_Directory;
             }
             directory.UseDefault = setting.Dir_DocumentsScope_UseDefault;
             this.option_SingleDirectory_Scope.Directory = directory;
@@ -292,7 +292,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = setting.Dir_DialogDictionaries_Directory;
             }
             directory.UseDefault = setting.Dir_DialogDictionaries_UsedDefault;
             this.option_SingleDirectory_DialogDictioniaries.Directory = directory;

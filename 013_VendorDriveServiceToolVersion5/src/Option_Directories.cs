@@ -112,7 +112,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = settings.Dir_ProjectWorkSpace_Directory;
             }
             try
             {
@@ -140,7 +140,7 @@ namespace Vendor.DriveServiceTool.Version5
             }
             catch
             {
-                directory.Special = Options_text.DirectoryError;
+                directory.Special = settings.Dir_Documents_Directory;
             }
             this.option_SingleDirectory2.Directory = directory;
             this.option_SingleDirectory2.IsDirty += new DirtyDirectory(option_SingleDirectory1_IsDirty);
