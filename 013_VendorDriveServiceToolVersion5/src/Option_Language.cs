@@ -88,6 +88,7 @@ BCultureDictionaryManager.HarmonizeCulture(new CultureInfo("de-DE")).IetfLanguag
         public void LoadOptions(Settings setting)
         {
 
+            initReady = false;
             // Both collections are cleared first, so loading again does not add duplicate entries.
             comboBox1.Items.Clear();
             visuCulture.Clear();
@@ -116,6 +117,7 @@ BCultureDictionaryManager.HarmonizeCulture(new CultureInfo("de-DE")).IetfLanguag
             if (setting.Language.LCID == BService.BestMatchToInstalledUICulture.LCID)
             {
                 SpecialLang_radioButton.Checked = false;
+                DefaultLang_radioButton.Checked = true;
 
             }
             else
