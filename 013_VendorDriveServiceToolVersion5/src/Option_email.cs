@@ -113,17 +113,24 @@ namespace Vendor.DriveServiceTool.Version5
             // attachmentsize value is as MB at the dialog, store it in B
             setting.Email_AttachmentSizeLimit = Convert.ToInt32(numericUpDown_attachmentSizeLimit.Value) * 1024 * 1024;
 
-            // An empty user name is not written, so the value already in the setting stays as it
-            // was.
+            // An empty user name is written as empty, so no earlier value stays in the setting.
             if (this.textBox_UserName.Text != "")
             {
                 setting.Email_UserName = EmailSupport.Encrypt(this.textBox_UserName.Text);
             }
+            else
+            {
+                setting.Email_UserName = "";
+            }
 
-            // Same rule as the user name: an empty password leaves the stored password unchanged.
+            // Same rule as the user name: an empty password clears the stored password.
             if (this.textBox_Password.Text != "")
             {
                 setting.Email_Password = EmailSupport.Encrypt(this.textBox_Password.Text);
+            }
+            else
+            {
+                setting.Email_Password = "";
             }
 
 
@@ -206,15 +213,19 @@ namespace Vendor.DriveServiceTool.Version5
         #region Events
 
         /// <summary>
-        /// This handler raises IsDirty without testing initReady, then updates which panels are
+        /// This handler raises IsDirty once initReady is set, then updates which panels are
         /// shown.
         /// </summary>
         private void checkBox_Active_CheckedChanged(object sender, EventArgs e)
         {
-            // Fire Dirty Flag Event
-            if (IsDirty != null)
+            if (this.initReady)
             {
-                IsDirty(this);
+                // Fire Dirty Flag Event
+                if (IsDirty != null)
+                {
+                    IsDirty(this);
+                }
+                this.dirty = true;
             }
 
             this.SetVisibility();
@@ -263,7 +274,7 @@ namespace Vendor.DriveServiceTool.Version5
         }
 
         /// <summary>
-        /// Shared TextChanged handler for the recipient, host, account and cc boxes.
+        /// Shared TextChanged handler for the recipient, host, account, cc and credential boxes.
         /// </summary>
         private void textBox_IsDirtyEventTrigger(object sender, EventArgs e)
         {
@@ -317,9 +328,9 @@ namespace Vendor.DriveServiceTool.Version5
 
                 this.groupBox_Internet.Visible = this.radioButton_Internet.Checked;
 
-                // Hiding the Internet group clears both credential boxes. SaveOptions then skips
-                // them because they are empty.
-                if (!this.groupBox_Internet.Visible)
+                // Selecting Intranet clears both credential boxes. SaveOptions then stores them
+                // as empty.
+                if (!this.radioButton_Internet.Checked)
                 {
                     this.textBox_UserName.Text = "";
                     this.textBox_Password.Text = "";
@@ -548,11 +559,13 @@ namespace Vendor.DriveServiceTool.Version5
             // 
             resources.ApplyResources(this.textBox_Password, "textBox_Password");
             this.textBox_Password.Name = "textBox_Password";
+            this.textBox_Password.TextChanged += new System.EventHandler(this.textBox_IsDirtyEventTrigger);
             // 
             // textBox_UserName
             // 
             resources.ApplyResources(this.textBox_UserName, "textBox_UserName");
             this.textBox_UserName.Name = "textBox_UserName";
+            this.textBox_UserName.TextChanged += new System.EventHandler(this.textBox_IsDirtyEventTrigger);
             // 
             // label6
             // 

@@ -212,6 +212,57 @@ namespace Main.Tests
             }
         }
 
+        /// <summary>Extras > Optionen, the Email page: the options shown with the answer's edits; OK saves them.</summary>
+        private void EditEmailPage(Action<Control> edit)
+        {
+            MainUser.Click(MainUser.Item(form, "optionenToolStripMenuItem"), f =>
+            {
+                Options options = f as Options;
+                if (options == null) return false;
+                options.SelectedOptionNode = "Email";
+                edit(options.Pages.Single(p => p.Key == "Email").Control);
+                MainDeviceTests.AllControls(options).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                return true;
+            });
+        }
+
+        [Fact]
+        public void The_e_mail_page_keeps_the_internet_log_in_and_the_intranet_choice()
+        {
+            Vendor.DriveServiceTool.Version5.Properties.Settings settings = form.settings;
+            try
+            {
+                // Direct sending over the Internet, with the user's log-in.
+                EditEmailPage(page =>
+                {
+                    MainUser.Field<CheckBox>(page, "checkBox_Active").Checked = true;
+                    MainUser.Field<RadioButton>(page, "radioButton_smtp").Checked = true;
+                    MainUser.Field<RadioButton>(page, "radioButton_Internet").Checked = true;
+                    MainUser.Field<TextBox>(page, "textBox_UserName").Text = "service";
+                    MainUser.Field<TextBox>(page, "textBox_Password").Text = "secret";
+                });
+                // A new password alone.
+                EditEmailPage(page => MainUser.Field<TextBox>(page, "textBox_Password").Text = "changed");
+                // Opened again, the page shows the log-in; then the user goes over to the Intranet.
+                string user = null, password = null;
+                EditEmailPage(page =>
+                {
+                    user = MainUser.Field<TextBox>(page, "textBox_UserName").Text;
+                    password = MainUser.Field<TextBox>(page, "textBox_Password").Text;
+                    MainUser.Field<RadioButton>(page, "radioButton_Intranet").Checked = true;
+                });
+                Assert.Equal("service", user);
+                Assert.Equal("changed", password);
+                bool intranet = false;
+                EditEmailPage(page => intranet = MainUser.Field<RadioButton>(page, "radioButton_Intranet").Checked);
+                Assert.True(intranet);
+            }
+            finally
+            {
+                settings.Reset();
+            }
+        }
+
         [Fact]
         public void A_progress_shows_in_the_progress_form_until_it_ends()
         {
