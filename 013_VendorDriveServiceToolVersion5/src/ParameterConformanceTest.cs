@@ -34,6 +34,9 @@ namespace Vendor.DriveServiceTool.Version5
         /// <seealso cref="ISubPara.DirectAsString"/>
         private void Go_button_Click(object sender, System.EventArgs e)
         {
+            // A click on Go while a run is already processing messages is ignored.
+            if (started)
+                return;
             try
             {
                 // Cancel reads started to choose between stopping the run and closing the dialog.
