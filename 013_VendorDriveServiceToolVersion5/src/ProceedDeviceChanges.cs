@@ -234,6 +234,19 @@ namespace Vendor.DriveServiceTool.Version5
             switch (this.status)
             {
                 case State.Start:
+                    if (this.EndProjectUpdateFlag)
+                    {
+                        // The former job's EndProjectUpdate is still pending; it is raised before
+                        // the next BeginProjectUpdate.
+                        if (BService.Instance.Option_IsAxisClusterSupport)
+                        {
+                            ADeviceClusterManager.ArrangeOrphanedClusterMembers(BService.Instance.Project);
+                        }
+
+                        this.EndProjectUpdateFlag = false;
+                        this.Requests |= InterActionRequest.EndProjectUpdate;
+                        break;
+                    }
                     if(this.IpUpdateList !=null && this.IpUpdateList.Count > 0)
                     {
                         this.Requests |= InterActionRequest.BeginProjectUpdate;
@@ -339,8 +352,8 @@ namespace Vendor.DriveServiceTool.Version5
                     }
                     break;
                 case State.End:
-                    // Runs only once per job after a non-empty start, and only then raises
-                    // EndProjectUpdate.
+                    // Runs only once per job after a non-empty start, unless Start has already
+                    // raised the pending EndProjectUpdate.
                     if (this.EndProjectUpdateFlag)
                     {
                         if (BService.Instance.Option_IsAxisClusterSupport)
