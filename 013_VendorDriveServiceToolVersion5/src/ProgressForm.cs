@@ -18,9 +18,14 @@ namespace Vendor.DriveServiceTool.Version5
 
 		/// <summary>
 		/// Static, so across all instances only one progress form is shown at a time; it is reset
-		/// by Close.
+		/// when the form that set it is closed or disposed.
 		/// </summary>
 		private static bool visible = false;
+
+		/// <summary>
+		/// True while this instance is the one that set the shared flag.
+		/// </summary>
+		private bool ownsVisible = false;
 
 		#region Component Designer generated code
 
@@ -214,14 +219,30 @@ namespace Vendor.DriveServiceTool.Version5
 				return;
 			}
 			visible = true;
+			ownsVisible = true;
 			base.Show(parent);	
 		}
 
 		public new void Close()
 		{	
-			visible = false;
+			ReleaseVisible();
 			base.Close();
 			BService.Instance.MessageCollection.AddLog( Resource1.Ready, "MainWindow", "ProgressMessage" );
+		}
+
+		private void ReleaseVisible()
+		{
+			if(ownsVisible)
+			{
+				visible = false;
+				ownsVisible = false;
+			}
+		}
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			ReleaseVisible();
+			base.OnFormClosed(e);
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
@@ -243,6 +264,7 @@ namespace Vendor.DriveServiceTool.Version5
 
 		protected override void Dispose(bool disposing)
 		{
+			ReleaseVisible();
 			if (disposing)
 			{
 				if (components != null)
