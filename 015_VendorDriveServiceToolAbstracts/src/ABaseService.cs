@@ -556,7 +556,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             if (e is IException)
             {
-                ProceedException(e as IException, AnyParent);
+                return ProceedException(e as IException, AnyParent);
             }
             if (AnyParent is IDocument)
             {
@@ -661,7 +661,10 @@ namespace Vendor.DriveServiceTool.Abstracts
                 }
                 ShowException(ie, AnyParent);
             }
-            ShowException(e, AnyParent, "");
+            else
+            {
+                ShowException(e, AnyParent, "");
+            }
         }
 
 
