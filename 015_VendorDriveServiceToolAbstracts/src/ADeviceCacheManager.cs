@@ -1389,7 +1389,7 @@ public class ADeviceCacheManager : ICachedDeviceRespository, IDisposable
 						{
 							voltageOk = row.MainVoltage.Equals(mainVoltage);
 						}
-						if (row.DeviceId == deviceID && row.DeviceName.Equals(deviceName) && row.ArticleNumber.Equals(articleNumber) && row.PowerStage.Equals(powerStage) && voltageOk && row.Firmware.Equals(firmware) && row.Variant.Equals(variant) && row.AxisCount == axisCount)
+						if (row.DeviceId == deviceID && row.DeviceName.Equals(deviceName) && row.ArticleNumber.Equals(articleNumber) && row.PowerStage.Equals(powerStage) && voltageOk && row.Firmware.Equals(firmware) && (row.Variant == null ? "Any" : row.Variant).Equals(variant) && row.AxisCount == axisCount)
 						list.Add(this.Signature(row));
 					}
 				}
@@ -1433,7 +1433,7 @@ public class ADeviceCacheManager : ICachedDeviceRespository, IDisposable
 						{
 							voltageOk = row.MainVoltage.Equals(mainVoltage);
 						}
-						if (row.DeviceId == deviceID && row.DeviceName.Equals(deviceName) && row.ArticleNumber.Equals(articleNumber) && row.PowerStage.Equals(powerStage) && voltageOk && row.Firmware.Equals(firmware) && row.Variant.Equals(variant) && row.AxisCount == axisCount && (InterfaceType)Enum.Parse(typeof(InterfaceType),row.ComHardware) == InterfaceHardware)
+						if (row.DeviceId == deviceID && row.DeviceName.Equals(deviceName) && row.ArticleNumber.Equals(articleNumber) && row.PowerStage.Equals(powerStage) && voltageOk && row.Firmware.Equals(firmware) && (row.Variant == null ? "Any" : row.Variant).Equals(variant) && row.AxisCount == axisCount && (InterfaceType)Enum.Parse(typeof(InterfaceType),row.ComHardware) == InterfaceHardware)
 						list.Add(this.Signature(row));
 					}
 				}
@@ -1472,7 +1472,7 @@ public class ADeviceCacheManager : ICachedDeviceRespository, IDisposable
 					// exactInterfaceHardware is set), or only in variant when the row holds the
 					// device's default variant (unless exactVariant is set). The first row meeting
 					// either relaxed rule wins.
-					if (!this.UnsupportedSignatures.ContainsKey(row.DeviceId) && row.DeviceId == deviceID && row.Firmware.Equals(firmware) && row.Variant.Equals(variant) && (InterfaceType)Enum.Parse(typeof(InterfaceType), row.ComHardware) == interfaceHardware)
+					if (!this.UnsupportedSignatures.ContainsKey(row.DeviceId) && row.DeviceId == deviceID && row.Firmware.Equals(firmware) && (row.Variant == null ? "Any" : row.Variant).Equals(variant) && (InterfaceType)Enum.Parse(typeof(InterfaceType), row.ComHardware) == interfaceHardware)
 					{
 						return this.Signature(row);
 					}
@@ -1482,7 +1482,7 @@ public class ADeviceCacheManager : ICachedDeviceRespository, IDisposable
 				{
 					if (!this.UnsupportedSignatures.ContainsKey(row.DeviceId))
 					{
-						if (!exactInterfaceHardware && row.DeviceId == deviceID && row.Firmware.Equals(firmware) && row.Variant.Equals(variant))
+						if (!exactInterfaceHardware && row.DeviceId == deviceID && row.Firmware.Equals(firmware) && (row.Variant == null ? "Any" : row.Variant).Equals(variant))
 						{
 							return this.Signature(row);
 						}
@@ -1492,7 +1492,7 @@ public class ADeviceCacheManager : ICachedDeviceRespository, IDisposable
 							// A fresh device instance is created for each candidate row to read
 							// its default variant.
 							string rowDeviceDefaultVariant = BService.Instance.DeviceManager.CreateDeviceInstance(row.DeviceId).DefaultVariant;
-							if (row.Variant.Equals(rowDeviceDefaultVariant)) //Search listbox sets variant to default value
+							if ((row.Variant == null ? "Any" : row.Variant).Equals(rowDeviceDefaultVariant)) //Search listbox sets variant to default value
 							{
 								return this.Signature(row);
 							}
@@ -1576,9 +1576,9 @@ public class ADeviceCacheManager : ICachedDeviceRespository, IDisposable
 		//second: replace or write cache archieve files
 		foreach (ICachedDeviceTypeSignature sig in sigs)
 		{
-			// Copies here always overwrite, whatever the overwrite argument says. The files come
+			// Existing archive files are replaced only when overwrite is set. The files come
 			// from this.Repository's directory.
-			this.copyCacheFiles(sig, dir, true);
+			this.copyCacheFiles(sig, dir, overwrite);
 		}
 
 		//third: write repository XML file
