@@ -115,9 +115,11 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// </summary>
         private void Init(IDeviceIdentification di, IParaDevice dv = null, ICom com = null)
         {
+            bool ownsDevice = false;
             if (dv == null)
             {
-                // The instance created here is not disposed in this method.
+                // The instance created here is disposed at the end of this method.
+                ownsDevice = true;
                 dv = BService.Instance.DeviceManager.CreateDeviceInstance(di.DeviceID);
             }
 
@@ -143,6 +145,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                      "",
                      InterfaceType.NONE,
                      dv.Compliant);
+                if (ownsDevice)
+                    dv.Dispose();
                 // The return keeps the serialization below from running when there is no channel
                 // or manager.
                 return;
@@ -179,6 +183,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                      tMng.Assembly.FullName,
                      interfaceType,
                      dv.Compliant);
+            if (ownsDevice)
+                dv.Dispose();
         }
 
         /// <summary>
@@ -639,7 +645,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             return DeviceTypeID.ToString() + AxisCount.ToString() +
                    ComFullTypeName.ToString() + ComManagerFullTypeName.ToString() +
-                   DeviceName.ToString() + Firmware.ToString() + FullTypeName.ToString() +
+                   Firmware.ToString() + FullTypeName.ToString() +
                    PowerStage.ToString() + MainVoltage.ToString() + ArticleNumber.ToString() + Variant.ToString();
         }
 
