@@ -454,8 +454,8 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public bool End_ChangeOnlineStatus(out Exception[] exceptions)
         {
-            // With no pending change, or when End fails, true is returned and exceptions stays
-            // null.
+            // With no pending change, true is returned and exceptions stays null; when End fails,
+            // true is returned with the exception (false would mean the change is still running).
             exceptions = null;
             try
             {
@@ -465,6 +465,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             catch (Exception e)
             {
                 BService.Instance.MessageCollection.AddError(e);
+                exceptions = new Exception[] { e };
             }
             return true;
         }
@@ -513,14 +514,14 @@ namespace Vendor.DriveServiceTool.Abstracts
             foreach (IDeviceClusterMember member in foundmembers)
             {
                 IDeviceClusterManager mngr = member.SearchBackward<IDeviceClusterManager>();
-                // A head-end already inside a manager without a head-end is just assigned;
-                // otherwise a new manager is built and the device's communication object is moved
-                // into it.
+                // A head-end already inside a manager without a head-end is just assigned; a
+                // head-end outside any manager gets a new manager and the device's communication
+                // object is moved into it.
                 if (mngr != null && mngr.HeadEndDevice == null)
                 {
                     mngr.HeadEndDevice = member;
                 }
-                else
+                else if (mngr == null)
                 {
                     IComManager cMngr = member.SearchBackward<IComManager>();
                     mngr = member.ManagerFactory();
