@@ -218,21 +218,29 @@ namespace Vendor.DriveServiceTool.Abstracts
             // same instance.
             fromOther.CloneDictionaries(out Guids, out TypeNames, out DialogData);
 
+            HashSet<string> addedTypeNames = new HashSet<string>();
             foreach (Guid key in Guids.Keys)
             {
-                // Dictionary.Add throws on a duplicate key, so a GUID or type name present in both
-                // managers stops the merge partway. Entries added before that point remain.
+                // A GUID or type name already present in this manager is skipped, so the first
+                // one is kept, as in Add(IDialogData, Assembly), and the maps stay in step.
+                if (dic_Guid_TypeName.ContainsKey(key) || dic_TypeName_Ass.ContainsKey(Guids[key]) || dic_TypeName_DialogData.ContainsKey(Guids[key]))
+                {
+                    continue;
+                }
                 dic_Guid_TypeName.Add(key, Guids[key]);
+                addedTypeNames.Add(Guids[key]);
             }
 
             foreach (string key in TypeNames.Keys)
             {
-                dic_TypeName_Ass.Add(key, TypeNames[key]);
+                if (addedTypeNames.Contains(key) && !dic_TypeName_Ass.ContainsKey(key))
+                    dic_TypeName_Ass.Add(key, TypeNames[key]);
             }
 
             foreach (string key in DialogData.Keys)
             {
-                dic_TypeName_DialogData.Add(key, DialogData[key]);
+                if (addedTypeNames.Contains(key) && !dic_TypeName_DialogData.ContainsKey(key))
+                    dic_TypeName_DialogData.Add(key, DialogData[key]);
             }
         }
 
@@ -313,7 +321,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 Type[] types = ass.GetExportedTypes();
                 // Progress is added to the current value, so several calls can share one bar, each
                 // with its own slice of percentOverAll.
-                int actualValue = progress.ValueInPercent;
+                int actualValue = progress != null ? progress.ValueInPercent : 0;
 
                 // For example, percentOverAll 50 over 200 exported types gives 0.25 percent per
                 // type. An assembly with no types divides by zero, which gives infinity and not an
@@ -448,10 +456,9 @@ namespace Vendor.DriveServiceTool.Abstracts
             {
                 foreach (Type t in ass.GetExportedTypes())
                 {
-                    // Unlike Add, there is no abstract or interface filter here, so CreateInstance
-                    // on such a type throws. That stops the remaining removals, and the error is
-                    // shown.
-                    if (t.GetInterface(typeof(IDialogData).ToString()) == typeof(IDialogData))
+                    // As in Add, abstract types and interfaces are skipped, because CreateInstance
+                    // on such a type throws.
+                    if (!t.IsAbstract && !t.IsInterface && t.GetInterface(typeof(IDialogData).ToString()) == typeof(IDialogData))
                     {
                         IDialogData appli = Activator.CreateInstance(t) as IDialogData;
                         Remove(appli);
