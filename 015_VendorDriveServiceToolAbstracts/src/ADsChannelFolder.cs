@@ -56,6 +56,11 @@ namespace Vendor.DriveServiceTool.Abstracts
             get { return Resource1.ADsChannelFolder; }
         }
 
+        public override Image Icon
+        {
+            get { return icon; }
+        }
+
         #endregion
     }
 }
