@@ -610,7 +610,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                                 // Example: offset8 = 20 gives rest = 80. With 3 of 4 files done
                                 // and 3000 of 4000 bytes sent, the bar is 20 + 3000*40/4000 +
                                 // 3*40/4 = 20 + 30 + 30 = 80.
-                                int value = offset8 + Convert.ToInt32((kapDateigroeße * fortschrittDateigroeße) / actAllDataSize)
+                                int value = offset8 + (actAllDataSize == 0 ? fortschrittDateigroeße : Convert.ToInt32((kapDateigroeße * fortschrittDateigroeße) / actAllDataSize))
                                 + (actFileIndex * fortschrittActFileIndex / geltFiles.Count);
                                 if (value <= 100)
                                     progressDevice.ValueInPercent = value;
@@ -675,6 +675,14 @@ namespace Vendor.DriveServiceTool.Abstracts
             {
                 BService.Instance.MessageCollection.AddError(e);
                 throw;
+            }
+            finally
+            {
+                if (progressDetails != null)
+                {
+                    progressDetails.Progress -= progressDetails_Progress;
+                    progressDetails.AfterUserAborted -= this.progressDetails_AfterUserAborted;
+                }
             }
         }
         private void progressDetails_AfterUserAborted(IProgressView msg)
@@ -1029,7 +1037,12 @@ namespace Vendor.DriveServiceTool.Abstracts
                             password, deviceProgress, detailsProgress, 100.0);
 
                     if (erg != LoaderReturnCode.Ok)
+                    {
+                        fileZip.Close();
+                        zipFile.Refresh();
+                        if (zipFile.Exists) zipFile.Delete();
                         return erg;
+                    }
 
                     // 5. empty folder entfernen im temporaeren verzeichnis
                     //    für Kleinigkeiten durch evtl. exceptions geprüft.
@@ -1103,10 +1116,11 @@ namespace Vendor.DriveServiceTool.Abstracts
                     // only logged.
                     try
                     {
-                        if(BDirectories.EraseDir(TempDir, BService.Instance.MessageCollection, false, false))
-                            BService.Instance.MessageCollection.AddLog("Temporary directory deleted", TempDir);
+                        string tmpDir = TempDir;
+                        if(BDirectories.EraseDir(tmpDir, BService.Instance.MessageCollection, false, false))
+                            BService.Instance.MessageCollection.AddLog("Temporary directory deleted", tmpDir);
                         else
-                            BService.Instance.MessageCollection.AddWarning("Temporary directory deletion failed!", TempDir, "SaveAsZipFile");
+                            BService.Instance.MessageCollection.AddWarning("Temporary directory deletion failed!", tmpDir, "SaveAsZipFile");
                     }
                     catch(Exception exp)
                     {
@@ -1218,7 +1232,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                         // Dateien scheiben.
                         foreach (loaderFolder item in lFolder)
                         {
-                            detailsProgress.Text = item.path;
+                            if (detailsProgress != null) detailsProgress.Text = item.path;
                             string hostDir = ConvertToExistingHostDirectory(hostTargetDir, item.path);
                             foreach (IFS_File fsFile in item.filesDic.Keys)
                             {
@@ -1227,7 +1241,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                                     BreakLastTransfer = false;
                                     return LoaderReturnCode.UserAborded;
                                 }
-                                detailsProgress.Text = fsFile.PartialRootPath(fileSystem.FSystem);
+                                if (detailsProgress != null) detailsProgress.Text = fsFile.PartialRootPath(fileSystem.FSystem);
                                 // This is the file's share of the remaining 83 points: 83 /
                                 // (25000/20000) = 66.4 for the 20000 weight, and 16.6 for the 5000
                                 // one.
@@ -1252,7 +1266,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                         }
                     }
                     // 5.
-                    deviceProgress.ValueInPercent = 100;
+                    if (deviceProgress != null) deviceProgress.ValueInPercent = 100;
                     return LoaderReturnCode.Ok;
                 }
                 finally
@@ -1270,6 +1284,14 @@ namespace Vendor.DriveServiceTool.Abstracts
 
                 BService.Instance.MessageCollection.AddError(exp);
                 throw;
+            }
+            finally
+            {
+                if (detailsProgress != null)
+                {
+                    detailsProgress.Progress -= progressDetails_ProgressSaveAsFolder;
+                    detailsProgress.AfterUserAborted -= this.progressDetails_AfterUserAborted;
+                }
             }
         }
         /// <summary>

@@ -214,5 +214,36 @@ namespace Apps.Tests
                 Assert.Equal("Axis.dmdvadj=setting", handed);
             });
         }
+
+        [Fact]
+        public void DeviceLoader_LoadsAnArchiveOfEmptyFilesIntoTheDrive_WithTheDevicesProgressShown()
+        {
+            BelsabexDeviceStandIn standIn = null;
+            OnDrive(drive =>
+            {
+                standIn = drive;
+                drive.AddFile(@"\FLASH\app\app.bin", System.Text.Encoding.ASCII.GetBytes("APP 1.0"));
+            },
+            (dir, project, dev) =>
+            {
+                // a device archive whose only file is empty
+                string content = Path.Combine(dir, "content");
+                Directory.CreateDirectory(Path.Combine(content, "FLASH", "app"));
+                File.WriteAllText(Path.Combine(content, "FLASH", "app", "app.bin"), "");
+                string archive = Path.Combine(dir, "drive.comdvarc");
+                ZentemexZipFile zip = new ZentemexZipFile(archive);
+                zip.AddFolder(content, "*.*", true);
+                zip.Close();
+
+                int shown = -1;
+                using (BProgressMessage progress = new BProgressMessage())
+                {
+                    progress.Progress += percent => shown = percent;
+                    Assert.Equal(LoaderReturnCode.Ok, dev.GetLoaderInstance().Load(new FileInfo(archive), dev.LoaderPassword, progress, null));
+                }
+                Assert.Equal(100, shown);
+                Assert.Empty(standIn.GetFile(@"\FLASH\app\app.bin"));
+            });
+        }
     }
 }
