@@ -116,7 +116,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     try
                     {
-                        ipArr[octet] += offset;
+                        ipArr[octet] = checked((Byte)(ipArr[octet] + offset));
                         fixedIt = true;
                     }
                     catch
