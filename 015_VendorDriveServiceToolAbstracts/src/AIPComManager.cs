@@ -222,16 +222,16 @@ namespace Vendor.DriveServiceTool.Abstracts
                     progress.AfterUserAborted -= eventhandler;
                     progress.Close();
                 }
-                // The array is sized outside the lock, and ping callbacks keep removing entries.
-                // CopyTo then throws if the list has grown since. Cancelling from a copy keeps
-                // each callback's Remove from changing the list while it is walked.
-                Ping[] pings = new Ping[data.Pings.Count];
-                lock (data.Pings) data.Pings.CopyTo(pings);
+                // The copy is taken under the lock, since ping callbacks keep removing entries.
+                // Cancelling from a copy keeps each callback's Remove from changing the list
+                // while it is walked.
+                Ping[] pings;
+                lock (data.Pings) pings = data.Pings.ToArray();
                 foreach (Ping ping in pings)
                     ping.SendAsyncCancel();
 
-                TagBackgroundWorker[] Workerl = new TagBackgroundWorker[data.Workers.Count];
-                lock (data.Workers) data.Workers.CopyTo(Workerl);
+                TagBackgroundWorker[] Workerl;
+                lock (data.Workers) Workerl = data.Workers.ToArray();
                 foreach (TagBackgroundWorker w in Workerl)
                 {
                     // The Tag is the scanNetworkData copy handed to the worker. Its channel is set
@@ -528,9 +528,9 @@ namespace Vendor.DriveServiceTool.Abstracts
             finally
             {
 
-                TagBackgroundWorker[] Workerl = new TagBackgroundWorker[BeginCreateDevicesAsyncComplete_data.Workers.Count];
+                TagBackgroundWorker[] Workerl;
                 lock (BeginCreateDevicesAsyncComplete_data.Workers)
-                    BeginCreateDevicesAsyncComplete_data.Workers.CopyTo(Workerl);
+                    Workerl = BeginCreateDevicesAsyncComplete_data.Workers.ToArray();
                 // The field is cleared before the workers are cancelled, so
                 // IsCreateDevicesAsync_Running reports false from then on.
                 BeginCreateDevicesAsyncComplete_data = null;
@@ -670,6 +670,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             scanNetworkData data = e.UserState as scanNetworkData;
             lock (data.Pings) data.Pings.Remove(sender as Ping);
+            (sender as Ping).Dispose();
             // A cancelled ping still removes itself above, so the Pings count can reach zero.
             if (e.Cancelled || scanAborted)
                 return;
@@ -686,9 +687,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                             if (net.GetIPProperties().UnicastAddresses.Count != 0)
                             {
                                 var uaddress = net.GetIPProperties().UnicastAddresses;
-                                // A reply from this PC's own first unicast address is ignored.
-                                // Only index 0 of each interface is compared.
-                                if (e.Reply.Address.Equals(uaddress[0].Address))
+                                // A reply from any of this PC's own unicast addresses is ignored.
+                                if (uaddress.Any(u => e.Reply.Address.Equals(u.Address)))
                                 {
                                     BService.Instance.MessageCollection.AddLog("Ping failed", "Local network address", e.Reply.Address.ToString());
                                     return;
@@ -784,8 +784,12 @@ namespace Vendor.DriveServiceTool.Abstracts
                     {
                         if (first)
                         { BService.Instance.MessageCollection.AddWarning(Ex); first = false; }
-                        int WTime = worker_DoWork_random.Next(maxWorkerWaittime);
-                        while (WTime < worker_DoWork_minTime) WTime = worker_DoWork_random.Next(maxWorkerWaittime);
+                        int WTime;
+                        lock (worker_DoWork_random)
+                        {
+                            WTime = worker_DoWork_random.Next(maxWorkerWaittime);
+                            while (WTime < worker_DoWork_minTime) WTime = worker_DoWork_random.Next(maxWorkerWaittime);
+                        }
                         BService.Instance.MessageCollection.AddWarning(
                             string.Format("Opening IP channel to device failed, retrying max. {0} times, starting in {1} ms", retry, WTime), "IP scanner", data.Ipadr.ToString());
                         System.Threading.Thread.Sleep(WTime);
@@ -805,9 +809,11 @@ namespace Vendor.DriveServiceTool.Abstracts
                 // When ScanIPs is running, the device is only recorded in foundIpList and no
                 // parameter model is built. Dictionary.Add throws on a duplicate IP, and that
                 // exception is logged as a warning by the catch below.
-                if (foundIpList != null)
+                var ipList = foundIpList;
+                if (ipList != null)
                 {
-                    foundIpList.Add(data.channel.IP, data.channel.DeviceIdentification); createDeviceDirect = false;
+                    lock (ipList) ipList.Add(data.channel.IP, data.channel.DeviceIdentification);
+                    createDeviceDirect = false;
                 }
                 if (createDeviceDirect)
                 {

@@ -411,19 +411,19 @@ namespace Vendor.DriveServiceTool.belsabex
 				}
 				// Snapshots are taken so that SendAsyncCancel and AbortScan run outside the locks.
 				// Completion handlers take the same locks to remove entries.
-				Ping[] pingToAbort = new Ping[data.Pings.Count];
+				Ping[] pingToAbort;
 				lock (data.Pings)
 				{
-					data.Pings.CopyTo(pingToAbort);
+					pingToAbort = data.Pings.ToArray();
 				}
 				foreach (Ping myPing in pingToAbort)
 				{
 					myPing.SendAsyncCancel();
 				}
-				TagBackgroundWorker[] workerToAbort = new TagBackgroundWorker[data.Workers.Count];
+				TagBackgroundWorker[] workerToAbort;
 				lock (data.Workers)
 				{
-					data.Workers.CopyTo(workerToAbort);
+					workerToAbort = data.Workers.ToArray();
 				}
 				foreach (TagBackgroundWorker worker in workerToAbort)
 				{
@@ -724,10 +724,10 @@ namespace Vendor.DriveServiceTool.belsabex
 			}
 			finally
 			{
-				TagBackgroundWorker[] workerToAbort = new TagBackgroundWorker[BeginCreateDevicesAsyncComplete_data.Workers.Count];
+				TagBackgroundWorker[] workerToAbort;
 				lock (BeginCreateDevicesAsyncComplete_data.Workers)
 				{
-					BeginCreateDevicesAsyncComplete_data.Workers.CopyTo(workerToAbort);
+					workerToAbort = BeginCreateDevicesAsyncComplete_data.Workers.ToArray();
 				}
 				// The field is cleared before cancelling, so IsCreateDevicesAsync_Running reports
 				// false from here on.
@@ -827,12 +827,11 @@ namespace Vendor.DriveServiceTool.belsabex
 					{
 						try
 						{
-							if (net.GetIPProperties().UnicastAddresses.Count != 0)
+							foreach (UnicastIPAddressInformation uaddress in net.GetIPProperties().UnicastAddresses)
 							{
-								// A reply from the first unicast address of any local interface is
-								// the PC itself and is ignored.
-								if (e.Reply.Address.ToString() == net.GetIPProperties().UnicastAddresses[0].Address.ToString() ||
-									e.Reply.Address == IPAddress.Parse(net.GetIPProperties().UnicastAddresses[0].Address.ToString()))
+								// A reply from any unicast address of a local interface is the PC
+								// itself and is ignored.
+								if (e.Reply.Address.Equals(uaddress.Address))
 								{
 									//own address
 									return;
@@ -870,6 +869,7 @@ namespace Vendor.DriveServiceTool.belsabex
 				{
 					ldata.Pings.Remove(sender as Ping);
 				}
+				(sender as Ping).Dispose();
 			}
 		}
 		void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -910,9 +910,10 @@ namespace Vendor.DriveServiceTool.belsabex
 					}
 					// When ScanIPs is running, only the identification is collected and no device
 					// is created. The Add throws for a duplicate IP, and that warning is logged.
-					if (foundIpList != null)
+					var ipList = foundIpList;
+					if (ipList != null)
 					{
-						foundIpList.Add(data.channel.IP, data.channel.DeviceIdentification);
+						lock (ipList) ipList.Add(data.channel.IP, data.channel.DeviceIdentification);
 					}
 					else
 					{
