@@ -16,7 +16,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// <summary>
         /// XmlSerializer writes and reads the children through this array property because Nodes is
         /// ignored. The getter returns a copy, so changing the array leaves the tree as it is. The
-        /// setter takes the given items without setting their parent.
+        /// setter takes the given items and sets their parent to this node.
         /// </summary>
         public AObjectTreeNode[] AoNodes
         {
@@ -27,6 +27,8 @@ namespace Vendor.DriveServiceTool.Abstracts
             set
             {
                 nodes = new List<AObjectTreeNode>(value);
+                foreach (AObjectTreeNode node in nodes)
+                    node.parent = this;
             }
         }
 
@@ -104,16 +106,20 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public void Remove(AObjectTreeNode node)
         {
-            nodes.Remove(node);
+            if (nodes.Remove(node))
+                node.parent = null;
         }
 
         public void RemoveAt(int index)
         {
+            nodes[index].parent = null;
             nodes.RemoveAt(index);
         }
 
         public void Clear()
         {
+            foreach (AObjectTreeNode node in nodes)
+                node.parent = null;
             nodes.Clear();
         }
 
