@@ -526,7 +526,9 @@ namespace Vendor.DriveServiceTool.Abstracts
 				// sub-parameters are searched by Id.
 				try
 				{
-					return Child(SubId) as ISubPara;
+					ISubPara sp = Child(SubId) as ISubPara;
+					if (sp != null)
+						return sp;
 				}
 				catch
 				{
