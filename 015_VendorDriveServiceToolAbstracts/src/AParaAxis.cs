@@ -680,12 +680,11 @@ namespace Vendor.DriveServiceTool.Abstracts
 			{
 				return;
 			}
-			// The dictionary is cleared under the lock, but the Add loop below runs after the lock
-			// is released.
+			// The dictionary is cleared and refilled under the lock, which is released after the
+			// Add loop below.
 			if (Monitor.TryEnter(cachedUnits, 2000))
 			{
 				cachedUnits.Clear();
-				Monitor.Exit(cachedUnits);
 			}
 			else
 			{
@@ -711,6 +710,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 					catch { } // Can't do anything about that.
 				}
 			}
+			Monitor.Exit(cachedUnits);
 			// clear cache
 			cachedUnitKeys = cachedUnitValues = null;
 		}
@@ -728,9 +728,12 @@ namespace Vendor.DriveServiceTool.Abstracts
 				{
 					return null;
 				}
-				string[] keys = new string[cachedUnits.Keys.Count];
-				cachedUnits.Keys.CopyTo(keys, 0);
-				return keys;
+				lock (cachedUnits)
+				{
+					string[] keys = new string[cachedUnits.Keys.Count];
+					cachedUnits.Keys.CopyTo(keys, 0);
+					return keys;
+				}
 			}
 			set
 			{
@@ -747,13 +750,16 @@ namespace Vendor.DriveServiceTool.Abstracts
 				{
 					return null;
 				}
-				string[] values = new string[cachedUnits.Values.Count];
-				int i = 0;
-				foreach (subParaUnit pu in cachedUnits.Values)
+				lock (cachedUnits)
 				{
-					values[i++] = pu.UsersUnit;
+					string[] values = new string[cachedUnits.Values.Count];
+					int i = 0;
+					foreach (subParaUnit pu in cachedUnits.Values)
+					{
+						values[i++] = pu.UsersUnit;
+					}
+					return values;
 				}
-				return values;
 			}
 			set
 			{

@@ -807,10 +807,13 @@ namespace Vendor.DriveServiceTool.Abstracts
       {
         if (cachedUnits == null) return null;
 
-        string[] keys = new string[cachedUnits.Keys.Count];
-        cachedUnits.Keys.CopyTo(keys, 0);
+        lock (cachedUnits)
+        {
+          string[] keys = new string[cachedUnits.Keys.Count];
+          cachedUnits.Keys.CopyTo(keys, 0);
 
-        return keys;
+          return keys;
+        }
       }
       set
       {
@@ -825,13 +828,16 @@ namespace Vendor.DriveServiceTool.Abstracts
       {
         if (cachedUnits == null) return null;
           
-        string[] units = new string[cachedUnits.Values.Count];
-        int n = 0;
+        lock (cachedUnits)
+        {
+          string[] units = new string[cachedUnits.Values.Count];
+          int n = 0;
 
-        foreach (subParaUnit u in cachedUnits.Values)
-          units[n++] = u.UsersUnit;
+          foreach (subParaUnit u in cachedUnits.Values)
+            units[n++] = u.UsersUnit;
 
-        return units;
+          return units;
+        }
       }
       set
       {
