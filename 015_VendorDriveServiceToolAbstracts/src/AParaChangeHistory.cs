@@ -254,10 +254,10 @@ namespace Vendor.DriveServiceTool.Abstracts
 				// A change that leaves the value as it was is not recorded and raises no event.
 				if (change.OldValue != change.NewValue)
 				{
-					// The check runs before the add and drops only the oldest entry, so the list
-					// settles at maxChanges + 1 entries, e.g. 31 with the default of 30. Removing
+					// The check runs before the add and drops the oldest entry once the list is
+					// full, so the list holds at most maxChanges entries, e.g. 30 with the default. Removing
 					// index 0 shifts every index down by one; both indices are reset below.
-					if (Changes.Length > maxChanges)
+					if (Changes.Length >= maxChanges)
 					{
 						changes.RemoveAt(0);
 					}
