@@ -59,9 +59,9 @@ namespace Vendor.DriveServiceTool.Abstracts
       get { return activeSet; }
       set
       {
-        // value equal to ChildCount is accepted, so the allowed range is 0 to ChildCount
-        // inclusive.
-        if (value > ChildCount) throw new AException(ExceptionClassification.Error, Errors.CannotActivateNonExistingParaSet, this);
+        // value equal to ChildCount is rejected, so the allowed range is 0 to ChildCount
+        // exclusive; 0 is always taken, as a device read from a file has no sets yet.
+        if (value != 0 && value >= ChildCount) throw new AException(ExceptionClassification.Error, Errors.CannotActivateNonExistingParaSet, this);
         activeSet = value;
       }
     }
@@ -586,6 +586,7 @@ namespace Vendor.DriveServiceTool.Abstracts
       get { return base.Online; }
       set
       {
+        bool ownGuard = false;
         try
         {
           bool lastOnline_state;
@@ -600,6 +601,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             if (_insideOnline == true)
               return;
             _insideOnline = true;
+            ownGuard = true;
 
             if (Online == true && value == false)
             {
@@ -708,7 +710,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
         finally
         {
-          _insideOnline = false;
+          if (ownGuard)
+            _insideOnline = false;
         }
       }
     }
@@ -768,14 +771,13 @@ namespace Vendor.DriveServiceTool.Abstracts
       if (Monitor.TryEnter(cachedUnits, 2000))
       {
         cachedUnits.Clear();
-        Monitor.Exit(cachedUnits);
       }
       else
       {
         return;
       }
 
-      // The dictionary is filled without holding the lock, since it is released right after Clear.
+      // The dictionary is filled while still holding the lock taken for Clear.
       for (int i = 0; i < cachedUnitValues.Length; i++)
       {
         try
@@ -795,6 +797,8 @@ namespace Vendor.DriveServiceTool.Abstracts
           catch { }
         }
       }
+
+      Monitor.Exit(cachedUnits);
 
       // Both inputs are cleared after the rebuild so that a later single setter does not combine
       // with stale data.
