@@ -624,12 +624,16 @@ namespace Vendor.DriveServiceTool.Abstracts
 				// family id. Only the subfolder differs: <dir>\<deviceId>\General.
 				foreach (string Directory in BService.Instance.Directories.DirGlobalParameterViews(device.DeviceType))
 				{
-					DirectoryInfo Dir = new DirectoryInfo(Path.Combine(Path.Combine(Directory, deviceId.ToString()), "General"));
-					if (Dir.Exists)
+					try
 					{
-						FileNames.AddRange(Dir.GetFiles("*.regdat"));
-						FileNames.AddRange(Dir.GetFiles("*.regdef"));
+						DirectoryInfo Dir = new DirectoryInfo(Path.Combine(Path.Combine(Directory, deviceId.ToString()), "General"));
+						if (Dir.Exists)
+						{
+							FileNames.AddRange(Dir.GetFiles("*.regdat"));
+							FileNames.AddRange(Dir.GetFiles("*.regdef"));
+						}
 					}
+					catch { } // if a directory can't be read, we'll ignore it and continue with the next one
 				}
 			}
 			catch { } // if a directory doesn't exist, we'll ignore it
@@ -986,14 +990,13 @@ namespace Vendor.DriveServiceTool.Abstracts
                 TB_ParameterView view = new TB_ParameterView();
                 view.EnforceConstraints = false; // disable constrains !!
                 view.ReadXml(viewPath);
-                // The path logged here, and the one in the thrown message, is always empty, not
-                // viewPath.
-                BService.Instance.MessageCollection.AddLog("View opened", ViewFilePath = "", typeof(AParaDevice).Name);
+                // The path logged here, and the one in the thrown message, is viewPath.
+                BService.Instance.MessageCollection.AddLog("View opened", ViewFilePath = viewPath, typeof(AParaDevice).Name);
                 return view;
             }
             catch
             {
-                BService.Instance.MessageCollection.AddWarning("View opening failed", ViewFilePath = "", typeof(AParaDevice).Name);
+                BService.Instance.MessageCollection.AddWarning("View opening failed", ViewFilePath = viewPath, typeof(AParaDevice).Name);
                 throw new Exception(String.Format("Can´t open view file \"{0}\"", ViewFilePath));
             }
         }
