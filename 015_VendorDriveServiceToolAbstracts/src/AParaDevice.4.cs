@@ -90,29 +90,29 @@ namespace Vendor.DriveServiceTool.Abstracts
 
             try
             {
-                // Help file name and format are written into viewTo itself, not into the copy. The
-                // copy was taken before this step and keeps the old values. A missing device row
+                // Help file name and format are written into the copy, not into viewTo. The
+                // condition still reads viewTo, whose values the copy shares. A missing device row
                 // or a null field falls to the catch, which tries the source value and then an
                 // empty default.
                 if (viewTo.TB_Device[0].HelpFileName == "") // copy help information from foreign view, if there is not yet some
-                    viewTo.TB_Device[0].HelpFileName = viewFrom.TB_Device[0].HelpFileName;
+                    viewDestination.TB_Device[0].HelpFileName = viewFrom.TB_Device[0].HelpFileName;
             }
             catch
             {
-                try { viewTo.TB_Device[0].HelpFileName = viewFrom.TB_Device[0].HelpFileName; }
-                catch { viewTo.TB_Device[0].HelpFileName = ""; }
+                try { viewDestination.TB_Device[0].HelpFileName = viewFrom.TB_Device[0].HelpFileName; }
+                catch { viewDestination.TB_Device[0].HelpFileName = ""; }
             }
             try
             {
                 // A CHM format in the base view counts as "not yet set" and is replaced by the
                 // format of viewFrom.
                 if (viewTo.TB_Device[0].HelpFileFormat == HelpFormat.CHM.ToString()) // copy help information from foreign view, if there is not yet some
-                    viewTo.TB_Device[0].HelpFileFormat = viewFrom.TB_Device[0].HelpFileFormat;
+                    viewDestination.TB_Device[0].HelpFileFormat = viewFrom.TB_Device[0].HelpFileFormat;
             }
             catch
             {
-                try { viewTo.TB_Device[0].HelpFileFormat = viewFrom.TB_Device[0].HelpFileFormat; }
-                catch { viewTo.TB_Device[0].HelpFileFormat = HelpFormat.CHM.ToString(); }
+                try { viewDestination.TB_Device[0].HelpFileFormat = viewFrom.TB_Device[0].HelpFileFormat; }
+                catch { viewDestination.TB_Device[0].HelpFileFormat = HelpFormat.CHM.ToString(); }
             }
 
             // save group
@@ -384,11 +384,11 @@ namespace Vendor.DriveServiceTool.Abstracts
                         }
                         if (DValueSubsTextRow == null)
                         {
-                            // The entry is resolved from viewTo, not from viewDestination, so the
-                            // new text row is parented to a row of a different DataSet.
+                            // The entry is resolved from viewDestination, so the new text row is
+                            // parented to a row of the same DataSet.
                             if (DValueSubsTextEntryRow == null)
                             {
-                                foreach (TB_ParameterView.TB_ValueSubstitutionTextEntryRow DValueSubsTextEntryRow_in_for_loop in viewTo.TB_Device[0].GetTB_ValueSubstitutionTextEntryRows())
+                                foreach (TB_ParameterView.TB_ValueSubstitutionTextEntryRow DValueSubsTextEntryRow_in_for_loop in viewDestination.TB_Device[0].GetTB_ValueSubstitutionTextEntryRows())
                                 {
                                     if (DValueSubsTextEntryRow_in_for_loop.Key == BValueSubsTextEntryRow.Key)
                                     {
@@ -507,11 +507,11 @@ namespace Vendor.DriveServiceTool.Abstracts
                         }
                         if (DBitTextRow == null)
                         {
-                            // Same as for value texts: the entry is taken from viewTo and used as
-                            // parent for a row added to viewDestination.
+                            // Same as for value texts: the entry is taken from viewDestination and
+                            // used as parent for a row added to viewDestination.
                             if (DBitTextEntryRow == null)
                             {
-                                foreach (TB_ParameterView.TB_BitTextEntryRow DBitTextEntryRow_in_for_loop in viewTo.TB_Device[0].GetTB_BitTextEntryRows())
+                                foreach (TB_ParameterView.TB_BitTextEntryRow DBitTextEntryRow_in_for_loop in viewDestination.TB_Device[0].GetTB_BitTextEntryRows())
                                 {
                                     if (DBitTextEntryRow_in_for_loop.Key == BBitTextEntryRow.Key)
                                     {
@@ -611,8 +611,10 @@ namespace Vendor.DriveServiceTool.Abstracts
                         try
                         {
                             if (!sortedChilds.ContainsKey(position))
+                            {
                                 sortedChilds.Add(position, child);
-                            added = true;
+                                added = true;
+                            }
                         }
                         catch { }
                         ++position;

@@ -81,6 +81,26 @@ namespace Apps.Tests
             Assert.Equal(guidA, b.ParentGroupGuid);
         }
 
+        private static TB_ParameterView ViewWithHelpFile(string helpFileName)
+        {
+            var view = new TB_ParameterView();
+            view.TB_Header.AddTB_HeaderRow("Table", "", "", "TestFamily", 4711u, 1, 1, 2, "\\", "", false, "", System.Guid.NewGuid().ToString());
+            view.TB_Device.AddTB_DeviceRow(helpFileName, "HTML", false);
+            return view;
+        }
+
+        [Fact]
+        public void MergedView_TakesTheForeignViewsHelpFile_AndLeavesTheBaseViewAsItWas()
+        {
+            new TestFrame();
+            TB_ParameterView baseView = ViewWithHelpFile("");
+
+            TB_ParameterView merged = AParaDevice.MergeViews(baseView, ViewWithHelpFile("drive.htm"));
+
+            Assert.Equal("drive.htm", merged.TB_Device[0].HelpFileName);
+            Assert.Equal("", baseView.TB_Device[0].HelpFileName);
+        }
+
         [Fact]
         public void SaveGroupPane_WritesTheEditedSaveGroupsIntoTheView()
         {
