@@ -153,10 +153,9 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     if (trNew.Guid != tr.Guid && tr.Name == trNew.Name && tr.ParentGroup == trNew.ParentGroup)
                     {
-                        // The first match for a group only sets fault. An error is raised from the
-                        // second match on, so a group needs at least two namesakes under the same
-                        // parent before it is reported.
-                        if (fault)
+                        // The first match for a group raises an error and sets fault, so a group
+                        // with one or more namesakes under the same parent is reported once.
+                        if (!fault)
                         {
                             String error = Resource1.Error_GroupExistingTwice;
                             String info = AParaDevice.GetAbsolutePath(tr);
@@ -165,6 +164,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                             else
                                 BService.Instance.MessageCollection.AddError(error, info, Resource1.Location_ViewContentChecker);
                             Errors++;
+                            fault = true;
                         }
                         else
                             fault = true;
@@ -766,7 +766,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     String info = r.Name;
 
                     if (throwIfError)
-                        throw (new Exception(string.Format("{0}{1}{2}", error, System.Environment.NewLine, groups[guid])));
+                        throw (new Exception(string.Format("{0}{1}{2}", error, System.Environment.NewLine, info)));
                     else
                         BService.Instance.MessageCollection.AddError(error, info, AParaDevice.GetAbsolutePath(groups[guid]));
                     Errors++;
@@ -784,9 +784,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                     if (trNew.Guid != tr.Guid && tr.Name == trNew.Name && tr.ParentGroup == trNew.ParentGroup &&
                         GetAbsolutePath(tr) == GetAbsolutePath(trNew))
                     {
-                        // Here the error is raised on the first match, and fault is never set, so
-                        // every further namesake is reported as well. This is the opposite of the
-                        // order used in CheckViewPartial.
+                        // Here the error is raised on the first match and fault is then set, so
+                        // each group is reported once, as in CheckViewPartial.
                         if (fault == false)
                         {
                             String error = Resource1.Error_GroupExistingTwice;
@@ -796,6 +795,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                             else
                                 BService.Instance.MessageCollection.AddError(error, info, Resource1.Location_ViewContentChecker);
                             Errors++;
+                            fault = true;
                         }
                         else
                             fault = true;

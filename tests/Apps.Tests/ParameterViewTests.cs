@@ -102,6 +102,19 @@ namespace Apps.Tests
         }
 
         [Fact]
+        public void ViewCheck_RefusesTwoGroupsOfTheSameNameUnderOneParent()
+        {
+            new TestFrame();
+            var view = new TB_ParameterView();
+            view.TB_Header.AddTB_HeaderRow("Table", "", "", "TestFamily", 4711u, 1, 1, 2, "\\", "", false, "", System.Guid.NewGuid().ToString());
+            var device = view.TB_Device.AddTB_DeviceRow("", "", false);
+            view.TB_Group.AddTB_GroupRow(device, "Motor", "", "", "", "", "", 0, System.Guid.NewGuid().ToString(), "", "", false, false);
+            view.TB_Group.AddTB_GroupRow(device, "Motor", "", "", "", "", "", 1, System.Guid.NewGuid().ToString(), "", "", false, false);
+
+            Assert.False(AParaDevice.CheckViewPartial(view, false));
+        }
+
+        [Fact]
         public void SaveGroupPane_WritesTheEditedSaveGroupsIntoTheView()
         {
             TB_ParameterView view = BuildView();
