@@ -288,8 +288,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
 
         /// <summary>
-        /// Removes the whole id entry, including any other parameters sharing that id, and the name
-        /// entry even if it points to a different parameter.
+        /// Removes only this parameter from its id entry and from the name entry; another parameter
+        /// with the same name then takes over the name entry.
         /// </summary>
         private void RemovePara(IPara par)
         {
@@ -299,12 +299,32 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     if (this.paraLocations.ContainsKey(par.Id))
                     {
-                        this.paraLocations.Remove(par.Id);
+                        IList<IPara> list = this.paraLocations[par.Id] as IList<IPara>;
+                        if (list == null)
+                        {
+                            if (object.ReferenceEquals(this.paraLocations[par.Id], par))
+                                this.paraLocations.Remove(par.Id);
+                        }
+                        else
+                        {
+                            list.Remove(par);
+                            if (list.Count == 0)
+                                this.paraLocations.Remove(par.Id);
+                        }
                     }
 
-                    if (this.parameterNameHash.ContainsKey(par.TextId))
+                    if (this.parameterNameHash.ContainsKey(par.TextId) && object.ReferenceEquals(parameterNameHash[par.TextId], par))
                     {
                         parameterNameHash.Remove(par.TextId);
+                        foreach (object value in paraLocations.Values)
+                        {
+                            IList<IPara> candidates = value as IList<IPara> ?? new IPara[] { value as IPara };
+                            foreach (IPara other in candidates)
+                            {
+                                if (other != null && other.TextId == par.TextId && !parameterNameHash.ContainsKey(other.TextId))
+                                    parameterNameHash.Add(other.TextId, other);
+                            }
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -458,14 +478,17 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
 
         /// <summary>
-        /// Reads the name index without the lock and never falls back to a tree scan, so parameters
+        /// Reads the name index under the lock and never falls back to a tree scan, so parameters
         /// not yet indexed return null.
         /// </summary>
         public IPara Parameter(string TextId)
         {
-            if (parameterNameHash.ContainsKey(TextId))
+            lock (parameterHashSwitchSync)
             {
-                return parameterNameHash[TextId];
+                if (parameterNameHash.ContainsKey(TextId))
+                {
+                    return parameterNameHash[TextId];
+                }
             }
             return null;
         }
