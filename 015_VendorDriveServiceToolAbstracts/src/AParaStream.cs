@@ -457,7 +457,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     // An error from a different communication session is stale, so the read is
                     // dropped without touching the stream.
                     if (e is IException)
-                        if ((e as IException).SessionID != com.SessionID)
+                        if ((e as IException).SessionID != Com.SessionID)
                             return;
 
                     errorCount++;
@@ -477,7 +477,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                             }
                             if (BService.Instance.HaltCommunication &&
                                 ie.ErrorType == ExceptionClassification.Normal &&
-                                !IsCommunicationPossible(com, true))
+                                !IsCommunicationPossible(Com, true))
                             {
                                 return;
                             }
@@ -514,7 +514,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     // The failure is dropped if the link is gone by now; otherwise it is rethrown
                     // with the parameter and subId.
-                    if (!IsCommunicationPossible(com, true))
+                    if (!IsCommunicationPossible(Com, true))
                         return;
                     throw new Exception(string.Format("Updating the parameter failed - parameter: {0} - subId: {1}" +
                                                         "\nMessage: {2}", Para, subId, e.Message));
@@ -625,6 +625,9 @@ namespace Vendor.DriveServiceTool.Abstracts
                 while (subParaCount > 0)
                 {
                     count = MatchingSubCount(Com.ServiceBufferSize, subId);
+                    if (count == 0)
+                        throw new AException(ExceptionClassification.Fatal, Errors.WriteError, Para,
+                            string.Format("Data length of sub parameter {0}[{1}] if higher than 'ServiceBufferSize' of the communication channel", Para.Id, subId));
                     if (count > subParaCount)
                         count = subParaCount;
                     flushParaPartial(subId, count, prio, broadCast);
@@ -637,10 +640,10 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         private void WaitForFreeCom()
         {
-            // Polls once per second for up to 10 seconds for the field com to report open, then
+            // Polls once per second for up to 10 seconds for Com to report open, then
             // throws.
             var timeOut = DateTime.Now + new TimeSpan(0, 0, 10);
-            while (!com.IsOpen)
+            while (!Com.IsOpen)
             {
                 if (DateTime.Now > timeOut)
                     throw new Exception("Timeout while waiting for free communication (HaltCommunication=false)!!");
