@@ -122,7 +122,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             }
             // search all parents for file
             GetParentPlugIns(currentPlugIn, res);
-            BService.Instance.MessageCollection.AddInformation(string.Format("Searching for file {0} in {1} parent plug-ins", FileName, res.Count), currentPlugIn.Name, registry[currentPlugIn.ParentPlugIn].Name);
+            BService.Instance.MessageCollection.AddInformation(string.Format("Searching for file {0} in {1} parent plug-ins", FileName, res.Count), currentPlugIn.Name, registry.ContainsKey(currentPlugIn.ParentPlugIn) ? registry[currentPlugIn.ParentPlugIn].Name : string.Empty);
             foreach (IPlugInDefinition pi in res)
             {
                 foreach (FileInfo f in pi.DeviceKernelPath)
@@ -189,7 +189,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 // Stops the recursion. If the file was already looked for in the public assemblies
                 // folder, the original failure is rethrown instead of searching the same folder
                 // again.
-                if (Path.GetDirectoryName(FullName) == PathFinalAssemblies)
+                if (PathFinalAssemblies == null || Path.GetDirectoryName(FullName) == Path.GetDirectoryName(Path.Combine(PathFinalAssemblies, Path.GetFileName(FullName))))
                     // public assemblies folder already searched
                     throw;
                 string fileToFindInPublicAssembliesFolder = Path.Combine(PathFinalAssemblies,Path.GetFileName(FullName));
@@ -515,7 +515,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                         }
                         // save dialog manager serialized
                         XmlSerializer serializer = new XmlSerializer(idm.GetType());
-                        using (FileStream fs = DialogCacheFile.OpenWrite())
+                        using (FileStream fs = DialogCacheFile.Create())
                             serializer.Serialize(fs, idm);
                     }
                     plug.DialogManager.Add(idm);
@@ -532,13 +532,13 @@ namespace Vendor.DriveServiceTool.Abstracts
                     // pull in all non-plugIn assemblies for later binding them for the user or THE device
                     Assembly k = LoadFile(f.FullName, plug);
                     AssemblyName name = k.GetName();
-                    if (!kernelAssemblies.Contains(name))
+                    if (!kernelAssemblies.Any(a => a.FullName == name.FullName))
                     {
                         kernelAssemblies.Add(name);
                     }
                     foreach (AssemblyName referenced in k.GetReferencedAssemblies())
                     {
-                        if (!kernelAssemblies.Contains(referenced))
+                        if (!kernelAssemblies.Any(a => a.FullName == referenced.FullName))
                         {
                             kernelAssemblies.Add(referenced);
                         }
@@ -556,6 +556,11 @@ namespace Vendor.DriveServiceTool.Abstracts
             catch (Exception e)
             {
                 BService.Instance.ShowException(new Exception(string.Format(AExceptions.PlugInLoad_Failed, plug), e),this);
+                if (!registry.ContainsValue(plug))
+                {
+                    foreach (UInt32 id in deviceDic.Where(d => d.Value == plug).Select(d => d.Key).ToList())
+                        deviceDic.Remove(id);
+                }
             }
             return false;
         }
