@@ -1014,7 +1014,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 // Receive is only queued after the send call returns. With sequential processing,
                 // the shared lock keeps other ProcessService callers from interleaving their
                 // send/receive pairs.
-                return ReceiveService(Service, (int)receiveTimeOut.TotalMilliseconds);
+                return ReceiveService(Service, prio, (int)receiveTimeOut.TotalMilliseconds);
             }
             finally
             {
@@ -1262,6 +1262,15 @@ namespace Vendor.DriveServiceTool.Abstracts
             // rethrown below.
             if (!syncEvent.WaitOne(Convert.ToInt32(1.2 * timeOutMs), false))
             {
+                Monitor.Enter(receiveOrdersSync[(int)prio]);
+                try
+                {
+                    receiveOrders[(int)prio].Remove(order);
+                }
+                finally
+                {
+                    Monitor.Exit(receiveOrdersSync[(int)prio]);
+                }
                 if (order.Exc != null)
                 {
                     if (order.Exc is IException)
@@ -1278,6 +1287,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     throw new AException(ExceptionClassification.Error, Errors.TimeOutCommunication, this, "Time out in receive service");
                 }
             }
+            syncEvent.Dispose();
             if (order.Exc != null)
             {
                 if (order.Exc is IException)
