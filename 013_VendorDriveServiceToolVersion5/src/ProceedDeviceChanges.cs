@@ -238,13 +238,7 @@ namespace Vendor.DriveServiceTool.Version5
                     {
                         // The former job's EndProjectUpdate is still pending; it is raised before
                         // the next BeginProjectUpdate.
-                        if (BService.Instance.Option_IsAxisClusterSupport)
-                        {
-                            ADeviceClusterManager.ArrangeOrphanedClusterMembers(BService.Instance.Project);
-                        }
-
-                        this.EndProjectUpdateFlag = false;
-                        this.Requests |= InterActionRequest.EndProjectUpdate;
+                        RaiseEndProjectUpdate();
                         break;
                     }
                     if(this.IpUpdateList !=null && this.IpUpdateList.Count > 0)
@@ -356,13 +350,7 @@ namespace Vendor.DriveServiceTool.Version5
                     // raised the pending EndProjectUpdate.
                     if (this.EndProjectUpdateFlag)
                     {
-                        if (BService.Instance.Option_IsAxisClusterSupport)
-                        {
-                            ADeviceClusterManager.ArrangeOrphanedClusterMembers(BService.Instance.Project);
-                        }
-
-                        this.EndProjectUpdateFlag = false;
-                        this.Requests |= InterActionRequest.EndProjectUpdate;
+                        RaiseEndProjectUpdate();
                     }
                     break;
             }
@@ -370,6 +358,20 @@ namespace Vendor.DriveServiceTool.Version5
             InterActionRequest retval = this.Requests;
             this.Requests = InterActionRequest.None;
             return retval;
+        }
+
+        /// <summary>
+        /// Raises the pending EndProjectUpdate, after orphaned cluster members are arranged.
+        /// </summary>
+        private void RaiseEndProjectUpdate()
+        {
+            if (BService.Instance.Option_IsAxisClusterSupport)
+            {
+                ADeviceClusterManager.ArrangeOrphanedClusterMembers(BService.Instance.Project);
+            }
+
+            this.EndProjectUpdateFlag = false;
+            this.Requests |= InterActionRequest.EndProjectUpdate;
         }
 
     }
