@@ -356,7 +356,6 @@ namespace Vendor.DriveServiceTool.Version5
       // finally can unhook the handler and close the view, whichever path is taken.
       IProgressView ProgressView = null;
       ProgressViewHandler progress_SelectAndScanOneNetwork = null;
-      bool partialUpdateBegun = false;
       try
       {
         // The abort flag and the manager are reset before the null check, so a leftover abort from
@@ -474,7 +473,6 @@ namespace Vendor.DriveServiceTool.Version5
           {
             // Be silent and use autoselection of parameter sets
             dmTreeView_Project.BeginPartialUpdate(ip_man, true);
-            partialUpdateBegun = true;
             try
             {
               ip_man.BeginCreateDevicesAsyncComplete(selected_ip_addresses.ToArray());
@@ -530,7 +528,6 @@ namespace Vendor.DriveServiceTool.Version5
             {
               // The tree update is closed in a finally, so the partial update begun above is
               // always ended even if device creation throws.
-              partialUpdateBegun = false;
               dmTreeView_Project.EndPartialUpdate(ip_man, true);        // Show all the devices in the tree      
             }
 
@@ -556,9 +553,7 @@ namespace Vendor.DriveServiceTool.Version5
           ProgressView = null;
         }
 
-        // Later we takes both ip_man- and tree-update-progresses
-        if (partialUpdateBegun)
-          this.dmTreeView_Project.EndPartialUpdate(ip_man, true);
+        // The partial update, if begun, is already ended by the finally around device creation.
 
         // Der Normalstatus muss wieder angezeigt werden
         this.Cursor = System.Windows.Forms.Cursors.Default;
