@@ -227,14 +227,15 @@ namespace ConsoleSample8
             bool RS232GiveItATry = false;
             // The configured device type is checked before any connection is built. Types not in
             // this table end the process with exit code 1, which bypasses the finally below.
-            if (!new Dictionary<DriveServiceEnvironment.DeviceTypeID, string>
+            Dictionary<DriveServiceEnvironment.DeviceTypeID, string> firmwareFiles = new Dictionary<DriveServiceEnvironment.DeviceTypeID, string>
             {
               { DriveServiceEnvironment.DeviceTypeID.CDA3000, FileCDA } ,
               { DriveServiceEnvironment.DeviceTypeID.CDD3000, FileCDD } ,
               { DriveServiceEnvironment.DeviceTypeID.ServoOne_AC, FileServoOne} ,
               { DriveServiceEnvironment.DeviceTypeID.ServoOneCM, FileServoOne} ,
               { DriveServiceEnvironment.DeviceTypeID.ServoOne_Junior, FileServoOneJunior}
-            }.ContainsKey((DriveServiceEnvironment.DeviceTypeID) Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID)))
+            };
+            if (!firmwareFiles.ContainsKey((DriveServiceEnvironment.DeviceTypeID) Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID)))
             {
                 Console.WriteLine("Sorry, devices of type {0} are not supported by this sample.", PlugDeviceID);
                 Environment.Exit(1);
@@ -380,17 +381,9 @@ namespace ConsoleSample8
                 string file = "";
                 if (!RS232GiveItATry)
                 {
-                    switch ((DriveServiceEnvironment.DeviceTypeID)Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID))
-                    {
-                        // The firmware file is chosen by the configured device type, matching the
-                        // table checked above.
-                        case DriveServiceEnvironment.DeviceTypeID.CDA3000: file = FileCDA; break;
-                        case DriveServiceEnvironment.DeviceTypeID.CDD3000: file = FileCDD; break;
-                        case DriveServiceEnvironment.DeviceTypeID.ServoOne_AC: file = FileServoOne; break;
-                        case DriveServiceEnvironment.DeviceTypeID.ServoOneCM: file = FileServoOne; break;
-                        case DriveServiceEnvironment.DeviceTypeID.ServoOne_Junior: file = FileServoOneJunior; break;
-                        default: file = FileServoA; break;
-                    }
+                    // The firmware file is the configured device type's entry in the table checked
+                    // above.
+                    file = firmwareFiles[(DriveServiceEnvironment.DeviceTypeID)Enum.ToObject(typeof(DriveServiceEnvironment.DeviceTypeID), PlugDeviceID)];
                 }
                 else file = FileCDA;
 
