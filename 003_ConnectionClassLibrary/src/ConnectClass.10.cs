@@ -84,7 +84,6 @@ namespace ConnectionClassLibrary
                     if ((e is TargetInvocationException) || (e is BadImageFormatException))
                     {
                         if (DebugMode) DiMessageHelper.ShowMessage((e.InnerException ?? e).Message);
-                        Is_CSharp_RPC = false;
                     }
                     Is_CSharp_RPC = false;
                 }
