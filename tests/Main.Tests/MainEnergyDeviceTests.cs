@@ -429,7 +429,7 @@ namespace Main.Tests
                         {
                             Control view = (Control)opened.Single(o => o.GetType() == dialogs.Entry(new Guid(group.DialogGuid)).GetType());
                             // The fields read their values on their own timer.
-                            for (int i = 0; i < 40 && !AllControls(view).Any(c => c.Text == "3600"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                            for (int i = 0; i < 40 && !(AllControls(view).Any(c => c.Text == "3600") && AllControls(view).Any(c => c.Text == "Operation")); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                             Assert.True(AllControls(view).Any(c => c.Text == "3600"), view.GetType().FullName + " :: " + string.Join(",", AllControls(view).Select(c => c.GetType().Name + "[" + c.Text + "]")));
                             Assert.Contains("Operation", AllControls(view).Select(c => c.Text));
                         });
