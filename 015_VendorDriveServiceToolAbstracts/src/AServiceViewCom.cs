@@ -135,14 +135,14 @@ namespace Vendor.DriveServiceTool.Abstracts
 
                 // Each pass places at most one button, in ascending Position order. A row with
                 // Position -1, or a Position that cannot be read, is moved to a deferred list
-                // instead, and that pass still uses up index i. The loop ends when no regular rows
+                // instead, and index i is tried again on the next pass. The loop ends when no regular rows
                 // are left or after short.MaxValue passes.
                 for (int i = 0;i < short.MaxValue && regularButtons.Count > 0; i++)
                 {
                     TB_ParameterView.TB_ToolButtonRow positionedRow = null;
                     TB_ParameterView.TB_ToolButtonRow positionlessRow = null;
                     // The first row that matches, in table order, wins the pass. A positionless
-                    // row found before the row for position i takes the pass.
+                    // row found before the row for position i is set aside, and i is tried again.
                     foreach (TB_ParameterView.TB_ToolButtonRow row in regularButtons)
                     {
                         try
@@ -168,6 +168,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     {
                         positionlessButtons.Add(positionlessRow);
                         regularButtons.Remove(positionlessRow);
+                        i--;
                         continue;
                     }
                     if (positionedRow != null)
@@ -175,7 +176,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                         // The icon is stored as a hex string and decoded to image bytes. The
                         // stream is closed right after Image.FromStream.
                         MemoryStream ms = new MemoryStream(Tools.ConvertHexStringToByteArray(positionedRow.Icon));
-                        buttons[buttonIndex++] = new AGroupToolButton(Image.FromStream(ms), positionedRow.Text, positionedRow.ToolTip, new Guid(positionedRow.Guid), new Guid(positionedRow.GroupGuid), positionedRow.TextVisible);
+                        buttons[buttonIndex++] = new AGroupToolButton(new Bitmap(Image.FromStream(ms)), positionedRow.Text, positionedRow.ToolTip, new Guid(positionedRow.Guid), new Guid(positionedRow.GroupGuid), positionedRow.TextVisible);
                         regularButtons.Remove(positionedRow);
                         ms.Close();
                     }
@@ -186,7 +187,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 foreach (TB_ParameterView.TB_ToolButtonRow row in positionlessButtons)
                 {
                     MemoryStream ms = new MemoryStream(Tools.ConvertHexStringToByteArray(row.Icon));
-                    buttons[buttonIndex++] = new AGroupToolButton(Image.FromStream(ms), row.Text, row.ToolTip, new Guid(row.Guid), new Guid(row.GroupGuid), row.TextVisible);
+                    buttons[buttonIndex++] = new AGroupToolButton(new Bitmap(Image.FromStream(ms)), row.Text, row.ToolTip, new Guid(row.Guid), new Guid(row.GroupGuid), row.TextVisible);
                     ms.Close();
                 }
 
@@ -441,7 +442,10 @@ namespace Vendor.DriveServiceTool.Abstracts
                                     catch (Exception)
                                     {
                                         if (safeMode)
+                                        {
+                                            subIndex++;
                                             continue;
+                                        }
                                         else
                                             break;
                                     }
@@ -449,7 +453,10 @@ namespace Vendor.DriveServiceTool.Abstracts
                                         if (!safeMode)
                                             break;
                                         else
+                                        {
+                                            subIndex++;
                                             continue;
+                                        }
 
                                     ASubPara mappedSub = null;
 
@@ -575,7 +582,10 @@ namespace Vendor.DriveServiceTool.Abstracts
                                                 // is not re-added. In safe mode the row goes on
                                                 // without list texts.
                                                 if (safeMode == false)
+                                                {
+                                                    subIndex++;
                                                     continue;
+                                                }
                                             }
                                             try
                                             {
@@ -1026,7 +1036,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                                     }
                                     else if (childOfPara is BSubParaUInt16)
                                     {
-                                        instanceChild = new BSubParaUInt16(childOfPara.Id, childOfPara.TextId, showType, childOfPara.Unit, Convert.ToUInt16(min), Convert.ToUInt16(max), Convert.ToUInt16(def));
+                                        instanceChild = new BSubParaUInt16(childOfPara.Id, childOfPara.TextId, showType, childOfPara.BaseUnit, Convert.ToUInt16(min), Convert.ToUInt16(max), Convert.ToUInt16(def));
                                     }
                                     else if (childOfPara is BSubParaUInt32)
                                     {
