@@ -37,7 +37,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
                 if (Parent != null)
                     return BuildFolderName(Parent.TextId);
-                return BuildFolderName(string.Format("{0} ????", ASignalFolder.PreNameOfScopeFolder));
+                return BuildFolderName("????");
             }
             set { }
         }
