@@ -170,17 +170,17 @@ namespace Vendor.DriveServiceTool.Abstracts
                     ((IBaseService)BService.Instance).MessageCollection.AddLog(string.Format("Try to open underlined {0} test \"{1}\"", effort, TestPath), parent.TestPath, parent.TestIntroduction);
                 else
                     ((IBaseService)BService.Instance).MessageCollection.AddLog(string.Format("New  {0} test sequence started", effort), TestPath, TestIntroduction);
-                // Parent and effort are stored before the already-open check, so a refused second
-                // open still overwrites the parent used by Logger and TestLevel and the effort
-                // reported by EffortOfTest.
-                _testParent = parent;
-                _effortOfTest = effort;
                 // check if open is done before open
                 if (IsStatusBit(TestStatusMap.TestOpen))
                 {
                     ((IBaseService)BService.Instance).MessageCollection.AddWarning(string.Format("Attempt to open test in status {0} failed!", TestStatus), TestPath, TestIntroduction);
                     return false;
                 }
+                // Parent and effort are stored after the already-open check, so a refused second
+                // open keeps the parent used by Logger and TestLevel and the effort reported by
+                // EffortOfTest.
+                _testParent = parent;
+                _effortOfTest = effort;
                 ITestMessageService ms = ((ITestService)BService.Instance).TestMessageService;
                 // Calling the relation setters turns on both message lists, so every opened test
                 // collects step error and warning messages, which the checks in PerformTestStep
@@ -202,6 +202,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 // in-progress bit before the finally block clears it again; only TestOpen is set
                 // afterwards, and only on success.
                 _currentTestStep = 0;
+                _previousTestResults = null;
                 _testStatus = 0;
                 if (res)
                 {
@@ -233,8 +234,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// </summary>
         private int _currentTestStep;
         /// <summary>
-        /// Built lazily from TestStepCount on first read and never reset in the code shown, so the
-        /// results of an earlier open remain in later runs and closes.
+        /// Built lazily from TestStepCount on first read and reset on each open, so every run
+        /// starts without the results of an earlier open.
         /// </summary>
         private TestResult[] _previousTestResults;
         #endregion region open test
@@ -427,10 +428,9 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     summaryMessagesPerStep = new List<IMessage[]>();
 
-                    // The loop count comes from the error list, so it assumes the error list
-                    // exists whenever either kind of message is considered and that both lists
+                    // The loop count comes from whichever list exists, so it assumes both lists
                     // hold one entry per performed step.
-                    for (int step = 0; step < _stepErrorMessages.Count; step++)
+                    for (int step = 0; step < (ConsiderErrorMessages ? _stepErrorMessages : _stepWarningMessages).Count; step++)
                     {
                         IList<IMessage> messages = null;
                         if (ConsiderErrorMessages)
@@ -561,18 +561,6 @@ namespace Vendor.DriveServiceTool.Abstracts
             IList<IMessage> testExecErrorMessages = null;
             IList<IMessage> testExecWarningMessages = null;
             ITestMessageService ms = ((ITestService)BService.Instance).TestMessageService;
-            if (ConsiderErrorMessages)
-            {
-                testExecErrorMessages = new List<IMessage>();
-                // The check point collects every message that matches the mask until it is
-                // removed, so each step gets its own new list of messages raised while it ran.
-                ms.SetMessageCheckPoint(_errorMessageMask, ref testExecErrorMessages);
-            }
-            if (ConsiderWarningMessages)
-            {
-                testExecWarningMessages = new List<IMessage>();
-                ms.SetMessageCheckPoint(_warningMessageMask, ref testExecWarningMessages);
-            }
 
             try
             {
@@ -580,6 +568,18 @@ namespace Vendor.DriveServiceTool.Abstracts
                 bool allPrevTestsAreOk = false;
                 do
                 {
+                    if (ConsiderErrorMessages)
+                    {
+                        testExecErrorMessages = new List<IMessage>();
+                        // The check point collects every message that matches the mask until it is
+                        // removed, so each step gets its own new list of messages raised while it ran.
+                        ms.SetMessageCheckPoint(_errorMessageMask, ref testExecErrorMessages);
+                    }
+                    if (ConsiderWarningMessages)
+                    {
+                        testExecWarningMessages = new List<IMessage>();
+                        ms.SetMessageCheckPoint(_warningMessageMask, ref testExecWarningMessages);
+                    }
                     // The result is preset to a failure, so an exception from the inner step
                     // leaves this value in place of a result.
                     res = TestResult.FailureHappenedInTheProcessOfTestExecution;
@@ -608,12 +608,12 @@ namespace Vendor.DriveServiceTool.Abstracts
                     {
                         if (res < TestResult.CommunicationError)
                         {
-                            if (testExecErrorMessages.Count > 0)
+                            if (testExecErrorMessages != null && testExecErrorMessages.Count > 0)
                                 res = TestResult.CommunicationError;
                         }
                         if (res < TestResult.ErrorParametersTestWarningsPassed)
                         {
-                            if (testExecWarningMessages.Count > 0)
+                            if (testExecWarningMessages != null && testExecWarningMessages.Count > 0)
                                 res = TestResult.ErrorParametersTestWarningsPassed;
                         }
                     }
