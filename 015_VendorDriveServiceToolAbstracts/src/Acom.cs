@@ -660,10 +660,11 @@ namespace Vendor.DriveServiceTool.Abstracts
                     if (!Monitor.TryEnter(PendingParameterCacheFiles, ts))
                     {
                         BService.Instance.MessageCollection.AddWarning(String.Format("Time out (relative) while waiting for pending cache file {0}", CacheFile), this);
-                        // Without going offline, a lock timeout ends the wait. Otherwise the lock
-                        // is treated as taken, and the Exit in finally runs without it being held.
-                        if (!GoOfflineWhileWaiting)
+                        // Without going offline, a lock timeout ends the wait. Otherwise the wait
+                        // tries again until the absolute limit is reached.
+                        if (!GoOfflineWhileWaiting || DateTime.Now > absoluteTimeOut)
                             return;
+                        continue;
                     }
                     try
                     {
@@ -2523,14 +2524,19 @@ namespace Vendor.DriveServiceTool.Abstracts
                     // offline and the device keeps the saved identification.
                     if (!DetectDeviceChange(cachedID))
                     {
-                        base.Online = false;
+                        // A handler that already set the channel offline has closed it too.
+                        if (base.Online)
+                        {
+                            base.Online = false;
+                            DoBeforeGoOffline();
+                        }
                         if (dev is IAParaDevice)
                             (dev as IAParaDevice).ChangeDeviceIdentification(cachedID);
                     }
 
                     // Each online period gets a new session id, which is stamped on read orders.
                     // Offline the id is Guid.Empty.
-                    _sessionId = Guid.NewGuid();
+                    _sessionId = base.Online ? Guid.NewGuid() : Guid.Empty;
                 }
                 else
                     _sessionId = Guid.Empty;
@@ -2792,10 +2798,10 @@ namespace Vendor.DriveServiceTool.Abstracts
             {
                 for (int i = 0; i < newValue.Count; i++)
                 {
-                    // BinaryWriter.Write(string) writes a length prefix before the characters.
+                    // The characters are written without a length prefix.
                     // After that, zero bytes are added from the string length up to elementSize
                     // inclusive: length 3 with elementSize 5 adds 3 zeros.
-                    bw.Write(newValue[i] as string);
+                    bw.Write((newValue[i] as string).ToCharArray());
                     for (int j = (newValue[i] as string).Length; j <= elementSize; j++)
                     {
                         bw.Write((byte)0);
