@@ -110,7 +110,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
                 onlineDelegate del = new onlineDelegate(ChangeOnlineStatus);
 
-                IAsyncResult res = del.BeginInvoke(obj, newOnlineStatus, null, null);
+                IAsyncResult res = del.BeginInvoke(obj, newOnlineStatus, new AsyncCallback(del.EndInvoke), null);
 
                 if (Monitor.TryEnter(syncPendingOnlineChanges, 5000))
                 {
@@ -144,6 +144,11 @@ namespace Vendor.DriveServiceTool.Abstracts
 
             try
             {
+                // Workers started by Begin_ChangeOnlineStatus must have finished before the children
+                // are polled and this object is set offline.
+                if (CleanUpPendingOnlineChanges() == false)
+                    return false;
+
                 if (Monitor.TryEnter(syncPendingOnlineChanges, 5000))
                 {
                     try
