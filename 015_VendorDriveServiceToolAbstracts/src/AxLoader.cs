@@ -129,13 +129,21 @@ namespace Vendor.DriveServiceTool.Abstracts
             if (!temporaryPathDir.Exists)
                 throw new Exception("Cannot create temporary directory");
 
+            try
+            {
             if (!zipFile.Exists)
                 return LoaderReturnCode.FileNotExist;
 
             ZentemexZipFile zip = new ZentemexZipFile();
-            zip.Open(zipFile.FullName);
-            zip.ExtractToFolder(temporaryPath);
-            zip.Close();
+            try
+            {
+                zip.Open(zipFile.FullName);
+                zip.ExtractToFolder(temporaryPath);
+            }
+            finally
+            {
+                zip.Close();
+            }
 
             // The search covers all depths, but only the first folder found is used.
             DirectoryInfo[] deviceSettingDir = temporaryPathDir.GetDirectories(VolumeName_DeviceSetting, SearchOption.AllDirectories);           
@@ -195,8 +203,6 @@ namespace Vendor.DriveServiceTool.Abstracts
             }
             
 
-            try
-            {
                 //Loading Software update
                 LoaderReturnCode oLoaderReturnCode = LoaderReturnCode.NotStarted;
                 // The path is kept because the loop below replaces the device object with the one
