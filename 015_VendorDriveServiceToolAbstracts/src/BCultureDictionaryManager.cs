@@ -123,7 +123,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             "kgm",
             "kgmm",
             "h",
-            "Ohm",
+            "ohm",
             "deg c",
             "v/dim"
         });
@@ -180,8 +180,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                     {
                         // A run that spells a unit from Units, compared in lower case, does not
                         // count. "100 rpm" yields only the run "rpm", so its best run stays 0 and
-                        // the key is rejected. The entry "Ohm" holds an uppercase letter, so it
-                        // never matches a lowercased run.
+                        // the key is rejected. Every entry is written in lower case, so it can
+                        // match a lowercased run.
                         if (!Units.Contains(consecutiveString.ToLower(CultureInfo.InvariantCulture)))
                         {
                             consecutiveCharsMax = consecutiveCharactersInString;
@@ -356,11 +356,12 @@ namespace Vendor.DriveServiceTool.Abstracts
             CheckDic();
             // Adding replaces any dictionary already stored for the same culture instead of
             // throwing on a duplicate key.
-            if (Dics.ContainsKey(dic.Culture))
+            CultureInfo key = HarmonizeCulture(dic.Culture);
+            if (Dics.ContainsKey(key))
             {
-                Dics.Remove(dic.Culture);
+                Dics.Remove(key);
             }
-            Dics.Add(dic.Culture, dic);
+            Dics.Add(key, dic);
         }
 
         /// <summary>
@@ -391,9 +392,9 @@ namespace Vendor.DriveServiceTool.Abstracts
             CheckDic();
             // Unlike Add, Merge keeps an existing dictionary for the culture and adds the new
             // entries into it.
-            if (Dics.ContainsKey(dic.Culture))
+            if (Dics.ContainsKey(HarmonizeCulture(dic.Culture)))
             {
-                Dics[dic.Culture].Add(dic);
+                Dics[HarmonizeCulture(dic.Culture)].Add(dic);
             }
             else
             {
