@@ -109,6 +109,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 			// keep "Any", "Any", "" and -1 until a chained constructor overrides them.
 			this.deviceID = deviceID;
 			this.swVersion = swVersion;
+			this.compliant = Compliant;
             // swVersionString is stored even when it is null, unlike the text fields below, which
             // keep their placeholders when given null.
             this.swVersionString = swVersionString;
