@@ -164,21 +164,22 @@ namespace Vendor.DriveServiceTool.Abstracts
             CheckCulture(dic.Culture);
             string[] keys = new string[dic.TextDictionary.Keys.Count];
             // Keys and values are copied into parallel arrays so that index i pairs a key with its
-            // translation. Comments are read by the same index, so this relies on the other
-            // dictionary's comment map enumerating in the same order and with the same count as
-            // its text map.
+            // translation. Comments are looked up by key, and a key without a comment gets an
+            // empty one.
+            Dictionary<string, string> commentMap = dic.CommentDictionary;
             dic.TextDictionary.Keys.CopyTo(keys, 0);
             string[] translations = new string[dic.TextDictionary.Values.Count];
             dic.TextDictionary.Values.CopyTo(translations, 0);
-            string[] Desc = new string[dic.CommentDictionary.Values.Count];
-            dic.CommentDictionary.Values.CopyTo(Desc, 0);
 
             for (int i = 0; i < keys.Length; i++)
             {
                 // Goes through the three-argument Add, so an entry already present keeps its
                 // translation when the incoming one is empty, and any failure on a single entry is
                 // swallowed there.
-                Add(keys[i], translations[i], Desc[i]);
+                string comment;
+                if (commentMap == null || !commentMap.TryGetValue(keys[i], out comment))
+                    comment = "";
+                Add(keys[i], translations[i], comment);
             }
             BService.Instance.MessageCollection.AddLog(string.Format("Dictionary instance with {0} entries added", dic.TextDictionary.Count), dic.Culture.ToString(), dic.Description);
         }
@@ -280,17 +281,18 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             CheckCulture(dic.Culture);
             string[] keys = new string[dic.TextDictionary.Keys.Count];
-            // Same parallel-array pairing as in Add(ICultureDictionary): comments are matched to
-            // keys by position, not by key.
+            // Same pairing as in Add(ICultureDictionary): comments are looked up by key.
+            Dictionary<string, string> commentMap = dic.CommentDictionary;
             dic.TextDictionary.Keys.CopyTo(keys, 0);
             string[] translations = new string[dic.TextDictionary.Values.Count];
             dic.TextDictionary.Values.CopyTo(translations, 0);
-            string[] Desc = new string[dic.CommentDictionary.Values.Count];
-            dic.CommentDictionary.Values.CopyTo(Desc, 0);
 
             for (int i = 0; i < keys.Length; i++)
             {
-                OverWrite(keys[i], translations[i], Desc[i]);
+                string comment;
+                if (commentMap == null || !commentMap.TryGetValue(keys[i], out comment))
+                    comment = "";
+                OverWrite(keys[i], translations[i], comment);
             }
             BService.Instance.MessageCollection.AddLog(string.Format("Dictionary instance with {0} entries added", dic.TextDictionary.Count), dic.Culture.ToString(), dic.Description);
         }
