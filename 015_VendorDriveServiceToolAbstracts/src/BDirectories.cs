@@ -277,7 +277,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// </summary>
         private bool IsHelpDir(CultureInfo cul, ref DirectoryInfo dir)
         {
-            if (cul == null) return false;
+            if (cul == null || string.IsNullOrEmpty(cul.IetfLanguageTag)) return false;
             dir = new DirectoryInfo(Path.Combine(dir.FullName, cul.IetfLanguageTag));
             return dir.Exists;
         }
@@ -635,13 +635,14 @@ namespace Vendor.DriveServiceTool.Abstracts
             try
             {
                 // Only for subfolders (rootDir false) on the same volume: the empty target is
-                // deleted and the source folder is moved onto the target's parent path.
+                // deleted and the source folder is moved onto the target path.
                 // to.Delete() throws if the target already holds entries.
                 if (!rootDir && HaveSameVolume(to.FullName, from.FullName) && to.Parent != null)
                 {
                     DirectoryInfo dparent = to.Parent;
-                    to.Delete();
-                    from.MoveTo(dparent.FullName);
+                    to.Refresh();
+                    if (to.Exists) to.Delete();
+                    from.MoveTo(to.FullName);
                     moved = true;
                     return;
                 }
@@ -731,7 +732,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
             // Used when the file name alone is too long: only the tail of the raw text is kept and
             // no prefix is added. A negative start index is clamped to 0.
-            return File.Substring(Math.Max(0, File.Length - maxLen - prePath.Length));
+            return File.Substring(Math.Max(0, File.Length - maxLen));
         }
 
         /// <summary>
@@ -907,6 +908,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     BService.Instance.MessageCollection.AddError(fatalException);
                     dir = null;
+                    if (--attempts <= 0)
+                        throw new Exception(string.Format("Cannot create temporary directory in path '{0}'", Path.GetTempPath()), fatalException);
                     continue;
                 }
                 if (--attempts <= 0)
