@@ -204,11 +204,12 @@ namespace Vendor.DriveServiceTool.Abstracts
                     }
                     finally
                     {
-                        zipLog.Close();
+                        if (zipLog != null)
+                            zipLog.Close();
                     }
                 }
             }
-            catch { }
+            catch { archiveLog = null; }
             try
             {
                 // The project folder is zipped as a whole folder, not file by file.
@@ -225,11 +226,12 @@ namespace Vendor.DriveServiceTool.Abstracts
                     }
                     finally
                     {
-                        zipLog.Close();
+                        if (zipLog != null)
+                            zipLog.Close();
                     }
                 }
             }
-            catch { }
+            catch { archiveProject = null; }
             List<FileInfo> files = new List<FileInfo>();
             if (archiveProject != null)
                 files.Add(new FileInfo(archiveProject));
@@ -270,7 +272,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                         }
                         finally
                         {
-                            zipAdd.Close();
+                            if (zipAdd != null)
+                                zipAdd.Close();
                         }
                     }
                     // Add created zip for additional files
@@ -278,7 +281,10 @@ namespace Vendor.DriveServiceTool.Abstracts
                         files.Add(new FileInfo(archiveAdditional));
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                BService.Instance.ShowException(ex, this);
+            }
             // Zipping can still leave the total over the limit, so the user is asked here. Only
             // the No button cancels sending; Yes sends the oversized mail.
             if (ReduceToProjectOnlyIfNecessary)
@@ -373,12 +379,15 @@ namespace Vendor.DriveServiceTool.Abstracts
                 // Double quotes become single quotes so the argument passed to Process.Start is
                 // not cut short.
                 correctBody = correctBody.Replace("\"", "'");
+                correctBody = correctBody.Replace("&", "%26").Replace("#", "%23");
+                string correctSubject = (subject ?? "").Replace("&", "%26").Replace("#", "%23");
+                string query = (correctSubject == "" ? "" : String.Format("&subject={0}", correctSubject)) +
+                    (correctBody == "" ? "" : String.Format("&body={0}", correctBody)) +
+                    (cc == "" ? "" : String.Format("&cc={0}", cc));
                 System.Diagnostics.Process.Start(
-                    String.Format("mailto:{0}{1}{2}{3}",
+                    String.Format("mailto:{0}{1}",
                     recipient,
-                    subject == "" ? "" : String.Format("?subject={0}", subject),
-                    correctBody == "" ? "" : String.Format("&body={0}", correctBody),
-                    cc == "" ? "" : String.Format("&cc={0}", cc)));
+                    query == "" ? "" : "?" + query.Substring(1)));
                 return true;
             }
             catch (Exception ex)
@@ -511,7 +520,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 string reg_CSDVersion = "";
                 try
                 {
-                    RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion");
+                    using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion"))
                     if (rk != null)
                     {
                         string[] names = rk.GetValueNames();
