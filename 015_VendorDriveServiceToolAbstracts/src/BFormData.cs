@@ -101,8 +101,8 @@ namespace Vendor.DriveServiceTool.Abstracts
             if (!(obj is BFormData))
                 return false;
             BFormData form = obj as BFormData;
-            // Equality uses FullTypeName and Description, not Guid, while GetHashCode uses Guid
-            // and FullTypeName. Two equal objects with different Guids therefore hash differently.
+            // Equality uses FullTypeName and Description, not Guid, and GetHashCode uses
+            // FullTypeName only, so equal objects hash alike.
             return form.FullTypeName.Equals(FullTypeName) && form.Description.Equals(Description);
         }
 
@@ -125,7 +125,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public override int GetHashCode()
         {
-            return ToString().GetHashCode();
+            return FullTypeName.GetHashCode();
         }
         public virtual int CompareTo(object obj)
         {
@@ -138,11 +138,11 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public int CompareTo(IDialogID other)
         {
-            // Each comparison is made as other against this, so the result is in reverse order.
+            // Each comparison is made as this against other.
             // The Guid result wins only when both parts agree in direction; otherwise the type
             // name decides.
-            int c1 = other.Guid.CompareTo(Guid);
-            int c2 = other.FullTypeName.CompareTo(FullTypeName);
+            int c1 = Guid.CompareTo(other.Guid);
+            int c2 = FullTypeName.CompareTo(other.FullTypeName);
             if (c1 < 0 && c2 < 0)
                 return c1;
             if (c1 == 0 && c2 == 0)
