@@ -114,7 +114,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 				}
 				catch(Exception){}
 
-				AddLog(Description, obj.ToString(), pos );
+				Add( MessageSewerage.Log, MessageSewerageDetailed.Log, Description, obj.ToString(), pos );
 			}
 			catch(Exception){}
 		}
@@ -182,7 +182,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 				}
 				catch(Exception){}
 
-				AddInformation(Description, obj.ToString(), pos );
+				Add( MessageSewerage.Information, MessageSewerageDetailed.Information, Description, obj.ToString(), pos );
 			}
 			catch(Exception){}
 		}
@@ -201,7 +201,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 }
                 catch (Exception) { }
 
-                AddInformation(Description, Object, pos);
+                Add(MessageSewerage.Information, MessageSewerageDetailed.Information, Description, Object, pos);
             }
             catch (Exception) { }
         }
@@ -319,7 +319,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 }
                 catch (Exception) { }
 
-                AddError(Description, obj.ToString(), pos);
+                Add(MessageSewerage.Error, MessageSewerageDetailed.Error, Description, obj.ToString(), pos);
             }
             catch (Exception) { }
         }
@@ -335,7 +335,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 }
                 catch (Exception) { }
 
-                AddError(Description, Object, pos);
+                Add(MessageSewerage.Error, MessageSewerageDetailed.Error, Description, Object, pos);
             }
             catch (Exception) { }
         }
@@ -351,7 +351,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 }
                 catch (Exception) { }
 
-                AddFatalError(Description, obj.ToString(), pos);
+                Add(MessageSewerage.FatalError, MessageSewerageDetailed.FatalError, Description, obj.ToString(), pos);
             }
             catch (Exception) { }
         }
@@ -367,7 +367,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 }
                 catch (Exception) { }
 
-                AddFatalError(Description, Object, pos);
+                Add(MessageSewerage.FatalError, MessageSewerageDetailed.FatalError, Description, Object, pos);
             }
             catch (Exception) { }
         }
