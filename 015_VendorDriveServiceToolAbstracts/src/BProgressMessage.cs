@@ -76,7 +76,11 @@ namespace Vendor.DriveServiceTool.Abstracts
 
 			// Close clears isActive, so the recursive call raises Start and returns without
 			// recursing again.
+			string current = text;
+
 			Close();
+
+			text = current;
 
 			Show();
 		}
