@@ -561,14 +561,13 @@ namespace Vendor.DriveServiceTool.Abstracts
 
 		private static int ReadAllBytesFromStream(Stream stream, byte[] buffer)
 		{
-			// Reads until the stream reports 0 bytes; the caller must size the buffer for the
-			// whole decompressed content, because each call asks for a further 100 bytes at offset
-			// totalData and nothing checks the remaining space.
+			// Reads until the stream reports 0 bytes or the buffer is full; each call asks for at
+			// most 100 bytes at offset totalData, limited to the remaining space.
 			int dataRead = 0, totalData = 0;
 			int blockSize = 100; // unkown block size
-			while (true)
+			while (totalData < buffer.Length)
 			{
-				dataRead = stream.Read(buffer, totalData, blockSize);
+				dataRead = stream.Read(buffer, totalData, Math.Min(blockSize, buffer.Length - totalData));
 				if (dataRead == 0)
 					break;
 				totalData += dataRead;
@@ -628,34 +627,55 @@ namespace Vendor.DriveServiceTool.Abstracts
 		///	<param name="UnCompressedFileName">Name dekomprimierten Zieldatei</param>
 		public static void DecompressFile(string CompressedFileName, string UnCompressedFileName)
 		{
-			// Quelldatei lesen in byte-Array
-			FileStream fileStream = new FileStream(CompressedFileName, FileMode.Open, FileAccess.Read);
-			// The whole compressed file is read into memory at once; the cast to int limits this
-			// path to files below 2 GB.
-			byte[] sourceData = new byte[(int)fileStream.Length];
-			fileStream.Read(sourceData, 0, Convert.ToInt32(fileStream.Length));
-			fileStream.Close();
-			fileStream = null;
+			FileStream fileStream = null;
+			DeflateStream sourceDeCompSteam = null;
+			FileStream targetStream = null;
+			try
+			{
+				// Quelldatei lesen in byte-Array
+				fileStream = new FileStream(CompressedFileName, FileMode.Open, FileAccess.Read);
+				// The whole compressed file is read into memory at once; the cast to int limits this
+				// path to files below 2 GB.
+				byte[] sourceData = new byte[(int)fileStream.Length];
+				fileStream.Read(sourceData, 0, Convert.ToInt32(fileStream.Length));
+				fileStream.Close();
+				fileStream = null;
 
-			// Rohdaten dekomprimieren (die rohdaten sind relativ groß, der .net 2.0 framework braucht 
-			// evtl ein ziemlich großes Zieldatenarray.
-			MemoryStream sourceMemStream = new MemoryStream(sourceData);
-			sourceMemStream.Position = 0;
-			DeflateStream sourceDeCompSteam = new DeflateStream(sourceMemStream, CompressionMode.Decompress, false);
-			// The target buffer is sized as 20 times the compressed length, so for example 50,000
-			// compressed bytes give a 1,000,000-byte buffer; content that expands by more than
-			// that factor does not fit.
-			byte[] targetData = new byte[sourceData.Length * estimatedCompressionFactor];
-			int totalDataSize = ReadAllBytesFromStream(sourceDeCompSteam, targetData);
-			sourceDeCompSteam.Close();
-			sourceMemStream.Close();
+				// Rohdaten dekomprimieren (die rohdaten sind relativ groß, der .net 2.0 framework braucht 
+				// evtl ein ziemlich großes Zieldatenarray.
+				MemoryStream sourceMemStream = new MemoryStream(sourceData);
+				sourceMemStream.Position = 0;
+				sourceDeCompSteam = new DeflateStream(sourceMemStream, CompressionMode.Decompress, false);
+				// The target buffer is sized as 20 times the compressed length, so for example 50,000
+				// compressed bytes give a 1,000,000-byte buffer; larger content is written out in
+				// several buffer fills.
+				byte[] targetData = new byte[sourceData.Length * estimatedCompressionFactor];
 
-			// dekomprimierte Daten herausschreiben.
-			FileStream targetStream = new FileStream(UnCompressedFileName, FileMode.Create, FileAccess.Write);
-			targetStream.Write(targetData, 0, totalDataSize);
-			targetStream.Close();
+				// dekomprimierte Daten herausschreiben.
+				targetStream = new FileStream(UnCompressedFileName, FileMode.Create, FileAccess.Write);
+				int totalDataSize;
+				while ((totalDataSize = ReadAllBytesFromStream(sourceDeCompSteam, targetData)) > 0)
+					targetStream.Write(targetData, 0, totalDataSize);
+				sourceDeCompSteam.Close();
+				sourceDeCompSteam = null;
+				sourceMemStream.Close();
 
-			BService.Instance.TriggerGarbageCollection();
+				targetStream.Close();
+				targetStream = null;
+			}
+			finally
+			{
+				if (fileStream != null)
+					fileStream.Close();
+
+				if (sourceDeCompSteam != null)
+					sourceDeCompSteam.Close();
+
+				if (targetStream != null)
+					targetStream.Close();
+
+				BService.Instance.TriggerGarbageCollection();
+			}
 		}
 
 		#endregion
