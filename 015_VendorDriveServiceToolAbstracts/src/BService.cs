@@ -690,9 +690,9 @@ namespace Vendor.DriveServiceTool.Abstracts
             if (!Monitor.TryEnter(variableCyclicUpdateSpeed_Semaphore, 100)) return false;
             try
             {
-                // Reading the property re-enters the same monitor. Monitor is reentrant for the
-                // owning thread, so this does not deadlock.
-                double sum = VariableCyclicUpdateSpeed;
+                // Starts from the stored value, which may hold a fraction, so small steps add up
+                // across calls.
+                double sum = variableCyclicUpdateSpeed;
                 // The step size is capped while the sign is kept. Example: with a limit of 12, +20
                 // becomes +12 and -20 becomes -12.
                 if (Math.Abs(percent) > maxUpdatePercentValue)

@@ -653,10 +653,9 @@ namespace Vendor.DriveServiceTool.GuiServices
             }
             try
             {
-                // This reads the property while already holding the same lock. Monitor is
-                // re-entrant on the same thread, so it does not deadlock. The getter rounds the
-                // stored double to an integer first.
-                double newSpeed = VariableCyclicUpdateSpeed;
+                // Starts from the stored value, which may hold a fraction, so small steps add up
+                // across calls.
+                double newSpeed = variableCyclicUpdateSpeed;
                 // A single call may move the speed by at most maxUpdatePercentValue, keeping the
                 // sign. Example: Timer_Dynamic 25 gives a step limit of 12, so a request of -20
                 // from speed 30 becomes -12 and yields 18.
