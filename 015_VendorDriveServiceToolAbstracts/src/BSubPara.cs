@@ -1075,7 +1075,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 						// through a signed cast because Convert.ToString has no unsigned base-2
 						// overload. When the high half is zero it still contributes a leading "0",
 						// which the later truncation to MaxStringLength removes when too long.
-						result = Convert.ToString((int)Convert.ToUInt32(val >> 32), 2) + Convert.ToString(low, 2) + "b";
+						result = Convert.ToString((int)Convert.ToUInt32(val >> 32), 2) + Convert.ToString(low, 2).PadLeft(32, '0') + "b";
 
 						// Leading zeros pad the result to MaxStringLength, which for Binary is
 						// ByteSize*8+1, the bits plus the suffix. For UInt16, value 5 gives 16
@@ -1173,14 +1173,13 @@ namespace Vendor.DriveServiceTool.Abstracts
 						values = values[0].Split('\t');
 						values = values[0].Split('\n');
 
-						// Beyond 32 digits, the last digits are taken as the low word and the
-						// leading digits as the high word. The substring lengths are computed from
-						// the whole input, not the trimmed token, so any suffix or trailing text
-						// changes the split.
+						// Beyond 32 digits, the last 32 digits are taken as the low word and the
+						// leading digits as the high word. The split is computed from the trimmed
+						// token.
 						if (values[0].Length > 32)
 						{
-							tmp = values[0].Substring(32, value.Length - 32);
-							upper = values[0].Substring(0, value.Length - tmp.Length);
+							tmp = values[0].Substring(values[0].Length - 32);
+							upper = values[0].Substring(0, values[0].Length - 32);
 						}
 						else
 						{
@@ -1323,8 +1322,8 @@ namespace Vendor.DriveServiceTool.Abstracts
 
 				if (values[0].Length > 32)
 				{
-					tmp2 = values[0].Substring(32, value.Length - 32);
-					upper = values[0].Substring(0, value.Length - tmp2.Length);
+					tmp2 = values[0].Substring(values[0].Length - 32);
+					upper = values[0].Substring(0, values[0].Length - 32);
 				}
 				else
 				{
