@@ -933,8 +933,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                         // The value is formatted as upper and lower 32-bit halves.
                         // Convert.ToString(int, 2) prints no leading zeros and gives 32 ones for a
                         // negative half.
-                        int lowerPart = Convert.ToInt32(o & 0xFFFFFFFF);
-                        string tmpString = Convert.ToString(Convert.ToInt32(o >> 32), 2) + Convert.ToString(lowerPart, 2) + "b";
+                        int lowerPart = unchecked((int)(o & 0xFFFFFFFF));
+                        string tmpString = Convert.ToString(Convert.ToInt32(o >> 32), 2) + Convert.ToString(lowerPart, 2).PadLeft(32, '0') + "b";
                         // pad value with zero's
                         for (int i1 = MaxStringLength - tmpString.Length; i1 > 0; --i1)
                         {
@@ -1023,7 +1023,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                         tmp = tmp[0].Split(new char[] { '\n' });
                         if (tmp[0].Length > 32)
                         {
-                            lowerPartStr = tmp[0].Substring(32, (tmp[0].Length - 32));
+                            lowerPartStr = tmp[0].Substring(tmp[0].Length - 32, 32);
                             upperPartStr = tmp[0].Substring(0, tmp[0].Length - lowerPartStr.Length);
                         }
                         else
@@ -1153,7 +1153,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 tmp = tmp[0].Split('\n');
                 if (tmp[0].Length > 32)
                 {
-                    lowerPartStr = tmp[0].Substring(32, (tmp[0].Length - 32));
+                    lowerPartStr = tmp[0].Substring(tmp[0].Length - 32, 32);
                     upperPartStr = tmp[0].Substring(0, tmp[0].Length - lowerPartStr.Length);
                 }
                 else
@@ -1249,7 +1249,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                 try
                 {
                     currentStr = item;
-                    valIndex.Add(item, val++);
+                    valIndex.Add(item, val);
+                    val++;
                 }
                 catch 
                 {
