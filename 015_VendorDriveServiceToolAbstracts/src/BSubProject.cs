@@ -33,7 +33,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 		{
 		}
 		public BSubProject(IParaDevice device) :
-			this(device.DeviceIdentification as BDeviceIdentification)
+			this(device.DeviceIdentification)
 		{
 			if (DeviceGuid == Guid.Empty)
 			{
