@@ -375,9 +375,9 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
 
         /// <summary>
-        /// Fills the reserved step rows under the test's outline row. Every exception, including a
-        /// missing start entry or StepResults being shorter than StepName, is swallowed, so a
-        /// failed test end leaves its rows partly written.
+        /// Fills the reserved step rows under the test's outline row. Any exception, such as a
+        /// missing start entry or StepResults being shorter than StepName, still resets the level
+        /// numbering and is passed on to the caller; the rows may be left partly written.
         /// </summary>
         public void SetTestEnd(int Level, string title, string intro, String[] StepName, TestResult[] StepResults, IList<IMessage[]> StepMessages)
         {
@@ -478,6 +478,8 @@ namespace Vendor.DriveServiceTool.Abstracts
             }
             catch
             {
+                RemoveLevel(Level);
+                throw;
             }
         }
 
