@@ -337,11 +337,15 @@ namespace Vendor.DriveServiceTool.Abstracts
             Writer.Close();
 
             // DateTime.Now can repeat within its resolution. The sleep tries to move to a new tick
-            // before the key is added again, but Add still throws if the time has not changed.
+            // before the key is added again, and if the time has not changed the key is moved on by a tick.
             if (closeResults.ContainsKey(DateTime.Now))
                 ((IBaseService)BService.Instance).Sleep(1);
 
-            closeResults.Add(DateTime.Now, stringbuilder.ToString());
+            DateTime endTime = DateTime.Now;
+            while (closeResults.ContainsKey(endTime))
+                endTime = endTime.AddTicks(1);
+
+            closeResults.Add(endTime, stringbuilder.ToString());
         }
 
         #region IDisposable Members
