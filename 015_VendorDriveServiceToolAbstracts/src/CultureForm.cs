@@ -39,8 +39,8 @@ public class CultureForm : Form
                 // The flag blocks re-entry while ManageObjectText runs, in case it lays the form
                 // out again.
                 done = true;
-                registerService.ManageObjectText(this);
-                done = false;
+                try { registerService.ManageObjectText(this); }
+                finally { done = false; }
             }
             base.PerformLayout();
         }
@@ -57,8 +57,8 @@ public class CultureForm : Form
             if (!done && !DesignMode && BService.Instance is Vendor.DriveServiceTool.IFrame.IRegisterService registerService)
             {
                 done = true;
-                registerService.ManageObjectText(this);
-                done = false;
+                try { registerService.ManageObjectText(this); }
+                finally { done = false; }
             }
             base.ResumeLayout(performLayout);
         }
@@ -92,6 +92,7 @@ public class CultureForm : Form
         {
             // Failures become warnings instead of escaping the help button event.
             Help.Show();
+            e.Cancel = true;
         }
         catch (System.Exception exc) { ((Vendor.DriveServiceTool.Interfaces.IMessageCollectionBase)((Vendor.DriveServiceTool.Interfaces.IBaseService)BService.Instance).MessageCollection).AddWarning(exc); }
     }
@@ -129,6 +130,7 @@ public class CultureForm : Form
         this.Text = "CultureForm";
         this.HelpButtonClicked += new CancelEventHandler(CultureForm_HelpButtonClicked);
         this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.CultureForm_HelpRequested);
+        base.ResumeLayout(false);
     }
     #endregion
 }

@@ -24,8 +24,8 @@ namespace Vendor.DriveServiceTool.AFrame {
             try {
                 if (!done && !DesignMode && BService.Instance is IRegisterService) {
                     done = true;
-                    (BService.Instance as IRegisterService).ManageObjectText(this);
-                    done = false;
+                    try { (BService.Instance as IRegisterService).ManageObjectText(this); }
+                    finally { done = false; }
                 }
                 base.PerformLayout();
             } catch (Exception ex) {
@@ -36,8 +36,8 @@ namespace Vendor.DriveServiceTool.AFrame {
             try {
                 if (!done && !DesignMode && BService.Instance is IRegisterService) {
                     done = true;
-                    (BService.Instance as IRegisterService).ManageObjectText(this);
-                    done = false;
+                    try { (BService.Instance as IRegisterService).ManageObjectText(this); }
+                    finally { done = false; }
                 }
 
                 base.ResumeLayout(performLayout);
