@@ -58,8 +58,14 @@ public class CultureUserControl : System.Windows.Forms.UserControl
             {
                 // The flag stops ManageObjectText from re-entering this step.
                 done = true;
-                registerService.ManageObjectText(this);
-                done = false;
+                try
+                {
+                    registerService.ManageObjectText(this);
+                }
+                finally
+                {
+                    done = false;
+                }
             }
             base.PerformLayout();
         }
@@ -74,8 +80,14 @@ public class CultureUserControl : System.Windows.Forms.UserControl
             if (!done && !DesignMode && BService.Instance is Vendor.DriveServiceTool.IFrame.IRegisterService registerService)
             {
                 done = true;
-                registerService.ManageObjectText(this);
-                done = false;
+                try
+                {
+                    registerService.ManageObjectText(this);
+                }
+                finally
+                {
+                    done = false;
+                }
             }
             base.ResumeLayout(performLayout);
         }

@@ -45,8 +45,8 @@ namespace Vendor.DriveServiceTool.AFrame {
                 if (!done && !DesignMode) {
                     if (BService.Instance is IRegisterService) {
                         done = true;
-                        (BService.Instance as IRegisterService).ManageObjectText(this);
-                        done = false;
+                        try { (BService.Instance as IRegisterService).ManageObjectText(this); }
+                        finally { done = false; }
                     }
                     base.PerformLayout();
                 }
@@ -58,8 +58,8 @@ namespace Vendor.DriveServiceTool.AFrame {
             try {
                 if (!done && !DesignMode && BService.Instance is IRegisterService) {
                     done = true;
-                    (BService.Instance as IRegisterService).ManageObjectText(this);
-                    done = false;
+                    try { (BService.Instance as IRegisterService).ManageObjectText(this); }
+                    finally { done = false; }
                 }
                 // Unlike PerformLayout, this always resumes layout, even during a text pass.
                 base.ResumeLayout(performLayout);
