@@ -17,6 +17,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         int margin = 5;
         private Size FrameSize;
         private IDeviceError error;
+        private bool expanded = true;
 
         public DeviceErrorDialog ()
         {
@@ -62,11 +63,12 @@ namespace Vendor.DriveServiceTool.Abstracts
 
        private bool Expand
         {
-            get { return panel_Extended.Visible; }
+            get { return expanded; }
             set
             {
                 if (Expand != value)
                 {
+                   expanded = value;
                    panel_Extended.Visible = value;
                    button3.Text = value ? "<<" : ">>";
 

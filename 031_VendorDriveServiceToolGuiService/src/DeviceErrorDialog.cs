@@ -17,6 +17,7 @@ namespace Vendor.DriveServiceTool.GuiServices
         /// Pixel gap between the stacked panels used by the Expand layout.
         /// </summary>
         private int margin = 5;
+        private bool expanded = true;
 
         #region Interop S O U N D
 
@@ -138,7 +139,7 @@ namespace Vendor.DriveServiceTool.GuiServices
 
         private bool Expand
         {
-            get { return this.panel_Extended.Visible; }
+            get { return this.expanded; }
             set
             {
                 try
@@ -146,6 +147,7 @@ namespace Vendor.DriveServiceTool.GuiServices
                     // Acts only on a real change, so repeated sets do not re-layout.
                     if (this.Expand != value)
                     {
+                        this.expanded = value;
                         this.panel_Extended.Visible = value;
                         this.button3.Text = (value) ? "<<" : ">>";
                         AnchorStyles anchor = panel2.Anchor;
