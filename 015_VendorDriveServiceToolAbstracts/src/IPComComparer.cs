@@ -19,6 +19,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             IPAddress iP2 = null;
             bool flag = false;
             bool flag2 = false;
+            bool flag3 = false;
             if (x is IIPCom)
             {
                 iP = (x as IIPCom).IP;
@@ -49,7 +50,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 try
                 {
                     iP2 = IPAddress.Parse((y as IDeviceClusterManager).LowestAddress);
-                    flag2 = true;
+                    flag3 = true;
                 }
                 catch
                 {
@@ -58,11 +59,11 @@ namespace Vendor.DriveServiceTool.Abstracts
             if (iP != null && iP2 != null)
             {
                 int num = IPComComparer.CompareIP(iP, iP2);
-                // Equal addresses return -1 only when one side came from IIPCom and one side from
-                // a cluster's lowest address, so that pair is never reported as equal.
-                if (num == 0 && flag && flag2)
+                // Equal addresses put the cluster side first only when one side came from IIPCom and
+                // one side from a cluster's lowest address, so that pair is never reported as equal.
+                if (num == 0 && flag && flag2 != flag3)
                 {
-                    return -1;
+                    return flag2 ? -1 : 1;
                 }
                 return num;
             }
