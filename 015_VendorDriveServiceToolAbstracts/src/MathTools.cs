@@ -64,7 +64,7 @@ namespace Vendor.DriveServiceTool.Abstracts {
 
                 // Step size of the last kept significant digit. Example: value 123.456789, digits
                 // 3 gives Log10 2, so dd = 10^(2-2) = 1.
-                dd = Math.Pow(10.0, ((int)Math.Log10(Math.Abs(ret)) - (digits - 1)));
+                dd = Math.Pow(10.0, ((int)Math.Floor(Math.Log10(Math.Abs(ret))) - (digits - 1)));
                 var r = ret / dd;
 
                 // Nearest multiple of dd: take the ceiling, and fall back to the floor when the
