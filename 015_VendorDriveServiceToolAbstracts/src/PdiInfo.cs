@@ -145,7 +145,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 var ParaList = SetA.Parameters.AsQueryable();
                 // Parameters are excluded when attribute bit 2 is set, when the id is in 600..699
                 // or 1000..1100, or when the id is on the device's set-copy exclusion list.
-                var qry = ParaList.Where(x => !((new BitArray((int)((APara)x).Attributes).Count >= 2) && (new BitArray((int)((APara)x).Attributes).Get(2) == true)) && !(((x.Id >= 600) && (x.Id <= 699)) || ((x.Id >= 1000) && (x.Id <= 1100))) && !(idList.Any(f => f.Id == x.Id)));
+                var qry = ParaList.Where(x => !((new BitArray(new int[] { (int)((APara)x).Attributes }).Count >= 2) && (new BitArray(new int[] { (int)((APara)x).Attributes }).Get(2) == true)) && !(((x.Id >= 600) && (x.Id <= 699)) || ((x.Id >= 1000) && (x.Id <= 1100))) && !(idList.Any(f => f.Id == x.Id)));
 
                 var IdList = qry.Select<IPara, UInt32>(x => x.Id).ToArray();
                 List<List<byte>> subparaData = new List<List<byte>>();
@@ -164,8 +164,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                 ParaDataType.Add(typeof(BSubParaString), (int)9);
 
                 ParaTypeConverter.Add(typeof(BSubParaUInt8), typeof(Convert).GetMethod("ToByte", new[] { typeof(Byte) }));
-                ParaTypeConverter.Add(typeof(BSubParaUInt16), typeof(BitConverter).GetMethod("GetBytes", new[] { typeof(Int16) }));
-                ParaTypeConverter.Add(typeof(BSubParaUInt32), typeof(BitConverter).GetMethod("GetBytes", new[] { typeof(Int32) }));
+                ParaTypeConverter.Add(typeof(BSubParaUInt16), typeof(BitConverter).GetMethod("GetBytes", new[] { typeof(UInt16) }));
+                ParaTypeConverter.Add(typeof(BSubParaUInt32), typeof(BitConverter).GetMethod("GetBytes", new[] { typeof(UInt32) }));
                 ParaTypeConverter.Add(typeof(BSubParaInt8), typeof(Convert).GetMethod("ToSByte", new[] { typeof(sbyte) }));
                 ParaTypeConverter.Add(typeof(BSubParaInt16), typeof(BitConverter).GetMethod("GetBytes", new[] { typeof(Int16) }));
                 ParaTypeConverter.Add(typeof(BSubParaInt32), typeof(BitConverter).GetMethod("GetBytes", new[] { typeof(Int32) }));

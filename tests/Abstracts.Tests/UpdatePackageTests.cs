@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.Interfaces;
 using Xunit;
 
 namespace Abstracts.Tests
@@ -35,6 +37,30 @@ namespace Abstracts.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void ParameterFile_KeepsAnUnsigned16BitValueAboveTheSignedRange()
+        {
+            TestDevice device = new TestDevice();
+            AParaSet set = (AParaSet)device.ParaSets[0];
+            // the file's header holds P1 and P6
+            foreach (uint id in new[] { 1u, 6u })
+            {
+                APara header = new TestPara(id, "P" + id);
+                header.Add(new BSubParaUInt32(0u, "P" + id + "[0]", ShowTypes.Normal, 0u, 10u, 1u));
+                set.Add(header);
+            }
+            APara current = new TestPara(300u, "Current");
+            BSubParaUInt16 value = new BSubParaUInt16(0u, "Current[0]", ShowTypes.Normal, (ushort)0, ushort.MaxValue, (ushort)0);
+            current.Add(value);
+            set.Add(current);
+            value.AsUnsigned = 40000;
+
+            byte[] pdi = new PdiInfo(device).CreateNewPdiFile();
+
+            // the last record is Current's: its value's two bytes end the file
+            Assert.Equal(40000, BitConverter.ToUInt16(pdi, pdi.Length - 2));
         }
     }
 }

@@ -144,7 +144,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                 // Skips parameters that have attribute bit 2 set, IDs 600-699 and 1000-1100, and
                 // anything on the device's exclusion list.
                 uint[] paramterList = ((IEnumerable<IPara>)deviceSet.Parameters).AsQueryable()
-                   .Where<IPara>(x => !(new BitArray((int)((APara)x).Attributes).Count >= 2 && new BitArray((int)((APara)x).Attributes).Get(2) == true) && 
+                   .Where<IPara>(x => !(new BitArray(new int[] { (int)((APara)x).Attributes }).Count >= 2 && new BitArray(new int[] { (int)((APara)x).Attributes }).Get(2) == true) && 
                    !((x.Id >= 600 && x.Id <= 699) || (x.Id >= 1000 && x.Id <= 1100)) && !excludeParameter.Any(f => f.Id == x.Id)) // Exclude-List: Kommunikationsparameter und unspezifizierte Parameter
                    .Select(x => x.Id).ToArray<uint>();
 
