@@ -36,6 +36,8 @@ namespace Vendor.DriveServiceTool.Abstracts
             // Entries are classified by extension, case-insensitive. Entries that are neither .pdi
             // nor .flo are ignored. Each reader is closed by the info class that consumes it.
             C1ZipFile zf = new C1ZipFile(file.FullName);
+            try
+            {
             foreach (C1ZipEntry ze in zf.Entries)
             {
                 if (new FileInfo(ze.FileName).Extension.ToLower() == ".pdi")
@@ -46,6 +48,11 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     _floInfos.Add(new FloInfo(device, ze.OpenReader(), ze.FileName));
                 }
+            }
+            }
+            finally
+            {
+                zf.Close();
             }
         }
 

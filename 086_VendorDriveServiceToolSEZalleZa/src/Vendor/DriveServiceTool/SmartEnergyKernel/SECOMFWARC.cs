@@ -56,7 +56,8 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             // Loads every .pdi and .flo entry from the archive. The extension check ignores case,
             // and other entries are skipped.
             C1ZipFile f = new C1ZipFile(file.FullName);
-
+            try
+            {
             foreach (C1ZipEntry entry in f.Entries)
             {
                 if (new FileInfo(entry.FileName).Extension.ToLower() == ".pdi")
@@ -69,6 +70,11 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                     _floInfos.Add(new FloInfo(device, entry.OpenReader(), entry.FileName));
                 }
 
+            }
+            }
+            finally
+            {
+                f.Close();
             }
         }
 
