@@ -84,11 +84,6 @@ namespace Vendor.DriveServiceTool.Abstracts
 		/// </summary>
 		public virtual void BeginRestartDevice()
 		{
-			// Reset per-sequence state first, so a sequence left over from an earlier call cannot
-			// make EndRestartDevice skip the first wait slot or go offline at once.
-			waitArrayIndex = 0;
-			BeginRestartDevice_Sync_activated = false;
-
 			// Restart ist nur im Online Modus möglich
 			if (!com.Online)
 				throw new Exception("Restart functionality is only available in online mode of the device");
@@ -104,6 +99,12 @@ namespace Vendor.DriveServiceTool.Abstracts
 					BeginRestartDeviceActive = false;
 				else throw new Exception("There´s already a device restart sequence running. Nothing done");
 			}
+
+			// Reset per-sequence state once the call is accepted, so a sequence left over from an
+			// earlier call cannot make EndRestartDevice skip the first wait slot or go offline at once.
+			waitArrayIndex = 0;
+			BeginRestartDevice_Sync_activated = false;
+			BeginRestartDevice_Sync_exception = null;
 
 			// Zustand für die EndRestartDevice-Funktion (Allgemeingültigkeitsfunktion für alle Geräte)setzen:
 			BeginRestartDevice_Started = DateTime.Now;
@@ -158,6 +159,11 @@ namespace Vendor.DriveServiceTool.Abstracts
 
 				((IBaseService)BService.Instance).MessageCollection.AddInformation("Begin restarting device...", this);
 			}
+			catch (Exception ex)
+			{
+				// Kept for EndRestartDevice, which reports it once the worker has ended.
+				BeginRestartDevice_Sync_exception = ex;
+			}
 			finally
 			{
 				// Cleared in finally so a throwing RestartDevice does not leave EndRestartDevice
@@ -179,6 +185,14 @@ namespace Vendor.DriveServiceTool.Abstracts
 			// Fallbackstelle wenn das BeginRestartDevice_sync() zu lange braucht
 			if( BeginRestartDevice_Sync_delegate_running && DateTime.Now > BeginRestartDevice_TimeOut )
 				throw new Exception("Delegate of function \"BeginRestartDevice_sync()\" didn´t finished asynchronous operation");
+
+			if (!BeginRestartDevice_Sync_delegate_running && BeginRestartDevice_Sync_exception != null)
+			{
+				Exception ex = BeginRestartDevice_Sync_exception;
+				BeginRestartDevice_Sync_exception = null;
+				BeginRestartDeviceActive = false;
+				throw new Exception("Delegate of function \"BeginRestartDevice_sync()\" failed", ex);
+			}
 
 			// Wenn BeginRestartDeviceDelegate dazu gezwungen hat, die Verbindung abzubrechen:
 			if( BeginRestartDevice_Sync_activated )
@@ -240,13 +254,13 @@ namespace Vendor.DriveServiceTool.Abstracts
 				BeginRestartDeviceActive = false;
 				throw new Exception("Waiting for device restart ready timed out");
 			}
-			else if (DateTime.Now < (BeginRestartDevice_Started + RestartDetectionWaitArray[waitArrayIndex]))
+			else if (waitArrayIndex >= RestartDetectionWaitArray.Length ||
+				DateTime.Now < (BeginRestartDevice_Started + RestartDetectionWaitUntil(waitArrayIndex)))
 			{
 				return false;
 			}
 			// Advanced before the ping is started, so a failed ping moves on to the next slot.
-			// Past the table end the index is out of range; the end timeout above normally fires
-			// first, because its sum of slots exceeds the elapsed time.
+			// Past the table end no further ping is started and the end timeout above ends the wait.
 			waitArrayIndex++;
 
 			// Den Ping-Service in asynchr. Threads starten
@@ -310,9 +324,10 @@ namespace Vendor.DriveServiceTool.Abstracts
 			{
 				if (BeginRestartDeviceActive)
 				{
-					// Clears the active flag and takes the interface offline in one statement; if
-					// setting Online throws, the flag stays set and a warning is logged instead.
-					BeginRestartDeviceActive = com.Online = false;
+					// Leaves the interface online and clears the active flag; if setting Online
+					// throws, the flag stays set and a warning is logged instead.
+					com.Online = true;
+					BeginRestartDeviceActive = false;
 					((IBaseService)BService.Instance).MessageCollection.AddInformation("Restart device aborted", this);
 				}
 			}
@@ -326,6 +341,20 @@ namespace Vendor.DriveServiceTool.Abstracts
 		#region WaitArray, DelegateRunning etc..
 		private delegate void BeginRestartDevice_Sync_delegate();
 		private delegate bool EndRestartDevice_Sync_delegate();
+
+		private Exception BeginRestartDevice_Sync_exception;
+
+		/// <summary>
+		/// Time from the start of the sequence to the end of the given slot (sum of slots 0..index).
+		/// </summary>
+		private TimeSpan RestartDetectionWaitUntil(int index)
+		{
+			TimeSpan[] slots = RestartDetectionWaitArray;
+			TimeSpan ret = TimeSpan.Zero;
+			for (int i = 0; i <= index; i++)
+				ret += slots[i];
+			return ret;
+		}
 
 		/// <summary>
 		/// TimeSpan - Definition: es sollen so lange gewartet werden (1. Hop 7 Sekunden, dann 18 Hops á 4 Sekunden), bis
