@@ -56,7 +56,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                         // Equals on a null stored text or introduction throws instead of counting
                         // as a mismatch.
                         if ((checkBitText && !entries[i].ShortText.Equals(substTexts[i])) ||
-                            (checkBitIntro && !entries[i].Introduction.Equals(substIntros[i])))
+                            (checkBitIntro && !entries[i].Introduction.Equals(introAt(substIntros, i))))
                         {
                             match = false;
                             break;
@@ -126,10 +126,15 @@ namespace Vendor.DriveServiceTool.AdminTools
             // The bit number is the array index, stored as a short.
             for (short i = 0; i < sub.BitNames.Length; i++)
             {
-                view.TB_BitText.AddTB_BitTextRow(entryRow, i, sub.BitNames[i], substIntros[i]);
+                view.TB_BitText.AddTB_BitTextRow(entryRow, i, sub.BitNames[i], introAt(substIntros, i));
             }
 
             return entryRow.Key;
+        }
+
+        private static string introAt(string[] intros, int i)
+        {
+            return intros != null && i < intros.Length ? intros[i] : "";
         }
 
         public string MergeRegisteredBitTextKey(Interfaces.ISubPara sub, bool overrideText, bool overrideIntro)
@@ -171,7 +176,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                             }
                             if (overrideIntro)
                             {
-                                entries[i].Introduction = substIntros[i];
+                                entries[i].Introduction = introAt(substIntros, i);
                             }
                         }
                     }
