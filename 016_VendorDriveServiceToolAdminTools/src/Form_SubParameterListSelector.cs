@@ -80,7 +80,8 @@ namespace Vendor.DriveServiceTool.AdminTools
             }
             set
             {
-                listBox1.SelectedValue = value;
+                foreach (subManager item in listBox1.Items)
+                    if (item.SubRow == value) { listBox1.SelectedItem = item; break; }
             }
         }
 
@@ -98,7 +99,8 @@ namespace Vendor.DriveServiceTool.AdminTools
 
         private void listBox1_DoubleClick(object sender, System.EventArgs e)
         {
-            DialogResult = System.Windows.Forms.DialogResult.OK;
+            if (selectedRow != null)
+                DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         private void listBox1_SelectedValueChanged(object sender, System.EventArgs e)
