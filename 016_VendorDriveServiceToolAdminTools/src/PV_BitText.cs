@@ -66,10 +66,7 @@ namespace Vendor.DriveServiceTool.AdminTools
             // Cleared first so the selection changes below neither check nor write back the grid;
             // edits not yet taken over are dropped.
             lastSelectedViewRow = null;
-            foreach (int selInd in Keys_List.SelectedIndices)
-            {
-                Keys_List.SetSelected(selInd, false);
-            }
+            Keys_List.ClearSelected();
 
             object selected = null;
             foreach (object entry in Keys_List.Items)
@@ -94,7 +91,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                 if (lastSelectedViewRow != null)
                 {
                     // Same check and confirmation as on a selection change; only a Yes writes the
-                    // grid into the selected list.
+                    // grid into the list it shows.
                     if (!CheckList(lastSelectedViewRow))
                     {
                         if (MessageBox.Show(FindForm(), Resource1.Info_ErrorsWhileCheckActualTextList + System.Environment.NewLine + Resource1.Ask_OvertakeDataAnyHow, GeneralRessources.Text.Caption_Error, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Error) != DialogResult.Yes)
@@ -102,7 +99,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                             return;
                         }
                     }
-                    OvertakeSelectedList();
+                    OvertakeSelectedList(lastSelectedViewRow);
                 }
             }
             catch (Exception ex) { BService.Instance.ShowException(ex, this); }
@@ -156,10 +153,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 
         private void UnselectTextLists()
         {
-            foreach (int selInd in Keys_List.SelectedIndices)
-            {
-                Keys_List.SetSelected(selInd, false);
-            }
+            Keys_List.ClearSelected();
         }
 
         private void SelectAllTextLists()
@@ -329,11 +323,6 @@ namespace Vendor.DriveServiceTool.AdminTools
             return false;
         }
 
-        private void OvertakeSelectedList()
-        {
-            OvertakeSelectedList(SelectedViewRow);
-        }
-
         //Checks if the Datasource ist correct
         private bool CheckList(TB_ParameterView.TB_BitTextEntryRow EntryRow)
         {
@@ -406,6 +395,16 @@ namespace Vendor.DriveServiceTool.AdminTools
             // string, and bit positions are parsed as short.
             if (changeRow != null)
             {
+                // Bit positions are parsed before the old entries are removed
+                for (int i = 1; i < c1FlexGrid1.Rows.Count; i++)
+                {
+                    Row cellRow = c1FlexGrid1.Rows[i];
+                    if (cellRow[0] != null && cellRow[1] != null)
+                    {
+                        short.Parse(cellRow[0].ToString());
+                    }
+                }
+
                 //Remove old Values
                 foreach (TB_ParameterView.TB_BitTextRow row in changeRow.GetTB_BitTextRows())
                 {
@@ -481,22 +480,26 @@ namespace Vendor.DriveServiceTool.AdminTools
                 // empty Guid is stored as "", and Cancel leaves the cell unchanged.
                 if (e.Col == 3)
                 {
-                    Form_ParaGroupList groupSelector = new Form_ParaGroupList(view, _parentViewfolder);
-                    if (c1FlexGrid1[e.Row, e.Col] != null && c1FlexGrid1[e.Row, e.Col].ToString() != "")
+                    e.Cancel = true;
+                    using (Form_ParaGroupList groupSelector = new Form_ParaGroupList(view, _parentViewfolder))
                     {
-                        groupSelector.SelectedGroupGuid = new Guid(c1FlexGrid1[e.Row, e.Col].ToString());
-                    }
-                    if (groupSelector.ShowDialog(FindForm()) == DialogResult.Cancel)
-                    {
-                        return;
-                    }
-                    if (groupSelector.SelectedGroupGuid != Guid.Empty)
-                    {
-                        c1FlexGrid1[e.Row, e.Col] = groupSelector.SelectedGroupGuid.ToString();
-                    }
-                    else
-                    {
-                        c1FlexGrid1[e.Row, e.Col] = "";
+                        if (c1FlexGrid1[e.Row, e.Col] != null && c1FlexGrid1[e.Row, e.Col].ToString() != "")
+                        {
+                            groupSelector.SelectedGroupGuid = new Guid(c1FlexGrid1[e.Row, e.Col].ToString());
+                        }
+                        if (groupSelector.ShowDialog(FindForm()) == DialogResult.Cancel)
+                        {
+                            Cursor = Cursors.Default;
+                            return;
+                        }
+                        if (groupSelector.SelectedGroupGuid != Guid.Empty)
+                        {
+                            c1FlexGrid1[e.Row, e.Col] = groupSelector.SelectedGroupGuid.ToString();
+                        }
+                        else
+                        {
+                            c1FlexGrid1[e.Row, e.Col] = "";
+                        }
                     }
                 }
 
@@ -512,22 +515,25 @@ namespace Vendor.DriveServiceTool.AdminTools
             {
                 int row = c1FlexGrid1.RowSel;
                 int col = 3;
-                Form_ParaGroupList groupSelector = new Form_ParaGroupList(view, _parentViewfolder);
-                if (c1FlexGrid1[row, col] != null && c1FlexGrid1[row, col].ToString() != "")
+                using (Form_ParaGroupList groupSelector = new Form_ParaGroupList(view, _parentViewfolder))
                 {
-                    groupSelector.SelectedGroupGuid = new Guid(c1FlexGrid1[row, col].ToString());
-                }
-                if (groupSelector.ShowDialog(FindForm()) == DialogResult.Cancel)
-                {
-                    return;
-                }
-                if (groupSelector.SelectedGroupGuid != Guid.Empty)
-                {
-                    c1FlexGrid1[row, col] = groupSelector.SelectedGroupGuid.ToString();
-                }
-                else
-                {
-                    c1FlexGrid1[row, col] = "";
+                    if (c1FlexGrid1[row, col] != null && c1FlexGrid1[row, col].ToString() != "")
+                    {
+                        groupSelector.SelectedGroupGuid = new Guid(c1FlexGrid1[row, col].ToString());
+                    }
+                    if (groupSelector.ShowDialog(FindForm()) == DialogResult.Cancel)
+                    {
+                        Cursor = Cursors.Default;
+                        return;
+                    }
+                    if (groupSelector.SelectedGroupGuid != Guid.Empty)
+                    {
+                        c1FlexGrid1[row, col] = groupSelector.SelectedGroupGuid.ToString();
+                    }
+                    else
+                    {
+                        c1FlexGrid1[row, col] = "";
+                    }
                 }
             }
             catch (Exception ex) { Cursor = Cursors.Default; BService.Instance.ShowException(ex, this); }
@@ -636,7 +642,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                 if (Editor != null)
                 {
                     //apply changes
-                    OvertakeSelectedList();
+                    OvertakeSelectedList(lastSelectedViewRow);
                     Editor.SelectTreeNodeOf(selector.SelectedRow);
                 }
 
@@ -708,7 +714,7 @@ namespace Vendor.DriveServiceTool.AdminTools
             try
             {
                 TB_ParameterView.TB_BitTextEntryRow textList = SelectedViewRow;
-                if (textList.Key != name_toolStripTextBox.Text)
+                if (textList.Key != name_toolStripTextBox.Text && name_toolStripTextBox.Text.Length > 0 && !IsTextList(name_toolStripTextBox.Text))
                 {
 
                     if (MessageBox.Show(FindForm(), string.Format(Resource1.WantToChangeTextEntryName,textList.Key , name_toolStripTextBox.Text), GeneralRessources.Text.Caption_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
