@@ -17,7 +17,6 @@ namespace Vendor.DriveServiceTool.AdminTools
 
   {
     #region private variables
-    private OpenFileDialog FileDialog = new OpenFileDialog();
     private TreeNode Group;
     private TB_ParameterView view;
     #endregion
@@ -214,9 +213,12 @@ namespace Vendor.DriveServiceTool.AdminTools
     {
       try
       {
-        if (FileDialog.ShowDialog() == DialogResult.Cancel)
+        if (openFileDialog_Bitmaps.ShowDialog() == DialogResult.Cancel)
           return;
-        IconOpened_label.Image = Image.FromFile(FileDialog.FileName);
+        Image oldImage = IconOpened_label.Image;
+        using (Image loaded = Image.FromFile(openFileDialog_Bitmaps.FileName))
+          IconOpened_label.Image = new Bitmap(loaded);
+        if (oldImage != null) oldImage.Dispose();
         ((TB_ParameterView.TB_GroupRow)Group.Tag).IconOpened = "";
 
       }
