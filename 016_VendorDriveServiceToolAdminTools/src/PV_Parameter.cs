@@ -92,6 +92,8 @@ namespace Vendor.DriveServiceTool.AdminTools
 
         public void TakeData()
         {
+            // Non-numeric text throws FormatException here, before any field is written.
+            int position = Int32.Parse(position_textBox.Text);
             // Each chained assignment writes both the tree node and the row.
             Parameter.Text = para.Name = Name_textBox.Text;
             Parameter.ToolTipText = para.Introduction = Introduction_textBox.Text;
@@ -132,9 +134,8 @@ namespace Vendor.DriveServiceTool.AdminTools
                 para.GetTB_SaveGroupFlagRows()[IndeX].IsMember = true;
             }
 
-            // Non-numeric text throws FormatException after the fields above have already been
-            // written.
-            para.Position = Int32.Parse(position_textBox.Text);
+            // The position was parsed at the start, before any field was written.
+            para.Position = position;
 
             para.Hide = Hide_checkBox.Checked;
         }
