@@ -45,11 +45,10 @@ namespace Vendor.DriveServiceTool.AdminTools
             {
                 this.view.TB_SaveGroup.RemoveTB_SaveGroupRow(item);
             }
-            // Starts at 1 to skip the header row; the first row with no name ends the read, and
-            // rows below it are not stored.
+            // Starts at 1 to skip the header row; rows with no name are skipped and not stored.
             for (int i = 1; i < c1FlexGrid1.Rows.Count; i++)
             {
-                if (c1FlexGrid1.Rows[i][0] == null) break;
+                if (c1FlexGrid1.Rows[i][0] == null) continue;
                 string introduction;
                 if (c1FlexGrid1.Rows[i][1] == null) introduction = ""; else introduction = c1FlexGrid1.Rows[i][1].ToString();
                 view.TB_SaveGroup.AddTB_SaveGroupRow(deviceRow, c1FlexGrid1.Rows[i][0].ToString(), introduction);

@@ -131,5 +131,19 @@ namespace Apps.Tests
             Assert.Equal(new[] { "Drive:All parameters", "Motor:Motor data" },
                 view.TB_Device[0].GetTB_SaveGroupRows().Select(g => g.Name + ":" + g.Introduction).ToArray());
         }
+
+        [Fact]
+        public void SaveGroupPane_KeepsTheGroupsBelowARowWhoseNameWasCleared()
+        {
+            TB_ParameterView view = BuildView();
+            var pane = new PV_SaveGroups(view, view.TB_Device[0]);
+            var grid = pane.Controls.OfType<C1.Win.C1FlexGrid.C1FlexGrid>().Single();
+            grid.Rows.Add()[0] = "Motor";
+            grid.Rows.Add()[0] = "Brake";
+            grid[2, 0] = null;
+            pane.TakeData();
+
+            Assert.Equal(new[] { "All", "Brake" }, view.TB_Device[0].GetTB_SaveGroupRows().Select(g => g.Name).ToArray());
+        }
     }
 }
