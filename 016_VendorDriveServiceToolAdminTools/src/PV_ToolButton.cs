@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Abstracts;
@@ -148,8 +149,14 @@ namespace Vendor.DriveServiceTool.AdminTools
                 frmGroupList = new Form_ParaGroupList(view, _parentViewFolder);
                 frmGroupList.SelectedGroupGuid = new Guid(textBox_GroupLinkGuid.Text);
             }
-            catch (Exception)
+            catch (Exception err)
             {
+                if (frmGroupList == null)
+                {
+                    Cursor = Cursors.Default;
+                    BService.Instance.ShowException(err, this);
+                    return;
+                }
             }
             // The cursor is reset before the modal dialog opens so the wait cursor does not stay
             // up while the user picks.
@@ -185,7 +192,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                         {
                             parentDesc = frmGroupList.SelectedGroup.Name;
                         }
-                        textBox_GroupText.Text = String.Format("{0}:\n{1}", parentDesc, frmGroupList.SelectedGroup.Introduction);
+                        textBox_GroupText.Text = String.Format("{0}:{2}{1}", parentDesc, frmGroupList.SelectedGroup.Introduction, Environment.NewLine);
                         if (Result == DialogResult.Yes)
                         {
                             ToolTipText_textBox.Text = frmGroupList.SelectedGroup.Introduction;
@@ -202,6 +209,10 @@ namespace Vendor.DriveServiceTool.AdminTools
             catch (Exception err)
             {
                 BService.Instance.ShowException(err, this);
+            }
+            finally
+            {
+                frmGroupList.Dispose();
             }
         }
 
@@ -221,7 +232,10 @@ namespace Vendor.DriveServiceTool.AdminTools
                     return;
                 // Clearing the stored hex string means TakeData takes the icon only from the new
                 // label image.
-                this.ButtonIcon_label.Image = Image.FromFile(FileDialog.FileName);
+                Image oldImage = this.ButtonIcon_label.Image;
+                this.ButtonIcon_label.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(FileDialog.FileName)));
+                if (oldImage != null)
+                    oldImage.Dispose();
                 (ToolButton.Tag as TB_ParameterView.TB_ToolButtonRow).Icon = "";
             }
             catch (Exception err)
@@ -269,8 +283,8 @@ namespace Vendor.DriveServiceTool.AdminTools
                         parentDesc = (node.Tag as TB_ParameterView.TB_GroupRow).Name;
                     }
 
-                    textBox_GroupText.Text = String.Format("{0}:\n{1}", parentDesc,
-                        (node.Tag as TB_ParameterView.TB_GroupRow).Introduction);                                         
+                    textBox_GroupText.Text = String.Format("{0}:{2}{1}", parentDesc,
+                        (node.Tag as TB_ParameterView.TB_GroupRow).Introduction, Environment.NewLine);                                         
                     ToolTipText_textBox.Text = (node.Tag as TB_ParameterView.TB_GroupRow).Introduction;
                     this.ButtonText_textBox.Text = (node.Tag as TB_ParameterView.TB_GroupRow).Name;
 
@@ -284,10 +298,12 @@ namespace Vendor.DriveServiceTool.AdminTools
             try
             {
                 // Offers only the images of the designer's image list.
-                IconSelector iconSelector = new IconSelector(imageList1);
-                if (iconSelector.ShowDialog(this) == DialogResult.Cancel)
-                    return;
-                this.ButtonIcon_label.Image = iconSelector.SelectedImage;
+                using (IconSelector iconSelector = new IconSelector(imageList1))
+                {
+                    if (iconSelector.ShowDialog(this) == DialogResult.Cancel)
+                        return;
+                    this.ButtonIcon_label.Image = iconSelector.SelectedImage;
+                }
                 (ToolButton.Tag as TB_ParameterView.TB_ToolButtonRow).Icon = "";
             }
             catch (Exception err)
