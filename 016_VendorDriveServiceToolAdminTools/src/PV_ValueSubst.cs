@@ -71,10 +71,7 @@ namespace Vendor.DriveServiceTool.AdminTools
             // Cleared before the selection changes so the grid contents are not written back into
             // the previously shown list.
             lastSelectedViewRow = null;
-            foreach (int i in Keys_List.SelectedIndices)
-            {
-                Keys_List.SetSelected(i, false);
-            }
+            Keys_List.ClearSelected();
             object keyObj = null;
             foreach (object o in Keys_List.Items)
             {
@@ -107,7 +104,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                             GeneralRessources.Text.Caption_Error, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Error) != DialogResult.Yes)
                             return;
                     }
-                    OvertakeSelectedList();
+                    OvertakeSelectedList(lastSelectedViewRow);
                 }
             }
             catch (Exception ex)
@@ -163,10 +160,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 
         private void UnselectTextLists()
         {
-            foreach (int i in Keys_List.SelectedIndices)
-            {
-                Keys_List.SetSelected(i, false);
-            }
+            Keys_List.ClearSelected();
         }
 
         private void SelectAllTextLists()
@@ -345,11 +339,6 @@ namespace Vendor.DriveServiceTool.AdminTools
             return false;
         }
 
-        private void OvertakeSelectedList()
-        {
-            OvertakeSelectedList(SelectedViewRow);
-        }
-
         /// <summary>
         /// Validates the grid contents, not the rows stored under EntryRow, which only supplies the
         /// key for the error message. Only rows with both a value and a text count. An unparsable
@@ -422,7 +411,8 @@ namespace Vendor.DriveServiceTool.AdminTools
                 {
                     Row row = c1FlexGrid1.Rows[i];
 
-                    if (row[0] != null && row[1] != null)
+                    int value;
+                    if (row[0] != null && row[1] != null && int.TryParse(row[0].ToString(), out value))
                     {
                         string introduction = "";
                         if (row[2] != null)
@@ -434,7 +424,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                         {
                             groupGuid = row[3].ToString();
                         }
-                        view.TB_ValueSubstitutionText.AddTB_ValueSubstitutionTextRow(changeRow, row[1].ToString().Trim(), int.Parse(row[0].ToString()), introduction, groupGuid);
+                        view.TB_ValueSubstitutionText.AddTB_ValueSubstitutionTextRow(changeRow, row[1].ToString().Trim(), value, introduction, groupGuid);
                     }
                 }
                 // Runs after the texts are rebuilt, so the range reflects the grid contents just
@@ -514,21 +504,24 @@ namespace Vendor.DriveServiceTool.AdminTools
                 // a Guid string. Cancel keeps the cell, and choosing the empty Guid blanks it.
                 if (e.Col == 3)
                 {
-                    Form_ParaGroupList form = new Form_ParaGroupList(view, _parentViewFolder);
-                    if (c1FlexGrid1[e.Row, e.Col] != null && c1FlexGrid1[e.Row, e.Col].ToString() != "")
+                    e.Cancel = true;
+                    using (Form_ParaGroupList form = new Form_ParaGroupList(view, _parentViewFolder))
                     {
-                        // A non-blank cell must hold a valid Guid string, otherwise the
-                        // constructor throws and the error is shown.
-                        form.SelectedGroupGuid = new Guid(c1FlexGrid1[e.Row, e.Col].ToString());
-                    }
-                    if (form.ShowDialog(this.FindForm()) == DialogResult.Cancel) return;
-                    if (form.SelectedGroupGuid != Guid.Empty)
-                    {
-                        c1FlexGrid1[e.Row, e.Col] = form.SelectedGroupGuid.ToString();
-                    }
-                    else
-                    {
-                        c1FlexGrid1[e.Row, e.Col] = "";
+                        if (c1FlexGrid1[e.Row, e.Col] != null && c1FlexGrid1[e.Row, e.Col].ToString() != "")
+                        {
+                            // A non-blank cell must hold a valid Guid string, otherwise the
+                            // constructor throws and the error is shown.
+                            form.SelectedGroupGuid = new Guid(c1FlexGrid1[e.Row, e.Col].ToString());
+                        }
+                        if (form.ShowDialog(this.FindForm()) == DialogResult.Cancel) { Cursor = Cursors.Default; return; }
+                        if (form.SelectedGroupGuid != Guid.Empty)
+                        {
+                            c1FlexGrid1[e.Row, e.Col] = form.SelectedGroupGuid.ToString();
+                        }
+                        else
+                        {
+                            c1FlexGrid1[e.Row, e.Col] = "";
+                        }
                     }
                 }
             }
@@ -551,19 +544,21 @@ namespace Vendor.DriveServiceTool.AdminTools
             {
                 int myRow = c1FlexGrid1.RowSel;
                 int myCol = 3;
-                Form_ParaGroupList form = new Form_ParaGroupList(view, _parentViewFolder);
-                if (c1FlexGrid1[myRow, myCol] != null && c1FlexGrid1[myRow, myCol].ToString() != "")
+                using (Form_ParaGroupList form = new Form_ParaGroupList(view, _parentViewFolder))
                 {
-                    form.SelectedGroupGuid = new Guid(c1FlexGrid1[myRow, myCol].ToString());
-                }
-                if (form.ShowDialog(this.FindForm()) == DialogResult.Cancel) return;
-                if (form.SelectedGroupGuid != Guid.Empty)
-                {
-                    c1FlexGrid1[myRow, myCol] = form.SelectedGroupGuid.ToString();
-                }
-                else
-                {
-                    c1FlexGrid1[myRow, myCol] = "";
+                    if (c1FlexGrid1[myRow, myCol] != null && c1FlexGrid1[myRow, myCol].ToString() != "")
+                    {
+                        form.SelectedGroupGuid = new Guid(c1FlexGrid1[myRow, myCol].ToString());
+                    }
+                    if (form.ShowDialog(this.FindForm()) == DialogResult.Cancel) { Cursor = Cursors.Default; return; }
+                    if (form.SelectedGroupGuid != Guid.Empty)
+                    {
+                        c1FlexGrid1[myRow, myCol] = form.SelectedGroupGuid.ToString();
+                    }
+                    else
+                    {
+                        c1FlexGrid1[myRow, myCol] = "";
+                    }
                 }
             }
             catch (Exception ex)
@@ -661,7 +656,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                 if (Editor != null)
                 {
                     // The shown list is saved before the editor jumps to the chosen sub-parameter.
-                    OvertakeSelectedList();
+                    OvertakeSelectedList(lastSelectedViewRow);
                     Editor.SelectTreeNodeOf(form.SelectedRow);
                 }
 
@@ -736,6 +731,7 @@ namespace Vendor.DriveServiceTool.AdminTools
             {
                 TB_ParameterView.TB_ValueSubstitutionTextEntryRow row = SelectedViewRow;
                 if (row.Key != name_toolStripTextBox.Text &&
+                    name_toolStripTextBox.Text.Length > 0 && !IsTextList(name_toolStripTextBox.Text) &&
                     MessageBox.Show( this.FindForm() , string.Format(Resource1.WantToChangeTextEntryName, row.Key, name_toolStripTextBox.Text),
                         GeneralRessources.Text.Caption_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
