@@ -64,6 +64,10 @@ namespace Vendor.DriveServiceTool.AdminTools
             {
                 System.Drawing.Point pt = ((TreeView)sender).PointToClient(new System.Drawing.Point(e.X, e.Y));
                 TreeNode DestinationNode = ((TreeView)sender).GetNodeAt(pt);
+                if (DestinationNode == null)
+                {
+                    return;
+                }
 
                 if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode", false))
                 {
