@@ -244,10 +244,10 @@ namespace Vendor.DriveServiceTool.AdminTools
                     if (parent.ImageKey != Key_Parameter) // parameter
                         return;
                     TB_ParameterView.TB_SubParameterRow subPara = selectedNode.Tag as TB_ParameterView.TB_SubParameterRow;
-                    // This adds n-1 copies of the selected sub-parameter, not n minus the current
-                    // count. For example, with 2 existing siblings and n = 4, three rows are added
-                    // and the parent ends up with 5 children.
-                    for (int i = 1; i < n; i++)
+                    // This adds n minus the current count copies of the selected sub-parameter.
+                    // For example, with 2 existing siblings and n = 4, two rows are added
+                    // and the parent ends up with 4 children.
+                    for (int i = parent.Nodes.Count; i < n; i++)
                     {
                         TB_ParameterView.TB_ParameterRow para = parent.Tag as TB_ParameterView.TB_ParameterRow;
                         TB_ParameterView.TB_SubParameterRow newSubPara = this.view.TB_SubParameter.NewTB_SubParameterRow();
@@ -484,10 +484,10 @@ namespace Vendor.DriveServiceTool.AdminTools
                                 }
                                 if (bitText == null)
                                 {
-                                    // The new key is built only from the parameter name. Several
-                                    // numerical sub-parameters of the same parameter that have no
-                                    // key therefore each add their own entry with the same key.
-                                    sub.BitTextKey = para.Name + "_BitText";
+                                    // The new key is built from the parameter name, followed by
+                                    // the sub-parameter index for every sub-parameter after the
+                                    // first, so each entry gets its own key.
+                                    sub.BitTextKey = subParaId == 0 ? para.Name + "_BitText" : para.Name + "_BitText" + subParaId;
                                     bitText = this.view.TB_BitTextEntry.AddTB_BitTextEntryRow(this.view.TB_Device[0], sub.BitTextKey);
                                 }
                                 // Einträge für die einzelnen Bit-Positionen übernehmen, nur für numerische Parameter
@@ -545,9 +545,8 @@ namespace Vendor.DriveServiceTool.AdminTools
                                 // falls der aktuelle Parameter (sub) bereits eine categorie mit mehreren Parametern teilen, dann den ersten abgespeicherten Key für ValueSubstituion nehmen
                                 if (sub.ValueSubstitutionKey is System.String && sub.ValueSubstitutionKey != "")
                                 {
-                                    // If the stored key matches no entry, otherValueSubst is an
-                                    // empty list, not null. In that case the shared-category
-                                    // branch runs and changes nothing.
+                                    // If the stored key matches no entry, otherValueSubst is set
+                                    // back to null, so the entries are loaded from the file.
                                     otherValueSubst = new List<string>();
                                     foreach (TB_ParameterView.TB_ValueSubstitutionTextEntryRow entryRow in this.view.TB_Device[0].GetTB_ValueSubstitutionTextEntryRows())
                                     {
@@ -561,6 +560,8 @@ namespace Vendor.DriveServiceTool.AdminTools
                                             break;
                                         }
                                     }
+                                    if (valSubstTextEntry == null)
+                                        otherValueSubst = null;
                                 }
 
                                 // ValueSubstitutionKey zum in PIT vorhandenen Key suchen
