@@ -312,10 +312,10 @@ namespace Vendor.DriveServiceTool.AdminTools
 
                 if (str2Guid(g2.Guid).Equals(pg))
                 {
-                    // The parent's name is prepended here, and the recursive call then handles the
-                    // parent as grp; when the parent in turn has no parent, its name goes in front
-                    // of path again.
-                    path = g2.Name + pathSeparator + path;
+                    // The group's own name is prepended here, and the recursive call then handles
+                    // the parent as grp; when the parent in turn has no parent, its name goes in
+                    // front of path.
+                    path = path.Equals("") ? grp.Name : grp.Name + pathSeparator + path;
                     return GetGroupPath(view, g2, path);
                 }
             }
@@ -691,10 +691,11 @@ namespace Vendor.DriveServiceTool.AdminTools
                                         if (rs != DialogResult.No)
                                         {
                                             BService.Instance.MessageCollection.AddInformation(string.Format("Range [{0};{1}] of parameter {2}[{3}] is enlarged to [{4};{5}]. Parameters value substitution text war fill up with standard name base on value like \"VALUE_23\".", nativePara[n].Min, nativePara[n].Max, nativePara, nativePara[n], subrow.Min, subrow.Max), "Assistant for view harmonization", nativePara);
-                                            // Only new substitution texts are added in this
-                                            // branch; subrow.Min and subrow.Max stay as they are,
-                                            // unlike the branch without substitution text.
+                                            // New substitution texts are added in this branch and
+                                            // the view range is set to the full native range.
                                             valSubstRegistry.AddText(nativePara[n], subrow.ValueSubstitutionKey);
+                                            subrow.Min = nativePara[n].Min;
+                                            subrow.Max = nativePara[n].Max;
                                             bChanged = true;
                                         }
                                     }
