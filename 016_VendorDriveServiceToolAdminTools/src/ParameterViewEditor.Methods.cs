@@ -149,6 +149,8 @@ namespace Vendor.DriveServiceTool.AdminTools
                                 if (axis.Id != 0)
                                 {
                                     seachPara = ((IParaDevice)devicePattern)[0].Parameter(axis.GetBasicParaID(seachPara.Id));
+                                    if (seachPara == null)
+                                        continue;
                                 }
                             }
                         }
@@ -214,6 +216,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                         returnparam = true;
                     }
                 }
+                frm.Dispose();
             }
 
             return returnparam;
@@ -327,7 +330,8 @@ namespace Vendor.DriveServiceTool.AdminTools
                 bool returnParam = false;
                 if (changedPara.Count > 0)
                 {
-                    SelectParameter frm = new SelectParameter();
+                    using (SelectParameter frm = new SelectParameter())
+                    {
                     List<IPara> tmp = new List<IPara>();
                     foreach (TB_ParameterView.TB_ParameterRow row in changedPara)
                     {
@@ -348,7 +352,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                             // the first.
                             foreach (TB_ParameterView.TB_ParameterRow pRow in changedPara)
                             {
-                                if (pRow.Id == para.Id)
+                                if (pRow.RowState != System.Data.DataRowState.Detached && pRow.Id == para.Id)
                                 {
                                     // canAdd is true when every device sub-parameter name appears
                                     // somewhere among the view entries, whatever its position. If
@@ -532,6 +536,7 @@ namespace Vendor.DriveServiceTool.AdminTools
                             }
                         }
                     }
+                    }
 
                     // Returns true whenever some row had a mismatched count, whatever the user
                     // chose in the dialogs, except for the Cancel that returns false above.
@@ -625,7 +630,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 
             if (fileInfoAlias.Exists)
             {
-                XmlReader reader = System.Xml.XmlReader.Create(fileInfoAlias.FullName);
+                using (XmlReader reader = System.Xml.XmlReader.Create(fileInfoAlias.FullName))
 
                 while (reader.Read())
                 {
