@@ -362,7 +362,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 							catch
 							{
 							}
-							ParameterViewEditor.nodeComparer.SetNodePos(treeNode, num);
+							ParameterViewEditor.nodeComparer.SetNodePos(treeNode, num + 1);
 						}
 					}
 					node.Nodes.Clear();
@@ -454,7 +454,9 @@ namespace Vendor.DriveServiceTool.AdminTools
 			if (splitContainer1.Panel2.Controls.Count != 0)
 			{
 				(splitContainer1.Panel2.Controls[0] as IParaViewObject).TakeData();
-				splitContainer1.Panel2.Controls.Clear();
+				// With the node already selected no AfterSelect rebuilds the pane, so it stays.
+				if (treeView1.SelectedNode != SubstNode)
+					splitContainer1.Panel2.Controls.Clear();
 			}
 			treeView1.SelectedNode = SubstNode;
 			if (splitContainer1.Panel2.Controls != null && splitContainer1.Panel2.Controls[0] is PV_ValueSubst)
@@ -476,7 +478,9 @@ namespace Vendor.DriveServiceTool.AdminTools
 			if (splitContainer1.Panel2.Controls.Count != 0)
 			{
 				(splitContainer1.Panel2.Controls[0] as IParaViewObject).TakeData();
-				splitContainer1.Panel2.Controls.Clear();
+				// With the node already selected no AfterSelect rebuilds the pane, so it stays.
+				if (treeView1.SelectedNode != BitTextNode)
+					splitContainer1.Panel2.Controls.Clear();
 			}
 			treeView1.SelectedNode = BitTextNode;
 			if (splitContainer1.Panel2.Controls != null && splitContainer1.Panel2.Controls[0] is PV_BitText)
@@ -505,7 +509,12 @@ namespace Vendor.DriveServiceTool.AdminTools
 				{
 					BService.Instance.MessageCollection.AddWarning(exc);
 				}
+				Control control = splitContainer1.Panel2.Controls[0];
 				splitContainer1.Panel2.Controls.Clear();
+				if (control != general)
+				{
+					control.Dispose();
+				}
 			}
 			if (node.Tag is DS.TB_HeaderRow)
 			{
@@ -838,7 +847,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 		/// </summary>
 		private void SaveGroups(TreeNode node)
 		{
-			if (node.ImageKey == Key_Group)
+			if (node.ImageKey == Key_Group && node.Tag is DS.TB_GroupRow)
 			{
 				(node.Tag as DS.TB_GroupRow).ParentGroup = GetGroupPath(node);
 				(node.Tag as DS.TB_GroupRow).Name = node.Text;
