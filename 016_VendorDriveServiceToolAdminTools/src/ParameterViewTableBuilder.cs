@@ -109,6 +109,7 @@ namespace Vendor.DriveServiceTool.AdminTools
     {
       try
       {
+        ((MyDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate).EndInvoke(ar);
         List<ParameterViewTableElement> list = new List<ParameterViewTableElement>();
         foreach (ParameterViewTableElement t in viewTableList)
         {
@@ -267,8 +268,9 @@ namespace Vendor.DriveServiceTool.AdminTools
           }
 
           // Every element whose full path contains the trimmed base path takes search as a
-          // derivative; ParentView keeps the last match. Views with an empty base never attach.
-          if (search.BaseViewPath != "" && element.Path.Contains(tpath))
+          // derivative; ParentView keeps the last match. Views with an empty base never attach,
+          // and no view attaches to itself.
+          if (search.BaseViewPath != "" && element != search && element.Path.Contains(tpath))
           {
             element.Derivative.Add(search);
             search.ParentView = element;
