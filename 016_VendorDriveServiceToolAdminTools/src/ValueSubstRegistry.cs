@@ -195,8 +195,8 @@ namespace Vendor.DriveServiceTool.AdminTools
             TB_ParameterView.TB_ValueSubstitutionTextEntryRow entryRow = view.TB_ValueSubstitutionTextEntry.AddTB_ValueSubstitutionTextEntryRow(deviceRow, textIdSource + "_TEXT");
             for (int i = 0; i < substTexts.Length; i++)
             {
-                // new Guid() is the all-zero Guid, so every new text gets the same group link.
-                view.TB_ValueSubstitutionText.AddTB_ValueSubstitutionTextRow(entryRow, substTexts[i], val, substIntros[i], new System.Guid().ToString());
+                // Each text gets the group link the parameter holds for it, else the empty Guid.
+                view.TB_ValueSubstitutionText.AddTB_ValueSubstitutionTextRow(entryRow, substTexts[i], val, substIntros[i], (substGroupGuids != null && i < substGroupGuids.Length ? substGroupGuids[i] : System.Guid.Empty).ToString());
                 val++;
             }
 
@@ -266,6 +266,10 @@ namespace Vendor.DriveServiceTool.AdminTools
 
             long min = Sub.IMin;
             long max = GetMinimumValue(key) - 1;
+            if (max == long.MaxValue - 1)
+            {
+                return AddText(Sub, key, min, Sub.IMax);
+            }
             bool ok = AddText(Sub, key, min, max);
 
             min = GetMaximumValue(key) + 1;
