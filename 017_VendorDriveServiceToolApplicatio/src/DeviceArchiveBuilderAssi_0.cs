@@ -410,14 +410,14 @@ namespace Vendor.DriveServiceTool.Applications
                                 {
                                     // Hex files are copied unchanged into
                                     // root\<VolumeName_SoftwareUpdate of this class>. This is not
-                                    // the firmware selector's folder. CopyTo without overwrite
-                                    // throws if a file with that name is already there.
+                                    // the firmware selector's folder. CopyTo overwrites a file
+                                    // with that name that is already there.
                                     FileInfo src = new FileInfo(firmwareFrag.FilePath);
                                     DirectoryInfo alvero = new DirectoryInfo(Path.Combine(root.FullName, VolumeName_SoftwareUpdate));
                                     if (!alvero.Exists) alvero.Create();
                                     if (src.Exists)
                                     {
-                                        src.CopyTo(Path.Combine(alvero.FullName, Path.GetFileName(firmwareFrag.FilePath)));
+                                        src.CopyTo(Path.Combine(alvero.FullName, Path.GetFileName(firmwareFrag.FilePath)), true);
                                     }
                                 }
                             }
@@ -469,10 +469,9 @@ namespace Vendor.DriveServiceTool.Applications
                             if (!setFrag.Directory.Exists)
                                 setFrag.Directory.Create();
                             string destFileName = Path.Combine(setFrag.Directory.FullName, Path.GetFileName(setFrag.FilePath));
-                            // Unlike the application folder copy, this does not overwrite.
-                            // FileInfo.CopyTo throws if the destination name already exists in the
-                            // settings folder.
-                            frag.CopyTo(destFileName);
+                            // Like the application folder copy, this overwrites a file of the
+                            // same name already in the settings folder, e.g. from an earlier try.
+                            frag.CopyTo(destFileName, true);
                             if ((File.GetAttributes(destFileName) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
                                 File.SetAttributes(destFileName, File.GetAttributes(destFileName) & ~(FileAttributes.ReadOnly));
                         }
