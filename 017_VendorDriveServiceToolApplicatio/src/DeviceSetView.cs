@@ -85,7 +85,7 @@ namespace Vendor.DriveServiceTool.Applications
 			{
 				if (file != null && file.Exists)
 				{
-					Vendor.DriveServiceTool.DataSet.DeviceAdjustment.GetContentFileTypeOf(file);
+					this.ContentType = Vendor.DriveServiceTool.DataSet.DeviceAdjustment.GetContentFileTypeOf(file);
 				}
 			}
 
@@ -242,7 +242,8 @@ namespace Vendor.DriveServiceTool.Applications
 
 		private void showSettingDescriptionToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			new SettingDescription(this.set).ShowDialog(this.FindForm());
+			using (SettingDescription dlg = new SettingDescription(this.set))
+				dlg.ShowDialog(this.FindForm());
 		}
 
         private void copySettingToToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
@@ -283,12 +284,16 @@ namespace Vendor.DriveServiceTool.Applications
 
 		private void AxisToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			this.GetNewSettingTable();
+
 			// A copy from an existing file takes priority. Otherwise the in-memory set is handed
 			// over together with its content type.
 			if (this.File != null && this.File.Exists)
-				new CopyAxisDataFromFile(this.File, (sender as ToolStripItem).Tag as IParaAxis).ShowDialog(this.FindForm());
+				using (CopyAxisDataFromFile dlg = new CopyAxisDataFromFile(this.File, (sender as ToolStripItem).Tag as IParaAxis))
+					dlg.ShowDialog(this.FindForm());
 			else
-			new CopyAxisDataFromFile(this.set, (sender as ToolStripItem).Tag as IParaAxis, this.ContentType, this.File).ShowDialog(this.FindForm());
+				using (CopyAxisDataFromFile dlg = new CopyAxisDataFromFile(this.set, (sender as ToolStripItem).Tag as IParaAxis, this.ContentType, this.File))
+					dlg.ShowDialog(this.FindForm());
 		}
 
 		private void DeviceToolStripMenuItem_Click(object sender, EventArgs e)
@@ -296,7 +301,8 @@ namespace Vendor.DriveServiceTool.Applications
             // Grid edits are copied into the set before the copy dialog receives it.
             this.GetNewSettingTable();
 
-			new CopyFromFile(this.set, (sender as ToolStripItem).Tag as IParaDevice).ShowDialog(this.FindForm());
+			using (CopyFromFile dlg = new CopyFromFile(this.set, (sender as ToolStripItem).Tag as IParaDevice))
+				dlg.ShowDialog(this.FindForm());
         }
 
         private void GetNewSettingTable()
@@ -312,11 +318,12 @@ namespace Vendor.DriveServiceTool.Applications
                         for (int i = 0; i < rows.Count; i++)
                         {
                             Row row = this.c1FlexGrid1.Rows[i];
-                            // A grid row matches a subparameter only when Id, SubId and Name are
-                            // all equal. Id.Equals compares the uint with the boxed cell value, so
-                            // header rows without a SubId never match.
+                            // A grid row matches a subparameter only when Id, SubId and the shown
+                            // name (the subparameter's, else the parameter's) are all equal.
+                            // Id.Equals compares the uint with the boxed cell value, so header rows
+                            // without a SubId never match.
                             if (paraRow.Id.Equals(row[ColName_Id]))
-                                if (subRow.Id.Equals(row[ColName_SubId]) && subRow.Name.Equals(row[ColName_Name]))
+                                if (subRow.Id.Equals(row[ColName_SubId]) && (subRow.Name.Length > 0 ? subRow.Name : paraRow.Name).Equals(row[ColName_Name]))
                                     if (!passwords.Contains(new SubParaId(paraRow.Id, subRow.Id)))      //Wenn der Code mit der übereinstimmt soll es nicht ersetz werden
                                         if (!subRow.Value.Equals(row[ColName_Value]))
                                             subRow.Value = (string)row[ColName_Value];
