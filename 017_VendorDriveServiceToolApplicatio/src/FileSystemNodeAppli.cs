@@ -539,8 +539,7 @@ namespace Vendor.DriveServiceTool.Applications
 
 			try
 			{
-				// This method resets the lock to false in finally, not to the saved value in
-				// lockable.
+				// This method restores the saved value in lockable in finally.
 				DisableAndLock = true;
 
 				if (node is IFS_Node)
@@ -567,7 +566,7 @@ namespace Vendor.DriveServiceTool.Applications
 			}
 			finally
 			{
-				DisableAndLock = false;
+				DisableAndLock = lockable;
 			}
 		}
 
@@ -1050,20 +1049,13 @@ namespace Vendor.DriveServiceTool.Applications
 
 					foreach (string name in openFileDialog1.FileNames)
 					{
-						try 
+						if (folder is AFS_Folder) 
 						{
-							if (folder is AFS_Folder) 
-							{
-								(folder as AFS_Folder).FsFileLoadFrom(name, Progress);
-							}
-							else 
-							{
-								folder.FsFileLoadFrom(name);
-							}
+							(folder as AFS_Folder).FsFileLoadFrom(name, Progress);
 						}
-						finally
+						else 
 						{
-							folder.AskForOverwrite -= handler;
+							folder.FsFileLoadFrom(name);
 						}
 
 						// The folder is refreshed after every file so that the next overwrite
@@ -1074,6 +1066,7 @@ namespace Vendor.DriveServiceTool.Applications
 				}
 				finally 
 				{
+					folder.AskForOverwrite -= handler;
 					if (halted) 
 					{
 						BService.Instance.ProposeStartTimer(guid);
@@ -2189,6 +2182,10 @@ namespace Vendor.DriveServiceTool.Applications
 				{
 					Progress_toolStripProgressBar1.Style = ProgressBarStyle.Marquee;
 				}
+				else
+				{
+					Progress_toolStripProgressBar1.Style = ProgressBarStyle.Continuous;
+				}
 				Progress_toolStripStatusLabel1.Text = text;
 				BService.Instance.DoDefault();
 			}
@@ -2390,11 +2387,22 @@ namespace Vendor.DriveServiceTool.Applications
 
                 Process process = new Process();
                 process.StartInfo = info;
-                process.Start();
+                bool started = process.Start();
 
-                // Blocks the UI thread until the editor process exits. Only then is the edited
-                // local copy uploaded back into the file's folder.
-                process.WaitForExit();
+                // Blocks the UI thread until the editor process exits, or, when an already running
+                // instance took the file, until the user confirms the end of editing. Only then is
+                // the edited local copy uploaded back into the file's folder.
+                if (started)
+                {
+                    process.WaitForExit();
+                }
+                else
+                {
+                    MessageBox.Show(FindForm(),
+                        string.Format("Press OK when editing of \"{0}\" is finished.", file.FsName),
+                        Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Note,
+                        MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
 
                 IFS_Folder folder = file.Parent as IFS_Folder;
 
