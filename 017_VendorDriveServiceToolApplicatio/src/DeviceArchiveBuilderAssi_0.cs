@@ -493,8 +493,14 @@ namespace Vendor.DriveServiceTool.Applications
             // Everything below root is zipped recursively. DialogResult becomes OK only after the
             // zip is closed, so any error leaves the dialog open with the exception shown.
             ZentemexZipFile zip =  new ZentemexZipFile(archiveFileName );
-            zip.AddFolder(root.FullName, "*.*", true);
-            zip.Close();
+            try
+            {
+                zip.AddFolder(root.FullName, "*.*", true);
+            }
+            finally
+            {
+                zip.Close();
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
             }

@@ -458,8 +458,14 @@ namespace Vendor.DriveServiceTool.Applications
                     // The whole root is zipped, including the copied software-update folder. The
                     // zip is closed before Close() runs FormClosed, which may delete root.
                     ZentemexZipFile kz = new ZentemexZipFile(archiveFileName);
-                    kz.AddFolder(root.FullName, "*.*", true);
-                    kz.Close();
+                    try
+                    {
+                        kz.AddFolder(root.FullName, "*.*", true);
+                    }
+                    finally
+                    {
+                        kz.Close();
+                    }
 
                     DialogResult = DialogResult.OK;
                     Close();

@@ -279,8 +279,14 @@ namespace Vendor.DriveServiceTool.Applications
                         CreateIntro(this, root);
 
                         ZentemexZipFile zip = new ZentemexZipFile(archiveFileName);
-                        zip.AddFolder(root.FullName, "*.*", true);
-                        zip.Close();
+                        try
+                        {
+                            zip.AddFolder(root.FullName, "*.*", true);
+                        }
+                        finally
+                        {
+                            zip.Close();
+                        }
                     }
 
                     // The working folder is removed after zipping, and also after a cancelled
