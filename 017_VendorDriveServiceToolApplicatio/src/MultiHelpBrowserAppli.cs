@@ -266,6 +266,8 @@ namespace Vendor.DriveServiceTool.Applications
                 // Without a culture list every help book of the device is listed; with one, the
                 // books are filtered by those cultures. Books are only added, so books from an
                 // earlier device stay in the navigator.
+                if (device == null)
+                    return;
                 if (CultureStack == null)
                 {
                     foreach (IHelpBook hb in BService.Instance.Directories.DeviceHelpBooks(device.DeviceIdentification))
