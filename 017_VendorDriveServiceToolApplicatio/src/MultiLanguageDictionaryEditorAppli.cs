@@ -850,6 +850,7 @@ namespace Vendor.DriveServiceTool.Applications
 				#region Scope
 				IDigitalScope scope = ((IDmObject)dev0).SearchFirst(typeof(IDigitalScope)) as IDigitalScope;
 				// Scope signal texts are matched by signal name in both files.
+				if (null != scope)
 				foreach (ISignal sgnl in scope.Signals.Array)
 				{
 					string scopeKey = "";
