@@ -422,10 +422,11 @@ namespace Vendor.DriveServiceTool.Applications
             }
             else {
                 FileStream fs = new FileStream(OptionFileName, System.IO.FileMode.Open);
-                // The deserialized object replaces Option as a whole, so no default set above
-                // survives.
-                Option = (Options)Ser.Deserialize(fs);
-                fs.Close();
+                try {
+                    // The deserialized object replaces Option as a whole, so no default set above
+                    // survives.
+                    Option = (Options)Ser.Deserialize(fs);
+                } finally { fs.Close(); }
             }
         }
         /// <summary>
@@ -528,7 +529,7 @@ namespace Vendor.DriveServiceTool.Applications
                     foreach (Vendor.DriveServiceTool.Interfaces.IDmObject child in obj.Childs) {
                         if (child is Vendor.DriveServiceTool.Interfaces.IPara)
                             AddBrowserPara(child as Vendor.DriveServiceTool.Interfaces.IPara);
-                        else if (child is Vendor.DriveServiceTool.Interfaces.IParaGroup && obj.AccessLevel <= this.AccessLevel)
+                        else if (child is Vendor.DriveServiceTool.Interfaces.IParaGroup && child.AccessLevel <= this.AccessLevel)
                             this.browserParaGrid.Add(child as Vendor.DriveServiceTool.Interfaces.IParaGroup);
                     }
                 }
@@ -593,6 +594,9 @@ namespace Vendor.DriveServiceTool.Applications
             // confirmed choice.
             OptionFileName = SaveOptionsDialog.FileName;
             WriteOptions();
+            using (FileStream fs = new FileStream(OptionFileName, System.IO.FileMode.Create)) {
+                Ser.Serialize(fs, Option);
+            }
         }
 
         private void M_Options_Load_Click(object sender, System.EventArgs e) {
