@@ -165,6 +165,10 @@ namespace Vendor.DriveServiceTool.Applications
                                                         {
                                                             // Cancelling the component selector stops the whole
                                                             // run: nothing further is built, saved or zipped.
+                                                            if (deleteRoot)
+                                                            {
+                                                                root.Delete(true);
+                                                            }
                                                             return;
                                                         }
 
@@ -228,7 +232,13 @@ namespace Vendor.DriveServiceTool.Applications
                                                 Cursor = Cursors.Default;
                                             }
                                             if (dlg.ShowDialog(FindForm()) != DialogResult.OK)
+                                            {
+                                                if (deleteRoot)
+                                                {
+                                                    root.Delete(true);
+                                                }
                                                 return;
+                                            }
                                             // Remembered so the next device's dialog, and the
                                             // caller, start from the firmware package picked last.
                                             LastFirmwarePackage = dlg.LastFirmwarePackage;                       
