@@ -572,9 +572,8 @@ namespace Vendor.DriveServiceTool.Applications
         {
             get
             {
-                // Choosing Yes saves and then closes, even for a device tab where the Save As
-                // dialog may be cancelled. Choosing No clears the flag so the prompt is not shown
-                // again.
+                // Choosing Yes saves and closes only when the save left the tab clean. Choosing
+                // No clears the flag so the prompt is not shown again.
                 if (IsDirty)
                 {
                     switch (MessageBox.Show(ParentForm, "Program changed.\n\nDo you want to save before closing?",
@@ -584,7 +583,7 @@ namespace Vendor.DriveServiceTool.Applications
                     {
                         case DialogResult.Yes:
                             Save();
-                            return true;
+                            return !IsDirty;
                         case DialogResult.No:
                             _IsDirty = false;
                             return true;
@@ -869,10 +868,9 @@ namespace Vendor.DriveServiceTool.Applications
         {
             try
             {
-                saveProgramToDevice(PlcDevice);
-                // Only device tabs become clean after an upload. File tabs stay dirty until they
-                // are written to disk.
-                if (source == Source.Device) _IsDirty = false;
+                // Only device tabs become clean after a successful upload. File tabs stay dirty
+                // until they are written to disk.
+                if (saveProgramToDevice(PlcDevice) && source == Source.Device) _IsDirty = false;
             }
             catch (Exception ex)
             {
@@ -1291,10 +1289,10 @@ namespace Vendor.DriveServiceTool.Applications
                     if (value == debugModeEnabled)
                         return;
 
-                    // Every real switch re-binds the debug target to the device selected in the
-                    // combo box, so the device that is debugged is always the one that was
-                    // selected at switch time.
-                    debugTargetDevice = PlcDevice;
+                    // Switching on binds the debug target to the device selected in the combo
+                    // box, so the device that is debugged is always the one that was selected at
+                    // switch-on time. Switching off keeps the current target.
+                    if (value) debugTargetDevice = PlcDevice;
 
                     if (DebugTargetDevice != null)
                     {
