@@ -111,12 +111,13 @@ namespace Vendor.DriveServiceTool.Applications
         {
             try
             {
-                ColorDialog dlg = new ColorDialog();
-
-                // Cancelling the picker leaves the stored colour for this style as it was.
-                if (dlg.ShowDialog(this.FindForm()) == DialogResult.OK)
+                using (ColorDialog dlg = new ColorDialog())
                 {
-                    colors[(int)style] = dlg.Color;
+                    // Cancelling the picker leaves the stored colour for this style as it was.
+                    if (dlg.ShowDialog(this.FindForm()) == DialogResult.OK)
+                    {
+                        colors[(int)style] = dlg.Color;
+                    }
                 }
 
                 // Runs after either picker result, so the boxes match colors in both cases.
