@@ -135,7 +135,9 @@ namespace Vendor.DriveServiceTool.BaseTools
 			if (!fi.Exists)
 				return;
 
-			zip.CreateEntryFromFile(fi.FullName, fi.FullName.Split(new string[]{this.zipPath}, StringSplitOptions.RemoveEmptyEntries)[0].TrimStart(new char[]{'\\', '/'}));
+			// The entry name is the path below the archive's folder, else the file's name.
+			string dir = Path.GetDirectoryName(Path.GetFullPath(this.zipPath)).TrimEnd(new char[]{'\\', '/'}) + Path.DirectorySeparatorChar;
+			zip.CreateEntryFromFile(fi.FullName, fi.FullName.StartsWith(dir) ? fi.FullName.Substring(dir.Length) : fi.Name);
 		}
 
 		public void Add(string fileName, string entryName)

@@ -40,6 +40,27 @@ namespace Contracts.Tests
         }
 
         [Fact]
+        public void AFileAddedAloneIsNamedByItsPathBelowTheArchiveElseByItsName()
+        {
+            using (var dir = new TempDir())
+            using (var other = new TempDir())
+            {
+                Directory.CreateDirectory(Path.Combine(dir.Path, "sub"));
+                File.WriteAllText(Path.Combine(dir.Path, "sub", "b.txt"), "B");
+                File.WriteAllText(other.File("log.txt"), "L");
+
+                using (var zip = new ZentemexZipFile(dir.File("archive.zip"), true))
+                {
+                    zip.Add(Path.Combine(dir.Path, "sub", "b.txt"));
+                    zip.Add(other.File("log.txt"));
+                }
+
+                using (var zip = new ZentemexZipFile(dir.File("archive.zip")))
+                    Assert.Equal(new[] { "log.txt", "sub/b.txt" }, zip.Entries.Select(e => e.FullName.Replace('\\', '/')).OrderBy(n => n).ToArray());
+            }
+        }
+
+        [Fact]
         public void OpeningAMissingArchiveThrows()
         {
             var zip = new ZentemexZipFile();
