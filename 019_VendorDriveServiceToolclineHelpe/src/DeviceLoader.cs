@@ -554,34 +554,35 @@ namespace Vendor.DriveServiceTool.clineHelper
                 throw new Exception(string.Format("Basic booter file '{0}' does not exist!", this.BooterFile));
             }
 
-            StreamReader fileStream = bfi.OpenText();
-
             string line;
             int iBytesSend = 0;
-            while (!fileStream.EndOfStream && (line = fileStream.ReadLine()) != null)
+            using (StreamReader fileStream = bfi.OpenText())
             {
-                // Hex digits may be spread over lines and mixed with whitespace. Only the digits
-                // themselves count.
-                line = line.Trim(new char[] { '\r', '\n', '\t', ' ' });
-                int eoln;
-                while ((eoln = line.IndexOfAny(new char[] { '\r', '\n', '\t', ' ' })) >= 0)
+                while (!fileStream.EndOfStream && (line = fileStream.ReadLine()) != null)
                 {
-                    line = line.Remove(eoln, 1);
-                }
+                    // Hex digits may be spread over lines and mixed with whitespace. Only the digits
+                    // themselves count.
+                    line = line.Trim(new char[] { '\r', '\n', '\t', ' ' });
+                    int eoln;
+                    while ((eoln = line.IndexOfAny(new char[] { '\r', '\n', '\t', ' ' })) >= 0)
+                    {
+                        line = line.Remove(eoln, 1);
+                    }
 
-                // Each line must hold whole hex pairs. A non-hex pair makes UInt32.Parse throw a
-                // FormatException.
-                if (line.Length % 2 != 0)
-                {
-                    throw new Exception(string.Format("Invalid format of booter file '{0}'", this.BooterFile));
-                }
+                    // Each line must hold whole hex pairs. A non-hex pair makes UInt32.Parse throw a
+                    // FormatException.
+                    if (line.Length % 2 != 0)
+                    {
+                        throw new Exception(string.Format("Invalid format of booter file '{0}'", this.BooterFile));
+                    }
 
-                for (int i = 0; i < line.Length; i = i + 2)
-                {
-                    Port.Write(
-                        new byte[] { (byte)System.UInt32.Parse(line.Substring(i, 2), System.Globalization.NumberStyles.HexNumber) },
-                        0, 1);
-                    iBytesSend++;
+                    for (int i = 0; i < line.Length; i = i + 2)
+                    {
+                        Port.Write(
+                            new byte[] { (byte)System.UInt32.Parse(line.Substring(i, 2), System.Globalization.NumberStyles.HexNumber) },
+                            0, 1);
+                        iBytesSend++;
+                    }
                 }
             }
 
@@ -1105,7 +1106,7 @@ namespace Vendor.DriveServiceTool.clineHelper
             {
                 // The subscriber decides whether the mismatch is tolerated. Without one, the
                 // mismatch is accepted.
-                return OnUnmatchingFirmwareVariant(this.loaderInfo.HW_TypeID, FwTypId);
+                return OnUnmatchingFirmwareVariant(FwTypId, this.loaderInfo.HW_TypeID);
             }
             return true;
         }
@@ -1171,7 +1172,7 @@ namespace Vendor.DriveServiceTool.clineHelper
             }
 
             // Here the firmware id is passed first and the hardware id second.
-            // CheckFwTypeId_ExactMatch passes them the other way round.
+            // CheckFwTypeId_ExactMatch passes them in the same order.
             return OnUnmatchingFirmwareVariant(iFwTypId, this.loaderInfo.HW_TypeID);
         }
 
