@@ -165,6 +165,8 @@ namespace Vendor.DriveServiceTool.clineHelper
                 // Variant is optional and stays null when the key is absent.
                 if (profile.TrySetKey("Variant") == true)
                     Variant = profile.Value;
+                else
+                    Variant = null;
 
                 profile.Key = "Controller";
                 Controller = ParseHexOrDecNumber(profile.Value);
