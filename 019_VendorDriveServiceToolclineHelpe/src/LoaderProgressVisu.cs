@@ -88,7 +88,6 @@ namespace Vendor.DriveServiceTool.clineHelper
         /// </summary>
         private void updateTimer_Tick(object sender, EventArgs e)
         {
-            loaderTitle = _loaderTitle;
             try
             {
                 _progress = Progress;
@@ -120,6 +119,7 @@ namespace Vendor.DriveServiceTool.clineHelper
                 updateTimer.Stop();
                 updateTimer = null;
             }
+            close = false;
         }
 
         /// <summary>
