@@ -70,8 +70,12 @@ namespace Vendor.DriveServiceTool.clineHelper
         private void scan(string filename)
         {
             sections = new Hashtable();
+            section = null;
+            sectionslist = null;
+            keys = null;
+            values = null;
             file = filename;
-            TextReader reader = new StreamReader(filename, Encoding.UTF7);
+            TextReader reader = new StreamReader(filename, Encoding.UTF8);
             string line = "";
             int linecount = 0;
 
@@ -93,7 +97,7 @@ namespace Vendor.DriveServiceTool.clineHelper
                     {
                         // A read failure ends the scan quietly. Sections read up to that point are
                         // kept.
-                        return; //Not important enough for closing the file.
+                        return; //Not important enough to report.
                     }
 
                     try
@@ -166,6 +170,10 @@ namespace Vendor.DriveServiceTool.clineHelper
                 {
                     throw y;
                 }
+            }
+            finally
+            {
+                reader.Close();
             }
         }
 
