@@ -295,7 +295,7 @@ namespace Vendor.DriveServiceTool.clineHelper
 		{
 			// NoContext means nothing was selected yet. The id of the current Device and the given
 			// address are used to pick one now.
-			if (loaderCtx.Equals(LoaderFileContext.NoContext))
+			if (loaderCtx.Equals(LoaderFileContext.NoContext) && (Device != null))
 			{
 				SelectLoader(Device.Id, variant, address);
 			}
@@ -412,7 +412,7 @@ namespace Vendor.DriveServiceTool.clineHelper
 				else
 				{
 					// Synchron execution of bootstrap
-					loader.SendFirmware();
+					loaderResult = loader.SendFirmware();
 				}
 
 				IWin32Window owner = null;
@@ -541,7 +541,7 @@ namespace Vendor.DriveServiceTool.clineHelper
 			{
 				// The lookup keeps the placeholder only if it throws. An undefined value makes
 				// Enum.GetName return null instead.
-				currentTypeName = Enum.GetName(typeof(DeviceLoader.FirmwareTypeIdentfiction), expectedFwTypeId);
+				currentTypeName = Enum.GetName(typeof(DeviceLoader.FirmwareTypeIdentfiction), currentFwTypeId);
 			}
 			catch
 			{
