@@ -95,7 +95,7 @@ namespace Vendor.DriveServiceTool.clineHelper
       waitTimeMax = 2000;
       // Polls every 2000 ms. The error is raised after the check in which actCount passes 30,
       // which is 31 sleeps, reported as "> 62s".
-      while (device == null || !device.Online)
+      while (true)
       {
         actCount += 1;
         try
