@@ -866,8 +866,9 @@ namespace Vendor.DriveServiceTool.cline
                         errorIntroFileName = DetermineErrorFile();
                         if (errorIntroFileName != null)
                         {
-                            this.errorIntros = new ErrorEntry();
-                            this.errorIntros.ReadXml(errorIntroFileName);
+                            ErrorEntry loadedIntros = new ErrorEntry();
+                            loadedIntros.ReadXml(errorIntroFileName);
+                            this.errorIntros = loadedIntros;
                         }
                     }
                     catch (Exception e)
@@ -928,8 +929,9 @@ namespace Vendor.DriveServiceTool.cline
                         string errorIntroFile = DetermineErrorFile();
                         if (errorIntroFile != null)
                         {
-                            this.errorIntros = new ErrorEntry();
-                            this.errorIntros.ReadXml(errorIntroFile);
+                            ErrorEntry loadedIntros = new ErrorEntry();
+                            loadedIntros.ReadXml(errorIntroFile);
+                            this.errorIntros = loadedIntros;
                         }
                     }
                     catch (Exception e)
