@@ -114,10 +114,11 @@ namespace Vendor.DriveServiceTool.cline
                 foreach (string section in profile.Sections)
                 {
                     // Each "FieldN" section describes parameter N as an array with Size entries,
-                    // keys 0 to Size-1 holding the element values; a bad section stops reading all
-                    // remaining sections.
+                    // keys 0 to Size-1 holding the element values; a bad section is skipped.
                     if (section.StartsWith("Field"))
                     {
+                        try
+                        {
                         string[] toks = section.Split(new string[] { "Field" }, StringSplitOptions.RemoveEmptyEntries);
                         uint id = uint.Parse(toks[0], CultureInfo.InvariantCulture);
                         profile.Section = section;
@@ -130,6 +131,10 @@ namespace Vendor.DriveServiceTool.cline
                             txtsizes[i] = int.Parse(profile.Value);                            
                         }
                         complextextSizes.Add(id,txtsizes);
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
             }
@@ -410,18 +415,17 @@ namespace Vendor.DriveServiceTool.cline
 
                                                 // Value texts are indexed by the value itself; a
                                                 // missing entry produces a warning and a generic
-                                                // "Value_n" text. With maxval 255 the byte counter
-                                                // wraps to 0 and the loop never ends.
-                                                for (byte b = Convert.ToByte(minval, System.Globalization.CultureInfo.InvariantCulture); b <= Convert.ToByte(maxval); b++)
+                                                // "Value_n" text.
+                                                for (int b = Convert.ToByte(minval, System.Globalization.CultureInfo.InvariantCulture); b <= Convert.ToByte(maxval); b++)
                                                 {
                                                     try
                                                     {
-                                                        newCache.TB_ValueSubstText.AddTB_ValueSubstTextRow(sup, b, AlternateValues[para.Id][Convert.ToInt32(b)]);
+                                                        newCache.TB_ValueSubstText.AddTB_ValueSubstTextRow(sup, (byte)b, AlternateValues[para.Id][Convert.ToInt32(b)]);
                                                     }
                                                     catch (Exception ex)
                                                     {
                                                         BService.Instance.MessageCollection.AddWarning(new Exception(string.Format("Cannot access value subst. text of value {0} of parameter {1}[{2}] of dm3 *.00T file! Generating generic text...", b, para.Id, i), ex));
-                                                        newCache.TB_ValueSubstText.AddTB_ValueSubstTextRow(sup, b, string.Format("Value_{0}", b));
+                                                        newCache.TB_ValueSubstText.AddTB_ValueSubstTextRow(sup, (byte)b, string.Format("Value_{0}", b));
                                                     }
                                                 }
                                             }
