@@ -81,7 +81,7 @@ namespace Vendor.DriveServiceTool.cline
             {
                 // If Close throws, the references are dropped anyway, so IsClosed reports true
                 // afterwards.
-                this.Port       = null;
+                this.port       = null;
                 this.scanner    = null;
             }
         }
@@ -309,10 +309,9 @@ namespace Vendor.DriveServiceTool.cline
                         l = Port.Read(stmChr, i, l);
                         // Scan returning true ends reception; the reply is then available through
                         // scanner.
-                        if (scanner.Scan(stmChr, i, l))
-                            break;
-
                         i += l;
+                        if (scanner.Scan(stmChr, i - l, l))
+                            break;
                     }
                     else
                         Thread.Sleep(5);
@@ -512,10 +511,9 @@ namespace Vendor.DriveServiceTool.cline
                         // wait is skipped.
                         inProgress  = true;
                         l           = Port.Read(bytes, received, l);
-                        if (scanner.Scan(bytes, received, l))
-                            break;
-
                         received += l;
+                        if (scanner.Scan(bytes, received - l, l))
+                            break;
                     }
                     else
                     {
