@@ -68,7 +68,7 @@ namespace Vendor.DriveServiceTool.cline
 
 
             this.Unit = readFirstValueText((uint)107, tId);
-            if (this.Unit == "-") this.Unit = "";
+            if (this.Unit.Trim(' ') == "-") this.Unit = "";
 
             // Convert.ToByte on a char gives its character code, so these cases compare codes, not
             // hex digits. An unknown code logs a warning and falls back to NONE.
