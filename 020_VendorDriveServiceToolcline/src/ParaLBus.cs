@@ -30,7 +30,7 @@ namespace Vendor.DriveServiceTool.cline {
     };
 
     /// <summary>
-    /// Reported as the attempt count in the write failure message.
+    /// Number of write attempts, also reported in the write failure message.
     /// </summary>
     private const Int32 errorRepeatCount = 3;
     /// <summary>
@@ -289,7 +289,7 @@ namespace Vendor.DriveServiceTool.cline {
 
     public void WritePara(uint address, uint paraId,uint subId, object[] data, DataType type , bool broadCast ) {
       Boolean isWrite = false;
-      for (int cnt = 0; cnt < 1; cnt++)
+      for (int cnt = 0; cnt < errorRepeatCount; cnt++)
       {
         // Field access is used for non-string data with several elements or a non-zero subId, or
         // for any id listed in ParaFieldIds. A listed id with STRING type reaches the exception
