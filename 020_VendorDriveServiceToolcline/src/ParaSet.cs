@@ -113,6 +113,8 @@ namespace Vendor.DriveServiceTool.cline
                     if (level <= 2) Parameter("PROG")[0].DirectAsDouble = 1;          // reset factory
                     else Parameter("PROG")[0].DirectAsDouble = 815;                   // reset factory only active groups
                     double retValue = -1;
+                    // A read that still fails 20 seconds after the reset command is passed on.
+                    DateTime timeOut = DateTime.Now + new TimeSpan(0, 0, 20);
                     // wait
                     while (retValue < 0)
                     {
@@ -125,6 +127,8 @@ namespace Vendor.DriveServiceTool.cline
                         {
                             // Show exception as message
                             BService.Instance.MessageCollection.AddLog(ex);
+                            if (DateTime.Now > timeOut)
+                                throw;
                         }
                     }
                     // set values permanent
@@ -197,6 +201,9 @@ namespace Vendor.DriveServiceTool.cline
                         // A positive value in SLOAD is the number of the parameter the device
                         // rejected; it is reported as "P" plus that number.
                         if ( errorparanr > 0 ) throw new ParaException(ExceptionClassification.Error, Errors.DeviceRejectedParameterSet, this, "P" + errorparanr.ToString());
+                        // Negative values mean the download is still pending, so only zero leaves
+                        // the loop.
+                        if (errorparanr == 0) break;
                         BService.Instance.Sleep(500);
                         // The deadline is checked only after a sleep, so a device that never
                         // reaches zero or a positive value ends here instead of looping forever.
@@ -204,9 +211,6 @@ namespace Vendor.DriveServiceTool.cline
                         {
                             throw new Exception(@"Set copy timed out! Device still messaging that download is not finalized. Maybe that it has to be restartet.");
                         }
-                        // Negative values mean the download is still pending, so only zero leaves
-                        // the loop.
-                        if (errorparanr == 0) break;
                     }
                     // PLRDY is written only after the device reports the set as accepted.
                     Parameter("PLRDY")[0].DirectAsDouble = 1;
