@@ -26,9 +26,10 @@ namespace Vendor.DriveServiceTool.cline
         private void scan(string filename)
 		{
 			sections = new Hashtable();
+			section = null; sectionslist = null; keys = null; values = null; key = ""; val = "";
 			// The file name is set before reading so that warnings can name the file.
 			file = filename;
-			TextReader sr = new StreamReader(filename,Encoding.UTF7);
+			TextReader sr = new StreamReader(filename,Encoding.UTF8);
 			string line="";
 			int count = 0;
 			try
