@@ -86,7 +86,9 @@ namespace Vendor.DriveServiceTool.cline
                             if (Parent.Online == false)
                                 if (!Parent.GoOnlineWithoutChild(this))
                                     return;
+                        bool backupvalIsNetwork = this.IsNetwork;
                         this.Init(com, baudrate);
+                        this.IsNetwork = backupvalIsNetwork;
                         BService.Instance.MessageCollection.AddLog("Interface allocated", this);
                         // In network mode each child is probed at its own Id. In single mode the
                         // baud-rate search is repeated for each child. Any failure stops going
@@ -145,6 +147,8 @@ namespace Vendor.DriveServiceTool.cline
                     {
                         this.Close();
                         this.Init(Convert.ToUInt32(value), backupvalBaudrate);
+                        this.textId = String.Format("COM{0}", value);
+                        this.id = (uint)value;
                     }
                     else
                     {
@@ -278,7 +282,7 @@ namespace Vendor.DriveServiceTool.cline
             ICom answer = null;
             // A port already used by an earlier open is rebuilt, so the scan starts from a fresh
             // bus.
-            if (this.New == false)
+            if (this.New == false || this.bus == null)
             {
                 this.Close();
                 this.Init(com, baudrate);
@@ -446,7 +450,7 @@ namespace Vendor.DriveServiceTool.cline
                 throw new ParaException(ExceptionClassification.Conflict, Errors.NoSingleAndNetworkMix, this.ToString());
 
             // Address 0 on a closed bus falls back to the single-device search.
-            if(id==0 && bus.IsClosed())
+            if(id==0 && (bus == null || bus.IsClosed()))
                 return this.OpenSingle();
 
             if (this.IsDevicePresent(id) == false)
@@ -562,10 +566,11 @@ namespace Vendor.DriveServiceTool.cline
             // Returns false once address 30 is reached, so a caller can step it until it stops.
             if (i_Progress_ScanNetwork >= 30)
                 return false;
-            if (IsDevicePresent(i_Progress_ScanNetwork++))
+            if (IsDevicePresent(i_Progress_ScanNetwork))
             {
-                this.Add(ChannelFactory(Convert.ToUInt32(i_Progress_ScanNetwork)));
+                this.Add(ChannelFactory(Convert.ToUInt32(i_Progress_ScanNetwork), bus));
             }
+            ++i_Progress_ScanNetwork;
             view.ValueInPercent += 3;
             return true;
         }

@@ -42,6 +42,29 @@ namespace Cline.Tests
             }
         }
 
+        [Fact]
+        public void A_manager_in_network_mode_goes_online_with_the_drive_at_its_own_address()
+        {
+            TestService.Use();
+            using (ClineDeviceStandIn device = new ClineDeviceStandIn(TestSettings.ClinePort, 5))
+            {
+                device.SetUInt16(91, 3000);
+                RS232 manager = new RS232((uint)TestSettings.ClinePort, TestSettings.Baudrate, false);
+                manager.NetworkMode = true;
+                manager.Add(new clineChannel(5));
+                try
+                {
+                    manager.Online = true;
+                    Assert.True(manager.Online);
+                    Assert.True(manager.NetworkMode);
+                }
+                finally
+                {
+                    manager.Close();
+                }
+            }
+        }
+
         static ExceptionClassification FindClassification(Exception e)
         {
             for (; e != null; e = e.InnerException)
