@@ -415,7 +415,7 @@ namespace Vendor.DriveServiceTool.cline
 			BinaryReader reader = null;
 			try
 			{
-				if (bus.IsClosed())
+				if (bus != null && bus.IsClosed())
 					throw new AException(ExceptionClassification.Offline, ADmObject.DmObjectErrors.Closed, this);
 
 				ParaLBus.DataType type = ParaLBus.DataType.NONE;
@@ -519,7 +519,7 @@ namespace Vendor.DriveServiceTool.cline
 								BService.Instance.ProposeStartCommunication(token, "writeParaStreamSync", "C:\\SELDAREX\\Personalizer_DB\\DriveServiceTool\\1Kernel\\1System\\cline\\clineChannel.cs", 523);
 							if (timerHalted)
 								BService.Instance.ProposeStartTimer(token, "writeParaStreamSync", "C:\\SELDAREX\\Personalizer_DB\\DriveServiceTool\\1Kernel\\1System\\cline\\clineChannel.cs", 524);
-							throw new ParaException(UpgradeExceptionClassToCommError(e), clineChannel.Errors.ReadError, this, "System IO error dectected. Communication node switched offline!", e);
+							throw new ParaException(UpgradeExceptionClassToCommError(e), clineChannel.Errors.WriteError, this, "System IO error dectected. Communication node switched offline!", e);
 						}
 					}
 					if (e is AException)
@@ -542,7 +542,7 @@ namespace Vendor.DriveServiceTool.cline
 				// Any failure while the bus or the channel is closed, or a thread abort, is
 				// reported as an Offline error. Callers can then tell a closed channel apart from
 				// a real write fault.
-				if (bus.IsClosed() || !IsOpen || e is ThreadAbortException)
+				if ((bus != null && bus.IsClosed()) || !IsOpen || e is ThreadAbortException)
 					throw new AException(ExceptionClassification.Offline, ADmObject.DmObjectErrors.Closed, this, "Attempt for parameter write access on already closed channel", e);
 				throw;
 			}
@@ -596,7 +596,7 @@ namespace Vendor.DriveServiceTool.cline
 				try
 				{
 					bus.Open();
-					if(bus.ReadPara(Id,91,ParaLBus.DataType.USIGN16)!=null) return;
+					if(bus.ReadPara(Id,91,ParaLBus.DataType.USIGN16)!=null) { bus.Close(); return; }
 				}
 				catch(Exception)
 				{
@@ -730,6 +730,8 @@ namespace Vendor.DriveServiceTool.cline
             }
 
             IParaSet root = instantiateView(viewPath, device, safeMode);
+            if (root == null)
+                return null;
             foreach(IPara para in root.Parameters)
             {
                 if (linkList.Contains(para.Id))
@@ -2858,9 +2860,9 @@ namespace Vendor.DriveServiceTool.cline
                                             {
                                                 BService.Instance.MessageCollection.AddWarning(e);
                                                 // The decrement runs before the test, so the counter
-                                                // reaches -1 only after the third failure. Each
+                                                // reaches 0 only after the third failure. Each
                                                 // earlier failure is logged and the read is retried.
-                                                if ((--loop1) < 0) throw new ParaException(UpgradeExceptionClassToCommError(e), clineChannel.Errors.ParaIdentError, tmppara,
+                                                if ((--loop1) <= 0) throw new ParaException(UpgradeExceptionClassToCommError(e), clineChannel.Errors.ParaIdentError, tmppara,
                                                     e.Message + "->" + (e as IException).AdditionalInfo, e);
                                             }
                                         }
