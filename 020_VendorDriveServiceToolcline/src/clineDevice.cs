@@ -214,6 +214,8 @@ namespace Vendor.DriveServiceTool.cline {
                     IPara axisPara = null;
                     try {
                         axisPara = ((IParaGroup)this[0u]).Parameter(String.Format("PLCC{0}", i));
+                        if (axisPara == null)
+                            break;
                         parApges += 1;
                         parAgesChildCount += axisPara.ChildCount;
                         // Counting stops at the first page whose running capacity covers the
@@ -233,13 +235,13 @@ namespace Vendor.DriveServiceTool.cline {
 
                 for (int i = 0; i < parApges; i++) {
                     IPara par = ((IParaGroup)this[0u]).Parameter(String.Format("PLCC{0}", i));
-                    // There are two progress steps per page. With 2 pages, page 0 first shows 50
+                    // There are two progress steps per page. With 2 pages, page 0 first shows 25
                     // percent.
-                    try { progView.ValueInPercent = ((i + 1) * 2 * 100) / (parApges * 2); } catch { }
+                    try { progView.ValueInPercent = ((i * 2) + 1) * 100 / (parApges * 2); } catch { }
                     // The page is read before it is overwritten, so entries past the program's end
                     // keep the values just read from the drive.
                     par.Update(OnlineAccessPriority.low);
-                    try { progView.ValueInPercent = (((i + 1) * 2) + 1) * 100 / (parApges * 2); } catch { }
+                    try { progView.ValueInPercent = ((i + 1) * 2 * 100) / (parApges * 2); } catch { }
 
                     // Each uint is written as 4 bytes starting at offset 0 of the page stream, one
                     // entry per program word, in program order.
@@ -631,9 +633,11 @@ namespace Vendor.DriveServiceTool.cline {
                 if (this.SetCount > 0) {
                     // Searches the parameter sets from the highest index down and returns the
                     // first one that holds the parameter. A set whose lookup throws is skipped.
-                    for (uint i = this.SetCount - 1; i >= 0; i--) {
+                    for (uint i = this.SetCount; i-- > 0; ) {
                         try {
-                            return ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Counter);
+                            IPara p = ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Counter);
+                            if (p != null)
+                                return p;
                         } catch { }
                     }
                 }
@@ -645,9 +649,11 @@ namespace Vendor.DriveServiceTool.cline {
         public virtual IPara PLC_VarFlag {
             get {
                 if (this.SetCount > 0) {
-                    for (uint i = this.SetCount - 1; i >= 0; i--) {
+                    for (uint i = this.SetCount; i-- > 0; ) {
                         try {
-                            return ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Flags);
+                            IPara p = ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Flags);
+                            if (p != null)
+                                return p;
                         } catch { }
                     }
                 }
@@ -659,9 +665,11 @@ namespace Vendor.DriveServiceTool.cline {
         public virtual IPara PLC_VarFloat {
             get {
                 if (this.SetCount > 0) {
-                    for (uint i = this.SetCount - 1; i >= 0; i--) {
+                    for (uint i = this.SetCount; i-- > 0; ) {
                         try {
-                            return ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Float);
+                            IPara p = ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Float);
+                            if (p != null)
+                                return p;
                         } catch { }
                     }
                 }
@@ -673,9 +681,11 @@ namespace Vendor.DriveServiceTool.cline {
         public virtual IPara PLC_VarInt {
             get {
                 if (this.SetCount > 0) {
-                    for (uint i = this.SetCount - 1; i >= 0; i--) {
+                    for (uint i = this.SetCount; i-- > 0; ) {
                         try {
-                            return ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Integer);
+                            IPara p = ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Integer);
+                            if (p != null)
+                                return p;
                         } catch { }
                     }
                 }
@@ -687,9 +697,11 @@ namespace Vendor.DriveServiceTool.cline {
         public virtual IPara PLC_VarTimer {
             get {
                 if (this.SetCount > 0) {
-                    for (uint i = this.SetCount - 1; i >= 0; i--) {
+                    for (uint i = this.SetCount; i-- > 0; ) {
                         try {
-                            return ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Timer);
+                            IPara p = ((IParaGroup)this[i]).Parameter((uint)PLC_VariablePara.Timer);
+                            if (p != null)
+                                return p;
                         } catch { }
                     }
                 }
