@@ -262,6 +262,7 @@ namespace Vendor.DriveServiceTool.cline
             }
             set
             {
+                checkDevice();
                 ParameterChangesDetectionDisable();
                 try
                 {
