@@ -376,8 +376,8 @@ namespace Vendor.DriveServiceTool.cline
                 }
                 // Any trailing bytes that do not fill a whole row are ignored, e.g. 10 bytes with
                 // a 2+4 byte row give 1 value per channel. If no channel is on, bytesperentry is 0
-                // and this division throws.
-                int valuecount = tmd.Length / bytesperentry;
+                // and no values are read.
+                int valuecount = bytesperentry == 0 ? 0 : tmd.Length / bytesperentry;
                 byte[] fourbytes = new byte[4];
 
                 for (int l=0;l< valuecount; l++)
