@@ -296,6 +296,7 @@ namespace Vendor.DriveServiceTool.cline {
             }
 
             int idx16 = 0, idx32 = 0;
+            clineDsSignal[] previousSignals = signals;
             signals = new clineDsSignal[signalCount];
             signalTree = new AObjectTreeNode(Resource1.Text_Signals);
             AObjectTreeNode signalsNative;
@@ -469,6 +470,7 @@ namespace Vendor.DriveServiceTool.cline {
                     }
                     catch (Exception ex)
                     {
+                        signals = previousSignals;
                         throw new Exception(String.Format("Error while reading description of scope signal ID {0}", idx), ex);
                     }
                 }
