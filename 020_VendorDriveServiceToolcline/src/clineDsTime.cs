@@ -50,6 +50,7 @@ namespace Vendor.DriveServiceTool.cline {
             // Unlike the signals class, this always replaces the device with the one found above
             // it in the tree.
             device = SearchBackward(typeof(Interfaces.IParaDevice)) as Interfaces.IParaDevice;
+            deviceInstalled = false;
         }
         private void checkDevice()
         {
@@ -178,7 +179,8 @@ namespace Vendor.DriveServiceTool.cline {
                 int recSize = scope.RecordSize();
                 // Whole records that fit in the memory times the sampling time, for example 1000 /
                 // 4 = 250 records at 0.002 gives 0.5.
-                return System.Math.Floor(dsmsz.AsDouble / System.Convert.ToDouble((scope as clineDigitalScope).RecordSize())) * SamplingTime;
+                if (recSize == 0) recSize = 2;
+                return System.Math.Floor(dsmsz.AsDouble / System.Convert.ToDouble(recSize)) * SamplingTime;
             }
             set
             {
