@@ -273,6 +273,12 @@ namespace Vendor.DriveServiceTool.cline
                 ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.INFORMATION, "Syntax check finished successfull.");
                 ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.INFORMATION, PLCAsc.GetCompileResultString());
             }
+            else
+            {
+                ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.ERROR, String.Format("{0} errors found!", Errors.Count));
+                ParserInfo?.Invoke(currentLine, IClinePLC_ParserMessageTypes.ERROR, "Syntax check terminated with errors!");
+                return false;
+            }
             return true;
         }
 

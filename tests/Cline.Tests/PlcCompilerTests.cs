@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Vendor.DriveServiceTool.PLCC;
+using Vendor.DriveServiceTool.cline;
 using Xunit;
 
 namespace Cline.Tests
@@ -68,6 +69,17 @@ namespace Cline.Tests
 
             Assert.Equal(PLCerr.ErrorCode.OPCODE, rc);
             Assert.Equal(3u, errorLine);
+        }
+
+        [Fact]
+        public void The_drive_PLC_compiles_no_program_with_a_faulty_line()
+        {
+            var plc = new clinePLC();
+            string source = "%P00\nN010 SET H001 = 5\nN020 FOO H001\nEND\n";
+
+            Assert.False(plc.CheckSyntax(source));
+            Assert.False(plc.Compile(source, out uint[] data));
+            Assert.Empty(data);
         }
     }
 }
