@@ -400,13 +400,16 @@ namespace Vendor.DriveServiceTool.cline
             // description as one fixed-layout hex string.
             this.reset();
 
-            // The counter starts at 3 and is decremented once, so a failing write is swallowed and
-            // the read of parameter 34 still runs.
+            // The counter starts at 3; a failing write is repeated until the counter runs out, then
+            // the exception is passed on.
             int tryCounter = 3;
+            while (true)
+            {
 
             try
             {                
                 this.Bus.WritePara(Adr, 34u, (object)ID.ToString(), ParaLBus.DataType.STRING);
+                break;
             }
             catch
             {
@@ -415,6 +418,7 @@ namespace Vendor.DriveServiceTool.cline
                 {
                     throw;
                 }
+            }
             }
 
            
