@@ -181,11 +181,21 @@ namespace Vendor.DriveServiceTool.clineDevice
                         subParaFullTextBox6.Visible = false;
                         subParaFullTextBox5.Visible = false;
                         break;
-                    // An unknown value (including SCALE, 39) only swaps in the question-mark
-                    // picture. Labels and text boxes keep whatever state the previous case left.
+                    // Any other value (including SCALE, 39) shows the question-mark picture and
+                    // hides all labels and text boxes.
                     default:
                         label13.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         label13.Image = Resource1.question_mark;
+                        label9.Visible = false;
+                        label6.Visible = false;
+                        label10.Visible = false;
+                        label5.Visible = false;
+                        label11.Visible = false;
+                        label8.Visible = false;
+                        label12.Visible = false;
+                        label7.Visible = false;
+                        subParaFullTextBox6.Visible = false;
+                        subParaFullTextBox5.Visible = false;
                         break;
                 }
 

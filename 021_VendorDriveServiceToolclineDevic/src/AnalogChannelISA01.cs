@@ -252,6 +252,16 @@ namespace Vendor.DriveServiceTool.clineDevice
                     default:
                         label13.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         label13.Image = Resource1.question_mark;
+                        label9.Visible = false;
+                        label6.Visible = false;
+                        label10.Visible = false;
+                        label5.Visible = false;
+                        label11.Visible = false;
+                        label8.Visible = false;
+                        label12.Visible = false;
+                        label7.Visible = false;
+                        subParaFullTextBox6.Visible = false;
+                        subParaFullTextBox5.Visible = false;
                         break;
                 };
                 oldFISA1Value = FISA1value;
