@@ -154,6 +154,7 @@ public class CDB2000_ActualValuesDisplay2 : SingedSimpleAppli
         // With AutoClose off the strip stays open while the instrument menu is shown; it is closed
         // explicitly by clicks on the panel or on an entry.
         contextMenuStrip1.AutoClose = false;
+        flowLayoutPanel1.MouseClick += flowLayoutPanel1_MouseClick;
         ContextMenuStrip = contextMenuStrip1;
 
         // CheckUnits runs a second time after the menu is built, before the saved layout is
@@ -1245,8 +1246,9 @@ public class CDB2000_ActualValuesDisplay2 : SingedSimpleAppli
     {
         // Drawing goes straight onto the panel window, so any repaint of the panel removes the
         // marker.
-        Graphics gdi = System.Drawing.Graphics.FromHwnd(flowLayoutPanel1.Handle);
-        Pen pen1 = new Pen(color);
+        using (Graphics gdi = System.Drawing.Graphics.FromHwnd(flowLayoutPanel1.Handle))
+        using (Pen pen1 = new Pen(color))
+        {
         // Both corner points sit 2 pixels inside the instrument edges and 2 pixels above its top;
         // e.g. an instrument at left 10, right 110, top 50 gives corners at (12,48) and (108,48).
         System.Drawing.Point c1 = new System.Drawing.Point(rect.Left + 2, rect.Top - 2);
@@ -1262,7 +1264,7 @@ public class CDB2000_ActualValuesDisplay2 : SingedSimpleAppli
 
         // The line leaves a 4 pixel gap next to each corner mark, which is itself 2 pixels wide.
         gdi.DrawLine(pen1, c1.X + 4  , c1.Y, c2.X - 4, c2.Y);
-        gdi.Dispose();
+        }
     }
 
 
