@@ -341,13 +341,11 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             Int64 offset = this.paraSet.Parameter((uint)ParameterList.ECOFF)[0].DirectAsInt;
 
-            // The raw value is formatted as hex and parsed back as Int16, so its low 16 bits are
+            // The raw value is truncated to Int16, so its low 16 bits are
             // read as a signed number and scaled so that 32767 maps to 180 degrees. Example:
             // 0x4000 gives 16384 / 32767 * 180 ≈ 90.0027, and 0xC000 gives -16384, about -90.0027.
-            // A value that needs more than four hex digits, including any negative Int64, makes
-            // Convert.ToInt16 throw; the tick handler that calls this method reports that
-            // exception.
-            double angle = (Convert.ToInt16(offset.ToString("X"), 16) / 32767.0) * 180.0;
+            // Higher bits, including the sign bits of a negative Int64, are ignored.
+            double angle = (unchecked((short)offset) / 32767.0) * 180.0;
 
             encoderOffset_label.Text = angle.ToString("F04");
         }

@@ -652,11 +652,11 @@ namespace Vendor.DriveServiceTool.clineDevice
             long encOffset = paraSet.Parameter(((int)ParameterList.ECOFF))[0].DirectAsInt;
 
             // ECOFF is read as a 16-bit two's-complement value and scaled so that 32767 maps to
-            // 180 degrees. Formatting as hex and parsing back with ToInt16 turns a raw value above
+            // 180 degrees. Truncating to Int16 turns a raw value above
             // 0x7FFF into a negative number, e.g. 0x4000 (16384) gives about 90.0027 and 0xC000
-            // gives -16384, about -90.0055. A value wider than four hex digits makes ToInt16
-            // throw, and the tick handler then shows the exception.
-            double realOffset = ((System.Convert.ToInt16((encOffset.ToString("X")), 16)) / 32767.0) * 180;
+            // gives -16384, about -90.0055. Higher bits, including the sign bits of a negative
+            // value, are ignored.
+            double realOffset = (unchecked((short)encOffset) / 32767.0) * 180;
 
             resolverEncoderOffset_label.Text = realOffset.ToString("F04");
             hiperfaceEncoderOffset_label.Text = realOffset.ToString("F04");

@@ -288,11 +288,12 @@ namespace Vendor.DriveServiceTool.clineDevice
         private void ConvertEncoderOffset()
         {
             Int64 value = (Int64)paraSet.Parameter((uint)CDx_Encoder.ParameterList.ECOFF)[0].DirectAsInt;
-            // The ECOFF value is turned into hex and parsed back as Int16, so its 16 bits are read
-            // as two's complement. A 16-bit value at or above 0x8000 therefore shows as negative.
+            // The ECOFF value is truncated to Int16, so its low 16 bits are read
+            // as two's complement; higher bits, including the sign bits of a negative value, are
+            // ignored. A 16-bit value at or above 0x8000 therefore shows as negative.
             // The result is scaled so that 32767 maps to 180 degrees. For example, 16384 gives
             // 16384 / 32767 * 180 ≈ 90.0027, and 0x8000 gives -32768, which is about -180.0055.
-            double convertedValue = (double)(Convert.ToInt16(value.ToString("X"), 16) / 32767.0 * 180.00);
+            double convertedValue = (double)(unchecked((short)value) / 32767.0 * 180.00);
             // F04 shows four decimal places, for example "90.0027".
             encoderOffset_label.Text = convertedValue.ToString("F04");
         }

@@ -355,11 +355,11 @@ namespace Vendor.DriveServiceTool.clineDevice
         private void ConvertEncoderOffset()
         {
             long tmpStepVal = paraSet.Parameter(434u)[0u].AsInt;
-            // The raw value is rendered as hex and reparsed as a 16-bit signed number, so the low
+            // The raw value is truncated to a 16-bit signed number, so the low
             // 16 bits are read as two's complement. Example: 0x4000 gives 16384/32767*180, about
-            // 90.0027 degrees; 0xC000 gives -16384, about -90.0027. A value whose hex form needs
-            // more than 16 bits makes Convert.ToInt16 throw, which the timer tick reports.
-            double angle = (Convert.ToInt16(tmpStepVal.ToString("X"), 16) / 32767.0) * 180;
+            // 90.0027 degrees; 0xC000 gives -16384, about -90.0027. Higher bits, including the
+            // sign bits of a negative value, are ignored.
+            double angle = (unchecked((short)tmpStepVal) / 32767.0) * 180;
 
             this.resolverEncoderOffset_label.Text = angle.ToString("F04");
             this.ssiEncoderOffset_label.Text = angle.ToString("F04");

@@ -196,11 +196,11 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             long test = paraSet.Parameter((int)ParameterList.ECOFF)[0].DirectAsInt;
             double ovrf = 0;
-            // The ID value is formatted as hex and parsed back with Convert.ToInt16, so its low 16
+            // The ID value is truncated to Int16, so its low 16
             // bits are read as a signed value. For example, 0x4000 gives 16384/32767*180 ≈ 90.0027
-            // and 0xC000 gives -16384, about -90.0027. A value needing more than four hex digits
-            // throws OverflowException, which the tick handler reports.
-            ovrf = Convert.ToInt16(test.ToString("X"),16)/32767.0*180.0;
+            // and 0xC000 gives -16384, about -90.0027. Higher bits, including the sign bits of a
+            // negative value, are ignored.
+            ovrf = unchecked((short)test)/32767.0*180.0;
             // "F04" always shows four decimals, e.g. "90.0027".
             this.encoderOffset_label.Text = ovrf.ToString("F04");
         }

@@ -509,11 +509,10 @@ namespace Vendor.DriveServiceTool.clineDevice
             // ECOFF is read as raw digits. Its lowest 16 bits are treated as a signed value, with
             // full scale 32767 equal to 180 degrees.
             long safeEncoderOffset = paraSet.Parameter((uint)ParameterList.ECOFF)[0].DirectAsInt;
-            // Formatting as hex and parsing as Int16 reads the value as 16-bit two's complement.
+            // Truncating to Int16 reads the value as 16-bit two's complement.
             // For example, 0x4000 (16384) gives 90.0027 and 0xC000 gives -16384, which is
-            // -90.0027. A value that needs more than four hex digits makes ToInt16 throw, and the
-            // tick handler then shows that exception.
-            double correctAngleOffset = (Convert.ToInt16(safeEncoderOffset.ToString("X"), 16) / 32767.0) * 180.0;
+            // -90.0027. Higher bits, including the sign bits of a negative value, are ignored.
+            double correctAngleOffset = (unchecked((short)safeEncoderOffset) / 32767.0) * 180.0;
             // Both offset labels show the same value, with four decimals, because only one of the
             // two panels that hold them is normally visible.
             resolverEncoderOffset_label.Text = correctAngleOffset.ToString("F04");

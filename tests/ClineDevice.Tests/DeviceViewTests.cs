@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ParaControls.Tests;
 using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.cline;
 using Vendor.DriveServiceTool.clineDevice;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.ParaControlBasics;
@@ -51,6 +52,32 @@ namespace ClineDevice.Tests
                     box.TextBox.Text = "31";                                    // the user edits the value
                     box.FlushValue();
                     Assert.Equal("001F", bench.Drive.Get(boxId, boxSub));
+                }
+            }
+        }
+
+        /// <summary>The CDB2000 encoder view of an SSI encoder shows a negative encoder offset (ECOFF, a signed value) as its angle.</summary>
+        [Fact]
+        public void Cdb2000Encoder_ShowsANegativeEncoderOffsetAsItsAngle()
+        {
+            new TestFrame();
+            var ids = new SortedSet<uint>(All(new CDB2000_Encoder()).OfType<SubParaControl>()
+                .Where(c => !string.IsNullOrEmpty(c.IdPara) && c.IdPara != "-1").Select(c => uint.Parse(c.IdPara)));
+            foreach (object id in Enum.GetValues(typeof(CDB2000_Encoder.ParameterList))) ids.Add(Convert.ToUInt32(id));
+            ids.Remove(434u);
+            using (var bench = new ClineBench())
+            {
+                bench.Drive.Set(430, "0004");                                   // ECTYP: SSI encoder
+                foreach (uint id in ids) bench.AddUInt16(id, 4);
+                bench.Drive.Set(434, "C000");                                   // ECOFF: -16384, about -90 degrees
+                bench.Add(434, ParaLBus.DataType.INT16, new BSubParaInt16(0u, "P434", ShowTypes.Normal, short.MinValue, short.MaxValue, (short)0));
+                bench.Device.Online = true;
+
+                var view = new CDB2000_Encoder(bench.Set);
+                using (Show(view))
+                {
+                    for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end && !Find<Panel>(view, "offset_panel").Visible; ) Application.DoEvents();
+                    Assert.Equal((-16384 / 32767.0 * 180.0).ToString("F04"), Find<Label>(view, "encoderOffset_label").Text);
                 }
             }
         }
