@@ -211,6 +211,8 @@ namespace Vendor.DriveServiceTool.clineDevice
 
 			//get all information from device object
 			container = CDx_clineObject.GetClineData(device.Guid);
+			oldMotorInertia = container.InertiaMotorChecked;
+			oldSystemInertia = container.InertiaSystemChecked;
 
 			//Start the timer that refreshes the control mode
 			ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker,this);
@@ -285,6 +287,9 @@ namespace Vendor.DriveServiceTool.clineDevice
 				this.oldSystemInertia = container.InertiaSystemChecked;
 				showNote = true;
 			}
+
+			if (showNote)
+				CalcAndShowControlAdjustment();
 		}
 
 		/// <summary>
