@@ -408,6 +408,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				{
 					OKCancelDialog okCancelDialog1 = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, string.Format(Resource1.Control_StiffnessLimitExceed,container.StiffnessMinValue,container.StiffnessMaxValue), Vendor.DriveServiceTool.GeneralRessources.Text.OK, true, "", false, Images.Note);
 					okCancelDialog1.ShowDialog();
+					okCancelDialog1.Dispose();
 				}
 				else
 				{

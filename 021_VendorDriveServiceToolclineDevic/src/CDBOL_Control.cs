@@ -280,6 +280,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                         GeneralRessources.Text.OK, true, "", false, Images.Note
                         );
                     dlg.ShowDialog();
+                    dlg.Dispose();
                     return;
                 }
 

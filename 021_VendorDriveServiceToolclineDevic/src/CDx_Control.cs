@@ -259,6 +259,7 @@ namespace Vendor.DriveServiceTool.clineDevice
           {
           OKCancelDialog questionDlg = new OKCancelDialog( Res.Caption_Caution, string.Format( Resource1.Control_StiffnessLimitExceed, container.StiffnessMinValue, container.StiffnessMaxValue ), Res.OK, true, "", false, Images.Note );
           questionDlg.ShowDialog();
+          questionDlg.Dispose();
 
           return;
           }

@@ -220,6 +220,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 {
                     OKCancelDialog dw = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, string.Format(Resource1.Control_StiffnessLimitExceed, container.StiffnessMinValue, container.StiffnessMaxValue), GeneralRessources.Text.OK, true, "", false, Images.Note);
                     dw.ShowDialog();
+                    dw.Dispose();
                     return;
                 }
 

@@ -437,6 +437,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 {
                     OKCancelDialog dlg = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, string.Format(Resource1.Control_StiffnessLimitExceed, stiffness_trackBar.Minimum, stiffness_trackBar.Maximum), GeneralRessources.Text.OK, true, "", false, GeneralRessources.Images.Note);
                     dlg.ShowDialog();
+                    dlg.Dispose();
                     return;
                 }
                 else
