@@ -129,7 +129,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
                 Device_label.ImageIndex = 0;
 
-                ToolTip tool = new ToolTip();
+                ToolTip tool = new ToolTip(components);
                 tool.ToolTipIcon = ToolTipIcon.Info;
                 tool.ToolTipTitle = device.ToString();
                 tool.UseAnimation = false;

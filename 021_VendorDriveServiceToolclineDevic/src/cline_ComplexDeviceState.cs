@@ -131,7 +131,7 @@ namespace Vendor.DriveServiceTool.clineDevice
         CheckDataSetParameter();
 
         // AutoPopDelay is in milliseconds, so the balloon stays for 6000 ms, which is 6 s.
-        ToolTip deviceInfo = new ToolTip(){ToolTipIcon = ToolTipIcon.Info, ToolTipTitle = device.ToString(), UseAnimation = false, UseFading = false, IsBalloon=true, InitialDelay = 0, AutoPopDelay = 6000};
+        ToolTip deviceInfo = new ToolTip(components){ToolTipIcon = ToolTipIcon.Info, ToolTipTitle = device.ToString(), UseAnimation = false, UseFading = false, IsBalloon=true, InitialDelay = 0, AutoPopDelay = 6000};
         deviceInfo.SetToolTip(Device_label,String.Format("Path: {0}\n SW-Version: {1}\n Vendor: {2}",device.RootPath,device.SwVersionString,device.ID_VendorName));
         Timer = BService.Instance.GetTimerController(timer1, this);
         Timer.Enabled = true;
