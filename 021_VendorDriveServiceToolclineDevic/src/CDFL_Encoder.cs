@@ -302,12 +302,17 @@ namespace Vendor.DriveServiceTool.clineDevice
         private void paraView1_AfterShutDown(IParaView view)
         {
             // Clearing the reference makes the activate checker's finally block skip the restart,
-            // so polling ends after the view shuts down. The encoder checker timer is not handled
-            // here.
+            // so polling ends after the view shuts down. The encoder checker timer is stopped and
+            // cleared the same way.
             if (this.ActivateAllowedTimer != null)
             {
                 this.ActivateAllowedTimer.Stop();
                 this.ActivateAllowedTimer = null;
+            }
+            if (this.EncoderCheckerTimer != null)
+            {
+                this.EncoderCheckerTimer.Stop();
+                this.EncoderCheckerTimer = null;
             }
         }
         private void GetActualDevice()

@@ -124,6 +124,11 @@ namespace Vendor.DriveServiceTool.clineDevice
                 ActivateAllowedTimer.Stop();
                 ActivateAllowedTimer = null;
             }
+            if (EncoderCheckerTimer != null)
+            {
+                EncoderCheckerTimer.Stop();
+                EncoderCheckerTimer = null;
+            }
         }
 
         /// <summary>
