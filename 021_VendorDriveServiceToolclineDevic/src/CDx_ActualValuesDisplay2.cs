@@ -844,6 +844,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             g.DrawLine(p, pt1.X + 4, pt1.Y, pt2.X - 4, pt2.Y);
 
             // Delete object
+            p.Dispose();
             g.Dispose();
         }
 
