@@ -51,8 +51,13 @@ namespace Vendor.DriveServiceTool.clineDevice
 			this.ParaView   = paraView1;
 			paraView1.ParentControl = this;
 
-			// RecursivParaSearch is read here, inside the constructor, so setting it after
-			// construction does not rebuild the tiles.
+			BuildTiles();
+		}
+
+		// Adds the tiles for the current RecursivParaSearch setting; the setter calls this again
+		// when the setting changes after construction.
+		private void BuildTiles()
+		{
 			if ( ! RecursivParaSearch)
 			{
 				foreach (IDmObject element in this.LinkObject.Childs) 
@@ -120,7 +125,14 @@ namespace Vendor.DriveServiceTool.clineDevice
 			get{ return recursivParaSearch;}
 			set
 			{
+				bool changed = recursivParaSearch != value;
 				recursivParaSearch = value;
+				if (changed && flowLayoutPanel1 != null && this.LinkObject != null)
+				{
+					while (flowLayoutPanel1.Controls.Count > 0)
+						flowLayoutPanel1.Controls[0].Dispose();
+					BuildTiles();
+				}
             }
 		}
 

@@ -28,7 +28,17 @@ namespace Vendor.DriveServiceTool.LO.Visualization
         public bool RecursivParaSearch
         {
             get { return recursivParaSearch; }
-            set { recursivParaSearch = value; }
+            set
+            {
+                bool changed = recursivParaSearch != value;
+                recursivParaSearch = value;
+                if (changed && c1NavBar1 != null && LinkObject != null)
+                {
+                    while (c1NavBar1.Panels.Count > 0)
+                        c1NavBar1.Panels[0].Dispose();
+                    BuildPanels();
+                }
+            }
         }
         /// <summary> Flag, ob sämtliche Parameter-Bereiche innerhalb des aktuellen Bereichs berücksichtigt werden sollen. </summary>
         public bool recursivParaSearch = true;
@@ -83,10 +93,15 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             c1NavBar1.Panels.Clear();
             // Each entry becomes one navbar panel, in the order collected. The designer's "Notes"
             // panel was already removed above.
+            BuildPanels();
+        }
+
+        // Adds the group panels for the current RecursivParaSearch setting; the setter calls this
+        // again when the setting changes after construction.
+        private void BuildPanels()
+        {
             ArrayList GroupCollection = new ArrayList();
 
-            // This flag is read only once, during construction, so changing RecursivParaSearch
-            // afterwards does not rebuild the panels.
             if (!recursivParaSearch)
             {
                 // Without recursion exactly one group is shown: LinkObject itself if it is a

@@ -29,8 +29,8 @@ namespace Vendor.DriveServiceTool.LO.Visualization
         }
 
         /// <summary>
-        /// Builds the page for the given group. init reads RecursivParaSearch while it runs, so a
-        /// later change to the property does not rebuild the list on this page.
+        /// Builds the page for the given group. A later change to RecursivParaSearch rebuilds the
+        /// list on this page.
         /// </summary>
         public LO_AutoCockpitRecursiv(IDmObject group)
             : base(group)
@@ -54,7 +54,13 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             // The ParaView is hidden. It is registered here so the base page has a view bound to
             // this control.
             this.paraView1.ParentControl = this;
+            BuildTiles();
+        }
 
+        // Adds the fields for the current RecursivParaSearch setting; the setter calls this again
+        // when the setting changes after construction.
+        private void BuildTiles()
+        {
             // Non-recursive mode covers only the direct children that are parameters. Nested
             // groups are skipped.
             if (!RecursivParaSearch)
@@ -118,7 +124,17 @@ namespace Vendor.DriveServiceTool.LO.Visualization
         public bool RecursivParaSearch
         {
             get { return this.recursivParaSearch; }
-            set { this.recursivParaSearch = value; }
+            set
+            {
+                bool changed = this.recursivParaSearch != value;
+                this.recursivParaSearch = value;
+                if (changed && this.flowLayoutPanel1 != null && this.LinkObject != null)
+                {
+                    while (this.flowLayoutPanel1.Controls.Count > 0)
+                        this.flowLayoutPanel1.Controls[0].Dispose();
+                    BuildTiles();
+                }
+            }
         }
         #endregion
 

@@ -17,6 +17,12 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
 			ScopeBannerVisible = LinkObject.SearchFirst(typeof(ISignal)) != null;
 			ParaView = paraView1;
 			paraView1.ParentControl = this;
+			BuildTiles();
+		}
+
+		/// <summary>Adds the tiles for the current RecursivParaSearch setting; its setter calls this again when it changes.</summary>
+		private void BuildTiles()
+		{
 			ArrayList paras = new ArrayList();
 			if (RecursivParaSearch) LinkObject.Search(typeof(IPara), paras);
 			else foreach (IDmObject p in LinkObject.Childs) if (p is IPara) paras.Add(p);

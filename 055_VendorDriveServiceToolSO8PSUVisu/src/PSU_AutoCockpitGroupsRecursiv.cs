@@ -50,9 +50,13 @@ namespace  Vendor.DriveServiceTool.SO8.PSU.Visualization
 			paraView1.ParentControl=this;
 			// Removes the designer's "Notes" panel so that only group panels remain.
 			c1NavBar1.Panels.Clear ();
+			BuildPanels();
+		}
+		
+		// Adds the group panels for the current RecursivParaSearch setting; the setter calls this
+		// again when the setting changes after construction.
+		private void BuildPanels() {
 			ArrayList ar = new ArrayList();
-			// The panels are built once, inside the constructor. Changing RecursivParaSearch
-			// afterwards does not rebuild them.
 			if (RecursivParaSearch == false) {
 				// Non-recursive mode shows one group: the linked object if it is a group,
 				// otherwise the nearest group that SearchBackward finds.
@@ -109,7 +113,15 @@ namespace  Vendor.DriveServiceTool.SO8.PSU.Visualization
 		[Localizable(true)]
 		public bool RecursivParaSearch{
 			get {return recursivParaSearch;}
-			set {recursivParaSearch =value;}
+			set {
+				bool changed = recursivParaSearch != value;
+				recursivParaSearch =value;
+				if (changed && c1NavBar1 != null && LinkObject != null) {
+					while (c1NavBar1.Panels.Count > 0)
+						c1NavBar1.Panels[0].Dispose();
+					BuildPanels();
+				}
+			}
 		}
 		
 		/// <summary>

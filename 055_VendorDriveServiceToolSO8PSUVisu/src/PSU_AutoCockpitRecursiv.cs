@@ -45,7 +45,15 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
 		[Localizable(true)]
 		public bool RecursivParaSearch{
 			get {return recursivParaSearch;}
-			set {recursivParaSearch =value;}
+			set {
+				bool changed = recursivParaSearch != value;
+				recursivParaSearch =value;
+				if (changed && flowLayoutPanel1 != null && LinkObject != null) {
+					while (flowLayoutPanel1.Controls.Count > 0)
+						flowLayoutPanel1.Controls[0].Dispose();
+					BuildTiles();
+				}
+			}
 		}
 		
 		/// <summary>

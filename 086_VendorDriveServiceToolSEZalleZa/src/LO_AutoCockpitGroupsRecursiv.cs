@@ -69,10 +69,15 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             
             // Removes the designer's "Notes" panel so the bar holds only one panel per group.
             c1NavBar1.Panels.Clear();
-            
+            BuildPanels();
+        }
+
+        // Adds the group panels for the current RecursivParaSearch setting; the setter calls this
+        // again when the setting changes after construction.
+        private void BuildPanels()
+        {
             ArrayList groups = new ArrayList();
-            // RecursivParaSearch is read while the constructor runs, so setting it afterwards does
-            // not change which panels exist. Without recursion only one group gets a panel: the
+            // Without recursion only one group gets a panel: the
             // linked object if it is a group, otherwise the group SearchBackward returns.
             if(!RecursivParaSearch)
             {  
@@ -184,7 +189,14 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             }
             set
             {
+                bool changed = recursivParaSearch != value;
                 recursivParaSearch = value;
+                if (changed && c1NavBar1 != null && LinkObject != null)
+                {
+                    while (c1NavBar1.Panels.Count > 0)
+                        c1NavBar1.Panels[0].Dispose();
+                    BuildPanels();
+                }
             }
         }
         #endregion Properties

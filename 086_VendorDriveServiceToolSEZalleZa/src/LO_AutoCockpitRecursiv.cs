@@ -50,6 +50,13 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             base.ScopeBannerVisible = LinkObject.SearchFirst(typeof(ISignal)) != null;
             this.ParaView = this.paraView1;
             paraView1.ParentControl = this;
+            BuildTiles();
+        }
+
+        // Adds the tiles for the current RecursivParaSearch setting; the setter calls this again
+        // when the setting changes after construction.
+        private void BuildTiles()
+        {
             // Without recursion, tiles come only from IPara objects directly under the linked
             // object. With it, they come from every IPara that Search collects, which per the
             // property description includes subgroups.
@@ -108,7 +115,14 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             }
             set
             {
+                bool changed = recursivParaSearch != value;
                 recursivParaSearch = value;
+                if (changed && flowLayoutPanel1 != null && LinkObject != null)
+                {
+                    while (flowLayoutPanel1.Controls.Count > 0)
+                        flowLayoutPanel1.Controls[0].Dispose();
+                    BuildTiles();
+                }
             }
         }
         #endregion Properties
