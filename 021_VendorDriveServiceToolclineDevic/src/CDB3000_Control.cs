@@ -415,8 +415,11 @@ namespace Vendor.DriveServiceTool.clineDevice
 					// The new value goes into the container first and is then written back under
 					// the device Guid. Both steps are needed for the next tick, which reloads the
 					// text from the stored data.
+					bool stiffnessChanged = container.Stiffness != x;
 					container.Stiffness = x;
 					CDx_clineObject.SetClineData(device.Guid, container);
+					if (stiffnessChanged)
+						CalcAndShowControlAdjustment();
 				}
 			}
 

@@ -111,6 +111,8 @@ namespace Vendor.DriveServiceTool.clineDevice
             // device.Guid. If no device is found above the link object, device is null and this
             // line throws.
             container = CDx_clineObject.GetClineData(device.Guid);
+            oldMotorInertia = container.InertiaMotorChecked;
+            oldSystemInertia = container.InertiaSystemChecked;
 
             // The timer is created only after the container is loaded, because every tick reads
             // it.
@@ -159,8 +161,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             bool change = false;
 
             // The last seen checkbox states are kept so that a change made on another screen is
-            // noticed on the next tick. Both start as false, so a checked box counts as a change
-            // on the first tick.
+            // noticed on the next tick. Both start with the states found when the mask opens.
             if (oldMotorInertia != container.InertiaMotorChecked)
             {
                 oldMotorInertia = container.InertiaMotorChecked;
@@ -172,6 +173,9 @@ namespace Vendor.DriveServiceTool.clineDevice
                 oldSystemInertia = container.InertiaSystemChecked;
                 change = true;
             }
+
+            if (change)
+                CalcAndShowControlAdjustment();
         }
 
         #endregion
@@ -226,8 +230,11 @@ namespace Vendor.DriveServiceTool.clineDevice
 
                 // The container is changed in place and then handed back keyed by the device Guid,
                 // so other screens for the same device read the new stiffness.
+                bool stiffnessChanged = container.Stiffness != stiffness;
                 container.Stiffness = stiffness;
                 CDx_clineObject.SetClineData(device.Guid, container);
+                if (stiffnessChanged)
+                    CalcAndShowControlAdjustment();
 
             }
             catch (Exception ee)
