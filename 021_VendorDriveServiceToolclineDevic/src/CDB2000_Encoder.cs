@@ -406,6 +406,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             Images.CheckGreen_32x32);
 
                         okDialog.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        okDialog.Dispose();
                     }
                     else
                     {
@@ -419,6 +420,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             Images.xRed_32x32);
 
                         okDialog.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        okDialog.Dispose();
                     }
                 }
             }

@@ -758,12 +758,14 @@ namespace Vendor.DriveServiceTool.clineDevice
                         // The dialog is owned by the main form only when the service exposes
                         // IRegisterService. Otherwise it opens without an owner.
                         dlg.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        dlg.Dispose();
                     }
                     else
                     {
                         OKCancelDialog dlg = new OKCancelDialog(GeneralRessources.Text.Caption_Note, 
                             GeneralRessources.Text.IdentificationNotSuccessful, GeneralRessources.Text.OK, true, "", false, Images.xRed_32x32);
                         dlg.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        dlg.Dispose();
                     }
                 }
             }

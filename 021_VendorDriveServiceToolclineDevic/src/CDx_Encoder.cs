@@ -346,12 +346,14 @@ namespace Vendor.DriveServiceTool.clineDevice
                         // The dialog is owned by the main form only when BService is an
                         // IRegisterService; otherwise the owner is null.
                         okD.ShowDialog((IWin32Window)(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null));
+                        okD.Dispose();
                     }
                     else
                     {
                         OKCancelDialog okD = new OKCancelDialog(GeneralRessources.Text.Caption_Note, GeneralRessources.Text.IdentificationNotSuccessful, GeneralRessources.Text.OK,
                         true, "", false, Images.xRed_32x32);
                         okD.ShowDialog((IWin32Window)(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null));
+                        okD.Dispose();
                     }
                 }
             }

@@ -626,6 +626,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                         // The dialog is owned by the main form only when the service gives one
                         // through IRegisterService. Otherwise no owner is passed.
                         dlg.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        dlg.Dispose();
                     }
                     else
                     {
@@ -639,6 +640,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                                 false,
                                 Images.xRed_32x32);
                         dlg.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        dlg.Dispose();
                     }
                 }
             }
