@@ -346,8 +346,10 @@ namespace Vendor.DriveServiceTool.clineDevice
                     col[(int)Rows.Time] = error.Time;
                 }
             }
-            catch
+            catch (System.Exception e)
             {
+                // indicate the error
+                Abstracts.BService.Instance.MessageCollection.AddWarning(e);
             }
         }
 
