@@ -150,10 +150,10 @@ namespace Vendor.DriveServiceTool.clineDevice
                     return;
                 }
 
-                // Only the value 1 (IO1) of parameter 579, read at index 0, enables the input
-                // controls; 0, 2 or any other value disables them. An exception from reading the
+                // The IO1 bit of parameter 579, read at index 0, enables the input controls,
+                // whatever other options are installed. An exception from reading the
                 // parameter leaves the panel state unchanged.
-                if (paraSet.Parameter((uint)ParameterList.OPTN1)[0].DirectAsInt==(int)OPTN1_value.IO1)
+                if ((paraSet.Parameter((uint)ParameterList.OPTN1)[0].DirectAsInt & (int)OPTN1_value.IO1)==(int)OPTN1_value.IO1)
                 {
                     externalModule_panel.Enabled = true;
                 }

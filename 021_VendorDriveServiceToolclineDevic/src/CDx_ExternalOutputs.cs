@@ -100,10 +100,10 @@ namespace Vendor.DriveServiceTool.clineDevice {
                     return;
                 }
 
-                // This is an equality test, not a bit test, so the panel is enabled only when
-                // OPTN1 is exactly IO1. PROFI or any combined value disables it. If the read
+                // This is a bit test, so the panel is enabled whenever the IO1 bit is set in
+                // OPTN1, whatever other options are installed. If the read
                 // throws, the panel keeps its current state.
-                if (this.paraSet.Parameter((uint)ParameterList.OPTN1)[0].DirectAsInt == (long)OPTN1_value.IO1) {
+                if ((this.paraSet.Parameter((uint)ParameterList.OPTN1)[0].DirectAsInt & (long)OPTN1_value.IO1) == (long)OPTN1_value.IO1) {
                     //IO-Module is installed
                     this.externalModule_panel.Enabled = true;
                 }

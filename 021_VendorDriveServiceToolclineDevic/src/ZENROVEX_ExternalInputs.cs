@@ -95,9 +95,9 @@ namespace Vendor.DriveServiceTool.clineDevice
                 {
                     return;
                 }
-                // Only subindex 0 of OPTN1 is read, and only the value 1 (IO1) enables the panel;
-                // NONE, PROFI and any other value keep it disabled.
-                if ((int)OPTN1_value.IO1 == paraSet.Parameter((uint)ParameterList.OPTN1)[0].DirectAsInt)
+                // Only subindex 0 of OPTN1 is read, and its IO1 bit enables the panel, whatever
+                // other options are installed.
+                if ((int)OPTN1_value.IO1 == (paraSet.Parameter((uint)ParameterList.OPTN1)[0].DirectAsInt & (int)OPTN1_value.IO1))
                 {
                     externalModule_panel.Enabled = true;
                 }

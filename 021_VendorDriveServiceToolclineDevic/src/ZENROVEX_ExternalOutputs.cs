@@ -169,9 +169,8 @@ namespace Vendor.DriveServiceTool.clineDevice
                 if (externalModule_panel == null) return;
 
                 long opt = paraSet.Parameter((uint)ParameterList.OPTN1)[0].DirectAsInt;
-                // Only the IO1 option value enables the panel. NONE, PROFI and any value outside
-                // the enum leave it disabled.
-                if (opt == (long)OPTN1_value.IO1)
+                // The IO1 option bit enables the panel, whatever other options are installed.
+                if ((opt & (long)OPTN1_value.IO1) == (long)OPTN1_value.IO1)
                 {
                     externalModule_panel.Enabled = true;
                 }
