@@ -246,7 +246,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				// come from the device as it stands once manual mode is entered.
 				ParaSet.Parameter((uint)ParameterList.SWDGT)[0].DirectAsDouble = 10; StorePara();
 				ParaSet.Parameter((uint)ParameterList.PLRDY)[0].DirectAsDouble = 1;      // write
-				if (!SetType()) return;
+				if (!SetType()) { StopManualMode(); return; }
 
 				ManualModeStarted = true;
 				paraView1.EnableTimer();

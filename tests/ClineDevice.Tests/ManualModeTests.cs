@@ -61,5 +61,36 @@ namespace ClineDevice.Tests
                 }
             }
         }
+
+        /// <summary>On a drive in a control mode that manual mode does not serve (CFCON 1), the start leaves the watchdog off again.</summary>
+        [Fact]
+        public void ManualMode_OnAnotherControlMode_DoesNotStart_AndLeavesTheWatchdogOff()
+        {
+            var frame = new TestFrame();
+            frame.GlobalUserLevel = 1;
+            using (var bench = new ClineBench())
+            {
+                bench.Drive.Set(300, "0001");                                           // CFCON 1
+                foreach (uint id in new uint[] { 15, 84, 156, 157, 300, 410, 551, 813, 935 }) bench.AddUInt16(id);
+                bench.Device.Online = true;
+
+                var view = new CDx_ManualMode_CDB2000(bench.Set);
+                using (Show(view))
+                using (var user = new Timer { Interval = 50 })
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        foreach (Form note in Application.OpenForms.OfType<SecurityNote>().ToArray())
+                        {
+                            Find<CheckBox>(note, "agree_checkBox").Checked = true;
+                            Find<Button>(note, "Continue_button").PerformClick();
+                        }
+                    };
+                    user.Start();
+                    Find<Button>(view, "ManualMode_Start_button").PerformClick();
+                    Assert.Equal(0, Convert.ToInt32(bench.Drive.Get(84), 16));         // watchdog off
+                }
+            }
+        }
     }
 }
