@@ -98,8 +98,9 @@ namespace Vendor.DriveServiceTool.clineDevice
             {
                 #region Fill ConstValues
                 // The device reads share this try with the text parsing. A failing device read
-                // therefore also shows the wrong-format dialog, and the method returns before
-                // anything is written.
+                // is passed on to the outer handler, and the method returns before anything is
+                // written.
+                bool entriesParsed = false;
                 try
                 {
                     // LinDriveTypePlate - data, taken from user entries
@@ -127,6 +128,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                         BSubParaFloat.StringToDouble(this.scaling_textBox.Text);
                     LinDriveTypePlate[(int)ID_LinDriveTypePlate.PeriodEncoder] =
                         BSubParaFloat.StringToDouble(this.periodEncoder_textBox.Text);
+                    entriesParsed = true;
 
                     // LinDriveDevicePara - data, taken from device           
                     LinDriveDevicePara[(int)CdxParaNum.SCSMX] = paraSet.Parameter((int)ParameterList.SCSMX)[0].DirectAsDouble;
@@ -153,6 +155,8 @@ namespace Vendor.DriveServiceTool.clineDevice
                 catch (System.Exception ex)
                 {
                     string temp = ex.Message;
+                    if (entriesParsed)
+                        throw;
                    
                     // Cause: User entries are no values
                     OKCancelDialog okDialog = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, GeneralRessources.Text.WrongFormat, GeneralRessources.Text.OK, true,
@@ -273,8 +277,8 @@ namespace Vendor.DriveServiceTool.clineDevice
 
             // MONPP receives the scaling entry unchanged, and every later value that uses vFactor
             // depends on it, so a scaling of 0 makes ECLN1, the speed and the inertia divide by
-            // zero. The results become infinity or NaN rather than an exception, and they are
-            // still written to the device.
+            // zero. The results become infinity or NaN rather than an exception, and the
+            // calculation then reports failure.
             double vFactor = TypePlate[(int)ID_LinDriveTypePlate.OneMagnetPitch];
             DevicePara[(int)CdxParaNum.MONPP] = vFactor;
 
@@ -365,6 +369,12 @@ namespace Vendor.DriveServiceTool.clineDevice
             // give 2.6.
             double result = System.Math.Sqrt(3) * vVoltage * vCurrentCorrected / 1000;
             DevicePara[(int)CdxParaNum.MOPNM] = result;
+
+            for (int i = 0; i < DevicePara.Length; i++)
+            {
+                if (double.IsNaN(DevicePara[i]) || double.IsInfinity(DevicePara[i]))
+                    return false;
+            }
             
 
             return true;
