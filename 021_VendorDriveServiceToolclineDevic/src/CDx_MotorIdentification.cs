@@ -521,8 +521,8 @@ namespace Vendor.DriveServiceTool.clineDevice
                 // The button needs user level 1 or higher, an online device, an unlocked control
                 // menu and control-menu permission. This tick recomputes the button state every
                 // second, so it can override the state set by the identification and process
-                // handlers, including while identification runs.
-                this.identification_button.Enabled = ((BService.Instance.GlobalUserLevel >= 1) && (device.Online) && (!device.ControlMenuLocked) && (device.ControlMenuAllowed));
+                // handlers, except while identification runs.
+                this.identification_button.Enabled = ((BService.Instance.GlobalUserLevel >= 1) && (device.Online) && (!device.ControlMenuLocked) && (device.ControlMenuAllowed) && (!MotorIdentificationInProgress));
             }
             catch (Exception errMsg)
             {
