@@ -467,7 +467,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                         string temp = (string)r[1];
 
                         // remove "0x"
-                        if (temp.Contains("x") && temp.Substring(1, 1).ToLower(CultureInfo.InvariantCulture).Equals("x"))
+                        if (temp.ToLower(CultureInfo.InvariantCulture).Contains("x") && temp.Substring(1, 1).ToLower(CultureInfo.InvariantCulture).Equals("x"))
                             temp = Convert.ToInt32(temp, 16).ToString();
                         // remove "b" & "h"
                         if (temp[(temp.Length - 1)].ToString().ToLower(CultureInfo.InvariantCulture) == "b" ||
