@@ -234,7 +234,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
       private void SelectPredefinedSolution_Receive(object obj, EventArgs ea)
       {
-         SelectApplicationDataSet applyParameter;
+         SelectApplicationDataSet applyParameter = null;
          try
          {
             // Any failure while showing the dialog or writing parameters becomes a warning instead
@@ -259,6 +259,10 @@ namespace Vendor.DriveServiceTool.clineDevice
          catch (Exception ex)
          {
             ((Vendor.DriveServiceTool.Interfaces.IBaseService)BService.Instance).MessageCollection.AddWarning(ex);
+         }
+         finally
+         {
+            if (applyParameter != null) applyParameter.Dispose();
          }
       }
 
