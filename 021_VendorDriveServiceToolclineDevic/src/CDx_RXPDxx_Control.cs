@@ -568,12 +568,12 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             ComboxBoxEx cboXY = (ComboxBoxEx)sender;
             string address = ((DataRowView)cboXY.Items[e.Index])["address"].ToString();
-            SolidBrush textBrush = new SolidBrush(SystemColors.ControlText);
+            Brush textBrush = SystemBrushes.ControlText;
 
             if ((e.State & DrawItemState.Selected) == System.Windows.Forms.DrawItemState.Selected)
-                textBrush = new SolidBrush(SystemColors.HighlightText);
+                textBrush = SystemBrushes.HighlightText;
             else
-                textBrush = new SolidBrush(SystemColors.ControlText);
+                textBrush = SystemBrushes.ControlText;
 
             e.DrawBackground();
             // The text starts 2 px in from the left and top, which matches the 4 px extra height
@@ -587,7 +587,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             // The line is drawn one pixel above the bottom of the bounds so that it stays inside
             // the entry's own area.
             e.Graphics.DrawLine(
-                new Pen(Color.LightGray),
+                Pens.LightGray,
                 e.Bounds.X,
                 e.Bounds.Top + e.Bounds.Height - 1,
                 e.Bounds.Width,
@@ -599,8 +599,8 @@ namespace Vendor.DriveServiceTool.clineDevice
         private void comboBoxR1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // Events raised while InitializeComboBox is binding and preselecting are ignored here.
-            // After that, every selection change is written, including those made by
-            // CheckRAndTValues.
+            // After that, every selection change is written, except those made by
+            // CheckRAndTValues through SelectSilently.
             if (initializeDone)
             {
                 ComboxBoxEx cboXY = (ComboxBoxEx)sender;
@@ -689,6 +689,20 @@ namespace Vendor.DriveServiceTool.clineDevice
             }
         }
 
+        private void SelectSilently(ComboxBoxEx box, int index)
+        {
+            bool done = initializeDone;
+            initializeDone = false;
+            try
+            {
+                box.SelectedIndex = index;
+            }
+            finally
+            {
+                initializeDone = done;
+            }
+        }
+
         /// <summary>
         /// Prüft die R- und T-Parameter
         /// </summary>
@@ -718,10 +732,10 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
                         }
                     }
-                    // Changing SelectedIndex raises comboBoxR1_SelectedIndexChanged. Because
-                    // initializeDone is true by now, that handler writes the selected row's value
-                    // back to R1SEL. An unlisted value selects row 0, whose value is 0.
-                    cboxR1.SelectedIndex = tempIndex;
+                    // SelectSilently clears initializeDone while changing SelectedIndex, so
+                    // comboBoxR1_SelectedIndexChanged writes nothing back to R1SEL. An unlisted
+                    // value shows row 0 without changing the drive.
+                    SelectSilently(cboxR1, tempIndex);
                 }
                 // Klassenscope: Letzte bekannte Werte für R1 merken 
                 oldR1Value = tempR1Value;
@@ -741,7 +755,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
                         }
                     }
-                    cboxT1.SelectedIndex = tempIndex;
+                    SelectSilently(cboxT1, tempIndex);
                 }
                 // Klassenscope: Letzte bekannte Werte für T1 merken 
                 oldT1Value = tempT1Value;
@@ -760,7 +774,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
                         }
                     }
-                    cboxR2.SelectedIndex = tempIndex;
+                    SelectSilently(cboxR2, tempIndex);
                 }
                 // Klassenscope: Letzte bekannte Werte für R2 merken 
                 oldR2Value = tempR2Value;
@@ -779,7 +793,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
                         }
                     }
-                    cboxT2.SelectedIndex = tempIndex;
+                    SelectSilently(cboxT2, tempIndex);
                 }
                 // Klassenscope: Letzte bekannte Werte für T2 merken 
                 oldT2Value = tempT2Value;
@@ -798,7 +812,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
                         }
                     }
-                    cboxR3.SelectedIndex = tempIndex;
+                    SelectSilently(cboxR3, tempIndex);
                 }
                 // Klassenscope: Letzte bekannte Werte für R3 merken 
                 oldR3Value = tempR3Value;
@@ -817,7 +831,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
                         }
                     }
-                    cboxT3.SelectedIndex = tempIndex;
+                    SelectSilently(cboxT3, tempIndex);
                 }
                 // Klassenscope: Letzte bekannte Werte für T3 merken 
                 oldT3Value = tempT3Value;
@@ -836,7 +850,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
                         }
                     }
-                    cboxR4.SelectedIndex = tempIndex;
+                    SelectSilently(cboxR4, tempIndex);
                 }
                 // Klassenscope: Letzte bekannte Werte für R4 merken 
                 oldR4Value = tempR4Value; 
@@ -855,7 +869,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
                         }
                     }
-                    cboxT4.SelectedIndex = tempIndex;
+                    SelectSilently(cboxT4, tempIndex);
                 }
                 // Klassenscope: Letzte bekannte Werte für T4 merken 
                 oldT4Value = tempT4Value;
