@@ -318,9 +318,9 @@ namespace Vendor.DriveServiceTool.clineDevice
             // Only the first subparameter, index 0, is evaluated.
             int breakMode = Convert.ToInt32(paraSet.Parameter((uint)ParameterList.BRSEL)[0].DirectAsInt);
 
-            // This branch runs only when BRSEL changes, so the result depends on the selector flag
-            // as it was at that moment.
-            if (breakMode != oldFunctionSelector)
+            // This branch runs when BRSEL changes, and on every tick while BRSEL is on, so the
+            // result follows the current selector flag.
+            if (breakMode != oldFunctionSelector || breakMode == (int)BRSEL_option.ON)
             {
                 switch (breakMode)
                 {
