@@ -213,6 +213,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             // timer_ActivateAllowedChecker
             // 
             this.timer_ActivateAllowedChecker.Interval = 1000;
+            this.timer_ActivateAllowedChecker.Tick += new System.EventHandler(this.timer_ActivateAllowedChecker_Tick);
             // 
             // subParaComboBox1
             // 
