@@ -189,6 +189,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             // 610 is the same parameter as ParameterList.APSEL and the combo box bound to 610,
             // subindex 0.
             newFunctionSelector = Convert.ToInt32(paraSet.Parameter(610)[0].DirectAsInt);
+            label5.Visible = true;
             }
             catch (System.Exception)
             {
