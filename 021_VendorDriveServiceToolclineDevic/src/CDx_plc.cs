@@ -65,6 +65,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
 		ITimerController ActivateAllowedTimer;	///< TimerController for TimerIntervall
 		int oldPlcError;
+		bool refreshingStatus;	///< set while the run state is shown from the device
 
 		#region CDx_PLC
 		/// <summary>
@@ -207,10 +208,12 @@ namespace Vendor.DriveServiceTool.clineDevice
 		void CheckOperationStatus()
 		{
 			PLC_Status eeee = PlcDevice.PLC_State;
+			refreshingStatus = true;
+			try {
 			switch ((int)eeee) {
 				// These three radio buttons are wired to CheckedChanged. Setting Checked here from
-				// the device state also fires their handlers, which write the same state back to
-				// the PLC on every tick.
+				// the device state also fires their handlers; refreshingStatus makes them skip the
+				// write to the PLC.
 				case (int)PLC_Status.PLC_MCMO_STOP:
 					radioButton1.Checked = true;
 					break;
@@ -225,6 +228,9 @@ namespace Vendor.DriveServiceTool.clineDevice
 				case (int)PLC_Status.PLC_HALT:
 					radioButton3.Checked = true;
 					break;
+			}
+			} finally {
+				refreshingStatus = false;
 			}
 			
 			int operationModeStart = Convert.ToInt32(paraSet.Parameter((int)ParameterList.EVATR)[2].DirectAsDouble);
@@ -255,6 +261,9 @@ namespace Vendor.DriveServiceTool.clineDevice
 		{
 			// CheckedChanged fires for the button being unchecked as well as the one being
 			// checked, so each handler sends its own true or false to the device.
+			if (refreshingStatus) {
+				return;
+			}
 			PlcDevice.PLC_Debug_Stop = radioButton1.Checked;
 		}
 		#endregion switchOff_CheckedChanged
@@ -265,6 +274,9 @@ namespace Vendor.DriveServiceTool.clineDevice
 		/// </summary>
 		void start_CheckedChanged(object sender, EventArgs e)
 		{
+			if (refreshingStatus) {
+				return;
+			}
 			PlcDevice.PLC_Debug_Start = radioButton2.Checked;
 		}
 		#endregion start_CheckedChanged
@@ -274,6 +286,9 @@ namespace Vendor.DriveServiceTool.clineDevice
 		/// </summary>
 		void interrupt_CheckedChanged(object sender, EventArgs e)
 		{
+			if (refreshingStatus) {
+				return;
+			}
 			PlcDevice.PLC_Debug_Halt = radioButton3.Checked;
 		}
 		#endregion interrupt_CheckedChanged
@@ -310,7 +325,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				// Because of this, setting them from the tick refresh does not write EVATR back.
 				paraSet.Parameter((int)ParameterList.EVATR)[2].DirectAsInt = operationMode | 1;
 			} else {
-				paraSet.Parameter((int)ParameterList.EVATR)[2].DirectAsInt = operationMode & 0xFE;
+				paraSet.Parameter((int)ParameterList.EVATR)[2].DirectAsInt = operationMode & ~1;
 			}
 		}
 		#endregion operationModeStart_CheckedChanged
@@ -322,7 +337,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 			if (radioButton4.Checked) {
 				paraSet.Parameter((int)ParameterList.EVATR)[3].DirectAsInt = operationMode | 1;
 			} else {
-				paraSet.Parameter((int)ParameterList.EVATR)[3].DirectAsInt = operationMode & 0xFE;
+				paraSet.Parameter((int)ParameterList.EVATR)[3].DirectAsInt = operationMode & ~1;
 			}
 		}
 		#endregion operationModeStop_CheckedChanged
@@ -356,6 +371,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 			// ShowDialog blocks until the dialog closes, so the Apply handler is attached only
 			// while the dialog is open and is detached afterwards.
 			plcPass.Apply -= new EventHandler(this.PasswordDialogOnApply);
+			plcPass.Dispose();
 		}
 		#endregion protect_button_Click
 		#region PasswordDialogOnApply
