@@ -146,6 +146,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 {
                     //msm set state to ecoff
                     paraSet.Parameter(120)[0].DirectAsInt = (long)MSM_option.ECOFF;
+                    retValue = false;
                     for (; maximalWaitingTime > 0; maximalWaitingTime--)
                     {
                         //Wait for new status. Each second.
