@@ -757,7 +757,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             // From here on, the fits include index 20, an extra point at zero magnetising current.
             num_of_sc_meas = SC_NUM_MEAS_LH + 1;
             /*calculate average of first 2 measurements, assume last units as measured */
-            sc_y1[0] = (sc_y1[1] + sc_y1[2]) / 3.0;
+            sc_y1[0] = (sc_y1[1] + sc_y1[2]) / 2.0;
 
             /* correction for nondifferentiable point */
             sc_y1[SC_NUM_MEAS_LH] = sc_y1[0]/2.0 ;
@@ -968,12 +968,11 @@ namespace Vendor.DriveServiceTool.clineDevice
 							  sc_flux *
 							  (sc_momc3 + sc_flux *
 							   sc_momc4)));
-					// Once Lm falls below 1e-5, the previous current is reused. At i = 0 this
-					// would read index -1 and throw. The catch in HandleMotorCalculation turns
-					// that into a warning.
+					// Once Lm falls below 1e-5, the previous current is reused. At i = 0 there
+					// is no previous current, so 0 is used.
 					if (sc_lh_poly[i] < 0.00001) 
                     {
-						sc_imy_poly[i] = sc_imy_poly[i-1];
+						sc_imy_poly[i] = (i > 0) ? sc_imy_poly[i-1] : 0.0;
 						break;
 					}
 					sc_imy_poly[i] = sc_flux / sc_lh_poly[i];
@@ -1324,9 +1323,9 @@ namespace Vendor.DriveServiceTool.clineDevice
                     paraSet.Parameter((U16)ParameterList.MSM)[0].DirectAsDouble = (float)MSM_option.TEST;
                 }
             }
-            // A READY seen in the last poll window can still fall on the timeout side. This check
-            // tests the clock, not the state.
-            if (EndTime <= DateTime.Now)
+            // This check tests the last state read, so a READY seen in the last poll window
+            // still counts.
+            if (MSMST_Val != (double)MSMST_option.MSMST_READY)
             {
                 BService.Instance.MessageCollection.AddError("Activating the MSM failed.", device.Name, "ActivateMSM(...)");
                 bResult = false;
@@ -1355,7 +1354,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                     paraSet.Parameter((U16)ParameterList.MSM)[0].DirectAsDouble = MSM_Val;
                 }
             }
-            if (EndTime <= DateTime.Now)
+            if (MSMST_Val != (double)MSMST_option.MSMST_DONE && MSMST_Val != (double)MSMST_option.MSMST_FAIL)
             {
                 BService.Instance.MessageCollection.AddError("Activating the test signal failed.", device.Name, "ActivateMSM(...)");
                 bResult = false;
