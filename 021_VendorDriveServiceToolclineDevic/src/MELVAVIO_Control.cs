@@ -260,6 +260,8 @@ namespace Vendor.DriveServiceTool.clineDevice
 			SelectControlMode();
 
 			container = CDx_clineObject.GetClineData(device.Guid);
+			oldMotorInertia = container.InertiaMotorChecked;
+			oldSystemInertia = container.InertiaSystemChecked;
 			
 			ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
 			// The timer refreshes the view; it is stopped and cleared when the parameter view
@@ -293,8 +295,9 @@ namespace Vendor.DriveServiceTool.clineDevice
 		/****************************************************************************/
 		private void GetClineDataContainer()
 		{
-			// In VFCON the stiffness box sits in the hidden panel, so it is left untouched.
-			if (GetControlMode() == (int)ControlModeList.VFCON)
+			// In VFCON the stiffness box sits in the hidden panel, so it is left untouched; nor
+			// while the user edits the box.
+			if (GetControlMode() == (int)ControlModeList.VFCON || stiffness_textBox.Focused)
 			{
 				return;
 			}
@@ -325,6 +328,11 @@ namespace Vendor.DriveServiceTool.clineDevice
 			{
 				oldSystemInertia = container.InertiaSystemChecked;
 				calc = true;
+			}
+
+			if (calc)
+			{
+				CalcAndShowControlAdjustment();
 			}
 		}
 
@@ -398,6 +406,12 @@ namespace Vendor.DriveServiceTool.clineDevice
 				// and the catch below turns it into a warning without storing anything.
 				int stiff = Convert.ToInt32((sender as TextBox).Text);
 
+				// While the box has focus, a value below the minimum may still be an incomplete entry.
+				if ((stiff < container.StiffnessMinValue) && (sender as TextBox).Focused)
+				{
+					return;
+				}
+
 				// Limits are inclusive. A value outside them shows a dialog and returns, so the
 				// container keeps its last valid stiffness while the box still shows the rejected
 				// text.
@@ -405,6 +419,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				{
 					OKCancelDialog ocd = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, String.Format(Resource1.Control_StiffnessLimitExceed, container.StiffnessMinValue, container.StiffnessMaxValue), Vendor.DriveServiceTool.GeneralRessources.Text.OK, true, "", false, Images.Note);
 					ocd.ShowDialog();
+					ocd.Dispose();
 					return;
 		        }
 
