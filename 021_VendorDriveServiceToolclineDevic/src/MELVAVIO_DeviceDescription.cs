@@ -101,9 +101,9 @@ namespace Vendor.DriveServiceTool.clineDevice
             Int64 range = (Int64)paraSet.Parameter((uint)ParameterList.TYPE)[0].AsInt;
 
             // Takes the last three decimal digits of TYPE1, e.g. 4711113 gives "113" and so 113.
-            // Values of fewer than three digits (0 to 99) make Substring throw; a negative value
+            // Values of fewer than three digits (0 to 99) are taken whole; a negative value
             // of two digits such as -12 yields "-12", and Convert.ToInt32 gives -12.
-            int three_digit = Convert.ToInt32(type.ToString().Substring(type.ToString().Length - 3, 3));
+            int three_digit = Convert.ToInt32(type.ToString().Substring(Math.Max(0, type.ToString().Length - 3)));
             string cv_short_type = "";
 
             // Both conditions must hold; any other combination leaves the label empty, so a page
