@@ -123,12 +123,17 @@ namespace Vendor.DriveServiceTool.clineDevice
 
         private void paraView1_AfterShutDown( IParaView view )
         {
-            // Nulling the field makes a later tick return early instead of restarting the timer
+            // Nulling the fields makes a later tick return early instead of restarting a timer
             // after the view has shut down.
             if (ActivateAllowedTimer != null)
             {
                 ActivateAllowedTimer.Stop();
                 ActivateAllowedTimer = null;
+            }
+            if (EncoderCheckerTimer != null)
+            {
+                EncoderCheckerTimer.Stop();
+                EncoderCheckerTimer = null;
             }
         }
 
@@ -188,6 +193,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                     switch (tmpEncodeType)
                     {
                         case (int)EncoderTypeList.USER:
+                            commutationEnable = false;
                             // 0:       USER     user specified settings
                             user_panel.Parent = panel1;
                             user_panel.Location = panelPos;
@@ -204,6 +210,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
 
                         case ((int)EncoderTypeList.RS_RS)://1:       RS_RS    Resolver encoder as resolver
+                            commutationEnable = false;
                             RS_panel.Parent = panel1;
                             RS_panel.Location = panelPos;
                             RS_panel.Visible = true;
@@ -221,6 +228,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
 
                         case ((int)EncoderTypeList.SI_SI)://2:       SI_SI    SSI encoder used as SSI
+                            commutationEnable = false;
                             SSI_panel.Parent = panel1;
                             SSI_panel.Location = panelPos;
                             SSI_panel.Visible = true;
@@ -241,6 +249,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
 
                         case ((int)EncoderTypeList.RS_SI):// 3:       RS_SI    Resolver encoder used for speed/position and SSI for commutation
+                            commutationEnable = false;
                             RS_panel.Parent = panel1;
                             RS_panel.Location = panelPos;
                             RS_panel.Visible = true;
@@ -264,8 +273,8 @@ namespace Vendor.DriveServiceTool.clineDevice
                             TTL_panel.Parent = panel1;
                             TTL_panel.Location = panelPos;
                             TTL_panel.Visible = true;
-                            // commutationEnable is set only by TT_TT and cleared only by RS_TT;
-                            // the other types keep whatever value it had before.
+                            // commutationEnable is set only by TT_TT and cleared by every other known type;
+                            // an unknown type keeps whatever value it had before.
                             commutationEnable = true;
 
                             panel7.Visible = false;
@@ -302,6 +311,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             break;
 
                         case ((int)EncoderTypeList.NONE):// 6:       NONE     Comutation encoder not active
+                            commutationEnable = false;
                             RS_panel.Visible = false;
                             TTL_panel.Visible = false;
                             SSI_panel.Visible = false;
