@@ -137,7 +137,7 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             try
             {
-                SelectApplicationDataSet dlg = new SelectApplicationDataSet(paraSet);
+                using (SelectApplicationDataSet dlg = new SelectApplicationDataSet(paraSet))
                 if (dlg.ShowDialog((Abstracts.BService.Instance as IFrame.IRegisterService).MainForm) == DialogResult.OK)
                 {
                     int selected_index = dlg.SelectedDataSeteIndex;
