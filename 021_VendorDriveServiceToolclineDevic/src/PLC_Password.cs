@@ -136,6 +136,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				if(counter <= 0)
 				{ 
 					this.Close();
+					return;
 				}
 
 				counter --;
@@ -149,7 +150,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 			}
 			finally
 			{ 
-				if (ExpectApplyTimer != null)
+				if (ExpectApplyTimer != null && timerStarted)
 					ExpectApplyTimer.Start ();
 			}
 		}
