@@ -165,6 +165,7 @@ namespace Vendor.DriveServiceTool.clineDevice
         double m_sadd1 = 0.0;
         double m_sadd2 = 0.0;
         double m_clsel = 0.0;
+        double m_rsio = 0.0;
 
         public IDigitalScope scope = null;
         /// <summary>
@@ -268,11 +269,12 @@ namespace Vendor.DriveServiceTool.clineDevice
         /// <summary>
         /// Runs the test in order: rights check, safety confirmation, save and clear sources, wait
         /// for drive ready, set up and run the scope, restore. Each step runs only if the one
-        /// before succeeded.
+        /// before succeeded; the restore runs whenever the sources were saved.
         /// </summary>
         public bool StepResponse_Start()
         {
             bool success = false;
+            bool sizeRead = false;
             try
             {
                 //Check userlevel
@@ -284,10 +286,12 @@ namespace Vendor.DriveServiceTool.clineDevice
                 }
 
                 IWaitMessage wMsg = BService.Instance.WaitMessage;
+                bool paramsSaved = false;
                 if (success)
                 {
                     //Save old parameters
                     success = SaveControlParameter();
+                    paramsSaved = success;
                 }
 
                 if (success)
@@ -320,6 +324,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                     // the restore after the scope run and the finally block both write this value
                     // back.
                     transientSize = paraSet.Parameter((int)ParameterList.DSMSZ)[0].DirectAsInt;
+                    sizeRead = true;
                     scope.DisableScopeChannels();
                     SelectScopeSignal(scope, 0, "usd.Soll", true);
                     SelectScopeSignal(scope, 1, "isd.Soll", false);
@@ -363,7 +368,8 @@ namespace Vendor.DriveServiceTool.clineDevice
                     try
                     {
                         // Start application "scope" and the corresponding scope
-                        if (dsControl.StartScope())
+                        success = dsControl.StartScope();
+                        if (success)
                         {
                             //Waitmessage oeffnen
                             wMsg.ShowMessage(Resource1.StepControl_StartTestsignal);
@@ -440,16 +446,15 @@ namespace Vendor.DriveServiceTool.clineDevice
 
                 if (wMsg != null) wMsg.Close();
 
-                // The control parameters are restored only when every step before succeeded; after
-                // an early failure the saved values stay unwritten.
-                if (success)
+                // The control parameters are restored whenever they were saved, even after a
+                // later step failed.
+                if (paramsSaved)
                 {
                     //Clear testmode
-                    success = RestoreControlParameter();
+                    success = RestoreControlParameter() && success;
                 }
 
-                // The result flags are set only on the normal path; when an exception is caught
-                // they keep their earlier values.
+                // The result flags are set here and, after an exception, in the catch below.
                 OperationSuccessful = success;
                 OperationFinished = true;
 
@@ -461,18 +466,20 @@ namespace Vendor.DriveServiceTool.clineDevice
                 // Exceptions are logged as warnings and not rethrown, so the caller only sees the
                 // returned flag.
                 BService.Instance.MessageCollection.AddWarning(ex);
+                success = false;
+                OperationSuccessful = false;
+                OperationFinished = true;
 
                 return success;
             }
             finally
             {
-                // The finally block always writes transientSize back and restores the scope. If
-                // the run stopped before the buffer size was read, transientSize still holds the
-                // value from a previous run, or 0.
+                // The finally block writes transientSize back only once it was read in this run,
+                // and always restores the scope.
                 if (wait != null) wait.Close();
 
                 //Restore scope settings
-                paraSet.Parameter((int)ParameterList.DSMSZ)[0].DirectAsInt = transientSize;
+                if (sizeRead) paraSet.Parameter((int)ParameterList.DSMSZ)[0].DirectAsInt = transientSize;
                 scope.RestoreScopeParameter();
             }
         }
@@ -488,12 +495,11 @@ namespace Vendor.DriveServiceTool.clineDevice
             bool bSuccess = false;
             do
             {
-                bRepeat = true;
+                bRepeat = false;
                 long statusdrive = paraSet.Parameter((int)ParameterList.STAT)[0].DirectAsInt;
                 long statusdriveicreated = paraSet.Parameter((int)ParameterList.BSTAT)[0].DirectAsInt;
 
-                // A state value that matches no case keeps bRepeat true, so the loop reads the
-                // parameters again without any delay or limit.
+                // A state value that matches no case ends the check with bSuccess false.
                 switch (statusdrive)
                 {
                     case (int)ZaltaRenState_options.DCS_ReadyToSwitchOn:
@@ -513,9 +519,8 @@ namespace Vendor.DriveServiceTool.clineDevice
                     case (int)ZaltaRenState_options.DCS_SwitchedOn:
                     case (int)ZaltaRenState_options.DCS_OperationEnabled:
                     case (int)ZaltaRenState_options.DCS_QuickStop:
-                        // Bits 14 and 15 of BSTAT are tested. If either is set, bRepeat stays true
-                        // and the same check repeats until both bits clear, with the message box
-                        // shown on every pass.
+                        // Bits 14 and 15 of BSTAT are tested. If either is set, the message box is
+                        // shown once and the check ends without success.
                         if ((statusdriveicreated & (1L << (int)ServoA_CurrentControl_StepResponse.Statusbits.Sta_MotorActiv)) != 0
                             || (statusdriveicreated & (1L << (int)ServoA_CurrentControl_StepResponse.Statusbits.Sta_BrakeActiv)) != 0)
                         {
@@ -533,8 +538,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             bSuccess = true;
                         }
                         break;
-                    // Fault states leave bRepeat true, so the loop keeps polling until the drive
-                    // leaves the fault state.
+                    // Fault states end the check without success.
                     case (int)ZaltaRenState_options.DCS_FaultReactionActive:
                     case (int)ZaltaRenState_options.DCS_Fault:
                         bSuccess = false;
@@ -621,6 +625,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 m_rssl2 = paraSet.Parameter((int)ParameterList.RSSL2)[0].DirectAsDouble;
                 m_sadd1 = paraSet.Parameter((int)ParameterList.SADD1)[0].DirectAsDouble;
                 m_sadd2 = paraSet.Parameter((int)ParameterList.SADD2)[0].DirectAsDouble;
+                m_rsio = paraSet.Parameter((int)ParameterList.RSIO)[0].DirectAsDouble;
 
                 // Set a clear configuration 
                 paraSet.Parameter((int)ParameterList.RSSL1)[0].DirectAsDouble = 0;
@@ -654,6 +659,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 paraSet.Parameter((int)ParameterList.RSSL2)[0].DirectAsDouble = m_rssl2;
                 paraSet.Parameter((int)ParameterList.SADD1)[0].DirectAsDouble = m_sadd1;
                 paraSet.Parameter((int)ParameterList.SADD2)[0].DirectAsDouble = m_sadd2;
+                paraSet.Parameter((int)ParameterList.RSIO)[0].DirectAsDouble = m_rsio;
                 paraSet.Parameter((int)ParameterList.CLSEL)[0].DirectAsDouble = m_clsel;
 
                 success = true;
