@@ -470,6 +470,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                         OKCancelDialog dlg = new OKCancelDialog(GeneralRessources.Text.Caption_Note, GeneralRessources.Text.IdentificationSuccessful, GeneralRessources.Text.OK, true, messageCode,
                             false, Images.CheckGreen_32x32);
                         dlg.ShowDialog((BService.Instance is IRegisterService) ? (BService.Instance as IRegisterService).MainForm : null);
+                        dlg.Dispose();
         
                     }
                     else
@@ -478,6 +479,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                         OKCancelDialog dlg = new OKCancelDialog(GeneralRessources.Text.Caption_Note, GeneralRessources.Text.IdentificationNotSuccessful, GeneralRessources.Text.OK, true, messageCode,
                             false, Images.xRed_32x32);
                         dlg.ShowDialog((BService.Instance is IRegisterService) ? (BService.Instance as IRegisterService).MainForm : null);
+                        dlg.Dispose();
                     }
 
                 }

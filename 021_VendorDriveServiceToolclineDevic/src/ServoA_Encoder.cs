@@ -265,6 +265,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             // The dialog is owned by the main form when the service exposes one.
                             // Otherwise it has no owner.
                             msgBoxNoSuccess.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                            msgBoxNoSuccess.Dispose();
 
                         }
                         else
@@ -272,6 +273,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             OKCancelDialog msgBoxNoSuccess = new OKCancelDialog(GeneralRessources.Text.Caption_Note,
                                                            GeneralRessources.Text.IdentificationNotSuccessful, GeneralRessources.Text.OK, true, "", false, Images.xRed_32x32);
                             msgBoxNoSuccess.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                            msgBoxNoSuccess.Dispose();
                         }
 
                     }
