@@ -410,6 +410,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                             {
                                 OKCancelDialog dialog = new OKCancelDialog(Text.Caption_Note, Text.ActionNotSuccessfully, Text.OK, true, "", false, Images.xRed_32x32);
                                 dialog.ShowDialog(BService.Instance as IRegisterService != null ? (BService.Instance as IRegisterService).MainForm : null);
+                                dialog.Dispose();
                             }
 
                             timeOut = DateTime.Now + new TimeSpan(0, 0, 10);
@@ -602,7 +603,9 @@ namespace Vendor.DriveServiceTool.clineDevice
             bool success = false;
             SecurityNote scNote = new SecurityNote((BService.Instance as IRegisterService).MainForm);
             // Any result other than OK, including closing the dialog, cancels the test.
-            if (scNote.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            System.Windows.Forms.DialogResult result = scNote.ShowDialog();
+            scNote.Dispose();
+            if (result != System.Windows.Forms.DialogResult.OK)
             {
                 success = false;
             }

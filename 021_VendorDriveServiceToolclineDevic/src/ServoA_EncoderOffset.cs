@@ -29,8 +29,8 @@ namespace Vendor.DriveServiceTool.clineDevice
             IParaDevice device,
             IParaSet paraSet);
         /// <summary>
-        /// The field is static, so EndInvoke in the callback uses whichever delegate was created
-        /// most recently.
+        /// The field is static and holds the delegate created most recently; the callback takes
+        /// its own delegate from the async state.
         /// </summary>
         static MyDelegate del;
 
@@ -76,7 +76,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 AsyncCallback cb = new AsyncCallback(this.EncoderOffset_CallbackProc);
 
                 // Start the Calc Method asynchronously
-                del.BeginInvoke(device, paraSet, cb, null);
+                del.BeginInvoke(device, paraSet, cb, del);
             }
             return start;
         }
@@ -115,7 +115,10 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             bool start = false;
             // Twice-Safe If dialog result is not ok - just return
-            if (new SecurityNote((BService.Instance as IRegisterService).MainForm).ShowDialog() != DialogResult.OK)
+            SecurityNote note = new SecurityNote((BService.Instance as IRegisterService).MainForm);
+            DialogResult dialogResult = note.ShowDialog();
+            note.Dispose();
+            if (dialogResult != DialogResult.OK)
             {
                 start = false;
             }
@@ -142,7 +145,7 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             // This runs on the worker thread when the identification ends. EndInvoke rethrows any
             // exception from the identification, and in that case neither flag is set.
-            bool result = del.EndInvoke(ar);
+            bool result = ((MyDelegate)ar.AsyncState).EndInvoke(ar);
             // The success flag is written before the finished flag, so a poll that sees finished
             // also sees the matching result.
             this.OperationSuccessful = result;
