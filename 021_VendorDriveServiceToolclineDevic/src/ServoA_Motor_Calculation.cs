@@ -128,10 +128,10 @@ namespace Vendor.DriveServiceTool.clineDevice
             {
                 // mop, M <-> P
                 if (!SetTorqueOrPower()) return false;
-                // moj, MOJNM = 0 ?
-                if (!CheckInertia()) return false;
                 // mofn, mop <-> mofn
                 if (!SetFrequencyOrPolePairs()) return false;
+                // moj, MOJNM = 0 ?
+                if (!CheckInertia()) return false;
                 // mofnm
                 if (!CalculateNominalFlux_RatedTorque()) return false;
 
@@ -435,7 +435,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 if (CalculatePSM)
                 {
                     // psm
-                    L = (paraSet as IParaGroup).Parameter((uint)ParameterList.MOL_S)[0].DirectAsDouble;
+                    L = (paraSet as IParaGroup).Parameter((uint)ParameterList.MOL_S)[0].DirectAsDouble * 1.0E-03;
                     R = (paraSet as IParaGroup).Parameter((uint)ParameterList.MOR_S)[0].DirectAsDouble;
                 }
                 else
