@@ -22,8 +22,8 @@ namespace Vendor.DriveServiceTool.clineDevice
         /// <returns></returns>
         public delegate bool MyDelegate(IParaDevice device, IParaSet paraSet, bool bRatedTorque);
         /// <summary>
-        /// The delegate is static, so EndInvoke in the callback uses the delegate from the most
-        /// recent start.
+        /// The delegate is static; each start also passes its own delegate as async state, and
+        /// the callback calls EndInvoke on that one.
         /// </summary>
         private static ServoA_Motor_Identification.MyDelegate del;
         bool operationSuccessful = false;       // true: successful
@@ -65,7 +65,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 AsyncCallback callBack = new AsyncCallback(MotorIdentification_CallbackProc);
                 // BeginInvoke runs the identification on a thread-pool thread. This method returns
                 // before the identification has finished.
-                del.BeginInvoke(device, paraSet, bRatedTorque, callBack, null);
+                del.BeginInvoke(device, paraSet, bRatedTorque, callBack, del);
             }
             return bResult;
         }
@@ -99,14 +99,15 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             bool bResult = false;
 
-            SecurityNote snote = new SecurityNote((BService.Instance as IRegisterService).MainForm);
-
-            if (snote.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            using (SecurityNote snote = new SecurityNote((BService.Instance as IRegisterService).MainForm))
             {
-                bResult = false;
+                if (snote.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                {
+                    bResult = false;
+                }
+                else
+                    bResult = true;
             }
-            else
-                bResult = true;
 
             return bResult;
         }
@@ -117,8 +118,17 @@ namespace Vendor.DriveServiceTool.clineDevice
         public void MotorIdentification_CallbackProc(IAsyncResult ar)
         {
             // EndInvoke rethrows any exception from the identification, and it does so on the
-            // worker thread. In that case the flags below stay unchanged.
-            bool bsuccessful = del.EndInvoke(ar);
+            // worker thread. In that case the identification is reported as unsuccessful.
+            ServoA_Motor_Identification.MyDelegate startedDel = (ServoA_Motor_Identification.MyDelegate)ar.AsyncState;
+            bool bsuccessful;
+            try
+            {
+                bsuccessful = startedDel.EndInvoke(ar);
+            }
+            catch (Exception)
+            {
+                bsuccessful = false;
+            }
             OperationSuccessful = bsuccessful;
             // The success flag is set before the finished flag, so a poller that sees Finished
             // also sees the result.
