@@ -161,6 +161,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                                   false,
                                   Images.Info32x32);
             dialog.ShowDialog(this.FindForm());
+            dialog.Dispose();
         }
         #endregion
 
@@ -222,6 +223,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                         // The dialog is parented to the main form when the service provides one,
                         // otherwise it has no owner.
                         dialog.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        dialog.Dispose();
 
                         // The identification button is enabled only after a successful calculation
                         // and disabled again after any failure.
@@ -245,6 +247,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                                                 Images.Info32x32);
 
                         dialog.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        dialog.Dispose();
 
                         this.identification_button.Enabled = false;
                     }
@@ -266,6 +269,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                                                 Images.Info32x32);
 
                         dialog.ShowDialog(BService.Instance is IRegisterService ? (BService.Instance as IRegisterService).MainForm : null);
+                        dialog.Dispose();
 
                         this.identification_button.Enabled = false;
                     }
