@@ -138,7 +138,8 @@ namespace Vendor.DriveServiceTool.clineDevice
             try
             {
                 // Ask for a file name.
-                var form = new Form_DataSetSelector();
+                using (var form = new Form_DataSetSelector())
+                {
 
                 form._ShowPartialPath = false;
                 form._FileExtension = "csv";
@@ -172,6 +173,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 // the designer initialises it with no drive object.
                 motorDataLoader1.AnyDriveObject = LinkObject;
                 motorDataLoader1.LoadMotorData(form._SelectedDataSet);
+                }
             }
             catch (Exception exc)
             {
