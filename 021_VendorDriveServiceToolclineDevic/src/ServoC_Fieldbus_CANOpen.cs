@@ -113,8 +113,8 @@ namespace Vendor.DriveServiceTool.clineDevice
                 int hwid = Convert.ToInt32(paraSet.Parameter((UInt32)ParameterList.HWID)[0].DirectAsDouble);
 
                 // For hardware IDs 4 to 6, the DSTAT bits are tested one after another, so a later
-                // set bit overrides an earlier one. For example, DSTAT 0x0A ends with selection 3,
-                // and DSTAT 0x06 ends with selection 2.
+                // set bit overrides an earlier one. For example, DSTAT 0x0A ends with selection 1,
+                // and DSTAT 0x06 ends with selection 3.
                 if (hwid == 6 || hwid == 5 || hwid == 4)
                 {
                     //read DSTAT
@@ -123,17 +123,17 @@ namespace Vendor.DriveServiceTool.clineDevice
                     //canopen
                     if ((dstat & 0x2) == 0x2)
                     {
-                        selection = 1;
+                        selection = (int)CommunicationOption.CAN;
                     }
                     //ethercat
                     if ((dstat & 0x4) == 0x4)
                     {
-                        selection = 2;
+                        selection = (int)CommunicationOption.ETHERCAT;
                     }
                     //rs485
                     if ((dstat & 0x8) == 0x8)
                     {
-                        selection = 3;
+                        selection = (int)CommunicationOption.RS485;
                     }
 
                 }

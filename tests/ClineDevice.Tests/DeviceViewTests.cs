@@ -81,5 +81,26 @@ namespace ClineDevice.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ServoCFieldbus_OnACanOpenDrive_ShowsTheCanButton()
+        {
+            new TestFrame();
+            using (var bench = new ClineBench())
+            {
+                bench.Drive.Set(0x11, "0004");                                  // HWID 4: the bus comes from DSTAT
+                bench.Drive.Set(0x19C, "0002");                                 // DSTAT: CANopen
+                bench.AddUInt16(0x11);
+                bench.AddUInt16(0x19C);
+                bench.Device.Online = true;
+
+                var view = new ServoC_Fieldbus_CANOpen(bench.Set);
+                using (Show(view))
+                {
+                    Assert.True(Find<Control>(view, "callParaAppli_Button1").Visible);     // CAN
+                    Assert.False(Find<Control>(view, "callParaAppli_Button2").Visible);    // RS485
+                }
+            }
+        }
     }
 }
