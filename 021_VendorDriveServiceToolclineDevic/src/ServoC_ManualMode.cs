@@ -43,6 +43,8 @@ namespace Vendor.DriveServiceTool.clineDevice
 
 		private long rssl1Value;
 
+		private long tabRssl1Value;
+
 		private long rssl2Value;
 
 		private long clselValue;
@@ -151,7 +153,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 			set
 			{
 				homingActive = value;
-				HomingStart_button.Enabled = !homingActive;
+				HomingStart_button.Enabled = controlActive && !homingActive;
 				HomingStop_button.Enabled = homingActive;
 			}
 		}
@@ -1494,7 +1496,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				// RSSL1 saved when it was selected.
 				if (action == TabControlAction.Deselected && e.TabPageIndex == 3)
 				{
-					paraSet.Parameter(280u)[0u].DirectAsInt = rssl1Value;
+					paraSet.Parameter(280u)[0u].DirectAsInt = tabRssl1Value;
 				}
 			}
 			catch (Exception ex)
@@ -1509,9 +1511,9 @@ namespace Vendor.DriveServiceTool.clineDevice
 			{
 				if (e.Action == TabControlAction.Selected && e.TabPageIndex == 3)
 				{
-					// This overwrites the value StorePara saved, so RestorePara will later write
-					// back whatever RSSL1 was when the tab was opened.
-					rssl1Value = paraSet.Parameter(280u)[0u].DirectAsInt;
+					// The RSSL1 in use when the tab is opened is kept apart from the value
+					// StorePara saved, so RestorePara still writes back the original.
+					tabRssl1Value = paraSet.Parameter(280u)[0u].DirectAsInt;
 					paraSet.Parameter(280u)[0u].DirectAsInt = 7L;
 				}
 			}

@@ -140,7 +140,7 @@ namespace Vendor.DriveServiceTool.clineDevice
       set
       {
         homingActive = value;
-        this.HomingStart_button.Enabled = !homingActive;
+        this.HomingStart_button.Enabled = controlActive && !homingActive;
         this.HomingStop_button.Enabled = homingActive;
       }
       get
