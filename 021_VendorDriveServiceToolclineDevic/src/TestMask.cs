@@ -89,14 +89,14 @@ namespace Vendor.DriveServiceTool.clineDevice
 
 		private void GetActualDevice ()
 		{
-			// The cast yields null when no IParaDevice is found, and GetParaSet then needs a
-			// non-null device.
+			// The cast yields null when no IParaDevice is found, and GetParaSet then leaves
+			// paraSet null.
 			device = LinkObject.SearchBackward (typeof (IParaDevice)) as IParaDevice;
 		}
 
 		private void GetParaSet ()
 		{
-			paraSet = device .SearchFirst (typeof (IParaSet)) as IParaSet;	
+			paraSet = device != null ? device .SearchFirst (typeof (IParaSet)) as IParaSet : null;	
 		}
 
 
