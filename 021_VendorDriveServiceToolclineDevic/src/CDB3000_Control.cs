@@ -261,9 +261,10 @@ namespace Vendor.DriveServiceTool.clineDevice
 		/// </summary>
 		private void  GetClineDataContainer()
 		{
-			// In VFCON mode the stiffness box sits on the hidden panel, so the text is left alone.
-			if (GetControlMode() == (int)ControlModeList.VFCON) return;
-			// This runs on every tick and overwrites the text with the stored stiffness. Setting
+			// In VFCON mode the stiffness box sits on the hidden panel, so the text is left alone;
+			// so it is while the user edits the box.
+			if (GetControlMode() == (int)ControlModeList.VFCON || stiffness_textBox.Focused) return;
+			// Otherwise this runs on every tick and overwrites the text with the stored stiffness. Setting
 			// Text raises TextChanged, so the stored value is checked against the limits again and
 			// written back.
 			stiffness_textBox.Text = container.Stiffness.ToString();
@@ -402,8 +403,11 @@ namespace Vendor.DriveServiceTool.clineDevice
 				// Empty, non-numeric or out-of-int-range text throws here. The catch turns it into
 				// a warning, and the stored stiffness stays unchanged.
 				int x = Convert.ToInt32((sender as TextBox).Text);
-				// Both limits are inclusive. A value outside them is never stored, and the caution
-				// dialog appears on every text change while it stays outside.
+				// While the box has focus, a value below the minimum may still be an incomplete entry.
+				if (x < container.StiffnessMinValue && stiffness_textBox.Focused)
+					return;
+				// Both limits are inclusive. A value outside them is never stored, and otherwise the
+				// caution dialog appears on every text change while it stays outside.
 				if (x < container.StiffnessMinValue || x > container.StiffnessMaxValue)
 				{
 					OKCancelDialog okCancelDialog1 = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, string.Format(Resource1.Control_StiffnessLimitExceed,container.StiffnessMinValue,container.StiffnessMaxValue), Vendor.DriveServiceTool.GeneralRessources.Text.OK, true, "", false, Images.Note);

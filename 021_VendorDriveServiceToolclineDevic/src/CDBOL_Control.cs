@@ -165,8 +165,8 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             int mode = GetControlMode();
             // Open-loop speed mode shows vfcon_panel, which has no stiffness box, so nothing is
-            // loaded.
-            if (mode == (int) ControlModeList.VFCON) return;
+            // loaded; nor is it while the user edits the box.
+            if (mode == (int) ControlModeList.VFCON || stiffness_textBox.Focused) return;
 
             // Setting Text raises stiffness_textBox_TextChanged, so each tick also re-checks the
             // stored value and writes it back through SetClineData.
@@ -269,6 +269,9 @@ namespace Vendor.DriveServiceTool.clineDevice
                 // range. Each keystroke raises this handler, so typing part of a number lands in
                 // the catch and adds a warning instead of storing anything.
                 int value = Convert.ToInt32(((TextBox) sender).Text);
+
+                // While the box has focus, a value below the minimum may still be an incomplete entry.
+                if ((value < container.StiffnessMinValue) && stiffness_textBox.Focused) return;
 
                 // The bounds are inclusive; with a minimum of 10 and a maximum of 100, both 10 and
                 // 100 are stored and 101 opens the caution dialog.

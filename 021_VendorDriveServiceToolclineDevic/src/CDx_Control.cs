@@ -151,14 +151,14 @@ namespace Vendor.DriveServiceTool.clineDevice
 
     private void GetClineDataContainer()
      {
-      // The VF diagram has no stiffness box, so there is nothing to fill.
-      if ( GetControlMode() == ( int ) ControlModeList.VFCON )
+      // The VF diagram has no stiffness box, so there is nothing to fill; nor while the user edits the box.
+      if ( GetControlMode() == ( int ) ControlModeList.VFCON || stiffness_textBox.Focused )
         {
         return;
         }
 
       // Setting Text raises TextChanged, which checks the value again and stores it back on every
-      // tick.
+      // tick while the box has no focus.
       stiffness_textBox.Text = container.Stiffness.ToString();
 
      }
@@ -253,6 +253,12 @@ namespace Vendor.DriveServiceTool.clineDevice
         // Empty or non-numeric text makes Convert.ToInt32 throw. The exception is only logged as a
         // warning, and the stored stiffness stays unchanged.
         newValue = Convert.ToInt32((sender as System.Windows.Forms.TextBox).Text);
+
+        // While the box has focus, a value below the minimum may still be an incomplete entry.
+        if ( ( newValue < container.StiffnessMinValue ) && stiffness_textBox.Focused )
+          {
+          return;
+          }
 
         // Both limits are inclusive. An out-of-range value shows the dialog and is not stored.
         if ( ( newValue < container.StiffnessMinValue ) || ( newValue > container.StiffnessMaxValue ) )

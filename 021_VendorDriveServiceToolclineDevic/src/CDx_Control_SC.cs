@@ -150,9 +150,11 @@ namespace Vendor.DriveServiceTool.clineDevice
 
 		private void GetClineDataContainer()
 		{
-            // This runs on every tick and rewrites the text box. Setting Text raises
+            // This runs on every tick and rewrites the text box, unless the user edits it. Setting Text raises
             // stiffness_textBox_TextChanged, so the stored stiffness is range-checked and written
             // back through SetClineData about once a second.
+            if (stiffness_textBox.Focused)
+                return;
             stiffness_textBox.Text      = container.Stiffness.ToString();
 		}
 
@@ -217,8 +219,12 @@ namespace Vendor.DriveServiceTool.clineDevice
                 // stored value keeps its last good setting.
                 int    stiffness = Convert.ToInt32((sender as TextBox).Text);
 
+                // While the box has focus, a value below the minimum may still be an incomplete entry.
+                if (stiffness < container.StiffnessMinValue && stiffness_textBox.Focused)
+                    return;
+
                 // Both limits are inclusive. With limits 1 and 100, the values 1 and 100 are
-                // stored and 0 or 101 shows the caution dialog. An out-of-range entry is never
+                // stored, 101 shows the caution dialog, and so does 0 when the box has no focus. An out-of-range entry is never
                 // stored and the text box keeps the rejected text.
                 if (stiffness < container.StiffnessMinValue || stiffness > container.StiffnessMaxValue) 
                 {

@@ -204,6 +204,8 @@ namespace Vendor.DriveServiceTool.clineDevice
 			// depend on it; the tick handler reads it only after this point because the timer
 			// starts below.
 			container = CDx_clineObject.GetClineData(device.Guid);
+			oldMotorInertia = container.InertiaMotorChecked;
+			oldSystemInertia = container.InertiaSystemChecked;
 			
 			ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
 			ActivateAllowedTimer.Start();
@@ -247,8 +249,8 @@ namespace Vendor.DriveServiceTool.clineDevice
 		/// </summary>
 		private void GetClineDataContainer()
 		{
-			// Mode 0 has no stiffness field on screen, so nothing is copied.
-			if ( GetControlMode() == 0 )
+			// Mode 0 has no stiffness field on screen, so nothing is copied; nor while the user edits the box.
+			if ( GetControlMode() == 0 || stiffness_textBox.Focused )
 				return;
 			stiffness_textBox.Text = container.Stiffness.ToString();
 		}
@@ -277,6 +279,8 @@ namespace Vendor.DriveServiceTool.clineDevice
 				oldSystemInertia = container.InertiaSystemChecked;
 				changed = true;
 			}
+			if (changed)
+				CalcAndShowControlAdjustment();
         }
         #endregion CheckInertiaSetting()
 
@@ -366,12 +370,17 @@ namespace Vendor.DriveServiceTool.clineDevice
 			try
 			{
 				int value = Convert.ToInt32(txbx.Text);
-				// Both limits are inclusive. A value outside them shows a dialog and is not
-				// stored, so the box can hold text that differs from the saved stiffness.
+				// While the box has focus, a value below the minimum may still be an incomplete entry.
+				if ( value < container.StiffnessMinValue && txbx.Focused )
+					return;
+				// Both limits are inclusive. A value outside them is not stored and, unless it is
+				// still being typed, shows a dialog, so the box can hold text that differs from the
+				// saved stiffness.
 				if ( value < container.StiffnessMinValue || value > container.StiffnessMaxValue )
 				{	// message
 					OKCancelDialog dlg = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, String.Format(Resource1.Control_StiffnessLimitExceed, container.StiffnessMinValue, container.StiffnessMaxValue), Vendor.DriveServiceTool.GeneralRessources.Text.OK, true, "", false, Images.Note);
 					dlg.ShowDialog();
+					dlg.Dispose();
 					return;
 				}
 				// The value is stored only after the range check passes, and then saved under the
