@@ -128,6 +128,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             {
                 // On failure motorTypeOld keeps its last value, so the next tick tries again.
                 String error = exception.Message;
+                throw;
                 
             }
 
