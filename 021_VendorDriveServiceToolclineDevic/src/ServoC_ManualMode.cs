@@ -510,9 +510,12 @@ namespace Vendor.DriveServiceTool.clineDevice
 					MessageBox.Show((Control)(BService.Instance as IRegisterService).MainForm, Resource1.ManualMode_ControlLocked, GeneralRessources.Text.Caption_Note, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
-				if (new SecurityNote((Control)(BService.Instance as IRegisterService).MainForm).ShowDialog() != DialogResult.OK)
+				using (SecurityNote securityNote = new SecurityNote((Control)(BService.Instance as IRegisterService).MainForm))
 				{
-					return;
+					if (securityNote.ShowDialog() != DialogResult.OK)
+					{
+						return;
+					}
 				}
 				// SWDGT is set before StorePara so it is in place before the reference sources are
 				// switched over to manual control.
@@ -1262,7 +1265,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 			{
 				// Leaves manual mode when this device, or a parent or child of it, changes online
 				// state while manual mode runs.
-				if (ManualModeStarted && obj.Online && (obj.IsChildOf(device) || device.IsChildOf(obj)))
+				if (ManualModeStarted && obj.Online && (obj == device || obj.IsChildOf(device) || device.IsChildOf(obj)))
 				{
 					ManualModeOff();
 				}
@@ -1391,6 +1394,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				{
 					OKCancelDialog dialog = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, string.Format(GeneralRessources.Text.EnterNumberBetweenRange, 0, childCount - 1), Images.Achtung_32x32);
 					dialog.ShowDialog(FindForm());
+					dialog.Dispose();
 				}
 				else
 				{
@@ -1429,6 +1433,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				{
 					OKCancelDialog dialog = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, string.Format(GeneralRessources.Text.EnterNumberBetweenRange, 0, childCount - 1), Images.Achtung_32x32);
 					dialog.ShowDialog(FindForm());
+					dialog.Dispose();
 				}
 				else
 				{
@@ -1475,6 +1480,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 				{
 					OKCancelDialog dialog = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, string.Format(GeneralRessources.Text.EnterNumberBetweenRange, 0, childCount - 1), Images.Achtung_32x32);
 					dialog.ShowDialog(FindForm());
+					dialog.Dispose();
 				}
 				else
 				{

@@ -43,6 +43,7 @@ namespace Vendor.DriveServiceTool.clineDevice
     bool subParaEnterPrecedence = false;
 
     private long rssl1Value = 0;
+    private long rssl1TabValue = 0;
     private long rssl2Value = 0;
     private long clselValue = 0;
     private long cfconValue = 0;
@@ -463,8 +464,11 @@ namespace Vendor.DriveServiceTool.clineDevice
           MessageBox.Show((BService.Instance as IRegisterService).MainForm, Resource1.ManualMode_ControlLocked, Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Note, MessageBoxButtons.OK, MessageBoxIcon.Information);
           return;
         }
-        if (new SecurityNote((BService.Instance as IRegisterService).MainForm).ShowDialog() != DialogResult.OK)
-          return;
+        using (SecurityNote securityNote = new SecurityNote((BService.Instance as IRegisterService).MainForm))
+        {
+          if (securityNote.ShowDialog() != DialogResult.OK)
+            return;
+        }
 
         // The watchdog time is set before anything else is changed, and ManualModeOff sets it back
         // to 0. StorePara must run before the drive is switched over, because it captures the
@@ -1235,7 +1239,7 @@ namespace Vendor.DriveServiceTool.clineDevice
           return;
         }
 
-        if (obj.IsChildOf(device) || device.IsChildOf(obj))
+        if (obj == device || obj.IsChildOf(device) || device.IsChildOf(obj))
         {
           ManualModeOff();
         }
@@ -1385,6 +1389,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
           OKCancelDialog dialog = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, string.Format(Vendor.DriveServiceTool.GeneralRessources.Text.EnterNumberBetweenRange, 0, maxNumber - 1), Images.Achtung_32x32);
           dialog.ShowDialog(FindForm());
+          dialog.Dispose();
           return;
         }
         paraSet.Parameter((uint)ParameterList.RSSL1)[0].DirectAsInt = (long)RSSL1_State.RTAB;
@@ -1430,6 +1435,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
           OKCancelDialog dialog = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, string.Format(Vendor.DriveServiceTool.GeneralRessources.Text.EnterNumberBetweenRange, 0, maxNumber - 1), Images.Achtung_32x32);
           dialog.ShowDialog(FindForm());
+          dialog.Dispose();
           return;
         }
 
@@ -1478,6 +1484,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
           OKCancelDialog dialog = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, string.Format(Vendor.DriveServiceTool.GeneralRessources.Text.EnterNumberBetweenRange, 0, maxNumber - 1), Images.Achtung_32x32);
           dialog.ShowDialog(FindForm());
+          dialog.Dispose();
           return;
         }
         paraSet.Parameter((uint)ParameterList.PTPOS)[(uint)number].DirectAsInt = pact2;
@@ -1495,7 +1502,7 @@ namespace Vendor.DriveServiceTool.clineDevice
         TabControlAction selAction = e.Action;
         if ((selAction == TabControlAction.Deselected) && (e.TabPageIndex == (int)PCON_tab_page_list.DRIVINGSETTABLE))
         {
-          paraSet.Parameter((uint)ParameterList.RSSL1)[0].DirectAsInt = rssl1Value;
+          paraSet.Parameter((uint)ParameterList.RSSL1)[0].DirectAsInt = rssl1TabValue;
         }
       }
       catch (Exception ex)
@@ -1510,10 +1517,9 @@ namespace Vendor.DriveServiceTool.clineDevice
       {
         if ((e.Action == TabControlAction.Selected) && (e.TabPageIndex == (int)PCON_tab_page_list.DRIVINGSETTABLE))
         {
-          // This overwrites the value saved by StorePara. Leaving the tab restores RSSL1 from it,
-          // but a later RestorePara then writes back this tab value instead of the pre-manual-mode
-          // one.
-          rssl1Value = paraSet.Parameter((uint)ParameterList.RSSL1)[0].DirectAsInt;  //store value
+          // The current value is kept apart from the one saved by StorePara. Leaving the tab
+          // restores RSSL1 from it, and RestorePara still writes back the pre-manual-mode value.
+          rssl1TabValue = paraSet.Parameter((uint)ParameterList.RSSL1)[0].DirectAsInt;  //store value
           paraSet.Parameter((uint)ParameterList.RSSL1)[0].DirectAsInt = (long)RSSL1_State.RTAB; //setting  value!!
         }
 

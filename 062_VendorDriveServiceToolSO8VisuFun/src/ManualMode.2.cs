@@ -514,8 +514,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 			if (inside_StopManualMode)
 				return;
 
-			// check if parent or child
-			if (obj.IsChildOf(device) ||
+			// check if the device itself, a parent or a child
+			if (obj == device || obj.IsChildOf(device) ||
 				device.IsChildOf(obj))
 			{
 				// When off the GUI thread, the stop is only requested here and carried out on the

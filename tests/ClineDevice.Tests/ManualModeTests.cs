@@ -92,5 +92,37 @@ namespace ClineDevice.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ManualMode_EndsWhenTheDriveItselfGoesOffline()
+        {
+            var frame = new TestFrame();
+            frame.GlobalUserLevel = 1;
+            using (var bench = new ClineBench())
+            {
+                foreach (object id in Enum.GetValues(typeof(ZENROVEX_ManualMode.ParameterList))) bench.AddUInt16(Convert.ToUInt32(id), 4);
+                bench.Device.Online = true;
+
+                var view = new ZENROVEX_ManualMode(bench.Set);
+                using (Show(view))
+                using (var user = new Timer { Interval = 50 })
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        foreach (Form note in Application.OpenForms.OfType<SecurityNote>().ToArray())
+                        {
+                            Find<CheckBox>(note, "agree_checkBox").Checked = true;
+                            Find<Button>(note, "Continue_button").PerformClick();
+                        }
+                    };
+                    user.Start();
+                    Find<Button>(view, "ManualMode_Start_button").PerformClick();
+                    Assert.Equal(10, Convert.ToInt32(bench.Drive.Get(0x54), 16));      // watchdog on
+
+                    view.OnBeforeOnlineStateChanged(bench.Device);                     // the drive goes offline
+                    Assert.Equal(0, Convert.ToInt32(bench.Drive.Get(0x54), 16));       // manual mode ended
+                }
+            }
+        }
     }
 }
