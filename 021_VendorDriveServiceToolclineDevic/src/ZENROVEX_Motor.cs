@@ -165,9 +165,10 @@ namespace Vendor.DriveServiceTool.clineDevice
 
         private void button1_Click(object sender, EventArgs e)
         {
+            Form_DataSetSelector dsSel = null;
             try
             {
-                Form_DataSetSelector dsSel = new Form_DataSetSelector();
+                dsSel = new Form_DataSetSelector();
                 dsSel._ShowPartialPath = false;
                 dsSel._FileExtension = "csv";
                 uint driveType = LinkObject.SearchBackward<IParaDevice>().Id;
@@ -195,6 +196,10 @@ namespace Vendor.DriveServiceTool.clineDevice
             catch (Exception ex)
             {
                 BService.Instance.ShowException(ex, this);
+            }
+            finally
+            {
+                if(dsSel != null) dsSel.Dispose();
             }
         }
 
