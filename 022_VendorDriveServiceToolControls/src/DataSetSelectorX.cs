@@ -319,7 +319,7 @@ namespace Vendor.DriveServiceTool.Controls
                     DirectoryInfo di = new DirectoryInfo(dir);
                     if (di.Exists == false)
                         continue;
-                    bool eout = true;
+                    bool eout = false;
                     
                     // Searches all subfolders for "*.<ext>". The default "*" gives the pattern
                     // "*.*".
@@ -351,7 +351,7 @@ namespace Vendor.DriveServiceTool.Controls
                                 Path.GetFileNameWithoutExtension(n).ToLower(System.Globalization.CultureInfo.InvariantCulture))
                                 .EndsWith(_HideFileNameEnd))
                             {
-                                n = n.Substring(0, n.Length - _HideFileNameEnd.Length);
+                                n = n.Remove(Path.GetFileNameWithoutExtension(n).Length - _HideFileNameEnd.Length, _HideFileNameEnd.Length);
                             }
 
 
