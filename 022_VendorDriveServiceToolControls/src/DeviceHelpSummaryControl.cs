@@ -232,6 +232,8 @@ namespace Vendor.DriveServiceTool.Controls
         private void comboBox_Cultures_SelectedIndexChanged ( object sender , EventArgs e ) {
             try {
                 // Old buttons are removed first. With no language selected, the panel stays empty.
+                for ( int i = this.flowLayoutPanel1.Controls.Count - 1 ; i >= 0 ; i-- )
+                    this.flowLayoutPanel1.Controls[i].Dispose () ;
                 this.flowLayoutPanel1.Controls.Clear () ;
                 if ( this.comboBox_Cultures.SelectedItem != null ) {
                     bool firstrun = true ;
@@ -249,10 +251,9 @@ namespace Vendor.DriveServiceTool.Controls
                         b.UseVisualStyleBackColor = true;
                         b.Click += new EventHandler(button1_Click) ;
                         b.Tag = book ;
-                        if ( !firstrun ) {
+                        if ( firstrun ) {
                             b.Focus () ;
-                        } else {
-                            firstrun = true ;
+                            firstrun = false ;
                         }
                     }
                 }
