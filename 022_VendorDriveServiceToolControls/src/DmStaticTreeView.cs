@@ -562,11 +562,6 @@ namespace Vendor.DriveServiceTool.Controls
                 return null;
             }
 
-            if (markedObjects.Contains(obj))
-            {
-                markObject(obj);
-            }
-
             if ((obj is IProject == true) && (treeView1.Nodes.Count > 0))
             {
                 return treeView1.Nodes[0];
@@ -589,8 +584,13 @@ namespace Vendor.DriveServiceTool.Controls
                 }
             }
 
-            // Registered last, so later lookups find this node.
+            // Registered before marking, so later lookups find this node.
             AddOneToDic(obj, node);
+
+            if (markedObjects.Contains(obj))
+            {
+                markObject(obj);
+            }
 
             return node;
         }
@@ -753,6 +753,10 @@ namespace Vendor.DriveServiceTool.Controls
                 // Reached when there is no node, or the node sits under another parent.
                 // AddOneToDic then points the key at the new node.
                 node = Add(obj, parentNode as ObjectNode);
+                if ((parentNode == null) && (node != null) && (node.TreeView == null))
+                {
+                    treeView1.Nodes.Add(node);
+                }
                 CreateTree(obj, node as ObjectNode);
                 CheckForOnline(node);
                 return node;
@@ -836,6 +840,7 @@ namespace Vendor.DriveServiceTool.Controls
 
                     // The node shows the object's ToString, not the raw text that was typed.
                     e.Node.Text = (e.Node.Tag as IDmObject).ToString();
+                    e.CancelEdit = true;
                     e.Node.TreeView.Refresh();
                 }
             }
@@ -1178,7 +1183,12 @@ namespace Vendor.DriveServiceTool.Controls
                 Font original = node.TreeView.Font;
                 markedObject = obj;
 
+                Font oldFont = node.NodeFont;
                 node.NodeFont = new System.Drawing.Font(original, System.Drawing.FontStyle.Bold);
+                if ((oldFont != null) && (oldFont != original))
+                {
+                    oldFont.Dispose();
+                }
                 // Setting the text again makes the control measure the label in the bold font;
                 // otherwise the bold text can be clipped.
                 node.Text = node.Text;
@@ -1210,7 +1220,12 @@ namespace Vendor.DriveServiceTool.Controls
             {
                 Font original = node.TreeView.Font;
 
+                Font oldFont = node.NodeFont;
                 node.NodeFont = new System.Drawing.Font(original, System.Drawing.FontStyle.Regular);
+                if ((oldFont != null) && (oldFont != original))
+                {
+                    oldFont.Dispose();
+                }
                 node.Collapse();
             }
         }
@@ -1326,7 +1341,7 @@ namespace Vendor.DriveServiceTool.Controls
             node.Checked = checkState;
             foreach (TreeNode child in node.Nodes)
             {
-                child.Checked = checkState;
+                SetCheckedStateRecursiv(child, checkState);
             }
         }
 
