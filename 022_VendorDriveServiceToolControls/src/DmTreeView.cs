@@ -71,11 +71,13 @@ namespace Vendor.DriveServiceTool.Controls
             };
 		}
 
-		public DmTreeView(IDmObject root) : base(root)
+		public DmTreeView(IDmObject root) : this()
 		{
+			NewObjectTree(root);
 		}
-		public DmTreeView(IDmObject root, uint level) : base(root, level)
+		public DmTreeView(IDmObject root, uint level) : this()
 		{
+			NewObjectTree(root, level);
 		}
 		
 		protected override void Dispose(bool disposing)
@@ -99,7 +101,10 @@ namespace Vendor.DriveServiceTool.Controls
             }
             // This starts the 10 ms drain. Several additions in quick succession end up in one
             // batch.
-            timer_AddObjects.Enabled = true;
+            if (this.InvokeRequired)
+                this.BeginInvoke(new MethodInvoker(() => timer_AddObjects.Enabled = true));
+            else
+                timer_AddObjects.Enabled = true;
         }
 
         public bool FlushAddedObjects()
@@ -271,15 +276,15 @@ namespace Vendor.DriveServiceTool.Controls
 			IObjectAddedHandler h1 = new IObjectAddedHandler(obj, new DmObjectHandler(DmTreeView_ObjectAdded));
 			if (!IObjectAddedHandlers.ContainsKey(obj))
 				IObjectAddedHandlers.Add(obj, h1);
-			h1.Activate();
+			IObjectAddedHandlers[obj].Activate();
 			IObjectRemovedHandler h2 = new IObjectRemovedHandler(obj, new DmObjectHandler(DmTreeView_ObjectRemoved));
 			if (!IObjectRemovedHandlers.ContainsKey(obj))
 				IObjectRemovedHandlers.Add(obj, h2);
-			h2.Activate();
+			IObjectRemovedHandlers[obj].Activate();
 			IOnlineStateChangedHandler h3 = new IOnlineStateChangedHandler(obj, new DmObjectHandler(DmTreeView_OnlineStateChanged));
 			if (!IOnlineStateChangedHandlers.ContainsKey(obj))
 				IOnlineStateChangedHandlers.Add(obj, h3);
-			h3.Activate();
+			IOnlineStateChangedHandlers[obj].Activate();
 			// Only a connection, a device or an axis gets its extra type-specific subscription,
 			// and these are checked in that order.
 			if (obj is ICom)
@@ -287,21 +292,21 @@ namespace Vendor.DriveServiceTool.Controls
 				IComHandler h4 = new IComHandler((obj as ICom), new DeviceChangedHandler(DmTreeView_DeviceChanged));
 				if (!IComHandlers.ContainsKey(obj))
 					IComHandlers.Add(obj, h4);
-				h4.Activate();
+				IComHandlers[obj].Activate();
 			}
 			else if (obj is IParaDevice)
 			{
 				IDeviceHandler h5 = new IDeviceHandler((obj as IParaDevice), new DeviceEvent(DmTreeView_DeviceNameChanged));
 				if (!IDeviceHandlers.ContainsKey(obj))
 					IDeviceHandlers.Add(obj, h5);
-				h5.Activate();
+				IDeviceHandlers[obj].Activate();
 			}
 			else if (obj is IParaAxis)
 			{
 				IAxisHandler h6 = new IAxisHandler((obj as IParaAxis), new AxisEvent(DmTreeView_AxisNameChanged));
 				if (!IAxisHandlers.ContainsKey(obj))
 					IAxisHandlers.Add(obj, h6);
-				h6.Activate();
+				IAxisHandlers[obj].Activate();
 			}
 			return base.Add(obj, nodeParent);
 		}
