@@ -81,9 +81,9 @@ namespace Vendor.DriveServiceTool.Controls
             }
             finally
             {
-                Monitor.Exit(Semaphore); // Semaphore unblocked, cache was added with all new scanetd entries.
                 // Publishes the keys added so far into AllCache, also after an exception.
                 Cache.Scan = false;
+                Monitor.Exit(Semaphore); // Semaphore unblocked, cache was added with all new scanetd entries.
             }
         }
 
@@ -259,6 +259,7 @@ namespace Vendor.DriveServiceTool.Controls
         {
             try
             {
+                ((SearchDelegate)res.AsyncState).EndInvoke(res);
                 resultDic = SortEntryDic(resultDic);
                 ShowResults();
             }
@@ -391,7 +392,7 @@ namespace Vendor.DriveServiceTool.Controls
                     SearchPending = true;
                     SearchDelegate d;
                     d = new SearchDelegate(AsyncSearch);
-                    d.BeginInvoke(new AsyncCallback(ShowSearchResult), null);
+                    d.BeginInvoke(new AsyncCallback(ShowSearchResult), d);
                 }
 
             }
@@ -428,7 +429,7 @@ namespace Vendor.DriveServiceTool.Controls
                 while (testword.Contains(templateChar))
                 {
                     int index = position;
-                    int index2 = testWord.IndexOf(templateChar);
+                    int index2 = testWord.Length - testword.Length + testword.IndexOf(templateChar);
                     bool start = (index2 == 0 && index == 0);
                     int count = 0;
                     while (index < template.Length && index2 < testWord.Length)
@@ -528,7 +529,7 @@ namespace Vendor.DriveServiceTool.Controls
         /// </summary>
         private ResultEntry[] SortListByWeightingFactor(ResultEntry[] list)
         {
-            string[] Spearator = _SearchText.Text.Split(SearchCache.SplitChar, StringSplitOptions.RemoveEmptyEntries);
+            string[] Spearator = finalSearchText.Split(SearchCache.SplitChar, StringSplitOptions.RemoveEmptyEntries);
 
             SortedList<double, ResultEntry> result = new SortedList<double, ResultEntry>(list.Length);
             double weight;
@@ -549,14 +550,14 @@ namespace Vendor.DriveServiceTool.Controls
                 // must appear together as one substring of the entry text.
                 if (Spearator.Length == 1)
                 {
-                    if (array.Contains(_SearchText.Text))
+                    if (array.Contains(finalSearchText))
                     {
                         aw = nextFreeWeight(result, 1 + array.Count * 0.00001);
                         test.MatchFactor = aw;
                         result.Add(aw, test);
                         continue;
                     }
-                    else if (lcaseArray.Contains(_SearchText.Text.ToLower()))
+                    else if (lcaseArray.Contains(finalSearchText.ToLower()))
                     {
                         aw = nextFreeWeight(result, 1 + array.Count * 0.00002);
                         test.MatchFactor = aw;
@@ -566,14 +567,14 @@ namespace Vendor.DriveServiceTool.Controls
                 }
                 else
                 {
-                    if (test.Text.Contains(_SearchText.Text))
+                    if (test.Text.Contains(finalSearchText))
                     {
                         aw = nextFreeWeight(result, 1 + array.Count * 0.0001);
                         test.MatchFactor = aw;
                         result.Add(aw, test);
                         continue;
                     }
-                    else if (test.Text.ToLower().Contains(_SearchText.Text.ToLower()))
+                    else if (test.Text.ToLower().Contains(finalSearchText.ToLower()))
                     {
                         aw = nextFreeWeight(result, 1 + array.Count * 0.0002);
                         test.MatchFactor = aw;
@@ -599,7 +600,7 @@ namespace Vendor.DriveServiceTool.Controls
                 // e.g. "motor-current" becomes "motorcurrent". The smaller of the two scores is
                 // kept.
                 w2 = 1.1;
-                string searchText = _SearchText.Text;
+                string searchText = finalSearchText;
                 foreach (char seperator in SearchCache.SplitChar)
                     searchText = searchText.Replace(seperator.ToString(), "");
                 maxW2 = 1;
@@ -621,7 +622,7 @@ namespace Vendor.DriveServiceTool.Controls
                     // "mot" against "motor current", with "motor" the best word at 17.25, gives 1
                     // + 1/17.25 ≈ 1.058, plus 10/1000 = 1.068, so the entry is kept.
                     double tolWeight = 1.1 + searchAccuracyTolerance / 100d;
-                    weight = weight + (Convert.ToDouble(Math.Abs(test.Text.Length - _SearchText.Text.Length)) / 1000);
+                    weight = weight + (Convert.ToDouble(Math.Abs(test.Text.Length - finalSearchText.Length)) / 1000);
                     if (weight <= tolWeight)
                     {
                         weight = nextFreeWeight(result, weight);
@@ -756,7 +757,7 @@ namespace Vendor.DriveServiceTool.Controls
         /// </summary>
         private ResultEntry[] SearchHelpEntries(IHelpBook book, IHtmlHelpContent parser, bool checkTopic, bool checkIndex, bool checkText)
         {
-            Dictionary<int, ResultEntry> entries = new Dictionary<int, ResultEntry>();
+            Dictionary<int, ResultEntry> entries = _result = new Dictionary<int, ResultEntry>();
             if (checkIndex)
             {
                 foreach (string indexKey in parser.Index.Keys)
@@ -1058,22 +1059,23 @@ namespace Vendor.DriveServiceTool.Controls
                 {
                     if (bindwords == null)
                     {
-                        bindwords = new HashSet<string>();
+                        HashSet<string> words = new HashSet<string>();
                         foreach (string word in Resource1.BindingWords
                                                         .ToLower(CultureInfo.InvariantCulture)
                                                         .Split(new char[]{' ',','}, StringSplitOptions.RemoveEmptyEntries))
                         {
-                            if ( ! bindwords.Contains(word))
-                                bindwords.Add(word);
+                            if ( ! words.Contains(word))
+                                words.Add(word);
                         }
 
                         foreach (string word in Resource1.Invariant_BindingWords
                                                 .ToLower(CultureInfo.InvariantCulture)
                                                 .Split(new char[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
                         {
-                            if (!bindwords.Contains(word))
-                                bindwords.Add(word);
+                            if (!words.Contains(word))
+                                words.Add(word);
                         }
+                        bindwords = words;
                     }
                     return bindwords;
                 }

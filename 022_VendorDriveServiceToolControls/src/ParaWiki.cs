@@ -201,23 +201,24 @@ namespace Vendor.DriveServiceTool.Controls
 				{
 					if (null == bindwords)
 					{
-						bindwords = new HashSet<string>();
+						HashSet<string> words = new HashSet<string>();
 						var arr = Resource1.BindingWords.ToLower(CultureInfo.InvariantCulture).Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
 						foreach (var item in arr)
 						{
-							if (!bindwords.Contains(item))
+							if (!words.Contains(item))
 							{
-								bindwords.Add(item);
+								words.Add(item);
 							}
 						}
 						arr = Resource1.Invariant_BindingWords.ToLower(CultureInfo.InvariantCulture).Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
 						foreach (var item in arr)
 						{
-							if (!bindwords.Contains(item))
+							if (!words.Contains(item))
 							{
-								bindwords.Add(item);
+								words.Add(item);
 							}
 						}
+						bindwords = words;
 					}
 					return bindwords;
 				}
@@ -232,6 +233,7 @@ namespace Vendor.DriveServiceTool.Controls
 		private IParaAxis axis;
 
 		string finalSearchText = "";
+		string rankSearchText = "";
 
 		/// <summary>
 		/// The search runs on a later timer1 tick, once the box has lost focus.
@@ -396,11 +398,11 @@ namespace Vendor.DriveServiceTool.Controls
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(Semaphore);
 				if (null != Cache)
 				{
 					Cache.Scan = false;
 				}
+				System.Threading.Monitor.Exit(Semaphore);
 			}
 		}
 
@@ -710,6 +712,7 @@ namespace Vendor.DriveServiceTool.Controls
 		{
 			try
 			{
+				((SearchDelegate)res.AsyncState).EndInvoke(res);
 				if (false == searchForParaId)
 				{
 					resultDic = SortEntryDic(resultDic);
@@ -995,8 +998,10 @@ namespace Vendor.DriveServiceTool.Controls
 						finalSearchText = _SearchText.Text;
 					}
 
+					rankSearchText = _SearchText.Text;
 					SearchPending = true;
-					new SearchDelegate(AsyncSearch).BeginInvoke(new AsyncCallback(ShowSearchResult), null);
+					SearchDelegate d = new SearchDelegate(AsyncSearch);
+					d.BeginInvoke(new AsyncCallback(ShowSearchResult), d);
 				}
 			}
 			catch (Exception ex)
@@ -1137,7 +1142,7 @@ namespace Vendor.DriveServiceTool.Controls
 		/// </summary>
 		private ResultEntry[] SortListByWeightingFactor(ResultEntry[] list)
 		{
-			string[] searchParts = _SearchText.Text.Split(SearchCache.SplitChar, StringSplitOptions.RemoveEmptyEntries);
+			string[] searchParts = rankSearchText.Split(SearchCache.SplitChar, StringSplitOptions.RemoveEmptyEntries);
 
 			SortedList<double, ResultEntry> result = new SortedList<double, ResultEntry>(list.Length);
 
@@ -1157,14 +1162,14 @@ namespace Vendor.DriveServiceTool.Controls
 				// count.
 				if (1 == searchParts.Length)
 				{
-					if (entryParts.Contains(_SearchText.Text))
+					if (entryParts.Contains(rankSearchText))
 					{
 						double matchWeight = nextFreeWeight(result, 1 + entryParts.Count * 0.00001);
 						node.MatchFactor = matchWeight;
 						result.Add(matchWeight, node);
 						continue;
 					}
-					if (entryPartsLower.Contains(_SearchText.Text.ToLower()))
+					if (entryPartsLower.Contains(rankSearchText.ToLower()))
 					{
 						double matchWeight = nextFreeWeight(result, 1 + entryParts.Count * 0.00002);
 						node.MatchFactor = matchWeight;
@@ -1174,14 +1179,14 @@ namespace Vendor.DriveServiceTool.Controls
 				}
 				else
 				{
-					if (node.Text.Contains(_SearchText.Text))
+					if (node.Text.Contains(rankSearchText))
 					{
 						double matchWeight = nextFreeWeight(result, 1 + entryParts.Count * 0.0001);
 						node.MatchFactor = matchWeight;
 						result.Add(matchWeight, node);
 						continue;
 					}
-					if (node.Text.ToLower().Contains(_SearchText.Text.ToLower()))
+					if (node.Text.ToLower().Contains(rankSearchText.ToLower()))
 					{
 						double matchWeight = nextFreeWeight(result, 1 + entryParts.Count * 0.0002);
 						node.MatchFactor = matchWeight;
@@ -1214,7 +1219,7 @@ namespace Vendor.DriveServiceTool.Controls
 				// starts from 1.1, so it wins only on a clearly better match: an exact match gives
 				// 1.1 + 1/50 = 1.12. The smaller of the two weights is used.
 				double weight2 = 1.1;
-				string simpleSearch = _SearchText.Text;
+				string simpleSearch = rankSearchText;
 				foreach (char c in SearchCache.SplitChar)
 				{
 					simpleSearch = simpleSearch.Replace(c.ToString(), "");
@@ -1246,7 +1251,7 @@ namespace Vendor.DriveServiceTool.Controls
 					// of length difference adds a thousandth, e.g. 20 characters add 0.02, so
 					// near-equal lengths rank first.
 					double globalWeith = 1.1 + searchAccuracyTolerance / 100.0;
-					weight = weight + (Convert.ToDouble(Math.Abs(node.Text.Length - _SearchText.Text.Length))) / 1000;
+					weight = weight + (Convert.ToDouble(Math.Abs(node.Text.Length - rankSearchText.Length))) / 1000;
 					if (weight <= globalWeith)
 					{
 						weight = nextFreeWeight(result, weight);
