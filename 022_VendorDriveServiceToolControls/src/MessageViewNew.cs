@@ -310,12 +310,21 @@ namespace Vendor.DriveServiceTool.Controls
             if (false == flags.Contains(SearchFlags.CaseSensitive)) { text = text.ToLower(); }
             int i = 0;
 
+            int startRow = 0;
+            if (this.dataGridView1.SelectedCells.Count > 0)
+            {
+                int currentRow = this.dataGridView1.SelectedCells[0].RowIndex;
+                if (flags.Contains(SearchFlags.StartAtNextLine)) { startRow = currentRow + 1; }
+                else if (flags.Contains(SearchFlags.StartAtSameLine)) { startRow = currentRow; }
+            }
+
             bool match = false;
 
             int j = 1;
-            // Always scans from the first shown row. Grid row i is workingMessageList[i].
+            // Scans from the start row given by the flags. Grid row i is workingMessageList[i].
             foreach (MessageNew mes in workingMessageList)
             {
+                if (i < startRow) { i++; j++; continue; }
                 foreach (DeviceMessageCols col in cols)
                 {
                     string colStr = "";
