@@ -215,6 +215,7 @@ namespace Vendor.DriveServiceTool.Controls
                     break;
                 }
             }
+            Flush();
             if (dap != null)
             {
                 dicPathes.Remove(dap);
@@ -799,6 +800,7 @@ namespace Vendor.DriveServiceTool.Controls
 
             // A selected row's key is removed from every dictionary, not just from the selected
             // column.
+            Flush();
             for (int i = c1FlexGrid1.Selection.TopRow; i <= c1FlexGrid1.Selection.BottomRow; i++)
             {
                 foreach (ICultureDictionary dic in Dictionaries)
@@ -1182,7 +1184,8 @@ namespace Vendor.DriveServiceTool.Controls
                             // nothing is added.
                             if (rc.Count > 0 && c1FlexGrid1.Cols.Count > 3)
                             {
-                                CultureSelectorForm csf = new CultureSelectorForm(Cultures);
+                                using (CultureSelectorForm csf = new CultureSelectorForm(Cultures))
+                                {
                                 DialogResult dr = csf.ShowDialog(this.FindForm());
                                 if (dr == DialogResult.OK)
                                 {
@@ -1197,6 +1200,7 @@ namespace Vendor.DriveServiceTool.Controls
                                     }
                                 }
                                 else { return; }
+                                }
 
                             }
                             if (correctCol < 0) { return; }

@@ -63,6 +63,27 @@ namespace Framework.Controls.Tests
         }
 
         [Fact]
+        public void DeletingRowsKeepsTheTextsTypedBefore()
+        {
+            using (Form form = new Form { Size = new Size(700, 400) })
+            {
+                MultiLanguageDictionaryEditorView view = new MultiLanguageDictionaryEditorView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                Assert.True(view.Add(Dictionary("de", "Speed", "Drehzahl", "Current", "Strom"), Path.Combine(Dir, "de.dic")));
+                C1FlexGrid grid = view.Controls.OfType<C1FlexGrid>().Single();
+                Assert.True(grid.StartEditing(2, 1));
+                grid.Controls.OfType<TextBox>().Single().Text = "Motorstrom";
+                grid.FinishEditing();
+
+                grid.Select(1, 0);
+                view.RemoveSelected();
+                Assert.Equal(new[] { "Current" }, Enumerable.Range(1, grid.Rows.Count - 2).Select(r => grid[r, 0]).ToArray());
+                Assert.Equal("Motorstrom", view.Dictionaries[0].Translate("Current"));
+            }
+        }
+
+        [Fact]
         public void SecondDictionaryOfAShownCultureFromTheSameFileIsRefused()
         {
             MultiLanguageDictionaryEditorView view = new MultiLanguageDictionaryEditorView();
