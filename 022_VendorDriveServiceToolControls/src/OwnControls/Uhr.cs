@@ -274,10 +274,14 @@ namespace OwnControls
             var clockSurroundingRectangle = new Rectangle(0, 0, frameSize, frameSize);
             // The control's Region becomes this circle. Pixels outside it are neither painted nor
             // clickable.
-            var drawingPath = new System.Drawing.Drawing2D.GraphicsPath();
-            drawingPath.AddEllipse(clockSurroundingRectangle);
-            // Areal "runden"
-            Region = new Region(drawingPath);
+            using (var drawingPath = new System.Drawing.Drawing2D.GraphicsPath())
+            {
+                drawingPath.AddEllipse(clockSurroundingRectangle);
+                // Areal "runden"
+                var oldRegion = Region;
+                Region = new Region(drawingPath);
+                oldRegion?.Dispose();
+            }
         }
 
 
