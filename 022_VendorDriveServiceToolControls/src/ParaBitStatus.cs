@@ -23,7 +23,7 @@ namespace Vendor.DriveServiceTool.Controls
 		/// <summary>Required designer variable.</summary>
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Timer timer1;
-		const int DefaultInterval = 400;
+		const int DefaultInterval = 1000;
 		private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
 
 		public ParaBitStatus() {
@@ -55,6 +55,7 @@ namespace Vendor.DriveServiceTool.Controls
 
 				// Widths are measured from the tooltip text and then set to the widest one, so the
 				// flow layout forms even columns. For example, widths 80 and 120 both become 120.
+				for( int J = BitControls.Count - 1; J >= 0; J-- ) BitControls[J].Dispose();
 				BitControls.Clear();
 				int MaxWidth = 0;
 				// create labled leds
@@ -67,7 +68,8 @@ namespace Vendor.DriveServiceTool.Controls
 					CtrlBit.ToolTipText = string.Format("{0}\n{4}, {1}[{2}].{3}, {5}", value.BitIntros[I], value.ParaId, ((IDmObject) value).Id, I, DeviceName,((IDmObject) value).Introduction );
 					CtrlBit.ToolTipIcon = ToolTipIcon.Info;
 					CtrlBit.State = false;
-					SizeF sz = this.CreateGraphics().MeasureString( CtrlBit.ToolTipText, CtrlBit.Font );
+					SizeF sz;
+					using( Graphics g = this.CreateGraphics() ) sz = g.MeasureString( CtrlBit.ToolTipText, CtrlBit.Font );
 					CtrlBit.Width = Convert.ToInt32( sz.Width );
 					CtrlBit.AutoSize = true;
 					BitControls.Add( CtrlBit );
