@@ -51,16 +51,29 @@ namespace Vendor.DriveServiceTool.Controls
         public event ISubParaHandler SubParaDoubleClicked;
         public event ISubParaHandler HelpRequested;
 
-        public int SubParaCount { get { return content.Count; } }
+        public int SubParaCount { get { return content != null ? content.Count : GridSubParas().Length; } }
 
         public ISubPara[] SubParaList
         {
             get
             {
+                if (content == null)
+                    return GridSubParas();
                 ISubPara[] retVal = new ISubPara[SubParaCount];
                 content.Keys.CopyTo(retVal, 0);
                 return retVal;
             }
+        }
+
+        private ISubPara[] GridSubParas()
+        {
+            List<ISubPara> retVal = new List<ISubPara>();
+            foreach (C1.Win.C1FlexGrid.Row row in c1FlexGrid1.Rows)
+            {
+                if (row.UserData is ISubPara)
+                    retVal.Add(row.UserData as ISubPara);
+            }
+            return retVal.ToArray();
         }
 
         private System.Windows.Forms.Timer Timer_ParaUpdate;
@@ -878,7 +891,7 @@ namespace Vendor.DriveServiceTool.Controls
 				{
 					foreach (C1.Win.C1FlexGrid.Row row in c1FlexGrid1.Rows)
 					{
-						if ((ISubPara)row.UserData == subPara)
+						if ((row.UserData as ISubPara) == subPara)
 						{
 							c1FlexGrid1.Rows.Remove(row);
 							break;
@@ -1548,6 +1561,8 @@ namespace Vendor.DriveServiceTool.Controls
                     if (row.UserData != null && row.UserData is IDmObject)
                         if (obj.IdRootPath == (row.UserData as IDmObject).IdRootPath)
                     {
+                        if (content != null && row.UserData is ISubPara)
+                            content.Remove(row.UserData);
                         c1FlexGrid1.Rows.Remove(row);
                         return;
                     }
@@ -1590,7 +1605,11 @@ namespace Vendor.DriveServiceTool.Controls
                         }
                     }
                     if (row != null)
+                    {
+                        if (content != null && row.UserData is ISubPara)
+                            content.Remove(row.UserData);
                         c1FlexGrid1.Rows.Remove(row);
+                    }
                 }
                 while (row != null);
             }
@@ -1899,7 +1918,7 @@ namespace Vendor.DriveServiceTool.Controls
                         retVal = true;
 					}
                 }
-                else if (e.KeyCode == (Keys.C | Keys.Control))
+                else if (e.KeyData == (Keys.C | Keys.Control))
                 {
 					List<ISubPara> clipboardData = new List<ISubPara>();
 					foreach (C1.Win.C1FlexGrid.Row row in c1FlexGrid1.Rows.Selected)
@@ -1914,7 +1933,7 @@ namespace Vendor.DriveServiceTool.Controls
 					Clipboard.SetData(typeof(ISubPara[]).ToString(), clipboardData.ToArray());
                     retVal = true;
                 }
-                else if (e.KeyCode == (Keys.V | Keys.Control))
+                else if (e.KeyData == (Keys.V | Keys.Control))
                 {
 					if (Clipboard.ContainsData(typeof(ISubPara[]).ToString()))
 					{
@@ -2230,7 +2249,7 @@ namespace Vendor.DriveServiceTool.Controls
                     {
 						if (row.UserData != null)
 						{
-                            if ((row.UserData is ISubPara || row.UserData is IPara ))
+                            if ((row.UserData is ISubPara || row.UserData is IPara || row.UserData is IParaGroup))
                             {
                                 row.Visible = true;
                             }
@@ -2431,6 +2450,14 @@ namespace Vendor.DriveServiceTool.Controls
             // Clean up any resources being used.
             if (Timer_ParaUpdate != null)
                 Timer_ParaUpdate.Dispose();
+
+            if (disposing)
+            {
+                if (components != null)
+                    components.Dispose();
+                if (editTimer != null)
+                    editTimer.Dispose();
+            }
         }
 
     }

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Resources;
 using C1.Win.C1FlexGrid;
@@ -43,13 +44,15 @@ namespace Vendor.DriveServiceTool.Controls
 
 		public int SubParaCount
 		{
-			get { return content.Count; }
+			get { return content != null ? content.Count : SubParaList.Length; }
 		}
 
 		public ISubPara[] SubParaList
 		{
 			get
 			{
+				if (content == null)
+					return c1FlexGrid1.Rows.Cast<Row>().Select(r => r.UserData).OfType<ISubPara>().ToArray();
 				ISubPara[] subParaList = new ISubPara[SubParaCount];
 				content.Keys.CopyTo(subParaList, 0);
 				return subParaList;
