@@ -712,6 +712,8 @@ namespace Vendor.DriveServiceTool.Controls
 						(row.UserData is IDmObject) &&
 						obj.IdRootPath == (row.UserData as IDmObject).IdRootPath)
 					{
+						if (content != null && row.UserData is ISubPara)
+							content.Remove(row.UserData);
 						c1FlexGrid1.Rows.Remove(row);
 						return;
 					}
@@ -755,7 +757,11 @@ namespace Vendor.DriveServiceTool.Controls
 						}
 					}
 					if (row != null)
+					{
+						if (content != null && row.UserData is ISubPara)
+							content.Remove(row.UserData);
 						c1FlexGrid1.Rows.Remove(row);
+					}
 				} while (row != null);
 			}
 			finally
