@@ -982,7 +982,7 @@ namespace Vendor.DriveServiceTool.Controls
                     return;
                 try
                 {
-                    if (cache.Contains(text) || Bindwords.Contains(text))
+                    if (cache.Contains(text) || Bindwords.Contains(text.ToLower(CultureInfo.InvariantCulture)))
                         return;
 
                     if (IsNumber(text))
@@ -1024,7 +1024,7 @@ namespace Vendor.DriveServiceTool.Controls
 
                         if (
                             !subCache.Contains(part)
-                            && !Bindwords.Contains(part)
+                            && !Bindwords.Contains(part.ToLower(CultureInfo.InvariantCulture))
                             )
                             subCache.Add(part);
                     }
@@ -1341,7 +1341,7 @@ namespace Vendor.DriveServiceTool.Controls
         {
             try
             {
-                HelpWikiOptionsDialog d = new HelpWikiOptionsDialog();
+                using (HelpWikiOptionsDialog d = new HelpWikiOptionsDialog())
                 if (d.ShowDialog() == DialogResult.OK)
                 {
                     settings.Reload();

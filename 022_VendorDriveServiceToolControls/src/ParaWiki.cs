@@ -140,7 +140,7 @@ namespace Vendor.DriveServiceTool.Controls
 				try
 				{
 					if (false == cache.Contains(text) &&
-						false == Bindwords.Contains(text))
+						false == Bindwords.Contains(text.ToLower(CultureInfo.InvariantCulture)))
 					{
 						if (false == IsNumber(text))
 						{
@@ -170,7 +170,7 @@ namespace Vendor.DriveServiceTool.Controls
 							{
 								subCache.Add(t);
 							}
-							if (false == subCache.Contains(i) && false == Bindwords.Contains(i))
+							if (false == subCache.Contains(i) && false == Bindwords.Contains(i.ToLower(CultureInfo.InvariantCulture)))
 							{
 								subCache.Add(i);
 							}
@@ -267,9 +267,20 @@ namespace Vendor.DriveServiceTool.Controls
 				_doParaUpdate = value;
 				if (false == value)
 				{
-					NextUpdatetimer.Stop();
-					NextUpdatetimer.Interval = settings.WO_NewUpdateAfterSec * 1000;
-					NextUpdatetimer.Start();
+					MethodInvoker restart = delegate
+					{
+						NextUpdatetimer.Stop();
+						NextUpdatetimer.Interval = settings.WO_NewUpdateAfterSec * 1000;
+						NextUpdatetimer.Start();
+					};
+					if (InvokeRequired)
+					{
+						BeginInvoke(restart);
+					}
+					else
+					{
+						restart();
+					}
 				}
 			}
 		}
@@ -419,7 +430,10 @@ namespace Vendor.DriveServiceTool.Controls
 				try
 				{
 					_SearchText.AutoCompleteCustomSource.Clear();
-					_SearchText.AutoCompleteCustomSource.AddRange(Cache.AllCache);
+					if (null != Cache)
+					{
+						_SearchText.AutoCompleteCustomSource.AddRange(Cache.AllCache);
+					}
 					ScannerReady = false;
 				}
 				catch (Exception ex)
@@ -745,7 +759,7 @@ namespace Vendor.DriveServiceTool.Controls
 					_SearchProgress.Visible = value;
 					if (value)
 					{
-						_list.Controls.Clear();
+						ClearList();
 
 					}
 				}
@@ -762,8 +776,18 @@ namespace Vendor.DriveServiceTool.Controls
 			_SearchProgress.Visible = value;
 			if (value)
 			{
-				_list.Controls.Clear();
+				ClearList();
 
+			}
+		}
+
+		private void ClearList()
+		{
+			Control[] old = _list.Controls.Cast<Control>().ToArray();
+			_list.Controls.Clear();
+			foreach (Control c in old)
+			{
+				c.Dispose();
 			}
 		}
 
@@ -1037,7 +1061,7 @@ namespace Vendor.DriveServiceTool.Controls
 				for (string t = testWord; t.Contains(c); t = t.Substring(t.IndexOf(c) + 1))
 				{
 					int i = start;
-					int k = testWord.IndexOf(c);
+					int k = testWord.Length - t.Length + t.IndexOf(c);
 					bool sincestart = ((k == 0) && (start == 0));
 					int lc = 0;
 					while (i < template.Length && k < testWord.Length)
@@ -1408,6 +1432,16 @@ namespace Vendor.DriveServiceTool.Controls
 			return org;
 		}
 
+		private static int GetFreeKey(Dictionary<int, ResultEntry> dic, ResultEntry entry)
+		{
+			int key = entry.GetHashCode();
+			while (dic.ContainsKey(key))
+			{
+				key = (key == int.MaxValue) ? int.MinValue : key + 1;
+			}
+			return key;
+		}
+
 		int hitCounter = 0;
 
 		/// <summary>
@@ -1460,7 +1494,7 @@ namespace Vendor.DriveServiceTool.Controls
 						{
 						}
 						var entry = new ResultEntryHelpUri(Device, book, parser.Index[item], topic, Resource1.Content_HelpIndex, item);
-						result.Add(GetResultKey(entry, false), entry);
+						result.Add(GetFreeKey(result, entry), entry);
 						AdpatTolerance();
 					}
 				}
@@ -1481,7 +1515,7 @@ namespace Vendor.DriveServiceTool.Controls
 						{
 						}
 						var entry = new ResultEntryHelpUri(Device, book, parser.Topics[item], topic, Resource1.Content_HelpTopic, item);
-						result.Add(GetResultKey(entry, false), entry);
+						result.Add(GetFreeKey(result, entry), entry);
 						AdpatTolerance();
 					}
 				}
@@ -2322,7 +2356,7 @@ namespace Vendor.DriveServiceTool.Controls
 				}
 				else if (subPara.IsBitText)
 				{
-					if (subParent == null || subParent.IsList == false || (subPara.BitNames.Equals(subParent.BitNames) == false))
+					if (subParent == null || subParent.IsBitText == false || (subPara.BitNames.SequenceEqual(subParent.BitNames) == false))
 					{
 						for (int i = 0; i < subPara.BitNames.Length; i++)
 						{
@@ -2365,12 +2399,12 @@ namespace Vendor.DriveServiceTool.Controls
 
 						if (2 != token.Length)
 						{
-							return res;
+							throw new FormatException();
 						}
 
 						if (1 > token[0].Length)
 						{
-							return res;
+							throw new FormatException();
 						}
 
 						uint[] nr = new uint[2];
@@ -2858,7 +2892,7 @@ namespace Vendor.DriveServiceTool.Controls
 		{
 			try
 			{
-				ParaWikiOptionsDialog dlg = new ParaWikiOptionsDialog();
+				using (ParaWikiOptionsDialog dlg = new ParaWikiOptionsDialog())
 				if (dlg.ShowDialog() == DialogResult.OK)
 				{
 					// The settings are reloaded and the current device rescanned. An invalid
