@@ -3,6 +3,7 @@ namespace Vendor.DriveServiceTool.Controls
 	using System;
 	using System.Drawing;
 	using System.ComponentModel;
+	using System.Configuration;
 	using System.Windows.Forms;
 	using Vendor.DriveServiceTool.Interfaces;
 	using Vendor.DriveServiceTool.Abstracts;
@@ -374,7 +375,13 @@ namespace Vendor.DriveServiceTool.Controls
 		{
 			// Restores the default values, then redisplays them. The dialog is not closed, so OK
 			// or Cancel still decides whether these defaults are kept.
-			this.settings.Reset();
+			foreach(SettingsProperty p in this.settings.Properties)
+			{
+				if(p.Attributes[typeof(UserScopedSettingAttribute)] != null)
+				{
+					this.settings[p.Name] = new SettingsPropertyValue(p).PropertyValue;
+				}
+			}
 			this.ShowOptions();
 		}
 
