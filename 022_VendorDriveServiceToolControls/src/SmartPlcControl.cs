@@ -1699,7 +1699,7 @@ namespace Vendor.DriveServiceTool.Controls
             else
             {
                 // zuerst alte Variable aus der Liste löschen
-                if (WatchLocals_List.Count > WatchLocals_Count)
+                if (WatchLocals_List.Count >= WatchLocals_Count)
                 {
                     Abstracts.PlcVar ältesteVar = null;
                     foreach (Abstracts.PlcVar v in WatchLocals_List.Keys)
@@ -1830,7 +1830,7 @@ namespace Vendor.DriveServiceTool.Controls
                 }
                 else
                 {
-                    Watch_Clear();
+                    WatchLocals_Clear();
                     tabControl1.TabPages.Remove(WatchLocals_TabPage);
                 }
             }
@@ -2147,6 +2147,13 @@ namespace Vendor.DriveServiceTool.Controls
                             return line;
                     }
                 }
+            }
+            if (subst)
+            {
+                if (VarEquals(tmpVarName, oldOp, oldIsIndexed))
+                    newText += newOp;
+                else
+                    newText += tmpVarName;
             }
             return newText;
         }
