@@ -230,7 +230,7 @@ namespace Vendor.DriveServiceTool.Controls {
 				try {
 					if ( BreakPointLine >= 0 )
 						scintilla1.Lines[BreakPointLine].DeleteMarker( ( int )( MarkerMap.Breakpoint ) );
-					if ( line > 0 )
+					if ( line >= 0 )
 						scintilla1.Lines[line].AddMarker( ( int )( MarkerMap.Breakpoint ) );
 					BreakPointLine = line;
 				} finally {
@@ -821,8 +821,7 @@ namespace Vendor.DriveServiceTool.Controls {
 			start = end = -1;
 			if ( strPosInLine_GetAbsolutStartAndEndStringPosition < 0 ) return;
 			int test = strPosInLine_GetAbsolutStartAndEndStringPosition + s.Length;
-			if ( test >= line.Text.Length ) test = line.Text.Length - 1;
-			if ( PLC_Definitions.IsValidVariableNameCharacter( line.Text[test] ) ) return;
+			if ( test < line.Text.Length && PLC_Definitions.IsValidVariableNameCharacter( line.Text[test] ) ) return;
 			if ( strPosInLine_GetAbsolutStartAndEndStringPosition != 0 && PLC_Definitions.IsValidVariableNameCharacter( line.Text[strPosInLine_GetAbsolutStartAndEndStringPosition - 1] ) ) return;
 			
 			int i = scintilla1.Encoding.GetByteCount( line.Text.Substring( 0, strPosInLine_GetAbsolutStartAndEndStringPosition ) );
@@ -841,8 +840,7 @@ namespace Vendor.DriveServiceTool.Controls {
 			strPosInLine_GetAbsolutStartAndEndStringPosition = line.Text.IndexOf( s,1 + strPosInLine_GetAbsolutStartAndEndStringPosition );
 			if ( strPosInLine_GetAbsolutStartAndEndStringPosition < 0 ) return;
 			int test = strPosInLine_GetAbsolutStartAndEndStringPosition + s.Length;
-			if ( test >= line.Text.Length ) test = line.Text.Length - 1;
-			if ( PLC_Definitions.IsValidVariableNameCharacter( line.Text[test] ) ) return;
+			if ( test < line.Text.Length && PLC_Definitions.IsValidVariableNameCharacter( line.Text[test] ) ) return;
 			if ( strPosInLine_GetAbsolutStartAndEndStringPosition != 0 && PLC_Definitions.IsValidVariableNameCharacter( line.Text[strPosInLine_GetAbsolutStartAndEndStringPosition - 1] ) ) return;
 			int i = scintilla1.Encoding.GetByteCount( line.Text.Substring( 0, strPosInLine_GetAbsolutStartAndEndStringPosition ) );
 			start = line.StartPosition + i;
@@ -854,7 +852,7 @@ namespace Vendor.DriveServiceTool.Controls {
 		private void SetPartialLineStyle( Line line, string s, Styles style ) {
 			int start_s, end_s;
 			GetFirstAbsolutStartAndEndStringPosition( line, s, out start_s, out end_s );
-			while ( start_s > 0 ) {
+			while ( start_s >= 0 ) {
 				scintilla1.GetRange( start_s, end_s ).SetStyle( ( int )( style ) );
 				GetNextAbsolutStartAndEndStringPosition( line, s, out start_s, out end_s );
 			}
@@ -1210,10 +1208,11 @@ namespace Vendor.DriveServiceTool.Controls {
 				// The caret is put back where it was before the dialog.
 				if ( rename_Var != null && RenameFunction != null ) {
 					int pos = scintilla1.CurrentPos;
-					RenameObject dlg = new RenameObject();
-					dlg.NameText = rename_Var;
-					if ( dlg.ShowDialog( this.FindForm() ) == DialogResult.OK ) {
-						RenameFunction.Invoke( rename_Var, dlg.NameText );
+					using ( RenameObject dlg = new RenameObject() ) {
+						dlg.NameText = rename_Var;
+						if ( dlg.ShowDialog( this.FindForm() ) == DialogResult.OK ) {
+							RenameFunction.Invoke( rename_Var, dlg.NameText );
+						}
 					}
 					scintilla1.CurrentPos = pos;
 				}
