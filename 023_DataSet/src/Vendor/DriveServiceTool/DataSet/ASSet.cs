@@ -307,7 +307,7 @@ namespace Vendor.DriveServiceTool.DataSet
 							{
 								try
 								{
-									cellValue = subpara.ObjectToNativeString(cellValue);
+									cellValue = viewSubPara.ObjectToNativeString(cellValue);
 								}
 								catch
 								{
@@ -323,6 +323,10 @@ namespace Vendor.DriveServiceTool.DataSet
 							{
 								throw new AException(ExceptionClassification.Unknown, Errors.GeneralError, subpara, ex);
 							}
+							BService.Instance.MessageCollection.AddWarning(
+								string.Format("Reading sub parameter failed. --> {0}", ex.Message)
+								, subpara.TextId
+								, subpara.RootPath);
 						}
 					}
 					aspara.para = para;
@@ -334,6 +338,10 @@ namespace Vendor.DriveServiceTool.DataSet
 					{
 						throw new AException(ExceptionClassification.Unknown, Errors.GeneralError, para, ex);
 					}
+					BService.Instance.MessageCollection.AddWarning(
+						string.Format("Reading parameter failed. --> {0}", ex.Message)
+						, para.TextId
+						, settingName);
 				}
 			}
 		}
