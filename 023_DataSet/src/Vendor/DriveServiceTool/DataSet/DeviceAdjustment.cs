@@ -454,7 +454,7 @@ namespace Vendor.DriveServiceTool.DataSet
                             }
                     }
                     else
-                        isReallyInvolved = P.HasSaveGroup && !(P.WriteLevel > 3);
+                        isReallyInvolved = P.HasSaveGroup && (P.WriteLevel <= 4);
 
                     if (isReallyInvolved) //Should be processed
                     {
@@ -467,7 +467,7 @@ namespace Vendor.DriveServiceTool.DataSet
                                 // Integer percent of processed parameters, e.g. 30 of 120 gives
                                 // 25. Any exception from the handler is swallowed so progress
                                 // reporting cannot stop the load.
-                                ParaCopyProgress(CopyCount * 100 / parameter.Length);
+                                ParaCopyProgress(CopyCount * 100 / (parameter != null ? parameter.Length : setting.TB_Set[Convert.ToInt32(Set.Id)].GetTB_ParameterRows().Length));
                             }
                             catch { }
                         }
