@@ -36,33 +36,5 @@ namespace Vendor.DriveServiceTool.DeviceManager
             }
             return t;
         }
-
-        /// <summary>
-        /// Node-to-manager type pairs of one device, whatever interface hardware they use. An unknown
-        /// DeviceID is shown and gives an empty map.
-        /// </summary>
-        IDictionary<Type, Type> GetComAndManager(uint DeviceID)
-        {
-            Dictionary<Type, Type> cm = new Dictionary<Type, Type>();
-            IDeviceTypeSignature sig = Entry(DeviceID);
-            try
-            {
-                foreach (var con in sig.Connections)
-                {
-                    Type managerType = this.GetType(sig.Assembly, con.ComManagerFullTypeName);
-                    Type nodeType = this.GetType(sig.Assembly, con.ComFullTypeName);
-                    if (nodeType == null || managerType == null)
-                        throw new Exception(String.Format("Cannot load communication (node = \"{2}\", manager = \"{3}\") of device {0} ({1})",
-                            sig.DeviceTypeID, sig.Description, con.ComFullTypeName, con.ComManagerFullTypeName));
-                    if (!cm.ContainsKey(nodeType))
-                        cm.Add(nodeType, managerType);
-                }
-            }
-            catch (Exception ex)
-            {
-                BService.Instance.ShowException(ex, this);
-            }
-            return cm;
-        }
     }
 }

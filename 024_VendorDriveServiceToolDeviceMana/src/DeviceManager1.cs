@@ -596,12 +596,12 @@ namespace Vendor.DriveServiceTool.DeviceManager
         }
         public Vendor.DriveServiceTool.Interfaces.IComManager Factory(uint DeviceID, InterfaceType itf)
         {
-            // GetComAndManager(uint) is called twice, so every manager type of the device is
-            // resolved twice. The interface argument is not used, and only the first manager found
-            // is created. A device with no connections gives an empty array and mtypes[0] throws
+            // GetComAndManager(uint, InterfaceType) is called twice, so every manager type of the
+            // device is resolved twice. Only the first manager found for the interface is created.
+            // A device with no matching connections gives an empty array and mtypes[0] throws
             // IndexOutOfRangeException.
-            Type[] mtypes = new Type[this.GetComAndManager(DeviceID).Values.Count];
-            this.GetComAndManager(DeviceID).Values.CopyTo(mtypes, 0);
+            Type[] mtypes = new Type[this.GetComAndManager(DeviceID, itf).Values.Count];
+            this.GetComAndManager(DeviceID, itf).Values.CopyTo(mtypes, 0);
             return Activator.CreateInstance(mtypes[0]) as Vendor.DriveServiceTool.Interfaces.IComManager;
         }
         /// <summary>
