@@ -87,7 +87,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
 		//
 		~BitStatusLine()
 		{
-			Dispose(true);
+			Dispose(false);
 		}
 	}
 }
