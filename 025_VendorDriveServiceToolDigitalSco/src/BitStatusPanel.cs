@@ -108,7 +108,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
 		//
 		~BitStatusPanel()
 		{
-			Dispose(true);
+			Dispose(false);
 		}
 		//
 		// Methods
