@@ -146,7 +146,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
 					c0_active_checkBox.Text = c0_active_checkBox_Text;
 					Description_label.Text = Description_label_Text;
 					c0_unit_label.Text = c0_unit_label_Text;
-					c0_active_checkBox.Enabled = true;
+					c0_active_checkBox.Enabled = (signal != null);
 					label_icon.Visible = label_icon_Visible;
 				}
 			}
@@ -292,7 +292,10 @@ namespace Vendor.DriveServiceTool.DigitalScope
 				return;
 
 			if (!TimerController.IsObjectVisible(this))
+			{
+				this.AdjustmentTimer.Start();
 				return;
+			}
 
 			try
 			{
@@ -609,7 +612,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
 								n++;
 								// Stops at the last channel; any remaining rows are ignored.
 								if (n >= scope.Channels.Length)
-									return;
+									break;
 							}
 						}
 					}
