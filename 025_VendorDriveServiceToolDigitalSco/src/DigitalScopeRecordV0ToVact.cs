@@ -41,9 +41,8 @@ namespace Vendor.DriveServiceTool.DigitalScope
                 foreach (DigitalScopeRecordV0.TB_TriggerRow triggerV0 in digitalScopeRecordV0.TB_Trigger.Rows)
                 {
                     DigitalScopeRecord.TB_TriggerRow trigger = H_DigitalScopeRecord.TB_Trigger.AddTB_TriggerRow(triggerV0.Pre, triggerV0.Level, triggerV0.BitTriggerMode, triggerV0.BitTriggerBitNo, triggerV0.Mode, record);
-                    // Every trigger signal in the file is attached to every trigger, so a file
-                    // holding several trigger rows gets each signal duplicated once per trigger.
-                    foreach (DigitalScopeRecordV0.TB_TriggerSignalRow triggerSignalV0 in digitalScopeRecordV0.TB_TriggerSignal.Rows)
+                    // Only the trigger signals belonging to this trigger are attached to it.
+                    foreach (DigitalScopeRecordV0.TB_TriggerSignalRow triggerSignalV0 in triggerV0.GetTB_TriggerSignalRows())
                         H_DigitalScopeRecord.TB_TriggerSignal.AddTB_TriggerSignalRow(triggerSignalV0.Id, triggerSignalV0.SubId, triggerSignalV0.Name, triggerSignalV0.Unit, triggerSignalV0.ValueType, triggerSignalV0.Introduction, triggerSignalV0.Type, trigger);
                 }
 
