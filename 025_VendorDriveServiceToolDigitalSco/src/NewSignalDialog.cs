@@ -108,7 +108,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
             }
         }
 
-        [DefaultValue(128)]
+        [DefaultValue(256)]
         public int MaxYsize
         {
             get
@@ -356,14 +356,14 @@ namespace Vendor.DriveServiceTool.DigitalScope
 
             // Negative overhang shifts the form back onto the screen. Example: width 1920, X 1800,
             // form width 300 gives overX -180, so X becomes 1620.
-            int overX = workingArea.Width - nativePosition.X - dialog.Size.Width;
+            int overX = workingArea.Right - nativePosition.X - dialog.Size.Width;
 
             if (overX < 0)
             {
                 nativePosition.X += overX;
             }
 
-            int overY = workingArea.Height - nativePosition.Y - dialog.Height;
+            int overY = workingArea.Bottom - nativePosition.Y - dialog.Height;
 
             if (overY < 0)
             {
@@ -376,9 +376,9 @@ namespace Vendor.DriveServiceTool.DigitalScope
         private static void setAutoSize(NewSignalDialog dialog)
         {
             // The height is the list height (capped at MaxYsize) plus the space taken by
-            // everything except the list. Example: Ysize 200, form height 400, view height 300
+            // everything except the list. Example: Ysize 200, client height 400, view height 300
             // gives 300.
-            Size size = new Size(dialog.newSignalView1.Width, dialog.Ysize + (dialog.Size.Height - dialog.newSignalView1.Height));
+            Size size = new Size(dialog.newSignalView1.Width, dialog.Ysize + (dialog.ClientSize.Height - dialog.newSignalView1.Height));
             dialog.ClientSize = size;
         }
 
