@@ -146,8 +146,9 @@ namespace Vendor.DriveServiceTool.DigitalScope
 
                     // set the signals for the scope
                     sigs = new ArrayList();
-                    // Rows are appended. Neither this setter nor RootObject empties the signals
-                    // list, only the grid rows.
+                    // The signals list and grid rows are emptied before the signals are added
+                    // again.
+                    Clear();
                     rootObject.Search(typeof(ISignalObject), sigs);
 
                     foreach (ISignalObject sig in sigs)
@@ -385,11 +386,15 @@ namespace Vendor.DriveServiceTool.DigitalScope
                     scope.Channels[LastChannel].On = false;
                 }
 
-                // An unmapped row set to unmapped again clears the trigger, even when the trigger
-                // belongs to another signal.
+                // An unmapped row set to unmapped again clears the trigger only when the trigger
+                // is this row's signal.
                 if (LastChannel == -1 && c1FlexGrid1.Rows[e.Row][ColName_Channel].ToString() == Properties.Resources.SignalNotMappedText)
                 {
-                    Scope.Trigger.Signal = null;
+                    ISignal rowSignal = c1FlexGrid1.Rows[e.Row].UserData as ISignal;
+                    if (rowSignal != null && rowSignal.Equals(Scope.Trigger.Signal))
+                    {
+                        Scope.Trigger.Signal = null;
+                    }
                 }
                 else
                 {
@@ -1039,7 +1044,12 @@ namespace Vendor.DriveServiceTool.DigitalScope
         {
             if (signal != null)
             {
-                addRow(signal);
+                if (showType == SignalShowType.All
+                    || (showType == SignalShowType.Parameter && signal.Type == DsSignalTypes.Parameter)
+                    || (showType == SignalShowType.Signals && signal.Type == DsSignalTypes.Signal))
+                {
+                    addRow(signal);
+                }
                 signals.Add(signal);
             }
         }
