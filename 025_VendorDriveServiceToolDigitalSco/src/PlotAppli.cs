@@ -292,6 +292,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
                         this.Cursor = Cursors.Default;
                     }
                 }
+                this.smpa = value;
             }
         }
 		IFrame.IRegister MeasureData
@@ -421,7 +422,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
 			FileInfo fi = new FileInfo(FileName);        
             
 			this.FileName = fi.Name;		
-            this.FullPath = FileName;
+            this.fullPath = FileName;
 			// Every occurrence of the extension text is removed. For example, "run1.dmdsr" gives
 			// "run1".
 			this.shortName = fi.Name.Replace(fi.Extension,"");
@@ -926,6 +927,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
             imgSize.Width *= sizeF;
             imgSize.Height *= sizeF;
             g.DrawImage(img, (float)r.X, (float)r.Y, imgSize.Width, imgSize.Height);
+            img.Dispose();
             if (this.measureData1.Visible)
             {
                 MeasureDataProperties[] arrMDP = plotView1.MeasureDataGetArray();
@@ -933,10 +935,13 @@ namespace Vendor.DriveServiceTool.DigitalScope
                 {
                     // Each marker row is drawn straight under the image, in that channel's color,
                     // at the column offsets the measurement panel uses.
-                    g.DrawString(arrMDP[i].Unit, this.Font, new SolidBrush(arrMDP[i].LineColor), r.X + arrMDP[i].unitPos, r.Y + imgSize.Height + i * arrMDP[i].LineHeight);
-                    g.DrawString(arrMDP[i].X1, this.Font, new SolidBrush(arrMDP[i].LineColor), r.X + arrMDP[i].X1Pos, r.Y + imgSize.Height + i * arrMDP[i].LineHeight);
-                    g.DrawString(arrMDP[i].X2, this.Font, new SolidBrush(arrMDP[i].LineColor), r.X + arrMDP[i].X2Pos, r.Y + imgSize.Height + i * arrMDP[i].LineHeight);
-                    g.DrawString(arrMDP[i].Delta, this.Font, new SolidBrush(arrMDP[i].LineColor), r.X + arrMDP[i].DeltaPos, r.Y + imgSize.Height + i * arrMDP[i].LineHeight);
+                    using (SolidBrush brush = new SolidBrush(arrMDP[i].LineColor))
+                    {
+                        g.DrawString(arrMDP[i].Unit, this.Font, brush, r.X + arrMDP[i].unitPos, r.Y + imgSize.Height + i * arrMDP[i].LineHeight);
+                        g.DrawString(arrMDP[i].X1, this.Font, brush, r.X + arrMDP[i].X1Pos, r.Y + imgSize.Height + i * arrMDP[i].LineHeight);
+                        g.DrawString(arrMDP[i].X2, this.Font, brush, r.X + arrMDP[i].X2Pos, r.Y + imgSize.Height + i * arrMDP[i].LineHeight);
+                        g.DrawString(arrMDP[i].Delta, this.Font, brush, r.X + arrMDP[i].DeltaPos, r.Y + imgSize.Height + i * arrMDP[i].LineHeight);
+                    }
                 }
             }
 		}
