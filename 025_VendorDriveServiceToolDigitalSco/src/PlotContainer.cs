@@ -243,19 +243,23 @@ namespace Vendor.DriveServiceTool.DigitalScope
             {
                 // For a folder that no longer exists, the part from the last "Digital scope"
                 // onward is re-rooted under the current scope root. If that path is missing too,
-                // the method returns before the list is loaded. A path without the marker makes
+                // the given path is kept and the method returns before the list is loaded. A path without the marker makes
                 // LastIndexOf return -1 and Substring throw; the warning is logged and the given
                 // path is kept.
                 if (!ContDir.Exists)
                 {
                     int sStart = ContDir.FullName.LastIndexOf("Digital scope");
                     string contDirKonv = ContDir.FullName.Substring(sStart, ContDir.FullName.Length - sStart);
-                    // ContainerDir is still unset here, so reading it picks, and may create, a
-                    // default folder whose prefix serves as the root.
+                    // A default folder path, which is not created here, supplies the prefix that
+                    // serves as the root.
+                    DirectoryInfo defaultDir = __newDefaultContainerDir;
                     DirectoryInfo ContDirKonv = new DirectoryInfo(
-                        System.IO.Path.Combine(this.ContainerDir.FullName.Substring(0, this.ContainerDir.FullName.LastIndexOf("Digital scope")), contDirKonv));
+                        System.IO.Path.Combine(defaultDir.FullName.Substring(0, defaultDir.FullName.LastIndexOf("Digital scope")), contDirKonv));
                     if (!ContDirKonv.Exists)
+                    {
+                        ContainerDir = ContDir;
                         return;
+                    }
                     ContDir = ContDirKonv;
                 }
             } catch (Exception e)
@@ -268,7 +272,8 @@ namespace Vendor.DriveServiceTool.DigitalScope
             {
                 GetAllFilesInFolder();
 
-                PlotAppliSelectBox.SelectedIndex = 0;
+                if (PlotAppliSelectBox.Items.Count > 0)
+                    PlotAppliSelectBox.SelectedIndex = 0;
                 SetContainerButtons();
             } catch (Exception e)
             {
@@ -330,6 +335,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     RemoveFromCache(pa);
+                    pa.Close();
 
                     PlotAppliSelectBox.Items.Remove(pa.FileName);
 

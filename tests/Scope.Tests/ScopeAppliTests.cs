@@ -122,6 +122,26 @@ namespace Scope.Tests
         }
 
         [Fact]
+        public void PlotContainer_OpensAFolderWithoutRecords_WithoutAnError()
+        {
+            ScopeService service = ScopeService.Use();
+            DirectoryInfo dir = Directory.CreateDirectory(Path.Combine(service.Documents, "Digital scope", "Empty"));
+            int errors = service.MessageCollection.Cast<IMessage>().Count(m => m.Type == MessageSewerage.Error);
+
+            using (Form form = new Form { Size = new System.Drawing.Size(900, 600) })
+            {
+                PlotContainer container = new PlotContainer(dir) { Dock = DockStyle.Fill };
+                form.Controls.Add(container);
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal(errors, service.MessageCollection.Cast<IMessage>().Count(m => m.Type == MessageSewerage.Error));
+                Assert.Equal("Empty", container.ShortName);
+                container.Close();
+            }
+        }
+
+        [Fact]
         public void PlotContainer_OfANewRecord_SavesTheRecordInItsFolder()
         {
             ScopeService service = ScopeService.Use();
