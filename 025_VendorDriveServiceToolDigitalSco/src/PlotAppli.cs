@@ -1672,6 +1672,8 @@ namespace Vendor.DriveServiceTool.DigitalScope
             {
                 if ((sender as ToolStripButton).Checked)
                 {
+                    for (int i = this.bitStatus_flowLayoutPanel.Controls.Count - 1; i >= 0; i--)
+                        this.bitStatus_flowLayoutPanel.Controls[i].Dispose();
                     this.bitStatus_flowLayoutPanel.Controls.Clear();
                     DigitalScopeRecord record = this.plotView1.RecordGet();
                     int width = 0; 

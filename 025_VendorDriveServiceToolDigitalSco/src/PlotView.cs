@@ -289,6 +289,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
             try {
                 Type scanType = obj.GetType();
                 foreach(EventInfo ei in obj.GetType().GetEvents(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)) {
+                    scanType = obj.GetType();
                     FieldInfo fi = null;
                     while(true) {
                         // Field-like events store their delegate in a field with the event's own
@@ -306,11 +307,12 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                             }
                         }
                         // Climbs one base type per pass. Once the hierarchy is exhausted without a
-                        // field, the return ends the whole scan, not just this event.
+                        // field, the scan moves on to the next event.
                         scanType = scanType.BaseType;
-                        if(scanType == null && fi == null) return;
+                        if(scanType == null && fi == null) break;
                         if(fi != null) break;
                     }
+                    if(fi == null) continue;
                     object obj_old = fi.GetValue(obj);
                     System.Delegate dg = null;
                     if(obj_old != null) dg = obj_old as System.Delegate;
@@ -425,11 +427,12 @@ namespace Vendor.DriveServiceTool.DigitalScope {
         /// <param name="Type"></param>
         public void AddSeriesList(ChartDataSeries newSeriesList, int Id, int SubId, string Name, string Unit, string ValueType, string Introduction, string Type) {
             // Appends a channel to record.Channels for a series added to the chart. Its Id is the
-            // current channel count, which equals its index only as long as earlier ids match
-            // their indexes.
+            // current channel count, raised above every existing id, so it equals its index only
+            // as long as earlier ids match their indexes.
             Channel_type channel = new Channel_type();
             channel.Signal = new Signal_type();
             channel.Id = record.Channels.Length;
+            foreach(Channel_type c in record.Channels) if(c.Id >= channel.Id) channel.Id = c.Id + 1;
             channel.On = true;
             List<Sample_type> Samples = new List<Sample_type>();
 
@@ -1426,7 +1429,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                                 new Point(rct.Left, rct.Bottom + 2),
                                 new Point(rct.Right, rct.Top + (rct.Bottom - rct.Top) / 2)  };
 
-                grfx.FillPolygon(new SolidBrush(YlabelValues["S1"].Color), p);
+                using(SolidBrush brush = new SolidBrush(YlabelValues["S1"].Color)) grfx.FillPolygon(brush, p);
 
                 yMarkerPositionTextSet(grfx, YlabelValues["S1"].NumericValue, rct, false);
             }
@@ -1443,7 +1446,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                             new Point(rct.Left, rct.Bottom + 2), 
                             new Point(rct.Right, rct.Top + (rct.Bottom - rct.Top) / 2)  };
 
-                grfx.FillPolygon(new SolidBrush(YlabelValues["S2"].Color), p);
+                using(SolidBrush brush = new SolidBrush(YlabelValues["S2"].Color)) grfx.FillPolygon(brush, p);
 
                 yMarkerPositionTextSet(grfx, YlabelValues["S2"].NumericValue, rct, false);
             }
@@ -1464,7 +1467,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                             new Point(rct.Right, rct.Bottom + 2), 
                             new Point(rct.Left, rct.Top + (rct.Bottom - rct.Top) / 2)  };
 
-                grfx.FillPolygon(new SolidBrush(Y2labelValues["S3"].Color), p);
+                using(SolidBrush brush = new SolidBrush(Y2labelValues["S3"].Color)) grfx.FillPolygon(brush, p);
 
                 yMarkerPositionTextSet(grfx, Y2labelValues["S3"].NumericValue, rct, true);
             }
@@ -1481,7 +1484,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                             new Point(rct.Right, rct.Bottom + 2), 
                             new Point(rct.Left, rct.Top + (rct.Bottom - rct.Top) / 2)  };
 
-                grfx.FillPolygon(new SolidBrush(Y2labelValues["S4"].Color), p);
+                using(SolidBrush brush = new SolidBrush(Y2labelValues["S4"].Color)) grfx.FillPolygon(brush, p);
 
                 yMarkerPositionTextSet(grfx, Y2labelValues["S4"].NumericValue, rct, true);
             }
@@ -1508,6 +1511,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
             } else {
                 grfx.DrawString(strMarkerPosition, fnt, Brushes.Black, new PointF(chartRect.Left, rctMarker.Y));
             }
+            fnt.Dispose();
         }
         #endregion
 
@@ -1598,6 +1602,10 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                     }
                 }
 
+                if (dMin > dMax) {
+                    dMin = 0;
+                    dMax = 0;
+                }
                 dPeakToPeak = dMax - dMin;
 
                 bResult = (int)SampleRowReturnType.Valid;
@@ -1629,7 +1637,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                         numSamples++;
                     }
                 }
-                dStandardDeviation = Math.Sqrt(xValue / numSamples);
+                dStandardDeviation = (numSamples == 0) ? 0 : Math.Sqrt(xValue / numSamples);
 
                 bResult = (int)SampleRowReturnType.Valid;
             } else {
@@ -2282,8 +2290,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                 // Nothing is saved when Tools.FileSaveCheck returns false.
                 if(!GeneralRessources.Tools.FileSaveCheck(strFilename, false)) return;
 
-                Image keepImage = c1Chart1.GetImage();
-
+                using(Image keepImage = c1Chart1.GetImage())
                 switch(sExtension) {
                     case ".bmp":
                        keepImage.Save(strFilename, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -2395,6 +2402,8 @@ namespace Vendor.DriveServiceTool.DigitalScope {
         /// </summary>
         private void Repaint() {
             if (this.record.Channels.Length == 0) {
+                seriesList.Clear();
+                HandleDataSeriesAxisAssociation();
                 return;
             }
 
@@ -2412,9 +2421,8 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                         if(i != 900 && i != 901) {
                             bool checkstatus = this.measureData1.GetActive(id);
                             // A channel's visibility comes from the first measurement row whose
-                            // unit text starts with the channel's Introduction. An empty
-                            // Introduction therefore matches the first channel row.
-                            if(this.measureData1.GetUnit(id).StartsWith(signal.Introduction)) {
+                            // unit text equals the text addMeasureDataRows builds for the channel.
+                            if(this.measureData1.GetUnit(id) == (signal.Introduction.Length > 0 ? signal.Introduction + " [" + signal.Unit + "]" : signal.Name)) {
                                 if(checkstatus) {
                                     bActive = true;
                                 } else {
@@ -2535,6 +2543,9 @@ namespace Vendor.DriveServiceTool.DigitalScope {
             if(record.Channels != null) {
                 C1.Win.C1Chart.ChartGroupsCollection Cgc = c1Chart1.ChartGroups.ChartGroupsCollection;
 
+                for(int i = _flowLayoutPanel.Controls.Count - 1; i >= 0; i--) {
+                    _flowLayoutPanel.Controls[i].Dispose();
+                }
                 _flowLayoutPanel.Controls.Clear();
                 foreach(Channel_type channel in record.Channels) {
                     if(channel.Signal.BitTextTable != null) {
