@@ -156,8 +156,9 @@ namespace Vendor.DriveServiceTool.DigitalScope
                     ChannelIndex++;
                 }
             }
-            catch
+            catch (Exception Ex)
             {
+                ((IBaseService)BService.Instance).ShowException(Ex, this);
             }
         }
 
