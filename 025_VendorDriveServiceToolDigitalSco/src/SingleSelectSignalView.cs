@@ -143,15 +143,19 @@ namespace Vendor.DriveServiceTool.DigitalScope
 		/// parent.
 		/// </summary>
 		private void MakeTree(TreeNode node, IDmObject objectNode) {
+			bool movedUp = false;
 			foreach(IDmObject tmpObj in objectNode.Childs) {
 				IDmObject IconObject = tmpObj;
 				string Text = tmpObj.TextId;
 				if(tmpObj is ISignalObject) {
-					TreeNode tmp = node.Parent;
 					IconObject = objectNode;    // Just take the parent Icon
 					Text = objectNode.TextId;
-					node.Remove();
-					node = tmp;
+					if(!movedUp) {
+						TreeNode tmp = node.Parent;
+						node.Remove();
+						node = tmp;
+						movedUp = true;
+					}
                 } else if(tmpObj.SearchFirst(typeof(ISignalFolder)) == null) {
                     continue;
                 }
@@ -416,8 +420,8 @@ namespace Vendor.DriveServiceTool.DigitalScope
 
             // Set to prior selected Node
             try {
-                if(TmpNode != null) {
-                    treeView1.SelectedNode = TmpNode;
+                if(TmpNode != null && TmpNode.Tag != null) {
+                    treeView1.SelectedNode = FindNodeByTag(n1, TmpNode.Tag);
                 }
             } catch {
             }
@@ -426,6 +430,19 @@ namespace Vendor.DriveServiceTool.DigitalScope
                 treeView1.SelectedNode = treeView1.Nodes[0];
             }
             SignalPath.Text = GetSignalPath(treeView1.SelectedNode);
+        }
+
+        private TreeNode FindNodeByTag(TreeNode node, object tag) {
+            if(node.Tag == tag) {
+                return node;
+            }
+            foreach(TreeNode child in node.Nodes) {
+                TreeNode result = FindNodeByTag(child, tag);
+                if(result != null) {
+                    return result;
+                }
+            }
+            return null;
         }
 
         /// <summary>
