@@ -64,6 +64,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
         private bool overTake_TimeUpdate = false;
         private bool firstUpdateDone = false;
         private bool timeUpdatePending = false;
+        private bool timeUpdateStale = false;
         private bool RecordingTimeChanged = false;
         private bool SamplingTimeChanged = false;
 
@@ -95,15 +96,18 @@ namespace Vendor.DriveServiceTool.DigitalScope
                         if (!firstUpdateDone || !SamplingTime_textBox.Focused || !SamplingTimeChanged)
                         {
                             SamplingTime_textBox.Text = SamplingTime_textBox_Text;
+                            SamplingTimeChanged = false;
                         }
                         if (!firstUpdateDone || !RecordingTime_textBox.Focused || !RecordingTimeChanged)
                         {
                             RecordingTime_textBox.Text = RecordingTime_textBox_Text;
+                            RecordingTimeChanged = false;
                         }
                     }
                 }
+                if (overTake_TimeUpdate)
+                    firstUpdateDone = true;
                 overTake_TimeUpdate = false;
-                firstUpdateDone = true;
             }
             catch (Exception ex)
             {
@@ -112,15 +116,17 @@ namespace Vendor.DriveServiceTool.DigitalScope
         }
 
         /// <summary>
-        /// Runs on the pool thread when TimeUpdate returns, even after it failed, and leaves the
-        /// strings for the next timer tick to show.
+        /// Runs on the pool thread when TimeUpdate returns, even after it failed, and, unless a
+        /// write made them stale, leaves the strings for the next timer tick to show.
         /// </summary>
         private void EndTimeUpdate(IAsyncResult res)
         {
             try
             {
-                overTake_TimeUpdate = true;
+                overTake_TimeUpdate = !timeUpdateStale;
+                timeUpdateStale = false;
                 timeUpdatePending = false;
+                hdl_TimeUpdate.EndInvoke(res);
             }
             catch (Exception ex)
             {
@@ -194,8 +200,9 @@ namespace Vendor.DriveServiceTool.DigitalScope
                     return;
                 }
                 RecordingTimeChanged = false;
-                // Drops values read before this write so they cannot overwrite the box; the read
-                // started below fetches the new state.
+                // Drops values read before this write so they cannot overwrite the box; a later
+                // read fetches the new state.
+                timeUpdateStale = timeUpdatePending;
                 overTake_TimeUpdate = false;
             }
             catch (Exception ex)
@@ -252,6 +259,7 @@ namespace Vendor.DriveServiceTool.DigitalScope
                     return;
                 }
                 SamplingTimeChanged = false;
+                timeUpdateStale = timeUpdatePending;
                 overTake_TimeUpdate = false;
             }
             catch (Exception ex)

@@ -108,6 +108,28 @@ namespace Scope.Tests
         }
 
         [Fact]
+        public void TimeView_LeftWithoutAnEdit_KeepsARecordingTimeThatChangedOnTheScope()
+        {
+            TestScope scope = TestScope.Create();
+            using (Form form = new Form())
+            {
+                TimeView view = new TimeView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Scope = scope;
+                TextBox recording = Find<TextBox>(view, "RecordingTime_textBox");
+                Pump(() => recording.Text == (250.0).ToString());
+
+                // The sampling time changes on the scope; the user passes through the recording
+                // time box, typing nothing, before the view shows the new times.
+                scope.Time.SamplingTime = 0.5;
+                Raise(recording, "OnLeave", EventArgs.Empty);
+                Assert.Equal(500.0, scope.Time.RecordingTime, 9);
+                view.Close();
+            }
+        }
+
+        [Fact]
         public void TriggerView_ShowsTheTrigger_AndWritesModeLevelAndPreTrigger()
         {
             TestScope scope = TestScope.Create();
