@@ -88,14 +88,15 @@ namespace Vendor.DriveServiceTool.DomainBase
                 // On a 64-bit OS the values live in the 32-bit registry view.
                 if (Environment.Is64BitOperatingSystem)
                 {
-                    parent = parent.OpenSubKey("Wow6432Node", false);
+                    parent = OpenChild(parent, "Wow6432Node");
                 }
-                parent = parent.OpenSubKey(OEM.CompanyName, false);
-                parent = parent.OpenSubKey(OEM.ToolChainPrefix, false);
+                parent = OpenChild(parent, OEM.CompanyName);
+                parent = OpenChild(parent, OEM.ToolChainPrefix);
                 // The key is chosen by this assembly's version, so a build with a different
                 // version looks under a different key.
-                parent = parent.OpenSubKey(strExecVersion.ToString(), false);
-                parent = parent.OpenSubKey("Kernel", false);
+                parent = OpenChild(parent, strExecVersion.ToString());
+                using (parent = OpenChild(parent, "Kernel"))
+                {
 
               
                // A missing key or value surfaces as an exception that the outer catch turns into
@@ -114,6 +115,7 @@ namespace Vendor.DriveServiceTool.DomainBase
                 if (!gGlobalAssemblies && diKernelPath.Exists)
                 {
                     return diKernelPath.FullName;
+                }
                 }
 
                
@@ -145,12 +147,13 @@ namespace Vendor.DriveServiceTool.DomainBase
 
                 if (Environment.Is64BitOperatingSystem)
                 {
-                    parent = parent.OpenSubKey("Wow6432Node", false);
+                    parent = OpenChild(parent, "Wow6432Node");
                 }
-                parent = parent.OpenSubKey(OEM.CompanyName, false);
-                parent = parent.OpenSubKey(OEM.ToolChainPrefix, false);
-                parent = parent.OpenSubKey(strExecVersion.ToString(), false);
-                parent = parent.OpenSubKey("Kernel-visu", false);
+                parent = OpenChild(parent, OEM.CompanyName);
+                parent = OpenChild(parent, OEM.ToolChainPrefix);
+                parent = OpenChild(parent, strExecVersion.ToString());
+                using (parent = OpenChild(parent, "Kernel-visu"))
+                {
 
 
                 String PlugInPath = parent.GetValue("LocalAssemblies").ToString();
@@ -165,6 +168,7 @@ namespace Vendor.DriveServiceTool.DomainBase
                 if (!gGlobalAssemblies && diKernelPath.Exists)
                 {
                     return diKernelPath.FullName;
+                }
                 }
 
                
@@ -182,6 +186,14 @@ namespace Vendor.DriveServiceTool.DomainBase
             
         }
 
+
+        private static RegistryKey OpenChild(RegistryKey parent, string name)
+        {
+            using (parent)
+            {
+                return parent.OpenSubKey(name, false);
+            }
+        }
 
         public static Assembly domain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
@@ -271,12 +283,13 @@ namespace Vendor.DriveServiceTool.DomainBase
 
                         if (Environment.Is64BitOperatingSystem)
                         {
-                            parent = parent.OpenSubKey("Wow6432Node", false);
+                            parent = OpenChild(parent, "Wow6432Node");
                         }
-                        parent = parent.OpenSubKey(OEM.CompanyName, false);
-                        parent = parent.OpenSubKey(OEM.ToolChainPrefix, false);
-                        parent = parent.OpenSubKey(strExecVersion.ToString(), false);
-                        parent = parent.OpenSubKey("Kernel", false);
+                        parent = OpenChild(parent, OEM.CompanyName);
+                        parent = OpenChild(parent, OEM.ToolChainPrefix);
+                        parent = OpenChild(parent, strExecVersion.ToString());
+                        using (parent = OpenChild(parent, "Kernel"))
+                        {
 
 
                         DirectoryInfo di = new DirectoryInfo(parent.GetValue("PlugIn").ToString());
@@ -285,6 +298,7 @@ namespace Vendor.DriveServiceTool.DomainBase
                         {
                             sTargetPath = di.FullName;
                             tryReadinPath = true;
+                        }
                         }
                     }
                     catch

@@ -59,15 +59,16 @@ namespace Vendor.DriveServiceTool.Version5 {
       var company = ((AssemblyCompanyAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), true)[0]).Company;
       var version = new Version(((AssemblyFileVersionAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyFileVersionAttribute), true)[0]).Version);
       try {
-        var regKeyKernel = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false).OpenSubKey(company, false).OpenSubKey("ALVERO", false).OpenSubKey(version.Major + "." + version.Minor, false).OpenSubKey("Kernel", false);
-        string localAssemblies = regKeyKernel.GetValue("LocalAssemblies").ToString();
-        // Any value other than an unsigned integer throws, and the catch then makes the method
-        // return null.
-        bool globalAssemblies = Convert.ToBoolean(UInt32.Parse(regKeyKernel.GetValue("GlobalAssemblies").ToString()));
+        using (var regKeyKernel = OpenChild(OpenChild(OpenChild(OpenChild(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false), company), "ALVERO"), version.Major + "." + version.Minor), "Kernel")) {
+          string localAssemblies = regKeyKernel.GetValue("LocalAssemblies").ToString();
+          // Any value other than an unsigned integer throws, and the catch then makes the method
+          // return null.
+          bool globalAssemblies = Convert.ToBoolean(UInt32.Parse(regKeyKernel.GetValue("GlobalAssemblies").ToString()));
 
-        DirectoryInfo kernelDirectory = new DirectoryInfo(localAssemblies);
-        if (kernelDirectory.Exists) {
-          return kernelDirectory.FullName;
+          DirectoryInfo kernelDirectory = new DirectoryInfo(localAssemblies);
+          if (kernelDirectory.Exists) {
+            return kernelDirectory.FullName;
+          }
         }
       }
       catch {
@@ -78,20 +79,27 @@ namespace Vendor.DriveServiceTool.Version5 {
       var company = ((AssemblyCompanyAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), true)[0]).Company;
       var version = new Version(((AssemblyFileVersionAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyFileVersionAttribute), true)[0]).Version);
       try {
-        var regKeyKernel = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false).OpenSubKey(company, false).OpenSubKey("ALVERO", false).OpenSubKey(version.Major + "." + version.Minor, false).OpenSubKey("Kernel-Visu", false);
-        string localAssemblies = regKeyKernel.GetValue("LocalAssemblies").ToString();
-        bool globalAssemblies = Convert.ToBoolean(UInt32.Parse(regKeyKernel.GetValue("GlobalAssemblies").ToString()));
+        using (var regKeyKernel = OpenChild(OpenChild(OpenChild(OpenChild(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false), company), "ALVERO"), version.Major + "." + version.Minor), "Kernel-Visu")) {
+          string localAssemblies = regKeyKernel.GetValue("LocalAssemblies").ToString();
+          bool globalAssemblies = Convert.ToBoolean(UInt32.Parse(regKeyKernel.GetValue("GlobalAssemblies").ToString()));
 
-        DirectoryInfo kernelDirectory = new DirectoryInfo(localAssemblies);
-        // Unlike the kernel folder, the visualization folder is only probed when GlobalAssemblies
-        // is zero.
-        if (!globalAssemblies && kernelDirectory.Exists) {
-          return kernelDirectory.FullName;
+          DirectoryInfo kernelDirectory = new DirectoryInfo(localAssemblies);
+          // Unlike the kernel folder, the visualization folder is only probed when GlobalAssemblies
+          // is zero.
+          if (!globalAssemblies && kernelDirectory.Exists) {
+            return kernelDirectory.FullName;
+          }
         }
       }
       catch {
       }
       return null;
+    }
+
+    private static Microsoft.Win32.RegistryKey OpenChild(Microsoft.Win32.RegistryKey parent, string name) {
+      using (parent) {
+        return parent.OpenSubKey(name, false);
+      }
     }
 
     /// <summary>
@@ -144,9 +152,11 @@ namespace Vendor.DriveServiceTool.Version5 {
         // A registry PlugIn folder that exists takes precedence over the environment-derived
         // folder and the default.
         try {
-          DirectoryInfo directory = new DirectoryInfo(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false).OpenSubKey(company, false).OpenSubKey("ALVERO", false).OpenSubKey(version.Major + "." + version.Minor, false).OpenSubKey("Kernel", false).GetValue("PlugIn").ToString());
-          if (directory.Exists) {
-            strPath = directory.FullName;
+          using (var regKeyKernel = OpenChild(OpenChild(OpenChild(OpenChild(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false), company), "ALVERO"), version.Major + "." + version.Minor), "Kernel")) {
+            DirectoryInfo directory = new DirectoryInfo(regKeyKernel.GetValue("PlugIn").ToString());
+            if (directory.Exists) {
+              strPath = directory.FullName;
+            }
           }
         }
         catch {
