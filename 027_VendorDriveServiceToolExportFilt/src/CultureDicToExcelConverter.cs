@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using C1.C1Excel;
 using System.Drawing;
 using System.Globalization;
@@ -206,16 +207,20 @@ namespace Vendor.DriveServiceTool.ExportFilter
                         }
                         else
                         {
-                            for (int i = 0; i < sheet.Columns.Count; i++)
+                            int width = C1XLBook.PixelsToTwips(maxWidth);
+                            sheet.Columns[c].Width = width;
+                            Dictionary<XLStyle, XLStyle> wrapped = new Dictionary<XLStyle, XLStyle>();
+                            for (int r = 0; r < sheet.Rows.Count; r++)
                             {
-                                int width = C1XLBook.PixelsToTwips(maxWidth);
-                                sheet.Columns[c].Width = width;
-                                for (int r = 0; r < sheet.Rows.Count; r++)
+                                XLStyle style = sheet[r, c].Style;
+                                XLStyle wrap;
+                                if (!wrapped.TryGetValue(style, out wrap))
                                 {
-                                    XLStyle style = sheet[r, i].Style;
-                                    style.WordWrap = true;
-                                    sheet[r, i].Style = style;
+                                    wrap = (XLStyle)style.Clone();
+                                    wrap.WordWrap = true;
+                                    wrapped[style] = wrap;
                                 }
+                                sheet[r, c].Style = wrap;
                             }
                         }
                     }

@@ -46,6 +46,12 @@ namespace C1.C1Excel
 
         public bool Locked { get; set; }
 
+        /// <summary>A copy of this style, which cells can use without changing this one.</summary>
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+
         /// <summary>
         /// Turns an Excel number or date format into a .NET format string for IFormattable.ToString:
         /// General and text formats give "", colour/locale tags and padding are dropped, and in dates
