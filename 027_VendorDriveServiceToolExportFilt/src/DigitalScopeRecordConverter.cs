@@ -155,9 +155,11 @@ namespace Vendor.DriveServiceTool.ExportFilter
                             if (stream != null)
                             {
                                 BService.Instance.MessageCollection.AddInformation(string.Format("stream is valid, try to serialze"));
-                                serializer.Serialize(stream, (DigitalScopeRecord)record);
+                                try
+                                { serializer.Serialize(stream, (DigitalScopeRecord)record); }
+                                finally
+                                { stream.Close(); }
                                 BService.Instance.MessageCollection.AddInformation(string.Format("successfully seralized"));
-                                stream.Close();
                             }
                             else
                             {
@@ -183,8 +185,10 @@ namespace Vendor.DriveServiceTool.ExportFilter
                                 // So a V1 save costs one extra serialize and deserialize round
                                 // trip.
                                 FileStream stream = tempFile.Create();
-                                serializer.Serialize(stream, (DigitalScopeRecord)record);
-                                stream.Close();
+                                try
+                                { serializer.Serialize(stream, (DigitalScopeRecord)record); }
+                                finally
+                                { stream.Close(); }
 
                                 VactToV1(tempFile.FullName, fileName);
                             }
@@ -611,24 +615,26 @@ namespace Vendor.DriveServiceTool.ExportFilter
             // The DataSet is written to a temp file first, so its text can be rewritten line by
             // line into the target.
             string tempFileName = Path.GetTempFileName();
-            VactToV1(fromFileNameCurrent).WriteXml(tempFileName);
             try
             {
-                StreamReader reader = File.OpenText(tempFileName);
-                StreamWriter writer = File.CreateText(toFileNameV1);
-                string line = reader.ReadLine();
-                while (line != null)
+                VactToV1(fromFileNameCurrent).WriteXml(tempFileName);
+                using (StreamReader reader = File.OpenText(tempFileName))
+                using (StreamWriter writer = File.CreateText(toFileNameV1))
                 {
-                    // Replaces every occurrence in the line, element names and data values alike.
-                    // A signal name or description that contains this text changes too.
-                    string newline = line.Replace("DigitalScopeRecordv1", "DigitalScopeRecord");
-                    writer.WriteLine(newline);
-                    line = reader.ReadLine();
+                    string line = reader.ReadLine();
+                    while (line != null)
+                    {
+                        // Replaces every occurrence in the line, element names and data values alike.
+                        // A signal name or description that contains this text changes too.
+                        string newline = line.Replace("DigitalScopeRecordv1", "DigitalScopeRecord");
+                        writer.WriteLine(newline);
+                        line = reader.ReadLine();
+                    }
+                    // An exception while copying leaves the target file partly written, and the
+                    // finally block only removes the temp file.
+                    writer.Close();
+                    reader.Close();
                 }
-                // The writer is only closed on success. An exception while copying leaves the
-                // target file partly written, and the finally block only removes the temp file.
-                writer.Close();
-                reader.Close();
             }
             finally
             {
@@ -704,9 +710,8 @@ namespace Vendor.DriveServiceTool.ExportFilter
                     if (channel.Signal == null) { throw new Exception(string.Format("No signal defined! Switched on channels always must have valid signal!", channel)); }
 
                     channelsrow.Count++;
-                    // The colour and line thickness are always written as Black and T1. The colour
-                    // of the source channel is not used.
-                    v1.TB_Channel.AddTB_ChannelRow(System.Convert.ToInt32(channel.Id), channel.RightAxis, System.Convert.ToInt32(SignalColor.Black), System.Convert.ToInt32(SignalThickness.T1), channelsrow);
+                    // The line thickness is always written as T1.
+                    v1.TB_Channel.AddTB_ChannelRow(System.Convert.ToInt32(channel.Id), channel.RightAxis, System.Convert.ToInt32(channel.SignalColor), System.Convert.ToInt32(SignalThickness.T1), channelsrow);
                     // The index works because rows are added in order to a fresh table, and i only
                     // advances for channels that are on. So the row just added is always at index
                     // i.
@@ -803,9 +808,9 @@ namespace Vendor.DriveServiceTool.ExportFilter
                 }
 
                 writer.Write(commentToken);
-                // The header follows the order in which keys were added, which is time first, then
-                // the channel order. The data rows below follow the sorted key order.
-                foreach (int key in samples.Keys)
+                // The header and the data rows below both follow the sorted key order, so time
+                // comes first.
+                foreach (int key in samples.Keys.OrderBy(k => k))
                 {
                     if (key == -1) { writer.Write(" Time;"); }
                     else { writer.Write(channels[key] + ";"); }

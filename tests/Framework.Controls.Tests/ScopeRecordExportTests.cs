@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using NPOI.SS.UserModel;
@@ -98,6 +99,19 @@ namespace Framework.Controls.Tests
             Assert.Equal(0.00075, loaded.Trigger.Pre, 9);
             Assert.Equal(new[] { "Speed", "Current" }, loaded.Channels.Select(c => c.Signal.Name).ToArray());
             Assert.Equal(new[] { 1.5, 2.5, 3.5 }, loaded.Channels[1].Sample.Select(x => x.Value).ToArray());
+        }
+
+        [Fact]
+        public void ChannelColoursSurviveTheV1Layout()
+        {
+            string file = Path.Combine(dir, "record-v1-colours.xml");
+            DigitalScopeRecord record = TwoChannelRecord();
+            record.Channels[0].SignalColor = Color.Red.ToArgb();
+            record.Channels[1].SignalColor = Color.Blue.ToArgb();
+            DigitalScopeRecordConverter.Save(record, file, Format.V1);
+
+            DigitalScopeRecord loaded = DigitalScopeRecordConverter.LoadAny(file);
+            Assert.Equal(new[] { Color.Red.ToArgb(), Color.Blue.ToArgb() }, loaded.Channels.Select(c => c.SignalColor).ToArray());
         }
 
         [Fact]
