@@ -36,10 +36,10 @@ namespace Vendor.DriveServiceTool.ExportFilter
                                                                                        DateTime.Now.ToShortTimeString(),          // time
                                                                                        group.PartialRootPath(typeof(IParaSet)).Replace(ADmObject.PathSeperator,"_")));
       // The formatted name may already carry an extension from the date, time or path parts; it is
-      // replaced so the file always ends in ".csv".
+      // kept and ".csv" is appended so the file always ends in ".csv".
       if (Path.HasExtension(filename))
       {
-        filename = Path.ChangeExtension(filename, ".csv");
+        if (!filename.EndsWith(".csv", StringComparison.OrdinalIgnoreCase)) filename += ".csv";
       }
       else
       {
