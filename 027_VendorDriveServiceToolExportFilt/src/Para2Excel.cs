@@ -90,9 +90,11 @@ namespace Vendor.DriveServiceTool.ExportFilter
 		public IProgressView ProgressView
 		{
 			get { return progressView; }
-			// Assigning null throws here. Each assignment subscribes the abort handler once more.
+			// Assigning null throws here. Each assignment moves the abort handler to the new view.
 			set
 			{
+				if (progressView != null)
+					progressView.AfterUserAborted -= new ProgressViewHandler(progressView_AfterUserAborted);
 				progressView = value;
 				progressView.Abortable = true;
 				progressView.AfterUserAborted += new ProgressViewHandler(progressView_AfterUserAborted);
@@ -245,13 +247,13 @@ namespace Vendor.DriveServiceTool.ExportFilter
 			if (obj is IProject)
 				this.Add(obj as IProject);
 			else if (obj is ICom || obj is IComManager)
-				this.AddToAcutalSheet(obj.SearchFirst(typeof(IParaDevice)) as IParaDevice);
+				this.AddToActualSheet(obj.SearchFirst(typeof(IParaDevice)) as IParaDevice);
 			else if (obj is IParaDevice)
-				this.AddToAcutalSheet(obj as IParaDevice);
+				this.AddToActualSheet(obj as IParaDevice);
 			else if (obj is IParaSet)
-				this.AddToAcutalSheet(obj as IParaSet);
+				this.AddToActualSheet(obj as IParaSet);
 			else if (obj is IParaGroup)
-				this.AddToAcutalSheet(obj as IParaGroup);
+				this.AddToActualSheet(obj as IParaGroup);
 			else if (obj is IPara)
 				this.Add(obj as IPara);
 			else if (obj is ISubPara)
@@ -281,11 +283,11 @@ namespace Vendor.DriveServiceTool.ExportFilter
 				{
 					if (this.ProgressView == null)
 					{
-						// With a view created here, an empty Devices array throws
-						// DivideByZeroException. Example: 20 devices give progressInc 5 and
+						// With a view created here, an empty Devices array gives progressInc 0.
+						// Example: 20 devices give progressInc 5 and
 						// progressOffset 0, so progress runs 5, 10, ..., 100. 250 devices give 0
 						// and 2, so every second device sets i / 2.
-						progressInc = (100 / prj.Devices.Length);
+						progressInc = prj.Devices.Length > 0 ? (100 / prj.Devices.Length) : 0;
 						progressOffset = (prj.Devices.Length / 100);
 						this.ProgressView = BService.Instance.ProgressView;
 						this.ProgressView.Show("");
@@ -380,7 +382,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 				{
 					if (this.ProgressView == null)
 					{
-						progressInc = (100 / set.ChildCount);
+						progressInc = set.ChildCount > 0 ? (100 / set.ChildCount) : 0;
 						progressOffset = (set.ChildCount / 100);
 						this.ProgressView = BService.Instance.ProgressView;
 						this.ProgressView.Show("");
@@ -410,7 +412,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 							if (progressOffset > 1)
 							{
 								if (((i % progressOffset) == 0) && (this.ProgressView.ValueInPercent < 100))
-									this.ProgressView.ValueInPercent += (i / progressOffset);
+									this.ProgressView.ValueInPercent = (i / progressOffset);
 							}
 							else
 							{
@@ -445,7 +447,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 				{
 					if (this.ProgressView == null)
 					{
-						progressInc = (100 / set.ChildCount);
+						progressInc = set.ChildCount > 0 ? (100 / set.ChildCount) : 0;
 						progressOffset = (set.ChildCount / 100);
 						this.ProgressView = BService.Instance.ProgressView;
 						this.ProgressView.Show("");
@@ -512,7 +514,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 				{
 					if (this.ProgressView == null)
 					{
-						progressInc = (100 / group.ChildCount);
+						progressInc = group.ChildCount > 0 ? (100 / group.ChildCount) : 0;
 						progressOffset = (group.ChildCount / 100);
 						this.ProgressView = BService.Instance.ProgressView;
 						this.ProgressView.Show("");
@@ -586,7 +588,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 				{
 					if (this.ProgressView == null)
 					{
-						progressInc = (100 / group.ChildCount);
+						progressInc = group.ChildCount > 0 ? (100 / group.ChildCount) : 0;
 						progressOffset = (group.ChildCount / 100);
 						this.ProgressView = BService.Instance.ProgressView;
 						this.ProgressView.Show("");
@@ -855,6 +857,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 			var Cols = new List<string>();
 			string[] colsCommon = { Properties.Resources.ColTitle_Id, Properties.Resources.ColTitle_SubId, Properties.Resources.ColTitle_Name, Properties.Resources.ColTitle_Value };
 			Cols.AddRange(colsCommon);
+			AddCaptionRow(sheet, Cols.ToArray());
 
 			var values = new List<Object>();
 			foreach (ASSubPara change in changes)
@@ -1261,10 +1264,13 @@ namespace Vendor.DriveServiceTool.ExportFilter
 				{
 					BService.Instance.ShowException(ex, this);
 					name = "123";
+					theSheetName = name;
+					return DetermineSheet(book, name);
 				}
 				// The caption row is row 0 and the data starts at row 1. The column numbers follow
 				// the Cols enum; Range (12) is titled only when showDetails is set.
 				SetStyles(Sheet);
+				this.DynamicColumnTitlesReady = false;
 				Sheet.Rows.Clear();
 				Sheet.Rows.Add();
 				Sheet[0, 0].SetValue(Properties.Resources.ColTitle_Id, this.captionStyle);
@@ -1381,9 +1387,9 @@ namespace Vendor.DriveServiceTool.ExportFilter
 				string str;
 				string inh;
 				uint x;
-				// The bus object and attribute titles are written only once per instance, into row
-				// 0 of the sheet that is current for the first parameter. Col_Attributes keeps the
-				// first attribute column for all later rows.
+				// The bus object and attribute titles are written once per new sheet, into row 0
+				// when the first parameter of that sheet is added. Col_Attributes keeps the first
+				// attribute column for the later rows.
 				if (!this.DynamicColumnTitlesReady)
 				{
 					x = (uint) Cols.BusObjectId;
@@ -1457,6 +1463,9 @@ namespace Vendor.DriveServiceTool.ExportFilter
 			_valueList.Add(para.ReadLevel);
 			_valueList.Add(para.WriteLevel);
 			_valueList.Add(" ");
+			IParaDevice device = para.SearchBackward<IParaDevice>();
+			for (int k = 0; k < device.ObjectIdEnumeration.Length; k++)
+				_valueList.Add(" ");
 			for (int k = 0; k < para.Attributes_Text.Length; k++)
 			{
 				_valueList.Add(((para.Attributes_Value & (1UL << k)) == 0) ? 0 : 1);
@@ -1549,6 +1558,9 @@ namespace Vendor.DriveServiceTool.ExportFilter
 
 			if (!isSubPara)
 			{
+				IParaDevice device = subPara.SearchBackward<IParaDevice>();
+				for (int k = 0; k < device.ObjectIdEnumeration.Length; k++)
+					_valueList.Add(" ");
 				for (int k = 0; k < (subPara.Parent as IPara).Attributes_Text.Length; k++)
 				{
 					_valueList.Add((((subPara.Parent as IPara).Attributes_Value & (1UL << k)) == 0) ? 0 : 1);
@@ -1695,6 +1707,8 @@ namespace Vendor.DriveServiceTool.ExportFilter
 			// The book is only disposed on the explicit path; there is no finalizer.
 			if (Disposing && book != null)
 				book.Dispose();
+			if (Disposing && progressView != null)
+				progressView.AfterUserAborted -= new ProgressViewHandler(progressView_AfterUserAborted);
 		}
 		public void Dispose()
 		{
