@@ -9,6 +9,8 @@ using Microsoft.Win32;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 using System.Security.Permissions;
+using System.Security.AccessControl;
+using System.Security.Principal;
 using System.Management;
 using Microsoft.VisualBasic.FileIO;
 
@@ -405,7 +407,7 @@ namespace Vendor.DriveServiceTool.FolderBrowser
                 // unreadable or truncated link drops into the catch and yields an empty string,
                 // which callers treat as "no target".
                 FileStream fileStream = File.Open(file, FileMode.Open, FileAccess.Read);
-                using (System.IO.BinaryReader fileReader = new BinaryReader(fileStream))
+                using (System.IO.BinaryReader fileReader = new BinaryReader(fileStream, System.Text.Encoding.Default))
                 {
                     // The comments in this block follow the shell link layout. Everything read
                     // here is relative to the header or to the file info structure, so reordering
@@ -517,8 +519,8 @@ namespace Vendor.DriveServiceTool.FolderBrowser
                 recentFiles.AddRange(recentFilesFolder.GetFiles());
                 
                 recentFiles = this.FilterByExtension(recentFiles);
-                // Sorts ascending by last access time, so the files accessed earliest come first.
-                recentFiles.Sort(this.compareFiles);
+                // Sorts descending by last access time, so the most recently accessed files come first.
+                recentFiles.Sort((x, y) => this.compareFiles(y, x));
 
                 List<string> present = new List<string>();
 
@@ -747,7 +749,8 @@ namespace Vendor.DriveServiceTool.FolderBrowser
             // Each step loads all siblings at that level, each with a grandchild probe, then
             // descends into the child with the matching name.
             foreach (string part in parts)
-                parent = this.CreateSubDirAndGetNode(parent, true,part) ;
+                if (parent != null)
+                    parent = this.CreateSubDirAndGetNode(parent, true,part) ;
 
             return parent;
         }
@@ -1103,7 +1106,8 @@ namespace Vendor.DriveServiceTool.FolderBrowser
                     TreeNode sub = new TreeNode();
                     sub.Tag = new FolderProperties(dir.Substring(dir.LastIndexOf("\\") + 1), dir);
                     sub.Text = dir.Substring(dir.LastIndexOf("\\") + 1);
-                    sub.ImageIndex = 1;
+                    sub.ImageIndex = 8;
+                    sub.SelectedImageIndex = 8;
                     root.Nodes.Add(sub);
                 }
             }
@@ -1240,7 +1244,33 @@ namespace Vendor.DriveServiceTool.FolderBrowser
                 // Any exception from the permission demand counts as "cannot add".
                 FileIOPermission permWrite = new FileIOPermission(FileIOPermissionAccess.Write, path);
                 permWrite.Demand();
-                return true;
+
+                // The folder's access rules decide whether the current user may create subfolders.
+                // Where the system has no such rules to read (Mono on Linux), the demand decides.
+                DirectorySecurity security;
+                try
+                {
+                    security = dirInfo.GetAccessControl();
+                }
+                catch (PlatformNotSupportedException)
+                {
+                    return true;
+                }
+                using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
+                {
+                    bool allowed = false;
+                    foreach (FileSystemAccessRule rule in security.GetAccessRules(true, true, typeof(SecurityIdentifier)))
+                    {
+                        if ((rule.FileSystemRights & FileSystemRights.CreateDirectories) == 0 || (rule.PropagationFlags & PropagationFlags.InheritOnly) != 0)
+                            continue;
+                        if (!rule.IdentityReference.Equals(identity.User) && !identity.Groups.Contains(rule.IdentityReference))
+                            continue;
+                        if (rule.AccessControlType == AccessControlType.Deny)
+                            return false;
+                        allowed = true;
+                    }
+                    return allowed;
+                }
             }
             catch
             {
@@ -1457,6 +1487,8 @@ namespace Vendor.DriveServiceTool.FolderBrowser
                 }
 
                 ((FolderProperties)e.Node.Tag).Path = Path.Combine(Path.GetDirectoryName(((FolderProperties)e.Node.Tag).Path), e.Label);
+                ((FolderProperties)e.Node.Tag).Name = e.Label;
+                this.UpdateFolder(e.Node);
                 this.SelectedPath = ((FolderProperties)e.Node.Tag).Path;
 
             }
