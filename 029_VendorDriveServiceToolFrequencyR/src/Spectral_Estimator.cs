@@ -235,7 +235,7 @@ namespace Vendor.DriveServiceTool.Frequency_Response
                         }
                         for(int i = 0; i < window_length; i++)
                         {
-                            x[i] = win[i] * in_val[(i + increment)] - sum_of_window / window_length;
+                            x[i] = win[i] * (in_val[(i + increment)] - sum_of_window / window_length);
                         }
                     }
                     #endregion
@@ -287,7 +287,7 @@ namespace Vendor.DriveServiceTool.Frequency_Response
                         }
                         for (int i = 0; i < window_length; i++)
                         {
-                            y[i] = win[i] * out_val[(i + increment)] - sum_of_window / window_length;
+                            y[i] = win[i] * (out_val[(i + increment)] - sum_of_window / window_length);
                         }
                     }
                     #endregion
