@@ -179,7 +179,7 @@ namespace Vendor.DriveServiceTool.Frequency_Response
                     // example, n = 4 gives -1, 0, 1, 2.
                     for (int i = (-(n - 1) / 2); i <= (n / 2); i++)
                     {
-                        ar.Add(Math.Exp(Math.Pow((0.0 * (2.5 * (double)ip / (double)(n / 2))), 2)));
+                        ar.Add(Math.Exp(-0.5 * Math.Pow((2.5 * (double)ip / (double)(n / 2)), 2)));
                         ip++;
                     }
                     win = (double[])ar.ToArray(typeof(double));

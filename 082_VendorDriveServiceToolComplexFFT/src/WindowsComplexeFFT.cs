@@ -184,8 +184,7 @@ namespace Vendor.DriveServiceTool.ComplexFFT
                     {
                         // For n below 2, n / 2 is 0 and integer j/0 throws.
                         double b = 2.5 * j / (n / 2);
-                        // The factor 0.0 makes every value exp(0) = 1.
-                        ar.Add(Math.Exp(Math.Pow(0.0 * b, 2)));
+                        ar.Add(Math.Exp(-0.5 * Math.Pow(b, 2)));
                         j++;
                     }//fin del while
                     win = (double[])ar.ToArray(typeof(double));

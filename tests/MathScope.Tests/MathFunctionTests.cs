@@ -137,6 +137,26 @@ namespace MathScope.Tests
         }
 
         [Fact]
+        public void GaussianWindow_DampsTheLeakageOfASineBetweenTwoBins()
+        {
+            // A sine on bin 8.5 leaks far through the rectangular window; the Gaussian one damps it.
+            Func<double[]> signal = () => Enumerable.Range(0, 256).Select(i => Math.Sin(2 * Math.PI * 8.5 * i / 256.0)).ToArray();
+            var estimator = new Spectral_Estimator();
+            ArrayList rect = new ArrayList(), gauss = new ArrayList(), im = new ArrayList();
+            estimator.estimate_spectrum(signal(), signal(), 256, (int)Window_Args.rectangular, 0, 256, 0, (int)Detrend_Args.none, "Pxx", ref rect, ref im);
+            estimator.estimate_spectrum(signal(), signal(), 256, (int)Window_Args.gaussian, 0, 256, 0, (int)Detrend_Args.none, "Pxx", ref gauss, ref im);
+            Assert.True((double)gauss[40] < (double)rect[40] / 100);
+
+            // The scope's FFT, expanded with the Gaussian window, mean kept: a sine of amplitude 2 on 64.5 Hz.
+            var fft = new MathFFTOperation();
+            fft.Expanded = true;
+            fft.WindowTypeIndex = 3;
+            fft.DetrendIndex = 1;
+            Run(fft, Signal("n_ist", i => i / 1024.0, i => 2 * Math.Sin(2 * Math.PI * 64.5 * i / 1024.0), 1024));
+            Assert.True(At(Curve(fft, 0), 200).Y < 1e-3);
+        }
+
+        [Fact]
         public void Sub_OfOverlappingSignals_SubtractsOnTheMergedTimeAxis()
         {
             // A at t = 0..5, B at t = 2..5; before B starts the result is A alone.
