@@ -91,7 +91,10 @@ namespace Vendor.DriveServiceTool.GeneralRessources
 		il.ColorDepth = ColorDepth.Depth8Bit;
 		il.TransparentColor = Color.Fuchsia;
 		il.Images .Add ( SelectedObject .Icon );
+		ImageList oldList = Icon_label .ImageList;
 		Icon_label .ImageList = il;
+		if ( oldList != null )
+			oldList .Dispose ();
       Icon_label .ImageIndex = 0;
 		}
 
