@@ -419,6 +419,7 @@ namespace Vendor.DriveServiceTool.GuiServices
       register = null;
       form = null;
       document = null;
+      errorObject = null;
       while (parent != null)
       {
         if (parent is IRegister)
@@ -536,9 +537,9 @@ namespace Vendor.DriveServiceTool.GuiServices
         }
         else
         {
-          // This branch acts on errorObject itself, not on the escalated baseDmObject.
-          BService.Instance.MessageCollection.AddLog("Going offline with error object", errorObject);
-          errorObject.Online = false;
+          // This branch acts on the escalated baseDmObject.
+          BService.Instance.MessageCollection.AddLog("Going offline with error object", baseDmObject);
+          baseDmObject.Online = false;
         }
       }
       catch (System.Exception eOffline)
