@@ -120,11 +120,13 @@ namespace Vendor.DriveServiceTool.Abstracts
 
     public virtual bool ShowDeviceError(IWin32Window Parent, IDeviceError error)
     {
-      DeviceErrorDialog dlg = new DeviceErrorDialog(this, error);
-      if (Parent != null)
-        return dlg.ShowDialog(Parent) == DialogResult.OK;
+      using (DeviceErrorDialog dlg = new DeviceErrorDialog(this, error))
+      {
+        if (Parent != null)
+          return dlg.ShowDialog(Parent) == DialogResult.OK;
 
-      return dlg.ShowDialog() == DialogResult.OK;
+        return dlg.ShowDialog() == DialogResult.OK;
+      }
     }
 
     [XmlIgnore()]

@@ -631,9 +631,11 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// </summary>
         public virtual void ResetVariableCyclicUpdateSpeed()
         {
-            // Writes the field directly without taking the lock used by the property and
-            // TryUpdateSpeed.
-            variableCyclicUpdateSpeed = DefaultCyclicUpdateSpeed;
+            // Takes the lock used by the property and TryUpdateSpeed.
+            lock (variableCyclicUpdateSpeed_Semaphore)
+            {
+                variableCyclicUpdateSpeed = DefaultCyclicUpdateSpeed;
+            }
         }
 
         /// <summary>

@@ -369,14 +369,14 @@ namespace Vendor.DriveServiceTool.GuiServices
                         stackTrace);
                     return false;
                 }
-                if (guid.Equals(Guid.Empty))
+                if (!guid.Equals(haltTimerGuid))
                 {
                     BService.Instance.MessageCollection.AddWarning(
                         "Attempt to start halted global timer from unauthorized caller",
-                        "Empty GUID", stackTrace);
+                        "Invalid GUID", stackTrace);
                     return false;
                 }
-                // Any non-empty GUID reaching this point clears the halt.
+                // Only the GUID of the halt owner reaches this point and clears the halt.
                 haltTimerGuid = Guid.Empty;
                 MessageCollection.AddLog("Global timer released", "Service", stackTrace);
                 TimerController.OnHaltEnded();
@@ -517,10 +517,10 @@ namespace Vendor.DriveServiceTool.GuiServices
                         "ProposeStartCommunication", stackTrace);
                     return false;
                 }
-                if (guid.Equals(Guid.Empty))
+                if (!guid.Equals(haltCommunicationGuid))
                 {
                     BService.Instance.MessageCollection.AddWarning("Attempt to start halted global communication from unauthorized caller",
-                        "Empty GUID", stackTrace);
+                        "Invalid GUID", stackTrace);
                     return false;
                 }
                 // Clearing to Guid.Empty re-enables communication for every reader of
@@ -615,9 +615,12 @@ namespace Vendor.DriveServiceTool.GuiServices
 
         public virtual void ResetVariableCyclicUpdateSpeed()
         {
-            // This write does not take variableCyclicUpdateSpeed_Semaphore, unlike the setter and
+            // This write takes variableCyclicUpdateSpeed_Semaphore, like the setter and
             // TryUpdateSpeed.
-            variableCyclicUpdateSpeed = DefaultCyclicUpdateSpeed;
+            lock (variableCyclicUpdateSpeed_Semaphore)
+            {
+                variableCyclicUpdateSpeed = DefaultCyclicUpdateSpeed;
+            }
         }
 
         double maxUpdatePercentValue
@@ -796,10 +799,12 @@ namespace Vendor.DriveServiceTool.GuiServices
         {
             try
             {
-                DeviceErrorDialog f = new DeviceErrorDialog(device, error);
-                // The dialog is owned by MainForm, which may be null, and only DialogResult.OK
-                // counts as true.
-                return (f.ShowDialog(MainForm) == DialogResult.OK);
+                using (DeviceErrorDialog f = new DeviceErrorDialog(device, error))
+                {
+                    // The dialog is owned by MainForm, which may be null, and only DialogResult.OK
+                    // counts as true.
+                    return (f.ShowDialog(MainForm) == DialogResult.OK);
+                }
             }
             catch (Exception ex)
             {
@@ -824,20 +829,22 @@ namespace Vendor.DriveServiceTool.GuiServices
 
             try
             {
-                InvalidUserInputDialog f = new InvalidUserInputDialog();
-                f.TextError = Error;
-                f.TextInfo = note;
-                if (device != null)
+                using (InvalidUserInputDialog f = new InvalidUserInputDialog())
                 {
-                    // The device is shown by its path relative to the current project.
-                    f.TextDevice = device.PartialRootPath(BService.Instance.Project);
+                    f.TextError = Error;
+                    f.TextInfo = note;
+                    if (device != null)
+                    {
+                        // The device is shown by its path relative to the current project.
+                        f.TextDevice = device.PartialRootPath(BService.Instance.Project);
+                    }
+                    else
+                    {
+                        // An empty text is used when no device is related to the input.
+                        f.TextDevice = "";
+                    }
+                    return (f.ShowDialog(MainForm) == DialogResult.OK);
                 }
-                else
-                {
-                    // An empty text is used when no device is related to the input.
-                    f.TextDevice = "";
-                }
-                return (f.ShowDialog(MainForm) == DialogResult.OK);
             }
             catch
             {
