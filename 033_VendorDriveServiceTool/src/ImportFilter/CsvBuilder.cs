@@ -173,6 +173,7 @@ namespace Vendor.DriveServiceTool.ImportFilter
                         if (par != null)
                         {
                             IParaAxis p_axis = par.SearchBackward<IParaAxis>();
+                            pardId = par.Id;
                             if (p_axis != null)
                             {
                                 // Parameters of a non-zero axis are first mapped back to their
