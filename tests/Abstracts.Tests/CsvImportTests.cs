@@ -71,5 +71,15 @@ namespace Abstracts.Tests
             string bad = WriteCsv("P100[0];5", "P100[0];6;7");
             Assert.ThrowsAny<System.Exception>(() => CsvMacroToDevice.ExecuteCSV(bad, device, warnings));
         }
+
+        [Fact]
+        public void MacroWithAColumnHeaderIsApplied()
+        {
+            TestDevice device = new TestDevice();
+            string csv = WriteCsv("Parameter;Value", "P200;2");
+
+            Assert.Equal(new uint[] { 200u }, CsvMacroToDevice.ExecuteCSV(csv, device, new StringWriter()));
+            Assert.Equal("2", device[0u].Parameter(200u)[0u].AsNativeString);
+        }
     }
 }

@@ -458,9 +458,10 @@ namespace Vendor.DriveServiceTool.ImportFilter
 
             if (!ok)
             {
-                // A failed parse that carries an exception is a syntax error and is rethrown. A
-                // failure without one is a blank or comment line and returns 0.
-                if (exception != null)
+                // A failed parse that carries an exception is a syntax error and is rethrown, except
+                // on the first line, which may be a header. A failure without one is a blank or
+                // comment line and returns 0.
+                if (exception != null && !isFirstLine)
                     throw exception;
                 else
                     return 0;
