@@ -332,9 +332,11 @@ namespace Vendor.DriveServiceTool.ImportFilter
                 {
                     if (line.Contains(com))
                     {
-                        commark = com;
                         if (line.IndexOf(com) < comstart)
+                        {
                             comstart = line.IndexOf(com);
+                            commark = com;
+                        }
                     }
                 }
                 if (comstart != int.MaxValue)
@@ -351,8 +353,7 @@ namespace Vendor.DriveServiceTool.ImportFilter
                     {
                         string Cline;
                         Cline = line.Substring(0, comstart);
-                        // Only the last matching marker is stripped from the comment text, even
-                        // when an earlier marker began the comment.
+                        // The marker that began the comment is stripped from the comment text.
                         comments = new string[] { line.Substring(comstart).Replace(commark, "") };
                         vals = Cline.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                     }

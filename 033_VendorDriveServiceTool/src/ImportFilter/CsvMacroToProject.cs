@@ -144,9 +144,9 @@ namespace Vendor.DriveServiceTool.ImportFilter
 			try
 			{
 
-				// String.Trim returns a new string and the result is discarded here, so the
-				// comparisons below still see the untrimmed line.
-				line.Trim();
+				// String.Trim returns a new string, so the trimmed line is assigned back and the
+				// comparisons below see the trimmed line.
+				line = line.Trim();
 				if (line == "" || line == "\"")
 					return FALSE;
 
@@ -164,16 +164,17 @@ namespace Vendor.DriveServiceTool.ImportFilter
 				//search comment
 				int pos = int.MaxValue;
 				string commentSign = null; ;
-				// pos ends as the earliest position of any comment sign, but commentSign is the
-				// last listed sign found anywhere in the line, so the sign stripped below need not
-				// be the one at pos.
+				// pos ends as the earliest position of any comment sign, and commentSign is the
+				// sign found at pos.
 				foreach (String c in CsvMacroToDevice.Comments)
 				{
 					if (line.Contains(c))
 					{
-						commentSign = c;
 						if (line.IndexOf(c) < pos)
+						{
 							pos = line.IndexOf(c);
+							commentSign = c;
+						}
 					}
 				}
 				if (pos != int.MaxValue)
