@@ -44,11 +44,11 @@ namespace Vendor.DriveServiceTool.ImportFilter
         public static BDictionary[] Convert(C1XLBook book)
         {
             List<BDictionary> dics = new List<BDictionary>();
-            foreach (CultureInfo info in Cultures(book))
+            foreach (XLSheet sheet in book.Sheets)
             {
-                // The sheet is looked up by IetfLanguageTag, so a sheet whose name is accepted by
-                // CultureInfo but differs from that tag may throw here and is skipped.
-                try { dics.Add(Convert(info, book.Sheets[info.IetfLanguageTag])); }
+                // Each sheet is converted directly; sheets whose names are not valid culture names
+                // throw here and are skipped.
+                try { dics.Add(Convert(new CultureInfo(sheet.Name), sheet)); }
                 catch { continue; }
             }
             return dics.ToArray();
