@@ -918,12 +918,12 @@ namespace InstallerBase
 
         public static void ShowException(Window parent, Exception ex, string info)
         {
-            // ExceptionActive is never set to true in the code shown, so this early return does
-            // not fire from here.
+            // ExceptionActive is set while a dialog is shown, so a nested call returns here.
             if (ExceptionActive)
             {
                 return;
             }
+            ExceptionActive = true;
             try
             {
                 // Try to gather the current application window if parent is empty
@@ -1024,6 +1024,11 @@ namespace InstallerBase
                     }
                     else
                     {
+                        if (ErrorLevel == 0)
+                        {
+                            ErrorLevel = 1;
+                        }
+
                         if (!AppEnv.IsRollbackActive)
                         {
                             ShutDown(ErrorLevel);

@@ -695,6 +695,7 @@ namespace InstallerBase
         {
             if (ExceptionActive)
                 return;
+            ExceptionActive = true;
             try
             {
                 if (parent == null && Application.Current != null && Application.Current.Windows.Count > 0)
