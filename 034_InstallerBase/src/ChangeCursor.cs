@@ -27,16 +27,16 @@ namespace InstallerBase
 		public ChangeCursor(IChangeCursorParent parent) : this (Cursors.Wait, parent) { }
 
 		/// <summary>
-		/// The current main window cursor is stored as the one to restore. Only one change is
+		/// The main window cursor from before any active change is stored as the one to restore. Only one change is
 		/// active at a time; others wait in the pending list until it is restored.
 		/// </summary>
 		public ChangeCursor(Cursor newCursor, IChangeCursorParent parent) {
 			_parent = parent;
 			_localId = Guid.NewGuid().ToString();
-			var thePair = new cursorPair(newCursor, System.Windows.Application.Current.MainWindow.Cursor);
 			System.Threading.Monitor.Enter(_sema);
 			try
 			{
+				var thePair = new cursorPair(newCursor, _id != null ? _pair._old : System.Windows.Application.Current.MainWindow.Cursor);
 				if (!changeCursor(thePair, _localId, _parent))
 				{
 					_pendingCursors.Add(_localId, thePair);

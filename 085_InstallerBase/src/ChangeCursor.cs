@@ -46,10 +46,10 @@ namespace InstallerBase
         {
             _parent = parent;
             _localId = Guid.NewGuid().ToString();
-            cursorPair newPair = new cursorPair(newCursor, Application.Current.MainWindow.Cursor);
 
             lock (_sema)
             {
+                cursorPair newPair = new cursorPair(newCursor, _id != null ? _pair._old : Application.Current.MainWindow.Cursor);
                 if (!changeCursor(newPair, _localId, _parent))
                 {
                     _pendingCursors.Add(_localId, newPair);
