@@ -27,11 +27,11 @@ namespace InstallerBase
         public ComponentInfo() { }
 
         public ComponentInfo(string name, System.Version version = null)
-            : this(name, version.ToString(), null, null)
+            : this(name, version == null ? null : version.ToString(), null, null)
         { }
 
         public ComponentInfo(string name, AnyVersion version = null)
-            : this(name, version.ToString(), null, null)
+            : this(name, version == null ? null : version.ToString(), null, null)
         { }
 
 
@@ -99,6 +99,7 @@ namespace InstallerBase
                     s = s.Substring(0, c + 1);
                     break;
                 }
+            if (c < 0) s = "";
             version = NameVersionMix.Substring(s.Length, NameVersionMix.Length - s.Length);
 
             s = s.TrimEnd(' ');

@@ -145,7 +145,8 @@ namespace InstallerBase
             // plus "3.1". "Office 2007 x64" gives "Office 2007 x" plus "64", then the check below
             // drops " x".
             string name = NameVersionMix.Split(startVersion, StringSplitOptions.None)[0];
-            for (int i = name.Length - 1; i >= 0; i--)
+            int i;
+            for (i = name.Length - 1; i >= 0; i--)
             {
                 if (!numbers.Contains(name[i]))
                 {
@@ -153,13 +154,14 @@ namespace InstallerBase
                     break;
                 }
             }
+            if (i < 0 && name != NameVersionMix) name = "";
             // The version is whatever follows the kept name part, untrimmed of inner text; "2007"
             // alone stays the name with an empty version.
             version = NameVersionMix.Substring(name.Length, NameVersionMix.Length - name.Length);
             name = name.TrimEnd(new[] { ' ' });
 
             // Prüfung auf "x64"/"x86"
-            if (Char.IsLetter(name[name.Length - 1]) && name[name.Length - 2] == ' ')
+            if (name.Length >= 2 && Char.IsLetter(name[name.Length - 1]) && name[name.Length - 2] == ' ')
             {
                 name = name.Substring(0, name.Length - 2);
             }
