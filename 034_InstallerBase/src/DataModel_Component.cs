@@ -171,11 +171,11 @@ namespace InstallerBase
 					{
 						// Raised outside the lock and on the calling thread, which may be a
 						// thread-pool thread after UpdateState_Async. Exceptions from handlers are
-						// swallowed.
+						// logged.
 						if (sendEvent && AfterStateChanged != null)
 							AfterStateChanged(this, _oldVal, _newVal);
 					}
-					catch (Exception) { }
+					catch (Exception ex) { AppEnv.Logger.AddLog(LogLevel.Error, ex); }
 				}
 			}
 		}
@@ -392,10 +392,10 @@ namespace InstallerBase
 				if (IsInstalled)
 				{
 					if (AppEnv.UninstallerMode)
-						MarkToUninstall(!IsMarkedToUninstall, true);
+						MarkToUninstall(!IsMarkedToUninstall, ShowFailMessage);
 				}
 				else if (AppEnv.InstallerMode)
-					MarkToInstall(!IsMarkedToInstall, true);
+					MarkToInstall(!IsMarkedToInstall, ShowFailMessage);
 			}
 			catch (Exception ex)
 			{
@@ -498,8 +498,8 @@ namespace InstallerBase
 			{
 				InstallerComponentTag.UpdateInstallationStatus();
 
-				// Stays true when UpdateInstallationStatus throws, because the exception skips
-				// this line.
+				// When UpdateInstallationStatus throws, the exception skips this line and the
+				// catch below clears the flag.
 				pending_UpdateState = false;
 
 				if (InstallerComponentTag.IsInstalled)
@@ -522,6 +522,7 @@ namespace InstallerBase
 			}
 			catch (Exception ex)
 			{
+				pending_UpdateState = false;
 				AppEnv.Logger.AddLog(ex);
 			}
 		}

@@ -183,7 +183,7 @@ namespace InstallerBase
                     }
 
                     // The event fires after the lock is released and only on success. Handler
-                    // exceptions are swallowed.
+                    // exceptions are logged.
                     try
                     {
                         if (syncSucceed && AfterStateChanged != null)
@@ -191,8 +191,9 @@ namespace InstallerBase
                             AfterStateChanged.Invoke(this, oldState, newState);
                         }
                     }
-                    catch( Exception )
+                    catch( Exception ex )
                     {
+                        AppEnv.Logger.AddLog(LogLevel.Error, ex);
                     }
                 }
             }
@@ -474,7 +475,7 @@ namespace InstallerBase
 
         /// <summary>
         /// Installed parts toggle only the uninstall mark in uninstaller mode, the others only the
-        /// install mark in installer mode. Messages are always shown here.
+        /// install mark in installer mode.
         /// </summary>
         public void ToggleMarkComponent(bool ShowFailMessage)
         {
@@ -483,12 +484,12 @@ namespace InstallerBase
                 if (IsInstalled)
                 {
                     if (AppEnv.UninstallerMode)
-                        MarkToUninstall(!IsMarkedToUninstall, true);
+                        MarkToUninstall(!IsMarkedToUninstall, ShowFailMessage);
                 }
                 else
                 {
                     if (AppEnv.InstallerMode)
-                        MarkToInstall(!IsMarkedToInstall, true);
+                        MarkToInstall(!IsMarkedToInstall, ShowFailMessage);
                 }
             }
             catch (Exception ex)
