@@ -338,10 +338,13 @@ namespace InstallerBase
         {
           foreach (Process proc in Process.GetProcessesByName(pName))
           {
-            if (proc.MainWindowTitle != "")
-              toClose.Add(proc.MainWindowTitle);
-            else
-              toClose.Add(proc.ProcessName);
+            using (proc)
+            {
+              if (proc.MainWindowTitle != "")
+                toClose.Add(proc.MainWindowTitle);
+              else
+                toClose.Add(proc.ProcessName);
+            }
           }
         }
 

@@ -251,10 +251,11 @@ namespace InstallerBase
                     // Every running instance is listed by window title, or by process name when it
                     // has no window. One name can add several entries, or none when nothing runs.
                     foreach (Process p in Process.GetProcessesByName(procName))
-                        if (p.MainWindowTitle != "")
-                            procs.Add(p.MainWindowTitle);
-                        else
-                            procs.Add(p.ProcessName);
+                        using (p)
+                            if (p.MainWindowTitle != "")
+                                procs.Add(p.MainWindowTitle);
+                            else
+                                procs.Add(p.ProcessName);
                 }
                 return procs.ToArray();
             }
