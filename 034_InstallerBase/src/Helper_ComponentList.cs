@@ -191,11 +191,13 @@ namespace InstallerBase
           throw new Exception(string.Format("Circular dependency in component \"{0}\" detected!", c));
 
         if (!deps.Contains(component))
+        {
           deps.Add(component);
 
-        // Already-seen components are still followed. Shared dependencies are walked again each
-        // time, but the result stays free of duplicates.
-        resolveDependOn(root, component, deps);
+          // Already-seen components are not followed again, and the result stays free of
+          // duplicates.
+          resolveDependOn(root, component, deps);
+        }
       }
 
       foreach (InstallerComponent component in deps)

@@ -169,8 +169,8 @@ namespace InstallerBase
                 if (!deps.Contains(refItem))
                 {
                     deps.Add(refItem);
+                    resolveDependOn(root, refItem, deps);
                 }
-                resolveDependOn(root, refItem, deps);
             }
             // Second check on the collected list for root, which gives the same error for a cycle
             // found by this pass.

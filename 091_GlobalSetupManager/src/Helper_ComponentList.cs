@@ -262,8 +262,10 @@ namespace GlobalSetupManager
 					throw new Exception(string.Format("Circular dependency in component \"{0}\" detected!", c));
 
 				if (!deps.Contains(dep))
+				{
 					deps.Add(dep);
-				resolveDependOn(root, dep, deps);
+					resolveDependOn(root, dep, deps);
+				}
 			}
 
 			foreach (var dep in deps)

@@ -66,5 +66,16 @@ namespace Installers.Tests
             Assert.False(package.IsCompletlyUnInstalled);
             Assert.Same(driver, package.WhoIsNotUnInstalled);
         }
+
+        [Fact]
+        public void DependencyCycleAfterTheFirstComponentIsReportedAsCircular()
+        {
+            var tool = new InstallerComponent("Tool", new AnyVersion("1.0"), false) { UniqueID = "tool", DependsOnUniqueID = new[] { "driver" } };
+            var driver = new InstallerComponent("Driver", new AnyVersion("1.0"), false) { UniqueID = "driver", DependsOnUniqueID = new[] { "runtime" } };
+            var runtime = new InstallerComponent("Runtime", new AnyVersion("1.0"), false) { UniqueID = "runtime", DependsOnUniqueID = new[] { "driver" } };
+
+            var ex = Assert.Throws<Exception>(() => new Helper_ComponentList(new[] { tool, driver, runtime }).ResolvedThisDependsOn);
+            Assert.StartsWith("Circular dependency", ex.Message);
+        }
     }
 }
