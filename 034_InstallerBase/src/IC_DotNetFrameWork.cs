@@ -131,7 +131,8 @@ namespace InstallerBase
        {
          if (rkNDPSubKey.StartsWith("v"))
          {
-           RegistryKey rkParentKeyName = rkNDPKey.OpenSubKey(rkNDPSubKey);
+           using (RegistryKey rkParentKeyName = rkNDPKey.OpenSubKey(rkNDPSubKey))
+           {
            string strParentKeyVersion = (string)rkParentKeyName.GetValue("Version", "");
            string strParentKeySP = rkParentKeyName.GetValue("SP", "").ToString();
            string strParentKeyInstall = rkParentKeyName.GetValue("Install", "").ToString();
@@ -150,7 +151,8 @@ namespace InstallerBase
            {
              foreach (string rkChildNSubeyName in rkParentKeyName.GetSubKeyNames())
              {
-               RegistryKey rkChildKeyName = rkParentKeyName.OpenSubKey(rkChildNSubeyName);
+               using (RegistryKey rkChildKeyName = rkParentKeyName.OpenSubKey(rkChildNSubeyName))
+               {
 
                strParentKeyVersion = (string)rkChildKeyName.GetValue("Version", "");
                if (strParentKeyVersion != "")
@@ -163,7 +165,9 @@ namespace InstallerBase
                if (!string.IsNullOrEmpty(strParentKeyInstall) && 
                    Version <= new AnyVersion(strParentKeyVersion))
                  return true;
+               }
             }
+           }
            }
          }
        }

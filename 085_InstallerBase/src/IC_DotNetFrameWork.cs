@@ -80,7 +80,8 @@ namespace InstallerBase
                 {
                     if (versionKeyName.StartsWith("v"))
                     {
-                        RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName);
+                        using (RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName))
+                        {
                         string version = (string)versionKey.GetValue("Version", "");
                         string sp = versionKey.GetValue("SP", "").ToString();
                         string install = versionKey.GetValue("Install", "").ToString();
@@ -90,7 +91,8 @@ namespace InstallerBase
                         {
                             foreach (string subKeyName in versionKey.GetSubKeyNames())
                             {
-                                RegistryKey subKey = versionKey.OpenSubKey(subKeyName);
+                                using (RegistryKey subKey = versionKey.OpenSubKey(subKeyName))
+                                {
                                 version = (string)subKey.GetValue("Version", "");
                                 if (version != "")
                                 {
@@ -101,7 +103,9 @@ namespace InstallerBase
                                 // an empty version reaches AnyVersion unchecked.
                                 if (install != "" && Version <= new AnyVersion(version))
                                     return true;
+                                }
                             }
+                        }
                         }
                     }
                 }
