@@ -100,8 +100,8 @@ namespace InstallerBase
 
         if (_isZipFile)
         {
-          // A failed unzip is only logged and the installation continues. Whether it counts as
-          // installed is then decided by isInstalled, which checks the directory.
+          // A failed unzip is logged and stops the installation, so the component is not left
+          // half installed.
           try
           {
             localLogger.AddLog(string.Format("Try to unzip file \"{0}\" in target folder \"{1}\"", _fileSource.Name, _fileTarget.DirectoryName));
@@ -118,6 +118,7 @@ namespace InstallerBase
           catch (Exception e)
           {
             localLogger.AddLog(string.Format("Unzip of file \"{0}\" failed.", _fileSource.Name), LogLevel.Warning, e);
+            throw;
           }
         }
 
