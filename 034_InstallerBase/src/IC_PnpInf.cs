@@ -122,10 +122,12 @@ namespace InstallerBase
 
                 externalLogger.AddLog(string.Format("Try to uninstall INF-file '{0}' ...", SourceFile));
 
+                string publishedName = FindPublishedName(System.IO.Path.GetFileName(SourceFile));
+
                 // /force removes the package even while devices still use it.
                 bool state = InstallerBase.SystemHelper.StartProcess(
                     "PnpUtil",
-                    string.Format(@"/delete-driver ""{0}"" /force", SourceFile), new TimeSpan(0, 0, this.Timeout_install_sec), AppEnv.DebugMode, out stdout, out stderr);
+                    string.Format(@"/delete-driver ""{0}"" /force", publishedName), new TimeSpan(0, 0, this.Timeout_install_sec), AppEnv.DebugMode, out stdout, out stderr);
 
                 if (stdout != string.Empty)
                 {
@@ -166,6 +168,27 @@ namespace InstallerBase
         }
 
         /// <summary>
+        /// Returns the driver store name of the package whose original name is fileName,
+        /// or SourceFile when it cannot be found.
+        /// </summary>
+        private string FindPublishedName(string fileName)
+        {
+            string stdout, stderr;
+            if (!SystemHelper.StartProcess(System.IO.Path.Combine(Environment.SystemDirectory, "PnpUtil.exe"), "/enum-drivers", new TimeSpan(0, 0, this.Timeout_instState_sec), !AppEnv.DebugMode, out stdout, out stderr))
+            { return SourceFile; }
+            string[] words = stdout.Split(new[] { ' ', '\t', '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+            for (int index = 0; index < words.Length; index++)
+            {
+                if (!words[index].Equals(fileName, StringComparison.OrdinalIgnoreCase)) { continue; }
+                for (int prev = index - 1; prev >= 0; prev--)
+                {
+                    if (words[prev].EndsWith(".inf", StringComparison.OrdinalIgnoreCase)) { return words[prev]; }
+                }
+            }
+            return SourceFile;
+        }
+
+        /// <summary>
         /// Returns true if pnpOut contains word (case-insensitive) and, when version is given, that
         /// version appears shortly after it. An empty pnpOut yields false.
         /// </summary>
@@ -185,10 +208,9 @@ namespace InstallerBase
                 {
                     if (version != null)
                     {
-                        // Only the five tokens after a matching file name are searched for its
-                        // version, so a version printed further down that driver's entry is not
-                        // found.
-                        for (int location = 1; location < 6 && index + location < words.Length; location++)
+                        // The tokens after a matching file name are searched for its version
+                        // up to the next INF name, which starts the next driver's entry.
+                        for (int location = 1; index + location < words.Length && !words[index + location].Trim().EndsWith(".inf", StringComparison.OrdinalIgnoreCase); location++)
                         {
                             var in_w_str = words[index + location];
 
