@@ -1531,6 +1531,7 @@ namespace InstallerBase
                 // ends the whole loop.
                 foreach (Component_type componentXSD in Info.Components)
                 {
+                    cur_comp_read_from_file = componentXSD;
                     // Components for 64-bit systems are only parsed on a 64-bit operating system
                     if (((WindowsInfo.Is64BitOperatingSystem) || (!componentXSD.OnWin64System))
                         && (WindowsInfo.GetWindowsVersion() >= new Version(componentXSD.MinOSVersion))
@@ -1835,7 +1836,8 @@ namespace InstallerBase
         public void SetWeight(InstallerComponent ic, int weight)
         {
             foreach (InstallerComponent i in _allComponents)
-                i.TimeWeight = weight;
+                if (i == ic)
+                    i.TimeWeight = weight;
         }
 
         private bool _parseComponents_done = false;
@@ -1904,13 +1906,14 @@ namespace InstallerBase
                 // parse throws here, before the cache holds any entries.
                 if (_color_Levels == null)
                 {
-                    _color_Levels = new List<Color>();
+                    List<Color> colors = new List<Color>();
                     foreach (Level_type level in Info.Levels.Level)
                     {
-                        _color_Levels.Add(
+                        colors.Add(
                             (Color)ColorConverter.ConvertFromString(level.Color)
                             );
                     }
+                    _color_Levels = colors;
                 }
                 // A new array is returned on each read, so callers cannot change the cached list.
                 return _color_Levels.ToArray();

@@ -1486,10 +1486,11 @@ namespace InstallerBase
 
         public void SetWeight(InstallerComponent ic, int weight)
         {
-            // Every parsed component gets the weight, not only ic. This throws if ParseComponents
-            // has not yet produced _allComponents.
+            // Only ic gets the weight. This throws if ParseComponents has not yet produced
+            // _allComponents.
             foreach (InstallerComponent i in this._allComponents)
-                i.TimeWeight = weight;
+                if (i == ic)
+                    i.TimeWeight = weight;
 
         }
 
@@ -1538,15 +1539,16 @@ namespace InstallerBase
             {
                 if (_color_Levels == null)
                 {
-                    _color_Levels = new System.Collections.Generic.List<System.Windows.Media.Color>();
+                    System.Collections.Generic.List<System.Windows.Media.Color> colors = new System.Collections.Generic.List<System.Windows.Media.Color>();
                     foreach (Level_type xmlLvl in Info.Levels.Level)
                     {
                         // Colors must be strings WPF's ColorConverter understands, such as "Red"
                         // or "#FF00FF00". An invalid string throws and nothing is cached, so each
                         // later call starts again with an empty list. Built-in levels are not
                         // included, only levels from the file in file order.
-                        _color_Levels.Add((System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(xmlLvl.Color));
+                        colors.Add((System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(xmlLvl.Color));
                     }
+                    _color_Levels = colors;
                 }
                 return _color_Levels.ToArray();
             }

@@ -1071,13 +1071,14 @@ namespace StartProductSetup
             {
                 if (InfoHelper._color_Levels == null)
                 {
-                    InfoHelper._color_Levels = new List<Color>();
+                    List<Color> colors = new List<Color>();
                     foreach (Level_type level in InfoHelper.Info.Levels.Level)
                     {
                         // A level colour string that ColorConverter cannot parse throws here, on
-                        // first access. The cache is then left holding the colours added so far.
-                        InfoHelper._color_Levels.Add((Color)ColorConverter.ConvertFromString(level.Color));
+                        // first access. The cache is then left empty, so the next read tries again.
+                        colors.Add((Color)ColorConverter.ConvertFromString(level.Color));
                     }
+                    InfoHelper._color_Levels = colors;
                 }
                 // Each call returns a fresh array, so changing it does not touch the cache.
                 return InfoHelper._color_Levels.ToArray();
