@@ -137,6 +137,10 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         public float Value
         {
             get {
+                if ((StandardSetting == false) && (userFactor != 0.0))
+                {
+                    return aGauge1.Value / (float)userFactor;
+                }
                 return aGauge1.Value;
             }
             set
@@ -199,7 +203,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("The minimal value of the display.")]
         public float MinValue
         {
-            get { return aGauge1.MinValue; }
+            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.MinValue / (float)userFactor : aGauge1.MinValue; }
             set
             {
                 if (StandardSetting == true)
@@ -223,7 +227,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("The maximal value of the display.")]
         public float MaxValue
         {
-            get { return aGauge1.MaxValue; }
+            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.MaxValue / (float)userFactor : aGauge1.MaxValue; }
             set
             {
                 if (StandardSetting == true)
@@ -250,7 +254,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("The maximal value of the display.")]
         public float ScaleLinesStepValue
         {
-            get { return aGauge1.ScaleLinesMajorStepValue; }
+            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.ScaleLinesMajorStepValue / (float)userFactor : aGauge1.ScaleLinesMajorStepValue; }
             set
             {
                 if (StandardSetting == true)
@@ -297,7 +301,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("Start value of the given range.")]
         public float RangeStartValue
         {
-            get { return aGauge1.RangeStartValue; }
+            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.RangeStartValue / (float)userFactor : aGauge1.RangeStartValue; }
             set
             {
                 if (StandardSetting == true)
@@ -324,7 +328,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("End value of the given range.")]
         public float RangeEndValue
         {
-            get { return aGauge1.RangeEndValue; }
+            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.RangeEndValue / (float)userFactor : aGauge1.RangeEndValue; }
             set
             {
                 if (StandardSetting == true)

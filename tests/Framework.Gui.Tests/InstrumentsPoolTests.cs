@@ -29,8 +29,12 @@ namespace Framework.Gui.Tests
             instrument.Text = "Power";
             instrument.Value = 1500.004f;
 
-            Assert.Equal(3f, instrument.MaxValue, 3);
-            Assert.Equal(1.5f, instrument.Value, 3);
+            // The needle and scale are in kW; Value and MaxValue read back what was given.
+            var gauge = (AGauge)instrument.ToolTipControls[0];
+            Assert.Equal(3f, gauge.MaxValue, 3);
+            Assert.Equal(1.5f, gauge.Value, 3);
+            Assert.Equal(3000f, instrument.MaxValue, 3);
+            Assert.Equal(1500.004f, instrument.Value, 3);
             Assert.Equal("1.5", Caption(instrument, 0));
             Assert.Equal("kW", instrument.Unit);
             Assert.Equal("Power", instrument.Text);
@@ -50,7 +54,7 @@ namespace Framework.Gui.Tests
             // Without user unit selection the caption stays unscaled while the needle is scaled.
             var scaled = new IndicatingInstrument { StandardSetting = false, UserFactor = 0.5 };
             scaled.Value = 80;
-            Assert.Equal(40f, scaled.Value, 3);
+            Assert.Equal(40f, ((AGauge)scaled.ToolTipControls[0]).Value, 3);
             Assert.Equal("80", Caption(scaled, 0));
 
             var position = new Position { Unit = "mm", ParameterName = "Axis" };
