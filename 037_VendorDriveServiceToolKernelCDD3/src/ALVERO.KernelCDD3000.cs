@@ -539,7 +539,8 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                     {
                         try
                         {
-                            return this[(uint)i].Parameter((uint)PLC_VariablePara.Counter);
+                            IPara p = this[(uint)i].Parameter((uint)PLC_VariablePara.Counter);
+                            if (p != null) { return p; }
                         }
                         catch { continue; }
                     }
@@ -560,7 +561,8 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                     {
                         try
                         {
-                            return this[(uint)i].Parameter((uint)PLC_VariablePara.Flags);
+                            IPara p = this[(uint)i].Parameter((uint)PLC_VariablePara.Flags);
+                            if (p != null) { return p; }
                         }
                         catch { continue; }
                     }
@@ -585,7 +587,8 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                     {
                         try
                         {
-                            return this[(uint)i].Parameter((uint)PLC_VariablePara.TabPosition);
+                            IPara p = this[(uint)i].Parameter((uint)PLC_VariablePara.TabPosition);
+                            if (p != null) { return p; }
                         }
                         catch { continue; }
                     }
@@ -606,7 +609,8 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                     {
                         try
                         {
-                            return this[(uint)i].Parameter((uint)PLC_VariablePara.Integer);
+                            IPara p = this[(uint)i].Parameter((uint)PLC_VariablePara.Integer);
+                            if (p != null) { return p; }
                         }
                         catch { continue; }
                     }
@@ -817,11 +821,11 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                     // bar so the bar reaches 100 percent.
                     if (line.Length == 0) { pv.ValueInPercent = (int)(dPerLineComb += dPerLine); continue; }
                     // Lines between a %TEXT line and a line equal to "END" are skipped and not
-                    // sent. The END test uses the raw line, so "END" followed by a comment or
-                    // spaces does not close the section.
+                    // sent. The END test uses the line without its comment and surrounding
+                    // spaces.
                     if (textsection)
                     {
-                        if (!l.ToUpper().Equals("END"))
+                        if (!line.Trim().ToUpper().Equals("END"))
                             continue;
                         textsection = false;
                         continue;
