@@ -172,7 +172,7 @@ namespace Vendor.DriveServiceTool.KernelCDD3000
                 ParserInfo?.Invoke(lineCounter, IClinePLC_ParserMessageTypes.Info, PLCAsc.GetCompileResultString());
             }
 
-            return true;
+            return Err.Count == 0;
         }
 
         /// <summary>

@@ -81,5 +81,15 @@ namespace Cline.Tests
             Assert.False(plc.Compile(source, out uint[] data));
             Assert.Empty(data);
         }
+
+        [Fact]
+        public void The_CDD3000_PLC_compiles_no_program_with_a_faulty_line()
+        {
+            var plc = new Vendor.DriveServiceTool.KernelCDD3000.CddPLC();
+            string source = "%P00\nN010 SET H001 = 5\nN020 FOO H001\nEND\n";
+
+            Assert.False(plc.Compile(source, out uint[] data));
+            Assert.Empty(data);
+        }
     }
 }
