@@ -1119,6 +1119,7 @@ public class CDB2000_ActualValuesDisplay2 : SingedSimpleAppli
         bMouseButtonPressed = false;
 
         iDestIndex = -1;
+        DrawMoveMarker(rectOld, SystemColors.Control);
 
         Point p = new Point();
         p = PointToClient(System.Windows.Forms.Control.MousePosition);

@@ -646,9 +646,10 @@ namespace Vendor.DriveServiceTool.clineDevice
             // End drag
             bMouseButtonPressed = false;
             // The destination is reset first, so releasing outside any visible instrument leaves
-            // it at -1. In that case ExchangeInstruments is not called and any drawn marker stays
-            // on the panel.
+            // it at -1. In that case ExchangeInstruments is not called; the marker is erased
+            // either way.
             iDestIndex = -1;
+            DrawMoveMarker(rectOld, SystemColors.Control);
 
             // Working variables.
             ControlCollection cc = this.flowLayoutPanel1.Controls;

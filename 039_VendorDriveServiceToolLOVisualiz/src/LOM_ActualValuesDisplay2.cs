@@ -446,6 +446,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             // Reset first, so a release outside every visible instrument leaves iDestIndex at -1
             // and ExchangeInstruments is not called.
             iDestIndex = -1;
+            DrawMoveMarker(rectOld, SystemColors.Control);
 
             Point pos = new Point();
             pos = this.PointToClient(Control.MousePosition);
@@ -581,6 +582,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             targetGraph.DrawLine(blackPen, up2.X, up2.Y, up2.X, up2.Y + 1);
             targetGraph.DrawLine(blackPen, up1.X + 4, up1.Y, up2.X - 4, up2.Y);
             targetGraph.Dispose();
+            blackPen.Dispose();
             }
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)

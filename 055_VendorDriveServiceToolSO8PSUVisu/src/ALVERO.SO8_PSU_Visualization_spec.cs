@@ -345,6 +345,7 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
         {
             bMouseButtonPressed = false;
             iDestIndex = -1;
+            DrawMoveMarker(rectOld, SystemColors.Control);
             Point mousePoint = PointToClient(Control.MousePosition);
             Control.ControlCollection controls = flowLayoutPanel1.Controls;
             int count = controls.Count;
@@ -462,9 +463,9 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
             graphics.DrawLine(pen, right.X, right.Y, right.X, right.Y - 1);
             graphics.DrawLine(pen, right.X, right.Y, right.X, right.Y + 1);
             graphics.DrawLine(pen, left.X + 4, left.Y, right.X - 4, right.Y);
-            // The Graphics comes from Graphics.FromHwnd and is released here. The Pen is not
-            // disposed.
+            // The Graphics comes from Graphics.FromHwnd and is released here, as is the Pen.
             graphics.Dispose();
+            pen.Dispose();
         }
 
         /// <summary>

@@ -465,7 +465,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
         }
 
         /// <summary>
-        /// Ends the drag. The marker is erased and the gauges are reordered only if the release
+        /// Ends the drag. The marker is erased, and the gauges are reordered only if the release
         /// lands on a visible gauge. A release on empty space leaves the order and the settings
         /// unchanged.
         /// </summary>
@@ -473,6 +473,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
         {
             bMouseButtonPressed = false;
             iDestIndex = -1;
+            DrawMoveMarker(rectOld, SystemColors.Control);
 
             Point cursor_pos;
             cursor_pos = new Point();
@@ -611,8 +612,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
             gx.DrawLine(p, A.X + 4, A.Y, B.X - 4, B.Y);
 
             // Disposing here releases the device context taken with Graphics.FromHwnd on every
-            // mouse move.
+            // mouse move, and the pen.
             gx.Dispose();
+            p.Dispose();
         }
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)

@@ -1208,12 +1208,13 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 		/// Ends a drag. The move marker is erased by redrawing it in the background color before
 		/// the controls are reordered, because after the reorder the old rectangle no longer
 		/// matches any instrument. When the button is released over empty space, no exchange
-		/// happens and the last marker stays drawn.
+		/// happens and the marker is erased as well.
 		/// </summary>
 		private void MouseWasUp(object sender, MouseEventArgs e)
 			{
 			bMouseButtonPressed = false;
 			iDestIndex = -1;
+			DrawMoveMarker(rectOld, SystemColors.Control);
 			Point currPoint = new Point();
 			currPoint = PointToClient(Control.MousePosition);
 			currPoint.Y = currPoint.Y - Content_panel.Location.Y;
@@ -1364,8 +1365,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 				mNorthRight.X - 2 * iMarker, mNorthRight.Y);
 
 			// The Graphics is disposed on every call because a new one is created from the handle
-			// each time. The pen is not disposed here.
+			// each time, and so is the pen.
 			graph.Dispose();
+			markerPen.Dispose();
 			}
 
 		private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)

@@ -451,13 +451,14 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         }
 
         /// <summary>
-        /// Ends a drag. If the release is over a visible instrument, the drop marker is erased and
+        /// Ends a drag. The drop marker is erased; if the release is over a visible instrument,
         /// the order is exchanged. A release elsewhere only resets the state.
         /// </summary>
         private void MouseWasUp(object sender, MouseEventArgs e)
         {
             _bMouseButtonPressed = false;
             _iDestIndex = -1;
+            DrawMoveMarker(_rectOld, SystemColors.Control);
 
             Point pt = new Point();
             pt = PointToClient(System.Windows.Forms.Cursor.Position);
@@ -579,6 +580,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             g.DrawLine(p, p1.X + 4, p1.Y, p2.X - 4, p2.Y);
 
             g.Dispose();
+            p.Dispose();
         }
         #endregion
 
