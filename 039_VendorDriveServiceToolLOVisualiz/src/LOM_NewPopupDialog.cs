@@ -220,6 +220,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
                 size = TextRenderer.MeasureText(info.comment, fnt);
                 commentWidth = Math.Max(commentWidth, size.Width);
             }
+            fnt.Dispose();
         }
         public new void Show()
         {
@@ -245,13 +246,13 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 		{
 			Rectangle displayArea = Screen.GetWorkingArea(nativePosition);
 			// Only overflow past the right and bottom edges is corrected, by moving left or up.
-			// With a working width of 1920, X at 1800 and a dialog width of 300, hover is -180 and
-			// X becomes 1620.
-			int hover = displayArea.Width - nativePosition.X - dialog.Size.Width;
+			// With a working area right edge of 1920, X at 1800 and a dialog width of 300, hover
+			// is -180 and X becomes 1620.
+			int hover = displayArea.Right - nativePosition.X - dialog.Size.Width;
 			if (hover < 0)
 				nativePosition.X += hover;
 
-			int vover = displayArea.Height - nativePosition.Y - dialog.Height;
+			int vover = displayArea.Bottom - nativePosition.Y - dialog.Height;
 			if (vover < 0)
 				nativePosition.Y += vover;
 
