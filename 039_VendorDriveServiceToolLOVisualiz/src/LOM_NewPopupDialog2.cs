@@ -105,22 +105,26 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             set { dialogCaption = value; }
         }
 
+        private static readonly Font captionFont = new Font("Microsoft Sans Serif", 12, FontStyle.Bold | FontStyle.Underline);
+        private static readonly Font descriptionFont = new Font("Microsoft Sans Serif", 10, FontStyle.Bold);
+        private static readonly Font textFont = new Font("Microsoft Sans Serif", 10, FontStyle.Regular );
+
         /// <summary>
-        /// Each access creates a new Font instance.
+        /// Each access returns the same shared Font instance.
         /// </summary>
         private static Font CaptionFont
         {
-            get { return new Font("Microsoft Sans Serif", 12, FontStyle.Bold | FontStyle.Underline); }
+            get { return captionFont; }
         }
 
         private static Font DescriptionFont
         {
-            get { return new Font("Microsoft Sans Serif", 10, FontStyle.Bold); }
+            get { return descriptionFont; }
         }
 
         private static Font TextFont
         {
-            get { return new Font("Microsoft Sans Serif", 10, FontStyle.Regular ); }
+            get { return textFont; }
         }
 
        #endregion 
@@ -207,6 +211,9 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             {
                 this.BackColor = Color.DimGray;
 
+                if (this.Controls.Count > 0)
+                    return;
+
                 int _y = 10;
                 if (ShowCaption)
                 {
@@ -262,14 +269,15 @@ namespace Vendor.DriveServiceTool.LO.Visualization
         }
 
         /// <summary>
-        /// _width is the widest caption, description or text. _height uses the heights of the last
-        /// entry for every entry, or the sizes of "-" if the list is empty.
+        /// _width is the widest caption, description or text. _height sums the heights of every
+        /// entry.
         /// </summary>
         private static void CalculateSize(ref int _width, ref int _height)
         {
             Size captionSize = TextRenderer.MeasureText("-", CaptionFont);
             Size _descriptionSize = TextRenderer.MeasureText("-", DescriptionFont);
             Size _textSize = TextRenderer.MeasureText("-", TextFont);
+            int entriesHeight = 0;
 
             foreach (additionalParameterInfo2_t info in infoList)
             {
@@ -280,12 +288,14 @@ namespace Vendor.DriveServiceTool.LO.Visualization
                 Size textSize = TextRenderer.MeasureText(info.text, TextFont);
                 _textSize = textSize;
                 _width = Math.Max(_width, textSize.Width);
+
+                entriesHeight += descSize.Height + textSize.Height + paragraphGap + captionGap;
             }
 
 
             // With 2 entries of 16 px each, the height is 2*(16+16+20+5) = 114, plus 25 with a 20
             // px caption, giving 139. An empty list with no caption gives 0.
-            _height = infoList.Count * (_descriptionSize.Height + _textSize.Height + paragraphGap + captionGap);
+            _height = entriesHeight;
             if (ShowCaption)
             {
                 _height += captionSize.Height + captionGap;
@@ -318,11 +328,11 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 			Rectangle displayArea = Screen.GetWorkingArea(nativePosition);
 			// Only right and bottom overflow is corrected, by shifting left or up by the overflow
 			// amount.
-			int hover = displayArea.Width - nativePosition.X - dialog.Size.Width;
+			int hover = displayArea.Right - nativePosition.X - dialog.Size.Width;
 			if (hover < 0)
 				nativePosition.X += hover;
 
-			int vover = displayArea.Height - nativePosition.Y - dialog.Height;
+			int vover = displayArea.Bottom - nativePosition.Y - dialog.Height;
 			if (vover < 0)
 				nativePosition.Y += vover;
 
@@ -336,7 +346,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             CalculateSize(ref width, ref height);
 
             // Adds a 10% margin in both directions, so a height of 139 becomes 152.
-            Size autoSize = new Size((int)(width * 1.1), (int)(height * 1.1));
+            Size autoSize = new Size((int)((width + dialog.textXPos) * 1.1), (int)(height * 1.1));
 			dialog.ClientSize = autoSize;
 		}
 
