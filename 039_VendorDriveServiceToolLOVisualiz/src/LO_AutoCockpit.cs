@@ -71,7 +71,11 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             if (this.LinkObject != null)
             {
                 // Without this clear, each rebuild would append a second copy of every field.
+                Control[] oldLabels = new Control[this.flowLayoutPanel1.Controls.Count];
+                this.flowLayoutPanel1.Controls.CopyTo(oldLabels, 0);
                 this.flowLayoutPanel1.Controls.Clear();
+                foreach (Control oldLabel in oldLabels)
+                    oldLabel.Dispose();
                 base.ScopeBannerVisible = LinkObject.SearchFirst(typeof(ISignal)) != null ? true : false;
 
 

@@ -13,7 +13,7 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
 		private void OnlineInit()
 		{
 			if (LinkObject == null) return;
-			flowLayoutPanel1.Controls.Clear();
+			while (flowLayoutPanel1.Controls.Count > 0) flowLayoutPanel1.Controls[0].Dispose();
 			ScopeBannerVisible = LinkObject.SearchFirst(typeof(ISignal)) != null;
 			ArrayList paras = new ArrayList();
 			if (RecursivParaSearch) LinkObject.Search(typeof(IPara), paras);

@@ -53,7 +53,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 		{
             if (LinkObject != null)
             {
-                flowLayoutPanel1.Controls.Clear();
+                while (flowLayoutPanel1.Controls.Count > 0)
+                    flowLayoutPanel1.Controls[0].Dispose();
                 // The scope banner is shown only when the group holds a signal somewhere below it.
                 ScopeBannerVisible = LinkObject.SearchFirst(typeof(ISignal)) != null;
                 // Without recursion only direct IPara children of the group are listed; with it
