@@ -181,7 +181,8 @@ namespace Vendor.DriveServiceTool.clineDevice
             {
                 Cursor = Cursors.Default;
             }
-            dlg.ShowDialog(FindForm());
+            using (dlg)
+                dlg.ShowDialog(FindForm());
         }
 
         private void QuitError_button_Click(object sender, EventArgs e)

@@ -192,7 +192,8 @@ namespace Vendor.DriveServiceTool.clineDevice
       {
         this.Cursor = Cursors.Default;
       }
-      form.ShowDialog(this.FindForm());
+      using (form)
+        form.ShowDialog(this.FindForm());
     }
     void QuitError_button_Click(object sender, EventArgs e)
     {

@@ -140,7 +140,14 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 			}
 			// The dialog is shown after the cursor is restored, so the wait cursor covers only
 			// construction and not the modal session.
-			frm.ShowDialog(FindForm());
+			try
+			{
+				frm.ShowDialog(FindForm());
+			}
+			finally
+			{
+				frm.Dispose();
+			}
 		}
 		private void QuitError_button_Click(object sender, EventArgs e)
 		{

@@ -111,8 +111,9 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
         Cursor = Cursors.Default;
       }
       // The dialog is shown after the wait cursor is reset, so the cursor is normal while the
-      // modal dialog is open.
-      dlg.ShowDialog(this.FindForm());
+      // modal dialog is open; it is released when it closes.
+      using (dlg)
+        dlg.ShowDialog(this.FindForm());
     }
 
     private void QuitError_button_Click(object sender, EventArgs e)

@@ -174,7 +174,8 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
       {
         Cursor = Cursors.Default;
       }
-      errorStack.ShowDialog(FindForm());
+      using (errorStack)
+        errorStack.ShowDialog(FindForm());
     }
 
     private void QuitError_button_Click(object sender, EventArgs e)

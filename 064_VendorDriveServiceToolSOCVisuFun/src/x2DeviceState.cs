@@ -145,7 +145,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
             {
                 this.Cursor = Cursors.Default;
             }
-            eh.ShowDialog(this.FindForm());
+            using (eh)
+                eh.ShowDialog(this.FindForm());
         }
         /// <summary>
         /// The LED lights only when the fieldbus type parameter reads ETHERNET; a missing parameter
