@@ -172,6 +172,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 				
 				// Bit 8 (0x100) of STEU2 is the vibration enable. The checkbox mirrors it only
 				// once, at init.
+				activateVibration_checkBox.CheckedChanged -= activateVibration_checkBox_CheckedChanged;
 				if( (STEU2 & 0x100) == 0x100)
 				{
 					activateVibration_checkBox.Checked = true;
@@ -180,6 +181,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 				{
 					activateVibration_checkBox.Checked = false;
 				}
+				activateVibration_checkBox.CheckedChanged += activateVibration_checkBox_CheckedChanged;
 			}
 			catch(Exception e)
 			{
@@ -248,11 +250,12 @@ namespace Vendor.DriveServiceTool.LO.Visualization
         {
             try
             {
-                Graphics grp = graph_panel.CreateGraphics();
+                using (Graphics grp = graph_panel.CreateGraphics())
                 // The bar is drawn into an off-screen bitmap and then copied in one step, so the
                 // panel never shows a half-drawn frame.
-                Bitmap b = new Bitmap(graph_panel.Width, graph_panel.Height, PixelFormat.Format32bppRgb);
-                Graphics g = Graphics.FromImage(b);
+                using (Bitmap b = new Bitmap(graph_panel.Width, graph_panel.Height, PixelFormat.Format32bppRgb))
+                using (Graphics g = Graphics.FromImage(b))
+                {
                 g.FillRectangle(Brushes.White, new Rectangle(new Point(0, 0), new Size(graph_panel.Width, graph_panel.Height)));
 
 				double I_MAX_act = ParaView.ParaSet.Parameter((uint)ParameterList.I_MAX)[4].DirectAsDouble;
@@ -270,9 +273,7 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 				g.FillRectangle(b_active, 0, 0, actWidth, graph_panel.Height);
 
                 grp.DrawImageUnscaled(b, 0, 0);
-                g.Dispose();
-                b.Dispose();
-                grp.Dispose();
+                }
             }
             catch (Exception e1)
             {

@@ -116,5 +116,24 @@ namespace LoVisu.Tests
                 Assert.False(Find<CheckBox>(view, c => c.Name == "activateVibration_checkBox").Checked);
             });
         }
+
+        /// <summary>Opening the view on a drive whose vibration is on ticks the box and writes nothing.</summary>
+        [Fact]
+        public void VibrationView_OpenedWithTheVibrationOn_LeavesTheDrivesValues()
+        {
+            OnDrive(drive =>
+            {
+                Set(drive, 3403, 0, 0x8);
+                Set(drive, 3725, 0, 0x1);
+                Set(drive, 3811, 0, 0x100);
+                drive.Describe(3435, "I_MAX", StandInParameters.UInt32, 5);
+                drive.Describe(3800, "SOLLF", StandInParameters.UInt32, 44);
+            }, (drive, view) =>
+            {
+                Assert.True(Find<CheckBox>(view, c => c.Name == "activateVibration_checkBox").Checked);
+                Assert.Equal(3u, BitConverter.ToUInt32(drive.Get(3435, 4), 0));
+                Assert.Equal(7u, BitConverter.ToUInt32(drive.Get(3800, 1), 0));
+            });
+        }
     }
 }
