@@ -37,13 +37,14 @@ namespace Vendor.DriveServiceTool.LO.Visualization
         }
 
         /// <summary>
-        /// Unlike the IDmObject constructor, this one never assigns ParaView, so it only sets
-        /// paraView1's parent; whatever ParaView the base constructor leaves stays in place.
+        /// Like the IDmObject constructor, this one assigns ParaView to paraView1 before
+        /// setting paraView1's parent.
         /// </summary>
         public LO_WarningState(IParaSet set)
             : base(set)
         {
             InitializeComponent();
+            ParaView = paraView1;
             paraView1.ParentControl = this;
         }
 
