@@ -23,8 +23,8 @@ namespace Vendor.DriveServiceTool.LO.Visualization
         }
 
         /// <summary>
-        /// Joins field names with ';' in reflection order. A type with no public fields leaves an
-        /// empty string, and Substring(1) then throws ArgumentOutOfRangeException.
+        /// Joins field names with ';' in reflection order. A type with no public fields yields an
+        /// empty string.
         /// </summary>
         public String ToCsvList(object oStruct)
         {
@@ -34,7 +34,8 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             {
                 strReturn += ";" + field.Name;
             }
-            strReturn = strReturn.Substring(1); // Remove leading separator
+            if (strReturn.Length > 0)
+                strReturn = strReturn.Substring(1); // Remove leading separator
 
             return strReturn;
         } // End Method ToCsvList()
