@@ -53,15 +53,18 @@ namespace Vendor.DriveServiceTool.MathScopeFunc
             get { return Resource1.Sub_XAxisLabel; }
         }
 
+        private Image icon;
+
         /// <summary>
-        /// The icon is handed to the addition's setter, so its Dispose releases it.
+        /// The icon is loaded on the first read and handed to the addition's setter, so its
+        /// Dispose releases it.
         /// </summary>
         public new Image MenuIcon
         {
             get
             {
-                Image icon = new Bitmap(this.GetType(), "Subtraction.bmp");
-                base.MenuIcon = icon;
+                if (icon == null)
+                    base.MenuIcon = icon = new Bitmap(this.GetType(), "Subtraction.bmp");
                 return icon;
             }
             set { base.MenuIcon = value; }

@@ -397,14 +397,15 @@ namespace Vendor.DriveServiceTool.MathScopeFunc
 		}
 
 		/// <summary>
-		/// Each get loads a new bitmap from the embedded resource; only the latest one is kept and
+		/// The first get loads the bitmap from the embedded resource; it is kept, reused and
 		/// released by Dispose.
 		/// </summary>
 		public Image MenuIcon
 		{
 			get
 			{
-				menuIcon = new Bitmap(this.GetType(),"Addition.bmp");
+				if (menuIcon == null)
+					menuIcon = new Bitmap(this.GetType(),"Addition.bmp");
 				return menuIcon;
             }
 			set

@@ -629,15 +629,16 @@ namespace Vendor.DriveServiceTool.MathScopeFunc
 			}
 		}
 		/// <summary>
-		/// Each read loads a fresh bitmap from the embedded resource "CFFT.bmp" and replaces the
-		/// field, so only the most recent icon is disposed in Dispose.
+		/// The first read loads the bitmap from the embedded resource "CFFT.bmp"; it is kept,
+		/// reused and disposed in Dispose.
 		/// </summary>
 		public Image MenuIcon
 		{
 
 			get
 			{
-				menuIcon= new Bitmap(this.GetType(),"CFFT.bmp");
+				if(menuIcon == null)
+					menuIcon= new Bitmap(this.GetType(),"CFFT.bmp");
 
 				return menuIcon;
 			}

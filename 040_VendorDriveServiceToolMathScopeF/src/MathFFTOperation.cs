@@ -634,15 +634,16 @@ namespace Vendor.DriveServiceTool.MathScopeFunc
 			}
 		}
 		/// <summary>
-		/// Each read loads a fresh bitmap from the embedded resource "FFT.bmp" and replaces the
-		/// field, so only the most recent icon is disposed in Dispose.
+		/// The first read loads the bitmap from the embedded resource "FFT.bmp"; it is kept,
+		/// reused and disposed in Dispose.
 		/// </summary>
 		public Image MenuIcon
 		{
 
 			get
 			{
-				menuIcon= new Bitmap(this.GetType(),"FFT.bmp");
+				if(menuIcon == null)
+					menuIcon= new Bitmap(this.GetType(),"FFT.bmp");
 
 				return menuIcon;
 			}
