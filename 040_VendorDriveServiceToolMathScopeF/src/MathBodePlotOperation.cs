@@ -517,9 +517,9 @@ namespace Vendor.DriveServiceTool.MathScopeFunc
 		{
 			get
 			{
-				// Each get loads a new bitmap; only the latest one is kept and released by
-				// Dispose.
-				menuIcon = new Bitmap(this.GetType(),"BodePlot.bmp");
+				// The bitmap is loaded on the first get and kept; it is released by Dispose.
+				if (menuIcon == null)
+					menuIcon = new Bitmap(this.GetType(),"BodePlot.bmp");
 				return menuIcon;
 			}
 			set
