@@ -37,9 +37,14 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
 		public override void OnBeforeDmObjectRemoved(IDmObject obj)
 		{
-			// Runs before the removal, so the channel is still present when the list is rebuilt.
+			// Runs before the removal, so the list is rebuilt once the removal has completed.
 			if(obj is ICom)
-				busMonitor1.DetectedComList();
+			{
+				if(this.IsHandleCreated)
+					this.BeginInvoke((MethodInvoker)busMonitor1.DetectedComList);
+				else
+					busMonitor1.DetectedComList();
+			}
 		}
 
 		public override void OnAfterDmObjectAdded(IDmObject parent)
