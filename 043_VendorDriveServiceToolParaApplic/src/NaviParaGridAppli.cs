@@ -56,7 +56,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
 			lastAutoUpdateStatus = true;
 
 			InitializeComponent();
-			contextMenuStrip1.Items.AddRange(ContextMenuStrip.Items);
+			ToolStripItem[] items = new ToolStripItem[ContextMenuStrip.Items.Count];
+			ContextMenuStrip.Items.CopyTo(items, 0);
+			contextMenuStrip1.Items.AddRange(items);
 		}
 		private string nameFormatter;
 		private bool lastAutoUpdateStatus;
@@ -116,7 +118,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
 				int objEnumE = Vendor.DriveServiceTool.ParaApplications.Properties.Settings.Default.NaviParaGridObjectEnumerationIndex;
 				// A stored index at or past the device's enumeration count is ignored, and the
 				// grid keeps its default of -1, the "Standard" view.
-				if (objEnumE < Device.ObjectIdEnumeration.Length)
+				if (Device != null && objEnumE < Device.ObjectIdEnumeration.Length)
 					paraGrid1.ObjectEnumerationIndex = objEnumE;
 			}
 			catch(Exception e)
@@ -270,7 +272,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
 		public override void OnUserlevelChanged(uint level)
 		{
 			base.OnUserlevelChanged (level);
-			InitParaGrid(group, BService.Instance.GlobalUserLevel);
+			InitParaGrid(group, BService.Instance.GlobalUserLevel, showParametersOnlyToolStripMenuItem.Checked);
 			// Fewer than 2 rows means nothing is left at the new user level beyond the first row,
 			// so the view closes.
 			if(paraGrid1.c1FlexGrid1.Rows.Count < 2)
@@ -444,6 +446,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
 		private void Print(PrintGridFlags flags)
 		{
 			IWaitMessage wm = null;
+			bool widthsExpanded = false;
 			try
 			{
 				wm = BService.Instance.WaitMessage;
@@ -471,6 +474,7 @@ namespace Vendor.DriveServiceTool.ParaApplications
 				// width a pixel off.
 				grid.Cols[ParaGrid.ColName_Value].Width = (int)(grid.Cols[ParaGrid.ColName_Value].Width * ValueExpandFactor);
 				grid.Cols[ParaGrid.ColName_Introduction].Width = (int)(grid.Cols[ParaGrid.ColName_Introduction].Width * IntroExpandFactor);
+				widthsExpanded = true;
 				int sum = 0;
 				for (int i = 0; i < grid.Cols.Count; ++i)
 				{
@@ -495,8 +499,9 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
 				grid.PrintParameters.HeaderFont = headerFont;
 				grid.PrintParameters.PrintDocument.DefaultPageSettings = this.PageSettings;
-				// A handler is attached on every Print call and none is removed, so repeated
-				// prints add further handlers to the same grid.
+				// The handler is detached before it is attached, so the grid holds it only once
+				// however often Print is called.
+				grid.PrintPage -= new PrintPageEventHandler(c1FlexGrid1_PrintPage);
 				grid.PrintPage += new PrintPageEventHandler(c1FlexGrid1_PrintPage);
 				grid.PrintGrid(ShortName, flags, this.Path, this.Footer);
 			}
@@ -515,8 +520,11 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
 				
 				paraGrid1.CollapseAll();
-				paraGrid1.c1FlexGrid1.Cols[ParaGrid.ColName_Value].Width = (int)(paraGrid1.c1FlexGrid1.Cols[ParaGrid.ColName_Value].Width / ValueExpandFactor);
-				paraGrid1.c1FlexGrid1.Cols[ParaGrid.ColName_Introduction].Width = (int)(paraGrid1.c1FlexGrid1.Cols[ParaGrid.ColName_Introduction].Width / IntroExpandFactor);
+				if (widthsExpanded)
+				{
+					paraGrid1.c1FlexGrid1.Cols[ParaGrid.ColName_Value].Width = (int)(paraGrid1.c1FlexGrid1.Cols[ParaGrid.ColName_Value].Width / ValueExpandFactor);
+					paraGrid1.c1FlexGrid1.Cols[ParaGrid.ColName_Introduction].Width = (int)(paraGrid1.c1FlexGrid1.Cols[ParaGrid.ColName_Introduction].Width / IntroExpandFactor);
+				}
 			}
 		}
 

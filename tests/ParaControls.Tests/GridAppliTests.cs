@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Abstracts.Tests;
+using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Controls;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.ParaApplications;
@@ -36,6 +37,38 @@ namespace ParaControls.Tests
                 .ToArray();
             Assert.Contains("Speed[1]=77", rows);
             Assert.Contains("Mode[0]=0", rows);
+        }
+
+        /// <summary>"Show parameters only" keeps the grid a flat list of parameters when the user level changes.</summary>
+        [Fact]
+        public void GridAppli_ShowingParametersOnly_StaysFlatWhenTheUserLevelChanges()
+        {
+            var frame = new TestFrame();
+            IParaSet set = (IParaSet)new TestDevice().Search<IParaSet>()[0];
+            var group = new BParaGroup(1u, "Drive");
+            var motor = new BParaGroup(2u, "Motor");
+            ((AParaSet)set).Add(group);
+            group.Add(motor);
+            var current = new TestPara(300u, "Current");
+            current.Add(new BSubParaUInt32(0u, "Current[0]", ShowTypes.Normal, 0u, 10u, 1u));
+            motor.Add(current);
+
+            var appli = new NaviParaGridAppli(group);
+            var paraGrid = All(appli).OfType<ParaGrid>().Single();
+            var grid = paraGrid.c1FlexGrid1;
+            var parametersOnly = (ToolStripMenuItem)paraGrid.ContextMenuStrip.Items["showParametersOnlyToolStripMenuItem"];
+            parametersOnly.PerformClick();
+            try
+            {
+                Assert.True(parametersOnly.Checked);
+                appli.OnUserlevelChanged(frame.GlobalUserLevel);
+                Assert.DoesNotContain(grid.Rows.Cast<C1.Win.C1FlexGrid.Row>(), r => r.UserData is IParaGroup);
+                Assert.Contains(grid.Rows.Cast<C1.Win.C1FlexGrid.Row>(), r => r.UserData is ISubPara);
+            }
+            finally
+            {
+                parametersOnly.PerformClick();
+            }
         }
     }
 }
