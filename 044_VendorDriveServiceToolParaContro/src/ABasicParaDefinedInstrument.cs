@@ -248,7 +248,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
             }
             set
             {
-                if (this.rangeUpdateFactor < 1)
+                if (value < 1)
                 {
                     throw new Exception("Minimum value of the factor is 1!");
                 }
