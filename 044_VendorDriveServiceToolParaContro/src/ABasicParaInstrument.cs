@@ -84,6 +84,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                 if (this.unit == ABasicParaInstrument.UnitDefault)
                 {
                     this.actUnit = this.SubPara.Unit;
+                    this.paraUnit = this.actUnit;
 
                     if (this.AfterUnitChanged != null)
                     {
@@ -92,8 +93,8 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                 }
                 // AfterRangeChanged is raised on rebinding only when a bound is unset and so
                 // depends on the new sub parameter.
-                if ((this.Minimum == Double.NegativeInfinity) ||
-                    (this.Maximum == Double.PositiveInfinity))
+                if ((this.minimum == Double.NegativeInfinity) ||
+                    (this.maximum == Double.PositiveInfinity))
                 {
                     if (this.AfterRangeChanged != null)
                     {
@@ -404,7 +405,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         {
                             return Double.NegativeInfinity;
                         }
-                        minimum = maximum * -1;
+                        return this.Maximum * -1;
                     }
                     else if (this.SubPara != null)
                     {

@@ -74,5 +74,20 @@ namespace ParaControls.Tests
             Assert.True(instrument.AlarmState);
             Assert.Equal(1, exceeded);
         }
+
+        [Fact]
+        public void Instrument_WithoutARangeOfItsOwn_ShowsTheParametersMaximumAndItsNegative()
+        {
+            IParaSet set = NewSet();
+            var instrument = new ParaIndicatingInstrument();
+            instrument.IdPara = "100";
+            instrument.IdSubPara = "0";
+            instrument.ParaSet = set;                 // P100[0] ranges 0..1000
+            var gauge = instrument.Controls.OfType<IndicatingInstrument>().Single();
+
+            Assert.Equal(-1000.0, instrument.Minimum);
+            Assert.Equal(-1000f, gauge.MinValue);
+            Assert.Equal(1000f, gauge.MaxValue);
+        }
     }
 }
