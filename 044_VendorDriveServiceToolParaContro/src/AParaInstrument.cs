@@ -193,7 +193,10 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
             // minimum is higher than maximum. In that case minimum is checked for alarm high value
             // (Which is in reality then the normal value) and maximum alarm low value
             // (which is in reality the alarm value when parameter becomes negative)
-            AlarmState = SubPara.AsDouble > AlarmHighValue || SubPara.AsDouble < AlarmLowValue;
+            if (RangeFactorNegative)
+                AlarmState = SubPara.AsDouble < AlarmHighValue || SubPara.AsDouble > AlarmLowValue;
+            else
+                AlarmState = SubPara.AsDouble > AlarmHighValue || SubPara.AsDouble < AlarmLowValue;
         }
 
         #region IParaAlarmInstrument Members
@@ -255,14 +258,14 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                 // Minimum.
                 if (RangeFactorNegative)
                 {
-                    if (value > Minimum || value < Maximum) // Alarm values and range are inversed with factor -1 entered in WinALVERO into the converter for the instrument (if negative)
+                    if (value * AlarmFactor > Minimum || value * AlarmFactor < Maximum) // Alarm values and range are inversed with factor -1 entered in WinALVERO into the converter for the instrument (if negative)
                         throw new Exception(
                             String.Format("Alarmvalue {0} violates range ({1}, {2}). Instrument: {3}. Change alarm low value or max/min vlaue of instrument."
                             , value, Minimum, Maximum, VariableName));
                 }
                 else
                 {
-                    if (value > Maximum || value < Minimum) // Alarm values and range are inversed with factor -1 entered in WinALVERO into the converter for the instrument (if negative)
+                    if (value * AlarmFactor > Maximum || value * AlarmFactor < Minimum) // Alarm values and range are inversed with factor -1 entered in WinALVERO into the converter for the instrument (if negative)
                         throw new Exception(
                             String.Format("Alarmvalue {0} violates range ({1}, {2}). Instrument: {3}. Change alarm low value or max/min vlaue of instrument."
                             , value, Minimum, Maximum, VariableName));
@@ -295,21 +298,30 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                 // when the stored high limit really changes.
                 bool changed = alarmHighValue != value;
                 // Unlike the low setter, the field is assigned before validation and the scaled
-                // getter is checked, so a value that throws here stays stored.
+                // getter is checked; a value that throws here is replaced by the previous one.
+                double oldAlarmHighValue = alarmHighValue;
                 alarmHighValue = value;
-                if (RangeFactorNegative)
+                try
                 {
-                    if (AlarmHighValue > Minimum || AlarmHighValue < Maximum) // Alarm values and range are inversed with factor -1 entered in WinALVERO into the converter for the instrument (if negative)
-                        throw new Exception(
-                            String.Format("Alarmvalue {0} violates range ({1}, {2}). Instrument: {3}. Change alarm high value or max/min value of instrument."
-                            , AlarmHighValue, Minimum, Maximum, VariableName));
+                    if (RangeFactorNegative)
+                    {
+                        if (AlarmHighValue > Minimum || AlarmHighValue < Maximum) // Alarm values and range are inversed with factor -1 entered in WinALVERO into the converter for the instrument (if negative)
+                            throw new Exception(
+                                String.Format("Alarmvalue {0} violates range ({1}, {2}). Instrument: {3}. Change alarm high value or max/min value of instrument."
+                                , AlarmHighValue, Minimum, Maximum, VariableName));
+                    }
+                    else
+                    {
+                        if (AlarmHighValue > Maximum || AlarmHighValue < Minimum) // Alarm values and range are inversed with factor -1 entered in WinALVERO into the converter for the instrument (if negative)
+                            throw new Exception(
+                                String.Format("Alarmvalue {0} violates range ({1}, {2}). Instrument: {3}. Change alarm high value or max/min value of instrument."
+                                , AlarmHighValue, Minimum, Maximum, VariableName));
+                    }
                 }
-                else
+                catch
                 {
-                    if (AlarmHighValue > Maximum || AlarmHighValue < Minimum) // Alarm values and range are inversed with factor -1 entered in WinALVERO into the converter for the instrument (if negative)
-                        throw new Exception(
-                            String.Format("Alarmvalue {0} violates range ({1}, {2}). Instrument: {3}. Change alarm high value or max/min value of instrument."
-                            , AlarmHighValue, Minimum, Maximum, VariableName));
+                    alarmHighValue = oldAlarmHighValue;
+                    throw;
                 }
                 // A non-short-circuit & is used, but both operands are plain booleans, so the
                 // result matches &&.
