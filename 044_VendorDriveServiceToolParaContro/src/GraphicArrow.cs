@@ -395,12 +395,12 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         switch (ImageAlignment)
                         {
                             case ImageAlignments.Right:
-                                ImagePoint = new Point(arrowRectangle.X + arrowRectangle.Size.Width - Image.Size.Width - ImagePadding,
+                                ImagePoint = new Point(arrowRectangle.X + arrowRectangle.Size.Width - image.Size.Width - ImagePadding,
                                                        arrowRectangle.Location.Y + arrowRectangle.Height + ImagePadding);
                                 break;
                             case ImageAlignments.Left:
-                                ImagePoint = new Point(arrowRectangle.X + arrowRectangle.Size.Width - Image.Size.Width - ImagePadding,
-                                                       arrowRectangle.Location.Y - Image.Size.Height - ImagePadding);
+                                ImagePoint = new Point(arrowRectangle.X + arrowRectangle.Size.Width - image.Size.Width - ImagePadding,
+                                                       arrowRectangle.Location.Y - image.Size.Height - ImagePadding);
                                 break;
                         }
                     }
@@ -410,7 +410,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         {
                             case ImageAlignments.Right:
                                 ImagePoint = new Point(arrowRectangle.X + ImagePadding,
-                                                       arrowRectangle.Y - Image.Height - ImagePadding);
+                                                       arrowRectangle.Y - image.Height - ImagePadding);
                                 break;
                             case ImageAlignments.Left:
                                 ImagePoint = new Point(arrowRectangle.X + ImagePadding,
@@ -429,7 +429,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                                                        arrowRectangle.Y + ImagePadding);
                                 break;
                             case ImageAlignments.Left:
-                                ImagePoint = new Point(arrowRectangle.X - Image.Width - ImagePadding,
+                                ImagePoint = new Point(arrowRectangle.X - image.Width - ImagePadding,
                                                        arrowRectangle.Y + ImagePadding);
                                 break;
                         }
@@ -439,12 +439,12 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         switch (ImageAlignment)
                         {
                             case ImageAlignments.Right:
-                                ImagePoint = new Point(arrowRectangle.X - Image.Width - ImagePadding,
-                                                       arrowRectangle.Y + arrowRectangle.Height - Image.Height - ImagePadding);
+                                ImagePoint = new Point(arrowRectangle.X - image.Width - ImagePadding,
+                                                       arrowRectangle.Y + arrowRectangle.Height - image.Height - ImagePadding);
                                 break;
                             case ImageAlignments.Left:
                                 ImagePoint = new Point(arrowRectangle.X + arrowRectangle.Width + ImagePadding,
-                                                       arrowRectangle.Y + arrowRectangle.Height - Image.Height - ImagePadding);
+                                                       arrowRectangle.Y + arrowRectangle.Height - image.Height - ImagePadding);
                                 break;
                         }
                     }
@@ -491,11 +491,11 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         switch (LabelAlignment)
                         {
                             case ImageAlignments.Right:
-                                ImagePoint = new Point(arrowRectangle.X + ImagePadding,
+                                ImagePoint = new Point(arrowRectangle.X + LabelPadding,
                                                        arrowRectangle.Y - LabelPadding - Convert.ToInt32(TextSize.Height));
                                 break;
                             case ImageAlignments.Left:
-                                ImagePoint = new Point(arrowRectangle.X + ImagePadding,
+                                ImagePoint = new Point(arrowRectangle.X + LabelPadding,
                                                        arrowRectangle.Y + arrowRectangle.Height + LabelPadding);
                                 break;
                         }
@@ -512,7 +512,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                                 break;
                             case ImageAlignments.Left:
                                 ImagePoint = new Point(arrowRectangle.X - LabelPadding - Convert.ToInt32(TextSize.Width),
-                                                       arrowRectangle.Y + ImagePadding);
+                                                       arrowRectangle.Y + LabelPadding);
                                 break;
                         }
                     }
@@ -581,12 +581,14 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         StringFormat fmt = new StringFormat();
                         fmt.Alignment = StringAlignment.Near;
                         fmt.LineAlignment = StringAlignment.Near;
-                        grfx.DrawString(ArrowLabel, Font, new SolidBrush(color), TextPoint.X, TextPoint.Y, fmt);
+                        grfx.DrawString(ArrowLabel, Font, br, TextPoint.X, TextPoint.Y, fmt);
+                        fmt.Dispose();
                         SizeF TextSize = grfx.MeasureString(ArrowLabel, Font);
                         // The label's box joins the region, so the text stays visible and the
                         // pointer can hover on it too.
                         gp.AddRectangle(new Rectangle(TextPoint, new Size(Convert.ToInt32(TextSize.Width), Convert.ToInt32(TextSize.Height))));
                     }
+                    br.Dispose();
                     //Draw the rectangle part
                     if (style == ArrowStyleEnum.Round)
                     {
@@ -613,6 +615,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                             pn = new Pen(Color.FromArgb(iAlpha, Color.White));
                             grfx.DrawLine(pn, rectangle.X, rectangle.Y + iHalf + iLoop, rectangle.X + rectangle.Width, rectangle.Y + iHalf + iLoop);
                             grfx.DrawLine(pn, rectangle.X, rectangle.Y + iHalf - iLoop, rectangle.X + rectangle.Width, rectangle.Y + iHalf - iLoop);
+                            pn.Dispose();
                         }
 
                         // The dark shading climbs from the lower edge. For ArrowWidth 10 the step
@@ -627,6 +630,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 
                             pn = new Pen(Color.FromArgb(iAlpha, Color.Black));
                             grfx.DrawLine(pn, rectangle.X, rectangle.Y + ArrowWidth - iLoop, rectangle.X + rectangle.Width, rectangle.Y + ArrowWidth - iLoop);
+                            pn.Dispose();
                         }
                     }
                     if (bDrawRight)
@@ -639,7 +643,9 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                             // tip, giving ArrowHeadWidth lines centred on Height / 2. The tip sits
                             // on the right edge and the base at Width - ArrowHeadLength, where the
                             // shaft ends.
-                            grfx.DrawLine(new Pen(color), new Point(Width - ArrowHeadLength, ((Height - ArrowHeadWidth) / 2) + i), new Point(Width, Height / 2));
+                            pn = new Pen(color);
+                            grfx.DrawLine(pn, new Point(Width - ArrowHeadLength, ((Height - ArrowHeadWidth) / 2) + i), new Point(Width, Height / 2));
+                            pn.Dispose();
                         }
                         if (style == ArrowStyleEnum.Round)
                         {
@@ -661,6 +667,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 
                                 pn = new Pen(Color.FromArgb(iAlpha, Color.Black));
                                 grfx.DrawLine(pn, new Point(Width - ArrowHeadLength, ((Height + ArrowHeadWidth) / 2) - iLoop), new Point(Width, Height / 2));
+                                pn.Dispose();
                             }
 
                             // The white fan centres on the upper quarter of the base. With
@@ -678,6 +685,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                                 pn = new Pen(Color.FromArgb(iAlpha, Color.White));
                                 grfx.DrawLine(pn, new Point(Width - ArrowHeadLength, ((Height - ArrowHeadWidth) / 2) + iHalf + iLoop), new Point(Width, Height / 2));
                                 grfx.DrawLine(pn, new Point(Width - ArrowHeadLength, ((Height - ArrowHeadWidth) / 2) + iHalf - iLoop), new Point(Width, Height / 2));
+                                pn.Dispose();
                             }
                         }
                         // The region polygon's base runs one pixel past the fan on each side, from
@@ -695,7 +703,9 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         //Draw the arrow part
                         for (int i = 0; i < ArrowHeadWidth; i++)
                         {
-                            grfx.DrawLine(new Pen(color), new Point(ArrowHeadLength, ((Height - ArrowHeadWidth) / 2) + i), new Point(0, Height / 2));
+                            pn = new Pen(color);
+                            grfx.DrawLine(pn, new Point(ArrowHeadLength, ((Height - ArrowHeadWidth) / 2) + i), new Point(0, Height / 2));
+                            pn.Dispose();
                         }
                         if (style == ArrowStyleEnum.Round)
                         {
@@ -714,6 +724,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 
                                 pn = new Pen(Color.FromArgb(iAlpha, Color.Black));
                                 grfx.DrawLine(pn, new Point(ArrowHeadLength, ((Height + ArrowHeadWidth) / 2) - iLoop), new Point(0, Height / 2));
+                                pn.Dispose();
                             }
 
                             iAlphaStep = iMaxAlpha / (ArrowHeadWidth / 4);
@@ -728,6 +739,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                                 pn = new Pen(Color.FromArgb(iAlpha, Color.White));
                                 grfx.DrawLine(pn, new Point(ArrowHeadLength, ((Height - ArrowHeadWidth) / 2) + iHalf + iLoop), new Point(0, Height / 2));
                                 grfx.DrawLine(pn, new Point(ArrowHeadLength, ((Height - ArrowHeadWidth) / 2) + iHalf - iLoop), new Point(0, Height / 2));
+                                pn.Dispose();
                             }
                         }
                         pnts = new Point[]{
@@ -765,10 +777,12 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         StringFormat fmt = new StringFormat();
                         fmt.Alignment = StringAlignment.Near;
                         fmt.LineAlignment = StringAlignment.Near;
-                        grfx.DrawString(ArrowLabel, Font, new SolidBrush(color), TextPoint.X, TextPoint.Y, fmt);
+                        grfx.DrawString(ArrowLabel, Font, br, TextPoint.X, TextPoint.Y, fmt);
+                        fmt.Dispose();
                         SizeF TextSize = grfx.MeasureString(ArrowLabel, Font);
                         gp.AddRectangle(new Rectangle(TextPoint, new Size(Convert.ToInt32(TextSize.Width), Convert.ToInt32(TextSize.Height))));
                     }
+                    br.Dispose();
                     //Draw the rectangle part
                     if (style == ArrowStyleEnum.Round)
                     {
@@ -793,6 +807,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                             pn = new Pen(Color.FromArgb(iAlpha, Color.White));
                             grfx.DrawLine(pn, recArrow.X + iHalf + iLoop, recArrow.Y, recArrow.X + iHalf + iLoop, recArrow.Y + recArrow.Height);
                             grfx.DrawLine(pn, recArrow.X + iHalf - iLoop, recArrow.Y, recArrow.X + iHalf - iLoop, recArrow.Y + recArrow.Height);
+                            pn.Dispose();
                         }
 
                         iAlphaStep = iMaxAlpha / (recArrow.Width / 2);
@@ -804,6 +819,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 
                             pn = new Pen(Color.FromArgb(iAlpha, Color.Black));
                             grfx.DrawLine(pn, recArrow.X + ArrowWidth - iLoop, recArrow.Y, recArrow.X + ArrowWidth - iLoop, recArrow.Y + recArrow.Height);
+                            pn.Dispose();
                         }
                     }
                     if (bDrawRight)
@@ -812,7 +828,9 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         //Draw the arrow part
                         for (int i = 0; i < ArrowHeadWidth; i++)
                         {
-                            grfx.DrawLine(new Pen(color), new Point(((Width - ArrowHeadWidth) / 2) + i, ArrowHeadLength), new Point(Width / 2, 0));
+                            pn = new Pen(color);
+                            grfx.DrawLine(pn, new Point(((Width - ArrowHeadWidth) / 2) + i, ArrowHeadLength), new Point(Width / 2, 0));
+                            pn.Dispose();
                         }
                         if (style == ArrowStyleEnum.Round)
                         {
@@ -831,6 +849,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 
                                 pn = new Pen(Color.FromArgb(iAlpha, Color.Black));
                                 grfx.DrawLine(pn, new Point(((Width + ArrowHeadWidth) / 2) - iLoop, ArrowHeadLength), new Point(Width / 2, 0));
+                                pn.Dispose();
                             }
 
                             iAlphaStep = iMaxAlpha / (ArrowHeadWidth / 4);
@@ -845,6 +864,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                                 pn = new Pen(Color.FromArgb(iAlpha, Color.White));
                                 grfx.DrawLine(pn, new Point(((Width - ArrowHeadWidth) / 2) + iHalf + iLoop, ArrowHeadLength), new Point(Width / 2, 0));
                                 grfx.DrawLine(pn, new Point(((Width - ArrowHeadWidth) / 2) + iHalf - iLoop, ArrowHeadLength), new Point(Width / 2, 0));
+                                pn.Dispose();
                             }
                         }
                         pnts = new Point[]{
@@ -860,7 +880,9 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                         //Draw the arrow part
                         for (int i = 0; i < ArrowHeadWidth; i++)
                         {
-                            grfx.DrawLine(new Pen(color), new Point(((Width - ArrowHeadWidth) / 2) + i, (Height - ArrowHeadLength)), new Point(Width / 2, Height));
+                            pn = new Pen(color);
+                            grfx.DrawLine(pn, new Point(((Width - ArrowHeadWidth) / 2) + i, (Height - ArrowHeadLength)), new Point(Width / 2, Height));
+                            pn.Dispose();
                         }
                         if (style == ArrowStyleEnum.Round)
                         {
@@ -879,6 +901,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 
                                 pn = new Pen(Color.FromArgb(iAlpha, Color.Black));
                                 grfx.DrawLine(pn, new Point(((Width + ArrowHeadWidth) / 2) - iLoop, (Height - ArrowHeadLength)), new Point(Width / 2, Height));
+                                pn.Dispose();
                             }
 
                             iAlphaStep = iMaxAlpha / (ArrowHeadWidth / 4);
@@ -893,6 +916,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
                                 pn = new Pen(Color.FromArgb(iAlpha, Color.White));
                                 grfx.DrawLine(pn, new Point(((Width - ArrowHeadWidth) / 2) + iHalf + iLoop, (Height - ArrowHeadLength)), new Point(Width / 2, Height));
                                 grfx.DrawLine(pn, new Point(((Width - ArrowHeadWidth) / 2) + iHalf - iLoop, (Height - ArrowHeadLength)), new Point(Width / 2, Height));
+                                pn.Dispose();
                             }
                         }
                         pnts = new Point[]{
@@ -909,6 +933,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
             // control stays see-through, and the pointer only enters the control over those
             // shapes, so the hover dialog opens only over the drawn parts.
             Region = new Region(gp);
+            gp.Dispose();
         }
         private void DrawShadow(Graphics grfx)
         {
@@ -1073,7 +1098,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
             {
                 if (!hasScopeSignals)
                     return false;
-                return ArrowColor == Color.Blue;
+                return ArrowColor == Color.OrangeRed;
             }
             set
             {
