@@ -112,6 +112,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 		private void panel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics gr = panel1.CreateGraphics();
+			Pen pen = new Pen(FrameColor);
 			Point[] points = { new Point(), new Point(), new Point(), new Point() };
 
 			switch (FrameStyle) 
@@ -119,10 +120,10 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 				case FrameStyleEnum.Rectangle:
 					// Width - 1 and Height - 1 keep the right and bottom edges inside the control,
 					// because the outline covers one pixel more than the size given.
-					gr.DrawRectangle(new Pen(FrameColor), new Rectangle(0, 0,  Width - 1, Height - 1));
+					gr.DrawRectangle(pen, new Rectangle(0, 0,  Width - 1, Height - 1));
 					break;
 				case FrameStyleEnum.Circle:
-					gr.DrawEllipse(new Pen(FrameColor), new Rectangle(0, 0, Width - 1, Height - 1));
+					gr.DrawEllipse(pen, new Rectangle(0, 0, Width - 1, Height - 1));
 					break;
 				case FrameStyleEnum.Triangle_left:
 					// The fourth point repeats the first because DrawLines does not close the
@@ -131,32 +132,32 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 					points[1] = new Point(Width - 1, 0);
 					points[2] = new Point(Width - 1, Height - 1);
 					points[3] = new Point(0, (Height - 1) / 2);			
-					gr.DrawLines(new Pen(FrameColor), points);
+					gr.DrawLines(pen, points);
 					break;
 				case FrameStyleEnum.Triangle_right:
 					points[0] = new Point(0, 0);
 					points[1] = new Point(Width - 1, (Height - 1) / 2);
 					points[2] = new Point(0, Height - 1);
 					points[3] = new Point(0, 0);			
-					gr.DrawLines(new Pen(FrameColor), points);
+					gr.DrawLines(pen, points);
 					break;
 				case FrameStyleEnum.Triangle_up:
 					points[0] = new Point(0, Height - 1);
 					points[1] = new Point((Width - 1) / 2, 0);
 					points[2] = new Point(Width - 1, Height - 1);
 					points[3] = new Point(0, Height - 1);			
-					gr.DrawLines(new Pen(FrameColor), points);
+					gr.DrawLines(pen, points);
 					break;
 				case FrameStyleEnum.Triangle_down:
 					points[0] = new Point(0, 0);
 					points[1] = new Point(Width - 1, 0);
 					points[2] = new Point((Width - 1) / 2, Height - 1);
 					points[3] = new Point(0, 0);			
-					gr.DrawLines(new Pen(FrameColor), points);
+					gr.DrawLines(pen, points);
 					break;
 				// Any value outside the enum falls back to the rectangle.
 				default:
-					gr.DrawRectangle(new Pen(FrameColor), new Rectangle(0, 0,  Width - 1, Height - 1));
+					gr.DrawRectangle(pen, new Rectangle(0, 0,  Width - 1, Height - 1));
 					break;
 			}
 			//Text
@@ -164,16 +165,20 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 			sfMid.Alignment = StringAlignment.Center;
 			sfMid.LineAlignment = StringAlignment.Center;
 			// The text is drawn after the shape so it lies on top, centred both ways.
-			gr.DrawString(strFrameText, Font, new SolidBrush(ForeColor), new Rectangle(0, 0, Width-2, Height-2), sfMid);
+			SolidBrush brush = new SolidBrush(ForeColor);
+			gr.DrawString(strFrameText, Font, brush, new Rectangle(0, 0, Width-2, Height-2), sfMid);
 			//Cross
 			if (ShowCross) 
 			{
 				// The cross runs to Width and Height rather than Width - 1, so it reaches the
 				// outer corners.
-				gr.DrawLine(new Pen(FrameColor), new Point(0, 0), new Point(Width, Height));
-				gr.DrawLine(new Pen(FrameColor), new Point(0, Height), new Point(Width, 0));
+				gr.DrawLine(pen, new Point(0, 0), new Point(Width, Height));
+				gr.DrawLine(pen, new Point(0, Height), new Point(Width, 0));
 			}
 
+			brush.Dispose();
+			sfMid.Dispose();
+			pen.Dispose();
 			gr.Dispose();
 		}
 
