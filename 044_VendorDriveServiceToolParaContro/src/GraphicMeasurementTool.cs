@@ -96,23 +96,28 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 		private void panel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics gr = panel1.CreateGraphics();
-			gr.DrawRectangle(new Pen(FrameColor), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+			Pen pen = new Pen(FrameColor);
+			SolidBrush brush = new SolidBrush(ForeColor);
+			gr.DrawRectangle(pen, new Rectangle(0, 0, this.Width - 1, this.Height - 1));
 			StringFormat sfFormat = new StringFormat();
 			//Text oben links
 			sfFormat.Alignment = StringAlignment.Near;
 			sfFormat.LineAlignment = StringAlignment.Near;
 			// With Near alignment the point is the top-left corner of the text, placed TextPadding
 			// in from the border.
-			gr.DrawString(strTextLeft, Font, new SolidBrush(ForeColor), iTextPadding, iTextPadding, sfFormat);
+			gr.DrawString(strTextLeft, Font, brush, iTextPadding, iTextPadding, sfFormat);
 			//Text unten rechts
 			sfFormat.Alignment = StringAlignment.Far;
 			sfFormat.LineAlignment = StringAlignment.Far;
 			// Far alignment makes the point the bottom-right corner of the text. With a width of
 			// 100 and padding 2 the text ends at (98, 98).
-			gr.DrawString(strTextRight, Font, new SolidBrush(ForeColor), Width - iTextPadding, Height - iTextPadding, sfFormat);
+			gr.DrawString(strTextRight, Font, brush, Width - iTextPadding, Height - iTextPadding, sfFormat);
 			//Graph
-			gr.DrawLine(new Pen(FrameColor), new Point(0, Height - 1), new Point(Width - 1, 0));
+			gr.DrawLine(pen, new Point(0, Height - 1), new Point(Width - 1, 0));
 
+			pen.Dispose();
+			brush.Dispose();
+			sfFormat.Dispose();
 			gr.Dispose();
 		}
 
@@ -140,7 +145,7 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 			// 
 			// panel1
 			// 
-			this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panel1.Location = new System.Drawing.Point(0, 0);
 			this.panel1.Name = "panel1";
 			this.panel1.Size = new System.Drawing.Size(100, 100);
