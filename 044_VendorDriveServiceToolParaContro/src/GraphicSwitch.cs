@@ -137,53 +137,57 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 		private void panel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{	
 			Graphics gr = e.Graphics;
-			gr.DrawLine(new Pen(Color.Red), 0, 0, 10, 10);
+			using (Pen redPen = new Pen(Color.Red), framePen = new Pen(FrameColor), switchPen = new Pen(SwitchColor))
+			using (SolidBrush backBrush = new SolidBrush(BackColor), switchBrush = new SolidBrush(SwitchColor))
+			{
+			gr.DrawLine(redPen, 0, 0, 10, 10);
 
 			// The fill covers the whole client area, so it must come before the frame and the
 			// switch lines.
-			gr.FillRectangle(new SolidBrush(BackColor), this.ClientRectangle);
-			gr.DrawRectangle(new Pen(FrameColor),  new Rectangle(0, 0, Width - 1, Height - 1));
+			gr.FillRectangle(backBrush, this.ClientRectangle);
+			gr.DrawRectangle(framePen,  new Rectangle(0, 0, Width - 1, Height - 1));
 			//If not reversed ...
 			if (!Reverse) 
 			{
 				// The input sits at half height and the contacts at a quarter and three quarters.
 				// A height of 40 gives y = 20, 10 and 30.
-				gr.DrawLine(new Pen(SwitchColor), 1, Height / 2, ConnectionLength+1, Height / 2);
-				gr.DrawLine(new Pen(SwitchColor), Width - ConnectionLength-2, Height / 4, Width-2, Height / 4);
-				gr.DrawLine(new Pen(SwitchColor), Width - ConnectionLength-2, Height * 3 / 4, Width-2, Height * 3 / 4);
+				gr.DrawLine(switchPen, 1, Height / 2, ConnectionLength+1, Height / 2);
+				gr.DrawLine(switchPen, Width - ConnectionLength-2, Height / 4, Width-2, Height / 4);
+				gr.DrawLine(switchPen, Width - ConnectionLength-2, Height * 3 / 4, Width-2, Height * 3 / 4);
 				// The dot's left edge is iConnectionPointWidth left of the contact line, so the
 				// dot ends where the line starts. Its top is half the dot width plus one above the
 				// line.
-				gr.FillEllipse(new SolidBrush(SwitchColor), Width - ConnectionLength-2 - iConnectionPointWidth, Height / 4 - (iConnectionPointWidth / 2) - 1, iConnectionPointWidth, iConnectionPointWidth);
-				gr.FillEllipse(new SolidBrush(SwitchColor), Width - ConnectionLength-2 - iConnectionPointWidth, Height * 3 / 4 - (iConnectionPointWidth / 2) - 1, iConnectionPointWidth, iConnectionPointWidth);
+				gr.FillEllipse(switchBrush, Width - ConnectionLength-2 - iConnectionPointWidth, Height / 4 - (iConnectionPointWidth / 2) - 1, iConnectionPointWidth, iConnectionPointWidth);
+				gr.FillEllipse(switchBrush, Width - ConnectionLength-2 - iConnectionPointWidth, Height * 3 / 4 - (iConnectionPointWidth / 2) - 1, iConnectionPointWidth, iConnectionPointWidth);
 				if (!SwitchOn) 
 				{
 					// The lever starts at the end of the input line and ends at the centre of the
 					// contact dot.
-					gr.DrawLine(new Pen(SwitchColor), ConnectionLength+1, Height / 2, Width - ConnectionLength-2 - iConnectionPointWidth / 2, Height / 4);
+					gr.DrawLine(switchPen, ConnectionLength+1, Height / 2, Width - ConnectionLength-2 - iConnectionPointWidth / 2, Height / 4);
 				}
 				else 
 				{
-					gr.DrawLine(new Pen(SwitchColor), ConnectionLength+1, Height / 2, Width - ConnectionLength-2 - iConnectionPointWidth / 2, Height * 3 / 4);
+					gr.DrawLine(switchPen, ConnectionLength+1, Height / 2, Width - ConnectionLength-2 - iConnectionPointWidth / 2, Height * 3 / 4);
 				}
 			}
 			else
 			{
 				// Mirrored layout with the input on the right and the contacts and dots on the
 				// left.
-				gr.DrawLine(new Pen(SwitchColor), Width - ConnectionLength-2, Height / 2, Width-2, Height / 2);
-				gr.DrawLine(new Pen(SwitchColor), 1, Height / 4, ConnectionLength+1, Height / 4);
-				gr.DrawLine(new Pen(SwitchColor), 1, Height * 3 / 4, ConnectionLength+1, Height * 3 / 4);
-				gr.FillEllipse(new SolidBrush(SwitchColor), ConnectionLength + 1, Height / 4 - (iConnectionPointWidth / 2) -1, iConnectionPointWidth, iConnectionPointWidth);
-				gr.FillEllipse(new SolidBrush(SwitchColor), ConnectionLength + 1, Height * 3 / 4 - (iConnectionPointWidth / 2) -1, iConnectionPointWidth, iConnectionPointWidth);
+				gr.DrawLine(switchPen, Width - ConnectionLength-2, Height / 2, Width-2, Height / 2);
+				gr.DrawLine(switchPen, 1, Height / 4, ConnectionLength+1, Height / 4);
+				gr.DrawLine(switchPen, 1, Height * 3 / 4, ConnectionLength+1, Height * 3 / 4);
+				gr.FillEllipse(switchBrush, ConnectionLength + 1, Height / 4 - (iConnectionPointWidth / 2) -1, iConnectionPointWidth, iConnectionPointWidth);
+				gr.FillEllipse(switchBrush, ConnectionLength + 1, Height * 3 / 4 - (iConnectionPointWidth / 2) -1, iConnectionPointWidth, iConnectionPointWidth);
 				if (!SwitchOn)
 				{
-					gr.DrawLine(new Pen(SwitchColor), ConnectionLength + 1 + iConnectionPointWidth, Height / 4, Width - ConnectionLength, Height / 2);
+					gr.DrawLine(switchPen, ConnectionLength + 1 + iConnectionPointWidth, Height / 4, Width - ConnectionLength, Height / 2);
 				}
 				else
 				{
-					gr.DrawLine(new Pen(SwitchColor), ConnectionLength + 1 + iConnectionPointWidth, Height * 3 / 4, Width - ConnectionLength, Height / 2);
+					gr.DrawLine(switchPen, ConnectionLength + 1 + iConnectionPointWidth, Height * 3 / 4, Width - ConnectionLength, Height / 2);
 				}
+			}
 			}
 		}
 
