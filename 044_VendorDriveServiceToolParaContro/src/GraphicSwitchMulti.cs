@@ -162,14 +162,19 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 		private void panel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics gr = e.Graphics;
-			gr.FillRectangle(new SolidBrush(BackColor), this.ClientRectangle);
-			gr.DrawRectangle(new Pen(FrameColor),  new Rectangle(0, 0, Width - 1, Height - 1));
+			using (SolidBrush backBrush = new SolidBrush(BackColor))
+			using (Pen framePen = new Pen(FrameColor))
+			using (Pen switchPen = new Pen(SwitchColor))
+			using (SolidBrush switchBrush = new SolidBrush(SwitchColor))
+			{
+			gr.FillRectangle(backBrush, this.ClientRectangle);
+			gr.DrawRectangle(framePen,  new Rectangle(0, 0, Width - 1, Height - 1));
 			int iOffset;
 			int i;
 			//If not reversed ...
 			if (!Reverse) 
 			{
-				gr.DrawLine(new Pen(SwitchColor), 1, Height / 2, ConnectionLength + 1, Height / 2);
+				gr.DrawLine(switchPen, 1, Height / 2, ConnectionLength + 1, Height / 2);
 				// Each contact gets a band 2 * iOffset high with its line in the middle. A height
 				// of 60 and 3 contacts give iOffset 10 and lines at 10, 30 and 50. Integer
 				// division can leave space at the bottom: a height of 50 gives lines at 8, 24 and
@@ -177,25 +182,26 @@ namespace Vendor.DriveServiceTool.ParaControlBasics
 				iOffset = Height / (2 * NumberOfConnections);
 				for (i = 0; i < NumberOfConnections; i++)
 				{
-					gr.DrawLine(new Pen(SwitchColor), Width - ConnectionLength-2, iOffset + i * iOffset * 2, Width-2, iOffset + i * iOffset * 2);
-					gr.FillEllipse(new SolidBrush(SwitchColor), Width - ConnectionLength-2 - iConnectionPointWidth, iOffset + i * iOffset * 2 - iConnectionPointWidth / 2 - 1, iConnectionPointWidth, iConnectionPointWidth);
+					gr.DrawLine(switchPen, Width - ConnectionLength-2, iOffset + i * iOffset * 2, Width-2, iOffset + i * iOffset * 2);
+					gr.FillEllipse(switchBrush, Width - ConnectionLength-2 - iConnectionPointWidth, iOffset + i * iOffset * 2 - iConnectionPointWidth / 2 - 1, iConnectionPointWidth, iConnectionPointWidth);
 				}
 				// This uses the same row formula as the loop, so the lever lands on contact
 				// SwitchOn.
-				gr.DrawLine(new Pen(SwitchColor), ConnectionLength+1, Height / 2, Width - ConnectionLength-2 - iConnectionPointWidth / 2, iOffset + SwitchOn * iOffset * 2);
+				gr.DrawLine(switchPen, ConnectionLength+1, Height / 2, Width - ConnectionLength-2 - iConnectionPointWidth / 2, iOffset + SwitchOn * iOffset * 2);
 
 			}
 			else
 			{
 				// Mirrored layout with the input on the right and the contacts on the left.
-				gr.DrawLine(new Pen(SwitchColor), Width - ConnectionLength-2, Height / 2, Width-2, Height / 2);
+				gr.DrawLine(switchPen, Width - ConnectionLength-2, Height / 2, Width-2, Height / 2);
 				iOffset = Height / (2 * NumberOfConnections);
 				for (i = 0; i < NumberOfConnections; i++)
 				{
-					gr.DrawLine(new Pen(SwitchColor), 1, iOffset + i * iOffset * 2, ConnectionLength+1, iOffset + i * iOffset * 2);
-					gr.FillEllipse(new SolidBrush(SwitchColor), ConnectionLength + 1, iOffset + i * iOffset * 2 - iConnectionPointWidth / 2 - 1, iConnectionPointWidth, iConnectionPointWidth);
+					gr.DrawLine(switchPen, 1, iOffset + i * iOffset * 2, ConnectionLength+1, iOffset + i * iOffset * 2);
+					gr.FillEllipse(switchBrush, ConnectionLength + 1, iOffset + i * iOffset * 2 - iConnectionPointWidth / 2 - 1, iConnectionPointWidth, iConnectionPointWidth);
 				}
-				gr.DrawLine(new Pen(SwitchColor), ConnectionLength + 1 + iConnectionPointWidth / 2, iOffset + SwitchOn * iOffset * 2, Width - ConnectionLength - 1, Height / 2);
+				gr.DrawLine(switchPen, ConnectionLength + 1 + iConnectionPointWidth / 2, iOffset + SwitchOn * iOffset * 2, Width - ConnectionLength - 1, Height / 2);
+			}
 			}
 		}
 
