@@ -51,7 +51,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     //=============================================================================
     {
       // The handler is attached to the instance present at this point. A different button assigned
-      // later through OwnButton does not get it.
+      // later through OwnButton is wired by its setter.
       ownerDrawButton1.OwnButtonClicked += new EventHandler(ButtonWasClicked);
     }
     //=============================================================================
@@ -69,9 +69,18 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
       }
       set
       {
-        // This only swaps the field. The new button is not added to Controls and has no click
-        // handler, so the old one stays visible and wired.
+        // Replaces the old button in Controls and moves the click handler to the new one.
+        if (this.ownerDrawButton1 != null)
+        {
+          this.ownerDrawButton1.OwnButtonClicked -= new EventHandler(ButtonWasClicked);
+          this.Controls.Remove(this.ownerDrawButton1);
+        }
         this.ownerDrawButton1 = value;
+        if (value != null)
+        {
+          value.OwnButtonClicked += new EventHandler(ButtonWasClicked);
+          this.Controls.Add(value);
+        }
       }
     }
     //=============================================================================
