@@ -77,7 +77,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     [System.ComponentModel.Browsable(true)]
     [System.ComponentModel.Description("The width of the 3D border.")]
     [System.ComponentModel.Category("Sonstiges")]
-    [System.ComponentModel.DefaultValue(typeof(int), "10")]
+    [System.ComponentModel.DefaultValue(typeof(int), "8")]
     public int BorderWidth
     //=============================================================================
     {
