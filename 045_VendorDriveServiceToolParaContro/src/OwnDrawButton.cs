@@ -223,7 +223,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     [Browsable(true)]
     [Category("Sonstiges")]
     [Description("The width of the 3D border.")]
-    [DefaultValue((int)10)]
+    [DefaultValue((int)8)]
     public int BorderWidth
     {
       get
