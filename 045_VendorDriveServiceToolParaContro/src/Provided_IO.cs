@@ -31,6 +31,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
       FunctionDescriptor.IdSubPara = "0";
       FunctionDescriptor.IdPara = "-1";
       LED.Bit = -1;
+      LED.Text = "";
     }
 
     private void FunctionDescriptor_AfterValueUpdated(Interfaces.ISubPara para)
