@@ -50,6 +50,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         /// subtracts one.
         /// </summary>
         private int callCount;
+        private bool userAborted;
         private IContainer components;
         public event EventHandler CheckUserLevelEvent;
         public event EventHandler CheckDeviceAlreadyActivatedEvent;
@@ -265,7 +266,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         /// </summary>
         [Description("Watchdog value in ms.")]
         [Browsable(true)]
-        [DefaultValue("")]
+        [DefaultValue(0)]
         [Category("Sonstiges")]
         public int WatchdogValue
         {
@@ -321,6 +322,8 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                     ButtonStartEvent(this, new EventArgs());
             }
 
+            int detectionDepth = callCount;
+            userAborted = false;
             try
             {
                 // The wait dialog offers abort only if the device accepts ValueCancel for this
@@ -328,8 +331,9 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                 if (_nativeParaSet.Parameter(SubPara.ParaId)[0].CheckValue(ValueCancel))
                 {
                     wait.Abortable = true;
-                    // Subscribed on every click and never removed, so repeated clicks attach the
-                    // abort handler more than once.
+                    // Removed before subscribing, so repeated clicks attach the abort handler only
+                    // once.
+                    wait.AfterUserAborted -= waitMotorIdentification_AfterUserAborted;
                     wait.AfterUserAborted += waitMotorIdentification_AfterUserAborted;
                 }
 
@@ -354,6 +358,10 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             }
             catch (Exception exception)
             {
+                if (wait != null)
+                    wait.Close();
+                if (callCount > detectionDepth)
+                    ParameterChangesDetectionEnable();
                 BService.Instance.ShowException(exception, this);
             }
         }
@@ -366,6 +374,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         /// <remarks>Everytime the element in the list is polled.</remarks>
         private void timer1_Tick(object sender, EventArgs e)
         {
+            bool finished = false;
             try
             {
                 // Stopped while the device is read so a slow read cannot overlap the next tick;
@@ -390,6 +399,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                         wait.Close();
 
                     ParameterChangesDetectionEnable();
+                    finished = true;
 
                     if (SuccessEvent != null)
                         SuccessEvent(this, new EventArgs());
@@ -410,6 +420,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                         wait.Close();
 
                     ParameterChangesDetectionEnable();
+                    finished = true;
 
                     if (FailEvent != null)
                         FailEvent(this, new EventArgs());
@@ -429,9 +440,19 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             }
             catch (Exception exception)
             {
-                // An exception leaves the timer stopped, so polling ends and the dialog and change
-                // detection stay as they were.
+                // An exception before the function has finished restarts the timer, so polling
+                // continues; after the user aborted, it ends the function as failed.
                 BService.Instance.ShowException(exception, this);
+                if (!finished && userAborted)
+                {
+                    if (wait != null)
+                        wait.Close();
+                    ParameterChangesDetectionEnable();
+                    if (FailEvent != null)
+                        FailEvent(this, new EventArgs());
+                }
+                else if (!finished && timer1 != null)
+                    timer1.Start();
             }
         }
 
@@ -440,6 +461,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         /// </summary>
         private void waitMotorIdentification_AfterUserAborted(IWaitMessage msg)
         {
+            userAborted = true;
             try
             {
                 // Disables the watchdog before writing the cancel value; the timer keeps polling
