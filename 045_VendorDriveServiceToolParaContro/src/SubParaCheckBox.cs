@@ -45,6 +45,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             tooltipControls = new Control[] {this, checkBox1};
 
             checkBox1.CheckedChanged += checkBox_CheckedChanged;
+            checkBox1.KeyDown += checkBox1_KeyDown;
         }
 
         public SubParaCheckBox(ISubPara sub)
@@ -55,6 +56,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             tooltipControls = new Control[] {this, checkBox1};
 
             checkBox1.CheckedChanged += checkBox_CheckedChanged;
+            checkBox1.KeyDown += checkBox1_KeyDown;
         }
 
         #endregion
