@@ -40,6 +40,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         {
             // Both constructors call Init, so each instance subscribes exactly once.
             comboBox1.SelectedIndexChanged += new System.EventHandler(comboBox1_SelectedIndexChanged);
+            this.KeyDown += SubParaComboBoxBitmap_KeyDown;
         }
 
         

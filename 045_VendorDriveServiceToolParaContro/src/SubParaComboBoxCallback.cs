@@ -32,6 +32,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         private void Init()
         {
             this.comboBox1.SelectedIndexChanged += comboBox1_SelectedIndexChanged;
+            this.KeyDown += SubParaComboBoxCallback_KeyDown;
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
