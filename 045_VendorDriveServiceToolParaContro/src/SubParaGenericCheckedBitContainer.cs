@@ -78,11 +78,11 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary {
                     if (this.BitNames.Length != this.BitPositions.Length)
                         throw new Exception("BitPositions and BitNames must have according length");
                     for (int i = 0; i < this.BitPositions.Length; i++)
-                        AddCheckBox(BitNames[i], BitPositions[i], BitIntroductions[i]);
+                        AddCheckBox(BitNames[i], BitPositions[i], IntroductionAt(i));
                 } else {
                     // Without positions, each name's index is used as its bit number.
                     for (int i = 0; i < this.BitNames.Length; i++)
-                        AddCheckBox(BitNames[i], i, BitIntroductions[i]);
+                        AddCheckBox(BitNames[i], i, IntroductionAt(i));
                 }
             } else {
                 if (this.BitPositions != null) {
@@ -90,9 +90,9 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary {
                         // Without names, each box gets the shared name if one is set, otherwise a
                         // label formatted from its position.
                         if (this.generalBitName == null)
-                            AddCheckBox(string.Format(Vendor.DriveServiceTool.ParaControlLibrary.Properties.Resources.Format_bitposition, this.BitPositions[i]), this.BitPositions[i], this.BitIntroductions[i]);
+                            AddCheckBox(string.Format(Vendor.DriveServiceTool.ParaControlLibrary.Properties.Resources.Format_bitposition, this.BitPositions[i]), this.BitPositions[i], IntroductionAt(i));
                         else
-                            AddCheckBox(this.generalBitName, this.BitPositions[i], this.BitIntroductions[i]);
+                            AddCheckBox(this.generalBitName, this.BitPositions[i], IntroductionAt(i));
                     }
                 }
             }
@@ -102,7 +102,12 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary {
             CheckBox cb = new CheckBox();
             cb.Name = bitpos.ToString();
             cb.Text = text;
+            cb.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
             this.Bit_flowLayoutPanel.Controls.Add(cb);
+        }
+
+        private string IntroductionAt(int i) {
+            return this.BitIntroductions != null ? this.BitIntroductions[i] : null;
         }
 
         private void SetStatus(int bitpos, bool val) {
@@ -187,6 +192,8 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary {
                     bitPositions[i] = i;
             }
 
+            while (this.Bit_flowLayoutPanel.Controls.Count > 0)
+                this.Bit_flowLayoutPanel.Controls[0].Dispose();
             GenerateCheckBoxes();
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using Abstracts.Tests;
 using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
@@ -96,6 +98,25 @@ namespace ParaControls.Tests
             speed.AsUnsigned = 10;                    // bit 1 set
             provider.ShowValue();
             Assert.True(bit1.Checked);
+        }
+
+        [Fact]
+        public void GenericBitContainer_BuildsItsBoxesOnBinding_AndWritesTheTickedBits()
+        {
+            IParaSet set = NewSet();
+            ISubPara speed = Sub(set, 100, 0);
+            speed.AsUnsigned = 1;
+            var container = new SubParaGenericCheckedBitContainer { IdPara = "100", IdSubPara = "0", BitPositions = new[] { 0, 1, 2 }, ParaSet = set };
+            var boxes = container.Controls[0].Controls;
+            container.ShowValue(true);
+            Assert.Equal(new[] { true, false, false }, new[] { 0, 1, 2 }.Select(i => ((CheckBox)boxes[i]).Checked).ToArray());
+
+            ((CheckBox)boxes[2]).Checked = true;      // the tick is written by the flush
+            container.FlushValue();
+            Assert.Equal(5UL, speed.AsUnsigned);
+
+            container.IdSubPara = "1";                // bound again: the same three boxes
+            Assert.Equal(3, boxes.Count);
         }
     }
 }
