@@ -55,9 +55,9 @@ public class SubParaSwitch : SubParaTimerControl, IParaTextControl, IParaControl
         // The label is hidden by default and only shows once a user of the control makes it
         // visible.
         this.Label.Visible = false;
-        // Starts as off while the designer sets the graphic to on, so the first ShowValue that
-        // finds On true does not redraw.
-        this.oldOnState = false;
+        // Starts from the state the designer gave the graphic, so the first ShowValue redraws
+        // whenever On differs from it.
+        this.oldOnState = this.graphicSwitch1.SwitchOn;
     }
 
 
