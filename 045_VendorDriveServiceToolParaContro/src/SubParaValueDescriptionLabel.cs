@@ -112,6 +112,8 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         return;
       }
 
+      Init();
+
       // An all-ones mask means no masking; that case falls through to the range description
       // instead of a number.
       if (SubPara.IsNumerical && mask != 0xFFFFFFFFFFFFFFFF)
