@@ -97,11 +97,12 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
           return true;
         }
-        // Only the label is cleared here; the cached unit keeps its old value and reappears on the
-        // next ShowValue.
+        // The label and the cached unit are both cleared here.
+        unit = "";
         Label.Text = "";
         return false;
       }
+      unit = "";
       Label.Text = "";
       return false;
     }
