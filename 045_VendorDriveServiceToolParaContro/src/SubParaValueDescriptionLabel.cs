@@ -91,6 +91,15 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
       // retried.
       IsInit = true;
     }
+
+    protected override void SubParaChanged()
+    {
+      // The stored mask is reset, so ShowValue derives it again for the new sub-parameter.
+      base.SubParaChanged();
+
+      IsInit = false;
+      mask = 0xFFFFFFFFFFFFFFFF;
+    }
     #endregion
 
     #region properties
@@ -116,7 +125,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
       // An all-ones mask means no masking; that case falls through to the range description
       // instead of a number.
-      if (SubPara.IsNumerical && mask != 0xFFFFFFFFFFFFFFFF)
+      if (SubPara.IsNumerical && (mask != 0xFFFFFFFFFFFFFFFF || (SubPara.IsSignedNumerical && sMask != "FFFFFFFFFFFFFFFFh")))
       {
         if (SubPara.IsSignedNumerical)
         {

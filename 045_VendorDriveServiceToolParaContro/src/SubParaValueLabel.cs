@@ -91,10 +91,12 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 
     protected override void SubParaChanged()
     {
-      // Init runs after the base has taken the new sub-parameter; it does nothing once IsInit is
-      // set, so a changed Mask is not re-read.
+      // Init runs after the base has taken the new sub-parameter; the stored mask is reset first,
+      // so it is derived again for the new sub-parameter.
       base.SubParaChanged();
 
+      IsInit = false;
+      mask = 0xFFFFFFFFFFFFFFFF;
       Init();
     }
     #endregion
@@ -129,7 +131,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
       }
 
       // The all-ones mask means "no masking" and shows the sub-parameter's own text.
-      if (SubPara.IsNumerical && mask != 0xFFFFFFFFFFFFFFFF)
+      if (SubPara.IsNumerical && (mask != 0xFFFFFFFFFFFFFFFF || (SubPara.IsSignedNumerical && sMask != "FFFFFFFFFFFFFFFFh")))
       {
         if (SubPara.IsSignedNumerical)
         {
