@@ -48,6 +48,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             oldCheckStatus = _checkBox.Checked;
             // Step names follow the step order: the first step writes the inverted bit and the
             // second writes the original bit, so the device ends on its starting value.
+            _testStepNames.Clear();
             if (oldCheckStatus)
             {
                 _testStepNames.Add("Test with bit value 0");

@@ -57,6 +57,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                 return false;
             }
 
+            _test_tags.Clear();
             // If several buttons are checked, the last one wins. If none is checked, originalTag
             // stays 0.
             foreach(RadioButton radioButton in _panel.Controls)
