@@ -89,7 +89,8 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
             }
             // The current selection is added last, so the final step leaves the parameter on its
             // starting entry. It is added even if it is already in the list.
-            _test_IndexList.Add(_comboBox.SelectedIndex);
+            if (_comboBox.SelectedIndex >= 0)
+                _test_IndexList.Add(_comboBox.SelectedIndex);
 
             return true;
         }
@@ -115,7 +116,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                     {
                         if(_subParaComboBox.SubPara.DirectAsString!=splits[0])
                         {
-                            BService.Instance.MessageCollection.AddWarning($"Text \"{splits[0]}\" written to text box but final parameter value is \"{_subParaComboBox.SubPara.AsString}\"", TestIntroduction, "Test");
+                            BService.Instance.MessageCollection.AddWarning($"Text \"{splits[0]}\" written to text box but final parameter value is \"{_subParaComboBox.SubPara.AsString}\"", TestPath, TestIntroduction);
                             testResult = TestResult.TestCaseFailed;
                         }
                     }
@@ -127,7 +128,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                     var testString = t.Substring(0, idxStart + 1);
                     if (_subParaComboBox.SubPara.DirectAsString != testString)
                     {
-                        BService.Instance.MessageCollection.AddWarning($"Text \"{testString}\" written to text box but final parameter value is \"{_subParaComboBox.SubPara.AsString}\"", TestIntroduction, "Test");
+                        BService.Instance.MessageCollection.AddWarning($"Text \"{testString}\" written to text box but final parameter value is \"{_subParaComboBox.SubPara.AsString}\"", TestPath, TestIntroduction);
                         testResult = TestResult.TestCaseFailed;
                     }
 
