@@ -42,6 +42,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                     radioButton.Checked = false;
                 }
             }
+            _subParaBitContainer.FlushValue();
         }
 
         public override TestType GetTestType()
