@@ -205,7 +205,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
 				if (testResult == TestResult.TestCaseFailed)
 					BService.Instance.MessageCollection.AddWarning(
 						$"Text \"{strValue}\" written to text box but final parameter value is \"{_subPara.AsString}\"",
-						TestIntroduction, "Test");
+						TestPath, TestIntroduction);
             }
             catch (Exception exc)
             {
