@@ -46,6 +46,7 @@ public class SimpleAppliBanner : UserControl
             if (rootObject == null)
             {
                 signals = null;
+                SetVisibility();
             }
             else
             {
@@ -63,7 +64,7 @@ public class SimpleAppliBanner : UserControl
         { 
             // Parent visible applies too.
 			bannerVisible = value;
-            Visible = value;
+            SetVisibility();
         }
 	}
     
@@ -139,9 +140,9 @@ public class SimpleAppliBanner : UserControl
         { 
             if (Parent != null)
             {
-                return BackColor == Parent.BackColor;
+                return BackColor != Parent.BackColor;
             }
-            return BackColor == SystemColors.Control;
+            return BackColor != SystemColors.Control;
         }
         set 
         { 
