@@ -210,7 +210,9 @@ namespace Vendor.DriveServiceTool.ParaInstrumentsLibrary
 				if ( ParaIndex_AlarmLow >= 0 )
 					ParaIndex_AlarmLow = (Int32)value[i++];
 
-				this.SubPara = SearchPara( Convert.ToInt32( this.ParaId ) )[this.ParaSubId];
+				IPara FoundPara = SearchPara( Convert.ToInt32( this.ParaId ) );
+				if ( null != FoundPara )
+					this.SubPara = FoundPara[this.ParaSubId];
 			}
 		}
 
