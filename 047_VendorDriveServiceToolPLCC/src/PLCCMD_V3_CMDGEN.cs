@@ -579,14 +579,14 @@ namespace Vendor.DriveServiceTool.PLCC
                 case (byte)PLCCMD.JMP_Ixxx_I_Oxxx:
                     sIO_out = GetDigitalInOutName(true, m_PlcSyntaxCode[nAdrNr].To_jmp().Val1_U8);
                     sIO_in = GetDigitalInOutName(true, m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8);
-                    // If either I/O name is missing, an ERROR line is built, but the method still
-                    // returns true.
+                    // If either I/O name is missing, an ERROR line is built and the method
+                    // returns false.
                     if ((sIO_out != null) && (sIO_in != null))
                     {
                         if (m_PlcSyntaxCode[nAdrNr].To_jmp().IsEnd == 1) sCmd = String.Format("N{0:D3} JMP ({1} {2} {3}) END", addr, sIO_out, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8], sIO_in);
                         else sCmd = String.Format("N{0:D3} JMP ({1} {2} {3}) N{4:D3}", addr, sIO_out, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8], sIO_in, (uint)(m_PlcSyntaxCode[nAdrNr].To_jmp().JmpAdr - nAdrOff) * nAdrFak);
                     }
-                    else sCmd = String.Format("ERROR: N{0:D3} JMP (Ixx =&|^ Ixx) Nyyy/END", addr);
+                    else { sCmd = String.Format("ERROR: N{0:D3} JMP (Ixx =&|^ Ixx) Nyyy/END", addr); return false; }
                     break;
                 case (byte)PLCCMD.JMP_Ixxx_O_Oxxx:
                     sIO_out = GetDigitalInOutName(true, m_PlcSyntaxCode[nAdrNr].To_jmp().Val1_U8);
@@ -596,7 +596,7 @@ namespace Vendor.DriveServiceTool.PLCC
                         if (m_PlcSyntaxCode[nAdrNr].To_jmp().IsEnd == 1) sCmd = String.Format("N{0:D3} JMP ({1} {2} {3}) END", addr, sIO_out, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8], sIO_in);
                         else sCmd = String.Format("N{0:D3} JMP ({1} {2} {3}) N{4:D3}", addr, sIO_out, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8], sIO_in, (uint)(m_PlcSyntaxCode[nAdrNr].To_jmp().JmpAdr - nAdrOff) * nAdrFak);
                     }
-                    else sCmd = String.Format("ERROR: N{0:D3} JMP (Ixx =&|^ Oxx) Nyyy/END", addr);
+                    else { sCmd = String.Format("ERROR: N{0:D3} JMP (Ixx =&|^ Oxx) Nyyy/END", addr); return false; }
                     break;
                 case (byte)PLCCMD.JMP_Oxxx_O_Oxxx:
                     sIO_out = GetDigitalInOutName(false, m_PlcSyntaxCode[nAdrNr].To_jmp().Val1_U8);
@@ -606,13 +606,13 @@ namespace Vendor.DriveServiceTool.PLCC
                         if (m_PlcSyntaxCode[nAdrNr].To_jmp().IsEnd == 1) sCmd = String.Format("N{0:D3} JMP ({1} {2} {3}) END", addr, sIO_out, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8], sIO_in);
                         else sCmd = String.Format("N{0:D3} JMP ({1} {2} {3}) N{4:D3}", addr, sIO_out, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8], sIO_in, (uint)(m_PlcSyntaxCode[nAdrNr].To_jmp().JmpAdr - nAdrOff) * nAdrFak);
                     }
-                    else sCmd = String.Format("ERROR: N{0:D3} JMP (Oxx =&|^ Oxx) Nyyy/END", addr);
+                    else { sCmd = String.Format("ERROR: N{0:D3} JMP (Oxx =&|^ Oxx) Nyyy/END", addr); return false; }
                     break;
                 case (byte)PLCCMD.SET_TC_X:
                     // For SET_TC_X, the low four bits of Val5 mark which of TP, SN, EG and the
                     // assigned value print as registers. Bit 0 covers TP, bit 1 SN, bit 2 EG, and
                     // bit 3 covers the value, shown as M. For example, 0x05 prints TP and EG as H
-                    // registers. An unknown selector builds an error line but still returns true.
+                    // registers. An unknown selector builds an error line and returns false.
                     switch (m_PlcSyntaxCode[nAdrNr].To_pos().Val5_U8)
                     {
                         case 0x00: sCmd = String.Format("N{0:D3} SET TP {1} SN {2} EG {3} = {4}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8); break;
@@ -631,7 +631,7 @@ namespace Vendor.DriveServiceTool.PLCC
                         case 0x0D: sCmd = String.Format("N{0:D3} SET TP H{1:D3} SN {2} EG H{3:D3} = M{4:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8); break;
                         case 0x0E: sCmd = String.Format("N{0:D3} SET TP {1} SN H{2:D3} EG H{3:D3}= M{4:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8); break;
                         case 0x0F: sCmd = String.Format("N{0:D3} SET TP H{1:D3} SN H{2:D3} EG H{3:D3} = M{4:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8); break;
-                        default: sCmd = String.Format("ERROR: N{0:D3} SET TP x/Hxxx SN x/Hxxx EG x/Hxx = y/Myyy", addr); break;
+                        default: sCmd = String.Format("ERROR: N{0:D3} SET TP x/Hxxx SN x/Hxxx EG x/Hxx = y/Myyy", addr); return false;
                     }
                     break;
                 case (byte)PLCCMD.SET_M_M_ZUG_TP_OLD: sCmd = String.Format("N{0:D3} SET M{1:D3} {2} TP{3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8], m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8); break;
@@ -648,12 +648,12 @@ namespace Vendor.DriveServiceTool.PLCC
                 case (byte)PLCCMD.SET_H_H_ZUG_H: sCmd = String.Format("N{0:D3} SET H{1:D3} = H{2:D3} {3}{4:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, LOGOP_H_Tab2[m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8], m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8); break;
                 case (byte)PLCCMD.SET_H_H_ROUND_F: sCmd = String.Format("N{0:D3} SET H{1:D3} = ROUND F{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_set().StoreValU8, m_PlcSyntaxCode[nAdrNr].To_set().Val1_U8); break;
                 case (byte)PLCCMD.SET_M_M_ZUG_M: sCmd = String.Format("N{0:D3} SET M{1:D3} = M{2:D3} {3} M{4:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8], m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8); break;
-                // When the name is missing, these cases build an ERROR line but still return true.
+                // When the name is missing, these cases build an ERROR line and return false.
                 case (byte)PLCCMD.SET_M_M_ZUG_I: if ((sIO_in = GetDigitalInOutName(true, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8)) != null) sCmd = String.Format("N{0:D3} SET M{1:D3} = M{2:D3} {3} {4}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8], sIO_in);
-                    else sCmd = String.Format("ERROR: N{0:D3} SET Mxx = Myy & | ^ Ixx", addr);
+                    else { sCmd = String.Format("ERROR: N{0:D3} SET Mxx = Myy & | ^ Ixx", addr); return false; }
                     break;
                 case (byte)PLCCMD.SET_M_M_ZUG_O: if ((sIO_in = GetDigitalInOutName(false, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8)) != null) sCmd = String.Format("N{0:D3} SET M{1:D3} = M{2:D3} {3} {4}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8], sIO_in);
-                    else sCmd = String.Format("ERROR: N{0:D3} SET Mxx = Myy & | ^ Ixx", addr);
+                    else { sCmd = String.Format("ERROR: N{0:D3} SET Mxx = Myy & | ^ Ixx", addr); return false; }
                     break;
                 case (byte)PLCCMD.SET_M_M_ZUG_H: sCmd = String.Format("N{0:D3} SET M{1:D3} = M{2:D3} {3} H{4:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, LOGOP_Tab[m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8], m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8); break;
                 case (byte)PLCCMD.SAVE_PLC: sCmd = String.Format("N{0:D3} SAVE", addr); break;
@@ -678,7 +678,7 @@ namespace Vendor.DriveServiceTool.PLCC
                 case (byte)PLCCMD.SET_RCAM_GO_R_XXX_HALF: sIO_in = "R"; sPos_step = Write_GO_W_A_R_RT(m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val5_U8); sCmd = String.Format("N{0:D3} RCAM GO {1} H{2:D3} {3}", addr, sIO_in, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, sPos_step); break;
                 // For SET_RCAM_EVPRG_XXX_B_G_H___M, bit 0 of Val5 prints the program number as an
                 // H register. Bit 1 prints the assigned value as an M register. An unknown
-                // selector still returns true.
+                // selector returns false.
                 case (byte)PLCCMD.SET_RCAM_EVPRG_XXX_B_G_H___M:
                     switch (m_PlcSyntaxCode[nAdrNr].To_pos().Val5_U8)
                     {
@@ -686,7 +686,7 @@ namespace Vendor.DriveServiceTool.PLCC
                         case 0x01: sCmd = String.Format("N{0:D3} SET EVPRG H{1:D3} = {2}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8); break;
                         case 0x02: sCmd = String.Format("N{0:D3} SET EVPRG {1} = M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8); break;
                         case 0x03: sCmd = String.Format("N{0:D3} SET EVPRG H{1:D3} = M{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val1_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val4_U8); break;
-                        default: sCmd = String.Format("ERROR: N{0:D3} SET EVPRG x/Hxxx = y/Myyy", addr); break;
+                        default: sCmd = String.Format("ERROR: N{0:D3} SET EVPRG x/Hxxx = y/Myyy", addr); return false;
                     }
                     break;
                 // Any opcode not listed here becomes an error line with no line number, and the
