@@ -190,13 +190,12 @@ namespace Vendor.DriveServiceTool.PLCC
         }
 
         /// <summary>
-        /// Reads and writes 4 bytes from the Label offset (bytes 2 to 5), so it overlaps Label and
-        /// the byte pair at offsets 4 and 5, not the LineNr offset listed in the layout.
+        /// Reads and writes 4 bytes from the LineNr offset (bytes 8 to 11) listed in the layout.
         /// </summary>
         public UInt32 LineNr
         {
-            get { return ReadDWord((int)Position.Label); }
-            set { WriteDWord((int)Position.Label, value); }
+            get { return ReadDWord((int)Position.LineNr); }
+            set { WriteDWord((int)Position.LineNr, value); }
         }
         #endregion
     }
@@ -223,8 +222,7 @@ namespace Vendor.DriveServiceTool.PLCC
         /// </summary>
         public prg_V3(UInt32 line, Byte opCode, Byte progNum)
         {
-            // Writing LineNr overwrites Label and Attrib, because of the overlap noted on the
-            // LineNr property.
+            // Writing LineNr fills bytes 8 to 11, as noted on the LineNr property.
             LineNr = line;
             Opcode = opCode;
             PrgNum = progNum;

@@ -72,6 +72,22 @@ namespace Cline.Tests
         }
 
         [Fact]
+        public void Compiler_reports_a_jump_to_a_missing_label_at_the_jump_line()
+        {
+            var plc = new PLCCmd_V3();
+            string[] program =
+            {
+                "%P00",
+                "N010 SET H001 = 5",
+                "N020 JMP N030",
+                "END",
+            };
+
+            Assert.Equal(PLCerr.ErrorCode.LABEL_NOT_FOUND, Compile(plc, program, out uint errorLine));
+            Assert.Equal(3u, errorLine);
+        }
+
+        [Fact]
         public void The_drive_PLC_compiles_no_program_with_a_faulty_line()
         {
             var plc = new clinePLC();
