@@ -57,7 +57,7 @@ namespace Vendor.DriveServiceTool.PLCC
                         // The state changes before the name is checked. After a NAME_ERROR, the
                         // following lines are still read as DEF lines.
                         m_CmdState = 1;     /*defining Variables*/
-                        if (CompStr["%TEXT".Length] != '(')
+                        if (CompStr.Length <= "%TEXT".Length || CompStr["%TEXT".Length] != '(')
                             return (PLCerr.ErrorCode.NAME_ERROR);
 
                         // Example: "%TEXT(MYPRG)" leaves "(MYPRG)", and the trims reduce it to
@@ -3035,6 +3035,8 @@ namespace Vendor.DriveServiceTool.PLCC
                                     return (PLCerr.ErrorCode.ERR_OPERATOR);
                                 // The value must be written as F# or H# directly after "]=". F
                                 // gives code 115 and H gives code 116.
+                                if (CompStr.Length == NameLength)
+                                    return PLCerr.ErrorCode.ERR_OPERATOR;
                                 switch (CompStr[NameLength])
                                 {
                                     case 'F':
@@ -3062,6 +3064,7 @@ namespace Vendor.DriveServiceTool.PLCC
                             else if (bIsPlcCmd(CompStr, ref NameLength, "]="))                                 //SETPARA[#]=#
                             {
                                 // The index-only form uses code 117 for F and 118 for H.
+                                if (CompStr.Length == NameLength) return PLCerr.ErrorCode.ERR_OPERATOR;
                                 switch (CompStr[NameLength])
                                 {
                                     case 'F':
@@ -3101,6 +3104,7 @@ namespace Vendor.DriveServiceTool.PLCC
                                     return (PLCerr.ErrorCode.ERR_OPVALUE);
                                 if (!bIsPlcCmd(CompStr, ref NameLength, "]="))
                                     return (PLCerr.ErrorCode.ERR_OPERATOR);
+                                if (CompStr.Length == NameLength) return PLCerr.ErrorCode.ERR_OPERATOR;
                                 switch (CompStr[NameLength])
                                 {
                                     case 'F':
@@ -3126,6 +3130,7 @@ namespace Vendor.DriveServiceTool.PLCC
                             }  /*SETPARA[#,#]=#*/
                             else if (bIsPlcCmd(CompStr, ref NameLength, "]="))                                 //SETPARA[#]=#
                             {
+                                if (CompStr.Length == NameLength) return PLCerr.ErrorCode.ERR_OPERATOR;
                                 switch (CompStr[NameLength])
                                 {
                                     case 'F':
@@ -3467,6 +3472,7 @@ namespace Vendor.DriveServiceTool.PLCC
                         {
                             // Exactly one character follows STOP. B gives 0, M gives 1, and a
                             // digit d gives d + 2, so STOP0 to STOP9 map to 2 to 11. Code 165.
+                            if (CompStr.Length == NameLength) return PLCerr.ErrorCode.ERR_OPERATOR;
                             if (CompStr[NameLength] == 'B') jValue8 = 0;
                             else if (CompStr[NameLength] == 'M') jValue8 = 1;
                             else if ((CompStr[NameLength] >= '0') && (CompStr[NameLength] <= '9')) jValue8 = (byte)(CompStr[NameLength] - '0' + 2);
@@ -4095,15 +4101,15 @@ namespace Vendor.DriveServiceTool.PLCC
                             // sequence rises. Example: a used record at index 10 with LineNr 5,
                             // followed by the next used one at index 20 with LineNr 3, fails and
                             // reports line 5.
-                            while (qLine < MAX_ADR - 1)
+                            while (qLine < MAX_ADR)
                             {
                                 if (m_PlcCode[qLine].IsUsed == 1)
                                 {
                                     int nxtLine = qLine + 1;
-                                    // The inner scan stops at MAX_ADR, not MAX_CODE_LINES, so
-                                    // records at MAX_ADR and above take no part in the order
+                                    // The inner scan ends at MAX_ADR, not MAX_CODE_LINES, so
+                                    // records above MAX_ADR take no part in the order
                                     // check.
-                                    while (nxtLine < MAX_ADR)
+                                    while (nxtLine <= MAX_ADR)
                                     {
                                         if (m_PlcCode[nxtLine].IsUsed == 1)
                                         {

@@ -54,7 +54,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                             m_CmdState = PLCCmd.PLCCmdState.WITHIN_TEXT;
                             // The character right after %TEXT must be "(". Spaces or other text
                             // between the keyword and the parenthesis are rejected.
-                            if(scpy["%TEXT".Length] != '(') return PLCerr.ErrorCode.NAME_ERROR;
+                            if(scpy.Length <= "%TEXT".Length || scpy["%TEXT".Length] != '(') return PLCerr.ErrorCode.NAME_ERROR;
                             string hs = scpy.Substring("%TEXT".Length);
                             if(!hs.Contains('(')) return PLCerr.ErrorCode.NAME_ERROR;
                             // TrimStart and TrimEnd remove every leading "(" and every trailing
@@ -2242,6 +2242,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                                     if(!bIsPlcCmd(scpy, ref npos, "]=")) return PLCerr.ErrorCode.ERR_OPERATOR;
                                     // The letter right after "]=" picks the source register type.
                                     // Only F and H are accepted.
+                                    if(scpy.Length == npos) return PLCerr.ErrorCode.ERR_OPERATOR;
                                     switch(scpy[npos]) {
                                         case 'F':
                                         npos++;
@@ -2264,6 +2265,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                                 }
                                 // Single-register form. The last byte stays 0.
                                 if(bIsPlcCmd(scpy, ref npos, "]=")) {
+                                    if(scpy.Length == npos) return PLCerr.ErrorCode.ERR_OPERATOR;
                                     switch(scpy[npos]) {
                                         case 'F':
                                         npos++;
@@ -2293,6 +2295,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                                     if(!LineHelper.ReadDecimalNumber<byte>(scpy, ref npos, out parm2, 0, 255)) 
                                         return PLCerr.ErrorCode.ERR_OPVALUE;
                                     if(!bIsPlcCmd(scpy, ref npos, "]=")) return PLCerr.ErrorCode.ERR_OPERATOR;
+                                    if(scpy.Length == npos) return PLCerr.ErrorCode.ERR_OPERATOR;
                                     switch(scpy[npos]) {
                                         case 'F':
                                         npos++;
@@ -2315,6 +2318,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                                     return AddCmdSet(nLine, sparm1, (byte)b2, (byte)b3, sparm2, (byte)0x00, (byte)parm2);
                                 }
                                 if(bIsPlcCmd(scpy, ref npos, "]=")) {
+                                    if(scpy.Length == npos) return PLCerr.ErrorCode.ERR_OPERATOR;
                                     switch(scpy[npos]) {
                                         case 'F':
                                         npos++;
@@ -2545,6 +2549,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                                 // Exactly one character follows STOP. B gives 0, M gives 1, and a
                                 // digit d gives d + 2, so STOP7 writes 9. A second digit is
                                 // rejected as LINESIZE.
+                                if(scpy.Length == npos) return PLCerr.ErrorCode.ERR_OPERATOR;
                                 if(scpy[npos] == 'B') { parm1 = 0x00; } else if(scpy[npos] == 'M') { parm1 = 0x01; } else 
                                 if((scpy[npos] >= '0') && (scpy[npos] <= '9')) { parm1 = (byte)(scpy[npos] - '0' + 0x02); } else 
                                     return PLCerr.ErrorCode.ERR_OPERATOR;
