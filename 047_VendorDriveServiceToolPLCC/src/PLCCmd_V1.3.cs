@@ -30,9 +30,8 @@ namespace Vendor.DriveServiceTool.PLCC
 			CodeStart = "No program available!";
 			m_RenumState = 0;
 			bool bStart = m_PlcCode[0].Opcode == (uint) (OpCode.C00);
-			// Reads the jump target of line 0 before checking its opcode, so an out-of-range
-			// target throws even when line 0 is not C00.
-			bool bLink = (m_PlcCode[m_PlcCode[0].To_jmp().JmpAdr].IsUsed == 1);
+			// Reads the jump target of line 0 only once its opcode is C00.
+			bool bLink = bStart && (m_PlcCode[m_PlcCode[0].To_jmp().JmpAdr].IsUsed == 1);
 			if (bStart && bLink)
 			{
 				CodeStart = "%P00";
