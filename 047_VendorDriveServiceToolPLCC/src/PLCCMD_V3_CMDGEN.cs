@@ -488,13 +488,13 @@ namespace Vendor.DriveServiceTool.PLCC
                     else { if (m_PlcSyntaxCode[nAdrNr].To_jmp().IsEnd == 1) sCmd = String.Format("N{0:D3} JMP (ROT_0 = {1}) END", addr, m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8); else sCmd = String.Format("N{0:D3} JMP (ROT_0 = {1}) N{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8, (uint)(m_PlcSyntaxCode[nAdrNr].To_jmp().JmpAdr - nAdrOff) * nAdrFak); }
                     break;
                 case (byte)PLCCMD.JMP_Mxxx_ZUG_STA:
-                    // For JMP_Mxxx_ZUG_STA, selectors 0x00 and 0x01 both print an M register with
-                    // no operator. Selectors 0x10 and 0x11 print "!=" or "=" followed by a
+                    // For JMP_Mxxx_ZUG_STA, selectors 0x00 and 0x01 print "!=" or "=" followed by
+                    // an M register. Selectors 0x10 and 0x11 print "!=" or "=" followed by a
                     // literal. The status name comes from M_STA_Tab, indexed by Val1.
                     switch (m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8)
                     {
-                        case 0x00: sIO_in = String.Format("M{0:D3}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8); break;
-                        case 0x01: sIO_in = String.Format("M{0:D3}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8); break;
+                        case 0x00: sIO_in = String.Format("!= M{0:D3}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8); break;
+                        case 0x01: sIO_in = String.Format("= M{0:D3}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8); break;
                         case 0x10: sIO_in = String.Format("!= {0}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8); break;
                         case 0x11: sIO_in = String.Format("= {0}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8); break;
                         default: sCmd = String.Format("; ERROR: JMP(STA_ ??? [{0}] M/Val", m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8.ToString("X2")); return false;
@@ -570,7 +570,7 @@ namespace Vendor.DriveServiceTool.PLCC
                         case 0x05: sCmd = String.Format("N{0:D3} RCAM BREAK", addr); break;
                         case 0x06: sCmd = String.Format("N{0:D3} RCAM BREAK H{1:D3} L H{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8); break;
                         case 0x07: sCmd = String.Format("N{0:D3} RCAM BREAK H{1:D3} L {2}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8); break;
-                        case 0x08: sCmd = String.Format("N{0:D3} RCAM BREAK{1} L H{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8); break;
+                        case 0x08: sCmd = String.Format("N{0:D3} RCAM BREAK {1} L H{2:D3}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8); break;
                         case 0x09: sCmd = String.Format("N{0:D3} RCAM BREAK {1} L {2}", addr, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8); break;
                         case 0x0A: sCmd = String.Format("N{0:D3} RCAM STOP", addr); break;
                         default: sCmd = String.Format("; ERROR: UNKOWN OPCODE RCAM START xx / START Hxx / BREAK xx / BREAK Hxx / STOP"); return false;

@@ -1287,9 +1287,9 @@ namespace Vendor.DriveServiceTool.PLCC
                 case 173:
                     switch (m_PlcSyntaxCode[nAdrNr].To_jmp().Val3_U8)
                     {
-                        case 0: Items1 = string.Format("M{0:D3}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8);
+                        case 0: Items1 = string.Format("!= M{0:D3}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8);
                             break;
-                        case 1: Items1 = string.Format("M{0:D3}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8);
+                        case 1: Items1 = string.Format("= M{0:D3}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8);
                             break;
                         case 16: Items1 = string.Format("!= {0}", m_PlcSyntaxCode[nAdrNr].To_jmp().Val2_U8);
                             break;
@@ -1443,7 +1443,7 @@ namespace Vendor.DriveServiceTool.PLCC
                             sCmd = string.Format("N{0:D3} RCAM BREAK H{1:D3} L {2}", NoImgLine, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8);
                             break;
                         case 8:
-                            sCmd = string.Format("N{0:D3} RCAM BREAK{1} L H{2:D3}", NoImgLine, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8);
+                            sCmd = string.Format("N{0:D3} RCAM BREAK {1} L H{2:D3}", NoImgLine, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8);
                             break;
                         case 9:
                             sCmd = string.Format("N{0:D3} RCAM BREAK {1} L {2}", NoImgLine, m_PlcSyntaxCode[nAdrNr].To_pos().Val2_U8, m_PlcSyntaxCode[nAdrNr].To_pos().Val3_U8);
