@@ -130,7 +130,11 @@ namespace Vendor.DriveServiceTool.GuiServices
             {
                 BService.Instance.MessageCollection.AddError(ex);
                 this.DialogResult = DialogResult.Cancel;
-                this.Close();
+                // Close without a handle would dispose the form before the caller shows it.
+                if (this.IsHandleCreated)
+                    this.Close();
+                else
+                    this.Load += delegate { this.Close(); };
             }
         }
         #endregion

@@ -116,6 +116,7 @@ namespace Framework.Gui.Tests
             {
                 var dialog = new DeviceErrorDialog(new TestDevice(), new TestAxisError());
                 Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
+                Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
                 Assert.Contains(logged, m => m.Type == MessageSewerage.Error);
                 Assert.DoesNotContain(logged, m => m.Description == "Overcurrent in the output stage");
             }
