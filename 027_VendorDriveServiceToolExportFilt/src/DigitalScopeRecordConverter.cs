@@ -632,8 +632,6 @@ namespace Vendor.DriveServiceTool.ExportFilter
                     }
                     // An exception while copying leaves the target file partly written, and the
                     // finally block only removes the temp file.
-                    writer.Close();
-                    reader.Close();
                 }
             }
             finally

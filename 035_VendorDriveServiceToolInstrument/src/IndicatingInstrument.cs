@@ -136,13 +136,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("The displayed value of the gauge.")]
         public float Value
         {
-            get {
-                if ((StandardSetting == false) && (userFactor != 0.0))
-                {
-                    return aGauge1.Value / (float)userFactor;
-                }
-                return aGauge1.Value;
-            }
+            get { return Unscaled(aGauge1.Value); }
             set
             {
                 if (StandardSetting == true)
@@ -194,6 +188,15 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         }
 
         /// <summary>
+        /// A gauge value in the unit the setters take: without the standard setting the setters
+        /// multiply by the user factor, so it is divided out again here.
+        /// </summary>
+        private float Unscaled(float gaugeValue)
+        {
+            return ((StandardSetting == false) && (userFactor != 0.0)) ? gaugeValue / (float)userFactor : gaugeValue;
+        }
+
+        /// <summary>
         /// Минимальное значение, которое должен отображать прибор.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -203,7 +206,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("The minimal value of the display.")]
         public float MinValue
         {
-            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.MinValue / (float)userFactor : aGauge1.MinValue; }
+            get { return Unscaled(aGauge1.MinValue); }
             set
             {
                 if (StandardSetting == true)
@@ -227,7 +230,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("The maximal value of the display.")]
         public float MaxValue
         {
-            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.MaxValue / (float)userFactor : aGauge1.MaxValue; }
+            get { return Unscaled(aGauge1.MaxValue); }
             set
             {
                 if (StandardSetting == true)
@@ -254,7 +257,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("The maximal value of the display.")]
         public float ScaleLinesStepValue
         {
-            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.ScaleLinesMajorStepValue / (float)userFactor : aGauge1.ScaleLinesMajorStepValue; }
+            get { return Unscaled(aGauge1.ScaleLinesMajorStepValue); }
             set
             {
                 if (StandardSetting == true)
@@ -301,7 +304,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("Start value of the given range.")]
         public float RangeStartValue
         {
-            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.RangeStartValue / (float)userFactor : aGauge1.RangeStartValue; }
+            get { return Unscaled(aGauge1.RangeStartValue); }
             set
             {
                 if (StandardSetting == true)
@@ -328,7 +331,7 @@ namespace Vendor.DriveServiceTool.InstrumentsPool
         [Description("End value of the given range.")]
         public float RangeEndValue
         {
-            get { return ((StandardSetting == false) && (userFactor != 0.0)) ? aGauge1.RangeEndValue / (float)userFactor : aGauge1.RangeEndValue; }
+            get { return Unscaled(aGauge1.RangeEndValue); }
             set
             {
                 if (StandardSetting == true)

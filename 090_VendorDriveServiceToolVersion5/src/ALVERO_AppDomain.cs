@@ -59,7 +59,7 @@ namespace Vendor.DriveServiceTool.Version5 {
       var company = ((AssemblyCompanyAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), true)[0]).Company;
       var version = new Version(((AssemblyFileVersionAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyFileVersionAttribute), true)[0]).Version);
       try {
-        using (var regKeyKernel = OpenChild(OpenChild(OpenChild(OpenChild(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false), company), "ALVERO"), version.Major + "." + version.Minor), "Kernel")) {
+        using (var regKeyKernel = OpenKernelKey(company, version, "Kernel")) {
           string localAssemblies = regKeyKernel.GetValue("LocalAssemblies").ToString();
           // Any value other than an unsigned integer throws, and the catch then makes the method
           // return null.
@@ -79,7 +79,7 @@ namespace Vendor.DriveServiceTool.Version5 {
       var company = ((AssemblyCompanyAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), true)[0]).Company;
       var version = new Version(((AssemblyFileVersionAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyFileVersionAttribute), true)[0]).Version);
       try {
-        using (var regKeyKernel = OpenChild(OpenChild(OpenChild(OpenChild(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false), company), "ALVERO"), version.Major + "." + version.Minor), "Kernel-Visu")) {
+        using (var regKeyKernel = OpenKernelKey(company, version, "Kernel-Visu")) {
           string localAssemblies = regKeyKernel.GetValue("LocalAssemblies").ToString();
           bool globalAssemblies = Convert.ToBoolean(UInt32.Parse(regKeyKernel.GetValue("GlobalAssemblies").ToString()));
 
@@ -94,6 +94,10 @@ namespace Vendor.DriveServiceTool.Version5 {
       catch {
       }
       return null;
+    }
+
+    private static Microsoft.Win32.RegistryKey OpenKernelKey(string company, Version version, string name) {
+      return OpenChild(OpenChild(OpenChild(OpenChild(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false), company), "ALVERO"), version.Major + "." + version.Minor), name);
     }
 
     private static Microsoft.Win32.RegistryKey OpenChild(Microsoft.Win32.RegistryKey parent, string name) {
@@ -152,7 +156,7 @@ namespace Vendor.DriveServiceTool.Version5 {
         // A registry PlugIn folder that exists takes precedence over the environment-derived
         // folder and the default.
         try {
-          using (var regKeyKernel = OpenChild(OpenChild(OpenChild(OpenChild(Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false), company), "ALVERO"), version.Major + "." + version.Minor), "Kernel")) {
+          using (var regKeyKernel = OpenKernelKey(company, version, "Kernel")) {
             DirectoryInfo directory = new DirectoryInfo(regKeyKernel.GetValue("PlugIn").ToString());
             if (directory.Exists) {
               strPath = directory.FullName;
