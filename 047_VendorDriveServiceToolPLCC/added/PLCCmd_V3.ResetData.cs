@@ -1,5 +1,4 @@
-// Added: PLCCmd_V3 implements IPLCCmd_Binary but no file held its ResetData. SetDataString
-// appends to the compiled lines without clearing them, so a caller resets first.
+// Added: PLCCmd_V3 implements IPLCCmd_Binary but no file held its ResetData.
 namespace Vendor.DriveServiceTool.PLCC
 {
     public partial class PLCCmd_V3

@@ -788,6 +788,7 @@ namespace Vendor.DriveServiceTool.PLCC
 		{
 			//Read <nPlcCmdLineCount> u32 Values and copy to Para
 			int UsedProgWord = 0;
+			m_PlcSyntaxCode.Clear();
 
 			var line = new CodeLine_V3();
 			foreach (var cmd in Data)
@@ -808,8 +809,8 @@ namespace Vendor.DriveServiceTool.PLCC
 					{
 						UsedProgWord = 0;
 						// A line is added only after its third half, so a trailing line that is
-						// only partly filled is dropped. Lines are appended to m_PlcSyntaxCode
-						// without clearing it first.
+						// only partly filled is dropped. m_PlcSyntaxCode is cleared before the
+						// lines are appended.
 						m_PlcSyntaxCode.Add(line);
 						line = new CodeLine_V3();
 					}
@@ -823,9 +824,9 @@ namespace Vendor.DriveServiceTool.PLCC
 		private void GetCheckSum(out UInt32 nCrc, out double lfPercent, out int nLineCount)
 		{
 			ushort[] u16 = new ushort[2];
-			// The buffer is fixed at 4096 words whatever m_nParaSize is, and all of it goes into
-			// the CRC, so unused words count as zeros.
-			uint[] BytesU32 = new uint[4096];
+			// The buffer holds at least 4096 words, more only when the program uses more, and all
+			// of it goes into the CRC, so unused words count as zeros.
+			uint[] BytesU32 = new uint[Math.Max(4096, Math.Min(m_nParaSize, (m_PlcSyntaxCode.Count * 3 + 1) / 2))];
 			BytesU32.Initialize();
 
 			nLineCount = 0;

@@ -54,6 +54,26 @@ namespace Cline.Tests
         }
 
         [Fact]
+        public void Program_words_read_into_a_compiler_that_holds_a_program_list_the_new_program()
+        {
+            var first = new PLCCmd_V3();
+            Assert.Equal(PLCerr.ErrorCode.NO_ERROR, Compile(first, new[] { "%P00", "N010 SET H001 = 5", "END" }, out uint errorLine));
+            var second = new PLCCmd_V3();
+            Assert.Equal(PLCerr.ErrorCode.NO_ERROR, Compile(second, new[] { "%P00", "N010 SET H002 = 7", "END" }, out errorLine));
+
+            var reader = new PLCCmd_V3();
+            reader.SetDataString(first.CreateDataString());
+            reader.SetDataString(second.CreateDataString());
+            Assert.Equal(PLCerr.ErrorCode.NO_ERROR, reader.PlcGetCodeStart(out string start));
+            var listing = new List<string>();
+            while (listing.Count < 100 && reader.PlcGetCodeText(out string text, out uint nLine, out PLCerr.ErrorCode id))
+                listing.Add(text);
+            string all = string.Join("\n", listing);
+            Assert.Contains("SET H002 = 7", all);
+            Assert.DoesNotContain("SET H001 = 5", all);
+        }
+
+        [Fact]
         public void Compiler_reports_a_syntax_error_with_its_line()
         {
             var plc = new PLCCmd_V3();
