@@ -123,7 +123,7 @@ namespace Vendor.DriveServiceTool.PlugInManager
                         catch (Exception ex1)
                         {
                             BService.Instance.MessageCollection.AddError(
-                            new Exception(string.Format("Error while emergency delete of corrupted repository file \"{0}\"!", PlugInRepositry.FullName), ex1));
+                            new Exception(string.Format("Error while emergency delete of corrupted repository file \"{0}\"!", value.FullName), ex1));
                         }
                     }
                 }
@@ -465,14 +465,15 @@ namespace Vendor.DriveServiceTool.PlugInManager
             {
                 return null;
             }
-            // A package manifest takes precedence. PlugInPath stays null in that case, and it is
-            // set only when the plug-in comes from a DLL in the assemblies folder.
+            // A package manifest takes precedence. PlugInPath is then set to the manifest path, or
+            // to the DLL path when the plug-in comes from a DLL in the assemblies folder.
             FileInfo[] files = PlugInMainDir.GetFiles("*.package.xml");
             foreach (FileInfo file in files)
             {
                 plug = new APlugInDefinition(file);
                 if (plug != null)
                 {
+                    PlugInPath = file.FullName;
                     return plug;
                 }
             }
@@ -710,7 +711,7 @@ namespace Vendor.DriveServiceTool.PlugInManager
             {
 
                 // The Exact version is returned as given. It is not checked against installed
-                // versions, so a later lookup in installedDicPathes can fail for it.
+                // versions; AddRepository skips it when installedDicPathes lacks it.
                 case PlugInManager.ProfileEntryCondition.Exact: return exactVersion;
                 // installedDic lists are sorted after every registration and unregistration, so
                 // the last entry is the newest version and the first entry is the oldest. An
@@ -832,11 +833,12 @@ namespace Vendor.DriveServiceTool.PlugInManager
                 AnyVersion version = getEffectiveVersion(guid, condition, exactVersion);
 
 
-                // Only valid versions are queued, so the activation flag is always true here.
-                if (version.IsValid)
+                // Only valid, installed versions are queued, so the activation flag is always true here.
+                string packagePath;
+                if (version.IsValid && installedDicPathes.TryGetValue(guid.ToString() + version.ToString(), out packagePath))
                 {
                     packs.Add(new KeyValuePair<string, bool>(
-                        installedDicPathes[guid.ToString() + version.ToString()]
+                        packagePath
                         , version.IsValid));
                 }
             }
