@@ -92,7 +92,8 @@ namespace Vendor.DriveServiceTool.PlugInManager
             // changes made to the folder in between are overwritten.
             _accessControl = dir.GetAccessControl();
             // Owner is the token's default owner SID, which need not equal the user SID.
-            _id = WindowsIdentity.GetCurrent().Owner;
+            using (var identity = WindowsIdentity.GetCurrent())
+                _id = identity.Owner;
         }
 
         protected override SecurityIdentifier CurrentSID
@@ -130,7 +131,8 @@ namespace Vendor.DriveServiceTool.PlugInManager
         {
             _file = file.FullName;
             _accessControl = file.GetAccessControl();
-            _id = WindowsIdentity.GetCurrent().Owner;
+            using (var identity = WindowsIdentity.GetCurrent())
+                _id = identity.Owner;
         }
 
         protected override SecurityIdentifier CurrentSID
