@@ -197,6 +197,19 @@ namespace Framework.Services.Tests
         }
 
         [Fact]
+        public void ProfileNamingAVersionThatIsNotInstalledLeavesOnlyThatPlugInOut()
+        {
+            Guid childId = Guid.NewGuid();
+            Package("IpKernel", KernelId, "6.0", Guid.Empty, PlugInType.Full, true);
+            Package("IpKernelAddOn", childId, "6.0", KernelId, PlugInType.ChildPlugIn, false);
+            InstallAll();
+
+            PlugInManager manager = new PlugInManager(PackageManager.DefaultRepository, WriteProfile(Entry(childId, "Exact", "6.1")));
+            Assert.Equal("6.0", manager.PlugList[KernelId].SWversionString);
+            Assert.False(manager.PlugList.ContainsKey(childId));
+        }
+
+        [Fact]
         public void MissingOrBrokenPackageIsRefusedAndAReinstallReplacesTheOldFiles()
         {
             PackageManager installer = new PackageManager(plugInDir);

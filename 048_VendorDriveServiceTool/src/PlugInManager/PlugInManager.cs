@@ -72,9 +72,18 @@ namespace Vendor.DriveServiceTool.PlugInManager
       }
       public PlugInManager Clone()
       {
-         // MemberwiseClone is shallow: the clone shares both dictionaries, so Close on either one
-         // empties them for both.
-         return this.MemberwiseClone() as PlugInManager;
+         // MemberwiseClone is shallow, so the clone gets its own copies of the dictionaries that
+         // Close clears, and Close on either one leaves the other's registrations in place.
+         PlugInManager clone = this.MemberwiseClone() as PlugInManager;
+         clone.registry = new Dictionary<Guid, IPlugInDefinition>(this.registry);
+         clone.deviceDic = new Dictionary<UInt32, IPlugInDefinition>(this.deviceDic);
+         clone.installedDicPathes = new Dictionary<string, string>(this.installedDicPathes);
+         clone.installedDic = new Dictionary<Guid, List<AnyVersion>>();
+         foreach (KeyValuePair<Guid, List<AnyVersion>> pair in this.installedDic)
+         {
+            clone.installedDic.Add(pair.Key, new List<AnyVersion>(pair.Value));
+         }
+         return clone;
       }
       #endregion construction
 
@@ -224,6 +233,9 @@ namespace Vendor.DriveServiceTool.PlugInManager
       }
       public void RegisterPackage(IPlugInDefinition plug, string packagePath)
       {
+         // Throws ArgumentException when the same Pguid and version are registered twice, before
+         // the version is added to installedDic below.
+         this.installedDicPathes.Add(plug.Pguid.ToString() + plug.SWversionString.ToString(), packagePath);
          if (this.installedDic.ContainsKey(plug.Pguid))
          {
             this.installedDic[plug.Pguid].Add(new AnyVersion(plug.SWversionString));
@@ -235,9 +247,6 @@ namespace Vendor.DriveServiceTool.PlugInManager
          // Keeps each version list ascending; getEffectiveVersion takes the last entry as newest
          // and the first as oldest.
          this.installedDic[plug.Pguid].Sort();
-         // Throws ArgumentException when the same Pguid and version are registered twice, but only
-         // after the version was already added to installedDic above.
-         this.installedDicPathes.Add(plug.Pguid.ToString() + plug.SWversionString.ToString(), packagePath);
       }
       public void UnregisterPackage(DirectoryInfo plugInMainDir)
       {
@@ -349,9 +358,9 @@ namespace Vendor.DriveServiceTool.PlugInManager
                exactVersion = profileDic[guid].IsExactVersionNull() ? AnyVersion.InvalidVersion : new AnyVersion(profileDic[guid].ExactVersion);
             }
             AnyVersion version = this.getEffectiveVersion(guid, condition, exactVersion);
-            // Only packages with a valid effective version are loaded; the bool passed is
+            // Only installed packages with a valid effective version are loaded; the bool passed is
             // therefore always true.
-            if (version.IsValid)
+            if (version.IsValid && this.installedDicPathes.ContainsKey(guid.ToString() + version.ToString()))
             {
                packages.Add(new KeyValuePair<string, bool>(this.installedDicPathes[guid.ToString() + version.ToString()], version.IsValid));
             }
