@@ -207,7 +207,7 @@ namespace Vendor.DriveServiceTool.PlugInManagerOld
         /// Initializer; Calls version string parse functionality
         /// </summary>
         /// <param name="ver">version to copy</param>
-        public SoftwareVersion(System.Version ver) : this(ver.ToString()) { }
+        public SoftwareVersion(System.Version ver) : this(string.Format(CultureInfo.InvariantCulture, "{0}.{1}.{2}.{3}", ver.Major, ver.Minor, Math.Max(ver.Build, 0), Math.Max(ver.Revision, 0))) { }
 
         /// <summary>
         /// Initializer; Calls version string parse functionality
