@@ -85,7 +85,7 @@ namespace Vendor.DriveServiceTool.SO8.Tools
 						}
 						return PrePath + subPath;
 					} else {
-						return _file.Substring(_file.Length-_maxVisbileStringLength-PrePath.Length);
+						return PrePath + _file.Substring(_file.Length-_maxVisbileStringLength+PrePath.Length);
 					}
 				} else {
 					return _file;
@@ -330,8 +330,13 @@ namespace Vendor.DriveServiceTool.SO8.Tools
 				// ExecuteCSV runs between EntrySetCopy and FinalizeSetCopy on the first parameter
 				// set of the drive.
 				drive.ParaSets[0].EntrySetCopy();
-				uint[] ids = CsvMacroToDevice.ExecuteCSV(builder.ToArray(), _sensorType.SearchBackward<IParaDevice>(), copyResultWriter);
-				drive.ParaSets[0].FinalizeSetCopy();
+				uint[] ids;
+				try {
+					ids = CsvMacroToDevice.ExecuteCSV(builder.ToArray(), _sensorType.SearchBackward<IParaDevice>(), copyResultWriter);
+				}
+				finally {
+					drive.ParaSets[0].FinalizeSetCopy();
+				}
 
 				copyResultWriter.Close();
 				warningWriter.Close();
@@ -451,6 +456,10 @@ namespace Vendor.DriveServiceTool.SO8.Tools
 			}
 
 			// select actual item
+			if(!box.Items.Contains(defitem)) {
+				defitem.Ival = sub.AsInt;
+				box.Items.Add(defitem);
+			}
 			box.SelectedItem = defitem; 
 		}
 		private void _checkBox_otherFiles_CheckedChanged(object sender, System.EventArgs e)

@@ -413,8 +413,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // The device write runs between EntrySetCopy and FinalizeSetCopy on parameter set
                 // 0, so each ExecuteCSV write falls inside that bracket.
                 device.ParaSets[0].EntrySetCopy();
-                uint[] paraNumbers = CsvMacroToDevice.ExecuteCSV(csv.ToArray(), device, errorWriter);
-                device.ParaSets[0].FinalizeSetCopy();
+                uint[] paraNumbers;
+                try
+                {
+                    paraNumbers = CsvMacroToDevice.ExecuteCSV(csv.ToArray(), device, errorWriter);
+                }
+                finally
+                {
+                    device.ParaSets[0].FinalizeSetCopy();
+                }
 
                 errorWriter.Close();
                 warningWriter.Close();
