@@ -143,7 +143,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment {
 				EmergencyReaction();
 			} finally {
 				exceptionPending--;
-				try {
+				if(exceptionPending == 0) try {
 					if(TimerHaltHandle != Guid.Empty) {
 						BService.Instance.ProposeStartTimer(TimerHaltHandle);
 						TimerHaltHandle = Guid.Empty;
@@ -252,7 +252,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment {
 				} catch {}
 			} finally {
 				exceptionPending--;
-				try {
+				if(exceptionPending == 0) try {
 					if(TimerHaltHandle != Guid.Empty) {
 						BService.Instance.ProposeStartTimer(TimerHaltHandle);
 						TimerHaltHandle = Guid.Empty;

@@ -183,7 +183,7 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                 // Releases the timer and communication halts taken above. A failure to restart
                 // them is logged as a fatal error.
                 --ExceptionDialog.exceptionPending;
-                try
+                if (ExceptionDialog.exceptionPending == 0) try
                 {
                     if (ExceptionDialog.TimerHaltHandle != Guid.Empty)
                     {
@@ -312,7 +312,7 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
             finally
             {
                 --ExceptionDialog.exceptionPending;
-                try
+                if (ExceptionDialog.exceptionPending == 0) try
                 {
                     if (ExceptionDialog.TimerHaltHandle != Guid.Empty)
                     {
