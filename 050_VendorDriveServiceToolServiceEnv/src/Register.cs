@@ -457,10 +457,10 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                 List<IDmObject> devList = new List<IDmObject>();
                 List<string> keys = new List<string>();
                 // The order is the first key, then the rest from the last back to the second. Keys
-                // A, B, C give A, C, B. If no tab had a device, keys[0] throws and Tile exits
-                // through finally.
+                // A, B, C give A, C, B. If no tab had a device, the list stays empty.
                 foreach (string key in inUseDevices.Keys) keys.Add(key);
-                devList.Add(inUseDevices[keys[0]]);
+                if (keys.Count > 0)
+                    devList.Add(inUseDevices[keys[0]]);
                 for (int i = inUseDevices.Count - 1; i > 0; i--)
                     devList.Add(inUseDevices[keys[i]]);
 
@@ -553,7 +553,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                     colums++;
                     // This uses integer division. With 5 tabs and 2 columns, each tab gets
                     // width/2.
-                    width = window.LayoutSystem.Bounds.Width / (registers.Count / colums);
+                    width = window.LayoutSystem.Bounds.Width / Math.Max(1, registers.Count / colums);
                     rowHeight = (window.LayoutSystem.Bounds.Height / colums);
                     if (rowHeight < minHeight)
                         break;
@@ -566,10 +566,9 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                     colums = diffDevIndex + 1;
                 }
 
-                // The number of rows is compared with a pixel width here, so it almost always
-                // gains one row.
+                // One more row is added when the tabs do not fill whole rows.
                 int rows = registers.Count / colums;
-                if (rows * colums < currentWidth) rows++;
+                if (rows * colums < registers.Count) rows++;
                 width = currentWidth / rows;
                 rowHeight = currentHeight / colums;
                 // The first tab in the queue stays in the start layout. All others are taken out
@@ -782,6 +781,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
             Document.Close();
             BService.Instance.MessageCollection.AddInformation("Window content closed", shortname, path, "C:\\Source\\DriveServiceTool\\2Apps\\1DriveManager\\ServiceEnvironment\\Register.cs", 717);
             Document = newDoc;
+            newDoc.DirtyStatusChanged += new DocumentDirtyHandler(doc_DirtyStatusChanged);
             this.args = args;
 
             Bitmap o = new Bitmap(image);
