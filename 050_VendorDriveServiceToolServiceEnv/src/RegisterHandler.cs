@@ -638,8 +638,14 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                 {
                     IWaitMessage wait = ((IBaseService)BService.Instance).WaitMessage;
                     wait.ShowMessage(string.Format(Resources.Wait_SavingDocument, reg.Document.ShortName));
-                    reg.Document.Save();
-                    wait.Close();
+                    try
+                    {
+                        reg.Document.Save();
+                    }
+                    finally
+                    {
+                        wait.Close();
+                    }
                 }
             }
         }
