@@ -229,7 +229,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
     {
       // Queued for Timer_ChangedParas_Tick, which moves it into ChannelHistory within about 500
       // ms.
-      this.List_ChangedParas.Add( new AParaChange( subPara, OldValue, NewValue ) );
+      lock( this.List_ChangedParas ) this.List_ChangedParas.Add( new AParaChange( subPara, OldValue, NewValue ) );
     }
 
     /// <summary>
@@ -1005,7 +1005,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
               {
                 if( AfterDevicesRemoved != null )
                 {
-                  devices_removed.Add( item as IParaDevice );
+                  if( !devices_removed.Contains( item as IParaDevice ) ) devices_removed.Add( item as IParaDevice );
                 }
                 if( AfterDeviceRemoved != null )
                 {
@@ -1027,7 +1027,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                   // where there already requested?
                   if( AfterDevicesRemoved != null )
                   {
-                    devices_removed.Add( device );
+                    if( !devices_removed.Contains( device ) ) devices_removed.Add( device );
                   }
                   else if( AfterDeviceRemoved != null )
                   {
@@ -1637,9 +1637,8 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
             try
             {
               // A .xls file is tried as a dictionary; anything this throws is swallowed and the
-              // file counts as opened.
-              OpenDictionary( FileName );
-              opened = true;
+              // file counts as opened only when an editor was created.
+              opened = OpenDictionary( FileName ) != null;
             }
             catch
             {
