@@ -171,7 +171,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
 					IParaDevice d = (r.Document as IApplication).LinkObject.SearchBackward<IParaDevice>();
 					if (BService.Instance.Project.ActualDevice != d)
                     {
-                        BService.Instance.MessageCollection.AddError("Test failed: Wrong device in application detected", d.RootPath, r.Document.ShortName);
+                        BService.Instance.MessageCollection.AddError("Test failed: Wrong device in application detected", d != null ? d.RootPath : "", r.Document.ShortName);
                         return TestResult.TestFailed;
                     }
                     if (d is IParaMultiAxisDevice && (d as IParaMultiAxisDevice).Axis.Length > 0)
@@ -240,8 +240,8 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                         found = true;
                         if (d is IParaMultiAxisDevice)
                         {
-                            // The earlier value is not checked against a smaller axis count. Only
-                            // the incremented value is wrapped.
+                            // The earlier value is checked against a smaller axis count below. Here
+                            // only the incremented value is wrapped.
                             if (++activeAxisIndex >= (d as IParaMultiAxisDevice).Axis.Length)
                             {
                                 activeAxisIndex = 0;
@@ -268,6 +268,10 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                     BService.Instance.DoDefault();
                     if (d is IParaMultiAxisDevice && (d as IParaMultiAxisDevice).Axis.Length > 0)
                     {
+                        if (activeAxisIndex >= (d as IParaMultiAxisDevice).Axis.Length)
+                        {
+                            activeAxisIndex = 0;
+                        }
                         (BService.Instance.MainForm as IFrame.IServiceHostProgram).ChangeActualAxis((d as IParaMultiAxisDevice).Axis[activeAxisIndex]);
                     }
                 }
