@@ -123,8 +123,8 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
         }
 
         /// <summary>
-        /// The root itself is added by the array constructor. FindTopics then adds it again if it
-        /// is a group, device or axis, so the root can appear twice.
+        /// The root itself is added by the array constructor. FindTopics does not add it a second
+        /// time, so the root appears once.
         /// </summary>
         public Test_TopicNodes(IDmObject root) : this(new IDmObject[] { root })
         {
@@ -147,7 +147,8 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                 || root is IParaDevice
                 || root is IParaAxis)
             {
-                PotentialTestTopics.Add(root);
+                if (!PotentialTestTopics.Contains(root))
+                    PotentialTestTopics.Add(root);
             }
 
             if (root is IPara || root is ISubPara)
