@@ -641,7 +641,7 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
 
 
 
-                // Every control field with a translated "fieldName.ToolTipText" resource gets its
+                // Every control field with a translated "fieldName.ToolTip" resource gets its
                 // tip set on that ToolTip component.
                 if (toolTip != null)
                 {
@@ -652,8 +652,8 @@ namespace Vendor.DriveServiceTool.ServiceEnvironment
                             if (propInfos[i].Type.IsSubclassOf(typeof(Control)))
                             {
 
-                                localizedValue = formResource.GetString(propInfos[i].Name + "." + thisresource, CultureInfo.InvariantCulture);
-                                neutralValue = formResource.GetString(propInfos[i].Name + "." + thisresource, dictionary.Culture);
+                                localizedValue = formResource.GetString(propInfos[i].Name + ".ToolTip", CultureInfo.InvariantCulture);
+                                neutralValue = formResource.GetString(propInfos[i].Name + ".ToolTip", dictionary.Culture);
                                 if (localizedValue != null && neutralValue != null)
                                 {
                                     newTranslation = dictionary.Translate(localizedValue);
