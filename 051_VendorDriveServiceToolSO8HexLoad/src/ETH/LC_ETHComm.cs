@@ -50,6 +50,10 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.ETH
       }
       catch
       {
+        if (!this._isOpen && _sock != null)
+        {
+          _sock.Close();
+        }
         retVal = false;
       }
       return retVal;
