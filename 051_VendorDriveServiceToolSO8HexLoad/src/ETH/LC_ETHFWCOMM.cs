@@ -65,11 +65,18 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.ETH
             // Signal that the connection has been made. 
             connectDone.Set();
 
-            // Make the connection    
-            if (((TcpClient)ar.AsyncState).Connected)
+            // Make the connection; Open may have closed the client already (after its wait or a
+            // failed GetStream), then there is nothing to end.
+            try
             {
+                if (((TcpClient)ar.AsyncState).Connected)
+                {
 
-                client.EndConnect(ar);
+                    client.EndConnect(ar);
+                }
+            }
+            catch
+            {
             }
         }
 
@@ -94,6 +101,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.ETH
                 // throws and makes Open return false.
                 if (!connectDone.WaitOne(3000, false))//3 sec
                 {
+                    client.Close();
                     return false;
                 }
 
@@ -102,7 +110,11 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.ETH
 
             }
             catch
-            { ret = false; }
+            {
+                if (client != null)
+                    client.Close();
+                ret = false;
+            }
 
 
             return ret;
