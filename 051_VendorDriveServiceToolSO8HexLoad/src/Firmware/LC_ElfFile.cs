@@ -83,6 +83,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.Firmware
 						// Read program header
 						if( fd.Read(buf, 0, scnh.p_len) == 0 ) {
 							fd.Close( );
+							retCode = 1;
 							break;
 						}
 						Fill_Elf32_Phdr( );
@@ -175,7 +176,8 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.Firmware
 		{
 			int length = (int)len;
 			if( addrBuffer.Count > 0 ) {
-				uint need = addr - (uint)((uint)addrBuffer[addrBuffer.Count-1]) - (uint)((uint)lenBuffer[lenBuffer.Count-1]);
+				uint prevEnd = (uint)((uint)addrBuffer[addrBuffer.Count-1]) + (uint)((uint)lenBuffer[lenBuffer.Count-1]);
+				uint need = ( addr > prevEnd ) ? addr - prevEnd : 0;
 				if( need > 0 ) {
 					loadsize       += need;
 
