@@ -101,5 +101,27 @@ namespace SO8Loader.Tests
                 File.Delete(bad);
             }
         }
+
+        [Fact]
+        public void TakesTheEntryPointFromTheStartAddressRecord()
+        {
+            UseMessageTable();
+            // A start-address record (type 5) giving 0x08000004, ahead of the end record.
+            string[] lines = { Firmware[0], Firmware[1], Firmware[2], ":0400000508000004EB", Firmware[3] };
+            string path = Write(lines);
+            try
+            {
+                LC_HexFile hex = new LC_HexFile();
+                Assert.Equal(0, hex.CheckDataFile(path));
+                Assert.Equal(0x08000004u, hex.EntryPoint);
+                Assert.Equal(20u, hex.LoadSize);
+                Assert.Equal(1, hex.TotalPackets);
+                Assert.Equal(20u, (uint)hex.LenBuffer[0]);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }

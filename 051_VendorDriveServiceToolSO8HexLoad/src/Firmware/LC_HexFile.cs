@@ -165,7 +165,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.Firmware
 							}
 
 							if( addrEqual != 4 ) {
-								extendedAddr = BitConverter.ToUInt32( buf, 0 );
+								extendedAddr = ((uint)buf[tmp_len-4] << 24) | ((uint)buf[tmp_len-3] << 16) | ((uint)buf[tmp_len-2] << 8) | (uint)buf[tmp_len-1];
 							}
 							continue;
 						}
@@ -253,6 +253,10 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.Firmware
 			} catch( Exception e ) {
 				retCode = 1;
 				LC_Msg.ShowError( null, 102, e, "CheckDataFile" );
+			} finally {
+				if( fs != null ) {
+					fs.Close( );
+				}
 			}
 
 			return retCode;
