@@ -250,17 +250,19 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 BOOTPPacket[BuffPos++] = val[i];
 
             for (int i = 0; i < LEN_CLIENTMAC; i++)
-                BOOTPPacket[BuffPos++] = _clientMAC[i];
+                BOOTPPacket[BuffPos++] = ClientMAC[i];
 
             for (int i = 0; i < LEN_SERVERNAME; i++)
-                BOOTPPacket[BuffPos++] = _serverName[i];
+                BOOTPPacket[BuffPos++] = ServerName[i];
 
             for (int i = 0; i < LEN_BOOTFILE; i++)
-                BOOTPPacket[BuffPos++] = _bootFile[i];
+                BOOTPPacket[BuffPos++] = BootFile[i];
 
             //BootP-Settings  
+            if (ObjLCPRODUCTDATA.MAC == null)
+                _objLCPRODUCTDATA.MAC = new byte[8];
             for (int i = 0; i < 6; i++)
-                _objLCPRODUCTDATA.MAC[i] = _clientMAC[i];
+                _objLCPRODUCTDATA.MAC[i] = ClientMAC[i];
 
             for (int i = 0; i < _objLCPRODUCTDATA.MAC.Length; i++)
                 BOOTPPacket[BuffPos++] = _objLCPRODUCTDATA.MAC[i];
@@ -358,9 +360,8 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
 
             BuffPos += 2; //SerialNumber Low.Value
 
-            // HostToNetworkOrder on an int swaps all four bytes, so the 16-bit value ends up in
-            // the upper half and the cast to ushort keeps only the lower half.
-            _objLCPRODUCTDATA.StatNvrValid = (ushort)IPAddress.HostToNetworkOrder((int)BitConverter.ToUInt16(buffer, BuffPos));
+            // HostToNetworkOrder on a short swaps the two bytes of the 16-bit value.
+            _objLCPRODUCTDATA.StatNvrValid = (ushort)IPAddress.HostToNetworkOrder((short)BitConverter.ToUInt16(buffer, BuffPos));
             BuffPos += 2;
 
             _objLCPRODUCTDATA.HW_RevID = BitConverter.ToUInt16(buffer, BuffPos);
