@@ -97,9 +97,8 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 // -> _path
                 for (int i = 0; i < args.Length - 1; i++)
                 {
-                    // IndexOf matches anywhere in the token, so any argument containing "-f" is
-                    // taken as the file switch; only the first match is used.
-                    if (args[i].IndexOf("-f") >= 0)
+                    // Only the first argument equal to "-f" is used as the file switch.
+                    if (args[i] == "-f")
                     {
                         // A path that does not exist is ignored and _path stays "-".
                         if (File.Exists(args[i + 1]))
@@ -113,14 +112,14 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 // -> _Interface
                 for (int i = 0; i < args.Length; i++)
                 {
-                    // USB is checked before ETH on each token, and the first token containing
+                    // USB is checked before ETH on each token, and the first token equal to
                     // either ends the search.
-                    if (args[i].IndexOf("USB") >= 0)
+                    if (args[i] == "USB")
                     {
                         _interface = INTERFACE.USB;
                         break;
                     }
-                    else if (args[i].IndexOf("ETH") >= 0)
+                    else if (args[i] == "ETH")
                     {
                         if (i + 1 < args.Length)
                         {
@@ -147,7 +146,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 {
                     // Any value other than yes or no (case-insensitive) leaves the action at
                     // ERROR.
-                    if (args[i].IndexOf("-c") >= 0)
+                    if (args[i] == "-c")
                     {
                         if (String.Compare(args[i + 1], "yes", true) == 0)
                             _action = ACTION.YES;
