@@ -128,6 +128,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                     if (recv == 0)
                     {
                         LC_Msg.WriteStatusMsg(1010, LC_Msg.MSG_TYPE.INFO); //no device found
+                        mySocket.Close();
                         return null;
                     }
 
@@ -235,6 +236,10 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                                 oCOMM.Close();
                                 LC_Msg.WriteStatusMsg(1011, LC_Msg.MSG_TYPE.INFO);
                                 return oDeviceInfo;
+                            }
+                            else
+                            {
+                                oCOMM.Close();
                             }
 
                         }
