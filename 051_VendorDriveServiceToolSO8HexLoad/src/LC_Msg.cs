@@ -170,16 +170,16 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
 		{
 			if (_c1L.InvokeRequired == true)
 			{
-				// The label is only written through Invoke when called off its UI thread; the
-				// image reset below runs on the calling thread either way.
+				// The label and image are only written through Invoke when called off their UI
+				// thread.
 				_c1L.Invoke(new WriteStatusDelegate(LC_Msg.WriteStatusLabel), new object[] { "---" });
+				_c1L.Invoke(new ShowBusyImageDelegate(LC_Msg.ShowBusyImage), new object[] { false });
 			}
 			else
 			{
 				_c1L.Text = "---";
+				_c1L.Image = null;
 			}
-
-			_c1L.Image = null;
 		}
 
 		public static void WriteStatusMsg(string msg)
@@ -219,13 +219,13 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
 				if (_c1FG.InvokeRequired == true)
 				{
 					_c1FG.Invoke(new WriteStatusDelegate(LC_Msg.WriteStatusFlex), new object[] { s });
-					// The busy image follows the row's ShowBusy column only on this cross-thread
-					// path; a call already on the UI thread leaves the image unchanged.
+					// The busy image follows the row's ShowBusy column on both paths.
 					_c1L.Invoke(new ShowBusyImageDelegate(LC_Msg.ShowBusyImage), new object[] { (bool)(rows[0]["ShowBusy"]) });
 				}
 				else
 				{
 					LC_Msg.WriteStatusFlex(s);
+					LC_Msg.ShowBusyImage((bool)(rows[0]["ShowBusy"]));
 				}
 			}
 			else
