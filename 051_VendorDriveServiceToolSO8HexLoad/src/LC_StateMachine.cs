@@ -110,6 +110,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
 		
 			if (BootPS()==false)
 			{
+				_objLCComm.Close();
 				return false;
 			}
 			
@@ -347,9 +348,13 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
 					_objLC_Recv.Reset();
 				}
 			}
-			catch
+			catch(System.Threading.ThreadAbortException)
 			{
-				
+				// the form aborts the thread when it closes; that is no error
+			}
+			catch(Exception e)
+			{
+				LC_Msg.ShowError(null,3001,e,"Recv");
 			}
 
 			if(_objLCComm.GetType().FullName.IndexOf("ETH")==-1)
