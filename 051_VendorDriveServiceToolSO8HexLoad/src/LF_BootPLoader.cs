@@ -616,11 +616,13 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             if (_objLCUSBStatus.GetDeviceInfo(true).ConnI == LC_USBInfo.ConnInfo.ERROR)
             {
                 Settings.Default.Type = "ETH";
+                rBETH.Checked = true;
+                _objLCComm = new Vendor.DriveServiceTool.SO8HexLoader.ETH.LC_ETHComm();
                 LC_Msg.WriteStatusMsg((ushort)1047, LC_Msg.MSG_TYPE.INFO);
                 rBUSB.Enabled = false;
             }
             // The state machine is given the comm object by reference at this point; a later comm
-            // swap in rBETH_CheckedChanged replaces only the form's field.
+            // swap in rBETH_CheckedChanged hands the new object to a new state machine.
             _objLCStateMachine = new LC_StateMachine(this.c1FG, ref this._objLCComm);
 
             cBEraseAll.DataBindings.Add("Checked", Settings.Default, "EraseAll");
@@ -797,7 +799,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
         /*========================================================================================================================*/
         private void CloseComm()
         {
-            if ((this.isComClosed == false) && (this._objLCUSBStatus != null) && (this._recvThread != null))
+            if ((this.isComClosed == false) && (this._objLCUSBStatus != null))
             {
                 this.isComClosed = true;
                 _objLCUSBStatus.Remove();
@@ -1519,6 +1521,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 _objLCComm = new Vendor.DriveServiceTool.SO8HexLoader.USB.LC_USBComm();
                 Settings.Default.Type = "USB";
             }
+            _objLCStateMachine = new LC_StateMachine(this.c1FG, ref this._objLCComm);
             USER_ConfigComm();
         }
         /*========================================================================================================================*/
