@@ -221,10 +221,10 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
    }
 
     /// <summary>
-    /// The header address is redeclared with new, which hides the inherited member rather than
-    /// overriding it.
+    /// The header address is redeclared with new; the class names IDeviceFlash again, so the
+    /// interface returns this address, not the inherited one.
     /// </summary>
-    class ServoOneDeviceFlash : ServoOneSonstDeviceFlash
+    class ServoOneDeviceFlash : ServoOneSonstDeviceFlash, IDeviceFlash
     {
         protected new const uint FIRMWARE_APPHEADER = 0xA400_8000;
         /// <summary>
