@@ -127,9 +127,9 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                             num5++;
                         }
                         // Type-5 data holds the 32-bit start address. The four bytes are compared
-                        // in reverse with the previous start address; on a mismatch the first four
-                        // buffered bytes are taken as the start address and the record bytes stay
-                        // in the buffer.
+                        // in reverse with the previous start address; on a mismatch the record's
+                        // four bytes are taken as the start address. The record bytes are then
+                        // removed from the buffer.
                         if (oHexHeader.type == 5)
                         {
                             int num7 = 0;
@@ -143,10 +143,10 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                             }
                             if (num7 != 4)
                             {
-                                num2 = BitConverter.ToUInt32(list.ToArray(), 0);
-                                continue;
+                                int p = list.Count - 4;
+                                num2 = (uint)((list[p] << 24) | (list[p + 1] << 16) | (list[p + 2] << 8) | list[p + 3]);
                             }
-                            for (int j = 0; j < num7; j++)
+                            for (int j = 0; j < 4; j++)
                             {
                                 list.RemoveAt(list.Count - 1);
                             }

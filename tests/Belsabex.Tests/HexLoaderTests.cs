@@ -52,5 +52,26 @@ namespace Belsabex.Tests
                 File.Delete(bad);
             }
         }
+
+        [Fact]
+        public void TakesTheEntryPointFromTheStartAddressRecordAndLeavesItOutOfTheImage()
+        {
+            TestService.Use();
+            // A start-address record (type 5) giving 0x08000004, ahead of the end record.
+            string path = Write(new[] { Firmware[0], Firmware[1], Firmware[2], ":0400000508000004EB", Firmware[3] });
+            try
+            {
+                HexFile hex = new HexFile(path);
+                hex.Parse();
+
+                Assert.Equal(0x08000004u, hex.EntryPoint);
+                Assert.Equal(20u, hex.LoadSize);
+                Assert.Equal(new byte[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 }, hex.Data[0]);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
