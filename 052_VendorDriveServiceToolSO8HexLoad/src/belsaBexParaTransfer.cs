@@ -71,9 +71,17 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             // SendRecv treats that as a lost reply.
             _sock.ReceiveTimeout = 3000;
             _sock.SendTimeout = 3000;
-            _ipEPServer = new IPEndPoint(IPAddress.Parse(IpAddress), SERVER);
-            _ipEPClient = new IPEndPoint(IPAddress.Any, CLIENT);
-            _sock.Bind(_ipEPClient);
+            try
+            {
+                _ipEPServer = new IPEndPoint(IPAddress.Parse(IpAddress), SERVER);
+                _ipEPClient = new IPEndPoint(IPAddress.Any, CLIENT);
+                _sock.Bind(_ipEPClient);
+            }
+            catch
+            {
+                _sock.Close();
+                throw;
+            }
             online = true;
             BService.Instance.MessageCollection.AddLog("UDP channel opened", IpAddress);
         }
@@ -128,13 +136,15 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
         /// </summary>
         public bool CheckRebind()
         {
-            Ping ping = new Ping();
-            if (ping.Send(_ipEPServer.Address, _sock.ReceiveTimeout).Status != IPStatus.Success)
+            using (Ping ping = new Ping())
             {
-                Rebind();
-                return true;
+                if (ping.Send(_ipEPServer.Address, _sock.ReceiveTimeout).Status != IPStatus.Success)
+                {
+                    Rebind();
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
 
         /// <summary>
@@ -158,6 +168,9 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                     {
                         try
                         {
+                            // Replies still queued from earlier sends are discarded first.
+                            while (_sock.Available > 0)
+                                _sock.ReceiveFrom(bA, ref _ipEPClient);
                             if (_sock.SendTo(oStream.ParaStream, _ipEPServer) != oStream.ParaStream.Length)
                                 throw new Exception("Too few bytes sended");
                             send = true;
@@ -328,10 +341,10 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
 
             #region interpret server response
             // The write path of SendRecv never clears ParaStream, so this returns true whenever
-            // SendRecv returns without throwing.
+            // SendRecv returns without throwing and the drive reports no access error.
             if (oStream != null)
             {
-                if (oStream.ParaStream != null)
+                if (oStream.ParaStream != null && (int)oStream.ParaAccess == (int)LC_COMM_STREAM.PARA_eAccess_RetVal.PARV_NoError)
                 {
                     ba = new byte[oStream.ParaStream.Length];
                     for (int i = 0; i < oStream.ParaStream.Length; i++)
