@@ -84,6 +84,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
             // through the bound controls.
             ParaView = paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
             // The Forms timer is wrapped by the service's controller, and every later Start and
             // Stop goes through that wrapper.

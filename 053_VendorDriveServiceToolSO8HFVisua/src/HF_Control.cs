@@ -73,6 +73,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
             // there.
             ParaView = paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
             // Allocate a timer from timer controller.
             ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);

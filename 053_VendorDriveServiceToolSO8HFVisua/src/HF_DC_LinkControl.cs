@@ -52,6 +52,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
             this.ParaView = paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
             // The timer is only created here, so the designer-only constructor never runs
             // ControlSelection.

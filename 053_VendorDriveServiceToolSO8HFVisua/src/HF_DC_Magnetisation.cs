@@ -49,6 +49,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
             this.ParaView = this.paraView1;
             this.paraView1.ParentControl = this;
+            this.paraView1.AfterShutDown += this.paraView1_AfterShutDown;
 
             ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
 

@@ -64,6 +64,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
             ParaView = paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
 
             // The device must be found first: GetParaSet searches below it and throws if no

@@ -53,6 +53,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
 			ParaView = paraView1;
 			paraView1.ParentControl = this;
+			paraView1.AfterShutDown += paraView1_AfterShutDown;
 
 			// paraSet must be found here; ControlSelection indexes it for modes 1 to 4.
 			this.paraSet = paraDevice.SearchFirst(typeof(IParaSet)) as IParaSet;

@@ -64,6 +64,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
             this.ParaView = paraView1; // Setzen des ParaView um die Auswertung ggü. einem acfessDrive abschicken zu können
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
             // The designer timer ticks every 500 ms. The controller wraps it and is stopped in
             // paraView1_AfterShutDown.

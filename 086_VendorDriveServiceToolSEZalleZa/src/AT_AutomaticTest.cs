@@ -128,6 +128,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
       ParaView = this.paraView1;
       this.paraView1.ParentControl = this;
+      this.paraView1.AfterShutDown += paraView1_AfterShutDown;
 
       // The timer is owned by the controller; AfterShutDown closes it and clears the field.
       _activateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);

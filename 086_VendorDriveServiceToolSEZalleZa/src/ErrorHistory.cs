@@ -119,6 +119,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             this.ParaView = paraView1;
 
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
             PrepareErrorHistoryGrid();
 

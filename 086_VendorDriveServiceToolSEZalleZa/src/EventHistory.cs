@@ -110,6 +110,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             InitializeComponent();
             ParaView = paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
             PrepareEventHistoryGrid();
             _del = CollectErrors_AsyncProc;
             _callback = ErrorMessage_CallbackProc;
