@@ -104,6 +104,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
       ParaView    = paraView1;
       paraView1.ParentControl = this;
+      paraView1.AfterShutDown += paraView1_AfterShutDown;
 
       // The timer is wrapped in a controller so that ticks can be suspended through Stop and
       // Start.
