@@ -85,6 +85,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
             InitializeComponent();
             ParaView = paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
             // The timer controller is created before the first ControlSelection call. The initial
             // state is applied at once instead of after the first 500 ms tick.
             ActivateAllowedTimer = BService.Instance.GetTimerController(this.timer_ActivateAllowedChecker, this);
