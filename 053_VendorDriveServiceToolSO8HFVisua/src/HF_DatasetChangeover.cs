@@ -113,6 +113,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
          // The parent control is set on the view before the timer starts, so the first tick runs
          // with the view linked to this screen.
          paraView1.ParentControl = this;
+         paraView1.AfterShutDown += paraView1_AfterShutDown;
 
 
          // Timer to check if the actication of the control is allowed
