@@ -55,6 +55,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
             ParaView = paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
             ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
             ActivateAllowedTimer.Start();
