@@ -215,6 +215,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
             this.paraView1.BackColor = System.Drawing.Color.Red;
             resources.ApplyResources(this.paraView1, "paraView1");
             this.paraView1.Name = "paraView1";
+            this.paraView1.AfterShutDown += this.paraView1_AfterShutDown;
             // 
             // panel1
             // 
