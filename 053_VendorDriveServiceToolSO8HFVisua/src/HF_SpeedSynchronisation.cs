@@ -82,6 +82,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
       // The base class has to know the view before any parameter control is read.
       base.ParaView = paraView1;
       paraView1.ParentControl = this;
+      paraView1.AfterShutDown += paraView1_AfterShutDown;
 
       // The timer reaches ControlSelection through this controller rather than directly; its Stop
       // result is checked on every tick.
