@@ -726,8 +726,9 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 					{
 						//Enable a cancel button only when "CANCEL" option is available in SCD_ActionSel parameter
 						wait.Abortable = true;
-						// The handler is added every time the test runs, so repeated runs on the
-						// same instance attach it more than once to the shared wait message.
+						// Any earlier subscription is removed first, so the handler is attached
+						// only once to the shared wait message.
+						wait.AfterUserAborted -= new WaitMessageHandler(waitMotorInertia_AfterUserAborted);
 						wait.AfterUserAborted += new WaitMessageHandler(waitMotorInertia_AfterUserAborted);
 					}
 
@@ -800,20 +801,18 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 		/// </summary>
 		private void automaticFunctionTimer_Tick(object sender, EventArgs e)
 		{
+			bool bRead = false;
 			try
 			{
 				if (automaticFunctionTimer != null) automaticFunctionTimer.Stop();
 
 				double value = paraSet.Parameter(Convert.ToUInt32(ParameterList.SCD_Action_Sel))[0].DirectAsDouble;
+				bRead = true;
 
 				if (value == Convert.ToDouble(SCD_Action_Sel_Modes.READY))
 				{
 					//Final mode
 					if (wait != null) wait.Close();
-
-					// This Enable is called on top of the one inside CleanupSomeThings, which runs
-					// on the next line. Both of them decrement the nesting count.
-					ParameterChangesDetectionEnable();
 
 					// This restores the settings saved by MotorInertiaTest, because the finally
 					// block there skips the restore in automatic mode.
@@ -826,8 +825,6 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 				{
 					//Final mode
 					if (wait != null) wait.Close();
-
-					ParameterChangesDetectionEnable();
 
 					CleanupSomeThings();
 
@@ -843,6 +840,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 			catch (Exception ex)
 			{
 				BService.Instance.ShowException(ex, this);
+				if (!bRead && automaticFunctionTimer != null) automaticFunctionTimer.Start();
 			}
 		}
 

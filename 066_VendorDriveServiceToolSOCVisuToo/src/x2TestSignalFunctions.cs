@@ -845,6 +845,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
         {
             // The timer is stopped on entry and restarted only on the paths that keep polling, so
             // a final result ends the polling for good.
+            bool bRead = false;
             try
             {
                 if (automaticFunctionTimer != null)
@@ -860,6 +861,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     uint mproAutoTuneState = axis.AxisParaID((uint)ParameterList.SCD_State);
                     state = paraSet.Parameter(mproAutoTuneState)[(uint)0].DirectAsInt;
                 }
+                bRead = true;
 
                 // 0 and -1 are SCD_State_value.READY and ERROR; anything else, RUNNING included,
                 // keeps polling. A final state is reported only when it is still seen after a 2 s
@@ -881,7 +883,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     {
                         if (System.DateTime.Now > timeoutValue)
                         {
-                            ParameterChangesDetectionEnable();
                             if (null != SuccessEvent)
                                 SuccessEvent(this, new EventArgs());
                             firstTimerEvent = false;
@@ -906,7 +907,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     {
                         if (System.DateTime.Now > timeoutValue)
                         {
-                            ParameterChangesDetectionEnable();
                             if (null != FailEvent)
                                 FailEvent(this, new EventArgs());
                             firstTimerEvent = false;
@@ -927,6 +927,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
             catch (Exception ex)
             {
                 BService.Instance.ShowException(ex, this);
+                if (!bRead && automaticFunctionTimer != null) automaticFunctionTimer.Start();
             }
         }
 
