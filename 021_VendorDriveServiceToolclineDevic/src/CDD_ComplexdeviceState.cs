@@ -177,6 +177,11 @@ namespace Vendor.DriveServiceTool.clineDevice
             {
                 dlg = new ErrorHistoryDialog(device);
             }
+            catch (Exception ex)
+            {
+                BService.Instance.ShowException(ex, this);
+                return;
+            }
             finally
             {
                 Cursor = Cursors.Default;

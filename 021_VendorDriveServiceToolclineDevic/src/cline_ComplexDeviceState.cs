@@ -188,6 +188,11 @@ namespace Vendor.DriveServiceTool.clineDevice
       {
         form = new ErrorHistoryDialog(device);
       }
+      catch (Exception ex)
+      {
+        BService.Instance.ShowException(ex, this);
+        return;
+      }
       finally
       {
         this.Cursor = Cursors.Default;

@@ -134,6 +134,11 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 			{
 				frm = new ErrorHistoryDialog(device);
 			}
+			catch (Exception ex)
+			{
+				BService.Instance.ShowException(ex, this);
+				return;
+			}
 			finally
 			{
 				Cursor = Cursors.Default;

@@ -106,10 +106,16 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
       {
         dlg = new ErrorHistoryDialog(device);
       }
+      catch (Exception ex)
+      {
+        BService.Instance.ShowException(ex, this);
+      }
       finally
       {
         Cursor = Cursors.Default;
       }
+      if (dlg == null)
+        return;
       // The dialog is shown after the wait cursor is reset, so the cursor is normal while the
       // modal dialog is open; it is released when it closes.
       using (dlg)

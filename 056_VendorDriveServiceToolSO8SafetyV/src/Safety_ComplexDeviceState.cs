@@ -170,6 +170,11 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
       {
         errorStack = new ErrorHistoryDialog(device);
       }
+      catch (Exception ex)
+      {
+        BService.Instance.ShowException(ex, this);
+        return;
+      }
       finally
       {
         Cursor = Cursors.Default;

@@ -141,6 +141,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
             {
                 eh = new ErrorHistoryDialog(device);
             }
+            catch (Exception ex)
+            {
+                BService.Instance.ShowException(ex, this);
+                return;
+            }
             finally
             {
                 this.Cursor = Cursors.Default;
