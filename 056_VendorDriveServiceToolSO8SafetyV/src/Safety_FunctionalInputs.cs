@@ -1004,7 +1004,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
             /// These are drive parameter numbers, passed as uint to Parameter(). Number 143 is also
             /// the parameter that subParaProviderPanel3 shows bit by bit.
             /// </summary>
-            MPRO_OUTPUT_CTRL = 141,
+            MPRO_OUTPUT_CTRL = 142,
             MPRO_OUTPUT_STATE = 143,
         }
 

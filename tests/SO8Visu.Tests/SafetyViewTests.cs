@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using BelsabexDevice;
 using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.Controls;
 using Vendor.DriveServiceTool.belsabex;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.ParaControlLibrary;
@@ -53,6 +54,48 @@ namespace SO8Visu.Tests
                         view.Close();
                     }
                     Assert.Equal(0x7000u, BitConverter.ToUInt32(drive.Get(120, 0), 0));
+                }
+                finally
+                {
+                    ((ACom)com).Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The functional-inputs view, opened on a safety drive, lights the lamp of an input
+        /// whose bit is set in the control word that its check boxes show (P 142), and leaves the
+        /// others dark.
+        /// </summary>
+        [Fact]
+        public void FunctionalInputsView_LightsTheLampsOfTheControlWordItShows()
+        {
+            TestService service = TestService.Use();
+            service.Devices.Add(typeof(Vendor.DriveServiceTool.SO8.Safety.Kernel.DeviceTypeRepository).Assembly);
+            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(TestSettings.DeviceAddress), TestSettings.TcpPort, TestSettings.UdpPort, 20005u, "safety drive"))
+            {
+                drive.Set(141, 0, BitConverter.GetBytes(0x02u));
+                drive.Set(142, 0, BitConverter.GetBytes(0x05u));   // inputs 1 and 3
+                drive.Set(143, 0, BitConverter.GetBytes(0u));
+                TcpClient client = new TcpClient(TestSettings.DeviceAddress, TestSettings.TcpPort);
+                ICom com = service.Devices.CreateIpChannelInstance(20005u, TestSettings.DeviceAddress, TestSettings.TcpPort, client.GetStream(), client, true);
+                new TcpManager(true).Add(com);
+                try
+                {
+                    belsaBexDevice dev = (belsaBexDevice)((ACom)com).CreateParaDeviceFrame(true, new uint[] { 141, 142, 143, 1808 });
+                    dev.Online = true;
+                    IParaSet set = (IParaSet)dev.Search<IParaSet>()[0];
+
+                    using (Form form = new Form())
+                    {
+                        Safety_FunctionalInputs view = new Safety_FunctionalInputs(set);
+                        view.Dock = DockStyle.Fill;
+                        form.Controls.Add(view);
+                        form.Show();
+                        bool[] lamps = Enumerable.Range(1, 4).Select(i => ((LabeledLED)view.Controls.Find("labeledLED" + i, true).Single()).State).ToArray();
+                        view.Close();
+                        Assert.Equal(new[] { true, false, true, false }, lamps);
+                    }
                 }
                 finally
                 {
