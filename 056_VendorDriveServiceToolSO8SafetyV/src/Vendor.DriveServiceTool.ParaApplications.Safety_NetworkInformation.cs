@@ -148,6 +148,8 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
 
         private void PrepareNetworkInformation()
         {
+            Graphics g = null;
+            Graphics gc = null;
             try
             {
                 int networkInfo;
@@ -181,11 +183,13 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                 float diag_errTextSize = 9;
                 float itemTextSize = 12;
                 Brush itemBrush = Brushes.Black;
-                Graphics g = diagram_panel.CreateGraphics();
+                g = diagram_panel.CreateGraphics();
 
                 //create the graphics object that will be drawn
+                if (diagramBitmap != null)
+                    diagramBitmap.Dispose();
                 diagramBitmap = new Bitmap(diagram_panel.Width - 2, diagram_panel.Height - 2, PixelFormat.Format32bppRgb);
-                Graphics gc = Graphics.FromImage(diagramBitmap);
+                gc = Graphics.FromImage(diagramBitmap);
 
                 //delete the background
                 gc.FillRectangle(Brushes.White, new Rectangle(new Point(0, 0), new Size(diagram_panel.Width, diagram_panel.Height)));
@@ -251,6 +255,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                             Font f = new Font("Microsoft Sans Serif", itemTextSize, (FontStyle.Bold), GraphicsUnit.Pixel);
                             SizeF PointSize = gc.MeasureString(s, f);
                             gc.DrawString(s, f, Brushes.Black, point.X, point.Y);
+                            f.Dispose();
                         }
                     }
                 }
@@ -348,12 +353,14 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                         Font f = new Font("Microsoft Sans Serif", itemTextSize, (FontStyle.Bold), GraphicsUnit.Pixel);
                         SizeF StringLength = gc.MeasureString(s, f);
                         gc.DrawString(s, f, Brushes.DarkRed, point.X, point.Y);
+                        f.Dispose();
 
                         point.Y += DistHor + (int)StringLength.Height;
                         string s1 = String.Format(Resource1.CheckNetworkConnectionText);
                         Font f1 = new Font("Microsoft Sans Serif", itemTextSize, (FontStyle.Bold), GraphicsUnit.Pixel);
                         SizeF StringLength1 = gc.MeasureString(s1, f1);
                         gc.DrawString(s1, f1, Brushes.DarkRed, point.X, point.Y);
+                        f1.Dispose();
                     }
                     else
                     {
@@ -361,6 +368,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                         Font f = new Font("Microsoft Sans Serif", itemTextSize, (FontStyle.Bold), GraphicsUnit.Pixel);
                         SizeF StringLength = gc.MeasureString(s, f);
                         gc.DrawString(s, f, Brushes.Black, point.X, point.Y);
+                        f.Dispose();
                     }
                 }
 
@@ -370,15 +378,21 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                 // This reads devicebitmap after drawing, so it throws when nothing was drawn and
                 // devicebitmap is still null; the catch below turns that into a warning.
                 gc.DrawString(s2, f2, Brushes.Black, 0, devicebitmap.Height + 8 * DistVer);
+                f2.Dispose();
 
                 //fill the diagram
                 g.DrawImageUnscaled(diagramBitmap, 0, 0);
-
-                gc.Dispose();
             }
             catch (Exception ex)
             {
                 Instance.MessageCollection.AddWarning(ex);
+            }
+            finally
+            {
+                if (gc != null)
+                    gc.Dispose();
+                if (g != null)
+                    g.Dispose();
             }
         }
 
@@ -398,6 +412,8 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
             Font f1 = new Font("Mocrosoft Sans Serif", errTextSize, (FontStyle.Bold), GraphicsUnit.Pixel);
             SizeF PointSize1 = ggr.MeasureString(errString, f1);
             ggr.DrawString(errString, f1, errorBrush, location.X + devicebitmap.Width / 2 - PointSize1.Width / 2, location.Y + devicebitmap.Height + 11 * DistHor);
+            f.Dispose();
+            f1.Dispose();
         }
         #endregion
 
