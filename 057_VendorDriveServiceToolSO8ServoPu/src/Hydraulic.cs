@@ -168,16 +168,20 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
 		#region calculate/enter status/control word
 
 		/// <summary>
-		/// Only flips the display base; labels and text update on the next call to
-		/// CalculateStatusControlWord.
+		/// Flips the display base and rewrites the text in the new base; labels update on the
+		/// next call to CalculateStatusControlWord.
 		/// </summary>
 		private void hexbin_button_Click(object sender, EventArgs e)
 		{
 			try
 			{
+				uint shownWord = Convert.ToUInt32(textBox1.Text, showHex ? 16 : 2);
+
 				if (showHex == true) showHex = false;
 
 				else showHex = true;
+
+				textBox1.Text = showHex ? Convert.ToString((long)shownWord, 16).PadLeft(8, '0') : Convert.ToString((long)shownWord, 2).PadLeft(32, '0');
 			}
 			catch(Exception exc)
 			{

@@ -69,5 +69,50 @@ namespace LoVisu.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// The hydraulic view shows the drive's control word (2871) in hex; switched to binary, it
+        /// shows the same word, so confirming it right away leaves the drive's word as it was.
+        /// </summary>
+        [Fact]
+        public void HydraulicView_SwitchedToBinary_ConfirmsTheSameControlWord()
+        {
+            TestService service = TestService.Use();
+            service.Devices.Add(typeof(Vendor.DriveServiceTool.SO8Kernel.DeviceTypeRepository).Assembly);
+            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(TestSettings.DeviceAddress), TestSettings.TcpPort, TestSettings.UdpPort, 20001u, "servo pump"))
+            {
+                drive.Set(2871, 0, BitConverter.GetBytes(0x101u));
+                TcpClient client = new TcpClient(TestSettings.DeviceAddress, TestSettings.TcpPort);
+                ICom com = service.Devices.CreateIpChannelInstance(20001u, TestSettings.DeviceAddress, TestSettings.TcpPort, client.GetStream(), client, true);
+                new TcpManager(true).Add(com);
+                try
+                {
+                    belsaBexDevice dev = (belsaBexDevice)((ACom)com).CreateParaDeviceFrame(true, new uint[] { 2871, 2872 });
+                    dev.Online = true;
+                    IParaSet set = (IParaSet)dev.Search<IParaSet>()[0];
+
+                    using (Form form = new Form())
+                    {
+                        Hydraulic view = new Hydraulic(set);
+                        view.Dock = DockStyle.Fill;
+                        form.Controls.Add(view);
+                        form.Show();
+                        TextBox word = Find<TextBox>(view, b => b.Name == "textBox1");
+                        Assert.Equal("00000101", word.Text);
+
+                        Find<Button>(view, b => b.Name == "hexbin_button").PerformClick();
+                        Assert.Equal("00000000000000000000000100000001", word.Text);
+                        typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(Find<Button>(view, b => b.Name == "confirm_button"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                        view.Close();
+                    }
+                    Assert.Equal(0x101u, BitConverter.ToUInt32(drive.Get(2871, 0), 0));
+                }
+                finally
+                {
+                    ((ACom)com).Close();
+                }
+            }
+        }
     }
 }
