@@ -2161,6 +2161,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
             this.paraView1.LinkObject = null;
             resources.ApplyResources(this.paraView1, "paraView1");
             this.paraView1.Name = "paraView1";
+            this.paraView1.AfterShutDown += this.paraView1_AfterShutDown;
             // 
             // timer_ActivateAllowedChecker
             // 
