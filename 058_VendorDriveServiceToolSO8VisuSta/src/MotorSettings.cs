@@ -241,9 +241,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
 
                 }
 
-                // These are stored only after both reads succeed. After a failed read they keep
-                // their old values, so the next successful tick compares against the last good
-                // state.
+                // These are stored only after both reads succeed. After a failed read they are
+                // reset to -1, so the next successful tick sets the button and picture again.
                 this.oldMotorType = motorType;
                 this.oldMotorMovement = motorIsLin;
             }
@@ -255,6 +254,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                 this.callParaAppli_Button1.Guid = null;
                 // The picture is left unchanged here. Only the button is cleared.
                 this.callParaAppli_Button1.Enabled = false;
+                this.oldMotorType = -1;
+                this.oldMotorMovement = -1;
             }
         }
         #endregion
@@ -265,29 +266,30 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             {
                 // load motor data from csv files
 
-                Form_DataSetSelector selector = new Form_DataSetSelector();
-
-                // Only files named SO_<name>_motdata.csv are offered. The dialog shows just the
-                // part between these prefix and suffix strings.
-                selector._FileExtension = "csv";
-                selector._HideFileNameStart = "SO_";
-                selector._HideFileNameEnd = "_motdata";
-                // The motor data folder is looked up per drive, by the Id of the device above this
-                // mask.
-                selector._Directories = BService.Instance.Directories.DirStackerCraneMotorData((this.LinkObject.SearchBackward<IParaDevice>()).Id);
-                selector.DataType = Form_DataSetSelector.DataSetDataType.SO_MOTOR_DATA;
-                selector.Scan();
-
-                //open dialog
-                if (selector.ShowDialog(this.FindForm()) != DialogResult.OK)
+                using (Form_DataSetSelector selector = new Form_DataSetSelector())
                 {
-                    // Cancelling the dialog leaves the drive unchanged.
-                    return;
-                }
+                    // Only files named SO_<name>_motdata.csv are offered. The dialog shows just the
+                    // part between these prefix and suffix strings.
+                    selector._FileExtension = "csv";
+                    selector._HideFileNameStart = "SO_";
+                    selector._HideFileNameEnd = "_motdata";
+                    // The motor data folder is looked up per drive, by the Id of the device above this
+                    // mask.
+                    selector._Directories = BService.Instance.Directories.DirStackerCraneMotorData((this.LinkObject.SearchBackward<IParaDevice>()).Id);
+                    selector.DataType = Form_DataSetSelector.DataSetDataType.SO_MOTOR_DATA;
+                    selector.Scan();
 
-                // The loader must know the target drive before LoadMotorData runs.
-                this.motorDataLoader1.AnyDriveObject = this.LinkObject;
-                this.motorDataLoader1.LoadMotorData(selector._SelectedDataSet);
+                    //open dialog
+                    if (selector.ShowDialog(this.FindForm()) != DialogResult.OK)
+                    {
+                        // Cancelling the dialog leaves the drive unchanged.
+                        return;
+                    }
+
+                    // The loader must know the target drive before LoadMotorData runs.
+                    this.motorDataLoader1.AnyDriveObject = this.LinkObject;
+                    this.motorDataLoader1.LoadMotorData(selector._SelectedDataSet);
+                }
             }
             catch (Exception exception)
             {
