@@ -407,7 +407,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                 CH3_SingleT = sumBits;
                 CH3_MultiT = 0;
             }
-            else if (newBits < 2)
+            else if (newBits < 2 && sumBits <= 16)
             {
                 CH3_SingleT = 2;
                 CH3_MultiT = sumBits - 2;
@@ -552,7 +552,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             CH3_Denom = 1;
 
             // When false, only the fields change; WriteTransmissionValues writes the same set
-            // later. ENC_CH3_Denom is not written here.
+            // later.
             if (writeParameterDirect)
             {
                 paraSet.Parameter((uint) ParameterList.MPRO_402_FeedConstant)[0].DirectAsInt = FeedConstNum;
@@ -560,6 +560,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                 paraSet.Parameter((uint) ParameterList.MPRO_402_GearRation)[0].DirectAsInt = 1;
                 paraSet.Parameter((uint) ParameterList.MPRO_402_GearRation)[1].DirectAsInt = 1;
                 paraSet.Parameter((uint) ParameterList.ENC_CH3_Num)[0].DirectAsInt = CH3_Num;
+                paraSet.Parameter((uint) ParameterList.ENC_CH3_Denom)[0].DirectAsInt = CH3_Denom;
             }
             return ERR.NO_ERROR;
         }
@@ -707,6 +708,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             paraSet.Parameter((uint) ParameterList.MPRO_402_GearRation)[0].DirectAsInt = 1;
             paraSet.Parameter((uint) ParameterList.MPRO_402_GearRation)[1].DirectAsInt = 1;
             paraSet.Parameter((uint) ParameterList.ENC_CH3_Num)[0].DirectAsInt = CH3_Num;
+            paraSet.Parameter((uint) ParameterList.ENC_CH3_Denom)[0].DirectAsInt = CH3_Denom;
             return ERR.NO_ERROR;
         }
     }
