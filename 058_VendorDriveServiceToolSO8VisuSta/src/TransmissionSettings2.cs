@@ -583,12 +583,17 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
         /// <param name="view">parameter view containing the view steering panel</param>
         private void paraView1_AfterShutDown(IParaView view)
         {
-            // Only the activate checker is closed here. The watchdog timer is closed by
-            // StopManualMode.
+            // The activate checker and the message timer are closed here. The watchdog timer is
+            // closed by StopManualMode.
             if (ActivateAllowedTimer != null)
             {
                 ActivateAllowedTimer.Close();
                 ActivateAllowedTimer = null;
+            }
+            if (ShowMessageTimer != null)
+            {
+                ShowMessageTimer.Close();
+                ShowMessageTimer = null;
             }
         }
 
@@ -726,6 +731,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                     // An Id of 0 counts as missing, like an exception. If it is missing, the user
                     // must confirm with Yes to continue; No aborts the start.
                     hasUnitFactorParameter = ((IDmObject)ParaSet.Parameter((uint)ParameterList.MPRO_FG_ActualSpeedFac)).Id != 0;
+                    if (!hasUnitFactorParameter)
+                        throw new InvalidOperationException();
                 }
                 catch (Exception)
                 {
@@ -776,6 +783,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
 
                 /// Store actual settings
                 StoreActualSetting();
+                if (storeValues == null)
+                    return retValue;
 
                 /// Activate manual mode
                 vaxis_ActivateManualMode();
@@ -861,8 +870,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             catch (Exception exp)
             {
                 BService.Instance.ShowException(exp, this);
-                // If a backup value cannot be read, the register is closed. StartManualMode still
-                // goes on to activate manual mode afterwards.
+                // If a backup value cannot be read, the register is closed. StartManualMode then
+                // stops before activating manual mode.
+                storeValues = null;
                 CloseRegister();
             }
         }
@@ -1112,9 +1122,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
         private void stop_button_Click(object sender, EventArgs e)
         {
             
-            StopManualMode(); // stop manual mode and restore the previous settings
             // Reads the end positions and recomputes the precision from the start and end values.
             CheckPositionValues(); // check the position values
+            StopManualMode(); // stop manual mode and restore the previous settings
 
             BService.Instance.MessageCollection.AddInformation(String.Format("Pos2Motor: {0}  -  Pos2Laser: {1}  -  Pos2User: {2}", tc.Pos2Motor, tc.Pos2Laser, tc.Pos2User), "", "");
 
@@ -1207,6 +1217,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                     {
                         // if so, set stop movement bit
                         SetBit(ref ctrlWord, 11);
+                        subpara.DirectAsDouble = ctrlWord;
                     }
                     // Writing 0 clears every control bit, including bit 7 and the operation-mode
                     // bits.
@@ -1542,7 +1553,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                     message = global::Vendor.DriveServiceTool.SO8.VisuStackerCrane.Resource1.ERR_NoError;
                 message1_label.Text = message;
                 message1_label.Visible = true;
-                ShowMessageTimer.Start();
+                if (ShowMessageTimer != null)
+                    ShowMessageTimer.Start();
             }
         }
 

@@ -165,6 +165,56 @@ namespace SO8Visu.Tests
         }
 
         /// <summary>
+        /// Stop ends the measuring run with the end positions: the laser (CH3, 1.024 mm a turn at a
+        /// resolution of 1000 nm and 10 single-turn bits) has travelled 1000 turns, 1.024 m of the
+        /// 2 m reference distance, so the precision reads 51.2 %.
+        /// </summary>
+        [Fact]
+        public void TransmissionSettings2_StopTakesTheEndPositions_ForThePrecision()
+        {
+            uint[] parameters = { 95, 150, 159, 165, 168, 229, 237, 276, 297, 300, 301, 458, 500, 501, 502, 514, 515, 520, 521, 522, 542, 560, 573, 574, 583, 2236, 2246, 2247, 2254, 2255, 2263 };
+            TopViewTests.OnSet(SO8, 20001u, parameters,
+                drive =>
+                {
+                    drive.Describe(95, "PARA_PSW_ControlMenu", StandInParameters.String, 1);
+                    drive.Set(95, 0, new byte[] { 0 });
+                    drive.Describe(237, "MPRO_PARA_WatchDog", StandInParameters.Int32, 1);
+                    drive.Describe(502, "ENC_CH3_ActVal", StandInParameters.Int32, 2);
+                    drive.Describe(2254, "MPRO_402_GearRatio", StandInParameters.UInt32, 2);
+                    drive.Describe(2255, "MPRO_402_FeedConstant", StandInParameters.UInt32, 2);
+                    Set(drive, 150, 5);
+                    Set(drive, 514, 1); Set(drive, 515, 1); Set(drive, 574, 10); Set(drive, 583, 1000);
+                },
+                (drive, set) =>
+                {
+                    SO8Frame frame = new SO8Frame { GlobalUserLevel = 1 };
+                    using (Form form = new Form())
+                    {
+                        TransmissionSettings2 view = new TransmissionSettings2(set);
+                        form.Controls.Add(view);
+                        form.Show();
+                        Timer agree = new Timer { Interval = 50 };
+                        agree.Tick += (s, e) =>
+                        {
+                            var note = Application.OpenForms.OfType<Vendor.DriveServiceTool.GeneralRessources.SecurityNote>().FirstOrDefault();
+                            if (note == null) return;
+                            HfViewTests.Find<CheckBox>(note, c => c.Name == "agree_checkBox").Checked = true;
+                            HfViewTests.Find<Button>(note, b => b.Name == "Continue_button").PerformClick();
+                        };
+                        agree.Start();
+                        HfViewTests.Find<Button>(view, b => b.Name == "start_button").PerformClick();
+                        agree.Stop();
+
+                        drive.Set(502, 1, BitConverter.GetBytes(1000));
+                        HfViewTests.Find<Button>(view, b => b.Name == "stop_button").PerformClick();
+                        Assert.Equal(51.2, view.ActualPrecision, 6);
+                        view.Close();
+                    }
+                    Assert.Empty(frame.Shown);
+                });
+        }
+
+        /// <summary>
         /// The commissioning start page shows the drive's values and names the motor encoder that
         /// the encoder connection (520) selects: channel 2 is the resolver.
         /// </summary>
