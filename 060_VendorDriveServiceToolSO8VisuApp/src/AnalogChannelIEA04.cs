@@ -60,6 +60,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             this.InitializeComponent();
             this.ParaView = (IParaView)this.paraView1;
             this.paraView1.ParentControl = (Control)this;
+            this.paraView1.AfterShutDown += this.paraView1_AfterShutDown;
             // -1 never matches a mode read from the drive, forcing the first call to lay out a
             // panel.
             this.oldControlMode = -1L;

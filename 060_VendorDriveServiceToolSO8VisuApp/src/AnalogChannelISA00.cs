@@ -60,6 +60,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             this.ParaView = paraView1;
             // Parent control can now be initialized, necessary for language-meta-data
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
             // Initialize controlMode to unsigned so that first check will reveal display group
             this.oldControlMode = (long)-1;
             // The first check runs before the timer starts, so the matching panel shows at once

@@ -76,6 +76,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             InitializeComponent();
             this.ParaView = this.paraView1;  // Set the ParaView.
             paraView1.ParentControl = this;  // Define the Application as parent control of the ParaView.
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
             // -1 matches no mode value the switch handles, so the first call below always lays out
             // a panel and sets the diagram.

@@ -57,6 +57,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             InitializeComponent();
             ParaView = this.paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
             ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
             ActivateAllowedTimer.Start();
 

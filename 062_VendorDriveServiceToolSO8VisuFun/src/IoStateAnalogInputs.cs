@@ -63,6 +63,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 
 			ParaView = paraView1;
 			paraView1.ParentControl = this;
+			paraView1.AfterShutDown += paraView1_AfterShutDown;
 			CheckMIO();
 			CheckVoltageCurrent();
 			ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);

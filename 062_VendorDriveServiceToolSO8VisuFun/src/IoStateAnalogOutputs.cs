@@ -72,6 +72,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 			InitializeComponent();
 			ParaView = paraView1;
 			paraView1.ParentControl = this;
+			paraView1.AfterShutDown += paraView1_AfterShutDown;
 			CheckMIO();
 			this.ActivateAllowedTimer = BService.Instance.GetTimerController(this.timer_ActivateAllowedChecker, this);
 			this.ActivateAllowedTimer.Start();
