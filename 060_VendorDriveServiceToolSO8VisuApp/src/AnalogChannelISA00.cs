@@ -38,7 +38,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             // first one below it. If either lookup fails, the mode read throws and is reported as
             // a warning.
             this.device = group.SearchBackward(typeof(IParaDevice)) as IParaDevice;
-            this.paraSet = ((IDmObject)this.device).SearchFirst(typeof(IParaSet)) as IParaSet;
+            this.paraSet = (this.device != null) ? ((IDmObject)this.device).SearchFirst(typeof(IParaSet)) as IParaSet : null;
             this.init();
         }
 
