@@ -339,7 +339,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
       if (InitializeTimer == null)
         return;
       // The same stop-then-restart scheme is used here. Unlike the mode poller, this timer is
-      // restarted only while the drive still reports START.
+      // restarted only while the drive still reports START or the check failed.
       if (!InitializeTimer.Stop())
         return;
 
@@ -378,6 +378,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
       catch (Exception ex)
       {
         BService.Instance.ShowException(ex, this);
+        if (InitializeTimer != null)
+          InitializeTimer.Start();
       }
     }
 
