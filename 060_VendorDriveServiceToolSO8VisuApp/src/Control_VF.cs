@@ -226,6 +226,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
         private int oldSlipCompensationStatus = -1;
         private int oldDatasetChangeoverStatus = -1;
 
+        private bool extendedPanelShown = false;
+
         #endregion
 
         /// <summary>
@@ -265,6 +267,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             InitializeComponent();
             ParaView = paraView1;
             paraView1.ParentControl = this;
+            paraView1.AfterShutDown += paraView1_AfterShutDown;
 
             Vendor.DriveServiceTool.Interfaces.IParaDevice dev =
                 Vendor.DriveServiceTool.Abstracts.BService.Instance.Project.
@@ -284,7 +287,10 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                 Vendor.DriveServiceTool.Abstracts.BService.Instance.GetTimerController
                     (timer_ActivateAllowedChecker, this);
             // Polling is once per second, using the designer timer interval of 1000 ms.
-            ActivateAllowedTimer.Start();
+            if (extendedPanelShown)
+            {
+                ActivateAllowedTimer.Start();
+            }
         }
 
         private void paraView1_AfterShutDown(Vendor.DriveServiceTool.IFrame.IParaView view)
@@ -329,15 +335,15 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                 // whichever panel is visible takes the same spot.
                 System.Drawing.Point l = dummy_label.Location;
                 l.Y = l.Y - 114;
-                // Exactly one panel is visible after this. ControlSelection still reads the
-                // extended parameters on every tick, and those reads fail into its catch when they
-                // are absent.
+                // Exactly one panel is visible after this. Polling of the extended parameters
+                // runs only when the extended panel is shown.
                 if (EnhancedUFAvailable)
                 {
                     // position panel to look right
                     extended_panel.Location = l;
                     extended_panel.Visible = true;
                     simple_panel.Visible = false;
+                    extendedPanelShown = true;
                 }
                 else
                 {
