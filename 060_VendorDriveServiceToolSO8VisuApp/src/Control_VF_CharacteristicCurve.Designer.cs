@@ -183,6 +183,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             catch(Exception e)
             {
                 e.ToString();
+                label16.Image = Resource1.Led_grey_32x32;
+                label2.Image = Resource1.Led_grey_32x32;
+                return;
             }
 
             if((statuswordL1 & 2) != 2)
