@@ -87,6 +87,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             // the sub-parameters bound through it.
             base.ParaView = this.paraView1;
             this.paraView1.ParentControl = this;
+            this.paraView1.AfterShutDown += this.paraView1_AfterShutDown;
 
             // The timer is wrapped in a controller so that Stop and Start can also serve as a
             // re-entry guard in the tick handler.
