@@ -200,6 +200,12 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
         this.statusTimer.Close();
         this.statusTimer = null;
       }
+
+      if (this.writer != null)
+      {
+        this.writer.Close();
+        this.writer = null;
+      }
     }
 
 
@@ -368,7 +374,15 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
       }
 
       // CreateText overwrites an existing file at the chosen path without asking again.
-      writer = File.CreateText(textBox1.Text);
+      try
+      {
+        writer = File.CreateText(textBox1.Text);
+      }
+      catch
+      {
+        StopUpload();
+        throw;
+      }
 
       // The timer controller is created lazily on first use and reused after that; AfterShutDown
       // closes it and sets it to null.
@@ -378,9 +392,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
     }
 
     /// <summary>
-    /// Handles one poll step and returns true only when a chunk was written and the next one was
-    /// requested. State 2 means the device is still busy, so it returns false without writing, and
-    /// the loop stops unless the caller starts it again.
+    /// Handles one poll step and returns true when a chunk was written and the next one was
+    /// requested. State 2 means the device is still busy, so it returns true without writing, and
+    /// polling continues.
     /// </summary>
     private bool SingleUploadSequence()
     {
@@ -391,6 +405,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
         case -1: // Error
           MessageBox.Show(this.FindForm(), Resource1.DCF_Error_General, GeneralRessources.Text.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
           return false;
+        case 2:
+          return true;
         case 1:
           // Each chunk is the two string elements of EDS_StrPtr joined together. They are written
           // without a newline, so any line breaks must come from the device data.

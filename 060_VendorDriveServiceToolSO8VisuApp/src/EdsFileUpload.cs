@@ -317,8 +317,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
         
         /// <summary>
         /// Reads the control state once per tick. -1 means device error, 1 means a line is ready, 0
-        /// means transfer complete. Returns true only when the next line was requested. Any other
-        /// value returns false, which ends polling without a message.
+        /// means transfer complete, 2 means the device is still busy and polling continues. Returns
+        /// true when the next line was requested or the device is busy. Any other value returns
+        /// false, which ends polling without a message.
         /// </summary>
         private bool SingleUploadSequence()
         {
@@ -328,6 +329,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                 case -1:
                     MessageBox.Show(this.FindForm(), Resource1.EDS_Error_General, GeneralRessources.Text.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return false;
+                case 2:
+                    return true;
                 case 1: 
                     // One line is split across two string parameters and joined in order, part 0
                     // then part 1. Write adds no line break of its own.
