@@ -67,12 +67,21 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
       GetActualDevice();
       GetParaSet();
 
-      // The timer is started before the first check, so a failing first check still leaves
-      // rechecks running.
+      // The timer is started before the first check; a failing first check closes it again
+      // before the error is passed on.
       ActivateAllowedTimer = BService.Instance.GetTimerController(this.timer_ActivateAllowedChecker, this);
       ActivateAllowedTimer.Start();
 
-      CheckTeckOptions();
+      try
+      {
+        CheckTeckOptions();
+      }
+      catch
+      {
+        ActivateAllowedTimer.Close();
+        ActivateAllowedTimer = null;
+        throw;
+      }
     }
 
     /// <summary>
