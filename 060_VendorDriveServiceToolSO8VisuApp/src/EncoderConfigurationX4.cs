@@ -335,6 +335,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
       ActivateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
       ActivateAllowedTimer.Start();
       InitTimer = BService.Instance.GetTimerController(timer_InitChecker, this);
+      paraView1.AfterShutDown += paraView1_AfterShutDown;
     }
 
     private void timer_ActivateAllowedChecker_Tick(object sender, EventArgs e)
@@ -398,8 +399,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 
 
     /// <summary>
-    /// Closes the refresh timer and clears the field, so a tick that arrives later returns at the
-    /// null check.
+    /// Closes the refresh and initialization timers and clears the fields, so a tick that arrives
+    /// later returns at the null check.
     /// </summary>
     private void paraView1_AfterShutDown(IParaView view)
     {
@@ -408,6 +409,11 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
       {
         ActivateAllowedTimer.Close();
         ActivateAllowedTimer = null;
+      }
+      if (InitTimer != null)
+      {
+        InitTimer.Close();
+        InitTimer = null;
       }
     }
 
