@@ -241,6 +241,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             this.paraView1.LinkObject = null;
             this.paraView1.Name = "paraView1";
             this.paraView1.TabStop = false;
+            this.paraView1.AfterShutDown += this.paraView1_AfterShutDown;
             // 
             // panel1
             // 
