@@ -330,7 +330,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             {
             try
                 {
-                Form_DataSetSelector selector = new Form_DataSetSelector();
+                using (Form_DataSetSelector selector = new Form_DataSetSelector())
+                    {
                 selector._FileExtension = "csv";
                 selector._HideFileNameStart = "??";
                 selector._HideFileNameEnd = "_motdata";
@@ -346,6 +347,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
                 loader.AnyDriveObject = this.LinkObject;
                 // The loader finds the target drive through the link object of this application.
                 loader.LoadGeneralData(selector._SelectedDataSet);
+                    }
                 }
             catch (Exception ex)
                 {

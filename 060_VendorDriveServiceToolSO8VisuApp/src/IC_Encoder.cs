@@ -129,7 +129,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 		#region "Handler of controls"
 		private void button2_Click(object sender, System.EventArgs e)
 		{
-			Form_DataSetSelector dlg = new Form_DataSetSelector();
+			using (Form_DataSetSelector dlg = new Form_DataSetSelector())
+			{
 			dlg._FileExtension = "DmDvAdj";
 			// Only files with this extension, taken from the directory of the linked device, are
 			// offered in the list.
@@ -143,6 +144,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 			// loading.
 			encoderDataLoader1.AnyDriveObject = subParaTextBox7.SubPara;
 			encoderDataLoader1.LoadEncoderData(dlg._SelectedDataSet);
+			}
 		}
 		
 		private void SetPanelAndButtons()
