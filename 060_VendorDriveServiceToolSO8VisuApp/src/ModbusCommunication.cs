@@ -497,7 +497,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             try
             {
                 // The limit is checked once per dropped row, before anything is added for that
-                // row.
+                // row, and again before each sub-parameter entry.
                 if(modbusObject.InputRegister.Length < this.inputRegisterListMax)
                 {
                     List<GeneralRegister_type> regList = new List<GeneralRegister_type>();
@@ -513,6 +513,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                         {
                             foreach (ISubPara subPara in para.Childs)
                             {
+                                if (regList.Count >= this.inputRegisterListMax)
+                                    break;
+
                                 GeneralRegister_type reg    = new GeneralRegister_type();
                                     reg.ParaId              = subPara.ParaId.ToString();
                                     reg.ParaSubId           = subPara.Id.ToString();
@@ -571,7 +574,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
         }
 
         /// <summary>
-        /// Holding-register counterpart of AddInputRegister, with the same per-row limit check and
+        /// Holding-register counterpart of AddInputRegister, with the same limit checks and
         /// the same entry layout.
         /// </summary>
         private void AddHoldingRegister(Row _row)
@@ -592,6 +595,9 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                         {
                             foreach (ISubPara subPara in para.Childs)
                             {
+                                if (regList.Count >= this.holdingRegisterListMax)
+                                    break;
+
                                 GeneralRegister_type reg = new GeneralRegister_type();
                                 reg.ParaId          = subPara.ParaId.ToString();
                                 reg.ParaSubId       = subPara.Id.ToString();
@@ -689,6 +695,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                 Graphics g          = _panel.CreateGraphics();
                 // The bitmap is 2 px smaller than the panel on each axis, which leaves room for
                 // the panel's single-line border.
+                if (this.diagramBitmap != null)
+                    this.diagramBitmap.Dispose();
                 this.diagramBitmap  = new Bitmap(_panel.Width-2, _panel.Height-2, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                 Graphics srcGraph   = Graphics.FromImage(this.diagramBitmap);
                 // make buildin colors opaque and make the Bitmap
@@ -717,6 +725,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 
                 g.DrawImageUnscaled(this.diagramBitmap, 0, 0);
                 srcGraph.Dispose();
+                g.Dispose();
             }
             catch (Exception ex)
             {
@@ -1051,9 +1060,13 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 
                         if (m != null)
                         {
-                            // The loaded object is taken as it is. Either array may be null here,
-                            // which is why lengths are checked before drawing.
+                            // The loaded object is taken as it is. A null array is replaced by an
+                            // empty one, so the Paint handlers and Add methods can read Length.
                             this.modbusObject = m;
+                            if (this.modbusObject.InputRegister == null)
+                                this.modbusObject.InputRegister = (new List<GeneralRegister_type>()).ToArray();
+                            if (this.modbusObject.HoldingRegister == null)
+                                this.modbusObject.HoldingRegister = (new List<GeneralRegister_type>()).ToArray();
                             int length = 0;
 
                             if (this.modbusObject.InputRegister != null)
@@ -1334,19 +1347,19 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                 case "uint8":
                 {
                     _sizeOfTypes      = 1;
-                    _type       = "I8";
+                    _type       = "U8";
                     break;
                 }
                 case "uint16":
                 {
                     _sizeOfTypes      = 2;
-                    _type       = "I16";
+                    _type       = "U16";
                     break;
                 }
                 case "uint32":
                 {
                     _sizeOfTypes      = 4;
-                    _type       = "I32";
+                    _type       = "U32";
                     break;
                 }
                 case "U8":

@@ -115,6 +115,46 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void A_loaded_Modbus_table_without_holding_registers_takes_dropped_parameters_up_to_its_limit_and_maps_unsigned_types()
+        {
+            // one input register of type uint16 (P100[0]) and no holding register
+            File.WriteAllText(file, "<ModbusCommunicationDatabase xmlns=\"http://tempuri.org/ModbusCommunicationDatabase.xsd\">" +
+                "<InputRegister ParaId=\"100\" ParaSubId=\"0\" ParaType=\"uint16\" /></ModbusCommunicationDatabase>");
+            string csv = null;
+            try
+            {
+                List<string> shown = servo.OnDrive(20001, null, (drive, device, errors) =>
+                {
+                    Control view = (Control)soc.Open(DeviceViewsTests.ViewGroups(device)[new Guid("9a9e1ae4-3b1c-49d7-b74c-1b89c6b6d75e")]);
+                    MainUser.Field<Button>(view, "loadTables_button").PerformClick();
+                    // the mapping list P8225 (128 entries) dragged from the view's grid onto each register list
+                    var grid = new C1.Win.C1FlexGrid.C1FlexGrid();
+                    grid.Rows.Add().UserData = ((IParaSet)((IDmObject)device).SearchFirst(typeof(IParaSet))).Parameter(8225);
+                    var data = new DataObject();
+                    data.SetData(typeof(C1.Win.C1FlexGrid.RowCollection), grid.Rows);
+                    foreach (string list in new[] { "inputRegister_panel_DragDrop", "holdingRegister_panel_DragDrop" })
+                        view.GetType().GetMethod(list, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(view, new object[] { null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    Assert.Equal(new[] { "128", "0", "128", "0" }, new[] { "totalInputRegister_label", "remainingInputRegister_label", "totalHoldingRegister_label", "remainingHoldingRegister_label" }
+                        .Select(l => MainUser.Field<Label>(view, l).Text));
+                    MainUser.Field<Button>(view, "createCSVMappingFile_button").PerformClick();
+                }, f =>
+                {
+                    if (f.GetType().Name != "ModbusCSVForm") return MainSettingTests.AnswerFileDialog(f, file);
+                    csv = f.Controls["csv_textBox"].Text;
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                });
+                Assert.Empty(shown);
+                Assert.Contains("30001;1;P-00100[000];001;U16;2;;", csv.Split('\n').Select(l => l.TrimEnd('\r')));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void The_EDS_file_upload_writes_the_drives_EDS_file()
         {
             try
