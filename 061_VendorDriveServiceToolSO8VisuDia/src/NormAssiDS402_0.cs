@@ -221,8 +221,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuDialogs
                         // The acceleration index appends "/s" to the speed unit text, e.g. "rpm"
                         // gives "rpm/s".
                         this.AccIndex_label.Text = ParaView.ParaSet.Parameter(2249)[0].DirectAsString + "/s";
-                        this.NormAssiMovementFlag ^= Convert.ToUInt32(NormAssiMovement.Speed);
-                        this.NormAssiMovementFlag ^= Convert.ToUInt32(NormAssiMovement.Acceleration);
+                        this.NormAssiMovementFlag &= ~Convert.ToUInt32(NormAssiMovement.Speed);
+                        this.NormAssiMovementFlag &= ~Convert.ToUInt32(NormAssiMovement.Acceleration);
                     }
                 }
                 if ((this.NormAssiMovementFlag & Convert.ToUInt32(NormAssiMovement.Acceleration)) != 0)
