@@ -132,7 +132,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuDialogs
             {
                 // Eingabe: m/s
                 // P-0-0287
-                this.ParaView.ParaSet.Parameter(287)[0].DirectAsString = Resources.Unit_meter + "\\" + subParaSingleBitComboBox1.ComboBox.Text;
+                this.ParaView.ParaSet.Parameter(287)[0].DirectAsString = Resources.Unit_meter + "/" + subParaSingleBitComboBox1.ComboBox.Text;
 
                 // P-0-0288
                 this.ParaView.ParaSet.Parameter(288)[0].DirectAsDouble = this.ParaView.ParaSet.Parameter(10046)[0].AsDouble;
