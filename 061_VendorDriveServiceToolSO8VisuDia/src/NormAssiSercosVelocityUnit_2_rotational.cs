@@ -134,10 +134,10 @@ namespace Vendor.DriveServiceTool.SO8.VisuDialogs
             }
             else
             {
-                // In the custom case the unit text is label_rev's text, a backslash, then the
+                // In the custom case the unit text is label_rev's text, a slash, then the
                 // selected time unit's text. The factor and exponent the user edited in 10045 and
                 // 10046 are copied into 289 and 288.
-                ParaView.ParaSet.Parameter(287)[0].DirectAsString = label_rev.Text + "\\" + subParaSingleBitComboBox1.ComboBox.Text;
+                ParaView.ParaSet.Parameter(287)[0].DirectAsString = label_rev.Text + "/" + subParaSingleBitComboBox1.ComboBox.Text;
                 ParaView.ParaSet.Parameter(288)[0].DirectAsDouble = ParaView.ParaSet.Parameter(10046)[0].AsDouble;
                 ParaView.ParaSet.Parameter(289)[0].DirectAsDouble = ParaView.ParaSet.Parameter(10045)[0].AsDouble;
             }

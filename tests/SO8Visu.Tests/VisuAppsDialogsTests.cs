@@ -170,5 +170,38 @@ namespace SO8Visu.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// With its own scaling (bit 3 of the velocity data scaling) the linear and the rotational
+        /// velocity-unit pages write the unit text as length or revolution, a slash, and the time
+        /// unit the user picks.
+        /// </summary>
+        [Fact]
+        public void SercosVelocityUnitPages_WriteTheirOwnUnitWithASlash()
+        {
+            OnSet(new uint[] { 287, 288, 289, 10044, 10045, 10046 }, drive =>
+            {
+                drive.Describe(287, "P287", StandInParameters.String, 1);
+                Set(drive, 10044, 0x08);   // bit 3: own scaling
+            }, (drive, set) =>
+            {
+                using (NormAssiSercosVelocityUnit_2_linear page = new NormAssiSercosVelocityUnit_2_linear(set))
+                {
+                    page.Show();
+                    Find<Vendor.DriveServiceTool.ParaControlLibrary.SubParaSingleBitComboBox>(page, c => c.Name == "subParaSingleBitComboBox1").ComboBox.SelectedItem = "s";
+                    page.Apply();
+                    Assert.Equal("m/s", System.Text.Encoding.ASCII.GetString(drive.Get(287, 0)).TrimEnd('\0'));
+                    page.CloseAssi();
+                }
+                using (NormAssiSercosVelocityUnit_2_rotational page = new NormAssiSercosVelocityUnit_2_rotational(set))
+                {
+                    page.Show();
+                    Find<Vendor.DriveServiceTool.ParaControlLibrary.SubParaSingleBitComboBox>(page, c => c.Name == "subParaSingleBitComboBox1").ComboBox.SelectedItem = "s";
+                    page.Apply();
+                    Assert.Equal("Rev/s", System.Text.Encoding.ASCII.GetString(drive.Get(287, 0)).TrimEnd('\0'));
+                    page.CloseAssi();
+                }
+            });
+        }
     }
 }
