@@ -312,7 +312,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
             resources.ApplyResources(this.provided_IO6, "provided_IO6");
             this.provided_IO6.BackColor = System.Drawing.SystemColors.Control;
             this.provided_IO6.Bit = 6;
-            this.provided_IO6.FunctionDescriptor_IdPara = "124";
+            this.provided_IO6.FunctionDescriptor_IdPara = "125";
             this.provided_IO6.Name = "provided_IO6";
             // 
             // provided_IO4
