@@ -788,6 +788,11 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
 
                 /// Activate manual mode
                 vaxis_ActivateManualMode();
+                if (activateManualModeFailed)
+                {
+                    RestorePreviousSetting();
+                    return retValue;
+                }
                 // The setter locks the device control menu and parameter set, swaps the start/stop
                 // buttons, enables the jog panel and disables the encoder buttons.
                 manualModeStarted = true;
@@ -877,6 +882,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             }
         }
 
+        bool activateManualModeFailed;
+
         /// <summary>
         /// Method sets all settings for motor running into manual mode.
         /// </summary>
@@ -888,6 +895,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
 
             try
             {
+                activateManualModeFailed = false;
                 BService.Instance.MessageCollection.AddLog("Activating manual mode", device);
 
                 // Select reference input for drive positioning into PARA = 6
@@ -903,6 +911,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             {
                 // On failure the device locks are released again, so the menu is not left locked.
                 BService.Instance.ShowException(exp, this);
+                activateManualModeFailed = true;
                 device.ControlMenuLocked = false;
                 device.ParaSetLocked = false;
 

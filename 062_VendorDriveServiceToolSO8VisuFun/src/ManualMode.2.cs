@@ -190,7 +190,14 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 				// The settings must be stored before ActivateManualMode overwrites parameters 165,
 				// 159 and 229; RestorePreviousSetting later writes these saved values back.
 				StoreActualSetting();
+				if (storeValues == null)
+					return;
 				ActivateManualMode();
+				if (activateManualModeFailed)
+				{
+					RestorePreviousSetting();
+					return;
+				}
 
 				Speed_TrackBar.Value = 0;
 				
@@ -362,6 +369,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 			catch(Exception ex)
 			{
 				BService.Instance.ShowException(ex,this);
+				storeValues = null;
 				CloseRegister();
 			}
 		}
@@ -386,11 +394,14 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 			}
 		}
 
+		bool activateManualModeFailed;
+
 		private void ActivateManualMode()
 		{
 			ParameterChangesDetectionDisable();
 			try
 			{
+				activateManualModeFailed = false;
 				BService.Instance.MessageCollection.AddLog("Activating manual mode",device);
 
 				(this.ParaSet.Parameter(165))[0].DirectAsDouble = 6;
@@ -400,6 +411,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 			catch(Exception ex)
 			{
 				BService.Instance.ShowException(ex,this);
+				activateManualModeFailed = true;
 				// Enable parameter changes detection in case of Exception
 				((this.ParaSet.SearchBackward(typeof(IParaDevice)) as IParaDevice) as IVirtualParaAxis).ControlMenuLocked = false;
 				(this.ParaSet.SearchBackward(typeof(IParaDevice)) as IParaDevice).ParaSetLocked = false;	// Enable parameter changes detection in case of Exception

@@ -480,6 +480,50 @@ namespace SO8Visu.Tests
                     Assert.Empty(frame.Shown);
                 });
         }
+
+        /// <summary>
+        /// The manual mode (062) on a drive whose control word (229) the tool cannot write: the start
+        /// shows the error and writes the kept reference and control selectors (165, 159) back.
+        /// </summary>
+        [Fact]
+        public void ManualMode_ThatCannotSendItsCommand_RestoresTheSettings()
+        {
+            uint[] parameters = { 95, 151, 159, 165, 168, 230, 231, 232, 233, 234, 235, 236, 237, 238, 297, 300, 301, 328, 329, 330, 331, 333, 334, 335, 458, 460, 2236, 2261, 2263 };
+            TopViewTests.OnSet(SO8, 20001u, parameters,
+                drive =>
+                {
+                    drive.Describe(95, "PARA_PSW_ControlMenu", StandInParameters.String, 1);
+                    drive.Set(95, 0, new byte[] { 0 });   // no control-menu password
+                    drive.Describe(237, "MPRO_PARA_WatchDog", StandInParameters.Int32, 1);
+                    Set(drive, 165, 1); Set(drive, 159, 1); Set(drive, 300, 2);
+                    Set(drive, 460, 10); Set(drive, 329, 100); Set(drive, 330, 100); Set(drive, 331, 100);
+                },
+                (drive, set) =>
+                {
+                    SO8Frame frame = new SO8Frame { GlobalUserLevel = 1 };
+                    using (Form form = new Form())
+                    {
+                        ManualMode view = new ManualMode((IDmObject)set);
+                        view.Dock = DockStyle.Fill;
+                        form.Controls.Add(view);
+                        form.Show();
+                        Timer agree = new Timer { Interval = 50 };
+                        agree.Tick += (s, e) =>
+                        {
+                            var note = Application.OpenForms.OfType<Vendor.DriveServiceTool.GeneralRessources.SecurityNote>().FirstOrDefault();
+                            if (note == null) return;
+                            HfViewTests.Find<CheckBox>(note, c => c.Name == "agree_checkBox").Checked = true;
+                            HfViewTests.Find<Button>(note, b => b.Name == "Continue_button").PerformClick();
+                        };
+                        agree.Start();
+                        HfViewTests.Find<Button>(view, b => b.Name == "ManualMode_Start").PerformClick();
+                        agree.Stop();
+                        Assert.Single(frame.Shown);
+                        Assert.Equal(new uint[] { 1, 1 }, new[] { Get(drive, 165), Get(drive, 159) });
+                        view.Close();
+                    }
+                });
+        }
     }
 
     /// <summary>
