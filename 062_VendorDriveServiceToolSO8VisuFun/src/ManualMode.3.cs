@@ -51,7 +51,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
             {
                 // Same rule as the speed panels: 0 and 1 switch panels, other values change
                 // nothing, and an error hides both.
-                switch (Convert.ToInt32(subParaComboBox5.SubPara.DirectAsDouble))
+                switch (Convert.ToInt32(subParaComboBox6.SubPara.DirectAsDouble))
                 {
                     case 0:
                         MPCON301_0_panel.Visible = true;
@@ -82,8 +82,8 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
         }
 
         /// <summary>
-        /// Combo box 6 drives the position control panels, but they follow the value read from
-        /// combo box 5.
+        /// Combo box 6 drives the position control panels, which follow the value read from
+        /// combo box 6.
         /// </summary>
         private void subParaComboBox6_AfterSubParaValueChanged(
             IParaEditControl ParameterControl,
