@@ -201,7 +201,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 					// user defined module
 					default:
 
-						user_panel.Location = selectedPanelLocation;
+						none_panel.Location = selectedPanelLocation;
 						none_panel.Visible = true;
 
 						ttl_panel.Visible = false;
@@ -286,7 +286,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 						resolver_panel.Visible = false;
 						endat_panel.Visible = false;
 						ssi_panel.Visible = false;
-						hdsl_panel.Visible = false;
+						hdsl_panel.Visible = true;
 						user_panel.Visible = false;
 						sd_panel.Visible = false;
 						kalman_panel.Visible = false;
@@ -566,7 +566,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				bool    dnAtAXISonlineAndAXISnotlockedAndNoModuleInitialisation = deviceAtAXIS && 
 																				  (device as IVirtualParaAxis).Online && 
 																				  !((device as IVirtualParaAxis).ControlMenuLocked) && 
-																				  !((paraAxis as IVirtualParaAxis).ControlMenuLocked) && 
+																				  !(paraAxis != null && (paraAxis as IVirtualParaAxis).ControlMenuLocked) && 
 																				  !encoderInitializationInProgress;
 				// The offset detection buttons need all of the above plus bit 0x10.
 				bool    unitsEnabled   = dnAtAXISonlineAndAXISnotlockedAndNoModuleInitialisation && deviceOffline;
