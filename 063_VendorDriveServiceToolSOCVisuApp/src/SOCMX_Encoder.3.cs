@@ -134,13 +134,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         /// </summary>
         void SuccessEvent(object obj, EventArgs ea)
         {
-            var setCompleted = new OKCancelDialog(GeneralRessources.Text.Caption_Note, GeneralRessources.Text.ActionSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32);
+            using (var setCompleted = new OKCancelDialog(GeneralRessources.Text.Caption_Note, GeneralRessources.Text.ActionSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32))
             setCompleted.ShowDialog(this.FindForm());
         }
 
         void FailEvent(object obj, EventArgs ea)
         {
-            var setFailed = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, GeneralRessources.Text.ActionNotSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32);
+            using (var setFailed = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, GeneralRessources.Text.ActionNotSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32))
             setFailed.ShowDialog(this.FindForm());
         }
 
@@ -546,12 +546,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         }
         void TamagawaEncoderInitializationSuccessEvent(object obj, EventArgs ea)
         {
-            var setCompleted = new OKCancelDialog(GeneralRessources.Text.Caption_Note, Resource1.TamagawaEncoderInitialization_Success, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32);
+            using (var setCompleted = new OKCancelDialog(GeneralRessources.Text.Caption_Note, Resource1.TamagawaEncoderInitialization_Success, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32))
             setCompleted.ShowDialog(this.FindForm());
         }
         void TamagawaEncoderInitializationFailEvent(object obj, EventArgs ea)
         {
-            var setFailed = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, Resource1.TamagawaEncoderInitialization_Failed, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32);
+            using (var setFailed = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, Resource1.TamagawaEncoderInitialization_Failed, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32))
             setFailed.ShowDialog(this.FindForm());
         }
 
@@ -703,12 +703,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         }
         void PanasonicEncoderInitializationSuccessEvent(object obj, EventArgs ea)
         {
-            var setCompleted = new OKCancelDialog(GeneralRessources.Text.Caption_Note, Resource1.TamagawaEncoderInitialization_Success, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32);
+            using (var setCompleted = new OKCancelDialog(GeneralRessources.Text.Caption_Note, Resource1.TamagawaEncoderInitialization_Success, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32))
             setCompleted.ShowDialog(this.FindForm());
         }
         void PanasonicEncoderInitializationFailEvent(object obj, EventArgs ea)
         {
-            var setFailed = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, Resource1.TamagawaEncoderInitialization_Failed, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32);
+            using (var setFailed = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, Resource1.TamagawaEncoderInitialization_Failed, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32))
             setFailed.ShowDialog(this.FindForm());
         }
 
