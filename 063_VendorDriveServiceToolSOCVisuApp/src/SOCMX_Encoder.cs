@@ -384,7 +384,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
                             // and clears unused settings. Cancel returns to the multi mask.
                             OKCancelDialog dialog = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, Resource1.EncoderValidConstellationCheckText, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, true, Images.Achtung_32x32);
                             BService.Instance.MessageCollection.AddInformation("parameter setting doesn't match single encoder mask", Resource1.EncoderValidConstellationCheckText, "CM encoder mask");
-                            if (dialog.ShowDialog() == DialogResult.OK) {
+                            DialogResult dialogResult = dialog.ShowDialog();
+                            dialog.Dispose();
+                            if (dialogResult == DialogResult.OK) {
                                 this.motorEncoderSelection_panel.Visible = true;
                                 this.label35.Visible = false;
                                 this.panel2.BackgroundImage = Resource1.Encoder_E1;
@@ -492,6 +494,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
             }
         }
 
+        private void setChannelSettingsToValue(uint? parameter, uint subParameter, long value) {
+            if (parameter.HasValue) {
+                setChannelSettingsToValue(parameter.Value, subParameter, value);
+            }
+        }
+
         private void EncoderchannelSubParaComboBoxCallback_SelectedIndexChanged(object sender, EventArgs ea) {
             try {
                 Point user_session_point;
@@ -518,8 +526,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
                     setChannelSettingsToValue(encChan1_ParaId, 0, encoder_idx); // selected parameter, ActualEncoderChannel
                 }
 
-                uint encoder_chan2_ParaId = axis.AxisParaID(2848); // Chanel2 settings
-                uint encoder_chan3_ParaId = axis.AxisParaID(2884); // Chanel3 settings
+                uint? encoder_chan2_ParaId = axis != null ? axis.AxisParaID(2848) : (uint?)null; // Chanel2 settings
+                uint? encoder_chan3_ParaId = axis != null ? axis.AxisParaID(2884) : (uint?)null; // Chanel3 settings
 
                 DeterminePanelPosition();
 
