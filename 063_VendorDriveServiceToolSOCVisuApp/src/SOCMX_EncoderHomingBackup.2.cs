@@ -231,7 +231,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     uint baseID = axis.AxisParaID(0x8D1);
                     (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsDouble = 2;
                     // CheckButtonsEnabled also writes Enabled on every ActivateAllowedTimer tick,
-                    // so this disabled state lasts only until that check runs.
+                    // and keeps the button disabled while encoderInitTimer is running.
                     encoderInitialization_button.Enabled = false;
                     encoderInitTimer.Start();
                 }
@@ -299,8 +299,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         /// <param name="ea">the event arguments</param>
         private void SuccessEvent(object obj, EventArgs ea)
         {
-            GeneralRessources.OKCancelDialog m = new GeneralRessources.OKCancelDialog(GeneralRessources.Text.Caption_Note, GeneralRessources.Text.ActionSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, GeneralRessources.Images.CheckGreen_32x32);
-            m.ShowDialog(FindForm());
+            using (GeneralRessources.OKCancelDialog m = new GeneralRessources.OKCancelDialog(GeneralRessources.Text.Caption_Note, GeneralRessources.Text.ActionSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, GeneralRessources.Images.CheckGreen_32x32))
+            {
+                m.ShowDialog(FindForm());
+            }
         }
 
         /// <summary>
@@ -310,8 +312,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         /// <param name="ea">the event arguments</param>
         private void FailEvent(object obj, EventArgs ea)
         {
-            GeneralRessources.OKCancelDialog m = new GeneralRessources.OKCancelDialog(GeneralRessources.Text.Caption_Caution, GeneralRessources.Text.ActionNotSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, GeneralRessources.Images.xRed_32x32);
-            m.ShowDialog(FindForm());
+            using (GeneralRessources.OKCancelDialog m = new GeneralRessources.OKCancelDialog(GeneralRessources.Text.Caption_Caution, GeneralRessources.Text.ActionNotSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, GeneralRessources.Images.xRed_32x32))
+            {
+                m.ShowDialog(FindForm());
+            }
         }
         #endregion
         #endregion encoder Initialization
@@ -365,7 +369,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // The buttons then keep their previous state and a warning is added. A null
                 // Project also throws here.
                 bool enabled = Abstracts.BService.Instance.Project.Online && device.Online && !((Interfaces.IVirtualParaAxis)device).ControlMenuLocked && !((Interfaces.IVirtualParaAxis)axis).ControlMenuLocked && !SignalAcquisitionEnabled;
-                encoderInitialization_button.Enabled = enabled;
+                encoderInitialization_button.Enabled = enabled && !(encoderInitTimer != null && encoderInitTimer.Enabled);
                 saveDeviceSettings_button.Enabled = enabled;
                 #endregion Encoder Initialization Control
                 }
