@@ -596,6 +596,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 							basicControl = new VisuTools.x2EncoderControls.KalmanChannel4(LinkObject);
 							break;
 						case 9:
+							ParaView.RegisterAllControlCallbacks();
 							break;
 						default:
 							basicControl = new VisuTools.x2EncoderControls.None(LinkObject);
@@ -743,7 +744,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 					ErrorsTextWriter.Close();
 					string CSVCopyResults=ErrorBuilder.ToString() + WarningBuilder.ToString();
 					//Update the warning count, since the (rootsubelement warnings) are  not included in the redirected output.
-					Warnings+=WarningBuilder.Length;
+					Warnings+=WarningBuilder.ToString().Split(new char[]{'\r','\n'}, StringSplitOptions.RemoveEmptyEntries).Length;
 					string Summary = string.Format(Resource1.Text_AllParametersCopyResult, ChangedParameters.Length, Errors, Warnings);
 					string WarningText="";
 					string ErrorText="";
@@ -777,6 +778,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 			}
 			catch(Exception ex)
 			{
+				Cursor=Cursors.Default;
 				BService.Instance.ShowException(ex, this);
 			}
 		}

@@ -536,9 +536,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     tw_warnings.Close();
 
                     String sTemp = sb_warnings.ToString() + sb_errors.ToString();
-                    // The character count of the error text is added to warnings, so any error
-                    // output makes it nonzero.
-                    warnings += sb_errors.Length;
+                    // Each line of the error text counts as one warning.
+                    warnings += sb_errors.ToString().Split(new char[]{'\r','\n'}, StringSplitOptions.RemoveEmptyEntries).Length;
 
                     String resultText = String.Format(Resource1.Text_AllParametersCopyResult, c.Length, errorWhileCSVPreparing, warnings);
                     String warningText = "";

@@ -426,10 +426,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 errorWriter.Close();
                 warningWriter.Close();
                 string warningText = warningStringBuilder.ToString() + errorStringBuilder.ToString();
-                // Errors from writing to the device are not counted one by one; the length of
-                // their text in characters is added to the warning count, so j is a size measure
-                // rather than a number of warnings.
-                j += errorStringBuilder.Length;
+                // Each line of the errors from writing to the device counts as one warning.
+                j += errorStringBuilder.ToString().Split(new char[]{'\r','\n'}, StringSplitOptions.RemoveEmptyEntries).Length;
                 string resumeHeader = string.Format(Resource1.Text_AllParametersCopyResult, paraNumbers.Length, i, j);
                 string moreText = "";
                 string errorText = "";
