@@ -478,6 +478,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
         private void datasetLoader_button_Click(object sender, EventArgs e)
         {
+            Form_DataSetSelector _fos = null;
             try
             {
                 int errorWhileCSVPreparing = 0;
@@ -491,7 +492,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 TextWriter s3 = new StringWriter(sb_return);
 
 
-                Form_DataSetSelector _fos = new Form_DataSetSelector();
+                _fos = new Form_DataSetSelector();
                 _fos._FileExtension = "csv";
                 string[] s1 = BService.Instance.Directories.DirDataBases(this.LinkObject.SearchBackward<IParaDevice>().Id);
 
@@ -564,12 +565,18 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         modalTextViewer.Text = resultText + "\n" + errorsText + warningText;
                         modalTextViewer.Title = captionText;
                         modalTextViewer.ShowDialog();
+                        modalTextViewer.Dispose();
                     }
                 }
             }
             catch (Exception ex)
             {
                 BService.Instance.MessageCollection.AddWarning(ex);
+            }
+            finally
+            {
+                if (null != _fos)
+                    _fos.Dispose();
             }
         }
         private void timer_ActivateAllowedChecker_Tick(object sender, EventArgs e)
@@ -581,6 +588,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
             try
             {
+                this.CheckSupplyUnitConnected();
                 this.CheckInternExternChopper();               
                 this.CheckVoltageSelection();
                 this.CheckWarningStatus();
