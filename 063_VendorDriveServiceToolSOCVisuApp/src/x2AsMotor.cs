@@ -230,7 +230,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     this.subParaFullTextBox8.Enabled = true;
                     this.label13.Enabled = false;
                     this.subParaFullTextBox3.Enabled = false;
-                    autotune_data &= 0xfd;
+                    autotune_data &= ~0x0002u;
                 }
                 else if (checkedButton == this.radioButton2 && this.radioButton2.Checked == true)
                 {
@@ -278,7 +278,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     byte[] resource = Vendor.DriveServiceTool.GeneralRessources.Files.hourglass;
                     try
                     {
-                        this.hCursor = CreateIconFromResource(resource, (uint)resource.Length, false, 0x00030000);
+                        if (this.hCursor == IntPtr.Zero)
+                            this.hCursor = CreateIconFromResource(resource, (uint)resource.Length, false, 0x00030000);
                         this.Cursor = new System.Windows.Forms.Cursor(this.hCursor);
                     }
                     catch (Exception ex)
