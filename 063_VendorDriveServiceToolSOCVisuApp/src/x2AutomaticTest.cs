@@ -263,7 +263,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         /// Enables the three test buttons only when all of the following hold: project and device
         /// are online, neither device nor axis has its control menu locked, bit 0x04 of
         /// MPRO_DRVCOM_SystemState is set, bit 0x10 of the axis control word is set, and bit 0x01
-        /// of the control word is clear. For example, a control word of 0x10 enables the buttons,
+        /// of the control word is clear, and no motor phase test is running. For example, a control
+        /// word of 0x10 enables the buttons when no test is running,
         /// while 0x11 and 0x01 do not.
         /// </summary>
         private void CheckButtonsEnabled()
@@ -289,7 +290,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 bool buttonEnable = (((IBaseService)BService.Instance).Project.Online && device.Online
                     && !((IVirtualParaAxis)device).ControlMenuLocked
                     && !((IVirtualParaAxis)axis).ControlMenuLocked
-                    && !QuickStop) & OperationEnabled & sysControl;
+                    && !QuickStop && !motorPhaseTestInProgress) & OperationEnabled & sysControl;
                 motorPhaseTest_Button.Enabled = buttonEnable;
                 detectEncoderOffset_button.Enabled = buttonEnable;
                 automaticIntertiaDetection_button.Enabled = buttonEnable;
@@ -340,7 +341,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         byte[] byteresource = Files.hourglass;
                         try
                         {
-                            hCursor = CreateIconFromResource(byteresource, (uint)byteresource.Length, false, 0x00030000);
+                            if (hCursor == IntPtr.Zero)
+                                hCursor = CreateIconFromResource(byteresource, (uint)byteresource.Length, false, 0x00030000);
                             this.Cursor = new System.Windows.Forms.Cursor(hCursor);
                         }
                         catch (Exception ex)
@@ -571,7 +573,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				byte[] byteresource = Files.hourglass;
 				try
 				{
-					hCursor = CreateIconFromResource(byteresource, (uint)byteresource.Length, false, 0x00030000);
+					if (hCursor == IntPtr.Zero)
+						hCursor = CreateIconFromResource(byteresource, (uint)byteresource.Length, false, 0x00030000);
 					this.Cursor = new System.Windows.Forms.Cursor(hCursor);
 				}
 				catch (Exception ex)
@@ -627,7 +630,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				byte[] byteresource = Files.hourglass;
 				try
 				{
-					hCursor = CreateIconFromResource(byteresource, (uint)byteresource.Length, false, 0x00030000);
+					if (hCursor == IntPtr.Zero)
+						hCursor = CreateIconFromResource(byteresource, (uint)byteresource.Length, false, 0x00030000);
 					this.Cursor = new System.Windows.Forms.Cursor(hCursor);
 				}
 				catch (Exception ex)
