@@ -357,9 +357,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         IFS_File_List.Add(fileElement);
                     }
                 } catch (Exception ex) {
-                    // Only the inner exception is shown. An exception without one reaches
-                    // ShowException as null.
-                    BService.Instance.ShowException(ex.InnerException, this);
+                    // The inner exception is shown when present, otherwise the exception itself.
+                    BService.Instance.ShowException(ex.InnerException ?? ex, this);
                 } finally {
                     // Logout runs in finally so a failed read never leaves the file system logged
                     // in.
@@ -804,6 +803,22 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     } else if (actualFile == "") {
                         BService.Instance.MessageCollection.AddInformation("no file name given, nothing to save", "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
                     } else {
+                        BService.Instance.MessageCollection.AddInformation(String.Format("create new fileInfo for file: '{0}'", actualFile), "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
+                        System.IO.FileInfo info = new System.IO.FileInfo(actualFile);
+                        BService.Instance.MessageCollection.AddInformation("create new StreamWriter sw", "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
+                        // false overwrites any existing local copy. The editor content is written
+                        // to disk first because the upload reads from this file path.
+                        StreamWriter sw = new StreamWriter(info.FullName, false);
+                        if (sw != null) {
+                            try {
+                                BService.Instance.MessageCollection.AddInformation("write all lines", "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
+                                foreach (string l in richTextBox1.Lines) {
+                                    sw.WriteLine(l);
+                                }
+                            } finally {
+                                sw.Close();
+                            }
+                        }
                         BService.Instance.MessageCollection.AddInformation("try to log in fsframe", "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
                         fsframe.LogIn();
                         BService.Instance.MessageCollection.AddInformation("create new IFS_File_handler handler", "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
@@ -815,19 +830,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         // the finally block, so repeated clicks do not stack handlers on the
                         // folder.
                         actualFolder.AskForOverwrite += handler;  // says wether overwriting an existing file is allowed or not
-                        BService.Instance.MessageCollection.AddInformation(String.Format("create new fileInfo for file: '{0}'", actualFile), "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
-                        System.IO.FileInfo info = new System.IO.FileInfo(actualFile);
-                        BService.Instance.MessageCollection.AddInformation("create new StreamWriter sw", "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
-                        // false overwrites any existing local copy. The editor content is written
-                        // to disk first because the upload reads from this file path.
-                        StreamWriter sw = new StreamWriter(info.FullName, false);
-                        if (sw != null) {
-                            BService.Instance.MessageCollection.AddInformation("write all lines", "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
-                            foreach (string l in richTextBox1.Lines) {
-                                sw.WriteLine(l);
-                            }
-                            sw.Close();
-                        }
                         try {
                             // upload the file to device if it is not already present
                             if (actualFolder is AFS_Folder) {  // create possibility to write files with .FsFileLoadFrom() method from IFS_File_Loader Interface
@@ -838,9 +840,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                                 actualFolder.FsFileLoadFrom(actualFile);
                             }
                         } catch (Exception ex) {
-                            // Only the inner exception is shown here, so a failure without an
-                            // inner exception passes null to ShowException.
-                            BService.Instance.ShowException(ex.InnerException, this);
+                            // The inner exception is shown when present, otherwise the exception itself.
+                            BService.Instance.ShowException(ex.InnerException ?? ex, this);
                         } finally {
                             actualFolder.AskForOverwrite -= handler;
                             BService.Instance.MessageCollection.AddInformation("logout fsframe again", "x2CompensationTable.cs", "editorToDevice_button_Click(object sender, EventArgs e)");
@@ -1033,7 +1034,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                                         BService.Instance.MessageCollection.AddWarning("fsframe is null", "CompensationTable.cs", "EditFile()");
                                     }
                                 } catch (Exception ex) {
-                                    BService.Instance.ShowException(ex.InnerException, this);
+                                    BService.Instance.ShowException(ex.InnerException ?? ex, this);
                                 } finally {
                                     fsframe.LogOut();
                                 }
