@@ -219,6 +219,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         [DllImport("user32.dll")]
         static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer);
 
+        [DllImport("user32.dll")]
+        static extern bool DestroyCursor(IntPtr hCursor);
+
         #endregion
 
         #region Construction and Initializing
@@ -316,8 +319,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             if (initTimer != null)
             {
                 // The tick handler is detached so a tick still queued after shutdown does not poll
-                // the device. The timer itself is not stopped here.
+                // the device. The timer itself is stopped and released here.
                 initTimer.Tick -= new EventHandler(initTimer_Tick);
+                initTimer.Stop();
+                initTimer.Dispose();
+                initTimer = null;
             }
         }
 
@@ -723,6 +729,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                             // 0x00030000 is the format version CreateIconFromResource expects. The
                             // cursor change is only visual, so a failure is logged and the removal
                             // still goes ahead.
+                            if (this.hCursor != IntPtr.Zero)
+                            {
+                                DestroyCursor(this.hCursor);
+                            }
                             this.hCursor = CreateIconFromResource(resFilePtr, (uint)resFilePtr.Length, false, 0x00030000);
                             this.Cursor = new Cursor(this.hCursor);
                         }
