@@ -343,8 +343,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // prompt, so it must come from this directory.
                     actualFolder = folder;
                     BService.Instance.MessageCollection.AddInformation("try to store all files in a list", "x2CompensationTable.cs", "GetAllFilesFromFileSystem()");
-                    for (int i = 0; i < folder.ChildCount; i++) {
-                        IFS_File file = folder.FsFiles[ i ];
+                    foreach (IFS_File file in folder.FsFiles) {
                         BService.Instance.MessageCollection.AddInformation("create new IFSFile_t fileElement", "x2CompensationTable.cs", "GetAllFilesFromFileSystem()");
                         IFSFile_t fileElement = new IFSFile_t();
                         fileElement.file = file;

@@ -166,9 +166,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                             IFS_Folder fileSystemFolder = xFileSystemFrame.GetAbsolutDir(comptable_file);
 
-                            for(int i=0; i<fileSystemFolder.ChildCount; i++)
+                            foreach(IFS_File file in fileSystemFolder.FsFiles)
                             {
-                                IFS_File file = fileSystemFolder.FsFiles[i];
                                 var item = this.listView1.Items.Add(file.FsName,1);
                                 item.SubItems.Add(file.FsFileSize.ToString());
                                 item.SubItems.Add(file.FsTimeStamp.ToString());
