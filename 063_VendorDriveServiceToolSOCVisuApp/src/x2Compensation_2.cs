@@ -99,6 +99,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         TimeSpan removeMeanVal_timeOut;
         DateTime elapsedTime;
         private IntPtr hCursor;
+        private Cursor busyCursor;
 
         private System.ComponentModel.IContainer components;
         private ParaView paraView1;
@@ -244,6 +245,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // A new delegate for the same target and method is equal to the one added, so -=
                 // detaches the handler added in init.
                 initTimer.Tick -= new EventHandler(initTimer_Tick);
+                initTimer.Stop();
+                initTimer.Dispose();
+                initTimer = null;
             }
         }
         // ****************************************************
@@ -635,7 +639,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                             // requires for cursor and icon data. Failure here is only logged, and
                             // the mean value request still goes ahead with the normal cursor.
                             hCursor = CreateIconFromResource(Data, (UInt32)Data.Length, false, 0x00030000);
-                            this.Cursor = new Cursor(hCursor);
+                            busyCursor = new Cursor(hCursor);
+                            this.Cursor = busyCursor;
                         }
                         catch (Exception ex)
                         {
@@ -691,6 +696,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         //  Set standardcursor
                         Cursor myStandardCursor = Cursors.Default;
                         this.Cursor = myStandardCursor;
+                        ReleaseBusyCursor();
 
                         BService.Instance.MessageCollection.AddInformation("Removing mean value in compensation function 2 successful", "Compensation function 2", "");            
                     }
@@ -708,6 +714,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                             //  Set standardcursor
                             Cursor myStandardCursor = Cursors.Default;
                             this.Cursor = myStandardCursor;
+                            ReleaseBusyCursor();
 
                             BService.Instance.MessageCollection.AddInformation("Removing mean value in compensation function 2 not successful. Check device, compensation table possible not active.", "Compensation function 2", "");            
                         }
@@ -733,6 +740,24 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         // Create EXTERN function for cursor animation
         [DllImport("user32.dll")]
         private static extern IntPtr CreateIconFromResource(byte[] presbits, UInt32 dwResSize, bool fIcon, UInt32 dwVer);
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyCursor(IntPtr hCursor);
+
+        // Frees the busy cursor object and its native handle once the standard cursor is set.
+        private void ReleaseBusyCursor()
+        {
+            if (busyCursor != null)
+            {
+                busyCursor.Dispose();
+                busyCursor = null;
+            }
+            if (hCursor != IntPtr.Zero)
+            {
+                DestroyCursor(hCursor);
+                hCursor = IntPtr.Zero;
+            }
+        }
         #endregion ... removeMeanValue ...
 
         #region ... Timer ...
