@@ -207,12 +207,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 						x2FileSystem.LogIn();
 						// read files
 						IFS_Folder Folder = x2FileSystem.GetAbsolutDir(PathToParaDescription);
-						// Iterates up to ChildCount but indexes FsFiles and casts each entry to
-						// IFS_File, so the folder is expected to hold only files; any other entry
-						// type throws an InvalidCastException.
-						for(int ii = 0; ii < Folder.ChildCount; ii++)
+						// FsFiles holds only the folder's files; subfolders are not listed.
+						foreach(IFS_File File in Folder.FsFiles)
 						{
-							IFS_File File = (IFS_File)Folder.FsFiles[ii];
 							ListViewItem item = this.listView1.Items.Add(File.FsName, 1);
 							item.SubItems.Add(File.FsFileSize.ToString());
 							item.SubItems.Add(File.FsTimeStamp.ToString());
