@@ -176,12 +176,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 		{	
 			OKCancelDialog dialog = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Note, Vendor.DriveServiceTool.GeneralRessources.Text.ActionSuccessfully, Vendor.DriveServiceTool.GeneralRessources.Text.OK, true, Vendor.DriveServiceTool.GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32);
 			dialog.ShowDialog(FindForm());
+			dialog.Dispose();
 		}
 
 		private void FailEvent(object obj, EventArgs ea)
 		{	
 			OKCancelDialog dialog = new OKCancelDialog(Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, Vendor.DriveServiceTool.GeneralRessources.Text.ActionNotSuccessfully, Vendor.DriveServiceTool.GeneralRessources.Text.OK, true, Vendor.DriveServiceTool.GeneralRessources.Text.Cancel, false, Images.xRed_32x32);
 			dialog.ShowDialog(FindForm());
+			dialog.Dispose();
 		}
 		/// <summary>
 		/// Enables the inertia test button only when the drive state permits it. Errors are logged
@@ -215,7 +217,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				// The test is allowed only when the device is online, its control menu is not
 				// locked, the servo is not locked, the control type bit is set and the speed loop
 				// is active. The cast throws if the device is not an IVirtualParaAxis; the catch
-				// then logs a warning and the button keeps its previous state.
+				// then logs a warning and disables the button.
 				bool allowTest = device.Online && !((IVirtualParaAxis)device).ControlMenuLocked &&
 						!servoLocked &&
 						controlTypeAllowed && speedControlLoopActive;
@@ -223,6 +225,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 			}
 			catch (System.Exception exception1)
 			{
+				button1.Enabled = false;
 				BService.Instance.MessageCollection.AddWarning(exception1);
 			}
 		}
