@@ -167,7 +167,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         return PrePath + output;
                     }
                     else
-                        return File.Substring(File.Length - MaxVisbileStringLength - PrePath.Length); ;
+                        return File.Substring(File.Length - MaxVisbileStringLength); ;
                 }
                 else
                     return File;
@@ -372,9 +372,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 }
             }
-            // The relocation target axis is taken from _sensorType, so this line needs parameter
-            // 3063 to exist on the axis even when the temperature-sensor box is unchecked.
-            csv.RelocateToAxis(_sensorType.SearchBackward<IAParaAxis>(),out errors,out warnings, errorWriter,warningWriter,false);
+            // The relocation target axis is the axis of the linked object.
+            csv.RelocateToAxis(LinkObject.SearchBackward<IAParaAxis>(),out errors,out warnings, errorWriter,warningWriter,false);
             return csv;
         }
 
@@ -409,7 +408,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 }
                 Cursor = Cursors.WaitCursor;
 
-                IParaDevice device = _sensorType.SearchBackward<IParaDevice>();
+                IParaDevice device = LinkObject.SearchBackward<IParaDevice>();
                 // The device write runs between EntrySetCopy and FinalizeSetCopy on parameter set
                 // 0, so each ExecuteCSV write falls inside that bracket.
                 device.ParaSets[0].EntrySetCopy();
@@ -455,6 +454,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     tb.Text = (resumeHeader + "\n" + errorText + moreText);
                     tb.Title = caption;
                     tb.ShowDialog();
+                    tb.Dispose();
                 }
 
 
@@ -545,11 +545,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
         private void AddSubParaItems(ISubPara sub, ComboBox box)
         {
-            SubParaItem current = new SubParaItem();
+            SubParaItem current = new SubParaItem(sub.AsInt, "?", "???");
             // Each entry's numeric value is IMin plus its position, so RangeAsList and
             // RangeIntroAsList are assumed to have equal length and to start at IMin. If no entry
-            // matches the current value AsInt, the placeholder item is selected even though it is
-            // not in the list.
+            // matches the current value AsInt, a placeholder item holding that value is added to
+            // the list and selected.
             for (int i = 0; i < sub.RangeAsList.Length; i++)
             {
                SubParaItem item = new SubParaItem(sub.IMin + i,sub.RangeAsList[i], sub.RangeIntroAsList[i]);
@@ -557,6 +557,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                    current = item;
                 box.Items.Add(item);
             }
+            if (!box.Items.Contains(current))
+                box.Items.Add(current);
             box.SelectedItem = current;
         }
 
@@ -618,7 +620,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 // All parsed files are relocated together to the target axis, only so that their
                 // errors and warnings can be shown; this builder is thrown away afterwards.
-                temporaryBuilder.RelocateToAxis(_sensorType.SearchBackward<IAParaAxis>(),out i,out j,errorWriter,outPutWriter,false);
+                temporaryBuilder.RelocateToAxis(LinkObject.SearchBackward<IAParaAxis>(),out i,out j,errorWriter,outPutWriter,false);
 
                 string caption = Resource1.Text_ParserResult;
 
@@ -630,6 +632,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     tb.Text = (errorStringBuilder.ToString() + outPutStringBuilder.ToString());
                     tb.Title = caption;
                     tb.ShowDialog();
+                    tb.Dispose();
                 }
 
                 //start to build the checklistbox
@@ -666,6 +669,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 foreach (string item in parts)
                     tb.Text = tb.Text + item + "\n";
                 tb.ShowDialog();
+                tb.Dispose();
             }
             catch (Exception ex)
             {
