@@ -280,7 +280,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         biss_panel.Visible = true;
                         break;
                     default:
-                        user_panel.Location = selectedPanelLocation;
+                        none_panel.Location = selectedPanelLocation;
 
                         none_panel.Visible = true;
                         ttl_panel.Visible = false;
@@ -574,7 +574,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         resolverChannel2_panel.Visible = false;
                         endat_panel.Visible = false;
                         ssi_panel.Visible = false;
-                        hdsl_panel.Visible = false;
+                        hdsl_panel.Visible = true;
                         user_panel.Visible = false;
                         sd_panel.Visible = false;
                         kalman_panel.Visible = false;
