@@ -493,6 +493,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
 			//show the dialog
 			dialog.ShowDialog(this.FindForm());  //the parent form
+			dialog.Dispose();
 
 		}
 
@@ -506,6 +507,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
 			//show the dialog
 			dialog.ShowDialog(this.FindForm());  //the parent form
+			dialog.Dispose();
 
 		}
 
@@ -818,7 +820,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				//ask
 				SecurityNoteEmpty dlg = new SecurityNoteEmpty((BService.Instance as IRegisterService).MainForm, GeneralRessources.Text.Caption_Caution, Resource1.TamagawaResetWarning_Title, null, null,
 					Resource1.TamagawaResetWarning_MainText, Resource1.TamagawaResetWarning_AgreeText);
-				if (dlg.ShowDialog() != DialogResult.OK)
+				DialogResult dlgResult = dlg.ShowDialog();
+				dlg.Dispose();
+				if (dlgResult != DialogResult.OK)
 				{
 					return;
 				}
@@ -872,7 +876,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				//ask
 				SecurityNoteEmpty dlg = new SecurityNoteEmpty((BService.Instance as IRegisterService).MainForm, GeneralRessources.Text.Caption_Caution, Resource1.TamagawaResetWarning_Title, null, null,
 					Resource1.TamagawaResetWarning_MainText, Resource1.TamagawaResetWarning_AgreeText);
-				if (dlg.ShowDialog() != DialogResult.OK)
+				DialogResult dlgResult = dlg.ShowDialog();
+				dlg.Dispose();
+				if (dlgResult != DialogResult.OK)
 				{
 					return;
 				}

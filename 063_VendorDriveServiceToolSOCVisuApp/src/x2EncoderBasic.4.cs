@@ -92,12 +92,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         {
             OKCancelDialog dialog = new OKCancelDialog(GeneralRessources.Text.Caption_Note, Resource1.TamagawaEncoderInitialization_Success, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32);
             dialog.ShowDialog(this.FindForm());
+            dialog.Dispose();
         }
 
         private void TamagawaEncoderInitializationFailEvent(object obj, System.EventArgs ea)
         {
             OKCancelDialog dialog = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, Resource1.TamagawaEncoderInitialization_Failed, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32);
             dialog.ShowDialog(this.FindForm());
+            dialog.Dispose();
         }
 
         private void CheckTamagawaEncoderbuttons()
@@ -128,7 +130,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             try
             {
                 // Nothing is written unless the user confirms the warning dialog with OK.
-                if (new SecurityNoteEmpty((BService.Instance as IRegisterService).MainForm, GeneralRessources.Text.Caption_Caution, Resource1.TamagawaResetWarning_Title, null, null, Resource1.TamagawaResetWarning_MainText, Resource1.TamagawaResetWarning_AgreeText).ShowDialog() == DialogResult.OK)
+                SecurityNoteEmpty dlg = new SecurityNoteEmpty((BService.Instance as IRegisterService).MainForm, GeneralRessources.Text.Caption_Caution, Resource1.TamagawaResetWarning_Title, null, null, Resource1.TamagawaResetWarning_MainText, Resource1.TamagawaResetWarning_AgreeText);
+                DialogResult dlgResult = dlg.ShowDialog();
+                dlg.Dispose();
+                if (dlgResult == DialogResult.OK)
                 {
                     GetParaSet();
 
@@ -165,7 +170,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         {
             try
             {
-                if (new SecurityNoteEmpty((BService.Instance as IRegisterService).MainForm, GeneralRessources.Text.Caption_Caution, Resource1.TamagawaResetWarning_Title, null, null, Resource1.TamagawaResetWarning_MainText, Resource1.TamagawaResetWarning_AgreeText).ShowDialog() == DialogResult.OK)
+                SecurityNoteEmpty dlg = new SecurityNoteEmpty((BService.Instance as IRegisterService).MainForm, GeneralRessources.Text.Caption_Caution, Resource1.TamagawaResetWarning_Title, null, null, Resource1.TamagawaResetWarning_MainText, Resource1.TamagawaResetWarning_AgreeText);
+                DialogResult dlgResult = dlg.ShowDialog();
+                dlg.Dispose();
+                if (dlgResult == DialogResult.OK)
                 {
                     GetParaSet();
 
@@ -246,12 +254,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         {
             OKCancelDialog dialog = new OKCancelDialog(GeneralRessources.Text.Caption_Note, Resource1.TamagawaEncoderInitialization_Success, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32);
             dialog.ShowDialog(this.FindForm());
+            dialog.Dispose();
         }
 
         private void PanasonicEncoderInitializationFailEvent(object obj, System.EventArgs ea)
         {
             OKCancelDialog dialog = new OKCancelDialog(GeneralRessources.Text.Caption_Caution, Resource1.TamagawaEncoderInitialization_Failed, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32);
             dialog.ShowDialog(this.FindForm());
+            dialog.Dispose();
         }
 
         private void CheckPanasonicEncoderbuttons()

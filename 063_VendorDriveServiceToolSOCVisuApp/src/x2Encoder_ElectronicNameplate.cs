@@ -214,6 +214,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                                                     GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false,
                                                     (System.Drawing.Image)Images.CheckGreen_32x32);
             dlg.ShowDialog(this.FindForm());
+            dlg.Dispose();
 		}
 
         private void FailEvent(object obj, EventArgs ea)
@@ -222,6 +223,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                                                     GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false,
                                                     (System.Drawing.Image)Images.xRed_32x32);
             dlg.ShowDialog(this.FindForm());
+            dlg.Dispose();
         }
 
         /// <summary>
