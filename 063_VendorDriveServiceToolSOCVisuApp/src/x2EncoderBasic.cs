@@ -537,10 +537,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 // All four channel parameter IDs are resolved up front, so each case can reset the
                 // channels it does not use.
-                uint ParaChannelProcColID = parentAxis.AxisParaID(2848);//ParaPECh1PosDataProColID
-                uint ParaChannelProcColID2 = parentAxis.AxisParaID(2868);////ParaPECh2PosDataProColID
-                uint ParaChannelProcColID3 = parentAxis.AxisParaID(2874);////ParaPECh3PosDataProColID
-                uint ParaChannelProcColID4 = parentAxis.AxisParaID(2884);////ParaPECh4PosDataProColID
+                uint ParaChannelProcColID = parentAxis != null ? parentAxis.AxisParaID(2848) : 0;//ParaPECh1PosDataProColID
+                uint ParaChannelProcColID2 = parentAxis != null ? parentAxis.AxisParaID(2868) : 0;////ParaPECh2PosDataProColID
+                uint ParaChannelProcColID3 = parentAxis != null ? parentAxis.AxisParaID(2874) : 0;////ParaPECh3PosDataProColID
+                uint ParaChannelProcColID4 = parentAxis != null ? parentAxis.AxisParaID(2884) : 0;////ParaPECh4PosDataProColID
 
                 DeterminePanelPosition();
                 // The index follows the channel combo box: 0 to 2 and 6 show one channel panel at
@@ -563,9 +563,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         label4.Visible = true;
                         callParaAppli_Button1.Visible = false;
                         EtherCat_panel.Visible = false;
-                        setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        if (parentAxis != null)
+                        {
+                            setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        }
                         // The encoder sub combo box is passed explicitly because the sub handlers
                         // cast their sender to it.
                         SubParaComboBoxCallback1_SelectedIndexChanged(subParaComboBoxCallback1, new EventArgs());
@@ -584,9 +587,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         label4.Visible = true;
                         callParaAppli_Button1.Visible = false;
                         EtherCat_panel.Visible = false;
-                        setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        if (parentAxis != null)
+                        {
+                            setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        }
                         SubParaComboBoxCallback2_SelectedIndexChanged(subParaComboBoxCallback2, new EventArgs());
                         break;
                     case 2:   // Extern-sync
@@ -604,9 +610,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         label4.Visible = true;
                         callParaAppli_Button1.Visible = false;
                         EtherCat_panel.Visible = false;
-                        setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        if (parentAxis != null)
+                        {
+                            setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        }
                         SubParaComboBoxCallback3_SelectedIndexChanged(subParaComboBoxCallback3, new EventArgs());
                         break;
                     case 3:   // Ether-Cat channel
@@ -652,10 +661,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         EtherCat1_callParaAppli_Button.Visible = true;
                         EtherCat2_callParaAppli_Button.Visible = false;
                         EtherCat3_callParaAppli_Button.Visible = false;
-                        setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        if (parentAxis != null)
+                        {
+                            setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        }
                         break;
                     case 4:   // Ether-Cat channel 2
                         channel1_panel.Visible = false;
@@ -696,10 +708,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         EtherCat2_callParaAppli_Button.Visible = true;
                         EtherCat1_callParaAppli_Button.Visible = false;
                         EtherCat3_callParaAppli_Button.Visible = false;
-                        setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        if (parentAxis != null)
+                        {
+                            setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        }
                         break;
 
                     case 5:   // Ether-Cat channel 3
@@ -741,10 +756,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         EtherCat3_callParaAppli_Button.Visible = true;
                         EtherCat2_callParaAppli_Button.Visible = false;
                         EtherCat1_callParaAppli_Button.Visible = false;
-                        setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        if (parentAxis != null)
+                        {
+                            setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID4, 0, 0);
+                        }
                         break;
 
                     // Channel 4 is driven by the fifth sub combo box, not a fourth one.
@@ -762,9 +780,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         label4.Visible = true;
                         callParaAppli_Button1.Visible = false;
                         EtherCat_panel.Visible = false;
-                        setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
-                        setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
+                        if (parentAxis != null)
+                        {
+                            setChannelSettingsToValue(ParaChannelProcColID, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID2, 0, 0);
+                            setChannelSettingsToValue(ParaChannelProcColID3, 0, 0);
+                        }
                         SubParaComboBoxCallback5_SelectedIndexChanged(subParaComboBoxCallback5, new EventArgs());
                         break;
 
