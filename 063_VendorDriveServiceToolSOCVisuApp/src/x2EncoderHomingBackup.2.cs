@@ -317,7 +317,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 Images.CheckGreen_32x32);
             // The dialog is owned by the containing form. The init timer was already stopped in
             // the tick, so it cannot fire again while the dialog is open.
-            d.ShowDialog(FindForm());
+            using (d)
+            {
+                d.ShowDialog(FindForm());
+            }
         }
 
         private void FailEvent(object obj, EventArgs ea)
@@ -330,7 +333,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 GeneralRessources.Text.Cancel,
                 false,
                 Images.xRed_32x32);
-            d.ShowDialog(FindForm());
+            using (d)
+            {
+                d.ShowDialog(FindForm());
+            }
         }
 
         private void saveDeviceSettings_button_Click(object sender, EventArgs e)
@@ -382,7 +388,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // A null va or project, or a device or axis that is not IVirtualParaAxis, throws
                 // in the condition above. The catch then logs a warning, and both buttons keep
                 // their previous Enabled state.
-                encoderInitialization_button.Enabled = buttonsActivateAllowed;
+                encoderInitialization_button.Enabled = buttonsActivateAllowed && !(encoderInitTimer != null && encoderInitTimer.Enabled);
                 saveDeviceSettings_button.Enabled = buttonsActivateAllowed;
             }
             catch (Exception ex)

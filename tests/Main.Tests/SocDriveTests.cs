@@ -355,6 +355,34 @@ namespace Main.Tests
             });
         }
 
+        /// <summary>
+        /// The encoder initialization (homing and backup view) and the electronic nameplate's load, started with the drive's
+        /// power off (P 2251 bit 4), keep their button disabled while the drive works (P 2257 at 2, started; the stand-in is
+        /// done at once) and bring it back with the drive's result.
+        /// </summary>
+        [Theory]
+        [InlineData("ad8ae6d1-ab58-4d0f-a479-e2397ec23d1f", "encoderInitialization_button")]
+        [InlineData("d44a907a-1ea6-45e1-ba20-eb1128622768", "loadElectronicNameplate_button")]
+        public void An_encoder_action_keeps_its_button_disabled_until_the_drive_reports_its_result(string view, string button)
+        {
+            OnTheDrive((drive, device, views) =>
+            {
+                drive.Set(2251, 0, BitConverter.GetBytes(16u));
+                IDmObject group = Groups(views).Single(g => string.Equals(((IGraficUserInterface)g).DialogGuid, view, StringComparison.OrdinalIgnoreCase));
+                Button start = ParaView.ChildControls((Control)Open(group)).OfType<Button>().Single(b => b.Name == button);
+                Wait(() => start.Enabled, 5);
+                Assert.True(start.Enabled);
+                start.PerformClick();
+                drive.Set(2257, 0, BitConverter.GetBytes(2u));
+                Wait(() => start.Enabled, 3);
+                Assert.False(start.Enabled);
+                drive.Set(2257, 0, BitConverter.GetBytes(0u));
+                Wait(() => start.Enabled, 10);
+                Assert.True(start.Enabled);
+                Assert.StartsWith("OKCancelDialog: ", Assert.Single(shown));
+            });
+        }
+
         [Fact]
         public void The_DS402_norm_assistant_steps_through_its_pages()
         {
