@@ -101,7 +101,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             GetActualDevice();
             GetParaSet();
 
-            this.encoderNamePlateTimer = new System.Windows.Forms.Timer();
+            this.encoderNamePlateTimer = new System.Windows.Forms.Timer(this.components);
             // Polls the init parameter once per second after a load is started.
             this.encoderNamePlateTimer.Interval = 1000;
             this.encoderNamePlateTimer.Enabled = false;
@@ -123,8 +123,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
             if (encoderNamePlateTimer != null)
             {
-                // Only the handler is detached; a stopped timer stays stopped, a running one keeps
-                // ticking with no effect.
+                // Stopped and the handler detached, so it no longer ticks after shutdown.
+                encoderNamePlateTimer.Stop();
                 encoderNamePlateTimer.Tick -= new EventHandler(this.encoderNamePlateTimer_Tick);
             }
         }
@@ -247,14 +247,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     powerOff = ((16L & controlWord) != 0);
                     enableSignal = ((1L & controlWord) != 0);
                 }
-                // With no axis the casts of null throw unless an earlier term is already false;
-                // the exception is reported as a warning.
+                // With no axis, or while a load is still being polled, loading is not allowed.
                 bool activateAllowed = BService.Instance.Project.Online          &&
                                         this.device.Online                       &&
                                         !((IVirtualParaAxis)this.device).ControlMenuLocked  &&
+                                        Axis != null                             &&
                                         !((IVirtualParaAxis)Axis).ControlMenuLocked         &&
                                         !enableSignal                            &&
-                                        powerOff;
+                                        powerOff                                 &&
+                                        !this.encoderNamePlateTimer.Enabled;
                 this.loadElectronicNameplate_button.Enabled = activateAllowed;
             }
             catch (Exception ex)
