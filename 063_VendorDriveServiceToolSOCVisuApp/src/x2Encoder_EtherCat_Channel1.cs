@@ -73,10 +73,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
 				else {
 					rotative_radioButton.Checked = true;
 				}
-				doInitialize = false;
 			}
 			catch (Exception ex) {
 				BService.Instance.MessageCollection.AddWarning(ex);
+			}
+			finally {
+				doInitialize = false;
 			}
 		}
 
