@@ -109,8 +109,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             {
                 // Suppresses the CheckedChanged handler while the radio buttons are set from the
                 // drive, so that loading the screen does not write parameter 802 back. It is reset
-                // only on success; if the read throws, the flag stays true and later user clicks
-                // write nothing.
+                // whether or not the read succeeds.
                 doInitialize = true;
                 // Subindex 0 of parameter 802 holds the encoder type: 1 selects linear, any other
                 // value selects rotary.
@@ -122,11 +121,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     rotative_radioButton.Checked = true;
                 }   
-                doInitialize = false;
             }
             catch (Exception Ex)
             {
                 BService.Instance.MessageCollection.AddWarning(Ex);
+            }
+            finally
+            {
+                doInitialize = false;
             }
         }
 
