@@ -127,13 +127,16 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 					this.rotative_radioButton.Checked = true;
 				}
 
-				// If reading the parameter throws, this line is skipped and the flag stays true,
-				// so later radio clicks no longer write the mode.
-				this.doInitialize = false;
 			}
 			catch (Exception exc)
 			{
 				BService.Instance.MessageCollection.AddWarning(exc);
+			}
+			finally
+			{
+				// The flag is reset even if reading the parameter throws, so later radio clicks
+				// still write the mode.
+				this.doInitialize = false;
 			}
 		}
 
