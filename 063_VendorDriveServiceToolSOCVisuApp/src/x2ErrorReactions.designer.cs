@@ -1060,7 +1060,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
 			this.subParaComboBox2.IdPara = "103";
 			this.subParaComboBox2.IdSubPara = "1";
 			this.subParaComboBox2.IsAutoTestModeActive = false;
-			this.subParaComboBox2.Location = new System.Drawing.Point(321, 17);
+			this.subParaComboBox2.Location = new System.Drawing.Point(321, -5);
 			this.subParaComboBox2.Name = "subParaComboBox2";
 			this.subParaComboBox2.Read_Only = false;
 			this.subParaComboBox2.Saved = true;
