@@ -48,6 +48,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         private double SMax_at_0NmOld;
         private double SMax_at_TMaxOld;
         private double TorqueAtMaximumSpeedOld;
+        private double PeakTorqueSpeedOld;
         private Bitmap diagramBitmap;
         private bool bitmapInvalid;
 
@@ -276,6 +277,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             MOT_TmaxOld = -1;
             SMax_at_TMaxOld = -1;
             TorqueAtMaximumSpeedOld = -1;
+            PeakTorqueSpeedOld = -1;
 
             if (this.diagram_panel != null)
             {
@@ -412,6 +414,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         absoluteMaxTorque != ActMax_TorqueOld ||
                         s_max_at_0Nm != SMax_at_0NmOld ||
                         t_MaxMotor != MOT_TmaxOld ||
+                        s_max_at_t_max != SMax_at_TMaxOld ||
+                        np_at_tPk != TorqueAtMaximumSpeedOld ||
+                        tp_at_nPk != PeakTorqueSpeedOld ||
                         bitmapInvalid == true)
                     {
                         // The bitmap is built off screen and copied in one call, so the panel does
@@ -421,6 +426,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         // The bitmap is 2 px smaller than the panel because of the single border.
                         // The background fill uses the full panel size and is clipped to the
                         // bitmap.
+                        if (diagramBitmap != null)
+                        {
+                            diagramBitmap.Dispose();
+                        }
                         diagramBitmap = new Bitmap(diagram_panel.Width - 2, diagram_panel.Height - 2, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                         Graphics grfx = Graphics.FromImage(diagramBitmap);
 
@@ -479,9 +488,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                             float dY = (p3.Y - p1.Y) + (p1.X / p34.X - p3.X / p34.X) * p34.Y;
                             float dX = p12.Y - (p12.X * p34.Y) / p34.X;
 
-                            // dX is zero when the two lines are parallel. The midpoint then stays
-                            // at -1 and falls back to the rated point below.
-                            if (dX != 0)
+                            // dX is zero when the two lines are parallel, and p34.X is zero when the
+                            // second line is vertical. The midpoint then stays at -1 and falls back
+                            // to the rated point below.
+                            if (p34.X != 0 && dX != 0)
                             {
                                 float e = dY / dX;
                                 triangleMidPoint = new PointF(p1.X + e * p12.X, p1.Y + e * p12.Y);
@@ -542,6 +552,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         destGraphics.DrawImageUnscaled(diagramBitmap, 0, 0);
 
                         grfx.Dispose();
+                        destGraphics.Dispose();
 
                         // The values stored here are compared on the next tick. Standstill and
                         // zero-torque speed are stored after their substitutions above.
@@ -558,6 +569,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         SMax_at_0NmOld = s_max_at_0Nm;
                         SMax_at_TMaxOld = s_max_at_t_max;
                         TorqueAtMaximumSpeedOld = np_at_tPk;
+                        PeakTorqueSpeedOld = tp_at_nPk;
 
                         bitmapInvalid = false;
                     }
@@ -607,6 +619,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             gp.AddPolygon(p);
             SolidBrush sb = new SolidBrush(color);
             grfx.FillPath(sb, gp);
+            sb.Dispose();
+            gp.Dispose();
         }
 
         void DrawFrame(Graphics grfx, double X1, double Y1, double X2, double Y2, double X3, double Y3, double X4, double Y4, Color color)
@@ -629,6 +643,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             gp.AddPolygon(p);
             Pen sb = new Pen(color);
             grfx.DrawPath(sb, gp);
+            sb.Dispose();
+            gp.Dispose();
         }
 
         void drawOrdinateText(Graphics grfx, double absoluteMaxTorque)
@@ -682,7 +698,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             double counter = 0;
             while (counter <= absoluteMaxTorque)
             {
-                grfx.DrawLine(new Pen(Brushes.Black),
+                grfx.DrawLine(Pens.Black,
                     DrawingOrigin.X - 1,
                     DrawingOrigin.Y - (int)(counter / YFactor),
                     DrawingOrigin.X - TickMarkLength,
@@ -693,11 +709,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 SizeF boundingBox = grfx.MeasureString(displayString, f);
 
                 grfx.DrawString(displayString, f, Brushes.Black, DrawingOrigin.X - TickMarkLength - TextGap - boundingBox.Width, DrawingOrigin.Y - (int)(counter / YFactor) - boundingBox.Height / 2);
+                f.Dispose();
 
                 // Grid lines are skipped at zero because the axis itself lies there.
                 if (counter > 0)
                 {
-                    grfx.DrawLine(new Pen(Brushes.LightGray),
+                    grfx.DrawLine(Pens.LightGray,
                     DrawingOrigin.X + 1,
                     DrawingOrigin.Y - (int)(counter / YFactor),
                     DrawingOrigin.X + XArrowLength,
@@ -747,7 +764,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             double counter = 0;
             while (counter <= ratedSpeed)
             {
-                grfx.DrawLine(new Pen(Brushes.Black),
+                grfx.DrawLine(Pens.Black,
                     DrawingOrigin.X + (int)(counter / XFactor),
                     DrawingOrigin.Y,
                     DrawingOrigin.X + (int)(counter / XFactor),
@@ -758,10 +775,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 SizeF boundingBox = grfx.MeasureString(displayString, f);
 
                 grfx.DrawString(displayString, f, Brushes.Black, DrawingOrigin.X + (int)(counter / XFactor) - boundingBox.Width / 2, DrawingOrigin.Y + TextGap);
+                f.Dispose();
 
                 if (counter > 0)
                 {
-                    grfx.DrawLine(new Pen(Brushes.LightGray),
+                    grfx.DrawLine(Pens.LightGray,
                     DrawingOrigin.X + (int)(counter / XFactor),
                     DrawingOrigin.Y - 1,
                     DrawingOrigin.X + (int)(counter / XFactor),
@@ -774,33 +792,35 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
         void drawArrows(Graphics grfx, string torqueUnit, string speedUnit, Color color)
         {
-            grfx.DrawLine(new Pen(color),
+            Pen pen = new Pen(color);
+            SolidBrush brush = new SolidBrush(color);
+            grfx.DrawLine(pen,
                 ArrowStartPoint.X,
                 ArrowStartPoint.Y,
                 ArrowStartPoint.X + XArrowLength,
                 ArrowStartPoint.Y);
-            grfx.DrawLine(new Pen(color),
+            grfx.DrawLine(pen,
                 ArrowStartPoint.X + XArrowLength,
                 ArrowStartPoint.Y,
                 ArrowStartPoint.X + XArrowLength - ArrowHeadSize,
                 ArrowStartPoint.Y - ArrowHeadSize);
-            grfx.DrawLine(new Pen(color),
+            grfx.DrawLine(pen,
                 ArrowStartPoint.X + XArrowLength,
                 ArrowStartPoint.Y,
                 ArrowStartPoint.X + XArrowLength - ArrowHeadSize,
                 ArrowStartPoint.Y + ArrowHeadSize);
 
-            grfx.DrawLine(new Pen(color),
+            grfx.DrawLine(pen,
                 ArrowStartPoint.X,
                 ArrowStartPoint.Y,
                 ArrowStartPoint.X,
                 ArrowStartPoint.Y - YArrowLength);
-            grfx.DrawLine(new Pen(color),
+            grfx.DrawLine(pen,
                 ArrowStartPoint.X,
                 ArrowStartPoint.Y - YArrowLength,
                 ArrowStartPoint.X - ArrowHeadSize,
                 ArrowStartPoint.Y - YArrowLength + ArrowHeadSize);
-            grfx.DrawLine(new Pen(color),
+            grfx.DrawLine(pen,
                 ArrowStartPoint.X,
                 ArrowStartPoint.Y - YArrowLength,
                 ArrowStartPoint.X + ArrowHeadSize,
@@ -809,11 +829,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             Font f = new Font("Microsoft Sans Serif", TextSize, FontStyle.Regular, GraphicsUnit.Pixel);
             string displayString = String.Format("{0} [{1}]", Resource1.ISA_Speed, speedUnit);
             SizeF boundingBox = grfx.MeasureString(displayString, f);
-            grfx.DrawString(displayString, f, new SolidBrush(color), ArrowStartPoint.X + XArrowLength - boundingBox.Width, ArrowStartPoint.Y + TextGap + boundingBox.Height);
+            grfx.DrawString(displayString, f, brush, ArrowStartPoint.X + XArrowLength - boundingBox.Width, ArrowStartPoint.Y + TextGap + boundingBox.Height);
 
             displayString = String.Format("{0} [{1}]", Resource1.ButtonText_Torque, torqueUnit);
             boundingBox = grfx.MeasureString(displayString, f);
-            grfx.DrawString(displayString, f, new SolidBrush(color), ArrowStartPoint.X - TextGap, ArrowStartPoint.Y - YArrowLength - TextGap - boundingBox.Height);
+            grfx.DrawString(displayString, f, brush, ArrowStartPoint.X - TextGap, ArrowStartPoint.Y - YArrowLength - TextGap - boundingBox.Height);
+            f.Dispose();
+            brush.Dispose();
+            pen.Dispose();
         }
 
         void DrawGraphicPoint(Graphics grfx, double x, double y, Brush brush)
@@ -834,6 +857,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 DrawingRect.Y + DrawingRect.Height,
                 DrawingRect.X + (int)(x / XFactor),
                 DrawingRect.Y + DrawingRect.Height - YArrowLength);
+            pen.Dispose();
         }
 
         void DrawHorizontalDottedLine(Graphics grfx, double y, Color color)
@@ -842,10 +866,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
             grfx.DrawLine(pen,
-                DrawingRect.X + (int)(y / XFactor),
+                DrawingRect.X,
                 DrawingRect.Y + DrawingRect.Height - (int)(y / YFactor),
                 DrawingRect.X + XArrowLength,
                 DrawingRect.Y + DrawingRect.Height - (int)(y / YFactor));
+            pen.Dispose();
         }
 
         private void diagram_panel_Paint(object sender, PaintEventArgs e)
@@ -934,7 +959,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         //Resources - Dispose
         protected override void Dispose(bool disposing)
         {
-            // The bitmap is replaced on every redraw, and only the last one is disposed here.
+            // Each redraw disposes the bitmap it replaces; the last one is disposed here.
             if (disposing && this.diagramBitmap != null) { this.diagramBitmap.Dispose(); }
 
             if (disposing && (this.components != null))
