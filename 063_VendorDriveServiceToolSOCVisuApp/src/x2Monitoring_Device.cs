@@ -105,6 +105,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             InitializeComponent();
             paraView1.ParentControl = this;
             ((SignedAppli)this).ParaView = (IParaView)paraView1;
+            GetParaSet();
 
             paraView1.AfterShutDown += paraView1_AfterShutDown;
 
