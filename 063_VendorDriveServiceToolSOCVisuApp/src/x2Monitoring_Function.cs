@@ -121,12 +121,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     if ((newNameDlg.DialogResult == DialogResult.OK) && newNameDlg.ValidName)
                     {
                         sheetName = newNameDlg.NewNameString;
+                        newNameDlg.Dispose();
 
                         // make sure the sheet name does not contain any illegal characters
                         sheetName = CheckIllegalCharacters(sheetName);
                     }
                     else
                     {
+                        newNameDlg.Dispose();
                         return;
                     }
                 }
