@@ -294,7 +294,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // If the warning dialog is not confirmed, the box is unchecked again, so
                     // panel3 and its brake button stay disabled. Setting Checked here re-enters
                     // this handler, which takes the else branch.
-                    if (dialog.ShowDialog() != DialogResult.OK)
+                    DialogResult result = dialog.ShowDialog();
+                    dialog.Dispose();
+                    if (result != DialogResult.OK)
                     {
                         enablePanel3_checkBox.Checked = false;
                         return;
