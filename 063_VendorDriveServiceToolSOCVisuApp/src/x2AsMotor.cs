@@ -288,6 +288,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     }
 
                     AutomaticFunctionMessageBuffer.Clear();
+                    firstTimerEvent = false;
 
                     this.ParaView.ParaSet.Parameter(axis.AxisParaID(3068))[0].DirectAsInt = (int)x2AsMotor.SCD_MotorIdent_value.PARA_ASM;   //Start: cos calculation
 

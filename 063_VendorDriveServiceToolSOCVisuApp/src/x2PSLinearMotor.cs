@@ -189,7 +189,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         // 0x00030000 is the format version that CreateIconFromResource expects for
                         // icon and cursor resources. If this step fails, the failure is only
                         // logged and the calculation still starts.
-                        hCursor = CreateIconFromResource(arr, (uint)arr.Length, false, 0x00030000);
+                        if (hCursor == IntPtr.Zero)
+                            hCursor = CreateIconFromResource(arr, (uint)arr.Length, false, 0x00030000);
                         this.Cursor = new Cursor(hCursor);
                     }
                     catch (Exception ex)
@@ -199,6 +200,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // The buffer is cleared before the start value is written. The saved report
                     // then holds only messages that arrive after the operator's confirmation.
                     AutomaticFunctionMessageBuffer.Clear();
+                    firstTimerEvent = false;
                     // Writing CALC_KE_AND_KM starts the motor constant calculation. Polling begins
                     // only after this write.
                     this.ParaView.ParaSet.Parameter(pAxis.AxisParaID((uint)x2PSLinearMotor.ParameterList.SCD_MotorIdent))[0].DirectAsInt = (int)x2PSLinearMotor.SCD_MotorIdent_value.CALC_KE_AND_KM;
@@ -1126,7 +1128,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         /// </summary>
         private int calculationTimeout = 2; // seconds
         /// <summary>
-        /// True while a deadline is pending. It is cleared only when a report has been shown.
+        /// True while a deadline is pending. It is cleared when a report has been shown and when a
+        /// calculation starts.
         /// </summary>
         private bool firstTimerEvent = false;
 

@@ -549,6 +549,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // The report dialog shows only messages collected from here on, so each run's
                     // report starts empty.
                     AutomaticFunctionMessageBuffer.Clear();
+                    firstTimerEvent = false;
 
                     // Writing CALC_KE_AND_KM (5) to subindex 0 of SCD_MotorIdent starts the first
                     // step in the drive. Subindex 1 of the same parameter holds the mode bits.
