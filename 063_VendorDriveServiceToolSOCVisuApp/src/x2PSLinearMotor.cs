@@ -146,7 +146,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         private bool WarningDialog()
         {
             ParameterMightChangeWarning warning = new ParameterMightChangeWarning();
-            if (warning.ShowDialog(((IRegisterService)BService.Instance).MainForm) != DialogResult.OK)
+            DialogResult result = warning.ShowDialog(((IRegisterService)BService.Instance).MainForm);
+            warning.Dispose();
+            if (result != DialogResult.OK)
             {
                 return false;
             }
@@ -278,6 +280,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             // directory.
             dialog.SetMessageBuffer(this.AutomaticFunctionMessageBuffer, targetDirectory);
             dialog.ShowDialog(this.FindForm());
+            dialog.Dispose();
         }
         #endregion
 
@@ -303,6 +306,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             string targetDirectory = ((IBaseService)BService.Instance).Directories.DirDocuments_DeviceSettings;
             dialog.SetMessageBuffer(this.AutomaticFunctionMessageBuffer, targetDirectory);
             dialog.ShowDialog(this.FindForm());
+            dialog.Dispose();
         }
         #endregion
 

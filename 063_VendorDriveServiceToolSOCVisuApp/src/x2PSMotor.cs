@@ -168,6 +168,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 motorCalculationTimer = null;
             }
 
+            if (calculationControlStandardTimer != null)
+            {
+                calculationControlStandardTimer.Close();
+                calculationControlStandardTimer = null;
+            }
+
             // unregister import/export changes
             (BService.Instance as IRegisterService).MessageCollection.MessageAdded -= MessageCollection_MessagesAdded;
         }
@@ -254,11 +260,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         private bool WarningDialog()
         {
             // Returns true only for OK. Any other way of closing the dialog cancels.
-            ParameterMightChangeWarning dlg = new ParameterMightChangeWarning();
-
-            if (dlg.ShowDialog((BService.Instance as IRegisterService).MainForm) != DialogResult.OK)
+            using (ParameterMightChangeWarning dlg = new ParameterMightChangeWarning())
             {
-                return false;
+                if (dlg.ShowDialog((BService.Instance as IRegisterService).MainForm) != DialogResult.OK)
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -435,7 +442,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 bool shareMode = BService.Instance.Project.Online &&
                                  device.Online &&
                                  !device.ControlMenuLocked &&
-                                 !axis.ControlMenuLocked &&
+                                 axis != null && !axis.ControlMenuLocked &&
                                  !tunnelOpen &&
                                  controlMenuLocked;
 
@@ -539,7 +546,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     {
                         // fIcon false loads the resource as a cursor, and 0x00030000 is the
                         // resource format version this call expects.
-                        hCursor = CreateIconFromResource(arraycursor, (uint)arraycursor.Length, false, 0x00030000);
+                        if (hCursor == IntPtr.Zero)
+                            hCursor = CreateIconFromResource(arraycursor, (uint)arraycursor.Length, false, 0x00030000);
                         Cursor = new Cursor(hCursor);
                     }
                     catch (Exception ex)
@@ -573,16 +581,19 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
             dialog.SetMessageBuffer(AutomaticFunctionMessageBuffer, path);
             dialog.ShowDialog(this.FindForm());
+            dialog.Dispose();
         }
 
         private void ShowFailMessage(string message)
         {
-            OKCancelGridDialog dialog = new OKCancelGridDialog(GeneralRessources.Text.Caption_Caution, message, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false,
-                                                                GeneralRessources.Text.SaveReport, true, Images.xRed_32x32);
-            string path = BService.Instance.Directories.DirDocuments_DeviceSettings;
+            using (OKCancelGridDialog dialog = new OKCancelGridDialog(GeneralRessources.Text.Caption_Caution, message, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false,
+                                                                GeneralRessources.Text.SaveReport, true, Images.xRed_32x32))
+            {
+                string path = BService.Instance.Directories.DirDocuments_DeviceSettings;
 
-            dialog.SetMessageBuffer(AutomaticFunctionMessageBuffer, path);
-            dialog.ShowDialog(this.FindForm());
+                dialog.SetMessageBuffer(AutomaticFunctionMessageBuffer, path);
+                dialog.ShowDialog(this.FindForm());
+            }
         }
 
         private void motorCalculationTimer_Tick(object sender, EventArgs e)
