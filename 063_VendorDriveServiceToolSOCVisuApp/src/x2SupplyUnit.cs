@@ -574,9 +574,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 					twImportWarnings.Close();
 
 					string sWarnings = sbWarnings.ToString() + sbErrors.ToString();
-					// The warning count grows by the number of characters in the error text, not
-					// by a number of messages.
-					nWarning += sbErrors.Length;
+					// The warning count grows by the number of non-empty lines in the error text.
+					nWarning += sbErrors.ToString().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
 
 					string textMessage = string.Format(Resource1.Text_AllParametersCopyResult, nProcessed.Length, nError, nWarning);
 					string strText = "";
