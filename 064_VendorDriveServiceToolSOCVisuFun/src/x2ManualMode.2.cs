@@ -78,6 +78,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
 
                 // save axis data
                 StoreActualSetting();
+                if (storeValues == null)
+                    return;
 
                 // disable control menu lock of axis active
                 Activatex2ManualMode();
@@ -261,6 +263,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
             }
             catch (Exception e)
             {
+                storeValues = null;
                 BService.Instance.ShowException(e, this);
                 this.CloseRegister();
             }
@@ -1060,7 +1063,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
         {
             try
             {
-                switch (Convert.ToInt32(subParaComboBox5.SubPara.DirectAsDouble))
+                switch (Convert.ToInt32(subParaComboBox6.SubPara.DirectAsDouble))
                 {
                     case 0:
                         MPCON301_0_panel.Visible = true;

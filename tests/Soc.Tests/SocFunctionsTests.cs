@@ -93,6 +93,64 @@ namespace Soc.Tests
         }
 
         /// <summary>
+        /// The manual mode on a drive that does not answer one of the selections it keeps (P.2963):
+        /// the start shows the error and stops there, leaving the axis' control and reference
+        /// selection as they were.
+        /// </summary>
+        [Fact]
+        public void ManualMode_WhoseSelectionsCannotAllBeKept_DoesNotStart()
+        {
+            TestService service = TestService.Use();
+            service.Shown.Clear();
+            using (SocDrive d = new SocDrive(service, x =>
+            {
+                foreach (uint id in new uint[] { 2268, 2288, 2289, 2299, 2962, 3199, 3200, 24728, 24730, 2248, 2250, 2251 })
+                    x.Para(id, "P" + id, 3, 1, 0);
+                x.Complex(2269, "MPRO_PARA_Ref", new byte[] { 6 }, 8);
+                x.Complex(2270, "MPRO_PARA_Settings", new byte[] { 6 }, 5);
+                x.Complex(2148, "PN_ERR_Actual", new byte[] { 3 }, 3);
+            }))
+            {
+                foreach (uint id in new uint[] { 2268, 2299, 2962, 3199, 3200, 24728, 24730, 2248, 2251 })
+                    d.Drive.Set(id, 0, BitConverter.GetBytes(0u));
+                d.Drive.Set(2250, 0, BitConverter.GetBytes(1u));
+                d.Drive.Set(2288, 0, BitConverter.GetBytes(2u));
+                d.Drive.Set(2289, 0, BitConverter.GetBytes(2u));
+                d.Drive.Set(2962, 0, BitConverter.GetBytes(2u));
+                for (uint sub = 0; sub < 8; sub++) d.Drive.Set(2269, sub, BitConverter.GetBytes(0));
+                for (uint sub = 0; sub < 5; sub++) d.Drive.Set(2270, sub, BitConverter.GetBytes(0));
+                for (uint sub = 0; sub < 3; sub++) d.Drive.Set(2148, sub, BitConverter.GetBytes(0u));
+                d.Device.Online = true;
+                IDmObject axis = (IDmObject)((IDmObject)d.Device).Search<IParaAxis>(2).First();
+
+                SocFrame frame = new SocFrame { GlobalUserLevel = 1 };
+                using (Form form = new Form())
+                {
+                    x2ManualMode view = new x2ManualMode(axis);
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show();
+                    Timer agree = new Timer { Interval = 50 };
+                    agree.Tick += (s, e) =>
+                    {
+                        SecurityNote note = Application.OpenForms.OfType<SecurityNote>().FirstOrDefault();
+                        if (note == null) return;
+                        ViewTests.Find<CheckBox>(note, c => c.Name == "agree_checkBox").Checked = true;
+                        ViewTests.Find<Button>(note, b => b.Name == "Continue_button").PerformClick();
+                    };
+                    agree.Start();
+                    service.Shown.Clear();
+                    ViewTests.Find<Button>(view, b => b.Name == "x2ManualMode_Start").PerformClick();
+                    agree.Stop();
+                    Assert.NotEmpty(frame.Shown);
+                    Assert.Equal(2u, BitConverter.ToUInt32(d.Drive.Get(2288, 0), 0));
+                    Assert.Equal(2u, BitConverter.ToUInt32(d.Drive.Get(2289, 0), 0));
+                    view.Close();
+                }
+            }
+        }
+
+        /// <summary>
         /// The last DS402 norm assistant page shows the drive's position encoder resolution as a bit
         /// count and, when a bit count is entered, writes its pulses (2^n) to the drive.
         /// </summary>
