@@ -284,9 +284,9 @@ namespace Vendor.DriveServiceTool.clineDevice
 		{
 			try
 			{
+				callCount++;
 				ICom _com = ParaSet.SearchBackward(typeof(ICom)) as ICom;
 				_com.ParameterChangesDetectionEnabled = false;
-				callCount++;
 			}
 			catch (Exception _exception) { BService.Instance.ShowException(_exception, this); }
 		}
@@ -294,8 +294,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 		protected void ParameterChangesDetectionEnable()
 		{
 			// Counter pairs with ParameterChangesDetectionDisable; detection is switched back on
-			// only when every disable has been matched, and the <= 0 test also re-enables it if
-			// Disable threw before incrementing.
+			// only when every disable has been matched.
 			if (--callCount <= 0)
 			{
 				ICom _com = ParaSet.SearchBackward(typeof(ICom)) as ICom;

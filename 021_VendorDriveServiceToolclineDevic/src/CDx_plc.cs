@@ -457,10 +457,10 @@ namespace Vendor.DriveServiceTool.clineDevice
 		protected void ParameterChangesDetectionDisable()
 		{
 			try {
+				callCount++;
 				ICom com = paraSet.SearchBackward(typeof(ICom)) as ICom;
 		
 				com.ParameterChangesDetectionEnabled = false;
-				callCount++;
 			} catch (Exception ex) {
 				BService.Instance.ShowException(ex, null);
 			}

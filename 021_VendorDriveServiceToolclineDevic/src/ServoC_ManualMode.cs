@@ -544,10 +544,10 @@ namespace Vendor.DriveServiceTool.clineDevice
 		{
 			try
 			{
-				(paraSet.SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = false;
-				// Counted only after the flag is written, so a failed Disable is not balanced by
-				// an Enable.
+				// Counted before the flag is written, so a failed Disable is still balanced by its
+				// Enable.
 				callCount++;
+				(paraSet.SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = false;
 			}
 			catch (Exception ex)
 			{

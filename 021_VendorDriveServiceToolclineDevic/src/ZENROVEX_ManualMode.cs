@@ -494,9 +494,9 @@ namespace Vendor.DriveServiceTool.clineDevice
     {
       try
       {
+        callCount++;      //for subsequent calls
         ICom com = paraSet.SearchBackward(typeof(ICom)) as ICom;
         com.ParameterChangesDetectionEnabled = false;
-        callCount++;      //for subsequent calls
       }
       catch (Exception ex)
       {

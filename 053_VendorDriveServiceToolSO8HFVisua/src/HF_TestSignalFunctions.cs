@@ -640,9 +640,9 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 		{
 			try
 			{
+				callCount++;
 				var mini500comm = paraSet.SearchBackward(typeof(ICom)) as ICom;
 				mini500comm.ParameterChangesDetectionEnabled = false;
-				callCount++;
 			}
 			catch (Exception ex)
 			{

@@ -1698,10 +1698,10 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
         {
             try
             {
-                (((IDmObject)this.ParaSet).SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = false;
-                // Counted only after the disable succeeded. Nested calls keep detection off until
-                // the outermost matching Enable.
+                // Counted before the disable, so a failed one still pairs with its Enable. Nested
+                // calls keep detection off until the outermost matching Enable.
                 callCount++;
+                (((IDmObject)this.ParaSet).SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = false;
             }
             catch (Exception exp)
             {

@@ -322,11 +322,11 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 		{
 			try
 			{
+				// The counter rises before the flag is set, so a failed lookup is still balanced by
+				// its paired enable. If the lookup throws, the exception is shown.
+				callCount++;
 				ICom com = this.ParaSet.SearchBackward(typeof(ICom)) as ICom;
 				com.ParameterChangesDetectionEnabled = false;
-				// The counter rises only after the flag has been set successfully. If the lookup
-				// throws, the exception is shown and the count is left unchanged.
-				callCount++;
 			}
 			catch (Exception Ex)
 			{

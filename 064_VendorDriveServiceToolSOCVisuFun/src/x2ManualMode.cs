@@ -85,14 +85,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
     /// <summary>
     /// Suppresses parameter change detection on the communication object above the parameter set
     /// while the control word is written. Any failure is shown to the user instead of being thrown
-    /// to the caller.
+    /// to the caller; the counter still counts the call, so the paired enable stays balanced.
     /// </summary>
     protected void ParameterChangesDetectionDisable()
     {
       try
       {
-        ((ParaSet as IDmObject).SearchBackward(typeof(lvI.ICom)) as lvI.ICom).ParameterChangesDetectionEnabled = false;
         callCount++;
+        ((ParaSet as IDmObject).SearchBackward(typeof(lvI.ICom)) as lvI.ICom).ParameterChangesDetectionEnabled = false;
       }
       catch (Exception e)
       {
@@ -141,12 +141,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
 
     private void torqueTrackBar1_AfterSubParaValueChanged(IParaEditControl ParameterControl, object OldValue, object NewValue)
     {
-      // While torque mode runs, the handler returns right after re-sending start. The text box is
-      // then not synced from the track bar until torque mode stops.
+      // While torque mode runs, every reference change re-sends start before the text box is
+      // synced from the track bar.
       if (StandardMode_Torque_Started)
       {
         Set_StartMovementCommand();
-        return;
       }
 
       if (ParameterControl == torqueTrackBar1)
@@ -316,18 +315,20 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
       try
       {
         // The whole view timer is paused while the pages are swapped and restarted afterwards. If
-        // filterPages throws, the restart is skipped and the exception is shown.
+        // filterPages throws, the exception is shown and the timer is still restarted.
         paraView1.DisableTimer();
 
         // Enum.ToObject accepts values with no named member. Such a value matches no case and
         // leaves the tab control with no pages.
         filterPages((ControlModes)Enum.ToObject(typeof(ControlModes), Convert.ToUInt32(NewValue)));
-
-        paraView1.EnableTimer();
       }
       catch (Exception E)
       {
         BService.Instance.ShowException(E, this);
+      }
+      finally
+      {
+        paraView1.EnableTimer();
       }
     }
 
@@ -620,9 +621,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
       NullSpeedLabel.Text = "0 " + Speed_TrackBar.SubPara.Unit;
 
 
-      // The hydraulic min and max labels reuse the speed track bar's text. Only the unit is read
-      // from the hydraulic track bar.
+      // The hydraulic min and max labels and the unit are read from the hydraulic track bar.
+      _minValue = Hydraulic_TrackBar.Min.ToString();
+      if (_minValue.Length > MaxValueTextLen)
+        _minValue = Hydraulic_TrackBar.Min.ToString("g4");
       MinHydraulicSpeed_label.Text = Convert.ToString(_minValue);
+      _maxValue = Hydraulic_TrackBar.Max.ToString();
+      if (_maxValue.Length > MaxValueTextLen)
+        _maxValue = Hydraulic_TrackBar.Max.ToString("g4");
       MaxHydraulicSpeed_label.Text = Convert.ToString(_maxValue);
       NullHydraulicSpeed_label.Text = "0 " + Hydraulic_TrackBar.SubPara.Unit;
     }

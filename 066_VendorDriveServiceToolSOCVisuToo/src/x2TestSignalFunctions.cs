@@ -751,12 +751,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
         /// </summary>
         protected void ParameterChangesDetectionDisable()
         {
-            // callCount is raised only after the flag write succeeded. A failure is shown, not
-            // rethrown, and the caller carries on.
+            // callCount is raised before the flag write, so a failed write still pairs with its
+            // Enable. A failure is shown, not rethrown, and the caller carries on.
             try
             {
-                (paraSet.SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = false;
                 callCount++;
+                (paraSet.SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = false;
             }
             catch (Exception e)
             {

@@ -557,9 +557,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         {
             try
             {
+                _callCount++;
                 ICom com = _paraSet.SearchBackward(typeof(ICom)) as ICom;
                 com.ParameterChangesDetectionEnabled = false;
-                _callCount++;
             }
             catch (Exception ex)
             {
@@ -571,8 +571,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         protected void ParameterChangesDetectionEnable()
         {
             // The counter makes disable and enable calls nest, so detection is switched back on
-            // only when the outermost caller releases it. A failed disable does not raise the
-            // counter, yet the matching enable still lowers it.
+            // only when the outermost caller releases it. A failed disable still raises the
+            // counter, so the matching enable keeps it balanced.
             _callCount--;
             // The test uses <= 0 rather than == 0, so an extra enable call still turns detection
             // on and leaves the counter negative.
