@@ -34,7 +34,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 list.Add(new ADeviceTypeSignature(20101, typeof(BIOS_ServoOneCM).AssemblyQualifiedName, "Attention!! Multiple-axis servo controller in BIOS-mode, DC-powered by central supply unit", typeof(x2TcpIpChannel).AssemblyQualifiedName, typeof(TcpManager).AssemblyQualifiedName, s));
                 list.Add(new ADeviceTypeSignature(20150, typeof(SOCMX).AssemblyQualifiedName, "Triple-axis controller as part of multiple-axis servo controller, DC-powered by central supply unit", typeof(x2TcpIpChannel).AssemblyQualifiedName, typeof(TcpManager).AssemblyQualifiedName, s));
                 #region added 31.10.19
-                list.Add(new ADeviceTypeSignature(20200, typeof(LaserIO).AssemblyQualifiedName, "Triple-axis controller as part of multiple-axis servo controller, DC-powered by central supply unit", typeof(x2TcpIpChannel).AssemblyQualifiedName, typeof(TcpManager).AssemblyQualifiedName, s));
+                list.Add(new ADeviceTypeSignature(20200, typeof(LaserIO).AssemblyQualifiedName, "Extension module MO CM (Laser IO)", typeof(x2TcpIpChannel).AssemblyQualifiedName, typeof(TcpManager).AssemblyQualifiedName, s));
                 #endregion
                 return list.ToArray();
             }
