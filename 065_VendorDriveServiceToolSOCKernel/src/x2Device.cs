@@ -1290,6 +1290,10 @@ namespace Vendor.DriveServiceTool.SOCKernel
                                         // logs a warning and the plain object index is returned.
                                         throw new Exception(string.Format("There´s a corresponding workround parameter ID ({0} for EtherCAT object ID ({1}) existing but it´s parameter hasn´t the attribute \"ProfileConform\"", num2, ObjectId));
                                     }
+                                    if ((((num < 0x1600) || (num > 0x1620)) && ((num < 0x1a00) || (num > 0x1a20))) && ((((num < 0x1c00) || (num > 0x1c14)) && (num != 0x17f0)) && (para.ChildCount > 1)))
+                                    {
+                                        SubId = SubId - 1;
+                                    }
                                     num = num2;
                                 }
                             }
