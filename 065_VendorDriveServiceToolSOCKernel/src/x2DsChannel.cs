@@ -219,9 +219,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 ParameterChangesDetectionDisable();
                 try
                 {
-                    // The setter treats only exactly 1 as on, while the getter treats any nonzero
-                    // value as on. So a stored 2 reads as on, and setting true rewrites it to 1.
-                    bool onNow = ChannelEn[Id].DirectAsDouble == 1;
+                    // The setter treats any nonzero value as on, like the getter. So a stored 2
+                    // reads as on, and setting false rewrites it to 0.
+                    bool onNow = Convert.ToInt32(ChannelEn[Id].DirectAsDouble) != 0;
                     if (value != onNow)
                     {
                         if (value == true)
@@ -307,8 +307,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             get
             {
                 checkDevice();
-                // Any positive value means the right axis, while the setter compares the rounded
-                // value with 1.
+                // Any positive value means the right axis, in the setter as well.
                 return yAxis.DirectAsDouble > 0;
             }
             set
@@ -317,7 +316,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 ParameterChangesDetectionDisable();
                 try
                 {
-                    bool atRightNow = Convert.ToInt32(yAxis.DirectAsDouble) == 1;
+                    bool atRightNow = yAxis.DirectAsDouble > 0;
                     if (value == atRightNow)
                         return;
                     else

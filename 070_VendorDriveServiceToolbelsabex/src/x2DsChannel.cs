@@ -284,7 +284,7 @@ namespace Vendor.DriveServiceTool.belsabex
 				{
 					// Only writes when the state actually changes, so no needless parameter write
 					// reaches the drive.
-					bool isOn = (ChannelEn[Id].DirectAsDouble == 1.0);
+					bool isOn = (System.Convert.ToInt32(ChannelEn[Id].DirectAsDouble) != 0);
 					if (value != isOn)
 					{
 						if (value)
@@ -372,8 +372,8 @@ namespace Vendor.DriveServiceTool.belsabex
 			get
 			{
 				checkDevice();
-				// Any positive value counts as the right axis on read, but the setter compares
-				// against exactly 1 and writes only 1 or 0.
+				// Any positive value counts as the right axis, in the setter as well; it writes
+				// only 1 or 0.
 				return (yAxis.DirectAsDouble > 0.0);
 			}
 			set
@@ -383,7 +383,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
 				try
 				{
-					bool isAxis = (System.Convert.ToInt32(yAxis.DirectAsDouble) == 1);
+					bool isAxis = (yAxis.DirectAsDouble > 0.0);
 					if (value != isAxis)
 					{
 						if (value == true)
