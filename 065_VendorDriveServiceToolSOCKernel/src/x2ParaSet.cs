@@ -100,6 +100,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             }
 
             bool fertig = false;
+            bool saveError = false;
             int i = 20;
 
             Guid guid = Guid.NewGuid();
@@ -121,6 +122,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                         switch (status)
                         {
                             case (int)PARA_SetCmd_Status.Error:
+                                saveError = true;
                                 throw new belsaBexException(ExceptionClassification.Error, Errors.SaveError, this);
                             case (int)PARA_SetCmd_Status.Ready:
                                 fertig = true;
@@ -129,10 +131,10 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     }
                     catch (Exception exc)
                     {
-                        // The first 9 failures abort the save, including an Error status. After
-                        // that, failures are only logged and polling continues until the polls run
-                        // out.
-                        if (i > 10)
+                        // An Error status always aborts the save. Other failures abort it within
+                        // the first 9 polls. After that, they are only logged and polling continues
+                        // until the polls run out.
+                        if (saveError || (i > 10))
                             throw new belsaBexException(baseChannel.UpgradeExceptionClassToCommError(exc), Errors.SaveError, this, exc);
                         else
                             BService.Instance.MessageCollection.AddLog(exc);

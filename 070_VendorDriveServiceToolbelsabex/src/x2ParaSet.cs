@@ -72,6 +72,7 @@ namespace Vendor.DriveServiceTool.belsabex {
                 ((ICom)ADmObject.SearchBackward(typeof(ICom), this)).ParameterChangesDetectionEnabled = true;
             }
             var complete = false;
+            var saveError = false;
             var limit = 20;
             // At most 20 polls one second apart, so the save times out after about 20 seconds.
             while(!complete && limit > 0) {
@@ -85,17 +86,18 @@ namespace Vendor.DriveServiceTool.belsabex {
                             complete = true;
                             break;
                         case - 1:
-                            // This exception is caught just below, so a reported failure ends the
-                            // save only during the early polls.
+                            // This exception is caught just below, which passes a reported
+                            // failure on at any poll.
+                            saveError = true;
                             throw new belsaBexException(
                                 ExceptionClassification.CommunicationError, Errors.SaveError,	this);
                     }
                 }
                 catch(Exception exception) {
-                    // During the first nine polls (limit 19 down to 11), any error, including a
-                    // reported failure, aborts the save. After that, errors are only logged and
-                    // polling goes on.
-                    if(limit > 10) {
+                    // A reported failure always aborts the save. During the first nine polls
+                    // (limit 19 down to 11), any other error aborts it too. After that, those
+                    // errors are only logged and polling goes on.
+                    if(saveError || limit > 10) {
                         throw new belsaBexException(
                             baseChannel.UpgradeExceptionClassToCommError(exception), 
                             Errors.SaveError, 
