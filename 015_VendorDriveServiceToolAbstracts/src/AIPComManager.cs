@@ -889,8 +889,9 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
         static bool singlePing(IPAddress Ip)
         {
-            Ping pingSender = new Ping();
-            var reply = pingSender.Send(Ip, TimeoutPingOpen);
+            PingReply reply;
+            using (Ping pingSender = new Ping())
+                reply = pingSender.Send(Ip, TimeoutPingOpen);
             if (reply.Status != IPStatus.Success)
             {
                 BService.Instance.MessageCollection.AddLog("Ping failed", reply.Status.ToString(), Ip.ToString());

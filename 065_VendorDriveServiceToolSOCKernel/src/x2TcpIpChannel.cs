@@ -69,8 +69,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
             Online = false;
         }
         public x2TcpIpChannel(String NodeAddress, int port, bool online)
-            : this()
+            : base(NodeAddress)
         {
+            SequentialServiceProcessing = true;
             Port = port;
             netStream = null;
             client = null;
@@ -165,7 +166,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                         doFastSleep = false;
                         Thread.Sleep(1);	// 1ms
                         // prepare for measurement on next turn
-                        overRunThreshold_ms = (int)(DateTime.Now - sleepTimer).Milliseconds;
+                        overRunThreshold_ms = (int)(DateTime.Now - sleepTimer).TotalMilliseconds;
                         // whem length of wait is 0 go to SpinWait
                         if (overRunThreshold_ms > 0)
                             continue;
@@ -182,7 +183,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             {
                 // Only measured when the last turn spun or there was no wait. The result decides
                 // whether the next receive starts in sleep mode.
-                overrun = ((int)(DateTime.Now - sleepTimer).Milliseconds) > overRunThreshold_ms;
+                overrun = ((int)(DateTime.Now - sleepTimer).TotalMilliseconds) > overRunThreshold_ms;
             }
             // make data accessable
             DateTime receiveStartTime = DateTime.Now;
@@ -356,7 +357,16 @@ namespace Vendor.DriveServiceTool.SOCKernel
             client.SendBufferSize = BufSize;		// without the benefit of this enlargement the drive CPU will be overload
             // Connect blocks until the connection is made or fails; GetStream needs a connected
             // client.
-            client.Connect(TextId, Port);
+            try
+            {
+                client.Connect(TextId, Port);
+            }
+            catch
+            {
+                client.Close();
+                client = null;
+                throw;
+            }
             netStream = client.GetStream();
             BService.Instance.MessageCollection.AddLog("Socket opened",this);
             netStream.ReadTimeout = TIMEOUT_Read_Write_Service;
@@ -381,9 +391,11 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
         private void singlePing()
         {
-            Ping pingSender = new Ping();
             PingReply reply;
-            reply = pingSender.Send(IPAddress.Parse(TextId));
+            using (Ping pingSender = new Ping())
+            {
+                reply = pingSender.Send(IPAddress.Parse(TextId));
+            }
 
            if (reply.Status != IPStatus.Success)
            {
@@ -392,6 +404,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             }
 
             //test if my local IP address is assigned
+            bool localAddress = false;
             foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
             {
                 try
@@ -403,14 +416,18 @@ namespace Vendor.DriveServiceTool.SOCKernel
                             ((IPAddress.Parse(this.textId) == IPAddress.Parse(ni.GetIPProperties().UnicastAddresses[0].Address.ToString())))
                             )
                         {
-                            BService.Instance.MessageCollection.AddLog("Ping failed", "Local network address", this.TextId);
-                            throw new Exception("No access to network address");
+                            localAddress = true;
                         }
                     }
                 }
                 catch
                 {
                 }
+            }
+            if (localAddress)
+            {
+                BService.Instance.MessageCollection.AddLog("Ping failed", "Local network address", this.TextId);
+                throw new Exception("No access to network address");
             }
 
            BService.Instance.MessageCollection.AddLog("Ping OK", this);
@@ -565,15 +582,15 @@ namespace Vendor.DriveServiceTool.SOCKernel
 				try
                 {
     	            // The name is cached after the first read that returns 1; otherwise it stays
-    	            // null and is read again on the next access. Any exception, including an empty
-    	            // reply, falls back to base.DeviceInfo.
+    	            // null and is read again on the next access. Any exception falls back to
+    	            // base.DeviceInfo.
     	            if (deviceName == null)
                     {
                         byte[] readData = null;
                         if (ReadParaStream(-1, 2, 0, 1, ref readData) == 1)
                         {
                             // convert to ASCII
-                            char[] textPart = new char[readData.Length];
+                            char[] textPart = new char[readData.Length + 1];
                             int index;
                             for (index = 0; index < readData.Length; ++index)
                             {
@@ -581,7 +598,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                                 if (readData[index] == 0)
                                     break;
                             }
-                            textPart[readData.Length - 1] = '\0';
+                            textPart[readData.Length] = '\0';
                             //convert to normal string
                             deviceName = new string(textPart, 0, index);
                         }

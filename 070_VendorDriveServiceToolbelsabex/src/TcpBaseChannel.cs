@@ -200,7 +200,16 @@ namespace Vendor.DriveServiceTool.belsabex
             client = new TcpClient();
             client.ReceiveBufferSize = BufSize;
             client.SendBufferSize = BufSize;
-            client.Connect(TextId, Port);
+            try
+            {
+                client.Connect(TextId, Port);
+            }
+            catch
+            {
+                client.Close();
+                client = null;
+                throw;
+            }
             netStream = client.GetStream();
 
             BService.Instance.MessageCollection.AddLog("Socket opened", this);

@@ -242,10 +242,9 @@ namespace Vendor.DriveServiceTool.belsabex
 						noNetWorkStreamOverrun = false;
 						System.Threading.Thread.Sleep(1);
 
-						// Milliseconds is only the millisecond component of the span, so a wait of
-						// 1.2 s yields 200, not 1200. The value becomes the threshold for the next
+						// The whole span in milliseconds becomes the threshold for the next
 						// overrun check, falling back to 20 ms when it measures as zero.
-						overRunThreshold_ms = (DateTime.Now - timeFalseAlarm).Milliseconds;
+						overRunThreshold_ms = (int)(DateTime.Now - timeFalseAlarm).TotalMilliseconds;
 						// allow to measure expected time when called again
 						if (overRunThreshold_ms > 0)
 							continue;
@@ -263,7 +262,7 @@ namespace Vendor.DriveServiceTool.belsabex
 			// Overrun is only re-evaluated when the last poll was a spin; a receive that ended in
 			// the sleeping branch keeps the previous overrun state.
 			if (noNetWorkStreamOverrun)
-				overrun = (DateTime.Now - timeFalseAlarm).Milliseconds > overRunThreshold_ms;
+				overrun = (int)(DateTime.Now - timeFalseAlarm).TotalMilliseconds > overRunThreshold_ms;
 
 			DateTime awaitedStop = DateTime.Now;
 			BinaryReader bwRx = new BinaryReader(base.netStream);

@@ -66,8 +66,9 @@ namespace Vendor.DriveServiceTool.belsabex
     /// Constructor for serialization
     /// </summary>
     public x2TcpIpChannel(String NodeAddress, int port, Boolean online)
-      : this()
+      : base(NodeAddress)
     {
+      serviceProcessingType = ServiceProcessingTypeEnum.Sequential;
       Port = port;
 
       netStream = null;
@@ -180,7 +181,7 @@ namespace Vendor.DriveServiceTool.belsabex
           // Stores how long one sleep really took, and uses it as the threshold for deciding
           // whether the next wait counts as an overrun; a zero or negative result falls back to 20
           // ms.
-          overRunThreshold_ms = (DateTime.Now - tRelLimit).Milliseconds;
+          overRunThreshold_ms = (int)(DateTime.Now - tRelLimit).TotalMilliseconds;
           if (overRunThreshold_ms <= 0)
           {
             overRunThreshold_ms = 20;
@@ -197,7 +198,7 @@ namespace Vendor.DriveServiceTool.belsabex
       {
         // The overrun flag is only refreshed after a spinning wait, so waits that slept never
         // reset it themselves.
-        overrun = (DateTime.Now - tRelLimit).Milliseconds > overRunThreshold_ms;
+        overrun = (int)(DateTime.Now - tRelLimit).TotalMilliseconds > overRunThreshold_ms;
       }
 
       DateTime tStart = DateTime.Now;
@@ -378,7 +379,16 @@ namespace Vendor.DriveServiceTool.belsabex
       client = new TcpClient();
       client.ReceiveBufferSize = BufSize;
       client.SendBufferSize = BufSize;
-      client.Connect(TextId, Port); // establish connection
+      try
+      {
+        client.Connect(TextId, Port); // establish connection
+      }
+      catch
+      {
+        client.Close();
+        client = null;
+        throw;
+      }
 
       netStream = client.GetStream();
       BService.Instance.MessageCollection.AddLog("Socket opened", this);
@@ -407,8 +417,11 @@ namespace Vendor.DriveServiceTool.belsabex
 
     private void singlePing()
     {
-      Ping sender = new Ping();
-      PingReply reply = sender.Send(IPAddress.Parse(TextId));
+      PingReply reply;
+      using (Ping sender = new Ping())
+      {
+        reply = sender.Send(IPAddress.Parse(TextId));
+      }
       if (reply.Status != IPStatus.Success)		// return feedback
       {
         BService.Instance.MessageCollection.AddLog("Ping failed", reply.Status.ToString(), TextId);
@@ -417,6 +430,7 @@ namespace Vendor.DriveServiceTool.belsabex
       else 							// check if TextId is a local network address
       {
         // Only the first unicast address of each interface is compared with the target.
+        bool localAddress = false;
         NetworkInterface[] nwi = NetworkInterface.GetAllNetworkInterfaces();
         foreach (NetworkInterface n in nwi)
         {
@@ -428,8 +442,7 @@ namespace Vendor.DriveServiceTool.belsabex
               if (textId == ipProp.UnicastAddresses[0].Address.ToString()
                 || IPAddress.Parse(textId) == IPAddress.Parse(ipProp.UnicastAddresses[0].Address.ToString()))
               {
-                BService.Instance.MessageCollection.AddLog("Ping failed", "Local network address", TextId);
-                throw new Exception("No access to network address");
+                localAddress = true;
               }
             }
           }
@@ -437,6 +450,11 @@ namespace Vendor.DriveServiceTool.belsabex
           {
             // eat exception because of inactive network cards
           }
+        }
+        if (localAddress)
+        {
+          BService.Instance.MessageCollection.AddLog("Ping failed", "Local network address", TextId);
+          throw new Exception("No access to network address");
         }
       }
       BService.Instance.MessageCollection.AddLog("Ping OK", this);
@@ -555,7 +573,7 @@ namespace Vendor.DriveServiceTool.belsabex
             Byte[] oData = null;
             if (ReadParaStream(-1, 0x2, 0, 0x1, ref oData) == 1)
             {
-              Char[] xyz = new Char[oData.Length];
+              Char[] xyz = new Char[oData.Length + 1];
               int ii = 0;
               for (; ii < oData.Length; ii++)
               {
@@ -565,9 +583,8 @@ namespace Vendor.DriveServiceTool.belsabex
                   break;
                 }
               }
-              // With an array exactly as long as the data, this overwrites the last character, but
-              // the string length ii already ends at the first zero or at the data length.
-              xyz[oData.Length - 1] = '\0';
+              // One extra slot leaves room for the terminator even when the data holds no zero byte.
+              xyz[oData.Length] = '\0';
               deviceName = new string(xyz, 0, ii);
             }
           }

@@ -120,7 +120,7 @@ namespace Main.Tests
         {
             ServiceEnv service = (ServiceEnv)BService.Instance;
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string address = Setting("DeviceAddress");
+            string address = Setting("OnlineAgainAddress");
             int port = int.Parse(Setting("TcpPort"));
             using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), port, int.Parse(Setting("UdpPort")), typeId, "SOCM-1.xx06"))
             using (Timer user = SocFormFixture.CloseModalForms(shown, answer))
