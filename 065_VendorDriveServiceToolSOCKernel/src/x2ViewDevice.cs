@@ -83,8 +83,8 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     ISubPara ipRegisterSet = this[0]
                         .Parameter(((uint)x2ViewDevice.Parameter.PN_DV_IPAddress))[0];
 
-                    IPAddress ipAddress = new IPAddress(BitConverter.GetBytes(Convert.ToUInt32(swapBytes(
-                          BitConverter.GetBytes(Convert.ToUInt32(ipRegisterSet.DirectAsUnsigned))))));
+                    IPAddress ipAddress = new IPAddress(BitConverter.GetBytes(BitConverter.ToUInt32(swapBytes(
+                          BitConverter.GetBytes(Convert.ToUInt32(ipRegisterSet.DirectAsUnsigned))), 0)));
                     return ipAddress;
                 }
                 catch (Exception ex)
@@ -932,7 +932,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             }
             set
             {
-                base.PowerStageName = value;
+                base.MainVoltage = value;
             }
         }
 
@@ -1068,6 +1068,10 @@ namespace Vendor.DriveServiceTool.SOCKernel
             IParaSet ps = (para.SearchBackward(typeof(IParaSet)) as IParaSet);
             int axisNr = 0;
             IPara currentPara = GetFirstAxisParaOf(para);
+            if (currentPara == null)
+            {
+                return null;
+            }
 
             // Steps forward one axis at a time from the first-axis copy and stops after
             // Axis.Length steps. With first id 1000 and offset 200, a parameter with id 1400
@@ -1109,7 +1113,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             // Walks backward one offset at a time until it reaches the parameter marked as the
             // first axis. If the walk hits a parameter that is not multi-axis, a warning is logged
             // and null is returned.
-            while (para.IsMultiAxis)
+            while (para != null && para.IsMultiAxis)
             {
                 if (para.IsFirstAxis)
                 {
