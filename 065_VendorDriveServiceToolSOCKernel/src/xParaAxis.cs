@@ -262,7 +262,7 @@ new ExponentText(-18,"atto" , "a"),
                 // acceleration, torque. The key is the enum name, e.g. "POS".
                 if (DeviceUnit.Contains(Unit_Position_Key))
                 {
-                    bool PerformUpdate = (System.DateTime.Now - this.LastUserUnitUpdate[0]) < TimeBetweenUpdates;
+                    bool PerformUpdate = (System.DateTime.Now - this.LastUserUnitUpdate[0]) >= TimeBetweenUpdates;
                     // Exponents sit on the even subindices of MPRO_FG_UnitFac (0, 2, 4, 6), and
                     // unit texts on subindices 0 to 3 of MPRO_FG_Units, both in Unit_Key order.
                     ISubPara ExpPara = this.Parameter((uint)MulitAxisBaseParameter.MPRO_FG_UnitFac)[0];
@@ -291,7 +291,7 @@ new ExponentText(-18,"atto" , "a"),
                 }
                 else if (DeviceUnit.Contains(Unit_Speed_Key))
                 {
-                    bool PerformUpdate = (System.DateTime.Now - this.LastUserUnitUpdate[1]) < TimeBetweenUpdates;
+                    bool PerformUpdate = (System.DateTime.Now - this.LastUserUnitUpdate[1]) >= TimeBetweenUpdates;
                     ISubPara ExpPara = this.Parameter((uint)MulitAxisBaseParameter.MPRO_FG_UnitFac)[2];
                     if (PerformUpdate)
                     {
@@ -316,7 +316,7 @@ new ExponentText(-18,"atto" , "a"),
                 }
                 else if (DeviceUnit.Contains(Unit_Acceleration_Key))
                 {
-                    bool PerformUpdate = (System.DateTime.Now - this.LastUserUnitUpdate[2]) < TimeBetweenUpdates;
+                    bool PerformUpdate = (System.DateTime.Now - this.LastUserUnitUpdate[2]) >= TimeBetweenUpdates;
                     ISubPara ExpPara = this.Parameter((uint)MulitAxisBaseParameter.MPRO_FG_UnitFac)[4];
                     if (PerformUpdate)
                     {
@@ -341,7 +341,7 @@ new ExponentText(-18,"atto" , "a"),
                 }
                 else if (DeviceUnit.Contains(Unit_Torque_Key))
                 {
-                    bool PerformUpdate = (System.DateTime.Now - this.LastUserUnitUpdate[3]) < TimeBetweenUpdates;
+                    bool PerformUpdate = (System.DateTime.Now - this.LastUserUnitUpdate[3]) >= TimeBetweenUpdates;
                     ISubPara ExpPara = this.Parameter((uint)MulitAxisBaseParameter.MPRO_FG_UnitFac)[6];
                     if (PerformUpdate)
                     {
@@ -451,11 +451,11 @@ new ExponentText(-18,"atto" , "a"),
         {
             get
             {
-                List<uint> BaseList = new List<uint>((uint[])Enum.GetValues(typeof(BaseParameter)));
+                List<uint> BaseList = new List<uint>();
                 BaseList.AddRange((uint[])Enum.GetValues(typeof(BaseParameter)));
 
                 List<uint> OptionalList;
-                OptionalList = new List<uint>((uint[])Enum.GetValues(typeof(MulitAxisBaseParameter)));
+                OptionalList = new List<uint>();
                 OptionalList.AddRange((uint[])Enum.GetValues(typeof(MulitAxisBaseParameter)));
                 //OPTIONA LIST should be AxisChanged;
                 for (int i = 0; i < OptionalList.Count; i++)
@@ -477,7 +477,7 @@ new ExponentText(-18,"atto" , "a"),
             get
             {
                 //OPTIONAL LIST should be AxisUnchanged.
-                List<uint> BaseList = new List<uint>((uint[])Enum.GetValues(typeof(OptionalBaseParameter)));
+                List<uint> BaseList = new List<uint>();
                 BaseList.AddRange((uint[])Enum.GetValues(typeof(OptionalBaseParameter)));
                 return BaseList.ToArray();
             }
@@ -556,7 +556,15 @@ new ExponentText(-18,"atto" , "a"),
                         if (!this.aliasCheckPending)
                         {
                             this.aliasCheckPending = true;
-                            aliasSubPara.BeginUpdate(Interfaces.OnlineAccessPriority.High, AliasCallback);
+                            try
+                            {
+                                aliasSubPara.BeginUpdate(Interfaces.OnlineAccessPriority.High, AliasCallback);
+                            }
+                            catch
+                            {
+                                this.aliasCheckPending = false;
+                                throw;
+                            }
                         }
                         base.Alias = aliasSubPara.AsString;
                     }

@@ -399,11 +399,10 @@ namespace Vendor.DriveServiceTool.belsabex
         {
             get
             {
-                // Each enum's values are added twice, so the resulting list contains duplicates.
-                var plist = new List<uint>(Enum.GetValues(typeof(BaseParameter)) as uint[]);
+                var plist = new List<uint>();
                 plist.AddRange(Enum.GetValues(typeof(BaseParameter)) as uint[]);
 
-                 var plistM = new List<uint>(Enum.GetValues(typeof(MulitAxisBaseParameter)) as uint[]);
+                 var plistM = new List<uint>();
                 plistM.AddRange(Enum.GetValues(typeof(MulitAxisBaseParameter)) as uint[]);
 
                 // Only the multi-axis IDs are shifted to this axis. Base IDs stay absolute.
@@ -422,7 +421,7 @@ namespace Vendor.DriveServiceTool.belsabex
         {
             get
             {
-                var plist = new List<uint>(Enum.GetValues(typeof(OptionalBaseParameter)) as uint[]);
+                var plist = new List<uint>();
                 plist.AddRange(Enum.GetValues(typeof(OptionalBaseParameter)) as uint[]);
                 return plist.ToArray();
             }
