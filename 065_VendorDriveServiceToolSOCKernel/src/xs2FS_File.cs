@@ -294,7 +294,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
       string destFile = Path.GetFileName(sourceHostFile);
 
-      progress.Show(String.Format(String.Format(Resources.FS_UploadingFile, destFile, FsPath)));
+      progress.Show(String.Format(Resources.FS_UploadingFile, destFile, FsPath));
 
       Stream file = null;
       Boolean fileIsOpened = false;
@@ -329,7 +329,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
               system.fs_close();
               fileIsOpened = false;
 
-              system.fs_delfile(destFile);
+              system.fs_delfile(FsName);
             }
 
             BreakFileTransfer = false;
@@ -394,6 +394,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
           if (fileIsOpened)
           {
             system.fs_close();
+            status = system.fs_status(FsName);
           }
         }
         catch (Exception e)

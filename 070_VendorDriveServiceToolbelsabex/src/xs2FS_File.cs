@@ -322,7 +322,7 @@ namespace Vendor.DriveServiceTool.belsabex
             AFS_Folder folder = SearchBackward(typeof(IFS_Folder)) as AFS_Folder;
             IProgressView progress = BService.Instance.ProgressView;
             string targetFileName = Path.GetFileName(sourceHostFile);
-            progress.Show(String.Format(String.Format(Resource1.FS_UploadingFile, targetFileName, FsPath)));
+            progress.Show(String.Format(Resource1.FS_UploadingFile, targetFileName, FsPath));
             System.IO.Stream inputStream = null;
             bool fileIsOpen = false;
             xs2FS_System fs = FileSystem as xs2FS_System;
@@ -354,7 +354,7 @@ namespace Vendor.DriveServiceTool.belsabex
                         {
                             fs.fs_close();
                             fileIsOpen = false;
-                            fs.fs_delfile(targetFileName);
+                            fs.fs_delfile(FsName);
                         }
                         this.BreakFileTransfer = false;
                         throw new Exception("User break in FTPP file transfer");
@@ -409,6 +409,7 @@ namespace Vendor.DriveServiceTool.belsabex
                     if (fileIsOpen)
                     {
                         fs.fs_close();
+                        status = fs.fs_status(FsName);
                     }
                 }
                 catch (Exception exCatch)

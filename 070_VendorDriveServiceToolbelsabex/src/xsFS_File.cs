@@ -273,7 +273,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
 		/// <summary>
 		/// Appends a host file to this device file. Unlike the upload, a failure leaves the file
-		/// open until finally closes it and does not delete it. The cached status is not refreshed
+		/// open until finally closes it and does not delete it. The cached status is refreshed
 		/// afterwards.
 		/// </summary>
 		public override void FsFileAppendFrom(string sourceHostFile)
@@ -281,7 +281,7 @@ namespace Vendor.DriveServiceTool.belsabex
 			AFS_Folder directory = SearchBackward(typeof(IFS_Folder)) as AFS_Folder;
 			IProgressView progress = BService.Instance.ProgressView;
 			string name = Path.GetFileName(sourceHostFile);
-            progress.Show(string.Format(string.Format(Resource1.FS_UploadingFile, name, FsPath)));
+            progress.Show(string.Format(Resource1.FS_UploadingFile, name, FsPath));
 
 			Stream sourceStream = null;
 			bool locked = false;
@@ -310,7 +310,7 @@ namespace Vendor.DriveServiceTool.belsabex
 							locked = false;
 
                             // A cancel deletes the whole device file, not only the appended part.
-                            system.fs_delfile(name);
+                            system.fs_delfile(FsName);
 						}
 						BreakFileTransfer = false;
 						throw new Exception("User break in FTPP file transfer");
@@ -359,6 +359,7 @@ namespace Vendor.DriveServiceTool.belsabex
 					if (locked)
 					{
 						system.fs_close();
+						status = system.fs_status(FsName);
 					}
 				}
 				catch (Exception close)
