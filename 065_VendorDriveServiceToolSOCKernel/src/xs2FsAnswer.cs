@@ -87,6 +87,8 @@ namespace Vendor.DriveServiceTool.SOCKernel
         try
         {
           status = (ErrorStatus)Enum.ToObject(typeof(ErrorStatus), sta);
+          if (!Enum.IsDefined(typeof(ErrorStatus), status))
+            status = sta >= 0 ? ErrorStatus.UnkownStateGETH0 : ErrorStatus.UnkownStateLTH0;
         }
         catch
         {

@@ -120,8 +120,10 @@ namespace Vendor.DriveServiceTool.belsabex
             try
             {
                 // Values outside the enum make Enum.ToObject produce an undefined value without
-                // throwing, so this catch does not map them to the two Unknown states.
+                // throwing, so they are mapped to the two Unknown states here.
                 status = (ErrorStatus)Enum.ToObject(typeof(ErrorStatus), iError);
+                if (!Enum.IsDefined(typeof(ErrorStatus), status))
+                    status = iError >= 0 ? ErrorStatus.UnkownStateGETH0 : ErrorStatus.UnkownStateLTH0;
             }
             catch
             {

@@ -56,9 +56,11 @@ namespace Vendor.DriveServiceTool.belsabex
 				// Read status
 				Int16 statusA = reader.ReadInt16();
 				try {
-					// Enum.ToObject does not check whether the value is defined, so this catch
-					// probably never runs and unknown codes stay as unnamed enum values.
+					// Enum.ToObject does not check whether the value is defined, so an unknown
+					// code is mapped to the two Unknown states here as in the catch.
 					status = (ErrorStatus)Enum.ToObject(typeof(ErrorStatus), statusA);
+					if (!Enum.IsDefined(typeof(ErrorStatus), status))
+						status = statusA >= 0 ? ErrorStatus.UnkownStateGETH0 : ErrorStatus.UnkownStateLTH0;
 				}
 				catch {
 					if (statusA >= 0) {
