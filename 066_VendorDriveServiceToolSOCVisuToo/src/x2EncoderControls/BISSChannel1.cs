@@ -186,10 +186,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     {
                         // Passing false requests a cursor rather than an icon. 0x00030000 is the
                         // resource format version that CreateIconFromResource expects.
+                        IntPtr oldCursor = this.hCursor;
                         this.hCursor = CreateIconFromResource(cs, (uint)cs.Length, false, 0x00030000);
                         Cursor outCursor = new Cursor(this.hCursor);
                         this.Cursor = outCursor;
                         this.NewCursor(outCursor);
+                        if (oldCursor != IntPtr.Zero)
+                        {
+                            DestroyIcon(oldCursor);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -245,7 +250,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 }
 
                 bool condition4 = BService.Instance.Project.Online && device.Online
-                    && device.ControlMenuLocked == false && paraAxis.ControlMenuLocked == false
+                    && device.ControlMenuLocked == false && paraAxis != null && paraAxis.ControlMenuLocked == false
                     && condition3 == false;
 
                 // The button is enabled only when system state bit 2 is set, control word bit 4 is
@@ -317,6 +322,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 
         [DllImport("user32.dll")]
         static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer);
+
+        [DllImport("user32.dll")]
+        static extern bool DestroyIcon(IntPtr hIcon);
 
         IParaDevice device = null;
         IntPtr hCursor = IntPtr.Zero;

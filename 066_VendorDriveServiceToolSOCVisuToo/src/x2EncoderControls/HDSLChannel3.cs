@@ -237,12 +237,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				
 
 				// The && chain short-circuits, so the casts are reached only while both project
-				// and device are online. A null axis or a non-IVirtualParaAxis object throws here,
+				// and device are online. A null axis disables the button; a non-IVirtualParaAxis object throws here,
 				// and the button keeps its previous state.
 				bool butEncoderDetectionEnabled = BService.Instance.Project.Online &&
 					this.device.Online &&
 					!((IVirtualParaAxis)this.device).ControlMenuLocked &&
-					!((IVirtualParaAxis)axis).ControlMenuLocked && 
+					axis != null && !((IVirtualParaAxis)axis).ControlMenuLocked && 
 					isMastercontrolAvailable &&
 					!isCommutationFinished &&
 					driveStateIsValid;

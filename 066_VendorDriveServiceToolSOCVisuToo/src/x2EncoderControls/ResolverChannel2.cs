@@ -240,7 +240,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 this.button3.Enabled = BService.Instance.Project.Online
                                        && device.Online
                                        && !((IVirtualParaAxis)device).ControlMenuLocked
-                                       && !((IVirtualParaAxis)axis).ControlMenuLocked
+                                       && axis != null && !((IVirtualParaAxis)axis).ControlMenuLocked
                                        && !axisEnabled
                                        && deviceReadyForSwitchOn
                                        && axisReadyForSwitchOn;

@@ -303,13 +303,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     curCtrlWordRequestDS402Representation = ((curAxisDSControlWord & 1) != 0);
                 }
 
-                // All seven conditions must hold for the button to be enabled. When curAxis is
-                // null, the axis lock check throws NullReferenceException, the catch only logs a
-                // warning, and the button keeps its previous Enabled state.
+                // All seven conditions must hold for the button to be enabled; with no axis the
+                // button is disabled.
                 bool result = (BService.Instance.Project.Online == true) &&
                               (device.Online == true) &&
                               (device.ControlMenuLocked == false) &&
-                              (curAxis.ControlMenuLocked == false) &&
+                              (curAxis != null) && (curAxis.ControlMenuLocked == false) &&
                               !curCtrlWordRequestDS402Representation &&
                               (curOperationEnabled == true) &&
                               (curCtrlWordRequestSystemRepresentation == true);

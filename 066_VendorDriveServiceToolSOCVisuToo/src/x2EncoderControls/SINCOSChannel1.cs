@@ -421,7 +421,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 }
                 // Both buttons need the project and the device online, and need neither the device
                 // nor the axis control menu locked.
-                bool enableActivate = BService.Instance.Project.Online && device.Online && !device.ControlMenuLocked && !pAxis.ControlMenuLocked && !enableEnpPossible &&
+                bool enableActivate = BService.Instance.Project.Online && device.Online && !device.ControlMenuLocked && pAxis != null && !pAxis.ControlMenuLocked && !enableEnpPossible &&
                     enablerequestparaAvailable;
                 bool enableAutophasingBtn = enableActivate && enableoperationPossible;
                 this.encoderOffsetDetection_sincos_button.Enabled = enableAutophasingBtn;

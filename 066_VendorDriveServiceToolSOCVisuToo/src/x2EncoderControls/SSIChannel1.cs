@@ -250,12 +250,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 					isSimu = (controlWord & 0x0001) != 0;
 				}
 
-				// This is evaluated every second by the timer. paraAxis is dereferenced here even
-				// when it was null above, and device can be null after GetActualDevice. Either one
-				// raises an exception, which ends up as a warning and leaves the button state
-				// unchanged.
+				// This is evaluated every second by the timer. A null paraAxis disables the button;
+				// device can be null after GetActualDevice, which raises an exception that ends up
+				// as a warning and leaves the button state unchanged.
 				bool encoderDetectionButtonEnabled = BService.Instance.Project.Online && device.Online &&
-					!device.ControlMenuLocked && !paraAxis.ControlMenuLocked && !isSimu && isAbsEnc && automaticIsActive;
+					!device.ControlMenuLocked && paraAxis != null && !paraAxis.ControlMenuLocked && !isSimu && isAbsEnc && automaticIsActive;
 				encoderOffsetDetection_ssi_button.Enabled = encoderDetectionButtonEnabled;
 			}
 			catch (Exception exc) { BService.Instance.MessageCollection.AddWarning(exc); }

@@ -348,7 +348,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                 // Every condition must hold at once: project online, device online, neither device
                 // nor axis control menu locked, and not in test mode.
                 bool online = ((BService.Instance.Project as IDmObject).Online && (device as IDmObject).Online &&
-                    !(device as IVirtualParaAxis).ControlMenuLocked && !(theAxis as IVirtualParaAxis).ControlMenuLocked && !isInTestMode);
+                    !(device as IVirtualParaAxis).ControlMenuLocked && theAxis != null && !(theAxis as IVirtualParaAxis).ControlMenuLocked && !isInTestMode);
 
                 // Non-short-circuit AND of booleans; all three values are already computed, so the
                 // result is the same as with &&.
