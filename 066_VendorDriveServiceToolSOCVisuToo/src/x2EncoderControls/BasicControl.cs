@@ -103,6 +103,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
         	window.SetMessageBuffer(AutomaticFunctionMessageBuffer,directory);
 			
 			window.ShowDialog(this.FindForm() as IWin32Window);
+			window.Dispose();
 			
 			
 		}
@@ -118,6 +119,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 			string directory = ((IBaseService)BService.Instance).Directories.DirDocuments_DeviceSettings;
         	window.SetMessageBuffer(AutomaticFunctionMessageBuffer,directory);
 			window.ShowDialog(this.FindForm() as IWin32Window);
+			window.Dispose();
 		}
 		#endregion
         protected override void Dispose(bool disposing)
