@@ -77,6 +77,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
         [DllImport("user32.dll", EntryPoint = "CreateIconFromResource")]
         private static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer);
 
+        [DllImport("user32.dll", EntryPoint = "DestroyCursor")]
+        private static extern bool DestroyCursor(IntPtr hCursor);
+
         #endregion
 
         #region Construktion
@@ -204,10 +207,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                     {
                         // fIcon false asks for a cursor. 0x00030000 is the resource format version
                         // the Win32 call expects.
+                        IntPtr oldCursor = hCursor;
                         hCursor = CreateIconFromResource(cursorBytes, (uint)cursorBytes.Length, false, 0x00030000);
                         Cursor image = new Cursor(hCursor);
                         this.Cursor = image;
                         base.NewCursor(image);
+                        if (oldCursor != IntPtr.Zero) { DestroyCursor(oldCursor); }
                     }
                     catch (Exception ex)
                     {
@@ -249,7 +254,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                     maySet = (0x0010 & (controlword)) != 0;
                     bit3_controlword_SV = (0x1 & (controlword)) != 0;
                 }
-                bool button_is_activated = (((IDmObject)((IBaseService)Vendor.DriveServiceTool.Abstracts.BService.Instance).Project).Online
+                bool button_is_activated = axis != null && (((IDmObject)((IBaseService)Vendor.DriveServiceTool.Abstracts.BService.Instance).Project).Online
                                                         && ((IDmObject)device).Online && !((IVirtualParaAxis)device).ControlMenuLocked
                                                         && !((IVirtualParaAxis)axis).ControlMenuLocked && !bit3_controlword_SV & modeOk & maySet);
                 encoderOffsetDetection_endat_button.Enabled = button_is_activated;
