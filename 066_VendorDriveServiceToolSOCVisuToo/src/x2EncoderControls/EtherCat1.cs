@@ -134,7 +134,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 {
                     // fIcon false asks for a cursor, and 0x00030000 is the resource format version
                     // this Win32 call expects.
-                    hCursor = CreateIconFromResource(ba, (uint)ba.Length, false, 0x00030000);
+                    if (hCursor == 0) { hCursor = CreateIconFromResource(ba, (uint)ba.Length, false, 0x00030000); }
                     Cursor cursor = new Cursor(hCursor);
 
                     this.Cursor = cursor;
@@ -184,7 +184,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     byte[] ba = Files.hourglass;
                     try
                     {
-                        hCursor = CreateIconFromResource(ba, (uint)ba.Length, false, 0x00030000);
+                        if (hCursor == 0) { hCursor = CreateIconFromResource(ba, (uint)ba.Length, false, 0x00030000); }
                         Cursor cursor = new Cursor(hCursor);
 
                         this.Cursor = cursor;
@@ -239,7 +239,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 bool enableButton = (BService.Instance.Project.Online) &&
                                      (device.Online) &&
                                      (!device.ControlMenuLocked) &&
-                                     (!axisPara.ControlMenuLocked) &&
+                                     (axisPara != null) && (!axisPara.ControlMenuLocked) &&
                                      (!encNamePlate) &&
                                      control &&
                                      cable; 
@@ -344,10 +344,18 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     }
 
                 }
+                else if (this.encoderNamePlateTimer != null)
+                {
+                    encoderNamePlateTimer.Start();
+                }
             }
             catch (Exception exc)
             {
                 BService.Instance.MessageCollection.AddWarning(exc);
+                if (this.encoderNamePlateTimer != null)
+                {
+                    encoderNamePlateTimer.Start();
+                }
             }
         }
 
