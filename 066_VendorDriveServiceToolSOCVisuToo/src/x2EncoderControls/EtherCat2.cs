@@ -22,6 +22,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
         [DllImport("user32.dll")]
         private static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer);
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         private DateTime timeoutValue = DateTime.Now;
         private bool firstTimerEvent = false;
         private IntPtr hCursor;
@@ -131,11 +134,16 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 byte[] hourglass = Files.hourglass;
                 try
                 {
-                    // Each click stores a new handle in hCursor, overwriting the previous one.
+                    // Each click stores a new handle in hCursor; the previous one is destroyed once replaced.
+                    IntPtr oldCursor = hCursor;
                     hCursor = CreateIconFromResource(hourglass, (uint)hourglass.Length, false, 0x00030000);
                     var myCursor = new Cursor(hCursor);
                     this.Cursor = myCursor;
                     this.NewCursor(myCursor);
+                    if (oldCursor != IntPtr.Zero)
+                    {
+                        DestroyIcon(oldCursor);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -179,10 +187,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     byte[] hourglass = Files.hourglass;
                     try
                     {
+                        IntPtr oldCursor = hCursor;
                         hCursor = CreateIconFromResource(hourglass, (uint)hourglass.Length, false, 0x00030000);
                         var myCursor = new Cursor(hCursor);
                         this.Cursor = myCursor;
                         this.NewCursor(myCursor);
+                        if (oldCursor != IntPtr.Zero)
+                        {
+                            DestroyIcon(oldCursor);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -222,11 +235,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     qSTOP_Active = (0x1 & controlWordValue) != 0;
                 }
 
-                // When no axis is found, axis.ControlMenuLocked throws; the catch below turns that
-                // into a warning and leaves the button's previous state unchanged.
+                // When no axis is found, the button is disabled.
                 bool encoderOffsetButtonEnabled = BService.Instance.Project.Online 
                     && device.Online 
                     && !device.ControlMenuLocked 
+                    && axis != null
                     && !axis.ControlMenuLocked 
                     && !qSTOP_Active
                     && systemState_OK 
