@@ -28,6 +28,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
         [DllImport("user32.dll")] 
         static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer); 
 
+        [DllImport("user32.dll")]
+        static extern bool DestroyCursor(IntPtr hCursor);
+
+        private void ReleaseCursorHandle(IntPtr handle)
+        {
+            if (handle != IntPtr.Zero)
+                DestroyCursor(handle);
+        }
+
 
         public EtherCat3()
         {
@@ -111,10 +120,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 {
                     // 0x00030000 is the resource format version that CreateIconFromResource
                     // expects. fIcon=false builds a cursor from the bytes.
+                    IntPtr previousCursor = hCursor;
                     hCursor =  CreateIconFromResource(iconBytes, (uint)iconBytes.Length, false, 0x00030000); 
                     Cursor oldCursor = new Cursor(hCursor);
                     this.Cursor = oldCursor;
                     this.NewCursor(oldCursor);
+                    this.ReleaseCursorHandle(previousCursor);
                 }
                 catch(Exception ex)
                 {
@@ -154,10 +165,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 
                     try
                     {
+                        IntPtr previousCursor = hCursor;
                         hCursor =  CreateIconFromResource(iconBytes, (uint)iconBytes.Length, false, 0x00030000); 
                         Cursor oldCursor = new Cursor(hCursor);
                         this.Cursor = oldCursor;
                         this.NewCursor(oldCursor);
+                        this.ReleaseCursorHandle(previousCursor);
                     }
                     catch(Exception ex)
                     {
@@ -195,7 +208,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 }
                 // Every condition must hold, or the offset detection button is disabled. The check
                 // repeats each second, so the button follows the drive state.
-                initialized = BService.Instance.Project.Online && this.device.Online && !device.ControlMenuLocked && !axis.ControlMenuLocked && !errorReset && connected && drqpOn;
+                initialized = axis != null && BService.Instance.Project.Online && this.device.Online && !device.ControlMenuLocked && !axis.ControlMenuLocked && !errorReset && connected && drqpOn;
                 this.encoderOffsetDetection_EtherCat_button.Enabled = initialized;
             }
             catch(Exception exep)
@@ -285,6 +298,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
             catch(Exception ex)
             {
                 BService.Instance.MessageCollection.AddWarning(ex);
+                if (this.encoderNamePlateTimer != null)
+                    this.encoderNamePlateTimer.Start();
             }
         }
 
