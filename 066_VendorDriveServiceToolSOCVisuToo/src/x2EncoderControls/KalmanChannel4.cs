@@ -152,8 +152,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
             {
                 return;
             }
-            this.InitRotativeLinearRadioButtons();
-            this.InitSignalInjectionRadioButtons();
+            try
+            {
+                this.InitRotativeLinearRadioButtons();
+                this.InitSignalInjectionRadioButtons();
+            }
+            catch (Exception exception)
+            {
+                BService.Instance.MessageCollection.AddWarning(exception);
+            }
 
             // The three link buttons start hidden; only kalmanCheckMotorType shows one of them, on
             // the first poll that sees a supported motor.
@@ -527,6 +534,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
             OKCancelDialog okDialog = new OKCancelDialog(
                 GeneralRessources.Text.Caption_Note, GeneralRessources.Text.ActionSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.CheckGreen_32x32);
             okDialog.ShowDialog(this.FindForm());
+            okDialog.Dispose();
         }
 
         private void FailEvent(object obj, EventArgs ea)
@@ -534,6 +542,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
             OKCancelDialog okDialog = new OKCancelDialog(
                 GeneralRessources.Text.Caption_Caution, GeneralRessources.Text.ActionNotSuccessfully, GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false, Images.xRed_32x32);
             okDialog.ShowDialog(this.FindForm());
+            okDialog.Dispose();
         }
 
         #endregion
