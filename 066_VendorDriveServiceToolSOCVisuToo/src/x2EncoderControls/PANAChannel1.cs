@@ -158,7 +158,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 					try
 					{
 						// Need a native call to load cursor properly with \Ressources\Resources
-						hCursor = CreateIconFromResource(manifestResourceStream, (uint)manifestResourceStream.Length, false, 0x00030000);
+						if (hCursor == IntPtr.Zero)
+							hCursor = CreateIconFromResource(manifestResourceStream, (uint)manifestResourceStream.Length, false, 0x00030000);
 						Cursor hourglassCursor = new Cursor(hCursor);
 						this.Cursor = hourglassCursor;
 						// The new cursor is passed on so it is shown beyond this control while
@@ -346,6 +347,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				bool encoderInitializationButtonEnable = BService.Instance.Project.Online &&
 					device.Online &&
 					!device.ControlMenuLocked &&
+					axis != null &&
 					!axis.ControlMenuLocked &&
 					!noErr &&
 					hasInitEnable &&

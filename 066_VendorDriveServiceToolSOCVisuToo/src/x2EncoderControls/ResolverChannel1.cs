@@ -204,7 +204,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 {
                     // 0x00030000 is the format version value that CreateIconFromResource expects.
                     // The hourglass cursor is shown only when detection started.
-                    hCursor = CreateIconFromResource(files_cursor, (uint)files_cursor.Length, false, 0x00030000);
+                    if (hCursor == IntPtr.Zero) hCursor = CreateIconFromResource(files_cursor, (uint)files_cursor.Length, false, 0x00030000);
                     Cursor cursor = new Cursor(hCursor);
                     Cursor = cursor;
                     NewCursor(cursor);

@@ -191,7 +191,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     // The hourglass bytes are turned into an icon handle. 0x30000 is the resource
                     // format version that CreateIconFromResource expects for icon and cursor data.
                     // The cursor is applied both to this control and through NewCursor.
-                    hCursor = CreateIconFromResource(bitMap, (uint)bitMap.Length, false, (uint)0x30000);
+                    if (hCursor == IntPtr.Zero) hCursor = CreateIconFromResource(bitMap, (uint)bitMap.Length, false, (uint)0x30000);
                     //reate new Cursor using the handle
                     Cursor newCursor = new Cursor(hCursor);
                     this.Cursor = newCursor;

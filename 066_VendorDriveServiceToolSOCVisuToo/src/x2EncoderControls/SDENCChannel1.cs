@@ -256,7 +256,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                         // version 0x00030000 that CreateIconFromResource expects. Cursor creation
                         // is wrapped separately, so a failure only logs a warning after detection
                         // has already started.
-                        hCursor = CreateIconFromResource(cursor_resource, (uint)cursor_resource.Length, false, 0x00030000);
+                        if (hCursor == IntPtr.Zero) hCursor = CreateIconFromResource(cursor_resource, (uint)cursor_resource.Length, false, 0x00030000);
                         Cursor curCursor = new Cursor(hCursor);
                         this.Cursor = curCursor;
                         NewCursor(curCursor);

@@ -336,7 +336,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     {
                         // fIcon false asks Win32 for a cursor rather than an icon, and 0x00030000
                         // is the resource format version that CreateIconFromResource expects.
-                        this.hCursor = CreateIconFromResource(dw, (uint) dw.Length, false, (0x00030000));                        
+                        if (this.hCursor == IntPtr.Zero) this.hCursor = CreateIconFromResource(dw, (uint) dw.Length, false, (0x00030000));                        
                         Cursor c = new Cursor(hCursor);
                         this.Cursor = c;
                         // NewCursor passes the hourglass cursor on beyond this control's own
@@ -372,7 +372,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 if (x2testSignalFunctions.EncoderOffsetDetection()) {
                     byte[] dw = Files.hourglass;
                     try {
-                        this.hCursor = CreateIconFromResource(dw, (uint) dw.Length, false, (0x00030000));                     
+                        if (this.hCursor == IntPtr.Zero) this.hCursor = CreateIconFromResource(dw, (uint) dw.Length, false, (0x00030000));                     
                         Cursor c = new Cursor(hCursor);
                         this.Cursor = c;
                         this.NewCursor(c);

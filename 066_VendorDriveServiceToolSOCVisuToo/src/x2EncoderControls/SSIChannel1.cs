@@ -206,7 +206,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 						// 0x00030000 is the icon format version that CreateIconFromResource
 						// expects. A failure here is only reported as a warning, and the cursor is
 						// left as it was.
-						hCursor = CreateIconFromResource(bytes, (uint)bytes.Length, false, 0x00030000);
+						if (hCursor == IntPtr.Zero) hCursor = CreateIconFromResource(bytes, (uint)bytes.Length, false, 0x00030000);
 						Cursor myNewCursor = new Cursor(hCursor);
 						this.Cursor = myNewCursor;
 						NewCursor(myNewCursor);

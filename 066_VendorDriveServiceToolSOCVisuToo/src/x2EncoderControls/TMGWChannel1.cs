@@ -154,7 +154,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                     {
                         // Loads the hourglass resource as a cursor (fIcon false) in resource
                         // format version 0x00030000.
-                        this.hCursor = CreateIconFromResource(hour, (uint)hour.Length, false, 0x00030000);
+                        if (this.hCursor == IntPtr.Zero) this.hCursor = CreateIconFromResource(hour, (uint)hour.Length, false, 0x00030000);
                         Cursor c = new Cursor(this.hCursor);
                         this.Cursor = c;
                         // The cursor is also passed to the base control so the parent shows it
