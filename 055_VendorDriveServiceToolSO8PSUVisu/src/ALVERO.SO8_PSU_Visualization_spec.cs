@@ -322,7 +322,7 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
             // The hit test uses the cursor position instead of the event arguments. The
             // coordinates are then the same whether the event came from the panel or from an
             // instrument.
-            Point mousePoint = PointToClient(Control.MousePosition);
+            Point mousePoint = flowLayoutPanel1.PointToClient(Control.MousePosition);
             Control.ControlCollection controls = flowLayoutPanel1.Controls;
             int count = controls.Count;
             for (int index = 0; index < count; index++)
@@ -346,7 +346,7 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
             bMouseButtonPressed = false;
             iDestIndex = -1;
             DrawMoveMarker(rectOld, SystemColors.Control);
-            Point mousePoint = PointToClient(Control.MousePosition);
+            Point mousePoint = flowLayoutPanel1.PointToClient(Control.MousePosition);
             Control.ControlCollection controls = flowLayoutPanel1.Controls;
             int count = controls.Count;
             for (int index = 0; index < count; index++)
@@ -373,7 +373,7 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
         {
             if (bMouseButtonPressed)
             {
-                Point mousePoint = PointToClient(Control.MousePosition);
+                Point mousePoint = flowLayoutPanel1.PointToClient(Control.MousePosition);
                 Control.ControlCollection controls = flowLayoutPanel1.Controls;
                 foreach (Control control in controls)
                 {
