@@ -412,6 +412,11 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 						inst2.ParaIndex_AlarmLow = 0;
 						}
 
+					inst2.ParaIndicatingInstrument_SendOnMouseClick += new System.EventHandler(ActualValue_OnMouseClick);
+					inst2.ParaIndicatingInstrument_SendOnMouseDown += new System.Windows.Forms.MouseEventHandler(ActualValue_OnMouseDown);
+					inst2.ParaIndicatingInstrument_SendOnMouseUp += new System.Windows.Forms.MouseEventHandler(ActualValue_OnMouseUp);
+					inst2.ParaIndicatingInstrument_SendOnMouseMove += new System.Windows.Forms.MouseEventHandler(ActualValue_OnMouseMove);
+
 					if (inst2.ShowInstrument == true)
 						flowLayoutPanel1.Controls.Add(inst2);
 					}

@@ -431,6 +431,37 @@ namespace SO8Visu.Tests
         }
 
         /// <summary>
+        /// The configurable actual-values display (062) takes the mouse on the instruments it builds:
+        /// a click on an instrument closes the view's open menu.
+        /// </summary>
+        [Fact]
+        public void ActualValuesDisplay2_AClickOnAnInstrumentClosesItsMenu()
+        {
+            TestService service = TestService.Use();
+            service.NewProject(new Vendor.DriveServiceTool.Abstracts.BProject());   // the instruments' texts go through the project's culture manager
+            try
+            {
+                TopViewTests.OnDrive(SO8, 20001u, new uint[] { 276, 277, 279, 280, 281, 297, 312, 338, 410, 415, 416, 418, 419, 456, 457, 458, 460, 700, 703, 704, 734, 740, 741, 743, 747 },
+                    drive => Set(drive, 410, 42),
+                    set => new ActualValuesDisplay2((IDmObject)set),
+                    (drive, view) =>
+                    {
+                        var instrument = HfViewTests.Find<Vendor.DriveServiceTool.ParaInstrumentsLibrary.ParaIndicatingInstrument>(view, i => i.IdPara == "410");
+                        Control gauge = TopViewTests.Find<Control>(instrument).First(c => c.GetType().Name == "AGauge");
+                        view.ContextMenuStrip.Show(view, new System.Drawing.Point(10, 10));
+                        Assert.True(view.ContextMenuStrip.Visible);
+                        typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(gauge, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                        Assert.False(view.ContextMenuStrip.Visible);
+                    });
+            }
+            finally
+            {
+                service.NewProject(null);
+            }
+        }
+
+        /// <summary>
         /// The manual mode (062), started in the frame once the user agrees to the safety note,
         /// keeps the drive's settings, sends the manual-mode command (reference and control selectors
         /// 165 = 6, 159 = 2, control word 229 = 1) and on stop switches the watchdog off and writes the
