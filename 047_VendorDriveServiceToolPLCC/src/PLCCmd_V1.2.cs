@@ -87,6 +87,8 @@ namespace Vendor.DriveServiceTool.PLCC
                         // but are rejected here with the same error.
                         if (iValue8 != 0)
                             return (PLCerr.ErrorCode.PRG_NUMBER);
+                        if (NameLength != CompStr.Length)
+                            return (PLCerr.ErrorCode.LINESIZE);
                         return (status);
                     }
                     else
@@ -134,7 +136,7 @@ namespace Vendor.DriveServiceTool.PLCC
                         if (!LineHelper.ReadDecimalNumber<byte>(CompStr, ref NameLength, out iIndex, bStartByte, bEndByte))
                             return (PLCerr.ErrorCode.COUNTER_NUMBER);
                         // The "=" must follow the index directly.
-                        if (CompStr[NameLength++] != '=')
+                        if (NameLength >= CompStr.Length || CompStr[NameLength++] != '=')
                             return (PLCerr.ErrorCode.ERR_OPERATOR);
                         // Each prefix has its own index table. A second definition of the same
                         // prefix and index is rejected, and the first text stays. The text after

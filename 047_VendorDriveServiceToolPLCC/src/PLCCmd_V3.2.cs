@@ -98,6 +98,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                             // returned only afterwards. The END line later fills in this record's
                             // start and end indexes.
                             AddCmdPrg(nLine, (byte)0xae, (byte)m_nProgCount);
+                            if((v == PLCerr.ErrorCode.NO_ERROR) && (scpy.Length != npos)) v = PLCerr.ErrorCode.LINESIZE;
                             return v;
                         }
                         // Any other text outside a section, including a program body line before
@@ -130,7 +131,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                             // whatever the type letter.
                             if(!LineHelper.ReadDecimalNumber<byte>(scpy, ref npos, out hlp, low, high)) return PLCerr.ErrorCode.COUNTER_NUMBER;
                             // << mit Symbolik >>
-                            if(scpy[npos++] != '=') return PLCerr.ErrorCode.ERR_OPERATOR;
+                            if((npos >= scpy.Length) || (scpy[npos++] != '=')) return PLCerr.ErrorCode.ERR_OPERATOR;
                             // Texts are kept per type letter, so M5 and H5 can both have a text.
                             // The same letter and number twice is ERR_VARDEF_EXISTS. Everything
                             // after "=" is stored unchanged, and an empty text is accepted.

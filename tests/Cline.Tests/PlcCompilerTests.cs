@@ -74,6 +74,16 @@ namespace Cline.Tests
         }
 
         [Fact]
+        public void Compiler_reports_a_header_line_with_text_left_over_or_cut_short()
+        {
+            Assert.Equal(PLCerr.ErrorCode.LINESIZE, Compile(new PLCCmd_V3(), new[] { "%P00 X", "N010 SET H001 = 5", "END" }, out uint errorLine));
+            Assert.Equal(1u, errorLine);
+
+            Assert.Equal(PLCerr.ErrorCode.ERR_OPERATOR, Compile(new PLCCmd_V3(), new[] { "%TEXT(PUMP)", "DEFM12", "END", "%P00", "N010 SET H001 = 5", "END" }, out errorLine));
+            Assert.Equal(2u, errorLine);
+        }
+
+        [Fact]
         public void Compiler_reports_a_syntax_error_with_its_line()
         {
             var plc = new PLCCmd_V3();
