@@ -186,15 +186,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     {
                         // Passing false requests a cursor rather than an icon. 0x00030000 is the
                         // resource format version that CreateIconFromResource expects.
-                        IntPtr oldCursor = this.hCursor;
-                        this.hCursor = CreateIconFromResource(cs, (uint)cs.Length, false, 0x00030000);
+                        if (this.hCursor == IntPtr.Zero) this.hCursor = CreateIconFromResource(cs, (uint)cs.Length, false, 0x00030000);
                         Cursor outCursor = new Cursor(this.hCursor);
                         this.Cursor = outCursor;
                         this.NewCursor(outCursor);
-                        if (oldCursor != IntPtr.Zero)
-                        {
-                            DestroyIcon(oldCursor);
-                        }
                     }
                     catch (Exception ex)
                     {
@@ -322,9 +317,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 
         [DllImport("user32.dll")]
         static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer);
-
-        [DllImport("user32.dll")]
-        static extern bool DestroyIcon(IntPtr hIcon);
 
         IParaDevice device = null;
         IntPtr hCursor = IntPtr.Zero;

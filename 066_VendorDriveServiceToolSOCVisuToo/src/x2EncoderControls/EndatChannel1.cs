@@ -77,9 +77,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
         [DllImport("user32.dll", EntryPoint = "CreateIconFromResource")]
         private static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer);
 
-        [DllImport("user32.dll", EntryPoint = "DestroyCursor")]
-        private static extern bool DestroyCursor(IntPtr hCursor);
-
         #endregion
 
         #region Construktion
@@ -207,12 +204,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                     {
                         // fIcon false asks for a cursor. 0x00030000 is the resource format version
                         // the Win32 call expects.
-                        IntPtr oldCursor = hCursor;
-                        hCursor = CreateIconFromResource(cursorBytes, (uint)cursorBytes.Length, false, 0x00030000);
+                        if (hCursor == IntPtr.Zero) hCursor = CreateIconFromResource(cursorBytes, (uint)cursorBytes.Length, false, 0x00030000);
                         Cursor image = new Cursor(hCursor);
                         this.Cursor = image;
                         base.NewCursor(image);
-                        if (oldCursor != IntPtr.Zero) { DestroyCursor(oldCursor); }
                     }
                     catch (Exception ex)
                     {

@@ -22,9 +22,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
         [DllImport("user32.dll")]
         private static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer);
 
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
-
         private DateTime timeoutValue = DateTime.Now;
         private bool firstTimerEvent = false;
         private IntPtr hCursor;
@@ -134,16 +131,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 byte[] hourglass = Files.hourglass;
                 try
                 {
-                    // Each click stores a new handle in hCursor; the previous one is destroyed once replaced.
-                    IntPtr oldCursor = hCursor;
-                    hCursor = CreateIconFromResource(hourglass, (uint)hourglass.Length, false, 0x00030000);
+                    // The handle is created on the first click and kept in hCursor for later clicks.
+                    if (hCursor == IntPtr.Zero) hCursor = CreateIconFromResource(hourglass, (uint)hourglass.Length, false, 0x00030000);
                     var myCursor = new Cursor(hCursor);
                     this.Cursor = myCursor;
                     this.NewCursor(myCursor);
-                    if (oldCursor != IntPtr.Zero)
-                    {
-                        DestroyIcon(oldCursor);
-                    }
                 }
                 catch (Exception ex)
                 {
@@ -187,15 +179,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     byte[] hourglass = Files.hourglass;
                     try
                     {
-                        IntPtr oldCursor = hCursor;
-                        hCursor = CreateIconFromResource(hourglass, (uint)hourglass.Length, false, 0x00030000);
+                        if (hCursor == IntPtr.Zero) hCursor = CreateIconFromResource(hourglass, (uint)hourglass.Length, false, 0x00030000);
                         var myCursor = new Cursor(hCursor);
                         this.Cursor = myCursor;
                         this.NewCursor(myCursor);
-                        if (oldCursor != IntPtr.Zero)
-                        {
-                            DestroyIcon(oldCursor);
-                        }
                     }
                     catch (Exception ex)
                     {

@@ -28,15 +28,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
         [DllImport("user32.dll")] 
         static extern IntPtr CreateIconFromResource(byte[] presbits, uint dwResSize, bool fIcon, uint dwVer); 
 
-        [DllImport("user32.dll")]
-        static extern bool DestroyCursor(IntPtr hCursor);
-
-        private void ReleaseCursorHandle(IntPtr handle)
-        {
-            if (handle != IntPtr.Zero)
-                DestroyCursor(handle);
-        }
-
 
         public EtherCat3()
         {
@@ -120,12 +111,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 {
                     // 0x00030000 is the resource format version that CreateIconFromResource
                     // expects. fIcon=false builds a cursor from the bytes.
-                    IntPtr previousCursor = hCursor;
-                    hCursor =  CreateIconFromResource(iconBytes, (uint)iconBytes.Length, false, 0x00030000); 
+                    if (hCursor == IntPtr.Zero) hCursor =  CreateIconFromResource(iconBytes, (uint)iconBytes.Length, false, 0x00030000); 
                     Cursor oldCursor = new Cursor(hCursor);
                     this.Cursor = oldCursor;
                     this.NewCursor(oldCursor);
-                    this.ReleaseCursorHandle(previousCursor);
                 }
                 catch(Exception ex)
                 {
@@ -165,12 +154,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 
                     try
                     {
-                        IntPtr previousCursor = hCursor;
-                        hCursor =  CreateIconFromResource(iconBytes, (uint)iconBytes.Length, false, 0x00030000); 
+                        if (hCursor == IntPtr.Zero) hCursor =  CreateIconFromResource(iconBytes, (uint)iconBytes.Length, false, 0x00030000); 
                         Cursor oldCursor = new Cursor(hCursor);
                         this.Cursor = oldCursor;
                         this.NewCursor(oldCursor);
-                        this.ReleaseCursorHandle(previousCursor);
                     }
                     catch(Exception ex)
                     {

@@ -73,8 +73,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 		#region Importfunctionen
 		[System.Runtime.InteropServices.DllImport("user32.dll")]
 		private static extern IntPtr CreateIconFromResource(byte[] presbits,UInt32 dwResSize, bool fIcon, UInt32 dwVer);
-		[System.Runtime.InteropServices.DllImport("user32.dll")]
-		private static extern bool DestroyCursor(IntPtr hCursor);
 		#endregion
 
 		public HDSLChannel3()
@@ -136,13 +134,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				{
 					// fIcon false builds a cursor; 0x00030000 is the format version
 					// CreateIconFromResource expects.
-					IntPtr oldCursor = this.hCursor;
-					this.hCursor = CreateIconFromResource(hourglassIcon, (uint)hourglassIcon.Length, false, 0x00030000);
+					if (this.hCursor == IntPtr.Zero) this.hCursor = CreateIconFromResource(hourglassIcon, (uint)hourglassIcon.Length, false, 0x00030000);
 					Cursor hourglassCursor = new Cursor(this.hCursor);
 					this.Cursor = hourglassCursor;
 					this.NewCursor(hourglassCursor);
-					if(oldCursor != IntPtr.Zero && oldCursor != this.hCursor)
-						DestroyCursor(oldCursor);
 					// set the hourglass cursor
 				}
 				catch(Exception eex)
@@ -189,13 +184,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 
 					try
 					{
-						IntPtr oldCursor = this.hCursor;
-						this.hCursor = CreateIconFromResource(hourglassIcon, (uint)hourglassIcon.Length, false, 0x00030000);
+						if (this.hCursor == IntPtr.Zero) this.hCursor = CreateIconFromResource(hourglassIcon, (uint)hourglassIcon.Length, false, 0x00030000);
 						Cursor hourglassCursor = new Cursor(this.hCursor);
 						this.Cursor = hourglassCursor;
 						this.NewCursor(hourglassCursor);
-						if(oldCursor != IntPtr.Zero && oldCursor != this.hCursor)
-							DestroyCursor(oldCursor);
 
 						// set the hourglass cursor
 					}
