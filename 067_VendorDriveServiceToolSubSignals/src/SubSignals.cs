@@ -108,6 +108,10 @@ namespace Vendor.DriveServiceTool.Sub_Signals
 
             // Needs at least three samples in each signal, because indices 1 and 2 are read. The
             // sample time is taken from the second interval only.
+            if (t_A.Length < 3 || t_B.Length < 3)
+            {
+                return false;
+            }
             delta_t_A = t_A[2] - t_A[1]; //sample time channel A, signal A
             delta_t_B = t_B[2] - t_B[1]; //sample time channel B, signal B
 
@@ -140,7 +144,7 @@ namespace Vendor.DriveServiceTool.Sub_Signals
             //Identify if the point of time exists in channelA, ChannelB or in both
             int l;
             // val_from codes are 0 for A only, 1 for B only, and 2 for both. A time found in
-            // neither A nor B also gets 2.
+            // neither A nor B gets 3.
             for (l = 0; l < t_ges.Length; l++)
             {
                 signalA_exists = false;
@@ -164,9 +168,13 @@ namespace Vendor.DriveServiceTool.Sub_Signals
                 {
                     val_from[l] = 1;
                 }
-                else
+                else if (signalA_exists)
                 {
                     val_from[l] = 2;
+                }
+                else
+                {
+                    val_from[l] = 3;
                 }
             }
 
@@ -210,6 +218,10 @@ namespace Vendor.DriveServiceTool.Sub_Signals
                         }
                     }
                     val_ges[o] = val_B[num_B] - 0;
+                }
+                else if (val_from[o] == 3)
+                {
+                    val_ges[o] = 0;
                 }
                 else
                 {

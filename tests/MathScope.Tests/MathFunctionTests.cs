@@ -170,5 +170,15 @@ namespace MathScope.Tests
             Assert.Equal("(A)-(B)", ((Goblet)sub.Output.Goblet[0]).Label);
             Assert.Equal("Sub", ((IMathFunc1)sub).ShortName);
         }
+
+        [Fact]
+        public void Sub_OfThreeSignals_GivesZeroWhereNeitherTheFirstNorTheSecondHasSamples()
+        {
+            // Only the first two signals are subtracted; a third one only adds its times.
+            var sub = new MathSubOperation();
+            Run(sub, Signal("A", i => i, i => 10, 3), Signal("B", i => i, i => 1, 3), Signal("C", i => i + 3, i => 5, 2));
+
+            Assert.Equal(new double[] { 9, 9, 9, 0, 0 }, Curve(sub, 0).Select(p => p.Y).ToArray());
+        }
     }
 }
