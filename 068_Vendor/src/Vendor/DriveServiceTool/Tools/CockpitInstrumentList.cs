@@ -282,11 +282,11 @@ namespace Vendor.DriveServiceTool.Tools
           analog_checkBox.Checked = actualInstrument.DrawInstrument;
           threeD_checkBox.Checked = actualInstrument.Draw3D;
           showInstrument_checkBox.Checked = actualInstrument.ShowInstrument;
-          // Infinite limits are shown as words rather than as a number.
-          maximum_textBox.Text = (actualInstrument.Maximum == Double.PositiveInfinity) ? "pos. infinity" : actualInstrument.Maximum.ToString();
-          minimum_textBox.Text = (actualInstrument.Minimum == Double.NegativeInfinity) ? "neg. infinity" : actualInstrument.Minimum.ToString();
-          alarmHighValue_textBox.Text = (actualInstrument.AlarmHighValue == Double.PositiveInfinity) ? "pos. infinity" : actualInstrument.AlarmHighValue.ToString();
-          alarmLowValue_textBox.Text = (actualInstrument.AlarmLowValue == Double.NegativeInfinity) ? "neg. infinity" : actualInstrument.AlarmLowValue.ToString();
+          // Infinite limits are shown with the culture's infinity symbol, so they parse back.
+          maximum_textBox.Text = actualInstrument.Maximum.ToString();
+          minimum_textBox.Text = actualInstrument.Minimum.ToString();
+          alarmHighValue_textBox.Text = actualInstrument.AlarmHighValue.ToString();
+          alarmLowValue_textBox.Text = actualInstrument.AlarmLowValue.ToString();
 
           parameterAlarmHigh_textBox.Text = actualInstrument.ParaId_AlarmHigh.ToString();
           subParameterAlarmHigh_textBox.Text = actualInstrument.SubParaId_AlarmHigh.ToString();
@@ -521,9 +521,10 @@ namespace Vendor.DriveServiceTool.Tools
       }
       catch (Exception ex)
       {
-        // A parse failure in the text boxes is only logged, and the method returns true, so OK
-        // still closes.
+        // A parse failure in the text boxes is logged, and the method returns false, so the form
+        // stays open.
         BService.Instance.MessageCollection.AddWarning(ex);
+        retValue = false;
       }
       return retValue;
     }
@@ -795,8 +796,14 @@ namespace Vendor.DriveServiceTool.Tools
       factor_textBox.Enabled = UserUnitSelect;
 
       // create example string
-      CreateExampleString();
-      initializing = false;
+      try
+      {
+        CreateExampleString();
+      }
+      finally
+      {
+        initializing = false;
+      }
     }
 
     /// <summary>
