@@ -104,6 +104,7 @@ namespace Vendor.DriveServiceTool.Tools
       {
          try
          {
+            copyMessages = "";
             DeviceAdjustment adjustment = null;
 
             // The extension is lower-cased with the invariant culture, so ".CSV" and ".csv" both
@@ -181,8 +182,8 @@ namespace Vendor.DriveServiceTool.Tools
                   {
                      ModalTextViewer viewer = new ModalTextViewer();
                      viewer.Title = Resource1.Title_EncoderDataCopyProtocol;
-                     // copyMessages is reset only by the parameterless callers, so calling this
-                     // overload directly appends to messages left from an earlier load.
+                     // copyMessages is reset at the start of this overload, so it holds only the
+                     // messages of the current load.
                      viewer.Text = copyMessages;
                      viewer.ShowDialog(BService.Instance is IRegisterService ?
                         (BService.Instance as IRegisterService).MainForm : null);
