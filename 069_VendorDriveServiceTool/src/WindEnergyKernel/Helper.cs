@@ -62,13 +62,13 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
             }
 
             IEnumerable<XElement> guidlist = xdoc.Descendants().Where(x => x.Name.LocalName == "Guid");
-            // One GUID is made per call, so every Guid element holding "0" gets the same new
-            // value.
+            // A new GUID is made for each Guid element holding "0", so each gets its own value.
             Guid newGuid = Guid.NewGuid();
             foreach (XElement ele in guidlist)
             {
                 if (ele.Value == "0")
                 {
+                    newGuid = Guid.NewGuid();
                     ele.SetValue(newGuid.ToString());
                 }
             }
@@ -100,6 +100,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                         }
                     }
                 }
+                throw;
             }
 
         }
