@@ -95,15 +95,18 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                 address = "192.168.39.5";
             }
 
-            bool createChannel = true;
+            bool createChannel = false;
             switch (itf)
             {
                 case InterfaceType.LocalLink:
                     break;
                 case InterfaceType.DoNothing:
+                    // Comes only for a device without a channel: one is made at the given or
+                    // default address.
+                    createChannel = true;
                     break;
                 default:
-                    // LocalLink and DoNothing never create a channel; any other interface creates
+                    // LocalLink never creates a channel; any other interface creates
                     // one only when the device has none yet.
                     createChannel = LoaderDevice.com == null;
                     break;
