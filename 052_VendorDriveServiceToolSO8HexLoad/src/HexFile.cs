@@ -220,6 +220,10 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                             {
                                 num4 += num10;
                             }
+                            else
+                            {
+                                num3 += num10;
+                            }
                         }
                         if (num + oHexHeader.len > 1024 || b == 1)
                         {

@@ -73,6 +73,26 @@ namespace SmartEnergy.Tests
         }
 
         [Fact]
+        public void DataAfterALargeAddressGapKeepsItsAddress()
+        {
+            byte[] image = Enumerable.Range(0, 16).Select(i => (byte)(i + 1)).ToArray();
+            StringBuilder file = new StringBuilder();
+            file.Append(Record(0, 0, Header(0x51514142u, 0x00010000u, 32, 0)));
+            file.Append(Record(4, 0, new byte[] { 0x00, 0x01 }));
+            file.Append(Record(0, 0, image));
+            file.Append(Record(4, 0, new byte[] { 0x00, 0x03 }));
+            file.Append(Record(0, 0, image));
+            file.Append(Record(1, 0, new byte[0]));
+
+            WindEnergyCryptoHex hex = new WindEnergyCryptoHex();
+            hex.AnalyseFile(new FileInfo(Write("gap.cfhex", file.ToString())));
+
+            Assert.Equal(2, hex.TotalPackets);
+            Assert.Equal(0x00010000u, (uint)hex.AddrBuffer[0]);
+            Assert.Equal(0x00030000u, (uint)hex.AddrBuffer[1]);
+        }
+
+        [Fact]
         public void RecordThatIsNotHexIsRejected()
         {
             StringBuilder file = new StringBuilder();

@@ -233,6 +233,8 @@ namespace Vendor.DriveServiceTool.SO8HexLoader.Firmware
 
 							if( bufcnt < 100 ) {
 								sumCount +=	gapLen;
+							} else {
+								base_addr += gapLen;
 							}
 						}
 

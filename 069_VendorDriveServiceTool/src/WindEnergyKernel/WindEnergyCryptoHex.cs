@@ -240,6 +240,8 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                 #endregion
 
                 #region CHex File structure
+                if (fsIn == null)
+                    fsIn = file.Open(FileMode.Open, FileAccess.Read);
                 // offset counts the bytes already held in _buf. startAddress is the address of the
                 // next packet to be added, and AddData advances it.
                 byte[] header = new byte[9];
@@ -368,6 +370,8 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                                     /// FILE_SIZE
                                     sumCount += limitFiller_Bytes;
                                 }
+                                else
+                                    startAddress += limitFiller_Bytes;
                             }
 
                             // The packet is flushed when the next record would overflow it and at

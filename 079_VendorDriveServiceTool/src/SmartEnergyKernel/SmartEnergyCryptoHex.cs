@@ -419,8 +419,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                                     s = diff / COPY_SIZE;
 
                                     // Gaps of 100 blocks or more (51200 bytes) are neither filled
-                                    // nor counted in loadSize, and the block address is not moved
-                                    // on.
+                                    // nor counted in loadSize; the block address is moved on below.
                                     if (s < 100)
                                     {
                                         for (int i = 0; i <= s; i++)                // copy diff iterations
@@ -443,6 +442,8 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                                 // Wrong address? => Mem-Gaps are to huge
                                 if (s < 100)
                                     loadSize += diff;
+                                else
+                                    startAddr += diff;
                             }
 
                             // Add remaining data
