@@ -227,7 +227,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                     }
                     catch
                     {
-
+                        throw;
                     }
                     // percent += progstep is evaluated before Sleep runs, so each erase advances
                     // the progress by progstep over an 8 second wait. The erase has that long to
@@ -351,10 +351,10 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                 }
                 uint versioncode = 0;
                 // This scans the concatenated bootloader image for the marker bytes FE AF AD DE
-                // and sends the 32-bit word that follows as the bootloader info. The loop stops 4
-                // bytes before the end, so a marker in the final 7 bytes would make i + 7 run past
-                // the list. If the marker is not found, nothing is written.
-                for (int i = 0; i < FLASH_BUFFER.Count - 4; i++)
+                // and sends the 32-bit word that follows as the bootloader info. The loop stops 7
+                // bytes before the end, so i + 7 always stays inside the list and a marker in the
+                // final 7 bytes is not read. If the marker is not found, nothing is written.
+                for (int i = 0; i < FLASH_BUFFER.Count - 7; i++)
                 {
                     byte[] version = new byte[] { FLASH_BUFFER[i], FLASH_BUFFER[i + 1], FLASH_BUFFER[i + 2], FLASH_BUFFER[i + 3] };
                     if ((version[0] == 0xfe) && (version[1] == 0xaf) && (version[2] == 0xad) && (version[3] == 0xde))

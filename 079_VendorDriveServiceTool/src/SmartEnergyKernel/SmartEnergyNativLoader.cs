@@ -299,6 +299,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                     }
                     catch
                     {
+                        throw;
                     }
                     // The third argument is evaluated after the second, so Sleep gets the old
                     // percent as start and the raised value as end. The 8 seconds give the device
