@@ -54,9 +54,9 @@ namespace WindEnergyKernel
             System.Threading.Thread.Sleep(3000);
             int leftTimeoutSec = MAXTIMEOUTSEC;
             int idleCounter = 0;
-            // The 7 s budget is measured from line 51, so it includes the 3 s sleep. Each later
-            // loop also cuts the limit by the previous loop's idle seconds. For example, an ack
-            // after two idle polls leaves a 5 s limit, still counted from line 51.
+            // The first 7 s budget is measured from line 51, so it includes the 3 s sleep. Each later
+            // loop restarts the clock and cuts the limit by the previous loop's idle seconds. For example,
+            // an ack after two idle polls leaves a 5 s limit, counted from the start of the next loop.
             while (DateTime.Now.Subtract(timeout).TotalSeconds < leftTimeoutSec && !ackReceived)
             {
                 ackReceived = subParaSetCmd.DirectAsInt == 0;
@@ -79,6 +79,7 @@ namespace WindEnergyKernel
 
             leftTimeoutSec -= idleCounter;
             idleCounter = 0;
+            timeout = DateTime.Now;
             while (DateTime.Now.Subtract(timeout).TotalSeconds < leftTimeoutSec && !timerRunning)
             {
                 // The operating time must have advanced by more than 3 units past the baseline
@@ -110,6 +111,7 @@ namespace WindEnergyKernel
                 UInt64 pscStatus = Parameter(ParaID.PSC_ACCESS)[0].DirectAsUnsigned;
 
                 leftTimeoutSec -= idleCounter;
+                timeout = DateTime.Now;
 
                 Boolean pscStatusDone = false;
 
