@@ -38,7 +38,7 @@ namespace Vendor.DriveServiceTool.belsabex
                     )        
                 );
 
-                ManagementObjectCollection numbers = i.GetInstances();
+                using (ManagementObjectCollection numbers = i.GetInstances())
                 foreach (ManagementObject number in numbers)
                 {
                     try
@@ -87,6 +87,10 @@ namespace Vendor.DriveServiceTool.belsabex
                         // A device that cannot be read is logged as a warning and skipped, so one
                         // bad WMI entry does not stop the scan.
                         Abstracts.BService.Instance.MessageCollection.AddWarning(e);
+                    }
+                    finally
+                    {
+                        number.Dispose();
                     }
                 }
             }
