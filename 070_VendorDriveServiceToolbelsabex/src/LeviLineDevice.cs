@@ -33,7 +33,7 @@ namespace Vendor.DriveServiceTool.belsabex
 		public LeviLineDevice(Interfaces.IDeviceIdentification ident) : base(ident) { SetIntroOf(ident.DeviceID); }
 		public LeviLineDevice(uint level, Interfaces.IDeviceIdentification ident) : base(level, ident) { SetIntroOf(ident.DeviceID); }
 
-		private object syncCul = new object();
+		private static object syncCul = new object();
 
 		private void SetIntroOf(uint DeviceID)
 		{
@@ -191,6 +191,7 @@ namespace Vendor.DriveServiceTool.belsabex
 		public override void Blink()
 		{
 			Interfaces.ICom c = SearchBackward(typeof(Interfaces.ICom), this) as Interfaces.ICom;
+			if (c == null) return;
 			c.ParameterChangesDetectionEnabled = false;
 			try {
 				((Interfaces.IParaGroup)ParaSets[0]).Parameter(42)[0].DirectAsDouble = 1;
@@ -260,8 +261,8 @@ namespace Vendor.DriveServiceTool.belsabex
 					com.ReadParaStream(-1, 5u, index, 1, ref record);
 					FamilyName = com.ReadString(new BinaryReader(new MemoryStream(record), Encoding.ASCII), 32);
 				} catch (Exception ex) {
-					new System.Exception (string.Format("Cannot identify family name (parameter {0}[{1}]) of device \"{2}\" connected via \"{3}\"", 5u, 0, ProductName, com.RootPath), ex);
-					Vendor.DriveServiceTool.Abstracts.BService.Instance.MessageCollection.AddError(ex);
+					Exception ctxEx = new System.Exception (string.Format("Cannot identify family name (parameter {0}[{1}]) of device \"{2}\" connected via \"{3}\"", 5u, 0, ProductName, com.RootPath), ex);
+					Vendor.DriveServiceTool.Abstracts.BService.Instance.MessageCollection.AddError(ctxEx);
 					// When the family name cannot be read, the error is logged and "CaldeVel" is
 					// used, so identification continues.
 					FamilyName = "CaldeVel";
