@@ -669,9 +669,11 @@ namespace Vendor.DriveServiceTool.belsabex
             uint AxisOffset = Convert.ToUInt32(((IParaGroup)this[0]).Parameter(13)[0].AsInt);
 
             IParaSet axisparaset = para.SearchBackward(typeof(IParaSet)) as IParaSet;
-            // This returns null for a parameter that is not multi-axis. Equals is then called on
-            // null and throws.
+            // This returns null for a parameter that is not multi-axis, and then the result is
+            // null.
             IPara axisPara = GetFirstAxisParaOf(para);
+            if (axisPara == null)
+                return null;
             for (int i = 0; i < Axis.Length; i++)
             {
                 // The loop steps axisPara forward by the offset until it matches para. The number
