@@ -134,6 +134,7 @@ namespace Vendor.DriveServiceTool.belsabex
                     }
                     catch
                     {
+                        chnl.Close();
                         throw new Exception(String.Format("Unknown device ({0}) found on IP {1}", deviceTypeID, Ip));
                     }
                 }
@@ -203,6 +204,7 @@ namespace Vendor.DriveServiceTool.belsabex
                     }
                     catch
                     {
+                        chnl.Close();
                         throw new Exception(String.Format("Unknown device ({0}) found on IP {1}", deviceTypeID, Ip));
                     }
                 }
