@@ -138,8 +138,9 @@ namespace Vendor.DriveServiceTool.belsabex
                             throw;
                         }
                     }
-                    if (!Online)
-                        Port = (Parent as SerialManager).port;
+                    SerialManager manager = Parent as SerialManager;
+                    if (!Online && manager != null && manager.port != null)
+                        Port = manager.port;
                 }
                 base.Online = value;
             }
