@@ -135,7 +135,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
         #endregion
 
-        object syncCul = new object();
+        static object syncCul = new object();
 
         /// <summary>
         /// Looks up the introduction texts for the given device ID in both the UI culture and the
