@@ -291,6 +291,8 @@ namespace Vendor.DriveServiceTool.belsabex
                         {
                             // On a failed open both fields are cleared, so the Online getter
                             // reports false.
+                            if (client != null)
+                                client.Close();
                             client = null;
                             netStream = null;
                             // Optional channels fail silently; IException errors are rethrown
@@ -394,7 +396,8 @@ namespace Vendor.DriveServiceTool.belsabex
                             }
                             // Forces a terminator into the last slot; it does not change len, so
                             // the returned name is unaffected.
-                            buff[arr.Length - 1] = '\0';
+                            if (len < arr.Length)
+                                buff[arr.Length - 1] = '\0';
                             deviceName = new string(buff, 0, len);
                         }
                     }

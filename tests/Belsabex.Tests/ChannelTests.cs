@@ -43,6 +43,26 @@ namespace Belsabex.Tests
         }
 
         [Fact]
+        public void ReadsADeviceNameThatFillsItsWholeField()
+        {
+            string name = "SO84.010.0001 ServoOne 400V 10 A"; // as long as the name's field (32 bytes): no terminator
+            using (BelsabexDeviceStandIn device = StartDevice())
+            {
+                device.Set(2, 0, System.Text.Encoding.ASCII.GetBytes(name));
+                System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient(TestSettings.DeviceAddress, TestSettings.TcpPort);
+                TcpChannel channel = new TcpChannel(TestSettings.DeviceAddress, TestSettings.TcpPort, client.GetStream(), client, true);
+                try
+                {
+                    Assert.Equal(name, channel.DeviceInfo);
+                }
+                finally
+                {
+                    channel.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void WritesAndReadsAParameterOverUdp()
         {
             using (BelsabexDeviceStandIn device = StartDevice())
