@@ -128,15 +128,17 @@ namespace Vendor.DriveServiceTool.belsabex
                 {
                     // The first message reads chnl.DeviceInfo, which may itself throw; the catch
                     // falls back to a message built only from the type ID and IP.
+                    string unknownMessage;
                     try
                     {
-                        throw new Exception(String.Format("Unknown device ({0}, {1}) found on IP {2}", chnl.DeviceInfo, deviceTypeID, Ip));
+                        unknownMessage = String.Format("Unknown device ({0}, {1}) found on IP {2}", chnl.DeviceInfo, deviceTypeID, Ip);
                     }
                     catch
                     {
-                        chnl.Close();
-                        throw new Exception(String.Format("Unknown device ({0}) found on IP {1}", deviceTypeID, Ip));
+                        unknownMessage = String.Format("Unknown device ({0}) found on IP {1}", deviceTypeID, Ip);
                     }
+                    chnl.Close();
+                    throw new Exception(unknownMessage);
                 }
             }
             catch (Exception e)
@@ -198,15 +200,17 @@ namespace Vendor.DriveServiceTool.belsabex
                 }
                 else
                 {
+                    string unknownMessage;
                     try
                     {
-                        throw new Exception(String.Format("Unknown device ({0}, {1}) found on IP {2}", chnl.DeviceInfo, deviceTypeID, Ip));
+                        unknownMessage = String.Format("Unknown device ({0}, {1}) found on IP {2}", chnl.DeviceInfo, deviceTypeID, Ip);
                     }
                     catch
                     {
-                        chnl.Close();
-                        throw new Exception(String.Format("Unknown device ({0}) found on IP {1}", deviceTypeID, Ip));
+                        unknownMessage = String.Format("Unknown device ({0}) found on IP {1}", deviceTypeID, Ip);
                     }
+                    chnl.Close();
+                    throw new Exception(unknownMessage);
                 }
             }
             catch (Exception e)

@@ -126,7 +126,10 @@ namespace Vendor.DriveServiceTool.belsabex
 					return com;
 				}
 				else
+				{
+					channel.Close();
 					throw new Exception(string.Format("Unknown device on IP {0}", Ip));
+				}
 			}
 			catch (Exception e1)
 			{
@@ -184,14 +187,19 @@ namespace Vendor.DriveServiceTool.belsabex
 					return com;
 				}
 				else
+				{
+					string unknownMessage;
 					try
 					{
-						throw new Exception(string.Format("Unknown device ({0}, {1}) found on IP {2}", channel.DeviceInfo, dId, Ip));
+						unknownMessage = string.Format("Unknown device ({0}, {1}) found on IP {2}", channel.DeviceInfo, dId, Ip);
 					}
 					catch
 					{
-						throw new Exception(string.Format("Unknown device ({0}) found on IP {1}", dId, Ip));
+						unknownMessage = string.Format("Unknown device ({0}) found on IP {1}", dId, Ip);
 					}
+					channel.Close();
+					throw new Exception(unknownMessage);
+				}
 			}
 			catch (Exception ex)
 			{
