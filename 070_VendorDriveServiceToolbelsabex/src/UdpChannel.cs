@@ -206,7 +206,16 @@ namespace Vendor.DriveServiceTool.belsabex
             client = new System.Net.Sockets.TcpClient();
             client.ReceiveBufferSize = BufSize;
             client.SendBufferSize = BufSize;
-            client.Connect(this.TextId, Port);
+            try
+            {
+                client.Connect(this.TextId, Port);
+            }
+            catch
+            {
+                client.Close();
+                client = null;
+                throw;
+            }
 
             // netStream is set only after Connect succeeds, so a failed connect leaves Online
             // false.
@@ -230,13 +239,15 @@ namespace Vendor.DriveServiceTool.belsabex
         /// </summary>
         public void UpdateIPcache()
         {
-            System.Diagnostics.Process p = new System.Diagnostics.Process();
+            using (System.Diagnostics.Process p = new System.Diagnostics.Process())
+            {
             p.StartInfo = new System.Diagnostics.ProcessStartInfo("arp.exe", String.Format("{0}", ToString()));
             p.StartInfo.UseShellExecute = true;
             p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             p.Start();
 
             p.WaitForExit(5000);
+            }
         }
 
         public override void Ping()
@@ -269,11 +280,12 @@ namespace Vendor.DriveServiceTool.belsabex
         /// </summary>
         private void singlePing()
         {
-            System.Net.NetworkInformation.Ping pingSender = new System.Net.NetworkInformation.Ping();
-
             System.Net.NetworkInformation.PingReply reply;
 
-            reply = pingSender.Send(System.Net.IPAddress.Parse(TextId));
+            using (System.Net.NetworkInformation.Ping pingSender = new System.Net.NetworkInformation.Ping())
+            {
+                reply = pingSender.Send(System.Net.IPAddress.Parse(TextId));
+            }
 
             if (reply.Status != System.Net.NetworkInformation.IPStatus.Success)
                 // End if
@@ -286,6 +298,7 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             else
             {
+                bool localAddress = false;
                 foreach (System.Net.NetworkInformation.NetworkInterface networkInterface in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
                 {
                     try
@@ -307,13 +320,17 @@ namespace Vendor.DriveServiceTool.belsabex
                             {
                                 BService.Instance.MessageCollection.AddLog("Ping failed", "Local network address", TextId);
                                 // This exception is caught by the empty catch just below, so the
-                                // rejection of a local address only writes the log entry and the
-                                // ping still counts as OK.
+                                // flag carries the rejection of a local address out of the loop.
+                                localAddress = true;
                                 throw new Exception("No access to network address");
                             }
                         }
                     }
                     catch { }
+                }
+                if (localAddress)
+                {
+                    throw new Exception("No access to network address");
                 }
                 BService.Instance.MessageCollection.AddLog("Ping OK", this);
 
