@@ -607,8 +607,8 @@ namespace Vendor.DriveServiceTool.belsabex
 		}
 
 		/// <summary>
-		/// A one-way write: no reply is read, no retry is made, and only the 16-byte header is
-		/// sent, not the content.
+		/// A one-way write: no reply is read and no retry is made; the 16-byte header is followed
+		/// by the content.
 		/// </summary>
 		public override void BroadCastWriteParaStreamSync(Int32 DataSet, UInt32 id, UInt32 subId, Byte[] ba)
 		{
@@ -640,6 +640,20 @@ namespace Vendor.DriveServiceTool.belsabex
 				Byte[] ca = serviceParameterStream.ToArray();
 				serverBinaryWriter.Write(ca, 0, ca.Length);
 				monTx += ca.Length;
+				serverBinaryWriter.Flush();
+
+				serviceContentReader.BaseStream.Position = 0;
+				while (true)
+				{
+					ca = serviceContentReader.ReadBytes(USB_BlockSize);
+					if (ca.Length == 0)
+					{
+						break;
+					}
+					serverBinaryWriter.Write(ca, 0, ca.Length);
+					monTx += ca.Length;
+				}
+				monDataOut += ba.Length;
 				serverBinaryWriter.Flush();
 			}
 			finally
