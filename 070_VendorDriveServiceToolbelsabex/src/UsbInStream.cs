@@ -143,7 +143,8 @@ namespace Vendor.DriveServiceTool.belsabex
 
             if (Status != (int)USBIOCOMLib.USBIOCOM_ERR_CODES.USBIOCOM_ERR_NONE)
             {
-                throw (new Exception("Error ReadData " + Enum.GetName(typeof(USBIOCOMLib.USBIOCOM_ERR_CODES), Status)));
+                errorString = "Error ReadData " + Enum.GetName(typeof(USBIOCOMLib.USBIOCOM_ERR_CODES), Status);
+                return;
             }
             usbMonitor.InStr_IncommingBytes += bytesRead;
 
@@ -236,6 +237,8 @@ namespace Vendor.DriveServiceTool.belsabex
 
                 // Reading uses BufferCount buffers of SingleBufferSize bytes each, which is 5 of
                 // 64.
+                handler = new USBIOCOMLib._IUSBIOInterfaceEvents_ReadCompleteEventHandler(device_ReadComplete);
+                Device.ReadComplete += handler;
                 Device.StartReading(UsbIoBase.SingleBufferSize, UsbIoBase.BufferCount, UsbIoBase.BufferCount, out Status);
                 if (Status != (int)USBIOCOMLib.USBIOCOM_ERR_CODES.USBIOCOM_ERR_NONE)
                 {

@@ -300,6 +300,10 @@ namespace Vendor.DriveServiceTool.belsabex
                 if (pError != 0)
                     throw new Exception(string.Format("Error while binding output stream (pipe {0}) {1}", (int)currentPipes.EP2, Enum.GetName(typeof(USBIOCOM_ERR_CODES), pError)));
 
+                handlerWC = new _IUSBIOInterfaceEvents_WriteCompleteEventHandler(Device_WriteComplete);
+                Device.WriteComplete += handlerWC;
+                handlerWSA = new _IUSBIOInterfaceEvents_WriteStatusAvailableEventHandler(Device_WriteStatusAvailable);
+                Device.WriteStatusAvailable += handlerWSA;
                 // Asks the driver for 64-byte writes, matching pauseSize and the buffer the loop
                 // fills.
                 Device.StartWriting(64, 1, 10, 0, out pError);
