@@ -107,6 +107,7 @@ namespace Vendor.DriveServiceTool.belsabex
                         // ChannelOpenFailed.
                         if (!(ex is IException))
                             throw new belsaBexException(UpgradeExceptionClassToCommError(ex), (Enum)Errors.ChannelOpenFailed, this, ex.Message);
+                        throw;
                     }
                     BService.Instance.MessageCollection.AddLog("USB channel " + ToString() + " opened", this);
                     base.Online = value;
