@@ -65,16 +65,15 @@ namespace Vendor.DriveServiceTool.belsabex
                 }
                 else
                 {
-                    // Close runs even if the base setter throws. It reads Online, which is already
-                    // false here, so the release log entry is written only when this Close call
-                    // comes from elsewhere.
+                    // Close runs before the base state is set offline, so the Online check in
+                    // Close is true and the release log entry is written on this path.
                     try
                     {
-                        base.Online = value;
+                        Close();
                     }
                     finally
                     {
-                        Close();
+                        base.Online = value;
                     }
                 }
             }

@@ -75,16 +75,17 @@ namespace Vendor.DriveServiceTool.belsabex
 					return;
 				}
 
-				base.Online = value;
 				if (value == true)
 				{
+					base.Online = value;
 					BService.Instance.MessageCollection.AddLog("USB interface allocated", this);
 				}
 				else
 				{
-					// Runs after the base state is set offline, so the Online check in Close is
-					// false and the release message is not logged on this path.
+					// Runs before the base state is set offline, so the Online check in Close is
+					// true and the release message is logged on this path.
 					Close();
+					base.Online = value;
 				}
 			}
 		}
