@@ -449,13 +449,15 @@ namespace Vendor.DriveServiceTool.belsabex
                         continue;
 
                     // A full packet is 64 bytes; with fewer queued, for example 10, just those 10
-                    // are taken and the rest of buf keeps its old bytes.
+                    // are taken and buf is sized to match.
                     int len = pauseSize;
                     if (this.Length < 64)
                     {
                         len = Convert.ToInt32(this.Length);
                         usbMonitor.OutStr_ThreadSingleBufferAccess++;
                     }
+                    if (buf.Length != len)
+                        buf = Array.CreateInstance(typeof(Byte), len);
                     usbMonitor.OutStr_ThreadNettoBytes += len;
                     for (int i = 0; i < len; i++)
                     {
@@ -792,7 +794,13 @@ namespace Vendor.DriveServiceTool.belsabex
                                 continue;
                             }
                             else
+                            {
                                 inStream.Clear();
+                                NcountMax++;
+                                if (NcountMax > 3)
+                                    throw new Exception("USB send block error");
+                                continue;
+                            }
                         }
                         if (queue.Count == 0)
                             break;
@@ -907,7 +915,7 @@ namespace Vendor.DriveServiceTool.belsabex
                 bool old = this.Online;
                 base.Online = value;
                 // Detection runs again only on an offline-to-online change.
-                if (!old && base.Online)
+                if (!old && base.Online && inStream != null)
                 {
                     DetectUSBdriverMode();
                 }                
