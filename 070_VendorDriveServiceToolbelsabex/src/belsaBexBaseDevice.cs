@@ -1175,6 +1175,7 @@ namespace Vendor.DriveServiceTool.belsabex
                 if (Online)
                 {
                     CheckStringSizes();
+                    return _hasDSC_SubPara2;
                 }
                 else
                 {
@@ -1320,12 +1321,12 @@ namespace Vendor.DriveServiceTool.belsabex
         }
         /// <summary>
         /// Returns true on Done or when offline, false while still busy, and throws on Error. With
-        /// no parameter set it returns false, so a caller that polls will not finish.
+        /// no parameter set it returns true, since there is nothing to save.
         /// </summary>
         public override bool EndSave()
         {
             if (ChildCount == 0)
-                return false;
+                return true;
             if (!online)
             {
                 BService.Instance.MessageCollection.AddWarning("End saving device adjustment because node is offline", this);
