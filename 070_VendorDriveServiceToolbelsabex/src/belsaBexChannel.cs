@@ -453,10 +453,10 @@ namespace Vendor.DriveServiceTool.belsabex
                      }
                      catch
                      {
-                        // When the transfer fails here, the whole frame scan ends with null, even
-                        // for optional IDs. Any device added so far stays attached to this
-                        // channel.
-                        return null;
+                        // When the transfer fails here, the error is passed on, so an optional ID
+                        // only gives a warning and a required ID stops the scan and removes the
+                        // device.
+                        throw;
                      }
                      br = new BinaryReader(new MemoryStream(data), System.Text.Encoding.ASCII);
                      /*Dummy readout*/
@@ -835,7 +835,7 @@ namespace Vendor.DriveServiceTool.belsabex
                      catch (Exception ex)
                      {
                         throw new belsaBexException(
-                                          UpgradeExceptionClassToCommError(ex), baseChannel.Errors.ParaIdentError, para, ex.Message + "->" + (ex as IException).AdditionalInfo);
+                                          UpgradeExceptionClassToCommError(ex), baseChannel.Errors.ParaIdentError, para, ex.Message + "->" + (ex is IException ? (ex as IException).AdditionalInfo : ""));
                      }
                   }
                }
@@ -873,6 +873,11 @@ namespace Vendor.DriveServiceTool.belsabex
                catch (Exception ex)
                {
                   BService.Instance.MessageCollection.AddError(ex);
+                  try
+                  {
+                     if (fs != null) (fs as ADmObject).Remove();
+                  }
+                  catch { }
                   fs = null;
                }
                if (fs == null)
