@@ -77,19 +77,21 @@ namespace Vendor.DriveServiceTool.belsabex
 				((ICom)ADmObject.SearchBackward(typeof(ICom), this)).ParameterChangesDetectionEnabled = true;
 			}
 			bool executionFinished = false;
+			bool saveFailed = false;
 			int executionTimeout = 30;
 			// The post-decrement leaves executionTimeout at -1 when all 30 polls pass without
 			// Ready, and at 0 or more when Ready was seen.
 			while (!executionFinished && executionTimeout-- > 0)
 			{
 				BService.Instance.Sleep(1000);
-				// A device error (-1) is thrown and caught just below, so it is only logged and
+				// A device error (-1) is passed on to the caller; other errors are only logged and
 				// polling goes on until Ready or the timeout.
 				try
 				{
 					switch (Convert.ToInt32(Parameter(11)[0].DirectAsDouble))
 					{
 						case -1:
+							saveFailed = true;
 							throw new belsaBexException(ExceptionClassification.Wrong_DLL, Errors.SaveError, this);
 						case 0:
 							executionFinished = true;
@@ -98,12 +100,13 @@ namespace Vendor.DriveServiceTool.belsabex
 				}
 				catch (Exception ex)
 				{
+					if (saveFailed)
+						throw;
 					BService.Instance.MessageCollection.AddLog(ex);
 				}
 			}
-			// Also true when Ready arrives on the very last poll (counter already 0), so that case
-			// is reported as a timeout as well.
-			if (executionTimeout <= 0)
+			// Only a save that never reached Ready within the polls is reported as a timeout.
+			if (!executionFinished)
 			{
 				throw new belsaBexException(ExceptionClassification.Timeout, Errors.TimeOutDuringSave);
 			}

@@ -62,5 +62,34 @@ namespace Belsabex.Tests
                 }
             }
         }
+
+        /// <summary>A save of the drive's parameters that the drive reports failed (-1 in the save command) ends with the save error at once.</summary>
+        [Fact]
+        public void A_save_the_drive_reports_failed_ends_with_the_save_error()
+        {
+            TestService service = TestService.Use();
+            service.Devices.Add(typeof(Vendor.DriveServiceTool.SO8Kernel.DeviceTypeRepository).Assembly);
+            using (BelsabexDeviceStandIn device = new BelsabexDeviceStandIn(IPAddress.Parse(TestSettings.DeviceAddress), TestSettings.TcpPort, TestSettings.UdpPort, 20001u))
+            {
+                TcpClient client = new TcpClient(TestSettings.DeviceAddress, TestSettings.TcpPort);
+                ICom com = service.Devices.CreateIpChannelInstance(20001u, TestSettings.DeviceAddress, TestSettings.TcpPort, client.GetStream(), client, true);
+                new TcpManager(true).Add(com);
+                try
+                {
+                    belsaBexDevice drive = (belsaBexDevice)((ACom)com).CreateParaDeviceFrame(true, new uint[] { 11 });
+                    drive.Online = true;
+                    belsaBexParaSet set = (belsaBexParaSet)drive[0];
+                    var save = System.Threading.Tasks.Task.Run(() => set.Save());
+                    while (!save.IsCompleted && device.Get(11, 0) == null) System.Threading.Thread.Sleep(20);   // written (the drive takes it back to 0 at once)
+                    device.Set(11, 0, BitConverter.GetBytes(-1));
+                    AggregateException failed = Assert.Throws<AggregateException>(() => save.Wait(TimeSpan.FromSeconds(10)));
+                    Assert.Equal(belsaBexParaSet.Errors.SaveError, Assert.IsType<belsaBexException>(failed.InnerException).Error);
+                }
+                finally
+                {
+                    ((ACom)com).Close();
+                }
+            }
+        }
     }
 }
