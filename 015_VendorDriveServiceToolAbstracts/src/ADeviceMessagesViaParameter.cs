@@ -117,8 +117,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
         catch
         {
-          // A failed read uses up one attempt and moves on to the next.
-          continue;
+          // A failed read ends the loop and passes the error to LookUp, which starts the pause.
+          throw;
         }
         // An empty read, or a result other than 1, means no pending message and ends polling for
         // this connection.

@@ -127,9 +127,9 @@ namespace Vendor.DriveServiceTool.belsabex
 				}
 				catch
 				{
-					// A failed read is skipped and counts as one of the reads, so the loop still
-					// ends.
-					continue;
+					// A failed read ends the loop and passes the error to the caller, which
+					// starts the backoff.
+					throw;
 				}
 
 				// An empty or missing reply means the device has no more queued messages.
