@@ -177,9 +177,9 @@ namespace Vendor.DriveServiceTool.belsabex
 #endif
                 checkDevice();
                 if (DoUpdateJIT)
-                    TrigMode.UpdateAnyTime(OnlineAccessPriority.Normal);
-                else
                     TrigMode.Update();
+                else
+                    TrigMode.UpdateAnyTime(OnlineAccessPriority.Normal);
 #if !DEBUG
                 }
                 catch
@@ -729,7 +729,7 @@ namespace Vendor.DriveServiceTool.belsabex
         {
             get
             {
-                return extensionTag.GetType();
+                return extensionTag == null ? null : extensionTag.GetType();
             }
         }
         // index: 0 == StartLevel, 8 == DisStandby
