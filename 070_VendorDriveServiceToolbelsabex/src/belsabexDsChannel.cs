@@ -243,9 +243,11 @@ namespace Vendor.DriveServiceTool.belsabex
 
                 try
                 {
-                    // Signal is read from the device again here and for ValueType below, and
-                    // either read can return null.
-                    var sigType = Signal.Type;
+                    // Signal is read from the device once here and can return null.
+                    var signal = Signal;
+                    if (signal == null)
+                        return new double[0];
+                    var sigType = signal.Type;
                     switch (sigType)
                     {
                         case DsSignalTypes.IEC61131: throw new Exception("Sorry, feature \"recording of IEC61131 variables\" is actually under construction!");
@@ -255,7 +257,7 @@ namespace Vendor.DriveServiceTool.belsabex
                         case DsSignalTypes.Measurement:
                         default:
 
-                            var valType = Signal.ValueType;
+                            var valType = signal.ValueType;
                             // The recording length comes straight from the drive. Each sample is
                             // stored at the next index in ar.
                             int size = Convert.ToInt32(RecordSize.DirectAsInt);
@@ -357,6 +359,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
         public override void GetChannelParameterList(ref List<string> _textList, uint _id)
         {
+            checkDevice();
             _textList.Add(string.Format("P{0}[{1}];\"{2}\"", ChannelWhat.Parent.Id, ChannelWhat.Id, ChannelWhat.AsString));
             _textList.Add(string.Format("P{0}[{1}];\"{2}\"", ChannelId.Parent.Id, ChannelId.Id, ChannelId.AsString));
             _textList.Add(string.Format("P{0}[{1}];\"{2}\"", ChannelSubId.Parent.Id, ChannelSubId.Id, ChannelSubId.AsString));
