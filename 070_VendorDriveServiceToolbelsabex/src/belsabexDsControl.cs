@@ -195,6 +195,7 @@ namespace Vendor.DriveServiceTool.belsabex
         {
             get
             {
+                checkDevice();
                 return paraRecoredSize != null;
             }
         }
@@ -204,6 +205,7 @@ namespace Vendor.DriveServiceTool.belsabex
         {
             set
             {
+                checkDevice();
                 try
                 {
                     SearchBackward(typeof (IDigitalScope));
@@ -219,6 +221,7 @@ namespace Vendor.DriveServiceTool.belsabex
                 {
                     // Converts the size back to a percent. For example, 2500 of 10000 gives 25. A
                     // failure, such as no size parameter, reports 100.
+                    checkDevice();
                     return Convert.ToInt32(Convert.ToDouble(paraRecoredSize.DirectAsInt) * (100 / (float)paraRecoredSize.IMax));
                 }
                 catch
