@@ -75,9 +75,9 @@ namespace Vendor.DriveServiceTool.belsabex
     /// </summary>
     private void checkDevice()
     {
-        if ((!deviceInstalled) && (device != null))
+        if ((!deviceInstalled || signals == null) && (device != null))
         {
-            Device = device;
+            if (!deviceInstalled) Device = device;
             DetermineSignals();
         }
     }
@@ -170,9 +170,9 @@ namespace Vendor.DriveServiceTool.belsabex
 
         for (index = 0; index < ValId.ChildCount; index++) // mehrere Referenzen aufeinander sind durch index gegeben
         {
-            // The factor of zero keeps this report at a constant 70 throughout the loop.
+            // The loop reports progress from 70 towards 100.
             if (ProgressScopeIdent != null) ProgressScopeIdent(
-                Convert.ToInt32(Convert.ToDouble(index) * 0 / (signalCount) + 70),this);
+                Convert.ToInt32(Convert.ToDouble(index) * 30 / Math.Max(signalCount, 1) + 70),this);
             // Same end marker as in the Device setter: an empty name ends the signal list.
             if (ValName[index].AsString.Length==0) break;
 
