@@ -441,6 +441,7 @@ namespace Vendor.DriveServiceTool.belsabex
                 // Only the device reference is stored here. Parameters are bound on first use
                 // through checkDevice.
                 device = SearchBackward(typeof (IParaDevice)) as IParaDevice;
+                deviceInstalled = false;
             }
         #endregion
 

@@ -65,6 +65,7 @@ namespace Vendor.DriveServiceTool.belsabex
             {
                 base.OnAfterDmObjectAdded();
                 device = SearchBackward(typeof (IParaDevice)) as IParaDevice;
+                deviceInstalled = false;
             }
             List<IDmObject> ControlContextMember = new List<IDmObject>();
         #endregion

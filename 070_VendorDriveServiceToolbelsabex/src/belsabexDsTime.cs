@@ -42,6 +42,7 @@ namespace Vendor.DriveServiceTool.belsabex
     {
         base.OnAfterDmObjectAdded();
         device = this.SearchBackward(typeof(IParaDevice)) as IParaDevice;
+        deviceInstalled = false;
     }
 
     IPara Time;
@@ -185,10 +186,11 @@ namespace Vendor.DriveServiceTool.belsabex
 
     /// <summary>
     /// Adds lines of the form P1609[sub];"value" for sampling and recording time only. This call
-    /// does not run checkDevice first.
+    /// runs checkDevice first.
     /// </summary>
     public override void GetTimeParameterList(ref List<string> _textList)
     {
+        checkDevice();
         _textList.Add(String.Format("P{0}[{1}];\"{2}\"", Time.Id, Time.Childs[0].Id, (Time.Childs[0] as ISubPara).AsString));
         _textList.Add(String.Format("P{0}[{1}];\"{2}\"", Time.Id, Time.Childs[1].Id, (Time.Childs[1] as ISubPara).AsString));
     }
