@@ -33,12 +33,14 @@ namespace Vendor.DriveServiceTool.belsabex
             
                 try
                 {
-                    RegistryKey r = Registry.LocalMachine.OpenSubKey(sPath, false);
-                    // Reads whichever value name comes first rather than a fixed one; with no
-                    // values, or no key, the exception path yields an empty path.
-                    string sName = r.GetValueNames()[0];
-                    string sDefaultValue = "";
-                    return r.GetValue(sName, sDefaultValue).ToString();
+                    using (RegistryKey r = Registry.LocalMachine.OpenSubKey(sPath, false))
+                    {
+                        // Reads the default value, which holds the executable path; with no
+                        // key, the exception path yields an empty path.
+                        string sName = "";
+                        string sDefaultValue = "";
+                        return r.GetValue(sName, sDefaultValue).ToString();
+                    }
 		                                    
                 }
                 catch (Exception) 
@@ -58,10 +60,13 @@ namespace Vendor.DriveServiceTool.belsabex
             {
                 try
                 {
-                    RegistryKey r = Registry.ClassesRoot.OpenSubKey(sOpen, false);
-                    string sName = r.GetValueNames()[0];
-                    string sDefaultValue = "";
-                    string sReturn = r.GetValue(sName, sDefaultValue).ToString();
+                    string sReturn;
+                    using (RegistryKey r = Registry.ClassesRoot.OpenSubKey(sOpen, false))
+                    {
+                        string sName = r.GetValueNames()[0];
+                        string sDefaultValue = "";
+                        sReturn = r.GetValue(sName, sDefaultValue).ToString();
+                    }
 
                     string sProject = Abstracts.BService.Instance.Directories.DirDocuments_Project + @"\" + 
                         ((Interfaces.IDmObject)Abstracts.BService.Instance.Project).TextId + ".project";
