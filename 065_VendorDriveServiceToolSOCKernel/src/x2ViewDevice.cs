@@ -278,12 +278,11 @@ namespace Vendor.DriveServiceTool.SOCKernel
                         IPara para = this[0].Parameter(((uint)x2ViewDevice.Parameter.PN_DV_DeviceAliasName));
                         if ((para != null) && (para as IAPara).IsInitialized)
                         {
+                            base.AliasName = para[0].DirectAsString;
                             if (para[0].Online)
                             {
                                 aliasChecked = true;
                             }
-
-                            base.AliasName = para[0].DirectAsString;
                         }
                     }
                 }

@@ -478,9 +478,9 @@ namespace Vendor.DriveServiceTool.belsabex
                         if (alias == null)
                             return "";
 
+                        base.AliasName = alias[0].DirectAsString;
                         if (alias[0].Online)
                             aliasChecked = true;
-                        base.AliasName = alias[0].DirectAsString;
                     }
                 }
                 catch (Exception ex)

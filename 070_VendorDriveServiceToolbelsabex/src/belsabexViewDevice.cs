@@ -167,17 +167,21 @@ namespace Vendor.DriveServiceTool.belsabex
                                 {
                                     // The alias is only marked as checked when read online;
                                     // offline reads are tried again next time.
-                                    if (p[0].Online)
-                                        aliasChecked = true;
                                     // Without a base stream the alias cannot be read, so an empty
                                     // string is returned and nothing is cached.
                                     if (p.ParaStream.BaseStream != null)
+                                    {
                                         base.AliasName = p[0].DirectAsString;
+                                        if (p[0].Online)
+                                            aliasChecked = true;
+                                    }
                                     else return "";
                                 }
                             }
-                            catch
+                            catch (Exception e)
                             {
+                                if (e is IException && (e as IException).ErrorType == ExceptionClassification.Communication)
+                                    throw;
                                 return "";
                             }
                         }
