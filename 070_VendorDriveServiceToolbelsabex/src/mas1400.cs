@@ -257,7 +257,7 @@ namespace Vendor.DriveServiceTool.belsabex
 		}
 
 
-		object syncCul = new object();
+		static object syncCul = new object();
 
 		private void SetIntroOf(uint DeviceID)
 		{
@@ -272,7 +272,7 @@ namespace Vendor.DriveServiceTool.belsabex
 		{
 			// Resource1.Culture is changed for a moment below, so the lock keeps two instances
 			// from swapping it at the same time.
-			lock (this.syncCul)
+			lock (syncCul)
 			{
 				System.Globalization.CultureInfo culture = BService.Instance.UiCulture;
 			
@@ -1537,8 +1537,8 @@ namespace Vendor.DriveServiceTool.belsabex
 							{
 								errorSubNumber.DirectAsDouble = Convert.ToDouble(sub);
 
-								// Keys look like "Error;0012;0003;;cause text" (four digits,
-								// zero-padded), with the device text as the value.
+								// The device text is the key, its context the value, e.g.
+								// "Error;0012;0003;;cause text" (four digits, zero-padded).
 								keys.Add(new KeyValuePair<string, string>(causeText.DirectAsString, String.Format("Error;{0:D4};{1:D4};;cause text", error, sub)));
 								keys.Add(new KeyValuePair<string, string>(remedyText.DirectAsString, String.Format("Error;{0:D4};{1:D4};;remedy text", error, sub)));
 							}
