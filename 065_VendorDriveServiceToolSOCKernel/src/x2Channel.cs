@@ -354,6 +354,11 @@ namespace Vendor.DriveServiceTool.SOCKernel
 			}
 			finally
 			{
+				if (WaitMsg != null)
+				{
+					WaitMsg.Close();
+					WaitMsg = null;
+				}
 				// Paired with OnStartCreate, so it also fires after a failure.
 				if (!silent) OnEndCreate(this);
 			}
@@ -899,7 +904,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 				{
 					belsaBexException xException = new belsaBexException(UpgradeExceptionClassToCommError(xEE), Errors.COM_ERR_I, this, xEE.Message + ", guessed id = " + id, xEE);
 
-					if (BService.Instance.ProceedException((Exception)xException, this))
+					if (!BService.Instance.ProceedException((Exception)xException, this))
 						throw xException;
 				}
 
@@ -2003,9 +2008,15 @@ namespace Vendor.DriveServiceTool.SOCKernel
 			bool oldInstallGenericScopeSignals = this.InstallGenericScopeSignals;
 			this.InstallGenericScopeSignals = false;
 
-			x2ParaSet paraSet = ((baseChannel)this).InstantiateView(viewPath, device, safeMode) as x2ParaSet;
-
-			this.InstallGenericScopeSignals = oldInstallGenericScopeSignals;
+			x2ParaSet paraSet = null;
+			try
+			{
+				paraSet = ((baseChannel)this).InstantiateView(viewPath, device, safeMode) as x2ParaSet;
+			}
+			finally
+			{
+				this.InstallGenericScopeSignals = oldInstallGenericScopeSignals;
+			}
 
 			// valid view ?
 			xParaAxisClone axisClone = paraSet.SearchFirst(typeof(IParaAxis)) as xParaAxisClone;

@@ -513,8 +513,8 @@ namespace Vendor.DriveServiceTool.belsabex
                 // so they end up just after the native parameter group.
                 int insertPosition = device.ChildCount - 1; // Insert modes systems just after group of native parameters
 
-                foreach (IFS_System fs in device.SearchBranch<IFS_System>())
-                    device.ChangeChildToFixedPosition(insertPosition--, fs);
+                foreach (IFS_System fsChild in device.SearchBranch<IFS_System>())
+                    device.ChangeChildToFixedPosition(insertPosition--, fsChild);
 
                 if (scope != null)
                     device.ChangeChildToFixedPosition(insertPosition--, scope);
@@ -543,6 +543,11 @@ namespace Vendor.DriveServiceTool.belsabex
             {
                 // EndCreate is always raised, even on failure or a null return, so it is paired
                 // with the StartCreate raised above.
+                if (wm != null)
+                {
+                    wm.Close();
+                    wm = null;
+                }
                 if (!silent && mEndCreate != null)
                     mEndCreate(this);
             }
@@ -964,7 +969,7 @@ namespace Vendor.DriveServiceTool.belsabex
             catch (Exception e)
             {
                 // belsaBexException failures are rethrown when ProceedException returns false. Other
-                // failures are rethrown when it returns true. Either way, null is returned if
+                // failures are rethrown when it returns false as well. Either way, null is returned if
                 // nothing is thrown.
                 if (e is belsaBexException)
                 {
@@ -975,7 +980,7 @@ namespace Vendor.DriveServiceTool.belsabex
                 else
                 {
                     belsaBexException e2 = new belsaBexException(UpgradeExceptionClassToCommError(e), x2Channel.Errors.ParaIdentError, this, e.Message + ", guessed id = " + id.ToString(), e);
-                    if (BService.Instance.ProceedException(e2, this))
+                    if (!BService.Instance.ProceedException(e2, this))
                         throw e2;
                 }
                 return null;
@@ -1690,9 +1695,15 @@ namespace Vendor.DriveServiceTool.belsabex
             bool temp = InstallGenericScopeSignals;
             InstallGenericScopeSignals = false;
 
-            x2ParaSet view = base.InstantiateView(viewPath, device as IxViewDevice, safeMode) as x2ParaSet;
-
-            InstallGenericScopeSignals = temp;
+            x2ParaSet view = null;
+            try
+            {
+                view = base.InstantiateView(viewPath, device as IxViewDevice, safeMode) as x2ParaSet;
+            }
+            finally
+            {
+                InstallGenericScopeSignals = temp;
+            }
 
 
             // clone virtual axis in case of real multi axis device
