@@ -193,6 +193,7 @@ namespace Vendor.DriveServiceTool.belsabex {
 		public override DigitalScopeRecord StartRecordingSequence(TimeSpan TimeOut) {
 			try {
 				checkDevice();
+				Started = true;
 				return base.StartRecordingSequence(TimeOut);
 			}
 			finally {
