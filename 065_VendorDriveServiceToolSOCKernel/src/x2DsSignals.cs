@@ -377,10 +377,10 @@ namespace Vendor.DriveServiceTool.SOCKernel
             }
             finally
             {
-                // EndScopeIdent is raised from this finally block, so every path, including the
-                // early returns after a successful load, passes through here.
-                if ((AvoidStackOverflowFlag = false) || signalsDetectionDone)
-                { if (null != EndScopeIdent) EndScopeIdent(this); }
+                // EndScopeIdent is raised from this finally block on every path, matching the
+                // start notification.
+                AvoidStackOverflowFlag = false;
+                if (null != EndScopeIdent) EndScopeIdent(this);
             }
         }
 
@@ -644,6 +644,8 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
                 if (SignalType == DsSignalTypes.NativeSignal)
                 {
+                    // Reading Array rebuilds SignalHash when the signal list has been replaced.
+                    ISignal[] current = Array;
                     // ADsSignal.GetHashCode(Id, SubId, type) must give the same key as the
                     // instance hash used when Array builds the table, or every lookup falls back
                     // to the linear scan.

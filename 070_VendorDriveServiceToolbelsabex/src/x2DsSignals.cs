@@ -101,9 +101,9 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             set
             {
-                // Cleared before the reload so that checkDevice, called from the getters during
+                // Set before the reload so that checkDevice, called from the getters during
                 // DetermineSignals, does not start a second, nested detection.
-                deviceInstalled = false;
+                deviceInstalled = true;
                 device = value;
                 SignalsContextMember.Clear();
                 // Without these parameters, ValId..ValSubGroup stay unassigned, so
@@ -384,9 +384,8 @@ namespace Vendor.DriveServiceTool.belsabex
             finally
             {
                 AvoidStackOverflowFlag = false;
-                // End subscribers are notified only on success. Start always fires, so a failed
-                // run leaves a start without a matching end.
-                if (signalsDetectionDone && endScopeIdent != null) endScopeIdent(this);
+                // End subscribers are notified on every run, matching the start notification.
+                if (endScopeIdent != null) endScopeIdent(this);
             }
         }
 
@@ -521,7 +520,7 @@ namespace Vendor.DriveServiceTool.belsabex
             {
                 // Maps progress onto the range 70..100. Example: i=90 with signalCount=180 gives
                 // 90*30/180+70 = 85.
-                if (progressScopeIdent != null) progressScopeIdent(Convert.ToInt32(Convert.ToDouble(i)*(100-70)/signalCount+70), this);
+                if (progressScopeIdent != null && signalCount > 0) progressScopeIdent(Convert.ToInt32(Convert.ToDouble(i)*(100-70)/signalCount+70), this);
                 if (ValName[i].AsString.Length == 0)
                 {
                     return;
@@ -653,6 +652,8 @@ namespace Vendor.DriveServiceTool.belsabex
                 checkDevice();
                 if (SignalType == DsSignalTypes.NativeDigitalScopeSignal)
                 {
+                    // Reading Array rebuilds SignalHash when the signal list has been replaced.
+                    ISignal[] current = Array;
                     if (SignalHash != null)
                     {
                         try
