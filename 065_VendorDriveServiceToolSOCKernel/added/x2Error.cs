@@ -137,7 +137,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
         public override String Source { get { return source; } }
 
         public override object ErrorDataTag { get { return extensionTag; } }
-        public override Type ErrorDataTag_Type { get { return extensionTag.GetType(); } }
+        public override Type ErrorDataTag_Type { get { return typeof(ErrorStackExtension); } }
 
         #endregion
 

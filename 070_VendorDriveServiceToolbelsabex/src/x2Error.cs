@@ -134,7 +134,7 @@ namespace Vendor.DriveServiceTool.belsabex
         public override String Source { get { return source; } }
 
         public override object ErrorDataTag { get { return extensionTag; } }
-        public override Type ErrorDataTag_Type { get { return extensionTag.GetType(); } }
+        public override Type ErrorDataTag_Type { get { return typeof(ErrorStackExtension); } }
 
         #endregion
 
