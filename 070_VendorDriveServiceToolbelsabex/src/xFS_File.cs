@@ -162,7 +162,7 @@ namespace Vendor.DriveServiceTool.belsabex
             AFS_Folder currentDir = SearchBackward(typeof(IFS_Folder)) as AFS_Folder;
             IProgressView progress = BService.Instance.ProgressView;
             String FileName = System.IO.Path.GetFileName(sourceHostFile);
-            progress.Show(string.Format(String.Format(Resource1.FS_UploadingFile, FileName, FsPath)));
+            progress.Show(String.Format(Resource1.FS_UploadingFile, FileName, FsPath));
 
             Stream sourceHostFileStream = null;
             bool fileOpen = false;
@@ -191,15 +191,15 @@ namespace Vendor.DriveServiceTool.belsabex
                 int readLen = 0;
                 do
                 {
-                    // On cancel the remote file is closed and then deleted by the host file name,
-                    // which may differ from FsName of this entry.
+                    // On cancel the remote file is closed and then deleted by FsName of this
+                    // entry.
                     if (BreakFileTransfer)
                     {
                         if (fileOpen)
                         {
                             zxFSS.fs_close();
                             fileOpen = false;
-                            zxFSS.fs_delfile(FileName);
+                            zxFSS.fs_delfile(FsName);
                         }
                         BreakFileTransfer = false;
                         throw (new Exception("User break in FTPP file transfer"));
