@@ -197,8 +197,8 @@ namespace Vendor.DriveServiceTool.belsabex
             string FileName = System.IO.Path.GetFileName(sourceHostFile);
             if (progress != null)
             {
-                progress.Show(string.Format(String.Format(Resource1.FS_UploadingFile, FileName,
-                                                          folder.FsPath + FileName)));
+                progress.Show(String.Format(Resource1.FS_UploadingFile, FileName,
+                                                          folder.FsPath + FileName));
             }
             Stream sourceHostFileStream = null;
             bool fileOpen = false;
