@@ -654,6 +654,7 @@ namespace Vendor.DriveServiceTool.belsabex
 		{
 			get
 			{
+				if(FTPP_TimeStr == null) return DateTime.MinValue;
 				return FsConvertDeviceStringToDateTime(FTPP_TimeStr.DirectAsString);
 			}
 		}
