@@ -13,7 +13,7 @@ namespace Vendor.DriveServiceTool.belsabex
         /// The default of 0 matches the field initializer, so serializers that compare against the
         /// default can leave it out.
         /// </summary>
-        [DefaultValue(0)]
+        [DefaultValue(typeof(uint), "0")]
         public uint displayAttributes = 0;
 
         public xPara()
