@@ -242,8 +242,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
             int i = 0;
 
             bool fertig = false;
-            // There is no poll limit. The loop ends only on Ready or on the 21st exception, and an
-            // Error status also counts as one of those exceptions.
+            bool resetError = false;
+            // There is no poll limit. The loop ends on Ready, on an Error status or on the 21st
+            // exception.
             while (fertig == false)
             {
                 BService.Instance.Sleep(1000);
@@ -258,7 +259,8 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     switch (status)
                     {
                         case (int)PARA_SetCmd_Status.Error:
-                            throw new belsaBexException(ExceptionClassification.Fatal, Errors.ResetError, this);
+                            resetError = true;
+                            break;
                         case (int)PARA_SetCmd_Status.Ready:
                             fertig = true;
                             break;
@@ -270,6 +272,8 @@ namespace Vendor.DriveServiceTool.SOCKernel
                         throw;
                     BService.Instance.MessageCollection.AddLog(exc);
                 }
+                if (resetError)
+                    throw new belsaBexException(ExceptionClassification.Fatal, Errors.ResetError, this);
             }
             // Follows the reset with a save of all groups, which can throw its own timeout.
             Save();

@@ -1138,6 +1138,7 @@ new ExponentText(-18,"atto" , "a"),
 
             int AttemptCount = 0;
             bool ok = false;
+            bool resetFailed = false;
 
             while (!ok)
             {
@@ -1152,7 +1153,7 @@ new ExponentText(-18,"atto" , "a"),
                     if (state == -1)
                     {
                         // Error
-                        throw new belsaBexException(ExceptionClassification.Execution, Errors.ResetError, this);
+                        resetFailed = true;
                     }
                     else if (state == 0)
                     {
@@ -1163,13 +1164,14 @@ new ExponentText(-18,"atto" , "a"),
                 }
                 catch (Exception ex)
                 {
-                    // Every exception counts here, including the one thrown for state -1. A reset
-                    // error is therefore only rethrown after 21 failed attempts. Polls that return
+                    // Read failures are rethrown after 21 failed attempts. Polls that return
                     // neither 0 nor -1 do not count toward the limit.
                     if (++AttemptCount > 20)
                         throw;
                     BService.Instance.MessageCollection.AddLog(ex);
                 }
+                if (resetFailed)
+                    throw new belsaBexException(ExceptionClassification.Execution, Errors.ResetError, this);
             }
         }
 

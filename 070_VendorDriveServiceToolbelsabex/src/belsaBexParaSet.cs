@@ -156,6 +156,7 @@ namespace Vendor.DriveServiceTool.belsabex
 			}
 			var lastCatchedException = 0;
 			bool executionFinished = false;
+			bool resetFailed = false;
 			while (!executionFinished)
 			{
 				BService.Instance.Sleep(1000);
@@ -165,7 +166,8 @@ namespace Vendor.DriveServiceTool.belsabex
 					switch (paraValue)
 					{
 						case -1:
-							throw (new belsaBexException(ExceptionClassification.Wrong_DLL, belsaBexParaSet.Errors.ResetError, this));
+							resetFailed = true;
+							break;
 						case 0:
 							executionFinished = true;
 							break;
@@ -173,13 +175,14 @@ namespace Vendor.DriveServiceTool.belsabex
 				}
 				catch (Exception ex)
 				{
-					// After 21 failed polls, whether read errors or device-reported errors, the
-					// exception is passed on instead of being logged.
+					// After 21 failed reads the exception is passed on instead of being logged.
 					if ((++lastCatchedException) > 20)
 						throw;
 					else
 						BService.Instance.MessageCollection.AddLog(ex);
 				}
+				if (resetFailed)
+					throw (new belsaBexException(ExceptionClassification.Wrong_DLL, belsaBexParaSet.Errors.ResetError, this));
 			}
 			// The reset values are persisted by a separate save command, which has its own
 			// 30-second timeout.

@@ -152,8 +152,9 @@ namespace Vendor.DriveServiceTool.belsabex {
             }
             var errorCount = 0;
             var complete = false;
-            // There is no time limit. The loop ends only when the status reads 0, or on the 21st
-            // error, a reported -1 included.
+            var resetError = false;
+            // There is no time limit. The loop ends when the status reads 0 or -1, or on the 21st
+            // error.
             while(!complete) {
                 BService.Instance.Sleep(1000);
                 try {
@@ -169,8 +170,8 @@ namespace Vendor.DriveServiceTool.belsabex {
                             complete = true;
                             break;
                         case - 1:
-                            throw new belsaBexException(
-                                ExceptionClassification.InternalError, Errors.ResetError, this);
+                            resetError = true;
+                            break;
                     }
                 }
                 catch(Exception ex) {
@@ -180,6 +181,10 @@ namespace Vendor.DriveServiceTool.belsabex {
                         throw ex;
                     }
                     BService.Instance.MessageCollection.AddLog(ex);
+                }
+                if(resetError) {
+                    throw new belsaBexException(
+                        ExceptionClassification.InternalError, Errors.ResetError, this);
                 }
             }
         }

@@ -847,6 +847,7 @@ namespace Vendor.DriveServiceTool.belsabex
             }
             int tryCount = 0;
             bool done = false;
+            bool resetFailed = false;
             // The set command is polled once per second. A value of 0 means done and -1 raises a
             // reset error. Any other value keeps polling with no limit while reads succeed.
             // Exceptions are logged, and the 21st one is rethrown.
@@ -861,7 +862,8 @@ namespace Vendor.DriveServiceTool.belsabex
                             done = true;
                             break;
                         case -1:
-                            throw new belsaBexException(ExceptionClassification.AbnormalCondition, Errors.ResetError, this);
+                            resetFailed = true;
+                            break;
                     }
                 }
                 catch (Exception de)
@@ -870,6 +872,8 @@ namespace Vendor.DriveServiceTool.belsabex
                         throw de;
                     BService.Instance.MessageCollection.AddLog(de);
                 }
+                if (resetFailed)
+                    throw new belsaBexException(ExceptionClassification.AbnormalCondition, Errors.ResetError, this);
             }
         }
         enum Errors { ResetError };
