@@ -46,8 +46,10 @@ namespace Vendor.DriveServiceTool.belsabex {
                             IParaAxis ax = pmad.Axis[MasterAxisId];
                             // This goes through the setter so that the rename subscription is
                             // made.
-                            this.MasterAxis = ax as xParaAxis;
-                            masterAxisId = Convert.ToInt32(masterAxis.Id);
+                            if (ax is xParaAxis) {
+                                this.MasterAxis = (xParaAxis)ax;
+                                masterAxisId = Convert.ToInt32(masterAxis.Id);
+                            }
                         } catch { }
                 }
                 return masterAxis;
@@ -55,7 +57,7 @@ namespace Vendor.DriveServiceTool.belsabex {
             set {
                 // This unsubscribes from the previous master, so its renames no longer reach this
                 // axis.
-                if (value != masterAxis && masterAxis != null)
+                if (masterAxis != null)
                     masterAxis.AxisNameChanged -= masterAxis_AxisNameChanged;
                 masterAxis = value;
                 if (masterAxis == null) {
