@@ -38,8 +38,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
     public void AddArguments(xsFsArgument[] args)
     {
-      // Replaces the current arguments; it does not append like AddArgument.
-      Arguments = args;
+      arguments.AddRange(args);
     }
 
     public xs2FsCommand(String command)

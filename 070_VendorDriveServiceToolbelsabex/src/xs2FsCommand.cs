@@ -29,7 +29,7 @@ namespace Vendor.DriveServiceTool.belsabex
     }
     public void AddArguments(xsFsArgument[] args)
     {
-      Arguments = args;
+      arguments.AddRange(args);
     }
 
     /// <summary>
