@@ -199,6 +199,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 			xsFsBasicEntryStatus stat = system.fs_status(SubFolderName);
 			xs2FS_Folder subFolder = new xs2FS_Folder(SubFolderName, stat);
 			this.Add(subFolder);
+			subFolder.Online = this.Online;
 			return subFolder;
 		}
 

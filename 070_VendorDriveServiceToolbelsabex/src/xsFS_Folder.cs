@@ -161,6 +161,7 @@ namespace Vendor.DriveServiceTool.belsabex
             xsFsBasicEntryStatus entryStatus = system.fs_status(SubFolderName);
             xsFS_Folder item = new xsFS_Folder(SubFolderName, entryStatus);
             Add(item);
+            item.Online = Online;
             return item;
         }
 

@@ -61,5 +61,39 @@ namespace Belsabex.Tests
                 }
             }
         }
+
+        /// <summary>A folder made on the drive lists the files put into it when it is refreshed.</summary>
+        [Fact]
+        public void A_new_folder_lists_its_files_on_refresh()
+        {
+            TestService service = TestService.Use();
+            service.Devices.Add(typeof(Vendor.DriveServiceTool.SO8Kernel.DeviceTypeRepository).Assembly);
+            using (BelsabexDeviceStandIn device = new BelsabexDeviceStandIn(IPAddress.Parse(TestSettings.DeviceAddress), TestSettings.TcpPort, TestSettings.UdpPort, 20001u))
+            {
+                device.AddFile(@"\USER\readme.txt", new byte[] { 1, 2, 3 });
+                TcpClient client = new TcpClient(TestSettings.DeviceAddress, TestSettings.TcpPort);
+                TcpChannel channel = new TcpChannel(TestSettings.DeviceAddress, TestSettings.TcpPort, client.GetStream(), client, true);
+                try
+                {
+                    belsaBexDevice drive = (belsaBexDevice)service.Devices.CreateDeviceInstance(20001u, channel);
+                    channel.Add(drive);
+                    drive.Add(drive.ParaSetFactory(0, "native"));
+                    xsFS_System fs = new xsFS_System();
+                    drive.Add(fs);
+                    fs.Online = true;
+                    fs.LogIn("user", "");
+                    fs.FsUpdate();
+
+                    IFS_Folder folder = fs.Volumes[0].FsMakeSubFolder("logs", System.DateTime.Now, "user");
+                    device.AddFile(@"\USER\logs\a.txt", new byte[] { 4 });
+                    folder.FsUpdate(false);
+                    Assert.Equal(new[] { "a.txt" }, folder.FsFiles.Select(f => f.FsName).ToArray());
+                }
+                finally
+                {
+                    channel.Close();
+                }
+            }
+        }
     }
 }
