@@ -28,8 +28,7 @@ namespace Vendor.DriveServiceTool.belsabex
 			}
 			set {
 				arguments.Clear();
-				// AddArguments goes through this setter, so it replaces the existing arguments
-				// instead of adding to them.
+				// Replaces the existing arguments instead of adding to them.
 				arguments.AddRange(value);
 			}
 		}
@@ -41,7 +40,7 @@ namespace Vendor.DriveServiceTool.belsabex
 
 		public void AddArguments(xsFsArgument[] args)
 		{
-			this.Arguments = args;
+			arguments.AddRange(args);
 		}
 
 		public xsFsCommand(string command)
