@@ -845,7 +845,10 @@ namespace Vendor.DriveServiceTool.SO8Kernel
                     if (false == str.Equals("")) variantList.Add(str);
                 }
                 if (null != swVersionString)
-                    variantList.Add(GetVariantFromSwVersionString(swVersionString[0].AsString.Trim()));
+                {
+                    string str = GetVariantFromSwVersionString(swVersionString[0].AsString.Trim()).Trim();
+                    if (false == str.Equals("")) variantList.Add(str);
+                }
 
                 base.Variant = BuildFinalVariantString(variantList.ToArray());
                 variantDone = true;
