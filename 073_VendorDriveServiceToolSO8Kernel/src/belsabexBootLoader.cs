@@ -18,7 +18,7 @@ namespace Vendor.DriveServiceTool.SO8Kernel
 		public belsabexBootLoader(IParaDevice device)
 		{
 			this.device = device;
-			if (this.device.com == null) return;
+			if (this.device == null || this.device.com == null) return;
 			if (!this.device.Online) return;
 			this.IsOnlineLoader = true;
 		}
@@ -59,7 +59,8 @@ namespace Vendor.DriveServiceTool.SO8Kernel
 						|| ( (itf == InterfaceType.TCPIP || itf == InterfaceType.EthCAT) && string.IsNullOrEmpty(address) )
 						)
 					{
-						Connection selfDialog = new Connection();
+						using (Connection selfDialog = new Connection())
+						{
 						if (selfDialog.ShowDialog(this.owner) != System.Windows.Forms.DialogResult.OK) return false;
 
 						if (selfDialog.ComType == ServoLoader.COMTYPE.Ethernet)
@@ -69,6 +70,7 @@ namespace Vendor.DriveServiceTool.SO8Kernel
 						else
 						{
 							firmwareLoader = new ServoLoader();
+						}
 						}
 					}
 					else
