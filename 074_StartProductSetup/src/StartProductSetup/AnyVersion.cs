@@ -16,7 +16,7 @@ namespace StartProductSetup
 
         public AnyVersion(string version)
         {
-            // The trimmed input stays the display and hash text. Only the copy used for parsing
+            // The trimmed input stays the display text, and the hash text when it does not parse. Only the copy used for parsing
             // gets padded.
             _versionString = version = version.TrimStart().TrimEnd();
             if (version.Length > 0)
@@ -58,7 +58,7 @@ namespace StartProductSetup
         }
         public override int GetHashCode()
         {
-            return _versionString.GetHashCode();
+            return IsNativeVersion ? _version.GetHashCode() : _versionString.GetHashCode();
         }
         public override bool Equals(object obj)
         {
@@ -83,6 +83,10 @@ namespace StartProductSetup
             version = new Version();
             return Version.TryParse(versionString, out version);
         }
+        static Version Padded(Version v)
+        {
+            return v == null ? null : new Version(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0));
+        }
 
         public object Clone()
         {
@@ -93,7 +97,7 @@ namespace StartProductSetup
         {
             if (IsNativeVersion)
             {
-                return ToVersion().Equals(other);
+                return ToVersion().Equals(Padded(other));
             }
             else
             {
@@ -115,7 +119,7 @@ namespace StartProductSetup
             Version v;
             if (IsNativeVersion && TryParse(other, out v))
             {
-                return ToVersion().Equals(v);
+                return ToVersion().Equals(Padded(v));
             }
             else
             {
@@ -153,7 +157,7 @@ namespace StartProductSetup
         {
             if (IsNativeVersion)
             {
-                return ToVersion().CompareTo(other);
+                return ToVersion().CompareTo(Padded(other));
             }
             return ToString().CompareTo(other.ToString());
 
