@@ -262,6 +262,8 @@ namespace StartProductSetup
             catch (Exception ex)
             {
                 AppEnv.ShowException(ex);
+                // A failing erase (it may be what threw) must not keep the process from exit code 9.
+                try { RemoveInstallationData(); } catch { }
                 // Any exception ends the process with the fixed code 9.
                 Environment.Exit(9);
             }
@@ -302,15 +304,21 @@ namespace StartProductSetup
         private void ExctractZip(FileInfo zip, string TargetDir)
         {
             C1ZipFile f = new C1ZipFile(zip.FullName);
-            f.Progress += ZipFile_Progress;
-            // Reset for each archive, so the percentage is computed per archive.
-            entryCount = f.Entries.Count;
-            foreach (C1ZipEntry r in f.Entries)
+            try
             {
-                entries.Add(r.FileName);
+                f.Progress += ZipFile_Progress;
+                // Reset for each archive, so the percentage is computed per archive.
+                entryCount = f.Entries.Count;
+                foreach (C1ZipEntry r in f.Entries)
+                {
+                    entries.Add(r.FileName);
+                }
+                f.Entries.ExtractFolder(TargetDir);
             }
-            f.Entries.ExtractFolder(TargetDir);
-            f.Close();
+            finally
+            {
+                f.Close();
+            }
 
         }
         int entryCount = 0;
