@@ -752,7 +752,7 @@ namespace StartProductSetup
             {
                 if ((Info.SplashIntro != null) && (Info.SplashIntro.Frame != null))
                 {
-                    return Info.SplashIntro.Frame.ForeColor;
+                    return Info.SplashIntro.Frame.BackColor;
                 }
                 return "White";
             }
