@@ -211,7 +211,10 @@ namespace StartProductSetup
                     {
                         System.Console.Beep();
                     }
-                    cache.Add(text);
+                    lock (cache)
+                    {
+                        cache.Add(level + " -- " + text);
+                    }
 
                     // If the lock is not free within 20 ms, the text stays in the cache and is
                     // written by the next call that gets the lock.
@@ -219,9 +222,13 @@ namespace StartProductSetup
                     {
                         try
                         {
-                            string[] local = cache.ToArray();
+                            string[] local;
+                            lock (cache)
+                            {
+                                local = cache.ToArray();
 
-                            cache.Clear();
+                                cache.Clear();
+                            }
                             // If no valid file name was accepted, the cached entries are cleared
                             // without being written.
                             if (!string.IsNullOrEmpty(LoggerFileName))
@@ -233,9 +240,9 @@ namespace StartProductSetup
                                 {
                                     foreach (string add in local)
                                     {
-                                        // Each line takes the time and level of the call that
-                                        // writes it, e.g. "14:03:07  -- Error -- disk full".
-                                        string line = string.Format("{0}  -- {1} -- {2}", DateTime.Now.ToString("HH:mm:ss"), level, add);
+                                        // Each line takes the time of the call that writes it and
+                                        // the level it was logged with, e.g. "14:03:07  -- Error -- disk full".
+                                        string line = string.Format("{0}  -- {1}", DateTime.Now.ToString("HH:mm:ss"), add);
                                         s.WriteLine(line);
                                     }
                                 }
