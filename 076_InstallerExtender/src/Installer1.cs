@@ -398,11 +398,11 @@ namespace InstallerExtender
             {
                 Process process = new Process();
 
-                // The working directory is the target directory itself, and service.dll is
-                // resolved relative to it.
-                process.StartInfo.WorkingDirectory = Context.Parameters["DP_TargetDir"];
+                // The working directory is <target>\SafetyComInterface, as during install, and
+                // service.dll is resolved relative to it.
+                process.StartInfo.WorkingDirectory = Path.Combine(Context.Parameters["DP_TargetDir"], "SafetyComInterface");
                 process.StartInfo.FileName = regasm;
-                process.StartInfo.Arguments = @"service.dll /unregister";
+                process.StartInfo.Arguments = @"service.dll /unregister /tlb:service.tlb";
                 process.StartInfo.ErrorDialog = true;
                 process.StartInfo.UseShellExecute = true;
                 process.StartInfo.LoadUserProfile = true;

@@ -75,7 +75,7 @@ namespace Installers.Tests
             // the deregistration calls are started without waiting for them
             for (int i = 0; i < 50 && File.ReadAllLines(_calls).Length < 4; i++) System.Threading.Thread.Sleep(100);
             calls = File.ReadAllLines(_calls);
-            Assert.Contains(_target + "|service.dll /unregister", calls);
+            Assert.Contains(Path.Combine(_target, "SafetyComInterface") + "|service.dll /unregister /tlb:service.tlb", calls);
             Assert.Contains(_target + "|binlibsmxreport.dll /unregister", calls);
             Assert.Contains("Deregistration of PLC libraries finished", Protocol);
         }
