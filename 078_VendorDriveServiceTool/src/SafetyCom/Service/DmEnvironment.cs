@@ -606,7 +606,7 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
                 // to 32 and that block is written a second time.
                 if (pos + Size != data.Length)
                 {
-                    if (pos != 0)
+                    if (pos == data.Length && pos != 0)
                     {
                         pos -= Size;
                     }

@@ -344,11 +344,11 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
             (int)Interfaces.NodeAddress.NA_MASTER, PN_SAF_Data,
             Convert.ToUInt32(position), Data.GetRange(position, N).ToArray());
         }
-        // For 70 bytes, the loop writes offsets 0 and 32. This branch then writes bytes 32 to 69
-        // from offset 32. For 10 bytes, it writes all 10 bytes from offset 0.
+        // For 70 bytes, the loop writes offsets 0 and 32. This branch then writes bytes 64 to 69
+        // from offset 64. For 10 bytes, it writes all 10 bytes from offset 0.
         if (position + N != data.Length) // write the rest of the array (the rest support)
         {
-          if (position != 0)
+          if (position == data.Length && position != 0)
             position = position - N;
 
           com.WriteParaStreamSync(
@@ -541,6 +541,16 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
           settings.Dispose();
         if (service != null)
           service.Dispose();
+        if (ErrorLogWriter != null)
+        {
+          ErrorLogWriter.Close();
+          ErrorLogWriter = null;
+        }
+        if (SequenceLogWriter != null)
+        {
+          SequenceLogWriter.Close();
+          SequenceLogWriter = null;
+        }
       }
     }
 
