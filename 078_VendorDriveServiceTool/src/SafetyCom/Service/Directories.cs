@@ -475,9 +475,13 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
 
                     // Directory.Delete without recursion fails if the target already has content,
                     // so this path expects an empty or missing target.
-                    to.Delete();
-                    // The folder is moved to the parent's path, not to the path of "to".
-                    from.MoveTo(toParent.FullName);
+                    if (to.Exists)
+                    {
+                        to.Delete();
+                    }
+
+                    // The folder is moved to the path of "to".
+                    from.MoveTo(to.FullName);
                     succeeded = true;
                     return;
                 }
