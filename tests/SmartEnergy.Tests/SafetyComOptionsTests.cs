@@ -76,6 +76,22 @@ namespace SmartEnergy.Tests
         }
 
         [Fact]
+        public void OptionsFormKeepsNoAddressWithAnEmptyBox()
+        {
+            using (Options form = new Options())
+            {
+                form.Show();
+                Find<CheckBox>(form, "checkBox_errorMessageBox").Checked = false;
+                Find<RadioButton>(form, "radioButton_ConnectionTCPIP").Checked = true;
+                Find<TextBox>(form, "textBox4").Text = "";
+                Find<Button>(form, "button_Ok").PerformClick();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.False(File.Exists(file));
+        }
+
+        [Fact]
         public void UnreadableSettingsFileGivesTheDefaults()
         {
             File.WriteAllText(file, "<TB_DriverSettings><TB_Options>");

@@ -97,9 +97,9 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
             if (radioButton_ConnectionTCPIP.Checked)
             {
                 settings.EnableTcpIp = true;
-                // The four boxes are joined unchecked, and the address is only replaced when
+                // Each box must hold a value from 0 to 255, and the address is only replaced when
                 // TCP/IP is selected. For USB the previously stored address is kept.
-                settings.TcpIpAddress = IP;
+                settings.TcpIpAddress = new IPAddress(new Byte[] { Convert.ToByte(textBox1.Text), Convert.ToByte(textBox2.Text), Convert.ToByte(textBox3.Text), Convert.ToByte(textBox4.Text) }).ToString();
             }
             else
             {
