@@ -114,7 +114,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                 if (itf == InterfaceType.Can)
                 {
 
-                    ConnectionForm form = new ConnectionForm();
+                    using (ConnectionForm form = new ConnectionForm())
 
                     if (form.ShowDialog(this._parent) == DialogResult.OK)
                     {
@@ -125,6 +125,11 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                             SmartEnergyNativLoader.DefaultIp = form.Address.ToString();
                             new SmartEnergyUDPChannel(SmartEnergyNativLoader.DefaultIp, 0).Add(this.LoaderDevice);
                             (LoaderDevice.com as ACom).Online = true;
+                        }
+                        else
+                        {
+                            // No channel can be opened here for this connection type, so the upload stops.
+                            return false;
                         }
 
                     }
