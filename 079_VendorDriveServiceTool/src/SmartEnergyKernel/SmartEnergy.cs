@@ -485,13 +485,18 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                         catch
                         {
                         }
+                        finally
+                        {
+                            (SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = true;
+                        }
                     }
                 });
                 blinkThread.Start();
             }
-            finally
+            catch
             {
                 (SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = true;
+                throw;
             }
         }
 
@@ -822,7 +827,9 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             catch (Exception exception)
             {
                 if (waitMess != null) waitMess.Close();
+                waitMess = null;
                 BService.Instance.ShowException(exception, this);
+                return false;
             }
             finally
             {
@@ -1070,7 +1077,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                 {
                     /* SB value 3 = 2 --> SHA-1 password value, 1 --> text
                      * paswword value */
-                    isPasswordSHA1 = PARA_DSC_DEVICE[3].DirectAsInt > 0;
+                    isPasswordSHA1 = PARA_DSC_DEVICE[3].DirectAsInt == 2;
                 }
 
                 if (isPasswordSHA1)
@@ -1175,7 +1182,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                 {
                     /* SB value 3 = 2 --> SHA-1 password value, 1 --> text
                      * paswword value */
-                    isPasswordSHA1 = PARA_DSC_DEVICE[3].DirectAsInt > 0;
+                    isPasswordSHA1 = PARA_DSC_DEVICE[3].DirectAsInt == 2;
                 }
 
                 if (isPasswordSHA1)
@@ -1662,7 +1669,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                 {
                     /* SB value 3 = 2 --> SHA-1 password value, 1 --> text
                      * paswword value */
-                    isPasswordSHA1 = PARA_DSC_DEVICE[3].DirectAsInt > 0;
+                    isPasswordSHA1 = PARA_DSC_DEVICE[3].DirectAsInt == 2;
                 }
 
                 if (isPasswordSHA1)
@@ -1911,12 +1918,13 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                         if (!retVal)
                         {
                             BService.Instance.MessageCollection.AddError(new Exception(string.Format(@"{0} - Cmd failed", actualMsg)));
-                            return;
+                            throw new AException(ExceptionClassification.DeviceFailure, belsaBexBaseDevice.Errors.SaveError, string.Format(@"{0} - Cmd failed", actualMsg));
                         }
 
                         // decrement timeout by actual retrycounter
                         timeout -= retryCounter;
                         retryCounter = 0;
+                        now = DateTime.Now;
 
                         while (DateTime.Now.Subtract(now).TotalSeconds < timeout && !opTimeInc)
                         {
@@ -1933,7 +1941,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                         if (!opTimeInc)
                         {
                             BService.Instance.MessageCollection.AddError(new Exception(string.Format(@"{0} - MonOpTime not running!", actualMsg)));
-                            return;
+                            throw new AException(ExceptionClassification.DeviceFailure, belsaBexBaseDevice.Errors.SaveError, string.Format(@"{0} - MonOpTime not running!", actualMsg));
                         }
 
                     }                    

@@ -113,7 +113,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 
       /// <summary>
       /// Triggers a set command and then checks in two phases within a shared budget of about seven
-      /// seconds from the start: first that the command sub-parameter is back to 0, then that the
+      /// seconds: first that the command sub-parameter is back to 0, then that the
       /// operating-time counter has moved more than 3 past its value before the command, which is
       /// read as a device restart. Each failure adds an error message instead of throwing.
       /// </summary>
@@ -197,10 +197,10 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 
          GuardTime = GuardTime - runtime;  //maximum reduced waiting time
 
-         // GuardTime is cut by the seconds used in the first loop, yet the loop still measures
-         // from tsBegin, so the second phase gets less than the remainder; e.g. with 2 seconds
-         // used it stops at 5 seconds total.
+         // GuardTime is cut by the seconds used in the first loop, and the second phase measures
+         // from its own start.
          runtime = 0;
+         tsBegin = DateTime.Now;
 
          while (DateTime.Now.Subtract(tsBegin).TotalSeconds < GuardTime
             && deviceIsRestarted == false)
