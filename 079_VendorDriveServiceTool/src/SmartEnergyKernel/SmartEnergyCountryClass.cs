@@ -33,12 +33,12 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
         public UInt32 Bit { get; set; }
 
         /// <summary>
-        /// Uses the reference hash code while Equals compares values, so equal instances can hash
-        /// differently in a hash set or dictionary.
+        /// Combines Bit and Country, matching the values Equals compares, so equal instances hash
+        /// alike in a hash set or dictionary.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.Bit.GetHashCode() ^ (this.Country == null ? 0 : this.Country.GetHashCode());
         }
 
         public override bool Equals(object obj)
