@@ -73,6 +73,24 @@ namespace SmartEnergy.Tests
         }
 
         [Fact]
+        public void ImageAfterTheSegmentRecordStartsAtItsFirstDataAddress()
+        {
+            // The segment record sets 0x0001xxxx; the first data lies at 0x0100 in it.
+            byte[] image = Enumerable.Range(0, 16).Select(i => (byte)(i + 1)).ToArray();
+            StringBuilder file = new StringBuilder();
+            file.Append(Record(0, 0, Header(0x51514142u, 0x00010100u, 16, 0)));
+            file.Append(Record(4, 0, new byte[] { 0x00, 0x01 }));
+            file.Append(Record(0, 0x0100, image));
+            file.Append(Record(1, 0, new byte[0]));
+
+            SmartEnergyCryptoHex hex = new SmartEnergyCryptoHex();
+            hex.AnalyseCryptoFile(new FileInfo(Write("offset.cfhex", file.ToString())));
+
+            Assert.Equal(0x00010100u, (uint)hex.AddrBuffer[0]);
+            Assert.Equal(image, ((byte[])hex.DataBuffer[0]).Take(16).ToArray());
+        }
+
+        [Fact]
         public void RecordThatIsNotHexIsRejected()
         {
             StringBuilder file = new StringBuilder();

@@ -166,9 +166,9 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                         for (int i = 0; i < 8; i++)
                             fsIn.ReadByte();
                         
-                        dummy = new byte[2];
-                        fsIn.Read(dummy, 0, 2);
-                        number = Encoding.ASCII.GetString(dummy, 0, 2);
+                        byte[] verBuff = new byte[2];
+                        fsIn.Read(verBuff, 0, 2);
+                        number = Encoding.ASCII.GetString(verBuff, 0, 2);
                         headerVersion = (SUPPORTED_HEADERVERSION)Byte.Parse(number, System.Globalization.NumberStyles.AllowHexSpecifier);
                         switch (headerVersion)
                         {
@@ -263,8 +263,8 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
                     if (ParseHeader(ref header, ref fsIn) == -1)
                         throw new Exception("Parse header failed");
 
-                    // The first record's address becomes the base address of the first packet.
-                    if (!startAddressAvail)
+                    // The first data record's address becomes the base address of the first packet.
+                    if (!startAddressAvail && this._header._type != TYPE_EAR)
                     {
                         startAddress = this._header._addr32;
                         startAddressAvail = true;

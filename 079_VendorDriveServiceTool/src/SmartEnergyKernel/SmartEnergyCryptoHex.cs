@@ -231,9 +231,9 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                             fs.ReadByte();
 
                         // Read Version
-                        headBuff = new byte[2];
-                        fs.Read(headBuff, 0, 2);
-                        hex = System.Text.Encoding.ASCII.GetString(headBuff, 0, 2);
+                        byte[] verBuff = new byte[2];
+                        fs.Read(verBuff, 0, 2);
+                        hex = System.Text.Encoding.ASCII.GetString(verBuff, 0, 2);
                         // The byte after the skipped address characters gives the header version;
                         // V0 keeps the header buffer that is already filled.
                         headerVersion = (SUPPORTED_HEADERVERSION)byte.Parse(hex, System.Globalization.NumberStyles.AllowHexSpecifier);
@@ -334,7 +334,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                         throw new Exception(Dic.Translate("Parse header failed"));
 
                     // Get start address - needed to check if there are memory gaps to fill
-                    if (!bDateIsValid)
+                    if (!bDateIsValid && _header._type != TYPE_EAR)
                     {
                         startAddr = _header._addr32;
                         len = _header._len;
