@@ -70,10 +70,9 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 		public static void CheckIfMacIsOk(string ip)
 		{
 			try {
-				// A string ending in "0-00" covers the all-zero reply from a failed ARP lookup and
-				// also any real address whose last byte is 00. Errors from parsing or the native
-				// call are swallowed, so an invalid IP never reaches the user.
-				if (RequestMACAddress(ip).EndsWith("0-00")) {
+				// Only an all-zero reply, as from a failed ARP lookup, is reported. Errors from
+				// parsing or the native call are swallowed, so an invalid IP never reaches the user.
+				if (RequestMACAddress(ip).All(c => c == '0' || c == '-')) {
 					BService.Instance.ShowException(new Exception("Device has not a valid MAC Address"), BService.Instance.Project);
 				}
 			} catch { }
@@ -177,8 +176,9 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 					var remoteEp = new IPEndPoint(IPAddress.Any, 0);
 					var cmd3 = PacketTransformer.GetShortWriteTel(id, subId, paraVal);
 
-					// The device listens on UDP port 11133. Receive blocks until a reply arrives;
-					// any socket error becomes a warning instead of an exception.
+					// The device listens on UDP port 11133. Receive waits up to one second for a
+					// reply; any socket error becomes a warning instead of an exception.
+					client.Client.ReceiveTimeout = 1000;
 					client.Send(cmd3, cmd3.Length, new IPEndPoint(ip, 11133));
 					CheckData(client.Receive(ref remoteEp), id);
 				}
@@ -207,14 +207,14 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 
 		public static byte[] DownloadFileBinary(SmartEnergy sm, string url)
 		{
-			WebClient wc = new WebClient();
+			using (WebClient wc = new WebClient())
 			try {
 				byte[] data = null;
 				var adr = string.Format("http://{0}/{1}", sm.com.TextId, url);
 				data = wc.DownloadData(adr);
-				// Only the length is compared with the stored not-found page, so any response of
-				// exactly that length returns null. Download errors also return null.
-				if (data.Length == HtmlPage404.Length)
+				// A response identical to the stored not-found page returns null. Download errors
+				// also return null.
+				if (IsStaticPage(data))
                     return null;
           
 				return data;
@@ -246,7 +246,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 		public static bool Ping(ICultureDictionary dic, IPAddress deviceIP
 			, int repeatCounter)
 		{
-			Ping pingSender = new Ping();
+			using (Ping pingSender = new Ping())
 			// With repeatCounter of zero or less, no ping is sent and the method logs a failure
 			// and returns false.
 			for (int x = 0; x < repeatCounter; x++) {
@@ -325,7 +325,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 				ushort hash = BitConverter.ToUInt16(buffer, 0);
 				ushort check_sum = LC_CRC16.LU_Checksum_Crc16(buffer1, buffer1.Length);
 
-				if (status != 0)
+				if (status != 0 || hash != check_sum)
 					return;
 				var bufferReceivedPayloadGet_1 = new byte[buffer1.Length];
 				buffer1.CopyTo(bufferReceivedPayloadGet_1, 0);
@@ -509,7 +509,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 				valHEX = "0x00000000";
 				break;
 			case "long long unsigned int":     // 64bit unsigned INT64 cUint64
-				baseType = typeof(Int64).FullName;
+				baseType = typeof(UInt64).FullName;
 				valHEX = "0x0000000000000000";
 				break;
 			case "float":
