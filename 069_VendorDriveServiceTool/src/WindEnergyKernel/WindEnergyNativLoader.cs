@@ -425,6 +425,7 @@ namespace Vendor.DriveServiceTool.WindEnergyKernel
             {
                 pingok = true;
             }
+            using (p)
             if ((loaderDevice as WindEnergy).com != null && !pingok)
             {
                 addr = ((loaderDevice as WindEnergy).com as SB_UdpChannel).IP;

@@ -437,6 +437,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             {
                 addr = ((loaderDevice as IDmComObject).com as SB_UdpChannel).IP;
             }
+            using (ping)
             if (!success)
             {
                 // Tries the ping up to three times. Only a Success reply counts, and if none
