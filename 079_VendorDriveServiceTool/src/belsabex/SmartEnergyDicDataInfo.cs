@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -223,9 +224,9 @@ namespace Vendor.DriveServiceTool.belsabex
                     else if (strs[field.Index].ToString() != "-")
                     {
                         // A column holding exactly "-" leaves the property at its default value.
-                        // Convert.ChangeType uses the current culture, so decimal separators in
-                        // the table follow the machine's locale.
-                        pinfo.SetValue(res, Convert.ChangeType(strs[field.Index], pinfo.PropertyType), null);
+                        // Convert.ChangeType uses the invariant culture, so decimal separators in
+                        // the table do not depend on the machine's locale.
+                        pinfo.SetValue(res, Convert.ChangeType(strs[field.Index], pinfo.PropertyType, CultureInfo.InvariantCulture), null);
                     }
                 }
                 catch (Exception ex)
