@@ -127,7 +127,7 @@ namespace SetupApplication
                 {
                     // A component that has been marked through the setter is reported as installed
                     // before any flag file or registry check is made.
-                    if (IsBatchInstalled(Name))
+                    if (IsBatchInstalled(Name + Version))
                     {
                         return true;
                     }
@@ -358,9 +358,9 @@ namespace SetupApplication
                 string[] subKeyNames = key2.GetSubKeyNames();
                 for (int i = 0; i < subKeyNames.Length; i++)
                 {
+                    RegistryKey key = null;
                     try
                     {
-						RegistryKey key = null;
 						// An empty extension opens the product key itself; any other value is
 						// appended as a child path, for example "{guid}\InstallProperties".
 						if (subKeyExtension.Equals("")){
@@ -393,7 +393,15 @@ namespace SetupApplication
                     catch
                     {
                     }
+                    finally
+                    {
+                        if (key != null)
+                        {
+                            key.Close();
+                        }
+                    }
                 }
+                key2.Close();
             }
             return list.ToArray();
         }
@@ -438,6 +446,7 @@ namespace SetupApplication
                         return VersionCompareResult.Higher;
                     }
                 }
+                return VersionCompareResult.Equal;
             }
             catch
             {
@@ -525,7 +534,7 @@ namespace SetupApplication
 		public static bool IsComponentInstalled(TB_Root.TB_BatchesRow batchRow){
 			// A missing flag path falls back to the marked-as-installed list keyed by the batch
 			// name.
-			if (batchRow.IsInstalledFileFlag.Length >0){
+			if ((batchRow.IsInstalledFileFlag != null) && (batchRow.IsInstalledFileFlag.Trim().Length > 0)){
 				return new FileInfo(batchRow.IsInstalledFileFlag).Exists;
             } else {
 				return IsBatchInstalled(batchRow.Name);

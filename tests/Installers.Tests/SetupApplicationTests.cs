@@ -63,6 +63,7 @@ namespace Installers.Tests
             Assert.Equal(UnInstallerComponent.VersionCompareResult.Undefined, UnInstallerComponent.CompareVersions("1.0", "1.0.1", false, ref index));
             Assert.Equal(UnInstallerComponent.VersionCompareResult.Undefined, UnInstallerComponent.CompareVersions("1.a", "1.2", false, ref index));
             Assert.Equal(UnInstallerComponent.VersionCompareResult.Equal, UnInstallerComponent.CompareVersions("2.1", "2.1", false, ref index));
+            Assert.Equal(UnInstallerComponent.VersionCompareResult.Equal, UnInstallerComponent.CompareVersions("2.01", "2.1", false, ref index));
         }
 
         [Fact]
@@ -80,6 +81,8 @@ namespace Installers.Tests
             Assert.False(SetupComponent.IsComponentInstalled(unflagged));
             new UnInstallerComponent("Fonts", "fonts.cmd", unflagged) { IsInstalled = true };
             Assert.True(SetupComponent.IsComponentInstalled(unflagged));
+            // likewise a setup item with a version
+            Assert.True(new UnInstallerComponent("Runtime", "2.0", "unruntime.exe") { IsInstalled = true }.IsInstalled);
 
             var archive = (TB_Root.TB_ArchivesRow)root.TB_Archives.Rows.Add(null, "Manuals", _dir, "manuals.zip", "", true, (byte)0);
             Assert.False(SetupComponent.IsComponentInstalled(archive));
