@@ -21,6 +21,7 @@ namespace Vendor.DriveServiceTool.ComplexFFT
         {
             int bp, i, k;
             float[] b;
+            float meanB, sxy, sxx, slope;
 
             bp = measured_values.Length;
 
@@ -32,7 +33,7 @@ namespace Vendor.DriveServiceTool.ComplexFFT
 
                     for (i = 0; i < measured_values.Length; i++)
                     {
-                        measured_values[i] = measured_values[i] - i * meanValue;
+                        measured_values[i] = measured_values[i] - meanValue;
                     }
                     break;
 
@@ -43,20 +44,30 @@ namespace Vendor.DriveServiceTool.ComplexFFT
                     bp_ary.Clear();
                     k = pt.Length;
 
-                    for (i = 1; i < bp; i++)
+                    a_ary.Clear();
+                    for (i = 0; i < bp; i++)
                     {
-                        // i / bp is integer division, so every added value is 0.
-                        a_ary.Add(i / bp);
+                        // Ramp values from 0 up to (bp-1)/bp.
+                        a_ary.Add((float)i / bp);
                     }
-                    // The list is kept between calls and never cleared, so b grows by bp-1 entries
-                    // per call; a float cast of a boxed int fails at ToArray.
+                    // The list is cleared first, so b holds exactly bp entries.
                     b = (float[])a_ary.ToArray(typeof(float));
+
+                    meanB = mean(b);
+                    sxy = 0;
+                    sxx = 0;
+                    for (i = 0; i < bp; i++)
+                    {
+                        sxy += (b[i] - meanB) * (measured_values[i] - meanValue);
+                        sxx += (b[i] - meanB) * (b[i] - meanB);
+                    }
+                    slope = sxx != 0 ? sxy / sxx : 0;
 
                     for (i = 0; i < bp; i++)
                     {
-                        // Indexes b up to bp-1, but one call adds only bp-1 entries.
+                        // Subtracts the least-squares line fitted against the ramp b.
                         measured_values[i] = measured_values[i]
-                                           - b[i] * (b[i] / measured_values[i]);
+                                           - meanValue - slope * (b[i] - meanB);
                     }
                     break;
                 default:
@@ -66,16 +77,27 @@ namespace Vendor.DriveServiceTool.ComplexFFT
                     bp_ary.Clear();
                     k = breakpoints.Length;
 
-                    for (i = 1; i < bp; i++)
+                    a_ary.Clear();
+                    for (i = 0; i < bp; i++)
                     {
-                        a_ary.Add(i / bp);
+                        a_ary.Add((float)i / bp);
                     }
                     b = (float[])a_ary.ToArray(typeof(float));
+
+                    meanB = mean(b);
+                    sxy = 0;
+                    sxx = 0;
+                    for (i = 0; i < bp; i++)
+                    {
+                        sxy += (b[i] - meanB) * (measured_values[i] - meanValue);
+                        sxx += (b[i] - meanB) * (b[i] - meanB);
+                    }
+                    slope = sxx != 0 ? sxy / sxx : 0;
 
                     for (i = 0; i < bp; i++)
                     {
                         measured_values[i] = measured_values[i]
-                                           - b[i] * (b[i] / measured_values[i]);
+                                           - meanValue - slope * (b[i] - meanB);
                     }
                     break;
             }
