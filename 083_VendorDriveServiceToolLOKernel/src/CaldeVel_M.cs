@@ -47,7 +47,7 @@ namespace Vendor.DriveServiceTool.LO.Kernel
 
 		public override string introduction
 		{
-			get { return string.Format("Magnetic bearings' electronic", PowerStageName); }
+			get { return string.Format("Magnetic bearings' electronic {0}", PowerStageName); }
 		}
 
 
