@@ -335,6 +335,8 @@ namespace Vendor.DriveServiceTool.LO.Kernel
                 return;
             {
                 ICom com = ADmObject.SearchBackward(typeof(ICom), this) as ICom;
+                if (com == null)
+                    return;
                 com.ParameterChangesDetectionEnabled = false;
                 try
                 {
@@ -414,8 +416,8 @@ namespace Vendor.DriveServiceTool.LO.Kernel
                 }
                 catch (Exception x)
                 {
-                    new Exception(String.Format("Cannot identify family name (parameter {0}[{1}]) of device \"{2}\" connected via \"{3}\"", (uint)DeviceIdentParameter.FamilyName, 0, strFamilyName, com.RootPath), x);
-                    Abstracts.BService.Instance.MessageCollection.AddError(x);
+                    Exception familyNameError = new Exception(String.Format("Cannot identify family name (parameter {0}[{1}]) of device \"{2}\" connected via \"{3}\"", (uint)DeviceIdentParameter.FamilyName, 0, strFamilyName, com.RootPath), x);
+                    Abstracts.BService.Instance.MessageCollection.AddError(familyNameError);
                     strOemFamilyName = "Magnetic-Bearing";
                 }
                 com.ReadParaStream(-1, 6, 0, 1, ref imported);
