@@ -143,10 +143,9 @@ namespace Vendor.DriveServiceTool.PAMLIB
 					throw new Exception(String.Format("File \"{0}\" doesn´t exist", PackagePath));
 				}
 
-				// The installed check runs only while a handler is subscribed to
-				// Event_AlreadyInstalled. Without a subscriber the package is installed again,
-				// just as with force.
-				if (!force && Event_AlreadyInstalled != null)
+				// The installed check runs whenever force is not set, whether or not a handler
+				// is subscribed to Event_AlreadyInstalled.
+				if (!force)
 				{
 					if (packageMan.IsPackageInstalled(packageFileInfo))
 					{
