@@ -79,7 +79,7 @@ namespace InstallerBase
 
         public override int GetHashCode()
         {
-            return _versionString.GetHashCode();
+            return IsNativeVersion ? _version.GetHashCode() : _versionString.GetHashCode();
         }
 
         public override bool Equals( object obj )
@@ -99,6 +99,11 @@ namespace InstallerBase
             return Version.TryParse(versionString, out version);
         }
 
+        static Version Padded(Version v)
+        {
+            return v == null ? null : new Version(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0));
+        }
+
         #region ICloneable Members
 
         public object Clone()
@@ -113,7 +118,7 @@ namespace InstallerBase
         public bool Equals( Version other )
         {
             if (IsNativeVersion)
-                return ToVersion().Equals(other);
+                return ToVersion().Equals(Padded(other));
             return ToString().Equals(other.ToString());
         }
 
@@ -136,7 +141,7 @@ namespace InstallerBase
         public bool Equals( string other )
         {
             Version o;
-            if (IsNativeVersion && TryParse(other, out o))
+            if (IsNativeVersion && TryParse(other == null ? null : new AnyVersion(other)._fullVersionString, out o))
                 return ToVersion().Equals(o);
             if (ToString().Equals(other))
                 return true;
@@ -166,7 +171,7 @@ namespace InstallerBase
         public int CompareTo(Version other)
         {
             if (IsNativeVersion)
-                return ToVersion().CompareTo(other);
+                return ToVersion().CompareTo(Padded(other));
             return ToString().CompareTo(other.ToString());
         }
 
