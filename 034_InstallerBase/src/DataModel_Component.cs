@@ -70,6 +70,7 @@ namespace InstallerBase
 			{
 				uint _oldVal = 0, _newVal = 0;
 				bool sendEvent = false;
+				Exception mandatoryEx = null;
 				// If the lock is not obtained within 5000 ms the assignment is dropped with no log
 				// and no event. Only writers take the lock; the getter reads _state without it.
 				if (Monitor.TryEnter(SyncObject, 5000))
@@ -127,7 +128,7 @@ namespace InstallerBase
 									// print error message if mandatory, but no installer (and uninstall not offered)
 									Exception ex = new Exception(string.Format(Resources.InvalidXml_MandatoryWithNoInstaller, InstallerComponentTag));
 									if (AppEnv.GuiMode)
-										AppEnv.ShowException(ex);
+										mandatoryEx = ex;
 									else
 										AppEnv.Logger.AddLog(LogLevel.Error, ex);
 								}
@@ -165,6 +166,9 @@ namespace InstallerBase
 						AppEnv.Logger.AddLog(LogLevel.Error, ex);
 					}
 					finally { Monitor.Exit(SyncObject); }
+
+					if (mandatoryEx != null)
+						AppEnv.ShowException(mandatoryEx);
 
 					// Send event holding NO lock (deadlock possibility)
 					try
@@ -294,7 +298,10 @@ namespace InstallerBase
 				{
 					string msg = string.Format(Resources.Info_NoInstaller, InstallerComponentTag);
 					if (ShowFailMessage)
-						MessageBox.Show(Application.Current.MainWindow, msg, Resources.Caption_Info, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+						if (Application.Current.MainWindow != null)
+							MessageBox.Show(Application.Current.MainWindow, msg, Resources.Caption_Info, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+						else
+							MessageBox.Show(msg, Resources.Caption_Info, MessageBoxButton.OK, MessageBoxImage.Asterisk);
 					else
 						AppEnv.Logger.AddDetailsInfo(msg);
 					return;
@@ -536,9 +543,10 @@ namespace InstallerBase
 		{
 			try
 			{
-				// _wasInstalled is one shared field, so a second call before the callback runs
-				// overwrites the value the first comparison uses.
-				_wasInstalled = IsInstalled;
+				// The callback compares against its own copy, so a second call before it runs
+				// does not change the value the first comparison uses.
+				bool wasInstalled = IsInstalled;
+				_wasInstalled = wasInstalled;
 				pending_UpdateState = true;
 
 				Func<bool> fun4mt = () =>
@@ -567,14 +575,14 @@ namespace InstallerBase
 				                                		if (isInstalled)
 				                                		{
 				                                			State |= (uint) StateBit.Installed;
-				                                			if (!_wasInstalled && InstallerComponentTag.IsAutoUninstallAllowed)
+				                                			if (!wasInstalled && InstallerComponentTag.IsAutoUninstallAllowed)
 				                                				// was not installed and now is installed -- no longer marked to install
 				                                				State |= (uint) StateBit.MarkedToUninstall;
 				                                		}
 				                                		else
 				                                		{
 				                                			State &= ~(uint) StateBit.Installed;
-				                                			if (_wasInstalled && InstallerComponentTag.Checked)
+				                                			if (wasInstalled && InstallerComponentTag.Checked)
 				                                				// was installed before, but no longer -- i.e. marked to install
 				                                				State |= (uint) StateBit.MarkedToInstall;
 				                                		}

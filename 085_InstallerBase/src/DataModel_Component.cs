@@ -92,6 +92,7 @@ namespace InstallerBase
                 uint oldState = 0;
                 uint newState = 0;
                 bool syncSucceed = false;
+                Exception mandatoryEx = null;
 
                 // If the lock is not free within 5 s, the assignment is dropped without a log or
                 // event.
@@ -143,7 +144,7 @@ namespace InstallerBase
                                     string msgEx = string.Format( Properties.Resources.InvalidXml_MandatoryWithNoInstaller, InstallerComponentTag );
                                     Exception ex = new Exception( msgEx );
                                     if( AppEnv.GuiMode )
-                                        AppEnv.ShowException( ex );
+                                        mandatoryEx = ex;
                                     else
                                         AppEnv.Logger.AddLog( LogLevel.Error, ex );
                                 }
@@ -181,6 +182,9 @@ namespace InstallerBase
                     {
                         Monitor.Exit(SyncObject);
                     }
+
+                    if (mandatoryEx != null)
+                        AppEnv.ShowException(mandatoryEx);
 
                     // The event fires after the lock is released and only on success. Handler
                     // exceptions are logged.
@@ -352,7 +356,12 @@ namespace InstallerBase
                     string msg = string.Format( Properties.Resources.Info_NoInstaller,this.InstallerComponentTag );
 
                     if (ShowFailMessage)
-                        MessageBox.Show(Application.Current.MainWindow, msg, Properties.Resources.Caption_Info, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    {
+                        if (Application.Current.MainWindow != null)
+                            MessageBox.Show(Application.Current.MainWindow, msg, Properties.Resources.Caption_Info, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                        else
+                            MessageBox.Show(msg, Properties.Resources.Caption_Info, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    }
                     else
                         AppEnv.Logger.AddDetailsInfo(msg);
 
@@ -601,7 +610,8 @@ namespace InstallerBase
             {
                 // Captured before the check so the callback can detect a change from the old
                 // installed state.
-                _wasInstalled = IsInstalled;
+                bool wasInstalled = IsInstalled;
+                _wasInstalled = wasInstalled;
                 Func<bool> func;
                 Action<IAsyncResult> callUpdateFunction;
 
@@ -630,7 +640,7 @@ namespace InstallerBase
                             // Setting Installed clears all marks in the setter, so the uninstall
                             // mark needs its own second assignment.
                             this.State |= (uint)StateBit.Installed;
-                            if( !_wasInstalled && InstallerComponentTag.IsAutoUninstallAllowed)
+                            if( !wasInstalled && InstallerComponentTag.IsAutoUninstallAllowed)
                                 this.State |= (uint)StateBit.MarkedToUninstall;
                         }
                         else
@@ -638,7 +648,7 @@ namespace InstallerBase
                             this.State &= ~(uint)StateBit.Installed;
                             // A part that was installed and is checked but now missing is marked
                             // to install again.
-                            if( _wasInstalled && InstallerComponentTag.Checked )
+                            if( wasInstalled && InstallerComponentTag.Checked )
                                  this.State |= (uint)StateBit.MarkedToInstall;
                         }
                     }
