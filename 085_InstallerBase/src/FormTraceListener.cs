@@ -44,8 +44,9 @@ namespace InstallerBase
                     // Write puts the date, time and message without a line break, and WriteLine
                     // appends the line break, so a Write followed by a WriteLine gives one
                     // timestamped line.
-                    form.AddText(DateTime.Now.ToShortDateString() + " " +
-                        DateTime.Now.ToLongTimeString() + "  " + message + "  ");
+                    if (form != null)
+                        form.AddText(DateTime.Now.ToShortDateString() + " " +
+                            DateTime.Now.ToLongTimeString() + "  " + message + "  ");
                 }
             }
         }
@@ -56,7 +57,8 @@ namespace InstallerBase
             {
                 lock (formSemaphore)
                 {
-                    form.AddText(message + "\r\n");
+                    if (form != null)
+                        form.AddText(message + "\r\n");
                 }
             }
         }
