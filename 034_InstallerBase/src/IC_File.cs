@@ -142,8 +142,14 @@ namespace InstallerBase
       {
         AppEnv.Logger.AddDetailsInfo(string.Format("Trying to extract ZIP-file (\"{0}\")", _fileTarget.FullName));
         ZentemexZipFile zipFile = new ZentemexZipFile(_fileTarget.FullName);
-        zipFile.ExtractToFolder(_fileTarget.Directory.FullName);
-        zipFile.Close();
+        try
+        {
+          zipFile.ExtractToFolder(_fileTarget.Directory.FullName);
+        }
+        finally
+        {
+          zipFile.Close();
+        }
         AppEnv.Logger.AddDetailsInfo(string.Format("Extracting ZIP-file (\"{0}\") done.", _fileTarget.FullName));
       }
       catch (Exception e)

@@ -92,10 +92,16 @@ namespace InstallerBase
             {
                 AppEnv.Logger.AddDetailsInfo(string.Format("Trying to extract ZIP-file (\"{0}\")", _fileTarget.FullName));
                 C1.C1Zip.C1ZipFile zipFile = new C1.C1Zip.C1ZipFile(_fileTarget.FullName);
-                // Entries are extracted next to the archive, so uninstall later deletes that whole
-                // folder.
-                zipFile.Entries.ExtractFolder(_fileTarget.Directory.FullName);
-                zipFile.Close();
+                try
+                {
+                    // Entries are extracted next to the archive, so uninstall later deletes that whole
+                    // folder.
+                    zipFile.Entries.ExtractFolder(_fileTarget.Directory.FullName);
+                }
+                finally
+                {
+                    zipFile.Close();
+                }
                 AppEnv.Logger.AddDetailsInfo(string.Format("Extracting ZIP-file (\"{0}\") done.", _fileTarget.FullName));
             }
             catch (Exception ex)
