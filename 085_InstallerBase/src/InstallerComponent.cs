@@ -301,10 +301,9 @@ namespace InstallerBase
                             {
                                 if (c.ShortCuts.TargetFolder != "")
                                 {
-                                    bool b = (shlc.TargetPath != "");
-                                    // A separator is added only when the shortcut has a target
-                                    // path. A shortcut with an empty target path gets the folder
-                                    // prefix glued on directly.
+                                    bool b = (shlc.FullName != "");
+                                    // A separator is added only when the shortcut has a name. A
+                                    // shortcut with an empty name gets the folder prefix alone.
                                     shlc.FullName = c.ShortCuts.TargetFolder + (b ? "\\" : "") + shlc.FullName;
                                 }
 
@@ -343,7 +342,7 @@ namespace InstallerBase
                             }
 
                             // With common-folder mode off, the old and new paths are equal, so
-                            // SetShortCuts deletes the existing file before moving it onto itself.
+                            // SetShortCuts leaves the existing file in place.
                             string newLink = oldLink;
                             if (AppEnv.CommonFolder_Enabled && oldLink.Contains("Desktop"))
                             {
@@ -495,7 +494,7 @@ namespace InstallerBase
 
             try
             {
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey(RegistryHelper.ValidatePath(string.Format(RegInstDate_Path, InfoHelper.AnyPackageVendorKey, FullId, InfoHelper.AnyPackageName)));
+                using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(RegistryHelper.ValidatePath(string.Format(RegInstDate_Path, InfoHelper.AnyPackageVendorKey, FullId, InfoHelper.AnyPackageName))))
                 if (rk != null && new List<string>(rk.GetValueNames()).Contains(InfoHelper.AnyPackageVersion.ToString()))
                 {
                     object o = rk.GetValue(InfoHelper.AnyPackageVersion.ToString()).ToString();
@@ -655,7 +654,7 @@ namespace InstallerBase
                 }
 
                 // if no entry of package exists... remove key of package
-                RegistryKey checkPackageDelete = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegPath_ComponentInstallerThisPackage);
+                using (RegistryKey checkPackageDelete = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegPath_ComponentInstallerThisPackage))
                 // The package key is deleted only when no version values are left. An empty
                 // installer key then cascades into removing the component key.
                 if (checkPackageDelete != null && checkPackageDelete.ValueCount == 0)
@@ -664,14 +663,14 @@ namespace InstallerBase
                 }
 
                 // if no key of package exists... remove key of installer
-                RegistryKey checkInstaller = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegPath_ComponentInstaller);
+                using (RegistryKey checkInstaller = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegPath_ComponentInstaller))
                 if (checkInstaller != null && checkInstaller.SubKeyCount == 0)
                 {
                     Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(RegPath_ComponentInstaller);
                 }
 
                 // if no key of installer exists... remove key of component
-                RegistryKey checkComponent = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegPath_Component);
+                using (RegistryKey checkComponent = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegPath_Component))
                 if (checkComponent != null && checkComponent.SubKeyCount == 0)
                 {
                     Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(RegPath_Component);
@@ -694,10 +693,10 @@ namespace InstallerBase
             {
                 string validPath = RegistryHelper.ValidatePath(string.Format("{0} {1}", InfoHelper.AnyPackageName, InfoHelper.AnyPackageVersion));
 
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey(RegPath_ComponentInstaller);
+                using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(RegPath_ComponentInstaller))
                 foreach (string s in rk.GetSubKeyNames())
                 {
-                    RegistryKey rk2 = rk.OpenSubKey(s);
+                    using (RegistryKey rk2 = rk.OpenSubKey(s))
                     foreach (string sk2 in rk2.GetValueNames())
                     {
                         string path = RegistryHelper.ValidatePath(s + " " + sk2);
@@ -1103,6 +1102,7 @@ namespace InstallerBase
                     else
                     {
                         FileInfo fi2 = new FileInfo(_moveShortCuts[kvp]);
+                        if (string.Equals(fi.FullName, fi2.FullName, StringComparison.OrdinalIgnoreCase)) continue;
                         if (fi2.Exists)
                         {
                             AppEnv.Logger.AddLog(string.Format("Shortcut file \"{0}\" already exists, trying to remove it first...", _moveShortCuts[kvp]));
