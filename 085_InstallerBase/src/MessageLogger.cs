@@ -37,11 +37,12 @@ namespace InstallerBase
             {
                 LoggerFileName = FullLoggerPath;
             }
-            foreach (string logger in logCache)
+            string[] cachedLines = logCache.ToArray();
+            foreach (string logger in cachedLines)
             {
                 AddLogText(LogLevel.Info, logger); 
             }
-            logCache.Clear();
+            logCache.RemoveRange(0, cachedLines.Length);
         }
         public static void RemoveLoggerText()
         {
@@ -258,13 +259,20 @@ namespace InstallerBase
                         }
                         // Lines are buffered, and whichever call gets the lock within 20 ms writes
                         // all of them. A call that times out leaves its line for the next writer.
-                        cache.Add(text);
+                        lock (cache)
+                        {
+                            cache.Add(level.ToString() + " -- " + text);
+                        }
                         if (System.Threading.Monitor.TryEnter(semaphore, 20))
                         {
                             try
                             {
-                                String[] localCache = cache.ToArray();
-                                cache.Clear();
+                                String[] localCache;
+                                lock (cache)
+                                {
+                                    localCache = cache.ToArray();
+                                    cache.Clear();
+                                }
 
                                 if (!string.IsNullOrEmpty(LoggerFileName))
                                 {
@@ -274,7 +282,7 @@ namespace InstallerBase
                                     {
                                         foreach (string sCache in localCache)
                                         {
-                                            string str = DateTime.Now.ToString() + " -- " + level.ToString() + " -- " + sCache;
+                                            string str = DateTime.Now.ToString() + " -- " + sCache;
                                             log.WriteLine(str);
                                         }
                                     }
