@@ -276,7 +276,7 @@ namespace InstallerBase
                 #endregion
                 #region PID letzten Differential-Teil. nach zero-Interval, d.h. wenn super schnelle zeit drin war alles weiterlaufen lassen mit Annäherung
                 // der NewSample-Prozess darf nur einen Messwert füllen.
-                if (LastSample != null)
+                if (LastSample != null && PenultimateSample != null)
                 {
                     TimeSpan LD = Calc_D(LastSample, PenultimateSample);
                     if (LD != TimeSpan.MaxValue)
@@ -321,6 +321,7 @@ namespace InstallerBase
                     return;
                 }
                 #region kontinuerlich
+                TimeSpan seitLetzterAusgabe = DateTime.Now - this.lastCalcTime;
                 this.lastCalcTime = DateTime.Now;
                 // These are updated even when a small rise is suppressed below, so the next forced
                 // update is timed from now.
@@ -337,7 +338,8 @@ namespace InstallerBase
                         }
 
                     // darf geglättet werden, wenn 24% unterschied oder kleinere positive Ergebnisse. (ruckweise Erhöhung)
-                    TimeSpan zeit = this.lastRestTime + (DateTime.Now - this.lastCalcTime);
+                    TimeSpan zeit = this.lastRestTime - seitLetzterAusgabe;
+                    if (zeit.Ticks < 0) zeit = new TimeSpan(0);
                     // With _smoothingFactor 1, this is the mean of the new estimate and zeit. For
                     // example, 100 s and 200 s give 150 s.
                     B = new TimeSpan((B.Ticks + this._smoothingFactor * zeit.Ticks) / (1 + this._smoothingFactor));
