@@ -212,6 +212,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
       {
         (obj as SubParaAutomaticFunctionButton).RetVal = false;
       }
+      sec.Dispose();
     }
 
     private void ShowSuccessMessageBox()
@@ -225,6 +226,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                                                  false,
                                                  GeneralRessources.Images.Info32x32);
       v_pcSuccessMessageBox.ShowDialog(this.FindForm());
+      v_pcSuccessMessageBox.Dispose();
     }
 
     private void ShowFailMessageBox()
@@ -238,6 +240,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                                               false,
                                               GeneralRessources.Images.Info32x32);
       v_pcFailMessageBox.ShowDialog(this.FindForm());
+      v_pcFailMessageBox.Dispose();
     }
 
     /// <summary>

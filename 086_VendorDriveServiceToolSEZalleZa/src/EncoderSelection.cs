@@ -267,6 +267,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             // Any result other than OK cancels the automatic function.
             if (securityNote.ShowDialog() != DialogResult.OK)
                 (obj as SubParaAutomaticFunctionButton).RetVal = false;    
+            securityNote.Dispose();
         }
 
         private void AutomaticFunctionButton1_Success(object obj, EventArgs ea)
@@ -286,6 +287,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false,
                 Images.Info32x32);
             oKCancelDialog.ShowDialog(this.FindForm());
+            oKCancelDialog.Dispose();
         }
 
         private void ShowFailMessageBox()
@@ -295,6 +297,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 GeneralRessources.Text.OK, true, GeneralRessources.Text.Cancel, false,
                 Images.Info32x32);
             oKCancelDialog.ShowDialog(this.FindForm());
+            oKCancelDialog.Dispose();
         }
         private void timer_ActivateAllowedChecker_Tick(object sender, EventArgs e)
         {
