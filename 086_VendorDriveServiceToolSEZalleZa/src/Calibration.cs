@@ -125,7 +125,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         {
 
             var subPara =
-                para.Childs.Where(x => x is ISubPara).Select(
+                para.Childs.Where(x => x is ISubPara && (x as ISubPara).IsAccessable(BService.Instance.GlobalUserLevel)).Select(
                     x => (ISubPara)x);
             var subParaArray = subPara as ISubPara[] ?? subPara.ToArray();
 
