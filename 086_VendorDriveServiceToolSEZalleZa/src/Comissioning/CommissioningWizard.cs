@@ -49,13 +49,13 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning
                 }
 
                 var device = BService.Instance.Project.ActualDevice as SmartEnergy;
-                // _device is used here before the null check below, so a device that is not
-                // SmartEnergy fails at this line.
-                _dic = device.CultureManager.GetAny
-                    (device.CultureManager.GetBestMatching(BService.Instance.UiCulture));
                 _device = device;
                 if (device != null)
                 {
+                    // The dictionary is taken from the device only once it is known to be
+                    // SmartEnergy.
+                    _dic = device.CultureManager.GetAny
+                        (device.CultureManager.GetBestMatching(BService.Instance.UiCulture));
                     // The Choke step is shown only when one of these two options exists; otherwise
                     // the wizard has three steps.
                     if (device.IsDwrAvailable() || device.IsMotGenAvailable())
@@ -105,6 +105,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning
         /// </summary>
         private void CommissioningWizard_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            if (_dic == null || _device == null)
+            {
+                return;
+            }
             if (CommissioningOk.HasValue)
             {
                 if (CommissioningOk.Value)
@@ -203,8 +207,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning
         }
 
         /// <summary>
-        /// Unlike Next, this does not call SetTitle, so the highlighted title keeps showing the
-        /// step that was left.
+        /// Like Next, this calls SetTitle, so the highlighted title shows the step moved to.
         /// </summary>
         public void Previous()
         {
@@ -213,6 +216,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning
                 _pointer--;
                 this.panel1.Controls.Clear();
                 this.panel1.Controls.Add(_wizardControls[_pointer]);
+                SetTitle(_wizardControls[_pointer].GetType());
             }
         }
 
