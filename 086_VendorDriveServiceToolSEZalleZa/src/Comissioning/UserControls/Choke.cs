@@ -122,12 +122,14 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning.UserControls
 
         private void radioButtonSingleChoke_CheckedChanged(object sender, EventArgs e)
         {
-            ((IParaGroup)_paraSet).Parameter(ParaID.CON_PWM_ADD_U0)[0].DirectAsInt = 0;
+            if (radioButtonSingleChoke.Checked)
+                ((IParaGroup)_paraSet).Parameter(ParaID.CON_PWM_ADD_U0)[0].DirectAsInt = 0;
         }
 
         private void radioButtonTrippleChoke_CheckedChanged(object sender, EventArgs e)
         {
-            ((IParaGroup)_paraSet).Parameter(ParaID.CON_PWM_ADD_U0)[0].DirectAsInt = 1;
+            if (radioButtonTrippleChoke.Checked)
+                ((IParaGroup)_paraSet).Parameter(ParaID.CON_PWM_ADD_U0)[0].DirectAsInt = 1;
         }
 
         private void subParaTextBox5_BeforeSubParameterChanged(IParaControl control)
@@ -141,9 +143,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning.UserControls
             if (radioButtonTriangle.Checked)
             {
                 var c = control as SubParaTextBox;
-                c.SubPara.DirectAsDouble = double.Parse(c.TextBox.Text)*3;
+                double value;
+                if (!double.TryParse(c.TextBox.Text, out value))
+                    return;
+                c.SubPara.DirectAsDouble = value*3;
 
-                c.TextBox.Text = (double.Parse(c.TextBox.Text) * 3).ToString();
+                c.TextBox.Text = (value * 3).ToString();
                 }
 
             
