@@ -56,7 +56,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning.UserControls
         private void comboBoxCountryCodes_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Any change saves, restarts and closes the wizard, so the page is disabled to block
-            // further input. On failure only the flag is cleared.
+            // further input. On failure the flag is cleared, the error is shown and the page is
+            // enabled again.
             this.Enabled = false;
             _paraSet.Parameter(ParaID.GRID_MON_INITCODE)[0].DirectAsInt = (comboBoxCountryCodes.SelectedItem as SmartEnergyCountryClass).Bit;
             try
@@ -65,9 +66,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning.UserControls
                 _wiz.CommissioningOk = true;
                 _wiz.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 _wiz.CommissioningOk = false;
+                this.Enabled = true;
+                System.Windows.Forms.MessageBox.Show(this, ex.Message, GetTitle(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
 
         }
