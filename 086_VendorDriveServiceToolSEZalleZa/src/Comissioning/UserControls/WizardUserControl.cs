@@ -96,17 +96,22 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Comissioning.UserControls
             // The control stays disabled while the dataset is copied. It is enabled again only
             // after the progress view is closed.
             Enabled = false;
-            BService.Instance.ProgressView.Show();
-            BService.Instance.ProgressView.Text = new FileInfo(ds).Name;
-            DeviceAdjustment adj = new DeviceAdjustment(ds);
-            int errorCount = 0;
+            try
+            {
+                BService.Instance.ProgressView.Show();
+                BService.Instance.ProgressView.Text = new FileInfo(ds).Name;
+                DeviceAdjustment adj = new DeviceAdjustment(ds);
+                int errorCount = 0;
 
-            // Subscribed before the load starts, so every progress step reaches the progress view.
-            adj.ParaCopyProgress += adj_ParaCopyProgress;
-            adj.LoadAdjustmentTo(_device, ref errorCount, DeviceAdjustment.ProtocolHeaderLine.USER_FILLED);
-
-            BService.Instance.ProgressView.Close();
-            Enabled = true;
+                // Subscribed before the load starts, so every progress step reaches the progress view.
+                adj.ParaCopyProgress += adj_ParaCopyProgress;
+                adj.LoadAdjustmentTo(_device, ref errorCount, DeviceAdjustment.ProtocolHeaderLine.USER_FILLED);
+            }
+            finally
+            {
+                BService.Instance.ProgressView.Close();
+                Enabled = true;
+            }
         }
 
         /// <summary>
