@@ -341,9 +341,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 				}
 				_toogleTimer = false;
 				labelMotorState.Visible = labelMotorStateCaption.Visible = _device.HasMotDrvComState;
-				// Once this label is hidden it stays hidden, because its own visibility feeds back
-				// into the condition.
-				labelGridState.Visible = labelGridState.Visible && !_device.IsMotGenAvailable();
+				// The grid state label is hidden while a motor generator is available.
+				labelGridState.Visible = !_device.IsMotGenAvailable();
 				labelGridStateCaption.Visible = labelGridState.Visible;
 				if (_device.HasGridDrvComState)
 					labelGridState.Text = _dic.Translate(_device.GridDrvComState.ToString());
@@ -405,8 +404,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 				    var b = scDispBuf[0].DirectAsUnsigned;
                     var low = BitConverter.GetBytes(b)[0];
                     var high = BitConverter.GetBytes(b)[1];
-                    var dotLow = (low & b) != 0;
-                    var dotHigh = (high & b) != 0;
+                    var dotLow = (low & 0x80) != 0;
+                    var dotHigh = (high & 0x80) != 0;
                     SE71.SetVal(low, dotLow);
                     SE72.SetVal(high, dotHigh);
 				}

@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BelsabexDevice;
 using C1.Win.C1FlexGrid;
 using Vendor.DriveServiceTool.SE.ZalleZa;
+using Vendor.DriveServiceTool.SE.ZalleZa.Controls;
 using Xunit;
 using static SmartEnergy.Tests.SmartEnergyGridPanelsTests;
 
@@ -48,6 +50,26 @@ namespace SmartEnergy.Tests
             Assert.Equal(33, lines.Length);
             Assert.Equal(string.Join(sep, "\"Bit\"", "\"Name\"", "\"State\""), lines[0]);
             Assert.Equal(string.Join(sep, "\"2\"", "\"\"", "\"1\""), lines[3]);
+        }
+
+        /// <summary>
+        /// The device state view shows the drive's display buffer (994, which the drive reports available in
+        /// 990[1]: low byte the left digit, high byte the right one, bit 7 a digit's dot): 0x0686 shows "1." and "1".
+        /// </summary>
+        [Fact]
+        public void ComplexDeviceState_ShowsTheDisplayBuffersDigits_EachWithItsOwnDot()
+        {
+            OnDevice(new uint[] { 990, 994 }, d =>
+            {
+                d.Describe(990, "PARA_DATATYPE", StandInParameters.UInt32, 2);
+                d.Set(990, 1, BitConverter.GetBytes(1u));
+                d.Set(994, 0, BitConverter.GetBytes(0x0686u));
+            }, g => new ComplexDeviceState(g), (view, device) =>
+            {
+                SE7SEG left = Find<SE7SEG>(view, s => s.Name == "SE71"), right = Find<SE7SEG>(view, s => s.Name == "SE72");
+                for (int i = 0; i < 100 && right.Segments != 6; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal(new object[] { 6, true, 6, false }, new object[] { left.Segments, left.Dot, right.Segments, right.Dot });
+            });
         }
     }
 }
