@@ -98,8 +98,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa {
         }
 
         private void button2D3DPlot_Click(object sender, EventArgs e) {
-            ControlIPM_SMPlot plot = new ControlIPM_SMPlot(_device);
-            plot.ShowDialog();
+            using (ControlIPM_SMPlot plot = new ControlIPM_SMPlot(_device)) {
+                plot.ShowDialog();
+            }
         }
 
 
