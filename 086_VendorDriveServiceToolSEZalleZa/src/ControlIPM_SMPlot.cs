@@ -96,7 +96,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa {
                     cur += delta;
                 } catch (Exception x) {
                     // Logged against the device, then rethrown, so the plot window is never shown.
-                    BService.Instance.MessageCollection.AddError(string.Format(_dic.Translate("Data position wrong {0}"), x.Message), _smartEnergy);
+                    BService.Instance.MessageCollection.AddError(string.Format(Dic.Translate("Data position wrong {0}"), x.Message), _smartEnergy);
                     throw x;
                 }
             }
@@ -136,7 +136,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa {
            
 
             grid.RowCount = res.Rows;
-            grid.ColumnCount = res.Columns + 1;
+            grid.ColumnCount = res.Columns;
             for (int i = 0; i < res.Rows; i++) {
                 int j = 0;
                 while (j < res.Columns) {
@@ -144,7 +144,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa {
                         // The grid indexer takes the column first, the table the row first.
                         grid[j, i] = res.Table[i, j];
                     } catch (Exception x) {
-                        BService.Instance.MessageCollection.AddError(string.Format(_dic.Translate("Matrix position wrong {0}"), x.Message), _smartEnergy);
+                        BService.Instance.MessageCollection.AddError(string.Format(Dic.Translate("Matrix position wrong {0}"), x.Message), _smartEnergy);
                         throw x;
                     }
                     ++j;
