@@ -63,13 +63,13 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 		{
 			// The index is used directly on dlgItemList, which relies on the list box keeping the
 			// same order.
-			int index = ((CheckedListBox) sender).SelectedIndex;
+			ItemCheckEventArgs check = (ItemCheckEventArgs) e;
+			int index = check.Index;
 			if (index < 0)
 				return;
 			InstrumentsSelectDialogItemPropertiesSE it = (InstrumentsSelectDialogItemPropertiesSE) dlgItemList[index];
-			// Runs for both SelectedValueChanged and DoubleClick, and every run flips the stored
-			// flag.
-			it.ItemChecked = !it.ItemChecked;
+			// Runs for ItemCheck and stores the new state of the check box.
+			it.ItemChecked = check.NewValue == CheckState.Checked;
 			// The item is a class, so this writes back the same reference.
 			dlgItemList[index] = it;
 			
@@ -123,8 +123,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 			this.checkedListBox1.Name = "checkedListBox1";
 			this.checkedListBox1.Size = new System.Drawing.Size(156, 154);
 			this.checkedListBox1.TabIndex = 2;
-			this.checkedListBox1.DoubleClick += new System.EventHandler(this.checkedListBox1_SelectedValueChanged);
-			this.checkedListBox1.SelectedValueChanged += new System.EventHandler(this.checkedListBox1_SelectedValueChanged);
+			this.checkedListBox1.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBox1_SelectedValueChanged);
 			// 
 			// InstrumentsSelect
 			// 
