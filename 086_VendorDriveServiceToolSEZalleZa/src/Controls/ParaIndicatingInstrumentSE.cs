@@ -35,7 +35,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 
         /// <summary>
         /// Sentinel meaning no explicit step has been set. Range changes recompute the scale step
-        /// only while dblStep still equals it.
+        /// only while dblStep is not positive.
         /// </summary>
         private const double stepDefualt = -1.0;
         private double dblStep = -1.0;
@@ -170,11 +170,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
             indicatingInstrument1.MinValue = Convert.ToSingle(Instrument.Minimum);
             indicatingInstrument1.MaxValue = Convert.ToSingle(Instrument.Maximum);
             // The bar meter works in whole numbers, so the maximum is rounded by Convert.ToInt32.
-            gauge.LevelMax = Convert.ToInt32(Instrument.Maximum);
+            gauge.LevelMax = Instrument.Maximum < Int32.MaxValue ? Convert.ToInt32(Instrument.Maximum) : Int32.MaxValue;
             AdjustRanges(Instrument as IParaAlarmInstrument);
             // The automatic step splits the range into 10 parts, for example 0 ... 200 gives a
             // step of 20. An explicit Step value is kept unchanged.
-            if (dblStep == stepDefualt)
+            if (dblStep <= 0)
             {
                 indicatingInstrument1.ScaleLinesStepValue = Convert.ToSingle((Instrument.Maximum - Instrument.Minimum) / 10.0);
             }
@@ -223,7 +223,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
         void AdjustRanges(IParaAlarmInstrument Instrument)
         {
             if (!double.IsNegativeInfinity(Instrument.Minimum) &&
-                !double.IsPositiveInfinity(Instrument.AlarmLowValue) &&
+                !double.IsInfinity(Instrument.AlarmLowValue) &&
                 Instrument.Minimum != Instrument.AlarmLowValue)
             {
                 // Range_Idx is set first because the start, end and enabled values that follow
@@ -258,7 +258,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
                 indicatingInstrument1.RangeEnabled = false;
             }
 
-            if (!double.IsNegativeInfinity(Instrument.AlarmHighValue) &&
+            if (!double.IsInfinity(Instrument.AlarmHighValue) &&
                 !double.IsPositiveInfinity(Instrument.Maximum) &&
                 Instrument.Maximum != Instrument.AlarmHighValue)
             {
