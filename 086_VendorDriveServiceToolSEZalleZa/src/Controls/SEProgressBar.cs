@@ -19,8 +19,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 		[DllImport("uxtheme.dll", CharSet = CharSet.Unicode)]
 		private extern static int SetWindowTheme(IntPtr hWnd, string appname, string idlist);
 
-		//A constructor method
-		public SEProgressBar(){}
+		//A constructor method; ProgressBarRenderer draws only with visual styles, else the bar is the control's own
+		public SEProgressBar(){ this.SetStyle(ControlStyles.UserPaint, ProgressBarRenderer.IsSupported); }
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
@@ -55,7 +55,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 				SizeF textSize = g.MeasureString(text, textFont);
 
 				// Setup the location where the text will be displayed.
-				Point location = new Point(Convert.ToInt32((rec.Width / 2) - textSize.Width / 4), Convert.ToInt32((rec.Height / 2) - textSize.Height / 4));
+				Point location = new Point(Convert.ToInt32((rec.Width / 2) - textSize.Width / 2), Convert.ToInt32((rec.Height / 2) - textSize.Height / 2));
 
 				// Draw the text
 				g.DrawString(text, textFont, Brushes.Black, location);
