@@ -76,6 +76,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 
 		private void Init()
 		{
+			this.timer1.Tick -= new System.EventHandler(this.timer1_Tick);
 			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 			Timer = BService.Instance.GetTimerController(timer1, this);
 			Timer_Enabled = true;
