@@ -124,6 +124,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
         private void Init()
         {
             this.TextBox.KeyDown += new KeyEventHandler(this.TextBox_KeyDown);
+            this.TextBox.KeyPress += new KeyPressEventHandler(this.TextBox_KeyPress);
             this.TextBox.Validating += new CancelEventHandler(this.TextBox_Validating);
         }
 
@@ -162,6 +163,20 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 
             // Forwarded after filtering so the base handler sees the SuppressKeyPress decision.
             base.OnKeyDown(e);
+        }
+
+        /// <summary>
+        /// A digit key gives a symbol with Shift on some layouts (and a digit on others), so the
+        /// character typed is checked: only digits, control characters and, when IsDecimal is
+        /// set, comma or period are entered.
+        /// </summary>
+        private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar) &&
+                !(this.IsDecimal && (e.KeyChar == ',' || e.KeyChar == '.')))
+            {
+                e.Handled = true;
+            }
         }
 
 
