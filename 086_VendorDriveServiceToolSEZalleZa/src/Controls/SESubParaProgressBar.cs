@@ -146,39 +146,55 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
             string text = string.Empty;
             int progressValue = 0;
             SESubParaProgressBar myControl = this;
+            ISubPara subPara = this.SubPara;
             // The device value is read on a worker task, so the calling thread is not held up by
             // the read; the UI update is marshalled back with Invoke.
             System.Threading.Tasks.Task.Factory.StartNew(new Action(() => { 
                 
-                // prüfen ob der Wert numerisch ist und das Format anpassen
-                if (this.SubPara.IsNumerical == true)
-                {           
-                    text = SubPara.DirectAsDouble.ToString() + "%";
-                }     
-                else
+                try
                 {
-                    text = SubPara.DirectAsString;
+                    // prüfen ob der Wert numerisch ist und das Format anpassen
+                    if (subPara.IsNumerical == true)
+                    {           
+                        text = subPara.DirectAsDouble.ToString() + "%";
+                    }     
+                    else
+                    {
+                        text = subPara.DirectAsString;
+                    }
+
+                    progressValue = (int)subPara.DirectAsInt;
+
+                    lock (this._lockObj)
+                    {
+                        // Invoke needs a window handle; without one the value is read but nothing is
+                        // displayed.
+                        if (myControl.IsHandleCreated)
+                        {
+                            myControl.Invoke(new Action(() =>
+                            {
+                                progressBar.CustomText = text;
+
+                                int progressBarValue = progressValue;
+                                // Values outside 0..100 update only the text, since ProgressBar.Value
+                                // throws outside its Minimum and Maximum.
+                                if (progressBarValue >= 0 && progressBarValue <= 100)
+                                {
+                                    progressBar.Value = progressBarValue;
+                                }
+                            }));
+                        }
+                    }
                 }
-
-                progressValue = (int)SubPara.DirectAsInt;
-
-                lock (this._lockObj)
+                catch (Exception ex)
                 {
-                    // Invoke needs a window handle; without one the value is read but nothing is
-                    // displayed.
                     if (myControl.IsHandleCreated)
                     {
-                        myControl.Invoke(new Action(() =>
+                        myControl.BeginInvoke(new Action(() =>
                         {
-                            progressBar.CustomText = text;
-
-                            int progressBarValue = progressValue;
-                            // Values outside 0..100 update only the text, since ProgressBar.Value
-                            // throws outside its Minimum and Maximum.
-                            if (progressBarValue >= 0 && progressBarValue <= 100)
-                            {
-                                progressBar.Value = progressBarValue;
-                            }
+                            string uniqueId;
+                            string parentName = GetParentName(out uniqueId);
+                            BService.Instance.ShowException(new Exception(string.Format("Value update failed. Parameter {0}[{1}] in \"{2}\"", IdPara, IdSubPara, parentName), ex), this, uniqueId);
                         }));
                     }
                 }
