@@ -213,6 +213,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             }
             finally
             {
+                _updateing = false;
                 if (_activateAllowedTimer != null)
                     _activateAllowedTimer.Start();
             }
@@ -324,14 +325,17 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
                     }
 
-                    // Release is only reached on success; if the delete throws, _editing stays
-                    // true and the timer never refreshes again.
-                    Release();
+                    // Release is reached in the finally block, so the timer resumes refreshing
+                    // even if the delete throws.
                     
                 }
                 catch (System.Exception ex)
                 {
                     BService.Instance.MessageCollection.AddError(new Exception("Error in KeyUp Flexgrid, Device debug", ex));
+                }
+                finally
+                {
+                    Release();
                 }
 
             }
@@ -365,8 +369,6 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
                 if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    EnabledDisableControls(true);
-
                     // The variable picker holds the previous ELF's variable list, so it is
                     // discarded and rebuilt on the next Add click.
                     if (_debugVariableForm != null) _debugVariableForm.Dispose();
@@ -374,6 +376,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
 
                     _data = _helper.Load(openFileDialog.FileName);
+
+                    EnabledDisableControls(true);
                 }
             }
             catch (System.Exception ex)
