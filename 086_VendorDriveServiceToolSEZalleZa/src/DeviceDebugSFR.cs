@@ -72,6 +72,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
         private void DeviceDebugPopUp_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Owner close, application exit and shutdown are let through
+            if (e.CloseReason != CloseReason.UserClosing && e.CloseReason != CloseReason.None)
+                return;
             // Make sure that the form is not delete, only a visual hide
             e.Cancel = true;
             // The FormClosing event is cancelled, so Cancel and the close box both just hide the

@@ -66,6 +66,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
         private void DeviceDebugPopUp_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Owner close, application exit and shutdown are let through
+            if (e.CloseReason != CloseReason.UserClosing && e.CloseReason != CloseReason.None)
+                return;
             // The form is hidden instead of closed, so the list and filter remain for the next
             // show.
             e.Cancel = true;
