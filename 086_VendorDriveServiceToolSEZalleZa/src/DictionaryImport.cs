@@ -68,7 +68,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
 			try
 			{
-				OpenFileDialog openFileDialog = new OpenFileDialog();
+				using (OpenFileDialog openFileDialog = new OpenFileDialog())
+				{
 				openFileDialog.Filter = "Text files (*.txt)|*.txt;";
 
 				// On cancel nothing is imported, but the timer below still starts and closes the
@@ -92,6 +93,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 					System.Threading.Thread.Sleep(10);
 					BService.Instance.ProgressView.Close();
 					MessageBox.Show(String.Format("Finished import in folder {0}", dirProgramData), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
 				}
 			}
 			catch (Exception ex)

@@ -78,7 +78,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             paraView1.ParentControl = this;
             try
             {
-                OpenFileDialog ofd = new OpenFileDialog();
+                using (OpenFileDialog ofd = new OpenFileDialog())
+                {
                 ofd.Filter = "Excel files (*.xls or *.xlsx)|*.xls;*.xlsx";
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
@@ -103,6 +104,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     System.Windows.Forms.MessageBox.Show(this, string.Format(_dic.Translate("Finished import in folder {0}"), dir), "",
                                      MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                    
+                }
                 }
             }
             catch (Exception e)
