@@ -62,10 +62,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa {
 			paraView1.AfterShutDown += paraView1_AfterShutDown;
 			paraView1.ParentControl = this;
 			try {
-				// Offline returns before the timer starts, so the screen is not closed
+				// Offline starts the closing timer before returning, so the screen still closes
 				// automatically in that case.
 				if (!_device.Online) {
 					BService.Instance.MessageCollection.AddWarning(_dic.Translate("Create EDS file im offline mode not supported"), null);
+					_activateAllowedTimer = BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
+					_activateAllowedTimer.Start();
 					return;
 				}
 				if (saveFileDialog != null) {
