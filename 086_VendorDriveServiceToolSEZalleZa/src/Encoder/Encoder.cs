@@ -286,7 +286,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Encoder
                 }
 				System.Windows.Forms.Application.DoEvents();
 				// _dic is still null here if the culture lookup itself threw.
-				BService.Instance.ShowException(e, _dic.Translate("Check necessary parameter for calculation failed"));
+				BService.Instance.ShowException(e, _dic != null ? _dic.Translate("Check necessary parameter for calculation failed") : "Check necessary parameter for calculation failed");
                 return false;
             }
             finally
