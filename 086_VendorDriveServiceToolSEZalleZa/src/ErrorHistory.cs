@@ -33,12 +33,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         ICultureDictionary _dic;
       
         bool _readData = false;
-        static ErrDelegate    _del;
+        ErrDelegate    _del;
         AsyncCallback _callback;
 
         byte     _errorHistoryUnacknowledged;
 
-        static bool _bErrorHistoryAvailable = false;
+        bool _bErrorHistoryAvailable = false;
 
         public delegate List<ErrorMessage> ErrDelegate();
 
@@ -123,8 +123,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
             PrepareErrorHistoryGrid();
 
-            // _del is static, so all open instances share the delegate created by the most
-            // recently initialised screen.
+            // Each instance has its own delegate bound to its own collection.
             _del = new ErrDelegate(CollectErrors_AsyncProc);
 
             _callback = new AsyncCallback(ErrorMessage_CallbackProc);            
@@ -137,15 +136,14 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
             SetControls();
 
-            // The flag is static and is set last. Until it is set, callbacks from the first
+            // The flag is set last. Until it is set, callbacks from the first
             // BeginInvoke are ignored and the grid stays empty until the next tick.
             _bErrorHistoryAvailable = true;
         }
 
         public override void Close()
         {
-            // Clearing this static flag also stops grid updates for any other open ErrorHistory
-            // instance.
+            // Clearing this flag stops grid updates for this instance only.
             _bErrorHistoryAvailable = false;
             base.Close();
         }
@@ -190,9 +188,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
             row.StyleNew.ForeColor = errMessages.DrawColor;
 
-            // Only device-supplied cause strings get a grey background; other rows keep their
-            // existing back colour.
-            row.StyleNew.BackColor = errMessages.IsStringFromDevice ? Color.LightGray : row.StyleNew.BackColor;
+            // Only device-supplied cause strings get a grey background; other rows get the
+            // grid's normal back colour.
+            row.StyleNew.BackColor = errMessages.IsStringFromDevice ? Color.LightGray : c1FlexGrid1.Styles.Normal.BackColor;
         }
 
         /// <summary>
@@ -410,9 +408,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 }
                 catch (Exception ex)
                 {
-                    // Read errors are only logged as warnings. The list may then be partly filled
-                    // or empty, and it is still returned.
+                    // Read errors are only logged as warnings. A partly reloaded list is then
+                    // cleared so the next tick reloads it, and the empty list is returned.
                     BService.Instance.MessageCollection.AddWarning(ex);
+                    if (_errorArrayList.Count < MAX_MESSAGES) _errorArrayList.Clear();
                 }
 
                 // The returned list is a date-sorted copy, but the grid callback reads
@@ -422,14 +421,16 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         }
 
         /// <summary>
-        /// Runs on the worker thread once the collection finishes. It writes grid cells without
-        /// marshalling to the UI thread; only the column resize goes through Invoke. Taking
+        /// Runs on the worker thread once the collection finishes. It writes grid cells and
+        /// resizes columns through Invoke on the UI thread. Taking
         /// _lockobj keeps the list stable while it is copied into the grid.
         /// </summary>
         public void ErrorMessage_CallbackProc(IAsyncResult ar)
         {
             try
             {
+                _del.EndInvoke(ar);
+
                 // The flag is set to false on Close, so a collection that finishes after the
                 // screen is closed does not touch the grid.
                 if (!_bErrorHistoryAvailable)
@@ -450,11 +451,14 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                             // Grid row 0 is the caption row, so list entry i goes to row i+1. The
                             // MAX_MESSAGES rows added in PrepareErrorHistoryGrid provide room for
                             // the whole list.
-                            for (int i = 0; i < (_errorArrayList.Count); i++)
+                            c1FlexGrid1.Invoke(new MethodInvoker(() =>
                             {
-                                row = rows[i + 1];
-                                ShowActualError(row, _errorArrayList[i]);
-                            }
+                                for (int i = 0; i < (_errorArrayList.Count); i++)
+                                {
+                                    row = rows[i + 1];
+                                    ShowActualError(row, _errorArrayList[i]);
+                                }
+                            }));
                         }
 
                         // Columns are auto-sized only after the first data load, so later
