@@ -75,11 +75,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
     }
 
     /// <summary>
-    /// Comes from object, so it is based on the instance and not on Id and Loc, unlike Equals.
+    /// Based on Id and Loc, like Equals.
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return unchecked((Id * 397) ^ Loc);
     }
 
     /// <summary>
