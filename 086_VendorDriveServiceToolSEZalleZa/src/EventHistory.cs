@@ -29,7 +29,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         private int _eventHistoryUnacknowledged;
         private readonly object _lockobj = new object();
         private bool _bEventHistoryAvailable;
-        private static ErrDelegate _del;
+        private ErrDelegate _del;
         private AsyncCallback _callback;
         private ICultureDictionary _dic;
 
@@ -125,6 +125,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         {
             // This stops pending callbacks from repainting the grid once the screen closes.
             _bEventHistoryAvailable = false;
+            if (_activateAllowedTimer != null)
+            {
+                _activateAllowedTimer.Close();
+                _activateAllowedTimer = null;
+            }
             base.Close();
         }
 
@@ -256,10 +261,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     // entries 0 to 2 are unconfirmed and the rest are confirmed. When the count is
                     // 0, every entry is confirmed.
                     if (removeEvent != null)
-                        eventArrayListOut.Add(exMessage = new EventMessage {Confirmed = i >= iEventlogUnack || iEventlogUnack == 0, Date = SmartEnergyHelper.UnixTime.AddSeconds(m_eventTimes2[i].DirectAsInt), Reason = String.Format("(+) {0}", _dic.Translate(removeEvent.value))});
+                        eventArrayListOut.Add(exMessage = new EventMessage {Confirmed = i >= iEventlogUnack || iEventlogUnack == 0, Date = SmartEnergyHelper.UnixTime.AddSeconds(m_eventTimes2[i].DirectAsInt), Reason = String.Format("(+) {0}", Dic.Translate(removeEvent.value))});
                     
                     if (addEvent != null)
-                        eventArrayListOut.Add(newMessage = new EventMessage {Confirmed = i >= iEventlogUnack || iEventlogUnack == 0, Date = SmartEnergyHelper.UnixTime.AddSeconds(m_eventTimes2[i].DirectAsInt), Reason = String.Format("(-) {0}", _dic.Translate(addEvent.value))});
+                        eventArrayListOut.Add(newMessage = new EventMessage {Confirmed = i >= iEventlogUnack || iEventlogUnack == 0, Date = SmartEnergyHelper.UnixTime.AddSeconds(m_eventTimes2[i].DirectAsInt), Reason = String.Format("(-) {0}", Dic.Translate(addEvent.value))});
 
                     // When one entry both raises and clears an event, the "(-)" row was added
                     // last. It gets DateTime.MaxValue, which ShowActualError shows as "-", so the
@@ -289,6 +294,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         {
             try
             {
+                _del.EndInvoke(ar);
                 // Row count changes are marshalled to the grid's thread through Invoke before the
                 // cells are filled.
                 c1FlexGrid1.Invoke(new MethodInvoker(AddRows));
