@@ -126,9 +126,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 labeledLEDTempDerating.Visible = false;
             }
 
-            // This compares the whole low byte, not a single bit. The LED is lit only when bit 0
-            // is set and bits 1-7 are all clear, so 0x01 lights it and 0x03 does not.
-            labeledLEDLimitActive1.State = ws3ByteMSB == 1;
+            // This tests bit 0 of the low byte only. The LED is lit whenever bit 0 is set,
+            // whatever bits 1-7 hold, so both 0x01 and 0x03 light it.
+            labeledLEDLimitActive1.State = (ws3ByteMSB & 0b1) == 1;
             labeledLEDLimitActive2.State = ((ws3ByteMSB >> 4) & 0b1) == 1;
             // This combines bits 2 and 3, the same two bits shown one by one on
             // labeledLEDMaxAppPowReached1/2. The lamp is lit when either of them is set.

@@ -112,6 +112,14 @@ namespace SmartEnergy.Tests
             });
         }
 
+        /// <summary>The limit page lights its limit-active lamp on bit 0 of status word 3 (P802), whatever its other bits hold.</summary>
+        [Fact]
+        public void GridLimit_LightsTheLimitActiveLamp_OnBit0OfStatusWord3()
+        {
+            OnDevice(new uint[] { 352, 353, 403, 404, 405, 406, 407, 537, 538, 539, 540, 542, 543, 545, 546, 700, 768, 802, 1755, 1756 }, d => d.Set(802, 0, BitConverter.GetBytes(0x03u)), g => new Grid_Limit(g), (view, device) =>
+                Assert.True(Find<Vendor.DriveServiceTool.Controls.LabeledLED>(view, l => l.Name == "labeledLEDLimitActive1").State));
+        }
+
         /// <summary>
         /// The power-reduction page shows the digital-input panel when a digital input has a reduction stage
         /// (bit 28 of PARA_DISP_UINT32[1]: stage 2); its tick lights that stage's LED and the panel writes an
