@@ -214,8 +214,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 InitializeComponent();
                 this.Init();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                BService.Instance.MessageCollection.AddWarning(ex);
+            }
 
 
             this.Description = "Lvrt";
@@ -270,6 +272,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             InitializeFgAndBgChart();
 
             InitTab1();
+            checkBoxUserDefined.Checked = _paraSet.Parameter(ParaID.GRID_CUSTOMERDEFINED)[0].DirectAsInt != 0;
             ElementsOnOff();
             SetQLimitAndGridStability();
 
@@ -331,7 +334,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 if (((status >> 14) & 1) == 1)
                 {
                     seLedNetzstabAktiv.LedColor1 = Color.Red;
-                    seLedNetzstabAktiv.Visible = true;
+                    labelNetzstabAktiv.Visible = true;
                 }
             }
             catch (Exception ex)
@@ -543,9 +546,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                         double bottomValue = paraLvrt[4].DirectAsDouble;
 
                         dsX = new[] { paraLvrt[5].DirectAsDouble, paraLvrt[5].DirectAsDouble, _maxMs, _maxMs, paraLvrt[5].DirectAsDouble };
-                        // The top edge uses nomVoltage directly, not a percent, while the bottom
-                        // edge is a percent value.
-                        dsY = new[] { bottomValue, nomVoltage, nomVoltage, bottomValue, bottomValue };
+                        // The top edge uses nomVoltage converted to percent, like the bottom
+                        // edge.
+                        dsY = new[] { bottomValue, TranslateVoltToPercent(nomVoltage), TranslateVoltToPercent(nomVoltage), bottomValue, bottomValue };
                         AddDataSeries(labelDs, dsX, dsY, 5);
                     }
                 }
@@ -559,7 +562,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                         double bottomValue = paraV22[6].DirectAsDouble;
 
                         dsX = new[] { paraV22[7].DirectAsDouble, paraV22[7].DirectAsDouble, _maxMs, _maxMs, paraV22[7].DirectAsDouble };
-                        dsY = new[] { bottomValue, nomVoltage, nomVoltage, bottomValue, bottomValue };
+                        dsY = new[] { bottomValue, TranslateVoltToPercent(nomVoltage), TranslateVoltToPercent(nomVoltage), bottomValue, bottomValue };
 
                         AddDataSeries(labelDs, dsX, dsY, 6);
                     }
@@ -750,8 +753,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 }
 
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                BService.Instance.MessageCollection.AddWarning(ex);
+                SetVoltageValue(para, tb, cmb_Unit);
+            }
 
         }
 

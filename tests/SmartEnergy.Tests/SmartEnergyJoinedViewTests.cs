@@ -143,6 +143,15 @@ namespace SmartEnergy.Tests
                 }, device);
         }
 
+        /// <summary>The LVRT page opens with the user-defined box as the device holds it (P400 set).</summary>
+        [Fact]
+        public void GridLvrt_OpensWithTheDevicesUserDefinedFlag()
+        {
+            using (BelsabexDeviceStandIn device = SmartEnergyKernelTests.StartDevice(30001u))
+                OnDevice(new uint[] { 400, 401, 429, 430, 450, 453, 1542 }, d => d.Set(400, 0, BitConverter.GetBytes(1u)), g => new Grid_Lvrt(g),
+                    (view, set) => Assert.True(Find<CheckBox>(view, c => c.Name == "checkBoxUserDefined").Checked), device);
+        }
+
         /// <summary>
         /// The data-set converter shows the parameter connections kept for a device in its settings file
         /// and saves an edited connection back into that file.
