@@ -244,10 +244,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             {
                 _anaInp = new UserControlAnaInput(_paraSet, _dic);
                 panelMain.Controls.Add(_anaInp);
-                // GuidToOpen is set only when the panel is first created, so it follows the
-                // first-created input panel, not the current mode.
-                GuidToOpen = SmartEnergyRessources.GroupUniqueIdentification.AnalogInputs;
             }
+            // GuidToOpen follows the input panel of the current mode.
+            GuidToOpen = SmartEnergyRessources.GroupUniqueIdentification.AnalogInputs;
             _anaInp.Visible = true;
         }
 
@@ -258,8 +257,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             {
                 _digInp = new UserControlDigInput(_paraSet, _dic);
                 panelMain.Controls.Add(_digInp);
-                GuidToOpen = SmartEnergyRessources.GroupUniqueIdentification.DigitalInputs;
             }
+            GuidToOpen = SmartEnergyRessources.GroupUniqueIdentification.DigitalInputs;
             _digInp.Visible = true;
 
         }
@@ -344,8 +343,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         private void buttonOptions_Click(object sender, EventArgs e)
         {
             
-            // GuidToOpen stays null until an input panel has been created, and new Guid throws on
-            // null.
+            // GuidToOpen stays null until an input panel has been created, so there is nothing to
+            // open yet.
+            if (GuidToOpen == null)
+            {
+                return;
+            }
             IDmObject ob = this.ParaView.GetDmObject(new Guid(GuidToOpen));
             this.EditObject(ob);
         }
