@@ -257,9 +257,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                                               _paraSet.Parameter(ParaID.ACT_GRID_MON_OK_ENS)[0].DirectAsInt == 100;
 
                 labelMotorState.Visible = labelMotorStateCaption.Visible = _device.HasMotDrvComState;
-                // This depends on the label's own previous visibility. Once it is hidden because a
-                // motor generator is available, later ticks keep it hidden.
-                labelGridState.Visible = labelGridState.Visible && (!_device.IsMotGenAvailable());
+                // The grid state is shown only while no motor generator is available.
+                labelGridState.Visible = !_device.IsMotGenAvailable();
                 labelGridStateCaption.Visible = labelGridState.Visible;
 
                 if (_device.HasGridDrvComState)
