@@ -86,13 +86,14 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
         {
             // The deserialized settings replace the current converter as a whole, not merged into
             // it.
-            FileStream fs = new FileStream(path, FileMode.Open);
+            using (FileStream fs = new FileStream(path, FileMode.Open))
+            {
+                XmlSerializer ser = new XmlSerializer(typeof(ConverterSettings));
 
-            XmlSerializer ser = new XmlSerializer(typeof(ConverterSettings));
+                Converter = ser.Deserialize(fs) as ConverterSettings;
 
-            Converter = ser.Deserialize(fs) as ConverterSettings;
-
-            fs.Close();
+                fs.Close();
+            }
         }
 
         /// <summary>
@@ -102,13 +103,14 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
         public void Save(string path)
         {
             // FileMode.Create overwrites an existing file.
-            FileStream fs = new FileStream(path, FileMode.Create);
+            using (FileStream fs = new FileStream(path, FileMode.Create))
+            {
+                XmlSerializer ser = new XmlSerializer(typeof(ConverterSettings));
 
-            XmlSerializer ser = new XmlSerializer(typeof(ConverterSettings));
+                ser.Serialize(fs, Converter);
 
-            ser.Serialize(fs, Converter);
-
-            fs.Close();
+                fs.Close();
+            }
         }
 
         /// <summary>
