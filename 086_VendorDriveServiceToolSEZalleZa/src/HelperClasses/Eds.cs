@@ -32,7 +32,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
             DEFTYPE_REAL32       = 8,
             DEFTYPE_VISIBLESTRING = 9,
             DEFTYPE_OCTETSTRING  = 10,
-            DEFTYPE_REAL64       = 11,
+            DEFTYPE_REAL64       = 17,
             DEFTYPE_UNSIGNED24   = 22,
             DEFTYPE_UNSIGNED40   = 24,
             DEFTYPE_UNSIGNED48   = 25,
@@ -438,7 +438,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
             else if (spara is BSubParaFloat)
                 cDt = CAN_DATATYPE.DEFTYPE_REAL32;
             else if (spara is BSubParaDouble)
-                cDt = CAN_DATATYPE.DEFTYPE_REAL32;
+                cDt = CAN_DATATYPE.DEFTYPE_REAL64;
             else
                 return false;
 
