@@ -464,6 +464,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
             List<string> lstString = new List<string>(); // string table (name)
             // Offset of each string within its own table, kept parallel to lstString.
             List<Int32> lstStringPos = new List<Int32>(); // string table (start address)
+            // Section index of the table each string came from, kept parallel to lstString.
+            List<int> lstStringSec = new List<int>(); // string table (section index)
 
             // First pass: gather strings, because symbol tables may appear before their string
             // tables in section order.
@@ -479,9 +481,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
 
                 Fill_Elf32_Shdr(ref shdr);
 
-                // Dynamic symbol sections are also split on zero bytes, so their raw bytes add
-                // entries to the string list as well.
-                if ((shdr.sh_type == Elf.SHT_STRTAB) || (shdr.sh_type == Elf.SHT_DYNSYM))
+                // Only string table sections are split on zero bytes into the string list.
+                if (shdr.sh_type == Elf.SHT_STRTAB)
                 {
                     // Comparing as long keeps offset plus size from wrapping past 2^32.
                     if ((long)shdr.sh_offset + (long)shdr.sh_size > fs.Length)
@@ -510,6 +511,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                             // "ab\0" records offset 0 for "ab"; an empty string at offset 3
                             // records 3.
                             lstStringPos.Add(j - s.Length);
+                            lstStringSec.Add(i);
                             lstString.Add(s);
                             // Reset for next string
                             s = "";
@@ -569,11 +571,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                             // Find the symbol in the string table.
                             int j;
                             // The first string whose in-table offset equals st_name wins,
-                            // whichever table it came from. A name that starts partway into
+                            // within the table named by sh_link. A name that starts partway into
                             // another string never matches, and j then ends at Count.
                             for (j = 0; j < lstStringPos.Count; j++)
                             {
-                                if (lstStringPos[j] == sym.st_name)
+                                if ((lstStringPos[j] == sym.st_name) && (lstStringSec[j] == shdr.sh_link))
                                 {
                                     break;
                                 }
