@@ -90,6 +90,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
             {
                 try
                 {
+                    if (!_gdbProcess.HasExited) _gdbProcess.Kill();
                     _gdbProcess.Close();
                 }
                 catch { }
@@ -180,6 +181,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                     if (j >= _dataSet.Data.Rows.Count) break;
 
                     object obj = ConvertToType(_dataSet.Data[j].Type_BASE, values[dispatcherRAM]);
+                    if (obj == null) { j++; continue; }
 
                     _dataSet.Data[j].Value = Convert.ToDouble(obj);
                     // The hex width follows the size of the converted value; for example, a 4-byte
@@ -210,6 +212,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                 // Byte types take only the first byte. Any other type name has its namespace
                 // stripped and maps to the matching BitConverter.To method; for example,
                 // System.Int16 uses ToInt16.
+                if (typeName.Contains("SByte"))
+                    return ret = unchecked((sbyte)val[0]);
                 if (typeName.Contains("Byte") || typeName.Contains("SByte"))
                     return ret = val[0];
                 else ret = typeof(BitConverter).GetMethod("To" + typeName.Remove(0, typeName.LastIndexOf(".") + 1), new Type[] { typeof(byte[]), typeof(int) }).Invoke(null, new object[] { val, 0 });
@@ -302,10 +306,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                 if (tmp.IndexOf("{") > 0)
                 {
                     string line;
+                    int depth = 1;
                     do
                     {
                         line = _gdbProcess.StandardOutput.ReadLine();
-                    } while (line.IndexOf("}") < 0);
+                        depth += line.Count(c => c == '{') - line.Count(c => c == '}');
+                    } while (depth > 0);
                     return false;
                 }
                 if (tmp.IndexOf("*") > 0)
@@ -389,9 +395,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
             // _gdbProcess is still null here.
             if (File.Exists(_tempFileName))
             {
+                if (!_gdbProcess.HasExited) { _gdbProcess.Kill(); _gdbProcess.WaitForExit(); }
                 _gdbProcess.Close();
                 File.Delete(_tempFileName);
             }
+            File.Delete(_tempFileName.Substring(0, _tempFileName.Length - ".exe".Length));
         }
     }
 }
