@@ -52,9 +52,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // Hashing is by reference, so two entries that are Equal can still hash differently in
-            // a dictionary or set.
-            return base.GetHashCode();
+            // Hashing uses address and name, the same fields that Equals compares.
+            return Addr.GetHashCode() ^ (Name == null ? 0 : Name.GetHashCode());
         }
     }
 }
