@@ -218,9 +218,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
         {
             if (ContainsBitRowEntry(s.SubstitutionName, view))
             {
-                // The entry is looked up by parameter name, while existence is checked by
-                // substitution name. When the two differ, new bit rows are linked to a null entry.
-                TB_ParameterView.TB_BitTextEntryRow tempBitTextEntry = view.TB_BitTextEntry.Where(x => x.Key == r.Name).FirstOrDefault();
+                // The entry is looked up by substitution name, the same key its existence is checked by.
+                TB_ParameterView.TB_BitTextEntryRow tempBitTextEntry = view.TB_BitTextEntry.Where(x => x.Key == s.SubstitutionName).FirstOrDefault();
                 //Entry Row already exists
                 for (int i = 0; i < s.ListOfString.Count; i++)
                 {
@@ -458,9 +457,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
         {
             if (ContainsSubstitutionRow(s.SubstitutionName, view))
             {
-                // The entry is looked up by parameter name, while existence is checked by
-                // substitution name. When the two differ, new rows are added with a null entry.
-                TB_ParameterView.TB_ValueSubstitutionTextEntryRow tempSubstitutionEntry = view.TB_ValueSubstitutionTextEntry.Where(x => x.Key == r.Name).FirstOrDefault();
+                // The entry is looked up by substitution name, the same key its existence is checked by.
+                TB_ParameterView.TB_ValueSubstitutionTextEntryRow tempSubstitutionEntry = view.TB_ValueSubstitutionTextEntry.Where(x => x.Key == s.SubstitutionName).FirstOrDefault();
                 //Entry Row already exists
                 for (int i = 0; i < s.ListOfString.Count; i++)
                 {
