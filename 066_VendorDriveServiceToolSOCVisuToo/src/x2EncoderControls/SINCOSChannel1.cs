@@ -85,6 +85,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
         /// </summary>
         private bool multiturnPanelAvailable = false;
         private IntPtr hCursor;
+        private bool nameplateReadPending = false;
 
 		public SINCOSChannel1()
 		{
@@ -329,6 +330,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     // The button stays disabled until encoderNamePlateTimer_Tick reports success
                     // or failure and enables it again.
                     this.loadElectronicNameplate_button.Enabled = false;
+                    this.nameplateReadPending = true;
                     this.encoderNamePlateTimer.Start();
 
                     byte[] dw = Files.hourglass;
@@ -425,7 +427,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     enablerequestparaAvailable;
                 bool enableAutophasingBtn = enableActivate && enableoperationPossible;
                 this.encoderOffsetDetection_sincos_button.Enabled = enableAutophasingBtn;
-                this.loadElectronicNameplate_button.Enabled = enableActivate;
+                this.loadElectronicNameplate_button.Enabled = enableActivate && !this.nameplateReadPending;
             }
             catch (Exception readEx) {
                 BService.Instance.MessageCollection.AddWarning(readEx);
@@ -463,6 +465,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                             }
                         } else if (System.DateTime.Now > timeoutValue) {
                             SuccessEvent(sender, new EventArgs());
+                            this.nameplateReadPending = false;
                             this.loadElectronicNameplate_button.Enabled = true;
                             firstTimerEvent = false;
                         } else {
@@ -479,6 +482,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                             }
                         } else if (System.DateTime.Now > timeoutValue) {
                             FailEvent(sender, new EventArgs());
+                            this.nameplateReadPending = false;
                             this.loadElectronicNameplate_button.Enabled = true;
                             firstTimerEvent = false;
                         } else {
@@ -494,6 +498,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 }
             } catch (Exception readEx) {
                 BService.Instance.MessageCollection.AddWarning(readEx);
+                this.nameplateReadPending = false;
             }
         }
 
