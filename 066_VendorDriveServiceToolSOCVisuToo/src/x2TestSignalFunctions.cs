@@ -802,9 +802,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                 return bOk;
             }
 
-            SecurityNote SecurityNoteForm = new SecurityNote((BService.Instance as IRegisterService).MainForm);
-            if (SecurityNoteForm.ShowDialog((BService.Instance as IRegisterService).MainForm) != DialogResult.OK)
-                return bOk;
+            using (SecurityNote SecurityNoteForm = new SecurityNote((BService.Instance as IRegisterService).MainForm))
+            {
+                if (SecurityNoteForm.ShowDialog((BService.Instance as IRegisterService).MainForm) != DialogResult.OK)
+                    return bOk;
+            }
 
 
             try
@@ -956,10 +958,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
             if (axis != null)
             {
                 uint mproRefSel = axis.AxisParaID((uint)ParameterList.MPRO_REF_Sel);
-                paraSet.Parameter(mproRefSel)[0].DirectAsDouble = mproRefSelValue;
+                paraSet.Parameter(mproRefSel)[0].DirectAsDouble = mproRefSetValue;
                 
                 uint mproCtrlSel = axis.AxisParaID((uint)ParameterList.MPRO_CTRL_Sel);
-                paraSet.Parameter(mproCtrlSel)[0].DirectAsDouble = mproCtrlSelValue;
+                paraSet.Parameter(mproCtrlSel)[0].DirectAsDouble = mproCtrlSetValue;
                 
                 uint mproParaCtrl = axis.AxisParaID((uint)ParameterList.MPRO_PARA_Ctrl);
                 paraSet.Parameter(mproParaCtrl)[0].DirectAsDouble = mproParaCtrlValue;
@@ -1087,6 +1089,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     uint conCfcon = axis.AxisParaID((uint)ParameterList.CON_CfgCon);
                     conCfconValue = paraSet.Parameter(conCfcon)[0].DirectAsDouble;
 
+                    uint conRefMode = axis.AxisParaID((uint)ParameterList.CON_REF_Mode);
+                    conRefModeValue = paraSet.Parameter(conRefMode)[0].DirectAsDouble;
+
                     uint conTsig = axis.AxisParaID((uint)ParameterList.CON_TSIG_Settings);
                     int nTsigOutValue = System.Convert.ToInt32(paraSet.Parameter(conTsig)[(uint)CON_TSIG_Settings_sub_indices.OutSel].DirectAsInt);
 
@@ -1167,8 +1172,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                 {
                     if (System.DateTime.Now > readyToSwitchOnTimeOut)
                     {
-                        ParameterChangesDetectionEnable();
-
                         BService.Instance.MessageCollection.AddInformation("readyToSwitchOnTimeOut occured",
                             String.Format("axis - name: {0}  -  id: {1}", axis.TextId, axis.Id), "x2TestSignalFunction - readyToSwitchOnTimer_Tick()");
 
@@ -1231,8 +1234,6 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                 {
                     if (System.DateTime.Now > operationEnabledTimeOut)
                     {
-                        ParameterChangesDetectionEnable();
-
                         BService.Instance.MessageCollection.AddInformation("operationEnabledTimeOut occured",
                             String.Format("axis - name: {0}  -  id: {1}", axis.TextId, axis.Id), "x2TestSignalFunction - operationEnabledTimer_Tick()");
 
@@ -1360,6 +1361,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
         public void StartBodePlotTestSignal(IDigitalScope scope)
         {
             testSignalActive = true;
+            bool runStarted = false;
 
             try
             {
@@ -1396,6 +1398,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     uint conCfcon = axis.AxisParaID((uint)ParameterList.CON_CfgCon);
                     conCfconValue = paraSet.Parameter(conCfcon)[0].DirectAsDouble;
 
+                    uint conRefMode = axis.AxisParaID((uint)ParameterList.CON_REF_Mode);
+                    conRefModeValue = paraSet.Parameter(conRefMode)[0].DirectAsDouble;
+
                     BService.Instance.Sleep(100);
                     // start Scope
                     // Hint : EnvironmentStateError occurs at least at axis with disabled DC-Link voltage
@@ -1414,6 +1419,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                         checkScopeTimer.Interval = 1000;
                         checkScopeTimer.Tick += new EventHandler(checkScopeTimer_Tick);
                         checkScopeTimer.Start();
+                        runStarted = true;
 
                         timeOutTime = DateTime.Now + new TimeSpan(0, 0, Convert.ToInt32(Math.Max(5.0, 1.5 * RecordingTime)));
                     }
@@ -1425,7 +1431,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
             }
             finally
             {
-                ParameterChangesDetectionEnable();
+                if (!runStarted)
+                    ParameterChangesDetectionEnable();
             }
         } // endStartBodePlotTestSignal(IDigitalScope scope)
 
@@ -1613,9 +1620,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
             double oldCtrlSel = 0;
             double oldParaCtrl = 0;
 
-            SecurityNote SecurityNoteForm = new SecurityNote((BService.Instance as IRegisterService).MainForm);
-            if (SecurityNoteForm.ShowDialog() != DialogResult.OK)
-                return;
+            using (SecurityNote SecurityNoteForm = new SecurityNote((BService.Instance as IRegisterService).MainForm))
+            {
+                if (SecurityNoteForm.ShowDialog() != DialogResult.OK)
+                    return;
+            }
                 
             IWaitMessage wait = null;
             wait = BService.Instance.WaitMessage;
@@ -1889,9 +1898,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                 return bOk;
             }
 
-            SecurityNote SecurityNoteForm = new SecurityNote((BService.Instance as IRegisterService).MainForm);
-            if (SecurityNoteForm.ShowDialog((BService.Instance as IRegisterService).MainForm) != DialogResult.OK)
-                return bOk;
+            using (SecurityNote SecurityNoteForm = new SecurityNote((BService.Instance as IRegisterService).MainForm))
+            {
+                if (SecurityNoteForm.ShowDialog((BService.Instance as IRegisterService).MainForm) != DialogResult.OK)
+                    return bOk;
+            }
 
             try
             {
@@ -1934,6 +1945,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                     automaticFunctionTimer.Dispose();
                 if (checkScopeTimer != null)
                     checkScopeTimer.Dispose();
+                if (readyToSwitchOnTimer != null)
+                    readyToSwitchOnTimer.Dispose();
+                if (operationEnabledTimer != null)
+                    operationEnabledTimer.Dispose();
+                if (scopeWaitingForTriggerTimer != null)
+                    scopeWaitingForTriggerTimer.Dispose();
             }
         }
 
