@@ -928,8 +928,7 @@ namespace InstallerBase
             {
                 // Try to gather the current application window if parent is empty
                 if (parent == null && Application.Current != null &&
-                    Application.Current.Windows.Count != 0 &&
-                    Application.Current.Windows[0].Parent is Window)
+                    Application.Current.Windows.Count != 0)
                 {
                     parent = Application.Current.Windows[0].Parent as Window;
                     if (parent == null)

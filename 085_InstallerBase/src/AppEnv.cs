@@ -703,9 +703,9 @@ namespace InstallerBase
                     if (Application.Current.Windows[0].Parent is Window)
                     {
                         parent = Application.Current.Windows[0].Parent as Window;
-                        if (parent == null)
-                            parent = Application.Current.Windows[0];
                     }
+                    if (parent == null)
+                        parent = Application.Current.Windows[0];
                 }
                 string inner = "";
                 if (ex.InnerException != null)
