@@ -151,7 +151,7 @@ namespace InstallerBase
 
         public int CompareTo(ComponentInfo other)
         {
-            if (other == null) return -1;
+            if (other == null) return 1;
 
             // This is a plain string comparison, so "App 10.0" sorts before "App 9.0".
             return this.FullId.CompareTo(other.FullId);

@@ -119,7 +119,7 @@ namespace InstallerBase
         public int CompareTo(ComponentIdentification other)
         {
             if (other == null)
-                return -1;
+                return 1;
 
             return this.FullId.CompareTo(other.FullId);
         }
@@ -215,7 +215,7 @@ namespace InstallerBase
         public static bool operator >(ComponentIdentification v1, ComponentIdentification v2)
         {
             if ((object)v1 == null)
-                return !((object)v2 == null);
+                return false;
             return v1.CompareTo(v2) > 0;
         }
 
