@@ -166,13 +166,14 @@ namespace InstallerBase
       {
         if (_resolvedThisDependOn == null)
         {
-          _resolvedThisDependOn = new Dictionary<InstallerComponent, List<InstallerComponent>>();
+          Dictionary<InstallerComponent, List<InstallerComponent>> tmpMap = new Dictionary<InstallerComponent, List<InstallerComponent>>();
 
           foreach (InstallerComponent component in _components)
           {
             List<InstallerComponent> roots = new List<InstallerComponent>();
-            _resolvedThisDependOn.Add(component, resolveDependOn(component, component, roots));
+            tmpMap.Add(component, resolveDependOn(component, component, roots));
           }
+          _resolvedThisDependOn = tmpMap;
         }
 
         return _resolvedThisDependOn;

@@ -142,14 +142,15 @@ namespace InstallerBase
             {
                 if (_resolvedThisDependOn == null)
                 {
-                    _resolvedThisDependOn = new Dictionary<InstallerComponent, List<InstallerComponent>>();
+                    Dictionary<InstallerComponent, List<InstallerComponent>> tmpMap = new Dictionary<InstallerComponent, List<InstallerComponent>>();
                     foreach (InstallerComponent c in _components)
                     {
                         List<InstallerComponent> tmpList = new List<InstallerComponent>();
                         // Throws on the first circular dependency found, so a cycle anywhere makes
                         // the whole map unavailable and it stays unbuilt for the next call.
-                        _resolvedThisDependOn.Add(c, resolveDependOn(c, c, tmpList));
+                        tmpMap.Add(c, resolveDependOn(c, c, tmpList));
                     }
+                    _resolvedThisDependOn = tmpMap;
                 }
                 return _resolvedThisDependOn;
             }

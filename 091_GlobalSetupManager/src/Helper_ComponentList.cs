@@ -229,14 +229,15 @@ namespace GlobalSetupManager
 			{
 				if (_resolvedThisDependOn == null)
 				{
-					_resolvedThisDependOn = new Dictionary<Component, List<Component>>();
+					var tmpMap = new Dictionary<Component, List<Component>>();
 					foreach (var c in _components)
 					{
 						var dep = new List<Component>();
 						// The component is passed as root so the walk can detect a cycle leading
 						// back to it.
-						_resolvedThisDependOn.Add(c, resolveDependOn(c, c, dep));
+						tmpMap.Add(c, resolveDependOn(c, c, dep));
 					}
+					_resolvedThisDependOn = tmpMap;
 				}
 				return _resolvedThisDependOn;
 			}

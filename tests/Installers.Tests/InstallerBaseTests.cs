@@ -74,8 +74,11 @@ namespace Installers.Tests
             var driver = new InstallerComponent("Driver", new AnyVersion("1.0"), false) { UniqueID = "driver", DependsOnUniqueID = new[] { "runtime" } };
             var runtime = new InstallerComponent("Runtime", new AnyVersion("1.0"), false) { UniqueID = "runtime", DependsOnUniqueID = new[] { "driver" } };
 
-            var ex = Assert.Throws<Exception>(() => new Helper_ComponentList(new[] { tool, driver, runtime }).ResolvedThisDependsOn);
+            var list = new Helper_ComponentList(new[] { tool, driver, runtime });
+            var ex = Assert.Throws<Exception>(() => list.ResolvedThisDependsOn);
             Assert.StartsWith("Circular dependency", ex.Message);
+            // read again, the cycle is reported again, not a partly built map
+            Assert.Throws<Exception>(() => list.ResolvedThisDependsOn);
         }
     }
 }
