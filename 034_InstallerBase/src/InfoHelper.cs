@@ -24,14 +24,14 @@ namespace InstallerBase
         private bool _loggerDirValid = false;
 
         /// <summary>
-        /// The instance placeholders are checked first. SpecialFolder must already be built, or the
-        /// enumeration throws.
+        /// The instance placeholders are checked first, once SpecialFolder is built.
         /// </summary>
         public bool WC_ContainsWildCard(string path)
         {
-            foreach (string f in SpecialFolder.Keys)
-                if (path.Contains(f))
-                    return true;
+            if (SpecialFolder != null)
+                foreach (string f in SpecialFolder.Keys)
+                    if (path.Contains(f))
+                        return true;
 
             foreach (string f in FixSpecialFolder.Keys)
                 if (path.Contains(f))
@@ -1620,7 +1620,7 @@ namespace InstallerBase
             }
             catch (Exception ex)
             {
-                l_exceptions.Add(new Exception("Reading component \"" + cur_comp_read_from_file.Name +
+                l_exceptions.Add(new Exception(cur_comp_read_from_file == null ? "Reading components failed!" : "Reading component \"" + cur_comp_read_from_file.Name +
                     "\" of type \"" + cur_comp_read_from_file.Type + "\" failed!", ex));
             }
 
@@ -1762,7 +1762,7 @@ namespace InstallerBase
                 // info texts from resources. The levels from the file are added after them.
                 IDictionary<string, Level_type> retEnterpriseLevelDict = new Dictionary<string, Level_type>();
 
-                if (!retEnterpriseLevelDict.ContainsKey(Info.Levels.IdOfOldPackageLevel))
+                if (Info.Levels != null && !retEnterpriseLevelDict.ContainsKey(Info.Levels.IdOfOldPackageLevel))
                 {
                     Level_type le = new Level_type();
                     le.Id = Info.Levels.IdOfOldPackageLevel;
@@ -1772,7 +1772,7 @@ namespace InstallerBase
                     retEnterpriseLevelDict.Add(le.Id, le);
                 }
 
-                if (!retEnterpriseLevelDict.ContainsKey(Info.Levels.IdOfStandardComponentsLevel))
+                if (Info.Levels != null && !retEnterpriseLevelDict.ContainsKey(Info.Levels.IdOfStandardComponentsLevel))
                 {
                     Level_type le = new Level_type();
                     le.Id = Info.Levels.IdOfStandardComponentsLevel;

@@ -43,9 +43,10 @@ namespace InstallerBase
         public bool WC_ContainsWildCard(string path)
         {
             // specificly synonyms
-            foreach (string key in SpecialFolder.Keys)
-                if (path.Contains(key))
-                    return true;
+            if (SpecialFolder != null)
+                foreach (string key in SpecialFolder.Keys)
+                    if (path.Contains(key))
+                        return true;
             // reliable synonyms
             foreach (string key in InfoHelper.FixSpecialFolder.Keys)
                 if (path.Contains(key))
@@ -468,7 +469,7 @@ namespace InstallerBase
 
             // there is no icon for the copy
             if (CommonFolderIconFile == "")
-                return true;
+                return establishCommonFolderShortCut(true);
 
             System.IO.FileInfo fi = new System.IO.FileInfo(CommonFolderIconFile);
 
@@ -476,10 +477,10 @@ namespace InstallerBase
             if (!fi.Exists)
             {
                 // A missing icon file is reported to the user but not treated as fatal. As with an
-                // empty icon setting, the shortcuts are then not created.
+                // empty icon setting, the shortcuts are still created.
                 AppEnv.ShowException(new Exception(string.Format("Icon file \"{0}\" does not exist!"
                     , CommonFolderIconFile)));
-                return true;
+                return establishCommonFolderShortCut(true);
             }
 
             try
@@ -556,15 +557,15 @@ namespace InstallerBase
         }
         private bool establishCommonFolderShortCut(bool deleteExisting)
         {
-            if (CommonFolderShortCut_Desktop_Enabled)
+            if (CommonFolderShortCut_Desktop_Enabled && (deleteExisting || !System.IO.File.Exists(CommonFolderShortCut_Desktop)))
             {
                 System.IO.FileInfo slink = new System.IO.FileInfo(CommonFolderShortCut_Desktop);
 
                 // already there ..
                 if (slink.Exists)
                 {
-                    // With deleteExisting false, an existing desktop link returns at once, so the
-                    // start-menu link is not checked or created in that call.
+                    // With deleteExisting false, an existing desktop link is kept and this block is
+                    // skipped, so the start-menu link is still checked.
                     if (!deleteExisting)
                         return true;
                     AppEnv.Logger.AddLog(string.Format("Try to delete already existing desktop shortcut file '{0}'..."
@@ -1299,9 +1300,8 @@ namespace InstallerBase
             catch (Exception e)
             {
                 // If Info.Components is null or the level lookup fails before any component is
-                // reached, comp is still null here and building this message throws a
-                // NullReferenceException instead of recording the error.
-                le.Add(new Exception(string.Format("Reading component \"{0}\" of type \"{1}\" failed!", comp.Name, comp.Type), e));
+                // reached, comp is still null here and a general message is recorded instead.
+                le.Add(new Exception(comp == null ? "Reading components failed!" : string.Format("Reading component \"{0}\" of type \"{1}\" failed!", comp.Name, comp.Type), e));
             }
 
             exceptions = le.ToArray<Exception>();
@@ -1427,7 +1427,7 @@ namespace InstallerBase
                     System.Collections.Generic.IDictionary<string, Level_type> dic = new System.Collections.Generic.Dictionary<string, Level_type>();
 
                     // default component of the package
-                    if (!dic.ContainsKey(Info.Levels.IdOfOldPackageLevel))
+                    if (Info.Levels != null && !dic.ContainsKey(Info.Levels.IdOfOldPackageLevel))
                     {
                         Level_type xmlLvl = new Level_type();
                         xmlLvl.Id = Info.Levels.IdOfOldPackageLevel;
@@ -1440,7 +1440,7 @@ namespace InstallerBase
                     }
 
                     // default component of tzhe xml file
-                    if (!dic.ContainsKey(Info.Levels.IdOfStandardComponentsLevel))
+                    if (Info.Levels != null && !dic.ContainsKey(Info.Levels.IdOfStandardComponentsLevel))
                     {
                         Level_type xmlLvl = new Level_type();
                         xmlLvl.Id = Info.Levels.IdOfStandardComponentsLevel;
