@@ -177,13 +177,12 @@ namespace Vendor.DriveServiceTool.ComplexFFT
                     break;
 
                 case "gausswin":
-                    // Yields n+1 points for even n and n for odd n, so the length can differ from
-                    // n.
-                    int j = -n / 2;
-                    while (j <= (n / 2))
+                    // Yields n points, centred on zero.
+                    double j = -(n - 1) / 2.0;
+                    while (j <= ((n - 1) / 2.0))
                     {
-                        // For n below 2, n / 2 is 0 and integer j/0 throws.
-                        double b = 2.5 * j / (n / 2);
+                        // For n = 1 the divisor is 0 and the single value is NaN.
+                        double b = 2.5 * j / ((n - 1) / 2.0);
                         ar.Add(Math.Exp(-0.5 * Math.Pow(b, 2)));
                         j++;
                     }//fin del while
