@@ -75,6 +75,7 @@ namespace Vendor.DriveServiceTool.belsabex
 			public List<TagBackgroundWorker> Workers;
 			public IPAddress Ipadr;
 			public IAIPCom channel;
+			public Dictionary<IPAddress, IDeviceIdentification> FoundIpList;
 
 			public scanNetworkData Clone()
 			{
@@ -294,15 +295,17 @@ namespace Vendor.DriveServiceTool.belsabex
 		{
 			try
 			{
-				System.Diagnostics.Process process = new System.Diagnostics.Process();
-				process.StartInfo = new System.Diagnostics.ProcessStartInfo(
-					 "arp.exe",
-					 "-d *");
-				process.StartInfo.UseShellExecute = true;
-				process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-				process.Start();
-				// The wait is capped at 5 s, so a hanging arp.exe cannot block a scan.
-				process.WaitForExit(5000);
+				using (System.Diagnostics.Process process = new System.Diagnostics.Process())
+				{
+					process.StartInfo = new System.Diagnostics.ProcessStartInfo(
+						 "arp.exe",
+						 "-d *");
+					process.StartInfo.UseShellExecute = true;
+					process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+					process.Start();
+					// The wait is capped at 5 s, so a hanging arp.exe cannot block a scan.
+					process.WaitForExit(5000);
+				}
 			}
 			catch (Exception ex)
 			{
@@ -315,6 +318,7 @@ namespace Vendor.DriveServiceTool.belsabex
 			ClearIPcache();
 			this.scanAborted = false;
 			scanNetworkData data = new scanNetworkData();
+			data.FoundIpList = foundIpList;
 			foundIps = new List<IPAddress>();
 			ProgressViewHandler ciButtonPressedhandler = null;
 			if (progress != null)
@@ -491,14 +495,17 @@ namespace Vendor.DriveServiceTool.belsabex
 			try
 			{
 				// The dictionary is set only while the scan runs and is cleared again in finally.
-				// Its presence tells worker_DoWork to collect instead of create.
+				// Its presence at scan start tells worker_DoWork to collect instead of create.
 				foundIpList = new Dictionary<IPAddress, IDeviceIdentification>();
 				Scan(net, 255, DefaultScanTimeout, BService.Instance.ProgressView);
 				return foundIpList;
 			}
 			finally
 			{
-				foundIpList = null;
+				lock (foundIpList)
+				{
+					foundIpList = null;
+				}
 			}
 		}
 		public Dictionary<IPAddress, IDeviceIdentification> ScanIPs(IPAddress Lowest, IPAddress Highest, int Ttl, IProgressView progress)
@@ -512,7 +519,10 @@ namespace Vendor.DriveServiceTool.belsabex
 			}
 			finally
 			{
-				foundIpList = null;
+				lock (foundIpList)
+				{
+					foundIpList = null;
+				}
 			}
 		}
 		public void Scan(NetworkInterface net, int Ttl)
@@ -869,6 +879,7 @@ namespace Vendor.DriveServiceTool.belsabex
 				{
 					ldata.Pings.Remove(sender as Ping);
 				}
+				(sender as Ping).PingCompleted -= ping_PingCompleted;
 				(sender as Ping).Dispose();
 			}
 		}
@@ -910,10 +921,13 @@ namespace Vendor.DriveServiceTool.belsabex
 					}
 					// When ScanIPs is running, only the identification is collected and no device
 					// is created. The Add throws for a duplicate IP, and that warning is logged.
-					var ipList = foundIpList;
-					if (ipList != null)
+					if (data.FoundIpList != null)
 					{
-						lock (ipList) ipList.Add(data.channel.IP, data.channel.DeviceIdentification);
+						lock (data.FoundIpList)
+						{
+							if (data.FoundIpList == foundIpList)
+								data.FoundIpList.Add(data.channel.IP, data.channel.DeviceIdentification);
+						}
 					}
 					else
 					{
