@@ -413,7 +413,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     {
                         if (
                             (this.textId == ni.GetIPProperties().UnicastAddresses[0].Address.ToString()) ||
-                            ((IPAddress.Parse(this.textId) == IPAddress.Parse(ni.GetIPProperties().UnicastAddresses[0].Address.ToString())))
+                            ((IPAddress.Parse(this.textId).Equals(IPAddress.Parse(ni.GetIPProperties().UnicastAddresses[0].Address.ToString()))))
                             )
                         {
                             localAddress = true;

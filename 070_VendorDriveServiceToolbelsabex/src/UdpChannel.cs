@@ -310,11 +310,11 @@ namespace Vendor.DriveServiceTool.belsabex
                         }
                         else
                         {
-                            // Only the first unicast address of each interface is checked. Note
-                            // that == on two IPAddress objects compares references, not values.
+                            // Only the first unicast address of each interface is checked; the
+                            // parsed addresses are compared by value.
                             if (
                                 textId == networkInterface.GetIPProperties().UnicastAddresses[0].Address.ToString() ||
-                                System.Net.IPAddress.Parse(textId) == System.Net.IPAddress.Parse(networkInterface.GetIPProperties().UnicastAddresses[0].Address.ToString())
+                                System.Net.IPAddress.Parse(textId).Equals(System.Net.IPAddress.Parse(networkInterface.GetIPProperties().UnicastAddresses[0].Address.ToString()))
                             )
                             // End if
                             {

@@ -440,7 +440,7 @@ namespace Vendor.DriveServiceTool.belsabex
             if (ipProp.UnicastAddresses.Count > 0)
             {
               if (textId == ipProp.UnicastAddresses[0].Address.ToString()
-                || IPAddress.Parse(textId) == IPAddress.Parse(ipProp.UnicastAddresses[0].Address.ToString()))
+                || IPAddress.Parse(textId).Equals(IPAddress.Parse(ipProp.UnicastAddresses[0].Address.ToString())))
               {
                 localAddress = true;
               }
