@@ -664,7 +664,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
 
                     //fall back if hash table collides
 
-                    foreach (ISignal s in Array)
+                    foreach (ISignal s in current)
                     {
                         try
                         {

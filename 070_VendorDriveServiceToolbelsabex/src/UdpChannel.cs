@@ -319,10 +319,7 @@ namespace Vendor.DriveServiceTool.belsabex
                             // End if
                             {
                                 BService.Instance.MessageCollection.AddLog("Ping failed", "Local network address", TextId);
-                                // This exception is caught by the empty catch just below, so the
-                                // flag carries the rejection of a local address out of the loop.
                                 localAddress = true;
-                                throw new Exception("No access to network address");
                             }
                         }
                     }

@@ -667,7 +667,7 @@ namespace Vendor.DriveServiceTool.belsabex
                             BService.Instance.MessageCollection.AddWarning(ex);
                         }
                     }
-                    foreach (ISignal sig in Array)
+                    foreach (ISignal sig in current)
                     {
                         try
                         {

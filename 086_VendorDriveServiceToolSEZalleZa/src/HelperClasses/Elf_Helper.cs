@@ -214,7 +214,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                 // System.Int16 uses ToInt16.
                 if (typeName.Contains("SByte"))
                     return ret = unchecked((sbyte)val[0]);
-                if (typeName.Contains("Byte") || typeName.Contains("SByte"))
+                if (typeName.Contains("Byte"))
                     return ret = val[0];
                 else ret = typeof(BitConverter).GetMethod("To" + typeName.Remove(0, typeName.LastIndexOf(".") + 1), new Type[] { typeof(byte[]), typeof(int) }).Invoke(null, new object[] { val, 0 });
             }

@@ -99,7 +99,7 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
                 settings.EnableTcpIp = true;
                 // Each box must hold a value from 0 to 255, and the address is only replaced when
                 // TCP/IP is selected. For USB the previously stored address is kept.
-                settings.TcpIpAddress = new IPAddress(new Byte[] { Convert.ToByte(textBox1.Text), Convert.ToByte(textBox2.Text), Convert.ToByte(textBox3.Text), Convert.ToByte(textBox4.Text) }).ToString();
+                settings.TcpIpAddress = IP;
             }
             else
             {
@@ -139,7 +139,7 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
         {
             get
             {
-                return string.Format("{0}.{1}.{2}.{3}", textBox1.Text, textBox2.Text, textBox3.Text, textBox4.Text);
+                return new IPAddress(new Byte[] { Convert.ToByte(textBox1.Text), Convert.ToByte(textBox2.Text), Convert.ToByte(textBox3.Text), Convert.ToByte(textBox4.Text) }).ToString();
             }
         }
 
