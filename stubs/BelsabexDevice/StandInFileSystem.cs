@@ -19,7 +19,7 @@ namespace BelsabexDevice
     {
         private const uint ArgStart = 0x335AA719;
         private const short NoError = 0, CommandNotSupported = 3, NoSuchFileOrDir = 18;
-        private const int MaxDataLen = 256;
+        private const int MaxDataLen = 1024;   // the longest block a file-system read gives (the kernels take less where their channel holds less)
 
         private class Node
         {

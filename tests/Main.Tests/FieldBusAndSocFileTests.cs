@@ -196,7 +196,7 @@ namespace Main.Tests
                     Wait(() => start.Enabled);
                     MainUser.Field<RadioButton>(view, "Binary_radioButton").Checked = MainUser.Field<RadioButton>(view, "Upload_radioButton").Checked = true;
                     start.PerformClick();
-                    // the drive's file holds the file's 11 bytes (less than a block of 256) and no more; the download brings them back
+                    // the drive's file holds the file's 11 bytes (less than a block) and no more; the download brings them back
                     Assert.Equal(File.ReadAllBytes(file), drive.GetFile(@"\pc.txt"));
                     chosen = back;
                     MainUser.Field<RadioButton>(view, "Download_radioButton").Checked = true;
