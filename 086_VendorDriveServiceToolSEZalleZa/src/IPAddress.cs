@@ -207,6 +207,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             if (checkIP != string.Empty)
             {
                 MessageBox.Show((BService.Instance as IRegisterService).MainForm, checkIP, Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ((ICom)_device.SearchBackward(typeof(ICom))).ParameterChangesDetectionEnabled = true;
                 return;
             }
             // The value is not used. The read is only there so that an AException aborts before
@@ -217,6 +218,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             }
             catch (AException ae)
             {
+                ((ICom)_device.SearchBackward(typeof(ICom))).ParameterChangesDetectionEnabled = true;
                 GUIHelper.ShowException(ae);
                 return;
             }
