@@ -205,6 +205,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     this.panel3.BackgroundImage = global::Vendor.DriveServiceTool.SE.ZalleZa.Properties.Resource.MotorSynchron_97_64x64;
                     this.callParaAppli_Button4.Guid = SmartEnergyRessources.GroupUniqueIdentification.MotoridentificationAS_PS;
                     this.callParaAppli_Button1.Guid = SmartEnergyRessources.GroupUniqueIdentification.MotorIdentificationAsPsNonCalcForPs;
+                    this.callParaAppli_Button1.Enabled = true;
+                    this.callParaAppli_Button4.Enabled = true;
                 }
                 if (motortype == 2) //AS = asynchron
                 {
@@ -215,6 +217,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     this.panel3.BackgroundImage = global::Vendor.DriveServiceTool.SE.ZalleZa.Properties.Resource.MotorAsynchron_98_64x64;
                     this.callParaAppli_Button4.Guid = SmartEnergyRessources.GroupUniqueIdentification.MotoridentificationAS_PS;
                     this.callParaAppli_Button1.Guid = SmartEnergyRessources.GroupUniqueIdentification.MotorIdentificationAsPsNonCalcForAs;
+                    this.callParaAppli_Button1.Enabled = true;
+                    this.callParaAppli_Button4.Enabled = true;
 
                 }
                 // The protection link gets its target for every motor type, including an invalid
@@ -254,6 +258,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             {
                 BService.Instance.MessageCollection.AddInformation(Dic.Translate("Resetting motor data to default"), _device);
                 BService.Instance.ProgressView.Show();
+                try
+                {
                 // The parameter array is cloned so the loop walks a fixed snapshot while default
                 // values are written back into the parameter set.
                 var parameters = (IPara[])this._paraSet.Parameters.Clone();
@@ -304,7 +310,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
                 // The progress view is closed before any result dialog is shown, because the error
                 // box and the success box are modal.
-                BService.Instance.ProgressView.Close();
+                }
+                finally
+                {
+                    BService.Instance.ProgressView.Close();
+                }
                 // The success message and log entry appear only when no sub-parameter failed;
                 // otherwise only the list of faults is shown.
                 if (listOfFaults.Count > 0)
