@@ -267,6 +267,15 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 bPower = radioButton_Power.Checked;
                 bTorque = radioButton_Torque.Checked;
             }
+            if (_activateAllowedTimer != null)
+            {
+                _activateAllowedTimer.Stop();
+                _activateAllowedTimer = null;
+            }
+            if (components != null)
+                components.Dispose();
+            if (panel1 != null)
+                panel1.Dispose();
 
             InitializeComponent();
             GetActualDevice();
@@ -539,6 +548,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 }
                 catch (Exception ex)
                 {
+                    this.Enabled = true;
                     BService.Instance.ShowException(ex, this);
                 }
                 
@@ -591,7 +601,15 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                         this.Enabled = true;
                     });
                 };                
-                _motor.DoCalculation();
+                try
+                {
+                    _motor.DoCalculation();
+                }
+                catch (Exception ex)
+                {
+                    this.Enabled = true;
+                    BService.Instance.ShowException(ex, this);
+                }
             }
             finally
             {
