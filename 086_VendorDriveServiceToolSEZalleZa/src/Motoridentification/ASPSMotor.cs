@@ -201,6 +201,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification
                 {
                     Completed();
                 }
+                BService.Instance.ProgressView.AfterUserAborted -= wait_AfterUserAborted;
                 BService.Instance.ProgressView.Close();
                 CheckResult();
             });
