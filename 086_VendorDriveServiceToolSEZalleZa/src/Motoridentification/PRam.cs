@@ -104,8 +104,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification
             oValue.Id = Id;
             oValue.Subid = 0;
             oValue.NewValue = Value.ToString();
-            // Throws if T is a reference type and the backup is still null.
-            oValue.OldValue = BackupValue.ToString();
+            // A backup that is still null is listed as an empty string.
+            oValue.OldValue = Convert.ToString(BackupValue);
             oValue.Name = name;
             oValue.Unit = "";
             changedOutputValueList.Add(oValue);
@@ -222,11 +222,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification
             }
             set
             {
-                // this[i] also fills the whole backup, and it returns the scaled value, so
-                // _backupValue[i] is overwritten with that scaled value.
+                // this[i] fills the whole backup with raw device values.
                 if (_valueState == ValueState.Nativ)
                 {
-                    _backupValue[i] = this[i];
+                    var current = this[i];
                     _valueState = ValueState.Read;
                 }
 
@@ -259,12 +258,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification
                     }
                 }
                 // The range check runs after the write, so an out-of-range value is already on the
-                // device when this throws, and the state is not marked Written.
+                // device when this throws; the state is marked Written first so Restore puts it back.
+                _valueState = ValueState.Written;
                 if (IsOutOfRange((uint) i))
                     throw new Exception(
                         string.Format(Dic.Translate("Write parameter [{0}/{1}] value \"{2}\" failed. Out of range"), _id,
                                       i, value));
-                _valueState = ValueState.Written;
             }
         }
 
@@ -565,10 +564,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification
                 for (var i = 0; i < id.Length; i++)
                 {
                     // The check sits inside the loop, but only the first pass takes the backup;
-                    // Value scales it, so with a factor the backup is stored scaled.
+                    // it stores the raw device value of the first pair.
                     if (valueState == ValueState.Nativ)
                     {
-                        backupValue = Value;
+                        backupValue = _device.GetParaVal<T>(id[0], subid[0]);
                         valueState = ValueState.Read;
                     }
 
@@ -600,12 +599,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification
                     }
                     // IsOutOfRange(uint) checks Value, which reads the first pair only, against
                     // the bounds of this sub-index of parameter Id; the value is already written
-                    // when this throws.
+                    // when this throws, so the state is marked Written first for Restore.
+                    valueState = ValueState.Written;
                     if (IsOutOfRange(subid[i]))
                         throw new Exception(
                             string.Format(Dic.Translate("Write parameter [{0}/{1}] value \"{2}\" failed. Out of range"),
                                           id[i], subid[i], value));
-                    valueState = ValueState.Written;
                 }
             }
         }
@@ -642,11 +641,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification
 
         /// <summary>
         /// Checks a candidate value before it is written, against sub-index 0 of parameter Id; this
-        /// applies to any non-string T, and its cast fails unless T is double.
+        /// only applies when T is double; other types are never out of range.
         /// </summary>
         public bool IsOutOfRange(T checkValue)
         {
-            if (typeof (T) != typeof (string))
+            if (typeof (T) == typeof (double))
             {
                 double tmp = (double) (object) (T) (object) _device.ParaSets[0].Parameter(Id)[0].Max;
                 if (isFactor)
