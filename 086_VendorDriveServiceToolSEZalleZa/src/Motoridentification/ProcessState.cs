@@ -49,6 +49,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Motoridentification
 
         public ProcessStateProgress(ProgressType pType)
         {
+            IsProgressChange = true;
             CurrentProgressType = pType;
         }
     }
