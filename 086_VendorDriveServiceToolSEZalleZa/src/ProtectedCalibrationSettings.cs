@@ -243,10 +243,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     method();
                     success = true;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     success = false;
-                    if (MessageBox.Show(this, string.Format("{0}", _dic.Translate("The process was canceled. To rebuild the old parameter settings, you should restart the device. Restart now?")), "", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+                    if (MessageBox.Show(this, string.Format("{0}\n\n{1}", ex.Message, _dic.Translate("The process was canceled. To rebuild the old parameter settings, you should restart the device. Restart now?")), "", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
                     {
                         var se = _device as SmartEnergy;
                         se.RestartWithGui();
@@ -659,15 +659,17 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             /// </summary>
             private void buttonAdvancedSettings_Click(object sender, EventArgs e)
             {
-                var passForm = new ProtectedCalibrationSettingsPassword(_device);
-                if (passForm.ShowDialog() == DialogResult.OK)
+                using (var passForm = new ProtectedCalibrationSettingsPassword(_device))
                 {
-                    buttonNetzSync.Visible = true;
-                    buttonZwischenkreis.Visible = true;
-                    labelWarning.Visible = true;
+                    if (passForm.ShowDialog() == DialogResult.OK)
+                    {
+                        buttonNetzSync.Visible = true;
+                        buttonZwischenkreis.Visible = true;
+                        labelWarning.Visible = true;
+                    }
+                    else
+                        MessageBox.Show((BService.Instance as IRegisterService).MainForm, _dic.Translate("The password you entered is wrong"), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                else
-                    MessageBox.Show((BService.Instance as IRegisterService).MainForm, _dic.Translate("The password you entered is wrong"), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             #endregion
