@@ -157,7 +157,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
         /// </summary>
         /// <param name="args"></param>
         public ProtectedPowerStageSettings(string[] args)
-            : this(BService.Instance.Project.ChildAt(args[0]))
+            : base(BService.Instance.Project.ChildAt(args[0]))
         {
             Init();
         }
@@ -518,8 +518,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 _activateAllowedTimer.Start();
                 return;
             }
-            var passwordMessage = new ProtectedPowerStageSettingsPassword(_device);
-            if (passwordMessage.ShowDialog() == DialogResult.OK)
+            bool passwordOk;
+            using (var passwordMessage = new ProtectedPowerStageSettingsPassword(_device))
+                passwordOk = passwordMessage.ShowDialog() == DialogResult.OK;
+            if (passwordOk)
             {
                 Visible = true;
             }
@@ -763,6 +765,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 }
 
                 //write every parameter values in the solemade device
+                bool writeFailed = false;
                 for (int j = 0; j < c1FlexGridValues.Rows.Count; j++)
                 {
                     try
@@ -778,13 +781,22 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                             if(p != null && find.Count() > 0 && p.SaveMethod == SaveMethod.PI)
                             {
                                 // The value goes to the device as the text of the Value cell. Any
-                                // failure on a single row is swallowed, so the remaining rows are
+                                // failure on a single row is remembered, so the remaining rows are
                                 // still written.
                                 subPara.DirectAsString = c1FlexGridValues[j, "Value"].ToString();
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception writeEx)
+                    {
+                        writeFailed = true;
+                        BService.Instance.MessageCollection.AddWarning(writeEx);
+                    }
+                }
+                if (writeFailed)
+                {
+                    MessageBox.Show(this, Dic.Translate("write pst data failed!"), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 //write savepst from 1 to 0
@@ -825,7 +837,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                     backCheckTimer--;
                 }
 
-                if (backCheckTimer == 0 && !checkBack)
+                if (backCheckTimer < 0 && !checkBack)
                 {
                     MessageBox.Show(this, Dic.Translate("write pst data failed!"), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     checkBack = false;
@@ -916,12 +928,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 if (actualByte.CompareTo(minByte) < 0)
                 {
                     e.Cancel = true;
-                    SetError(subpara.ParaId,(uint)subpara.Index,Dic.Translate("the value {0} is below the minimal value"));
+                    SetError(subpara.ParaId,(uint)subpara.Index,string.Format(Dic.Translate("the value {0} is below the minimal value"), tmp_value));
                 }
                 if (actualByte.CompareTo(maxByte) > 0)
                 {
                     e.Cancel = true;
-                    SetError(subpara.ParaId, (uint)subpara.Index, Dic.Translate("the value {0} is above the maximal value"));
+                    SetError(subpara.ParaId, (uint)subpara.Index, string.Format(Dic.Translate("the value {0} is above the maximal value"), tmp_value));
                 }
             }
             catch (Exception exception)
@@ -975,7 +987,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 {
                     foreach (DeviceSetting.TB_SubparameterRow subparameterRow in parameterRow.GetTB_SubparameterRows())
                     {
-                        GetGridRow(subparameterRow.TB_ParameterRow.Id, subparameterRow.Id)[2] = subparameterRow.Value.ToString();
+                        Row gridRow = GetGridRow(subparameterRow.TB_ParameterRow.Id, subparameterRow.Id);
+                        if (gridRow != null)
+                            gridRow[2] = subparameterRow.Value.ToString();
                     }
                 }
             }
@@ -1034,6 +1048,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
