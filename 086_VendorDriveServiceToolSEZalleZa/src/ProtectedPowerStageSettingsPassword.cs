@@ -78,9 +78,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 return;
             }
 
-            var md5 = new MD5Cng();
-            md5.Initialize();
-            var pw = md5.ComputeHash(Encoding.ASCII.GetBytes(textBoxPassword.Text));
+            byte[] pw;
+            using (var md5 = new MD5Cng())
+            {
+                md5.Initialize();
+                pw = md5.ComputeHash(Encoding.ASCII.GetBytes(textBoxPassword.Text));
+            }
 
             if (_changePassword)
             {
@@ -91,7 +94,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                         MessageBox.Show(this, Dic.Translate("password 1 is not equal to password 2"), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    var newpw = md5.ComputeHash(Encoding.ASCII.GetBytes(textBoxPWNew1.Text));
+                    byte[] newpw;
+                    using (var md5 = new MD5Cng())
+                    {
+                        newpw = md5.ComputeHash(Encoding.ASCII.GetBytes(textBoxPWNew1.Text));
+                    }
                     Password = newpw;
                     DialogResult = DialogResult.OK;
                     return;
