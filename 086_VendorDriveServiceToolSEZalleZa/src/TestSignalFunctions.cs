@@ -400,7 +400,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                         {
                             // pause while testsignal is setup (sine, rectangle; sequence = on)
                             // denpendend on pretrigger, otherwise aligning of trigger position will be disturbed
-                            Instance.Sleep(200 + (int)((digitalScope.Trigger.PreTrigger / 100.0) * RecordingTime) * 1000);
+                            Instance.Sleep(200 + (int)((digitalScope.Trigger.PreTrigger / 100.0) * RecordingTime * 1000));
                             _paraSet.Parameter((uint)ParameterList.MOTSCD_TSIG_Con)[0].DirectAsDouble = Convert.ToDouble(2);
                             Instance.Sleep(200);
                             // The sequence timeout in seconds is at least 5, or 1.5 times the
@@ -634,6 +634,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
                 // A fixed 5000 ms wait is used for the detection; the result is not polled.
                 Instance.Sleep(5000);
+                bReturn = true;
            }
            catch (Exception ex)
            {
@@ -641,15 +642,16 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
            }
            finally
            {
-               // cancelled is never set to true, so this branch always runs and the method always
-               // returns true once the three early checks pass, even if an exception was reported
-               // above.
+               _wait.Close();
+
+               // cancelled is never set to true, so this branch always runs; the method returns
+               // true only when the test steps above completed without an exception.
                if (!cancelled)
                {
+                   _paraSet.Parameter((uint)ParameterList.MOTMPRO_ControlWord)[0].DirectAsDouble = Convert.ToDouble(0);
                    // MOTMPRO_PARA_CTRL has the same enum value 0 as MOTMPRO_REF_SEL, so this write
                    // and the REF_SEL write in CleanupSomeThings go to parameter 0.
                    _paraSet.Parameter((uint)ParameterList.MOTMPRO_PARA_CTRL)[0].DirectAsDouble = Convert.ToDouble(0);
-                   bReturn = true;
 
                    // CleanupSomeThings also calls the enable that balances the disable at the
                    // start of the try block.

@@ -90,6 +90,30 @@ namespace SmartEnergy.Tests
         }
 
         /// <summary>
+        /// The motor inertia test of the basic settings page: after the safety note it commands the drive (control
+        /// word 1024) for the detection and, once done, clears the control word again.
+        /// </summary>
+        [Fact]
+        public void InertiaTest_ClearsTheControlWordOnceDone()
+        {
+            SmartEnergyFrame frame = null;
+            OnDevice(new uint[] { 0, 1201, 1350, 1351, 1410, 1412 }, d =>
+            {
+                d.Describe(0, "P0", StandInParameters.UInt32, 1);
+                d.Describe(1412, "SCD_AT_JsumCon", StandInParameters.UInt32, 1);
+            }, g => { frame = Frame(); return new AT_Control_BasicSettings(g); }, (view, device) =>
+            {
+                var inertia = new TestSignalFunctions();
+                inertia.Init(null, (Vendor.DriveServiceTool.Interfaces.IParaDevice)view.LinkObject.SearchBackward(typeof(Vendor.DriveServiceTool.Interfaces.IParaDevice)));
+                using (User(f => { }))
+                    Assert.True(inertia.MotorInertiaTest());
+                Assert.Equal(2u, U(device, 1412));
+                Assert.Equal(0u, U(device, 1351));
+            });
+            Assert.Empty(frame.Shown);
+        }
+
+        /// <summary>
         /// The motor data calculation of an asynchronous motor from its nameplate (400 V, 10 A, 1440 rpm, 50 Hz,
         /// 5.5 kW): it writes the pole pairs (2), the rated torque (P / (2 pi n / 60) = 36.47 Nm) and the
         /// rated flux (sqrt(2) 400 / (sqrt(3) 2 pi 50) = 1.0396 Vs) and lists them in its result, which the user keeps.
