@@ -73,7 +73,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 
     private void c1Button_Down_Click(object sender, EventArgs e)
     {
-      if(this.c1FlexGrid_CommandList.Selection.r1 == 0) {
+      if(this.c1FlexGrid_CommandFlow.RowSel < 1) {
         return;
       }
       // The last row cannot move down, since Move would go past the end of the grid.
@@ -157,7 +157,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
         Bitmap img = null;
         try {
           // An image missing from the resources falls back to the UNKOWN image.
-          img = (Bitmap)FormsResource.ResourceManager.GetObject(cmd.ToString());
+          img = (Bitmap)FormsResource.ResourceManager.GetObject(cmd.ToString()) ?? FormsResource.UNKOWN;
         } catch {
           img = FormsResource.UNKOWN;
         }
