@@ -272,9 +272,10 @@ namespace Vendor.DriveServiceTool.Abstracts
         public void SaveInformation(string filename)
         {
             // FileMode.Create truncates an existing file with the same name.
-            FileStream os = new FileStream(filename, FileMode.Create);
-            SaveInformation(os);
-            os.Close();
+            using (FileStream os = new FileStream(filename, FileMode.Create))
+            {
+                SaveInformation(os);
+            }
         }
 
         public IUpaFileInfo ReadInformation(Stream fs, string filename)

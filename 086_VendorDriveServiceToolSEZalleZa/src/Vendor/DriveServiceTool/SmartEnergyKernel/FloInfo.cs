@@ -112,9 +112,10 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
         /// <param name="filename">The filename.</param>
         public void SaveInformation(string filename)
         {
-            FileStream fs = new FileStream(filename, FileMode.Create);
-            SaveInformation(fs);
-            fs.Close();
+            using (FileStream fs = new FileStream(filename, FileMode.Create))
+            {
+                SaveInformation(fs);
+            }
         }
 
 
