@@ -237,7 +237,7 @@ namespace  Vendor.DriveServiceTool.AFrame
 		{
 		}
 
-		public override IHelpContext Help { get { return new AHelpContext(LinkObject.SearchBackward<IParaDevice>(), 
+		public override IHelpContext Help { get { return LinkObject == null ? base.Help : new AHelpContext(LinkObject.SearchBackward<IParaDevice>(), 
 				LinkObject.HelpFilePath, LinkObject.HelpId, LinkObject.HelpFileFormat); } }
 
 		public static string MakeShortName(IDmObject x)
