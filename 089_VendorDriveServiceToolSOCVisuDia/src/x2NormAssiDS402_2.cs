@@ -79,9 +79,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuDialogs
 				GetParaSet();
 				//	Übnernahme Zahlewer
 				double incVal = System.Convert.ToDouble(textBox1.Text);
-				// Accepts 0 < n < 31 as a double, so a non-integer such as 12.5 also passes and
-				// yields a non-power-of-two count.
-				if (incVal <= 0 || incVal >= 31)
+				// Accepts only whole numbers 0 < n < 31, so a non-integer such as 12.5 is
+				// rejected rather than yielding a non-power-of-two count.
+				if (incVal <= 0 || incVal >= 31 || incVal != Math.Floor(incVal))
 				{
 					System.Windows.Forms.MessageBox.Show(System.String.Format(GeneralRessources.Text.EnterNumberBetweenRange, "1", "30"));
 				}
