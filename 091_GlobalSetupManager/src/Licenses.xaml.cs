@@ -15,6 +15,7 @@ namespace GlobalSetupManager {
 
     public Licenses(){
       this.InitializeComponent();
+      this.StateChanged += (s, args) => SytemMenu.WindowState = WindowState;
       // Every handler below casts DataContext to DataModel_Licenses, so assigning another type
       // here breaks selection and the external view.
       this.DataContext = new DataModel_Licenses();

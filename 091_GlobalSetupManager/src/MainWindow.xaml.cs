@@ -49,6 +49,7 @@ namespace GlobalSetupManager
             this.SytemMenu.MinimizeWindow += this.SytemMenu_MinimizeWindow;
             this.SytemMenu.ToggleMaximizeWindow += this.SytemMenu_ToggleMaximizeWindow;
             this.SizeChanged += this.MainWindow_SizeChanged;
+            this.StateChanged += (s, args) => this.SytemMenu.WindowState = this.WindowState;
             AppEnv.Logger.AddDetailsInfo(
                 "Trying to initialize extended window components from XML file...");
 
