@@ -163,6 +163,11 @@ namespace GlobalSetupManager
             _dmComponent.InstallerComponentTag.BeforeUninstallation -= InstallerComponentTag_BeforeUninstallation;
             _dmComponent.InstallerComponentTag.AfterNewerVersionDetected -= InstallerComponentTag_AfterNewerVersionDetected;
             DataModel.InstallerComponentTag = newCompAvailable;
+            _dmComponent.InstallerComponentTag.AfterInstallation += InstallerComponentTag_AfterInstallation;
+            _dmComponent.InstallerComponentTag.AfterUninstallation += InstallerComponentTag_AfterUninstallation;
+            _dmComponent.InstallerComponentTag.BeforeInstallation += InstallerComponentTag_BeforeInstallation;
+            _dmComponent.InstallerComponentTag.BeforeUninstallation += InstallerComponentTag_BeforeUninstallation;
+            _dmComponent.InstallerComponentTag.AfterNewerVersionDetected += InstallerComponentTag_AfterNewerVersionDetected;
 
             // Listeners get the parent element as sender. The field is cleared afterwards, so one
             // detection causes one swap.
