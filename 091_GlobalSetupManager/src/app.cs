@@ -49,6 +49,7 @@ namespace GlobalSetupManager {
             // The language file is looked up with the culture known before the command line is
             // parsed. A LANGUAGE option only takes effect later.
             if (!AppEnv.GetCultureFile(AppEnv.LanguageFileName, AppEnv.Culture, out string setFile, null)) {
+                _dontStart = true;
                 MessageBox.Show($"No language file \"{AppEnv.LanguageFileName}\" found in any language folder, even in default folder \"{AppEnv.FallBackCulture}\"!!", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                 AppEnv.ShutDown(1);
                 return;
