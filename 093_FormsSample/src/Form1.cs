@@ -75,8 +75,8 @@ namespace FormsSample
         private void timer1_Tick(object sender, EventArgs e)
         {
             // The timer is held while the tick runs, so a modal message box in the catch cannot
-            // let more ticks re-enter. It is started again only at the end of a tick that did not
-            // throw.
+            // let more ticks re-enter. It is started again at the end of the tick, or after the
+            // message box.
             timer1.Stop();
             try
             {
@@ -153,12 +153,11 @@ namespace FormsSample
             }
             catch (Exception ex)
             {
-                // OK keeps running. Cancel closes the project and the form.
+                // OK keeps running. Cancel closes the project and the form, once the sequence has
+                // returned.
                 if (!ShowExecption(ex))
-                {
-                    env.Project_Close();
-                    this.Close();
-                }
+                    CloseRequest = true;
+                timer1.Start();
             }
         }
 
@@ -289,7 +288,12 @@ namespace FormsSample
                 InitProject();
             }
         }
-        private void TestReady(IAsyncResult result) { testSequenceReady = true; }
+        private void TestReady(IAsyncResult result)
+        {
+            try { test.EndInvoke(result); }
+            catch (Exception ex) { AddLogException(ex); }
+            finally { testSequenceReady = true; }
+        }
 
         /// <summary>
         /// Setting true disables Stop and ends TestActive. A sequence already running finishes, but
@@ -362,7 +366,7 @@ namespace FormsSample
         private void button_Close_Click(object sender, EventArgs e)
         {
             // While testing, the close is deferred. Otherwise the project and form close at once.
-            if (TestActive)
+            if (TestActive || !testSequenceReady)
                 CloseRequest = true;
             else
             {
@@ -554,6 +558,13 @@ namespace FormsSample
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // While a sequence still runs, the close is deferred until it returns.
+            if (!testSequenceReady)
+            {
+                e.Cancel = true;
+                CloseRequest = true;
+                return;
+            }
             if (env != null)
                 env.Project_Close();
         }
