@@ -34,6 +34,7 @@ namespace FormsSample
                 }
                 message += "\nStack:\n";
                 message += ex.StackTrace;
+                MessageBox.Show(message);
             }
         }
     }
