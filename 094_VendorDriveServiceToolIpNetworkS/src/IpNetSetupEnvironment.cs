@@ -160,10 +160,10 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
 			}
 			else
 			{
-				string oText = null;
+				string oText = e.StackTrace;
 				// An exception that was never thrown has no stack trace, so the inner one's trace
 				// is used. Empty when neither has one.
-				if (e.StackTrace == null) oText = e.InnerException.StackTrace;
+				if (oText == null && e.InnerException != null) oText = e.InnerException.StackTrace;
 				if (oText == null) oText = "";
 				return ProceedException(e.Message, AnyParent.ToString(), oText);
 			}
@@ -198,7 +198,8 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
 				return false;
 			ProceedExceptionIsOpen = true;
 			try {
-				return new ExceptionProceedDialog(){ErrorText = Message, InformationText = Info, ObjectText = Object}.ShowDialog() == DialogResult.OK;
+				using (ExceptionProceedDialog dlg = new ExceptionProceedDialog(){ErrorText = Message, InformationText = Info, ObjectText = Object})
+					return dlg.ShowDialog() == DialogResult.OK;
 			}
 			catch { } finally { ProceedExceptionIsOpen = false; }
 			return false;
