@@ -36,6 +36,7 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
 				}
 				text += "\nStack:\n";
 				text += e.StackTrace;
+				MessageBox.Show(text);
 			}
 
 		}

@@ -78,6 +78,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 
                 msgs += "\nStack:\n";
                 msgs += ex.StackTrace; // Stack des Top-Exception
+                MessageBox.Show(msgs);
             }
 		}
 
