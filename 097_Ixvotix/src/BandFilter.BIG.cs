@@ -188,7 +188,7 @@ namespace Ixvotix
 				: base(null, root, false)
 			{
 				m_InLayerUpdate++;
-				_VCL_InitializeDefaults(root != null, false);
+				_VCL_InitializeDefaults(FormInitSection, false);
 				m_InLayerUpdate--;
 			}
 

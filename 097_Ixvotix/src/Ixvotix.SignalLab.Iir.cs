@@ -97,7 +97,7 @@ namespace SignalLab
 		public Iir( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 		{
 			++ m_InLayerUpdate;
-			 _VCL_InitializeDefaults( root != null, false );
+			 _VCL_InitializeDefaults( FormInitSection, false );
 			-- m_InLayerUpdate;
 		}
 		protected Iir( System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default ) : base( container, root, from_default )

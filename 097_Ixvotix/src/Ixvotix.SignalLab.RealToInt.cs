@@ -252,7 +252,7 @@ namespace Ixvotix
 				// This overload raises m_InLayerUpdate rather than m_InUpdate, so OpenVcl still
 				// sees m_InUpdate as zero.
 				m_InLayerUpdate++;
-				_VCL_InitializeDefaults(root != null, false);m_InLayerUpdate--;
+				_VCL_InitializeDefaults(FormInitSection, false);m_InLayerUpdate--;
 			}// function
 
 			protected RealToInt( System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default ): base( container, root, from_default )  

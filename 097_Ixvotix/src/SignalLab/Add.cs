@@ -108,7 +108,7 @@ public class Add: Ixvotix.SignalLab.RealMultiInput
 	public Add(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
 	{
 		m_InLayerUpdate ++;
-		_VCL_InitializeDefaults(root != null, false);
+		_VCL_InitializeDefaults(FormInitSection, false);
 		m_InLayerUpdate --;
 	}
 

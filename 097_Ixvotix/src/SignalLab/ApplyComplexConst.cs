@@ -222,12 +222,12 @@ namespace Ixvotix.SignalLab {
 			_VCL_InitializeDefaults( FormInitSection, false );
 		}
 		/// <summary>
-		/// FormInitSection is ignored here. Whether root is null decides the first argument
-		/// instead, and the count goes into m_InLayerUpdate, not m_InUpdate.
+		/// FormInitSection is passed on as given, and the count goes into m_InLayerUpdate, not
+		/// m_InUpdate.
 		/// </summary>
 		public ApplyComplexConst( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false ) {
 			++m_InLayerUpdate;
-			_VCL_InitializeDefaults( !( root == null ), false );
+			_VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 		protected ApplyComplexConst( System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base( container, root, from_default ) {

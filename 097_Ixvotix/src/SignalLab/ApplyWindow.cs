@@ -308,13 +308,13 @@ namespace Ixvotix.SignalLab
         }
 
         /// <summary>
-        /// This overload bumps m_InLayerUpdate rather than m_InUpdate. FormInitSection is ignored
-        /// here; only whether root is null is passed on.
+        /// This overload bumps m_InLayerUpdate rather than m_InUpdate. FormInitSection is passed
+        /// on as given.
         /// </summary>
         public ApplyWindow( System.ComponentModel.IComponent root, bool FormInitSection) : base( null, root, false )
         {
             m_InLayerUpdate++;
-            _VCL_InitializeDefaults( root == null ? false : true, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
             m_InLayerUpdate--;
         }
 

@@ -125,7 +125,7 @@ namespace Ixvotix.SignalLab
 			// This overload brackets initialization with m_InLayerUpdate rather than m_InUpdate,
 			// so OpenVcl still sees m_InUpdate unchanged.
 			++m_InLayerUpdate;
-			this._VCL_InitializeDefaults( root != null, false );
+			this._VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 

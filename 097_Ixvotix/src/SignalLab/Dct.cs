@@ -76,7 +76,7 @@ namespace Ixvotix.SignalLab
             // This overload raises m_InLayerUpdate instead of m_InUpdate, so OpenVcl still gets
             // true for its third argument when not in design mode.
             m_InLayerUpdate += 1;
-            _VCL_InitializeDefaults( root != null, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
             m_InLayerUpdate -= 1;
         }
 

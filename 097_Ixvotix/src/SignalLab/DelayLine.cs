@@ -124,7 +124,7 @@ namespace Ixvotix.SignalLab {
 		}
 		public DelayLine( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false ) {
 			++m_InLayerUpdate;
-			_VCL_InitializeDefaults( !( root == null ), false );
+			_VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 		protected DelayLine( System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base( container, root, from_default ) {

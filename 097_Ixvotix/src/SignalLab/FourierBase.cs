@@ -454,9 +454,9 @@ namespace Ixvotix.SignalLab
 		base(null, root, false)
 		{
 			// This overload raises m_InLayerUpdate instead of m_InUpdate. The FormInitSection
-			// argument is not passed on; whether root is null decides it.
+			// argument is passed on as given.
 			++m_InLayerUpdate;
-			_VCL_InitializeDefaults(root != null, false);
+			_VCL_InitializeDefaults(FormInitSection, false);
 			--m_InLayerUpdate;
 		}
 

@@ -89,7 +89,7 @@ public GenericComplexGen(bool FormInitSection) : base(null, null, false)
 public GenericComplexGen(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
 {
 	++m_InLayerUpdate;
-	this._VCL_InitializeDefaults(root != null, false);
+	this._VCL_InitializeDefaults(FormInitSection, false);
 	--m_InLayerUpdate;
 }
 protected GenericComplexGen(System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base(container, root, from_default)

@@ -134,13 +134,13 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
     }
 
     /// <summary>
-    /// This overload raises m_InLayerUpdate instead of m_InUpdate, and ignores its FormInitSection
-    /// argument in favour of root != null.
+    /// This overload raises m_InLayerUpdate instead of m_InUpdate, and passes its FormInitSection
+    /// argument on.
     /// </summary>
     public GenericInt( IComponent root, bool FormInitSection ) : base( null, root, false )
     {
       m_InLayerUpdate ++;
-      _VCL_InitializeDefaults ( root != null, false );
+      _VCL_InitializeDefaults ( FormInitSection, false );
 
       m_InLayerUpdate --;
     }

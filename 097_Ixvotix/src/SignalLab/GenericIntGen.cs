@@ -210,7 +210,7 @@ public class GenericIntGen: Ixvotix.SignalLab.CommonIntGen
 	public GenericIntGen(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
 	{
 		m_InLayerUpdate ++;
-		_VCL_InitializeDefaults(root != null, false);
+		_VCL_InitializeDefaults(FormInitSection, false);
 		m_InLayerUpdate --;
 	}
 

@@ -101,7 +101,7 @@ namespace Ixvotix.SignalLab {
         public IntToReal(System.ComponentModel.IComponent root, bool FormInitSection) : base((System.ComponentModel.IContainer)null, root, false) {
             // Uses the layer counter, so the m_InUpdate-based flag is unaffected here.
             m_InLayerUpdate++;
-            _VCL_InitializeDefaults((root != null), false);
+            _VCL_InitializeDefaults(FormInitSection, false);
             m_InLayerUpdate--;
         }
         protected IntToReal(System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base(container, root, from_default) {

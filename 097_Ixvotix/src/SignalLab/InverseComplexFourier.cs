@@ -132,7 +132,7 @@ namespace Ixvotix.SignalLab
 		{
 			// Uses m_InLayerUpdate, leaving m_InUpdate, and so OpenVcl's flag, unchanged.
 			++m_InLayerUpdate;
-			this._VCL_InitializeDefaults( root != null, false );
+			this._VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 

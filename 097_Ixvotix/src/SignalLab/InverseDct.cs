@@ -73,7 +73,7 @@ namespace Ixvotix.SignalLab
         public InverseDct( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
         {
             m_InLayerUpdate += 1;
-            _VCL_InitializeDefaults( root != null, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
             m_InLayerUpdate -= 1;
         }
 

@@ -118,13 +118,13 @@ namespace Ixvotix.SignalLab
     }
     
     /// <summary>
-    /// Uses m_InLayerUpdate so m_InUpdate stays zero for OpenVcl; FormInitSection is ignored.
+    /// Uses m_InLayerUpdate so m_InUpdate stays zero for OpenVcl; FormInitSection is passed on.
     /// </summary>
     public AddComplex(global::System.ComponentModel.IComponent root, bool FormInitSection) : 
         base(null, root, false)
     {
       ++m_InLayerUpdate;
-      _VCL_InitializeDefaults((root != null), false);
+      _VCL_InitializeDefaults(FormInitSection, false);
       --m_InLayerUpdate;
     }
     

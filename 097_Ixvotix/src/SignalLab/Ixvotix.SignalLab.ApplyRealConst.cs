@@ -296,13 +296,13 @@ namespace Ixvotix.SignalLab
     }
     
     /// <summary>
-    /// Uses m_InLayerUpdate, so OpenVcl still sees m_InUpdate as zero; FormInitSection is not used.
+    /// Uses m_InLayerUpdate, so OpenVcl still sees m_InUpdate as zero; FormInitSection is passed on.
     /// </summary>
     public ApplyRealConst(global::System.ComponentModel.IComponent root, bool FormInitSection) : 
         base(null, root, false)
     {
       ++m_InLayerUpdate;
-      _VCL_InitializeDefaults((root != null), false);
+      _VCL_InitializeDefaults(FormInitSection, false);
       --m_InLayerUpdate;
     }
     

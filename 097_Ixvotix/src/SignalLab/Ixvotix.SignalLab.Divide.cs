@@ -162,13 +162,13 @@ namespace Ixvotix.SignalLab
     
     /// <summary>
     /// Raises m_InLayerUpdate rather than m_InUpdate, so OpenVcl still sees m_InUpdate at zero;
-    /// FormInitSection is ignored and root != null is passed instead.
+    /// FormInitSection is passed on.
     /// </summary>
     public Divide(global::System.ComponentModel.IComponent root, bool FormInitSection) : 
         base(null, root, false)
     {
       ++m_InLayerUpdate;
-      _VCL_InitializeDefaults((root != null), false);
+      _VCL_InitializeDefaults(FormInitSection, false);
       --m_InLayerUpdate;
     }
     

@@ -68,7 +68,7 @@ public class FourierComponent: BasicThreadedFilter
         : base( (IContainer)null, root, false )
     {
         m_InLayerUpdate ++;
-        base._VCL_InitializeDefaults( root != null, false );
+        base._VCL_InitializeDefaults( FormInitSection, false );
         m_InLayerUpdate --;
     }
 
@@ -400,7 +400,7 @@ public FourierBaseComponent( IComponent root, bool FormInitSection):
 	base( (IContainer)null, root, false )
 {
 	m_InLayerUpdate ++;
-    _VCL_InitializeDefaults( root != null, false);
+    _VCL_InitializeDefaults( FormInitSection, false);
 	m_InLayerUpdate --;
 }
 

@@ -143,10 +143,10 @@ namespace Ixvotix.SignalLab
 //----------------------------------------------------------------------
 	public InverseHaar( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 		{
-			// Raises m_InLayerUpdate rather than m_InUpdate; FormInitSection is ignored in favour
-			// of root != null.
+			// Raises m_InLayerUpdate rather than m_InUpdate; FormInitSection is passed
+			// on as given.
 			++m_InLayerUpdate;
-			_VCL_InitializeDefaults( root != null, false );
+			_VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 //----------------------------------------------------------------------

@@ -211,7 +211,7 @@ public class Median : CommonRealFilter
 
         try
         {
-            _VCL_InitializeDefaults( root != null, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
         }
         finally
         {

@@ -156,7 +156,7 @@ public class MultiplyComplex : ComplexMultiInput
 
         try
         {
-            _VCL_InitializeDefaults( root != null, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
         }
         finally
         {

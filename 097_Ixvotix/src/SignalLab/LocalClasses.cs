@@ -182,7 +182,7 @@ public class CommonIirFilter : Ixvotix.SignalLab.CommonRealFilter
   public CommonIirFilter( System.ComponentModel.IComponent root, bool FormInitSection ) : base( ( System.ComponentModel.IContainer ) null, root, false )
   {
     m_InLayerUpdate ++;
-    _VCL_InitializeDefaults( !( root == null ), false );
+    _VCL_InitializeDefaults( FormInitSection, false );
     m_InLayerUpdate --;
   }
   
@@ -433,7 +433,7 @@ public class RandomGen : Ixvotix.SignalLab.CommonRealGen
   public RandomGen( System.ComponentModel.IComponent root, bool FormInitSection ) : base( ( System.ComponentModel.IContainer ) null, root, false )
   {
     m_InLayerUpdate ++;
-    _VCL_InitializeDefaults( !( root == null ), false );
+    _VCL_InitializeDefaults( FormInitSection, false );
     m_InLayerUpdate --;
   }
   

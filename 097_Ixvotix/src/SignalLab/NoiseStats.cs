@@ -502,9 +502,9 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
       public NoiseStats(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
       {
         // This overload raises m_InLayerUpdate instead of m_InUpdate, so the OpenVcl flag depends
-        // on the current m_InUpdate. The FormInitSection argument is not used here.
+        // on the current m_InUpdate. The FormInitSection argument is passed on.
         m_InLayerUpdate++;
-        _VCL_InitializeDefaults(root != null, false);
+        _VCL_InitializeDefaults(FormInitSection, false);
         m_InLayerUpdate--;
       }
       /// <summary>

@@ -461,14 +461,14 @@ namespace Ixvotix.SignalLab
 		}
 
 		/// <summary>
-		/// This overload bumps m_InLayerUpdate rather than m_InUpdate, and it ignores
-		/// FormInitSection in favour of root != null.
+		/// This overload bumps m_InLayerUpdate rather than m_InUpdate, and it passes
+		/// FormInitSection on.
 		/// </summary>
 		public Player( System.ComponentModel.IComponent root, Boolean FormInitSection )
 			: base( null, root, false )
 		{
 			m_InLayerUpdate ++;
-			_VCL_InitializeDefaults( root != null, false );
+			_VCL_InitializeDefaults( FormInitSection, false );
 			m_InLayerUpdate --;
 		}
 

@@ -157,7 +157,7 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
     public PolarToCart( IComponent root, bool FormInitSection ) : base( null, root, false )
     {
       m_InLayerUpdate ++;
-      _VCL_InitializeDefaults ( root != null, false );
+      _VCL_InitializeDefaults ( FormInitSection, false );
 
       m_InLayerUpdate --;
     }

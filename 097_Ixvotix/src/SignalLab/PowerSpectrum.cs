@@ -264,7 +264,7 @@ public class
 		// This variant guards with m_InLayerUpdate. m_InUpdate stays untouched, so OpenVcl may
 		// still create immediately.
 		++m_InLayerUpdate;
-		_VCL_InitializeDefaults(root != null, false);
+		_VCL_InitializeDefaults(FormInitSection, false);
 		--m_InLayerUpdate;
 	}
 

@@ -135,7 +135,7 @@ namespace Ixvotix.SignalLab {
             // This overload raises m_InLayerUpdate instead of m_InUpdate, so the OpenVcl flag is
             // still true here unless design mode says otherwise.
             m_InLayerUpdate++;
-            _VCL_InitializeDefaults((root != null), false);
+            _VCL_InitializeDefaults(FormInitSection, false);
             m_InLayerUpdate--;
         }
         /// <summary>

@@ -262,13 +262,13 @@ namespace Ixvotix.SignalLab
         }
 
         /// <summary>
-        /// Bumps m_InLayerUpdate instead of m_InUpdate. The FormInitSection argument is not used;
-        /// only whether root is null is passed on.
+        /// Bumps m_InLayerUpdate instead of m_InUpdate. The FormInitSection argument is passed
+        /// on as given.
         /// </summary>
         public Switch( System.ComponentModel.IComponent root, bool FormInitSection) : base( null, root, false )
         {
             m_InLayerUpdate++;
-            _VCL_InitializeDefaults( root == null ? false : true, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
             m_InLayerUpdate--;
         }
 

@@ -247,7 +247,7 @@ public class ToSquare: Ixvotix.SignalLab.CommonRealFilter
 	public ToSquare(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
 	{
 		m_InLayerUpdate ++;
-		_VCL_InitializeDefaults(root != null, false);
+		_VCL_InitializeDefaults(FormInitSection, false);
 		m_InLayerUpdate --;
 	}
 

@@ -351,7 +351,7 @@ namespace Ixvotix.SignalLab
 			// This constructor raises m_InLayerUpdate instead of m_InUpdate, so OpenVcl still
 			// receives true from the m_InUpdate == 0 test.
 			m_InLayerUpdate ++;
-			_VCL_InitializeDefaults(root != null, false);
+			_VCL_InitializeDefaults(FormInitSection, false);
 			m_InLayerUpdate --;
 		}
 		
@@ -692,7 +692,7 @@ namespace Ixvotix.SignalLab
 		public GaussGen(global::System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
 		{
 			m_InLayerUpdate ++;
-			_VCL_InitializeDefaults(root != null, false);
+			_VCL_InitializeDefaults(FormInitSection, false);
 			m_InLayerUpdate --;
 		}
 		

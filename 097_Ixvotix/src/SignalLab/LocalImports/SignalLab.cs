@@ -210,11 +210,11 @@ namespace Ixvotix.SignalLab
         // GenerateFormDefaults
         public SubtractComplex(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
         {
-            // This constructor raises m_InLayerUpdate rather than m_InUpdate, and it ignores its
-            // FormInitSection argument in favour of whether root is non-null.
+            // This constructor raises m_InLayerUpdate rather than m_InUpdate, and it passes its
+            // FormInitSection argument on.
             m_InLayerUpdate += 1;
 
-            _VCL_InitializeDefaults( ( root != null ) ? true : false, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
 
             m_InLayerUpdate -= 1;
         }
@@ -574,7 +574,7 @@ namespace Ixvotix.SignalLab
         {
             m_InLayerUpdate += 1;
 
-            _VCL_InitializeDefaults( ( root != null ) ? true : false, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
 
             m_InLayerUpdate -= 1;
         }
@@ -921,7 +921,7 @@ namespace Ixvotix.SignalLab
         {
             m_InLayerUpdate += 1;
 
-            _VCL_InitializeDefaults( ( root != null ) ? true : false, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
 
             m_InLayerUpdate -= 1;
         }
