@@ -54,9 +54,8 @@ namespace Ixvotix
 					__m_VCL_BiQuads = new BiQuads(this, "BiQuads", value);
 					VclProperty.DisposeElement(ref oldValue);
 
-					// The value passed in is disposed after its contents are copied, so the caller
-					// must not use it again; a null value throws here.
-					value.Dispose();
+					// The value passed in is only copied and stays owned by the caller; a null
+					// value leaves a fresh default wrapper.
 				}
 			}
 

@@ -41,12 +41,12 @@ namespace SignalLab
 			set
 			{
 				// A new wrapper copies from value while the old child is still detached but alive;
-				// value is then disposed, so the caller must not reuse the object it assigned.
+				// value stays the caller's.
 				IDisposable OldChild = __m_VCL_Taps;
 				Remove_VCL_Child( __m_VCL_Taps );
  				__m_VCL_Taps = new Ixvotix.SignalLab.DualReals( this, "Taps", value );
 				VclProperty.DisposeElement( ref OldChild );
-				value.Dispose();			}
+			}
 		}
 		DualReals __m_VCL_Taps;
 

@@ -61,6 +61,20 @@ namespace SignalLab.Tests
 			}
 		}
 
+		[Fact]
+		public void AssigningOneFiltersBiQuadsToAnotherLeavesTheSourcesCoefficients()
+		{
+			using(var source = new BiQuadIir())
+			using(var copy = new BiQuadIir())
+			{
+				source.BiQuads.Add(1, 0, 0, 1, 0, 0);
+				copy.BiQuads = source.BiQuads;
+
+				Assert.Equal(1, copy.BiQuads.Count);
+				Assert.Equal(1, source.BiQuads.Count);
+			}
+		}
+
 		static double Gain(double f, double b0, double b1, double b2, double a0, double a1, double a2)
 		{
 			double w = 2 * Math.PI * f / Signals.SampleRate;

@@ -53,15 +53,14 @@ namespace Ixvotix.SignalLab {
 				return __m_VCL_DelayValue;
 			}
 			// The old DelayValue is detached from the child list before the replacement is
-			// created, and disposed after it. The replacement copies from value, and value is then
-			// disposed, so the caller must not use it after assigning it.
+			// created, and disposed after it. The replacement copies from value, which stays the
+			// caller's.
 			set {
 				System.IDisposable tmpObject;
 				tmpObject = __m_VCL_DelayValue; 
 				Remove_VCL_Child( __m_VCL_DelayValue );  
 				__m_VCL_DelayValue = new DelayValue(this, "DelayValue", value);
 				Vcl.VclProperty.DisposeElement<System.IDisposable>( ref tmpObject ); 
-				((Vcl.VclProperty)value).Dispose();
 			}
 		}
 

@@ -834,12 +834,9 @@ namespace Ixvotix.SignalLab
             // disposed only after the replacement exists.
             System.IDisposable _prop = __m_VCL_Taps;
             Remove_VCL_Child( __m_VCL_Taps );
-            // The new Reals is built from value, so value is disposed only once it has been
-            // copied. A null value fails at value.Dispose() after the old Taps has already been
-            // replaced.
+            // The new Reals is built from value, which stays the caller's.
             __m_VCL_Taps = new Reals( this, "Taps", value );
             Vcl.VclProperty.DisposeElement(ref _prop);
-            value.Dispose();
           }
         }
 
