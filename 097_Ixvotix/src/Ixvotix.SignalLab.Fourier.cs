@@ -231,7 +231,7 @@ namespace Ixvotix
 			public Fourier( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 			{
 				m_InLayerUpdate++;
-				_VCL_InitializeDefaults(root != null, false);m_InLayerUpdate--;
+				_VCL_InitializeDefaults(FormInitSection, false);m_InLayerUpdate--;
 			}// function
 
 			protected Fourier( System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default ): base( container, root, from_default )  
