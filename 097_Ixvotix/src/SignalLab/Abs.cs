@@ -67,7 +67,7 @@ public class Abs: Ixvotix.SignalLab.CommonRealFilter
 	public Abs(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
 	{
 		m_InLayerUpdate ++;
-		_VCL_InitializeDefaults(root != null, false);
+		_VCL_InitializeDefaults(FormInitSection, false);
 		m_InLayerUpdate --;
 	}
 
