@@ -254,7 +254,7 @@ public ApplyIntConst(bool FormInitSection) : base(null, null, false)
 public ApplyIntConst(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false)
 {
 	++m_InLayerUpdate;
-	this._VCL_InitializeDefaults(root != null, false);
+	this._VCL_InitializeDefaults(FormInitSection, false);
 	--m_InLayerUpdate;
 }
 protected ApplyIntConst(System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base(container, root, from_default)
