@@ -84,6 +84,22 @@ namespace SignalLab.Tests
 		}
 
 		[Fact]
+		public void EnumDataKeepsOnlyValuesThatDifferFromTheDefault()
+		{
+			using(var window = new ApplyWindow())
+			using(var toDb = new RealTodB())
+			{
+				Assert.Null(window.GetEnumsData());
+				window.WindowType = ExtendedWindowType.Hamming;
+				Assert.Equal(new[] { (int)ExtendedWindowType.Hamming }, window.GetEnumsData());
+
+				Assert.Null(toDb.GetEnumsData());
+				toDb.Mode = LdBMode.Amplitude;
+				Assert.Equal(new[] { (int)LdBMode.Amplitude }, toDb.GetEnumsData());
+			}
+		}
+
+		[Fact]
 		public void ValuesSetWhileStorageExistsReachTheFilterWhenStorageIsFlushed()
 		{
 			using(var filter = new LowPass())

@@ -234,7 +234,7 @@ namespace Ixvotix.SignalLab
               Int32[] ReturnValue = new Int32[ OwnLength ];
               bool has_own_enums = true;
               ReturnValue[0] = (Int32)this.WindowType;
-              if( this.WindowType != (ExtendedWindowType)4 ) has_own_enums = false;
+              if( this.WindowType == (ExtendedWindowType)4 ) has_own_enums = false;
               if( BaseData == null )
               {
                   if( !has_own_enums ) return null;
