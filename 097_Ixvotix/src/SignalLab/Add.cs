@@ -151,7 +151,6 @@ public class Add: Ixvotix.SignalLab.RealMultiInput
 	protected override void __INT_Disposed( bool disposing )
 	{
 		OpenWire.Proxy.Pin.OWPinDeleted( InputPins );
-		InputPins.Dispose();
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPins );
 		base.__INT_Disposed(disposing);
 	}

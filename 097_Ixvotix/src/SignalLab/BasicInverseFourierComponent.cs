@@ -157,7 +157,6 @@ namespace Ixvotix.SignalLab
 			// Unregister the pin before disposing it, then clear the field, and only after that
 			// hand over to the base.
 			OpenWire.Proxy.Pin.OWPinDeleted( this.InputPin );
-			this.InputPin.Dispose();
 			Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
 
 			base.__INT_Disposed( disposing );

@@ -157,9 +157,7 @@ namespace Ixvotix.SignalLab {
 		/// </summary>
 		protected override void __INT_Disposed( bool disposing ) {
 			OpenWire.Proxy.Pin.OWPinDeleted( OutputPin );
-			OutputPin.Dispose();
 			OpenWire.Proxy.Pin.OWPinDeleted( InputPin );
-			InputPin.Dispose();
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
 			Vcl.VclProperty.DisposeElement<DelayValue>( ref __m_VCL_DelayValue );

@@ -41,10 +41,10 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
       {
         // The old pin is disposed last, after the replacement is registered.
         var lOldValue = DivisibleInputPin;
-        Vcl.VclProperty.DisposeElement( ref __m_VCL_DivisibleInputPin );
         __m_VCL_DivisibleInputPin = new Proxy.SinkPin( this, "DivisibleInputPin", value );
         Proxy.Pin.OWPinRegister( DivisibleInputPin );
-        lOldValue.Dispose();
+        if( lOldValue != null )
+          lOldValue.Dispose();
       }    
     }
     Proxy.SinkPin __m_VCL_DivisibleInputPin;
@@ -61,10 +61,10 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
       {
         // Same replace-register-dispose order as DivisibleInputPin.
         var lOldValue = DividerInputPin;
-        Vcl.VclProperty.DisposeElement( ref __m_VCL_DividerInputPin );
         __m_VCL_DividerInputPin = new Proxy.SinkPin( this, "DividerInputPin", value );
         Proxy.Pin.OWPinRegister( DividerInputPin );
-        lOldValue.Dispose();
+        if( lOldValue != null )
+          lOldValue.Dispose();
       }    
     }
     Proxy.SinkPin __m_VCL_DividerInputPin;
@@ -132,7 +132,7 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
     public DivideComplex( IComponent root, bool FormInitSection ) : base( null, root, false )
     {
       m_InLayerUpdate ++;
-      _VCL_InitializeDefaults ( root != null, false );
+      _VCL_InitializeDefaults ( FormInitSection, false );
 
       m_InLayerUpdate --;
     }
@@ -181,11 +181,11 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
     protected override void __INT_Disposed( System.Boolean disposing )
     {
       //$!TD_START_INS _INT_Disposed[DivideComplex]
-      Proxy.Pin.OWPinDeleted( DivisibleInputPin );
-      DivisibleInputPin.Dispose();
+      if( DivisibleInputPin != null )
+        Proxy.Pin.OWPinDeleted( DivisibleInputPin );
 
-      Proxy.Pin.OWPinDeleted( DividerInputPin );
-      DividerInputPin.Dispose();
+      if( DividerInputPin != null )
+        Proxy.Pin.OWPinDeleted( DividerInputPin );
 
       Vcl.VclProperty.DisposeElement( ref __m_VCL_DivisibleInputPin );
       Vcl.VclProperty.DisposeElement( ref __m_VCL_DividerInputPin );

@@ -502,7 +502,6 @@ namespace Ixvotix.SignalLab
 			}
 
 			OpenWire.Proxy.Pin.OWPinDeleted(FrequencyOutputPin);
-			FrequencyOutputPin.Dispose();
 			VclProperty.DisposeElement< OpenWire.Proxy.SourcePin >(ref __m_VCL_FrequencyOutputPin);
 			// The base class is disposed last, after this class has released its own pin and event
 			// resources.

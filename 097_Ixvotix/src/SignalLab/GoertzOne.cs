@@ -116,11 +116,8 @@ public class GoertzOne : BasicThreadedEnableFilter
     
     // Each pin is unregistered before being disposed so no connection refers to a dead pin.
     Pin.OWPinDeleted(InputPin);
-    InputPin.Dispose();
     Pin.OWPinDeleted(OutputPin);
-    OutputPin.Dispose();
     Pin.OWPinDeleted(SpectrumOutputPin);
-    SpectrumOutputPin.Dispose();
     VclProperty.DisposeElement( ref __m_VCL_InputPin );
     VclProperty.DisposeElement( ref __m_VCL_OutputPin );
     VclProperty.DisposeElement( ref __m_VCL_SpectrumOutputPin );

@@ -137,9 +137,7 @@ namespace Ixvotix.SignalLab {
         /// </summary>
         protected override void __INT_Disposed(bool disposing) {
             OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)InputPin);
-            ((OpenWire.DisposableBase)InputPin).Dispose();
             OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)OutputPin);
-            ((OpenWire.DisposableBase)OutputPin).Dispose();
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
             base.__INT_Disposed(disposing);

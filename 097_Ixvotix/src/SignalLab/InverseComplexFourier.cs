@@ -173,7 +173,6 @@ namespace Ixvotix.SignalLab
 			// Unregister, dispose and clear the output pin before the base tears down the input
 			// pin.
 			OpenWire.Proxy.Pin.OWPinDeleted( this.OutputPin );
-			this.OutputPin.Dispose();
 			Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 
 			base.__INT_Disposed( disposing );

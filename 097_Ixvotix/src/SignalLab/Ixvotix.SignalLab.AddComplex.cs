@@ -145,7 +145,6 @@ namespace Ixvotix.SignalLab
     protected override void __INT_Disposed(bool disposing)
     {
       global::OpenWire.Proxy.Pin.OWPinDeleted((global::OpenWire.Proxy.PinList) InputPins);
-      ((global::OpenWire.DisposableBase) InputPins).Dispose();
       Vcl.VclProperty.DisposeElement(ref __m_VCL_InputPins);
       base.__INT_Disposed(disposing);
     }

@@ -193,9 +193,7 @@ namespace Ixvotix.SignalLab
     protected override void __INT_Disposed(bool disposing)
     {
       global::OpenWire.Proxy.Pin.OWPinDeleted((global::OpenWire.Proxy.Pin) DivisibleInputPin);
-      ((global::OpenWire.DisposableBase) DivisibleInputPin).Dispose();
       global::OpenWire.Proxy.Pin.OWPinDeleted((global::OpenWire.Proxy.Pin) DividerInputPin);
-      ((global::OpenWire.DisposableBase) DividerInputPin).Dispose();
       Vcl.VclProperty.DisposeElement(ref __m_VCL_DivisibleInputPin);
       Vcl.VclProperty.DisposeElement(ref __m_VCL_DividerInputPin);
       base.__INT_Disposed(disposing);

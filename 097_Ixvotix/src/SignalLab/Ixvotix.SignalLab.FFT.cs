@@ -446,11 +446,8 @@ protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
 protected override void __INT_Disposed( bool disposing )
 {
 	OpenWire.Proxy.Pin.OWPinDeleted( InputPin );
-	InputPin.Dispose();
 	OpenWire.Proxy.Pin.OWPinDeleted( OutputPin );
-	OutputPin.Dispose();
 	OpenWire.Proxy.Pin.OWPinDeleted( SpectrumOutputPin );
-	SpectrumOutputPin.Dispose();
 	VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
 	VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
 	VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_SpectrumOutputPin);

@@ -226,11 +226,8 @@ namespace Ixvotix.SignalLab
         protected override void __INT_Disposed(bool disposing)
         {
             SinkPin.OWPinDeleted(InputPin);
-            InputPin.Dispose();
             SourcePin.OWPinDeleted(DetailOutputPin);
-            DetailOutputPin.Dispose();
             SourcePin.OWPinDeleted(CoarseOutputPin);
-            CoarseOutputPin.Dispose();
             VclProperty.DisposeElement( ref __m_VCL_InputPin );
             VclProperty.DisposeElement( ref __m_VCL_DetailOutputPin );
             VclProperty.DisposeElement( ref __m_VCL_CoarseOutputPin );

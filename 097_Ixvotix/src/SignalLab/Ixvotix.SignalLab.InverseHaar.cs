@@ -188,9 +188,7 @@ namespace Ixvotix.SignalLab
         protected override void __INT_Disposed(bool disposing)
         {
             SinkPin.OWPinDeleted(DetailInputPin);
-            DetailInputPin.Dispose();
             SinkPin.OWPinDeleted(CoarseInputPin);
-            CoarseInputPin.Dispose();
             VclProperty.DisposeElement( ref __m_VCL_DetailInputPin );
             VclProperty.DisposeElement( ref __m_VCL_CoarseInputPin );
             base.__INT_Disposed(disposing);

@@ -209,7 +209,6 @@ public class MultiplyComplex : ComplexMultiInput
     protected override void __INT_Disposed( bool disposing )
     {
         OpenWire.Proxy.Pin.OWPinDeleted( InputPins );
-        ( ( OpenWire.DisposableBase )( InputPins ) ).Dispose();
         Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPins );
         base.__INT_Disposed( disposing );
     }

@@ -395,9 +395,7 @@ namespace Ixvotix.SignalLab
             // Pins are unregistered before they are disposed, so OpenWire never holds a reference
             // to a disposed pin.
             Proxy.Pin.OWPinDeleted( InputPin );
-            InputPin.Dispose();
             Proxy.Pin.OWPinDeleted( OutputPin );
-            OutputPin.Dispose();
             Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
             Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
             base.__INT_Disposed( disposing );

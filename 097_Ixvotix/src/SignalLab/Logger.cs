@@ -309,7 +309,6 @@ namespace Ixvotix.SignalLab
 				this.__m_VCL_OnError.Dispatch.Dispose();
 			}
 			OpenWire.Proxy.Pin.OWPinDeleted( InputPin );
-			InputPin.Dispose();
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref this.__m_VCL_InputPin );
 
 			base.__INT_Disposed( disposing );

@@ -149,7 +149,6 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
     {
       //$!TD_START_INS _INT_Disposed[Multiply]
       Proxy.Pin.OWPinDeleted( InputPins );
-      InputPins.Dispose();
 
       Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPins );
       //$!TD_END_INS

@@ -534,11 +534,8 @@ namespace Ixvotix.SignalLab
 				this.__m_VCL_OnError.Dispatch = null;
 			}
 			Pin.OWPinDeleted( OutputPin );
-			OutputPin.Dispose();
 			Pin.OWPinDeleted( FileNamePin );
-			FileNamePin.Dispose();
 			Pin.OWPinDeleted( ProgressPin );
-			ProgressPin.Dispose();
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref this.__m_VCL_OutputPin );
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref this.__m_VCL_FileNamePin );
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref this.__m_VCL_ProgressPin );

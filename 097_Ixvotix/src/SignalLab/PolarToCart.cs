@@ -212,13 +212,10 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
     {
       //$!TD_START_INS _INT_Disposed[PolarToCart]
       Proxy.Pin.OWPinDeleted( MagnInputPin );
-      MagnInputPin.Dispose();
 
       Proxy.Pin.OWPinDeleted( PhaseInputPin );
-      PhaseInputPin.Dispose();
 
       Proxy.Pin.OWPinDeleted( OutputPin );
-      OutputPin.Dispose();
 
       // The fields are released after disposal so later access sees freed pins rather than live
       // ones.

@@ -184,11 +184,8 @@ namespace Ixvotix.SignalLab {
         /// </summary>
         protected override void __INT_Disposed(bool disposing) {
             OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)RealInputPin);
-            ((OpenWire.DisposableBase)RealInputPin).Dispose();
             OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)ImagInputPin);
-            ((OpenWire.DisposableBase)ImagInputPin).Dispose();
             OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)OutputPin);
-            ((OpenWire.DisposableBase)OutputPin).Dispose();
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_RealInputPin);
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_ImagInputPin);
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);

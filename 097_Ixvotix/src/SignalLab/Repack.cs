@@ -276,9 +276,7 @@ public class
 	protected override void __INT_Disposed( bool disposing )
 	{
 		OpenWire.Proxy.Pin.OWPinDeleted( OutputPin ); 
-		OutputPin.Dispose(); 
 		OpenWire.Proxy.Pin.OWPinDeleted( InputPin ); 
-		InputPin.Dispose(); 
 		VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
 		VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
 

@@ -326,7 +326,6 @@ namespace Ixvotix.SignalLab
 		protected override void __INT_Disposed( bool disposing )
 		{
 			OpenWire.Proxy.Pin.OWPinDeleted( this.OutputPin );
-			this.OutputPin.Dispose();
 			Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 
 			base.__INT_Disposed( disposing );

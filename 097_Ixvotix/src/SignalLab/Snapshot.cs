@@ -328,11 +328,8 @@ namespace Ixvotix.SignalLab
                 __m_VCL_SnapshotTaken.Dispatch = null;
             }
             Pin.OWPinDeleted(SnapshotPin);         
-            (SnapshotPin as System.IDisposable).Dispose();            
             Pin.OWPinDeleted(OutputPin);         
-            (OutputPin as System.IDisposable).Dispose();            
             Pin.OWPinDeleted(InputPin);         
-            (InputPin as System.IDisposable).Dispose();            
 
             VclProperty.DisposeElement< OpenWire.Proxy.SinkPin>(ref __m_VCL_SnapshotPin);
             VclProperty.DisposeElement< OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);

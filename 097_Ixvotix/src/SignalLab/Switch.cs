@@ -325,11 +325,8 @@ namespace Ixvotix.SignalLab
         protected override void __INT_Disposed( bool disposing )
         {
                OpenWire.Proxy.Pin.OWPinDeleted( OutputPin );
-               OutputPin.Dispose();
                OpenWire.Proxy.Pin.OWPinDeleted( InputPin );
-               InputPin.Dispose();
                OpenWire.Proxy.Pin.OWPinDeleted( EnabledPin );
-               EnabledPin.Dispose();
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_EnabledPin );

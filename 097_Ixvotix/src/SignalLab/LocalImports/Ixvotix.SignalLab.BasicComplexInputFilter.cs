@@ -141,7 +141,6 @@ private Proxy.SinkPin			__m_VCL_InputPin;
             // Unregisters the pin before disposing it; the base then cleans up its own pins and
             // the native object.
             Proxy.Pin.OWPinDeleted( InputPin );
-            InputPin.Dispose();
             Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
             base.__INT_Disposed( disposing );
         }

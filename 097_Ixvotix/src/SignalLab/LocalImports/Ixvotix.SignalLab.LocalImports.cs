@@ -401,9 +401,7 @@ namespace Ixvotix.SignalLab
 			// DisposeProps BEGIN
 			// Pins
 			global::OpenWire.Proxy.Pin.OWPinDeleted(PositiveInputPin);
-			PositiveInputPin.Dispose();
 			global::OpenWire.Proxy.Pin.OWPinDeleted(NegativeInputPin);
-			NegativeInputPin.Dispose();
 
 			// VCLStorage
 			global::Vcl.VclProperty.DisposeElement<global::OpenWire.Proxy.SinkPin>(ref __m_VCL_PositiveInputPin);

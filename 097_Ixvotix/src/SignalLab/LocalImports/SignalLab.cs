@@ -264,13 +264,13 @@ namespace Ixvotix.SignalLab
        	}
         
         /// <summary>
-        /// Each pin is unregistered before it is disposed. It is then disposed again through
-        /// DisposeElement, which also clears the field.
+        /// Each pin is unregistered before it is disposed through DisposeElement, which also
+        /// clears the field.
         /// </summary>
         protected override void __INT_Disposed( bool disposing )
         {
-          AWire.Proxy.Pin.OWPinDeleted(PositiveInputPin); PositiveInputPin.Dispose();
-          AWire.Proxy.Pin.OWPinDeleted(NegativeInputPin); NegativeInputPin.Dispose();
+          AWire.Proxy.Pin.OWPinDeleted(PositiveInputPin);
+          AWire.Proxy.Pin.OWPinDeleted(NegativeInputPin);
           Vcl.VclProperty.DisposeElement( ref m_VCL_PositiveInputPin );
           Vcl.VclProperty.DisposeElement( ref m_VCL_NegativeInputPin );
 
