@@ -156,10 +156,9 @@ namespace Ixvotix.SignalLab
 				// The pin is rebuilt around the new value and registered before the previous
 				// instance is disposed.
 				OpenWire.Proxy.SourcePin LOldValue = FrequencyOutputPin;
-				VclProperty.DisposeElement< OpenWire.Proxy.SourcePin >(ref __m_VCL_FrequencyOutputPin);
 				__m_VCL_FrequencyOutputPin = new OpenWire.Proxy.SourcePin((IPinContainer)this, "FrequencyOutputPin", value);
 				OpenWire.Proxy.Pin.OWPinRegister(FrequencyOutputPin);
-				LOldValue.Dispose();
+				VclProperty.DisposeElement< OpenWire.Proxy.SourcePin >(ref LOldValue);
 			}
 		}
 
