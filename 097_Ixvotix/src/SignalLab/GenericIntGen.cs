@@ -72,13 +72,14 @@ public abstract class _TSLIntegerBufferGenEvent_EventHandler_ : Vcl._VCLBasicEve
 
 	private void Dispatch( 
 		object P1,
-		IntegerBuffer P2,
+		ref IntegerBuffer P2,
 		ref bool P3,
 		ref bool P4 )
 	{
 		var LArgs = new IntegerBufferGenEventArgs( P2, P3, P4 );
 		mCallBack( mOwner, LArgs );
 
+		P2 = LArgs.OutBuffer;
 		P3 = LArgs.Populated;
 		P4 = LArgs.Finished;
 	}
@@ -103,7 +104,7 @@ public abstract class _TSLIntegerBufferGenEvent_EventHandler_ : Vcl._VCLBasicEve
 
 		LInstance.Dispatch( 
 			P1,
-			LArgs1,
+			ref LArgs1,
 			ref P3,
 			ref P4 );
 

@@ -17,10 +17,11 @@ public abstract class _TSLComplexBufferGenEvent_EventHandler_ : Vcl._VCLBasicEve
   /// The ref flags start with the native values and are written back after the handler returns, so
   /// the handler's changes reach native code.
   /// </summary>
-  private void Dispatch(object P1, Ixvotix.SignalLab.ComplexBuffer P2, ref bool P3, ref bool P4)
+  private void Dispatch(object P1, ref Ixvotix.SignalLab.ComplexBuffer P2, ref bool P3, ref bool P4)
   {
 	  ComplexBufferGenEventArgs __event = new ComplexBufferGenEventArgs(P2, P3, P4);
 		mCallBack(mOwner, __event);
+    P2 = __event.OutBuffer;
     P3 = __event.Populated;
     P4 = __event.Finished;
   }
@@ -36,7 +37,7 @@ public abstract class _TSLComplexBufferGenEvent_EventHandler_ : Vcl._VCLBasicEve
   private static void StaticDispatch(IntPtr __Handler__Instance__, IntPtr __Instance__, IntPtr P1, Ixvotix.Imports.ISLComplexBuffer P2, ref IntPtr PR2, ref bool P3, ref bool P4)
   {
     Ixvotix.SignalLab.ComplexBuffer _PR2 = new Ixvotix.SignalLab.ComplexBuffer(P2);
-	  ((_TSLComplexBufferGenEvent_EventHandler_) GCHandle.FromIntPtr(__Instance__).Target).Dispatch(P1, _PR2, ref P3, ref P4);
+	  ((_TSLComplexBufferGenEvent_EventHandler_) GCHandle.FromIntPtr(__Instance__).Target).Dispatch(P1, ref _PR2, ref P3, ref P4);
 	PR2 = _PR2.GetDelphiProxy().GetInstance(); 
     System.Runtime.InteropServices.Marshal.ReleaseComObject(P2);
   }
