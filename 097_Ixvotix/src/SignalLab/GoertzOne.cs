@@ -68,7 +68,7 @@ public class GoertzOne : BasicThreadedEnableFilter
   public GoertzOne(IComponent root, bool FormInitSection) : base(null, root, false)
   {
     ++m_InLayerUpdate;
-    _VCL_InitializeDefaults(root != null,false);
+    _VCL_InitializeDefaults(FormInitSection,false);
     --m_InLayerUpdate;
   }
 
