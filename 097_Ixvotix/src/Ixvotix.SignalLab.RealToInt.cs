@@ -32,7 +32,6 @@ namespace Ixvotix
 					// The old pin is captured before the field is replaced, so it can still be
 					// disposed after the new pin is registered.
 					OpenWire.Proxy.SinkPin temp = InputPin;
-					Vcl.VclProperty.DisposeElement(ref __m_VCL_InputPin );
 					// The new pin wraps the assigned value under the fixed name "InputPin", which
 					// the native side uses to identify it.
 					__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
@@ -54,7 +53,6 @@ namespace Ixvotix
 				set
 				{
 					OpenWire.Proxy.SourcePin temp = OutputPin;
-					Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPin );
 					// The new pin is registered under the fixed name "OutputPin", matching the
 					// name used in _VCL_InitializeDefaults.
 					__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );

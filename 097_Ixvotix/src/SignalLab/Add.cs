@@ -43,7 +43,6 @@ public class Add: Ixvotix.SignalLab.RealMultiInput
 		set
 		{
 			OpenWire.Proxy.PinListOwner OldDoNotUseValue = InputPins;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPins );
 			__m_VCL_InputPins = new OpenWire.Proxy.PinListOwner ( this, "InputPins", value );
 			OpenWire.Proxy.Pin.OWPinRegister( InputPins );
 			OldDoNotUseValue.Dispose();

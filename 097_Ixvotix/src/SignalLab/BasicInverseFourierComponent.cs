@@ -67,7 +67,6 @@ namespace Ixvotix.SignalLab
 				// Keep the current pin before the field is replaced, so the old proxy can be
 				// disposed after the new one is registered.
 				OpenWire.Proxy.SinkPin OldVal = this.InputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
 				// The new proxy is built from the assigned value and bound to this component under
 				// the name "InputPin".
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );

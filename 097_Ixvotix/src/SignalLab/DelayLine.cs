@@ -24,10 +24,9 @@ namespace Ixvotix.SignalLab {
 				return __m_VCL_OutputPin;
 			}
 			set {
-				// The old pin is read before DisposeElement runs, because that call clears the
-				// field. The old pin is disposed only after the new one, built from value, is
-				// registered.
-				OpenWire.Proxy.SourcePin tmpPin = OutputPin; Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin ); __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value ); OpenWire.Proxy.Pin.OWPinRegister( OutputPin ); tmpPin.Dispose();
+				// The old pin is read before the field is replaced. The old pin is disposed only after
+				// the new one, built from value, is registered.
+				OpenWire.Proxy.SourcePin tmpPin = OutputPin; __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value ); OpenWire.Proxy.Pin.OWPinRegister( OutputPin ); tmpPin.Dispose();
 			}
 		}
 
@@ -40,7 +39,7 @@ namespace Ixvotix.SignalLab {
 				return __m_VCL_InputPin;
 			}
 			set {
-				OpenWire.Proxy.SinkPin tmpPin = InputPin; Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin ); __m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value ); OpenWire.Proxy.Pin.OWPinRegister( InputPin ); tmpPin.Dispose();
+				OpenWire.Proxy.SinkPin tmpPin = InputPin; __m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value ); OpenWire.Proxy.Pin.OWPinRegister( InputPin ); tmpPin.Dispose();
 			}
 		}
 

@@ -205,7 +205,6 @@ public class GoertzOne : BasicThreadedEnableFilter
       // The old pin is disposed only after the replacement is built from the given value and
       // registered.
       SinkPin __vcl_old_value = InputPin;
-      VclProperty.DisposeElement( ref __m_VCL_InputPin );
       __m_VCL_InputPin = new SinkPin( this, "InputPin", value );
       Pin.OWPinRegister(InputPin);
       __vcl_old_value.Dispose();
@@ -226,7 +225,6 @@ public class GoertzOne : BasicThreadedEnableFilter
     {
       // Same replacement order as InputPin: build, register, then dispose the old pin.
       SourcePin __vcl_old_value = OutputPin;
-      VclProperty.DisposeElement( ref __m_VCL_OutputPin );
       __m_VCL_OutputPin = new SourcePin( this, "OutputPin", value );
       Pin.OWPinRegister(OutputPin);
       __vcl_old_value.Dispose();
@@ -247,7 +245,6 @@ public class GoertzOne : BasicThreadedEnableFilter
     {
       // Same replacement order as InputPin: build, register, then dispose the old pin.
       SourcePin __vcl_old_value = SpectrumOutputPin;
-      VclProperty.DisposeElement( ref __m_VCL_SpectrumOutputPin );
       __m_VCL_SpectrumOutputPin = new SourcePin( this, "SpectrumOutputPin", value );
       Pin.OWPinRegister(SpectrumOutputPin);
       __vcl_old_value.Dispose();

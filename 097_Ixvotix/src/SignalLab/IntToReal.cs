@@ -33,7 +33,6 @@ namespace Ixvotix.SignalLab {
             set {
                 // The old pin is disposed only after the new one is created and registered.
                 OpenWire.Proxy.SinkPin __l__prev = InputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
                 // Wraps the assigned value in a new pin owned by this component.
                 __m_VCL_InputPin = new OpenWire.Proxy.SinkPin((Vcl.IPinContainer)this, "InputPin", value);
                 OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)InputPin);
@@ -51,7 +50,6 @@ namespace Ixvotix.SignalLab {
             set {
                 // Same replace-then-dispose order as InputPin.
                 OpenWire.Proxy.SourcePin __l__prev = OutputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin((Vcl.IPinContainer)this, "OutputPin", value);
                 OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)OutputPin);
                 ((OpenWire.DisposableBase)__l__prev).Dispose();

@@ -67,7 +67,6 @@ namespace Ixvotix.SignalLab
 				// The previous pin is captured so it can be disposed after the replacement is
 				// registered.
 				OpenWire.Proxy.SourcePin OldVal = this.OutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( this.OutputPin );
 				OldVal.Dispose();

@@ -57,7 +57,6 @@ namespace Ixvotix.SignalLab
       set
       {
         global::OpenWire.Proxy.PinListOwner VCLChangeVarByRef = InputPins;
-        Vcl.VclProperty.DisposeElement(ref __m_VCL_InputPins);
         __m_VCL_InputPins = new global::OpenWire.Proxy.PinListOwner((global::Vcl.IVclContainer) this, "InputPins", value);
         global::OpenWire.Proxy.Pin.OWPinRegister((global::OpenWire.Proxy.PinList) InputPins);
         ((global::OpenWire.DisposableBase) VCLChangeVarByRef).Dispose();

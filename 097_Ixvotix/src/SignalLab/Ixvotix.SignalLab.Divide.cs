@@ -70,7 +70,6 @@ namespace Ixvotix.SignalLab
       set
       {
         global::OpenWire.Proxy.SinkPin VCLChangeVarByRef = DivisibleInputPin;
-        Vcl.VclProperty.DisposeElement(ref __m_VCL_DivisibleInputPin);
         __m_VCL_DivisibleInputPin = new global::OpenWire.Proxy.SinkPin((global::Vcl.IPinContainer) this, "DivisibleInputPin", value);
         global::OpenWire.Proxy.Pin.OWPinRegister((global::OpenWire.Proxy.Pin) DivisibleInputPin);
         ((global::OpenWire.DisposableBase) VCLChangeVarByRef).Dispose();
@@ -92,7 +91,6 @@ namespace Ixvotix.SignalLab
       set
       {
         global::OpenWire.Proxy.SinkPin VCLChangeVarByRef = DividerInputPin;
-        Vcl.VclProperty.DisposeElement(ref __m_VCL_DividerInputPin);
         __m_VCL_DividerInputPin = new global::OpenWire.Proxy.SinkPin((global::Vcl.IPinContainer) this, "DividerInputPin", value);
         global::OpenWire.Proxy.Pin.OWPinRegister((global::OpenWire.Proxy.Pin) DividerInputPin);
         ((global::OpenWire.DisposableBase) VCLChangeVarByRef).Dispose();

@@ -129,7 +129,6 @@ public virtual OpenWire.Proxy.SinkPin InputPin
 		// The old pin is captured before the field is replaced. The new pin is built from the
 		// assigned value and registered before the old one is released.
 		OpenWire.Proxy.SinkPin oldValue = InputPin;
-		VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
 		__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 		OpenWire.Proxy.Pin.OWPinRegister( InputPin );
 		oldValue.Dispose();
@@ -150,7 +149,6 @@ public virtual OpenWire.Proxy.SourcePin OutputPin
 	set
 	{
 		OpenWire.Proxy.SourcePin oldValue = OutputPin;
-		VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
 		__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 		OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
 		oldValue.Dispose();
@@ -171,7 +169,6 @@ public virtual OpenWire.Proxy.SourcePin SpectrumOutputPin
 	set
 	{
 		OpenWire.Proxy.SourcePin oldValue = SpectrumOutputPin;
-		VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_SpectrumOutputPin);
 		__m_VCL_SpectrumOutputPin = new OpenWire.Proxy.SourcePin( this, "SpectrumOutputPin", value );
 		OpenWire.Proxy.Pin.OWPinRegister( SpectrumOutputPin );
 		oldValue.Dispose();

@@ -59,7 +59,6 @@ namespace Ixvotix.SignalLab
 				// The old pin is kept so it can be disposed only after the replacement is
 				// registered.
 				SinkPin OldValue = InputPin;
-				VclProperty.DisposeElement( ref __m_VCL_InputPin );
 				// The assigned value is passed to the new pin rather than stored, so the field
 				// always holds a pin owned by this component.
 				__m_VCL_InputPin = new SinkPin( this, "InputPin", value );
@@ -84,7 +83,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				SourcePin OldValue = DetailOutputPin;
-				VclProperty.DisposeElement( ref __m_VCL_DetailOutputPin );
 				__m_VCL_DetailOutputPin = new SourcePin( this, "DetailOutputPin", value );
 				SourcePin.OWPinRegister( DetailOutputPin );
 				OldValue.Dispose();
@@ -105,7 +103,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				SourcePin OldValue = CoarseOutputPin;
-				VclProperty.DisposeElement( ref __m_VCL_CoarseOutputPin );
 				__m_VCL_CoarseOutputPin = new SourcePin( this, "CoarseOutputPin", value );
 				SourcePin.OWPinRegister( CoarseOutputPin );
 				OldValue.Dispose();

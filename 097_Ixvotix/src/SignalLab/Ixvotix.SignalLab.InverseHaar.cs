@@ -56,7 +56,6 @@ namespace Ixvotix.SignalLab
 				// The old pin is disposed only after the new one is registered; the getter result
 				// is not null-checked.
 				SinkPin OldValue = DetailInputPin;
-				VclProperty.DisposeElement( ref __m_VCL_DetailInputPin );
 				__m_VCL_DetailInputPin = new SinkPin( this, "DetailInputPin", value );
 				SinkPin.OWPinRegister( DetailInputPin );
 				OldValue.Dispose();
@@ -77,7 +76,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				SinkPin OldValue = CoarseInputPin;
-				VclProperty.DisposeElement( ref __m_VCL_CoarseInputPin );
 				__m_VCL_CoarseInputPin = new SinkPin( this, "CoarseInputPin", value );
 				SinkPin.OWPinRegister( CoarseInputPin );
 				OldValue.Dispose();

@@ -134,7 +134,6 @@ namespace Ixvotix.SignalLab
                 // The old pin is held so it can be disposed after the replacement has been created
                 // and registered.
                 OpenWire.Proxy.SinkPin orig_value = InputPin;
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
                     __m_VCL_InputPin		= new OpenWire.Proxy.SinkPin( this, "InputPin", value );
                     OpenWire.Proxy.Pin.OWPinRegister( InputPin );
                 orig_value.Dispose();
@@ -155,7 +154,6 @@ namespace Ixvotix.SignalLab
             set
             {
                 OpenWire.Proxy.SourcePin orig_value = OutputPin;
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
                     __m_VCL_OutputPin		= new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
                     OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
                 orig_value.Dispose();

@@ -96,7 +96,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				OpenWire.Proxy.SinkPin LOldValue = this.__m_VCL_InputPin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref this.__m_VCL_InputPin );
 				this.__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( InputPin );
 				LOldValue.Dispose();

@@ -87,7 +87,6 @@ namespace Ixvotix.SignalLab
 				// The old pin is captured before the field is replaced so it can be disposed only
 				// after the new pin is registered.
 				OpenWire.Proxy.SourcePin LOldValue = OutputPin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref this.__m_VCL_OutputPin );
 				this.__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
 
@@ -109,7 +108,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				OpenWire.Proxy.SinkPin LOldValue = FileNamePin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref this.__m_VCL_FileNamePin );
 				this.__m_VCL_FileNamePin = new OpenWire.Proxy.SinkPin( this, "FileNamePin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( FileNamePin );
 
@@ -131,7 +129,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				OpenWire.Proxy.StatePin LOldValue = ProgressPin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref this.__m_VCL_ProgressPin );
 				this.__m_VCL_ProgressPin = new OpenWire.Proxy.StatePin( this, "ProgressPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( ProgressPin );
 

@@ -44,7 +44,6 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
         var lOldValue = MagnInputPin;
         // Frees the field before replacing it; the old pin object is still reachable through
         // lOldValue.
-        Vcl.VclProperty.DisposeElement( ref __m_VCL_MagnInputPin );
         __m_VCL_MagnInputPin = new Proxy.SinkPin( this, "MagnInputPin", value );
         Proxy.Pin.OWPinRegister( MagnInputPin );
         lOldValue.Dispose();
@@ -64,7 +63,6 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
       set
       {
         var lOldValue = PhaseInputPin;
-        Vcl.VclProperty.DisposeElement( ref __m_VCL_PhaseInputPin );
         __m_VCL_PhaseInputPin = new Proxy.SinkPin( this, "PhaseInputPin", value );
         Proxy.Pin.OWPinRegister( PhaseInputPin );
         lOldValue.Dispose();
@@ -84,7 +82,6 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
       set
       {
         var lOldValue = OutputPin;
-        Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
         __m_VCL_OutputPin = new Proxy.SourcePin( this, "OutputPin", value );
         Proxy.Pin.OWPinRegister( OutputPin );
         lOldValue.Dispose();

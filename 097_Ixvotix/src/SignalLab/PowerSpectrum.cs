@@ -53,7 +53,6 @@ public class
 			// The previous pin is kept until the replacement is registered, so OpenWire never sees
 			// the pin name unregistered during the swap.
 			OpenWire.Proxy.SourcePin LPrevValue = OutputPin; 
-			VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin ); 
 			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value ); 
 			OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
  			LPrevValue.Dispose(); 
@@ -72,7 +71,6 @@ public class
 		set 
 		{ 
 			OpenWire.Proxy.SinkPin LPrevValue = InputPin; 
-			VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin ); 
 			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value ); 
 			OpenWire.Proxy.Pin.OWPinRegister( InputPin );
  			LPrevValue.Dispose(); 

@@ -37,7 +37,6 @@ namespace Ixvotix.SignalLab {
                 // The previous pin is kept so it can be disposed after the new one is registered;
                 // the property therefore never stays unregistered between the two steps.
                 OpenWire.Proxy.SinkPin __l__prev = RealInputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_RealInputPin);
                 // The assigned value is handed to a new pin that this component owns, so the
                 // component never holds the caller's own object.
                 __m_VCL_RealInputPin = new OpenWire.Proxy.SinkPin((Vcl.IPinContainer)this, "RealInputPin", value);
@@ -57,7 +56,6 @@ namespace Ixvotix.SignalLab {
                 // Same replace-then-dispose order as RealInputPin, so the old pin stays valid
                 // until its replacement is registered.
                 OpenWire.Proxy.SinkPin __l__prev = ImagInputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_ImagInputPin);
                 __m_VCL_ImagInputPin = new OpenWire.Proxy.SinkPin((Vcl.IPinContainer)this, "ImagInputPin", value);
                 OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)ImagInputPin);
                 ((OpenWire.DisposableBase)__l__prev).Dispose();
@@ -74,7 +72,6 @@ namespace Ixvotix.SignalLab {
             set {
                 // Same replace-then-dispose order as the input pins.
                 OpenWire.Proxy.SourcePin __l__prev = OutputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin((Vcl.IPinContainer)this, "OutputPin", value);
                 OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)OutputPin);
                 ((OpenWire.DisposableBase)__l__prev).Dispose();

@@ -50,10 +50,9 @@ public class
 		get { return __m_VCL_OutputPin; } 
 		set 
 		{ 
-			// The old pin is captured before DisposeElement so it can be disposed after the
+			// The old pin is captured before the field is replaced so it can be disposed after the
 			// replacement pin is built and registered.
 			OpenWire.Proxy.SourcePin LPrevValue = OutputPin; 
-			VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin ); 
 			// The new pin is built from the passed value rather than keeping that object, so the
 			// component always owns its pin instance.
 			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value ); 
@@ -74,7 +73,6 @@ public class
 		set 
 		{ 
 			OpenWire.Proxy.SinkPin LPrevValue = InputPin; 
-			VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin ); 
 			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value ); 
 			OpenWire.Proxy.Pin.OWPinRegister( InputPin );
  			LPrevValue.Dispose(); 

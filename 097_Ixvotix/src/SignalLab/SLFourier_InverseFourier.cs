@@ -169,7 +169,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				OpenWire.Proxy.SourcePin OldVal = this.OutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( this.OutputPin );
 				OldVal.Dispose();

@@ -195,7 +195,6 @@ namespace Ixvotix.SignalLab
                 // The replaced pin is disposed only after the new one is registered, so the pin
                 // property is never left without a registered pin.
                 OpenWire.Proxy.SinkPin oldValue = SnapshotPin;
-                VclProperty.DisposeElement< OpenWire.Proxy.SinkPin>( ref __m_VCL_SnapshotPin);
                 __m_VCL_SnapshotPin = new OpenWire.Proxy.SinkPin( this, "SnapshotPin",  value );
                 OpenWire.Proxy.Pin.OWPinRegister( SnapshotPin );
                 (oldValue as System.IDisposable).Dispose();
@@ -214,7 +213,6 @@ namespace Ixvotix.SignalLab
             set
             {
                 OpenWire.Proxy.SourcePin oldValue = OutputPin;
-                VclProperty.DisposeElement< OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin);
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin",  value );
                 OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
                 (oldValue as System.IDisposable).Dispose();
@@ -233,7 +231,6 @@ namespace Ixvotix.SignalLab
             set
             {
                 OpenWire.Proxy.SinkPin oldValue = InputPin;
-                VclProperty.DisposeElement< OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin);
                 __m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin",  value );
                 OpenWire.Proxy.Pin.OWPinRegister( InputPin );
                 (oldValue as System.IDisposable).Dispose();

@@ -91,10 +91,9 @@ namespace Ixvotix.SignalLab
                  return __m_VCL_OutputPin;
              }
              // A new pin proxy is always built from the assigned value and registered with
-             // OpenWire. The field is reset through DisposeElement before it is replaced.
+             // OpenWire. The old pin is disposed after it is replaced.
              set {
                  OpenWire.Proxy.SourcePin val = OutputPin;
-                 Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
                  __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
                  OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
                  val.Dispose();
@@ -113,7 +112,6 @@ namespace Ixvotix.SignalLab
              }
              set {
                  OpenWire.Proxy.SinkPin val = InputPin;
-                 Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
                  __m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
                  OpenWire.Proxy.Pin.OWPinRegister( InputPin );
                  val.Dispose();
@@ -132,7 +130,6 @@ namespace Ixvotix.SignalLab
              }
              set {
                  OpenWire.Proxy.SinkPin val = EnabledPin;
-                 Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_EnabledPin );
                  __m_VCL_EnabledPin = new OpenWire.Proxy.SinkPin( this, "EnabledPin", value );
                  OpenWire.Proxy.Pin.OWPinRegister( EnabledPin );
                  val.Dispose();

@@ -243,9 +243,8 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				global::OpenWire.Proxy.SinkPin oldObject = __m_VCL_PositiveInputPin;
-				// DisposeElement clears the field by reference; the old instance is kept in
-				// oldObject first so it can still be disposed after the replacement is built.
-				global::Vcl.VclProperty.DisposeElement<global::OpenWire.Proxy.SinkPin>(ref __m_VCL_PositiveInputPin);
+				// The old instance is kept in oldObject first so it can still be disposed after the
+				// replacement is built.
 				// The incoming value is passed to the new pin rather than stored directly, so the
 				// field always holds a pin owned by this component and named "PositiveInputPin".
 				__m_VCL_PositiveInputPin = new global::OpenWire.Proxy.SinkPin(this, "PositiveInputPin", value);
@@ -271,7 +270,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				global::OpenWire.Proxy.SinkPin oldObject = __m_VCL_NegativeInputPin;
-				global::Vcl.VclProperty.DisposeElement<global::OpenWire.Proxy.SinkPin>(ref __m_VCL_NegativeInputPin);
 				// Same swap order as PositiveInputPin: build and register the replacement before
 				// disposing the old pin.
 				__m_VCL_NegativeInputPin = new global::OpenWire.Proxy.SinkPin(this, "NegativeInputPin", value);

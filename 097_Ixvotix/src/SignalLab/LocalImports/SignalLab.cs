@@ -100,10 +100,9 @@ namespace Ixvotix.SignalLab
           }
           set
           {
-            // The old pin is captured before DisposeElement clears the field, so it can still be
+            // The old pin is captured before the field is replaced, so it can still be
             // disposed after the replacement is registered.
             AWire.Proxy.SinkPin _outPin = PositiveInputPin;
-            Vcl.VclProperty.DisposeElement(ref m_VCL_PositiveInputPin);
             m_VCL_PositiveInputPin = new AWire.Proxy.SinkPin( this, "PositiveInputPin", value );
             AWire.Proxy.Pin.OWPinRegister(PositiveInputPin);
             // Disposed only after the new pin is registered, so for a moment both the old and the
@@ -125,7 +124,6 @@ namespace Ixvotix.SignalLab
           set
           {
             AWire.Proxy.SinkPin _outPin = NegativeInputPin;
-            Vcl.VclProperty.DisposeElement(ref m_VCL_NegativeInputPin);
             m_VCL_NegativeInputPin = new AWire.Proxy.SinkPin( this, "NegativeInputPin", value );
             AWire.Proxy.Pin.OWPinRegister(NegativeInputPin);
             _outPin.Dispose();
