@@ -74,9 +74,9 @@ namespace Ixvotix.SignalLab
 //----------------------------------------------------------------------
 	public BandPass( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 		{
-			// Raises m_InLayerUpdate and uses root != null in place of FormInitSection.
+			// Raises m_InLayerUpdate and passes FormInitSection through.
 			++m_InLayerUpdate;
-			_VCL_InitializeDefaults( root != null, false );
+			_VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 //----------------------------------------------------------------------
