@@ -69,12 +69,13 @@ namespace Ixvotix.SignalLab
 		{
 		}
 
-		private void Dispatch( Object P1, ComplexBuffer P2, ComplexBuffer P3, ref bool P4 )
+		private void Dispatch( Object P1, ComplexBuffer P2, ref ComplexBuffer P3, ref bool P4 )
 		{
 			ProcessComplexNotifyArgs processcomplexnotifyargs = new ProcessComplexNotifyArgs( P2, P3, P4 );
 			mCallBack( mOwner, processcomplexnotifyargs );
-			// Only SendOutputData is copied back by reference; the output buffer returns through
-			// PR3 in StaticDispatch.
+			// SendOutputData and the output buffer are copied back by reference; the output buffer
+			// returns through PR3 in StaticDispatch.
+			P3 = processcomplexnotifyargs.OutBuffer;
 			P4 = processcomplexnotifyargs.SendOutputData;
 		}
 
@@ -86,7 +87,7 @@ namespace Ixvotix.SignalLab
 		{
 			ComplexBuffer p2 = new ComplexBuffer( P2 );
 			ComplexBuffer p3 = new ComplexBuffer( P3 );
-			( ( _TSLProcessComplexNotify_EventHandler_ ) ( GCHandle.FromIntPtr((IntPtr) __Instance__ ).Target ) ).Dispatch( P1, p2, p3, ref P4 );
+			( ( _TSLProcessComplexNotify_EventHandler_ ) ( GCHandle.FromIntPtr((IntPtr) __Instance__ ).Target ) ).Dispatch( P1, p2, ref p3, ref P4 );
 			// The COM references are released after dispatch, so handlers should not keep P2 or P3
 			// beyond the call.
 			Marshal.ReleaseComObject( P2 );
@@ -219,9 +220,9 @@ namespace Ixvotix.SignalLab
 //----------------------------------------------------------------------
 	public GenericComplex( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 		{
-			// Raises m_InLayerUpdate and uses root != null in place of FormInitSection.
+			// Raises m_InLayerUpdate and passes FormInitSection through.
 			++m_InLayerUpdate;
-			_VCL_InitializeDefaults( root != null, false );
+			_VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 //----------------------------------------------------------------------
