@@ -171,10 +171,10 @@ namespace Ixvotix.SignalLab
 //----------------------------------------------------------------------
 	public Haar( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 		{
-			// This overload raises m_InLayerUpdate instead of m_InUpdate and ignores
-			// FormInitSection, deriving it from root.
+			// This overload raises m_InLayerUpdate instead of m_InUpdate and passes
+			// FormInitSection through as given.
 			++m_InLayerUpdate;
-			_VCL_InitializeDefaults( root != null, false );
+			_VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 //----------------------------------------------------------------------
