@@ -42,15 +42,14 @@ public class MultiplyComplex : ComplexMultiInput
 
         set
         {
-            // The old list is captured before the field is disposed and reset, so it can still be
+            // The old list is captured before the field is replaced, so it can still be
             // disposed after the new list is registered.
             OpenWire.Proxy.PinListOwner previous = InputPins;
-            Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPins );
             __m_VCL_InputPins = new OpenWire.Proxy.PinListOwner( this, "InputPins", value );
             // The new list is registered before the old one is disposed, so the component is never
             // left without registered input pins.
             OpenWire.Proxy.Pin.OWPinRegister( InputPins );
-            ( ( OpenWire.DisposableBase )( previous ) ).Dispose();
+            Vcl.VclProperty.DisposeElement( ref previous );
         }
     }
 
