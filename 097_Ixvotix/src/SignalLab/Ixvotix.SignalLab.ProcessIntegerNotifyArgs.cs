@@ -71,11 +71,12 @@ namespace Ixvotix.SignalLab
     /// reaches the native caller.
     /// </summary>
     private void Dispatch(object P1, global::Ixvotix.SignalLab.IntegerBuffer P2, 
-      global::Ixvotix.SignalLab.IntegerBuffer P3, ref bool P4)
+      ref global::Ixvotix.SignalLab.IntegerBuffer P3, ref bool P4)
     {
       ProcessIntegerNotifyArgs _VCL_ARGS_ = new ProcessIntegerNotifyArgs(P2, P3, P4);
       mCallBack(mOwner, _VCL_ARGS_);
       P4 = _VCL_ARGS_.SendOutputData;
+      P3 = _VCL_ARGS_.OutBuffer;
     }
     
     /// <summary>
@@ -92,7 +93,7 @@ namespace Ixvotix.SignalLab
     {
       global::Ixvotix.SignalLab.IntegerBuffer P2_P = new global::Ixvotix.SignalLab.IntegerBuffer(P2);
       global::Ixvotix.SignalLab.IntegerBuffer P3_P = new global::Ixvotix.SignalLab.IntegerBuffer(P3);
-      ((_TSLProcessIntegerNotify_EventHandler_) (global::System.Runtime.InteropServices.GCHandle.FromIntPtr(__Instance__).Target)).Dispatch(P1, P2_P, P3_P, ref P4);
+      ((_TSLProcessIntegerNotify_EventHandler_) (global::System.Runtime.InteropServices.GCHandle.FromIntPtr(__Instance__).Target)).Dispatch(P1, P2_P, ref P3_P, ref P4);
       // The input COM wrapper is released after dispatch; the wrappers are not kept beyond the
       // call.
       global::System.Runtime.InteropServices.Marshal.ReleaseComObject(P2);
