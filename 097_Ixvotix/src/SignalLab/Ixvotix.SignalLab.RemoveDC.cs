@@ -71,7 +71,7 @@ namespace Ixvotix.SignalLab
         public RemoveDC( System.ComponentModel.IComponent root, bool FormInitSection )	: base( null, root, false )
         {
             ++m_InLayerUpdate;
-            _VCL_InitializeDefaults( root != null, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
             --m_InLayerUpdate;
         }
 
