@@ -60,10 +60,10 @@ private Proxy.SinkPin			__m_VCL_InputPin;
                 // The old pin is disposed only after its replacement is registered, so the
                 // component always has a registered input pin.
                 OpenWire.Proxy.SinkPin orig_value = InputPin;
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
                     __m_VCL_InputPin		= new OpenWire.Proxy.SinkPin( this, "InputPin", value );
                     OpenWire.Proxy.Pin.OWPinRegister( InputPin );
-                orig_value.Dispose();
+                OpenWire.Proxy.Pin.OWPinDeleted( orig_value );
+                Vcl.VclProperty.DisposeElement( ref orig_value );
             }
         }
 
@@ -109,7 +109,7 @@ private Proxy.SinkPin			__m_VCL_InputPin;
         public BasicComplexInputFilter( System.ComponentModel.IComponent root, bool FormInitSection )	: base( null, root, false )
         {
             ++m_InLayerUpdate;
-            _VCL_InitializeDefaults( root != null, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
             --m_InLayerUpdate;
         }
 
