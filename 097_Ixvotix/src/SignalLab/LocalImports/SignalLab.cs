@@ -471,13 +471,13 @@ namespace Ixvotix.SignalLab
         	int[] _locResult = new int[ _locArrayLen ];
         	bool _hasEnums = true;
         	_locResult[0] = (int)(Mode);
-        	// Only the default value counts as "has enums" here, so a non-default Mode is treated
+        	// Only a non-default value counts as "has enums" here, so the default Mode is treated
         	// as needing no enum data.
-        	if( Mode != LdBMode.Power )
+        	if( Mode == LdBMode.Power )
         	{
         		_hasEnums = false;
         	}
-        	// If the base returns null and Mode is not Power, the result is null.
+        	// If the base returns null and Mode is Power, the result is null.
         	if( enums == null )
         	{
         		if( _hasEnums == false )
