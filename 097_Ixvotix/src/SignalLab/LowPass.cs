@@ -60,7 +60,7 @@ public class LowPass : SimpleFilter
   public LowPass(IComponent root, bool FormInitSection) : base(null, root, false)
   {
     ++m_InLayerUpdate;
-    _VCL_InitializeDefaults(root != null,false);
+    _VCL_InitializeDefaults(FormInitSection,false);
     --m_InLayerUpdate;
   }
 
