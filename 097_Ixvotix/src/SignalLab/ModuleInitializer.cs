@@ -11,7 +11,15 @@ namespace Ixvotix.SignalLab
 			var LAssmbly = System.Reflection.Assembly.GetExecutingAssembly();
 			try
 			{
-				var LTypes = LAssmbly.GetTypes();
+				System.Type[] LTypes;
+				try
+				{
+					LTypes = LAssmbly.GetTypes();
+				}
+				catch( System.Reflection.ReflectionTypeLoadException LEx )
+				{
+					LTypes = LEx.Types;
+				}
 				foreach( var LType in LTypes )
 				{
 					try
