@@ -42,7 +42,7 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
         // Replaced in the same order as single pins: the old owner is disposed only after the new
         // one is registered.
         var lOldValue = InputPins;
-        Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPins );
+        Proxy.Pin.OWPinDeleted( lOldValue );
         __m_VCL_InputPins = new Proxy.PinListOwner( this, "InputPins", value );
         Proxy.Pin.OWPinRegister( InputPins );
         lOldValue.Dispose();
@@ -106,7 +106,7 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
     public Multiply( IComponent root, bool FormInitSection ) : base( null, root, false )
     {
       m_InLayerUpdate ++;
-      _VCL_InitializeDefaults ( root != null, false );
+      _VCL_InitializeDefaults ( FormInitSection, false );
 
       m_InLayerUpdate --;
     }
