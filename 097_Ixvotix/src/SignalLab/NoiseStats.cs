@@ -161,7 +161,6 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
           // object.
           __m_VCL_BinMask = new Ixvotix.SignalLab.BinMask( this, "BinMask", value );
           Vcl.VclProperty.DisposeElement<System.IDisposable>(ref VCL_Internal_Dispose_Temp);
-          ((Vcl.VclProperty)(object) value).Dispose();
         }
       }
       /// <summary>
