@@ -226,7 +226,7 @@ public class
 		// This variant raises m_InLayerUpdate rather than m_InUpdate, so OpenVcl's create flag
 		// still depends on m_InUpdate being zero.
 		++m_InLayerUpdate;
-		_VCL_InitializeDefaults(root != null, false);
+		_VCL_InitializeDefaults(FormInitSection, false);
 		--m_InLayerUpdate;
 	}
 
