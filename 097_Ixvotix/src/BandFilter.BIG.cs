@@ -106,7 +106,7 @@ namespace Ixvotix
 
 			protected double __VCL_Getter_FreqLow(double _default_value_)
 			{
-				if(__VCL_TMP_Storage__ != null) return __VCL_TMP_Storage__.FreqLow.Get() ;
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.FreqLow.IsAssigned()) return __VCL_TMP_Storage__.FreqLow.Get() ;
 				else
 				{
 					if(Get_Own_Handle() != IntPtr.Zero) return LocalImports.BandFilter.SLBandFilter_o_TSLBandFilter_o_GetProperty_o_FreqLow(Get_Own_Handle());
@@ -137,7 +137,7 @@ namespace Ixvotix
 
 			protected double __VCL_Getter_FreqHigh(double _default_value_)
 			{
-				if(__VCL_TMP_Storage__ != null) return __VCL_TMP_Storage__.FreqHigh.Get() ;
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.FreqHigh.IsAssigned()) return __VCL_TMP_Storage__.FreqHigh.Get() ;
 				else
 				{
 					// Reads the native value only when a handle exists; otherwise the caller's

@@ -105,7 +105,7 @@ namespace Ixvotix
 
 			protected int __VCL_Getter_Count(int _default_value_)
 			{
-				if(__VCL_TMP_Storage__ != null) return __VCL_TMP_Storage__.Count.Get() ;
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Count.IsAssigned()) return __VCL_TMP_Storage__.Count.Get() ;
 				else
 				{
 					if(Get_Own_Handle() != IntPtr.Zero) return LocalImports.BiQuads.SLBiQuadIir_o_TSLBiQuads_o_GetProperty_o_Count(Get_Own_Handle());

@@ -121,7 +121,7 @@ namespace SignalLab
 		/// </summary>
 		protected int __VCL_Getter_Count( int _default_value_ )
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Count.IsAssigned() )
 				return __VCL_TMP_Storage__.Count.Get();
 			else if( Get_Own_Handle() != IntPtr.Zero )
 				return Ixvotix.SignalLab.LocalImports.DualReals.SLIir_o_TSLDualReals_o_GetProperty_o_Count( Get_Own_Handle() );

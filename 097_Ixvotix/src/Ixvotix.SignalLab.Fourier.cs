@@ -46,7 +46,7 @@ namespace Ixvotix
 			/// </summary>
 			protected FourierNormalization __VCL_Getter_Normalization( FourierNormalization _default_value_ )
 			{
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Normalization.IsAssigned() )
 					return __VCL_TMP_Storage__.Normalization.Get();
 
 				if( this.Get_Own_Handle() != System.IntPtr.Zero )

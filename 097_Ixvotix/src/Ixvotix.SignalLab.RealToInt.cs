@@ -98,7 +98,7 @@ namespace Ixvotix
 			/// </summary>
 			protected bool __VCL_Getter_Round( bool _default_value_ )
 			{
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Round.IsAssigned() )
 					return __VCL_TMP_Storage__.Round.Get();
 
 				if( this.Get_Own_Handle() != System.IntPtr.Zero )

@@ -67,5 +67,16 @@ namespace SignalLab.Tests
 				Assert.Equal(FourierNormalization.Sqrt, target.Normalization);
 			}
 		}
+
+		[Fact]
+		public void StorageMadeWithoutANativeInstanceReadsTheDefault()
+		{
+			using(var inverse = new BasicInverseFourier())
+			{
+				inverse.VCL_PopulateStorage(false);
+				Assert.True(inverse.Get_Has_Storage());
+				Assert.Equal(10, inverse.Order);
+			}
+		}
 	}
 }

@@ -91,7 +91,7 @@ namespace Ixvotix.SignalLab {
 		/// default. Buffered values win over live native values.
 		/// </summary>
 		protected double __VCL_Getter_RealValue( double _default_value_ ) {
-			if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.RealValue.Get();
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.RealValue.IsAssigned() ) return __VCL_TMP_Storage__.RealValue.Get();
 			if( Get_Own_Handle() != System.IntPtr.Zero ) return LocalImports.ApplyComplexConst.SLApplyComplexConst_o_TSLApplyComplexConst_o_GetProperty_o_RealValue(Get_Own_Handle());;
 			return _default_value_;		
 		}
@@ -113,7 +113,7 @@ namespace Ixvotix.SignalLab {
 			}
 		}
 		protected double __VCL_Getter_ImagValue( double _default_value_ ) {
-			if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.ImagValue.Get();
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ImagValue.IsAssigned() ) return __VCL_TMP_Storage__.ImagValue.Get();
 			if( Get_Own_Handle() != System.IntPtr.Zero ) return LocalImports.ApplyComplexConst.SLApplyComplexConst_o_TSLApplyComplexConst_o_GetProperty_o_ImagValue(Get_Own_Handle());;
 			return _default_value_;		
 		}
@@ -140,7 +140,7 @@ namespace Ixvotix.SignalLab {
 			}
 		}
 		protected ComplexApplyOperation __VCL_Getter_ApplyOperation( ComplexApplyOperation _default_value_ ) {
-			if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.ApplyOperation.Get();
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ApplyOperation.IsAssigned() ) return __VCL_TMP_Storage__.ApplyOperation.Get();
 			if( Get_Own_Handle() != System.IntPtr.Zero ) return LocalImports.ApplyComplexConst.SLApplyComplexConst_o_TSLApplyComplexConst_o_GetProperty_o_ApplyOperation(Get_Own_Handle());;
 			return _default_value_;		
 		}

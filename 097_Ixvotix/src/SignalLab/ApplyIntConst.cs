@@ -100,7 +100,7 @@ public virtual int Value
 /// </summary>
 protected int __VCL_Getter_Value(int _default_value_)
 {
-	if(__VCL_TMP_Storage__ != null)
+	if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Value.IsAssigned())
 		return __VCL_TMP_Storage__.Value.Get();
 	IntPtr Instance =  this.Get_Own_Handle();
 	if(Instance != IntPtr.Zero)
@@ -134,7 +134,7 @@ public virtual Ixvotix.SignalLab.IntApplyOperation ApplyOperation
 }
 protected IntApplyOperation __VCL_Getter_ApplyOperation(IntApplyOperation _default_value_)
 {
-	if(__VCL_TMP_Storage__ != null)
+	if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ApplyOperation.IsAssigned())
 		return (Ixvotix.SignalLab.IntApplyOperation)__VCL_TMP_Storage__.ApplyOperation.Get();
 	IntPtr Instance =  this.Get_Own_Handle();
 	if(Instance != IntPtr.Zero)

@@ -125,7 +125,7 @@ namespace Ixvotix.SignalLab
          /// </summary>
          protected ExtendedWindowType __VCL_Getter_WindowType( ExtendedWindowType _default_value_ )
          {
-              if ( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.WindowType.Get();
+              if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.WindowType.IsAssigned() ) return __VCL_TMP_Storage__.WindowType.Get();
               if ( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.ApplyWindow.SLApplyWindow_o_TSLApplyWindow_o_GetProperty_o_WindowType( this.Get_Own_Handle() );
               return _default_value_;
          }
@@ -154,7 +154,7 @@ namespace Ixvotix.SignalLab
 
          protected UInt32 __VCL_Getter_NumberTerms( UInt32 _default_value_ )
          {
-              if ( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.NumberTerms.Get();
+              if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.NumberTerms.IsAssigned() ) return __VCL_TMP_Storage__.NumberTerms.Get();
               if ( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.ApplyWindow.SLApplyWindow_o_TSLApplyWindow_o_GetProperty_o_NumberTerms( this.Get_Own_Handle() );
               return _default_value_;
          }
@@ -180,7 +180,7 @@ namespace Ixvotix.SignalLab
 
          protected Double __VCL_Getter_Alpha( Double _default_value_ )
          {
-              if ( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.Alpha.Get();
+              if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Alpha.IsAssigned() ) return __VCL_TMP_Storage__.Alpha.Get();
               if ( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.ApplyWindow.SLApplyWindow_o_TSLApplyWindow_o_GetProperty_o_Alpha( this.Get_Own_Handle() );
               return _default_value_;
          }

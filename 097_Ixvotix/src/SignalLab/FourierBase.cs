@@ -200,7 +200,7 @@ namespace Ixvotix.SignalLab
 			// Reads follow the write order: buffered storage first, then the native handle, and
 			// only with neither the caller's default. The default passed in matches the
 			// DefaultValue attribute.
-			if(__VCL_TMP_Storage__ != null) return __VCL_TMP_Storage__.WindowType.Get();
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.WindowType.IsAssigned()) return __VCL_TMP_Storage__.WindowType.Get();
 			if(Get_Own_Handle() != System.IntPtr.Zero) return SLFourier_o_TSLFourierBase_o_GetProperty_o_WindowType(Get_Own_Handle());
 			return _default_value_;
 		}
@@ -233,7 +233,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected uint __VCL_Getter_NumberTerms(uint _default_value_)
 		{
-			if(__VCL_TMP_Storage__ != null) return __VCL_TMP_Storage__.NumberTerms.Get();
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.NumberTerms.IsAssigned()) return __VCL_TMP_Storage__.NumberTerms.Get();
 			if(Get_Own_Handle() != System.IntPtr.Zero) return SLFourier_o_TSLFourierBase_o_GetProperty_o_NumberTerms(Get_Own_Handle());
 			return _default_value_;
 		}
@@ -266,7 +266,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected int __VCL_Getter_Order(int _default_value_)
 		{
-			if(__VCL_TMP_Storage__ != null) return __VCL_TMP_Storage__.Order.Get();
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Order.IsAssigned()) return __VCL_TMP_Storage__.Order.Get();
 			if(Get_Own_Handle() != System.IntPtr.Zero) return SLFourier_o_TSLFourierBase_o_GetProperty_o_Order(Get_Own_Handle());
 			return _default_value_;
 		}
@@ -299,7 +299,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected uint __VCL_Getter_SamplingWindowStep(uint _default_value_)
 		{
-			if(__VCL_TMP_Storage__ != null) return __VCL_TMP_Storage__.SamplingWindowStep.Get();
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SamplingWindowStep.IsAssigned()) return __VCL_TMP_Storage__.SamplingWindowStep.Get();
 			if(Get_Own_Handle() != System.IntPtr.Zero) return SLFourier_o_TSLFourierBase_o_GetProperty_o_SamplingWindowStep(Get_Own_Handle());
 			return _default_value_;
 		}
@@ -332,7 +332,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected bool __VCL_Getter_Synchronize(bool _default_value_)
 		{
-			if(__VCL_TMP_Storage__ != null) return __VCL_TMP_Storage__.Synchronize.Get();
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Synchronize.IsAssigned()) return __VCL_TMP_Storage__.Synchronize.Get();
 			if(Get_Own_Handle() != System.IntPtr.Zero) return SLFourier_o_TSLFourierBase_o_GetProperty_o_Synchronize(Get_Own_Handle());
 			return _default_value_;
 		}

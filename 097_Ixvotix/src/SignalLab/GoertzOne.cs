@@ -284,7 +284,7 @@ public class GoertzOne : BasicThreadedEnableFilter
   /// </summary>
   protected  double __VCL_Getter_Frequency(double _default_value_)
   {
-    if( __VCL_TMP_Storage__ != null )
+    if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Frequency.IsAssigned() )
       return __VCL_TMP_Storage__.Frequency.Get();
     else
     {

@@ -212,7 +212,7 @@ public virtual double Alpha
 /// </summary>
 protected double __VCL_Getter_Alpha( double _default_value_ )
 {
-	if( __VCL_TMP_Storage__ != null )
+	if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Alpha.IsAssigned() )
 		return __VCL_TMP_Storage__.Alpha.Get();
 
 	if( Get_Own_Handle() != IntPtr.Zero ) 
@@ -251,7 +251,7 @@ public virtual bool IgnoreDC
 
 protected bool __VCL_Getter_IgnoreDC( bool _default_value_ )
 {
-	if( __VCL_TMP_Storage__ != null )
+	if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.IgnoreDC.IsAssigned() )
 		return __VCL_TMP_Storage__.IgnoreDC.Get();
 
 	if( Get_Own_Handle() != IntPtr.Zero ) 

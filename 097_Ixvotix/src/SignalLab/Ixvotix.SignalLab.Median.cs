@@ -120,7 +120,7 @@ public class Median : CommonRealFilter
     /// </summary>
     protected int __VCL_Getter_Mask( int _default_value_ )
     {
-        if( __VCL_TMP_Storage__ != null )
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.v_Mask.IsAssigned() )
             return __VCL_TMP_Storage__.v_Mask.Get();
 
         if( this.Get_Own_Handle() != IntPtr.Zero )

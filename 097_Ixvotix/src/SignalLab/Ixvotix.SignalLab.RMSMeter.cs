@@ -196,7 +196,7 @@ namespace Ixvotix.SignalLab
         {
             // Pending storage wins over the native value, so a value read back right after being
             // set before the handle existed matches what was set.
-            if( __VCL_TMP_Storage__ != null )
+            if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SynchronizeType.IsAssigned() )
                 return __VCL_TMP_Storage__.SynchronizeType.Get();
         
             if( Get_Own_Handle() != IntPtr.Zero )

@@ -293,7 +293,7 @@ public class RandomGen : Ixvotix.SignalLab.CommonRealGen
   
   protected double  __VCL_Getter_Low( double _default_value_ )
   {
-    if( __VCL_TMP_Storage__ != null )
+    if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Low.IsAssigned() )
       return __VCL_TMP_Storage__.Low.Get();
     else
       if( Get_Own_Handle() != IntPtr.Zero )
@@ -335,7 +335,7 @@ public class RandomGen : Ixvotix.SignalLab.CommonRealGen
   
   protected double  __VCL_Getter_High( double _default_value_ )
   {
-    if( __VCL_TMP_Storage__ != null )
+    if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.High.IsAssigned() )
       return __VCL_TMP_Storage__.High.Get();
     else
       if( Get_Own_Handle() != IntPtr.Zero )
@@ -378,7 +378,7 @@ public class RandomGen : Ixvotix.SignalLab.CommonRealGen
   
   protected UInt32  __VCL_Getter_Seed( UInt32 _default_value_ )
   {
-    if( __VCL_TMP_Storage__ != null )
+    if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Seed.IsAssigned() )
       return __VCL_TMP_Storage__.Seed.Get();
     else
       if( Get_Own_Handle() != IntPtr.Zero )

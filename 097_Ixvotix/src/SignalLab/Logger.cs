@@ -162,7 +162,7 @@ namespace Ixvotix.SignalLab
 		{
 			get
 			{
-				if( this.__VCL_TMP_Storage__ != null )
+				if( this.__VCL_TMP_Storage__ != null && this.__VCL_TMP_Storage__.FileName.IsAssigned() )
 					return this.__VCL_TMP_Storage__.FileName.Get();
 				if( this.Get_Own_Handle() != IntPtr.Zero )
 					return Vcl.Imports.VCL_GetStringFromInstance_Release( Ixvotix.SignalLab.LocalImports.Logger.SLLogger_o_TSLLogger_o_GetProperty_o_FileName( Get_Own_Handle() ) );
@@ -210,7 +210,7 @@ namespace Ixvotix.SignalLab
 		{
 			get
 			{
-				if( this.__VCL_TMP_Storage__ != null )
+				if( this.__VCL_TMP_Storage__ != null && this.__VCL_TMP_Storage__.Ceiling.IsAssigned() )
 					return this.__VCL_TMP_Storage__.Ceiling.Get();
 				if( this.Get_Own_Handle() != IntPtr.Zero )
 					return Ixvotix.SignalLab.LocalImports.Logger.SLLogger_o_TSLLogger_o_GetProperty_o_Ceiling( Get_Own_Handle() );

@@ -153,7 +153,7 @@ public class LowPass : SimpleFilter
   /// </summary>
   protected  double __VCL_Getter_Frequency(double _default_value_)
   {
-    if( __VCL_TMP_Storage__ != null )
+    if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Frequency.IsAssigned() )
       return __VCL_TMP_Storage__.Frequency.Get();
     else
     {

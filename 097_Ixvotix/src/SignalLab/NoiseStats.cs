@@ -169,7 +169,7 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
       /// </summary>
       protected double __VCL_Getter_MinDataVal(double _default_value_)
       {
-        if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.MinDataVal.Get();
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.MinDataVal.IsAssigned() ) return __VCL_TMP_Storage__.MinDataVal.Get();
         if( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.NoiseStats.SLNoiseStats_o_TSLNoiseStats_o_GetProperty_o_MinDataVal(this.Get_Own_Handle());
         return _default_value_;
       }
@@ -203,7 +203,7 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
       }
       protected double __VCL_Getter_MaxDataVal(double _default_value_)
       {
-        if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.MaxDataVal.Get();
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.MaxDataVal.IsAssigned() ) return __VCL_TMP_Storage__.MaxDataVal.Get();
         if( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.NoiseStats.SLNoiseStats_o_TSLNoiseStats_o_GetProperty_o_MaxDataVal(this.Get_Own_Handle());
         return _default_value_;
       }
@@ -232,7 +232,7 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
       }
       protected double __VCL_Getter_WindowThreshold(double _default_value_)
       {
-        if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.WindowThreshold.Get();
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.WindowThreshold.IsAssigned() ) return __VCL_TMP_Storage__.WindowThreshold.Get();
         if( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.NoiseStats.SLNoiseStats_o_TSLNoiseStats_o_GetProperty_o_WindowThreshold(this.Get_Own_Handle());
         return _default_value_;
       }
@@ -261,7 +261,7 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
       }
       protected uint __VCL_Getter_NumHarmonics(uint _default_value_)
       {
-        if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.NumHarmonics.Get();
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.NumHarmonics.IsAssigned() ) return __VCL_TMP_Storage__.NumHarmonics.Get();
         if( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.NoiseStats.SLNoiseStats_o_TSLNoiseStats_o_GetProperty_o_NumHarmonics(this.Get_Own_Handle());
         return _default_value_;
       }
@@ -293,7 +293,7 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
       }
       protected uint __VCL_Getter_DCBinWidth(uint _default_value_)
       {
-        if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.DCBinWidth.Get();
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.DCBinWidth.IsAssigned() ) return __VCL_TMP_Storage__.DCBinWidth.Get();
         if( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.NoiseStats.SLNoiseStats_o_TSLNoiseStats_o_GetProperty_o_DCBinWidth(this.Get_Own_Handle());
         return _default_value_;
       }
@@ -324,7 +324,7 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
       }
       protected uint __VCL_Getter_HarmonicBinWidth(uint _default_value_)
       {
-        if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.HarmonicBinWidth.Get();
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.HarmonicBinWidth.IsAssigned() ) return __VCL_TMP_Storage__.HarmonicBinWidth.Get();
         if( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.NoiseStats.SLNoiseStats_o_TSLNoiseStats_o_GetProperty_o_HarmonicBinWidth(this.Get_Own_Handle());
         return _default_value_;
       }
@@ -355,7 +355,7 @@ public class NoiseStats: Ixvotix.SignalLab.FourierBase
       }
       protected Ixvotix.SignalLab.SynchronizeType __VCL_Getter_SynchronizeType(Ixvotix.SignalLab.SynchronizeType _default_value_)
       {
-        if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.SynchronizeType.Get();
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SynchronizeType.IsAssigned() ) return __VCL_TMP_Storage__.SynchronizeType.Get();
         if( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.NoiseStats.SLNoiseStats_o_TSLNoiseStats_o_GetProperty_o_SynchronizeType(this.Get_Own_Handle());
         return _default_value_;
       }

@@ -237,7 +237,7 @@ namespace Ixvotix.SignalLab
 		/// </summary>
 		protected Ixvotix.SignalLab.PlayerMode __VCL_Getter_Mode( PlayerMode _default_value_ )
 		{
-			if( this.__VCL_TMP_Storage__ != null )
+			if( this.__VCL_TMP_Storage__ != null && this.__VCL_TMP_Storage__.Mode.IsAssigned() )
 				return this.__VCL_TMP_Storage__.Mode.Get();
 
 			else
@@ -273,7 +273,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected String __VCL_Getter_FileName( String _default_value_ )
 		{
-			if( this.__VCL_TMP_Storage__ != null )
+			if( this.__VCL_TMP_Storage__ != null && this.__VCL_TMP_Storage__.FileName.IsAssigned() )
 				return this.__VCL_TMP_Storage__.FileName.Get();
 
 			else
@@ -322,7 +322,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected Int64 __VCL_Getter_CurrentSample( Int64 _default_value_ )
 		{
-			if( this.__VCL_TMP_Storage__ != null )
+			if( this.__VCL_TMP_Storage__ != null && this.__VCL_TMP_Storage__.CurrentSample.IsAssigned() )
 				return this.__VCL_TMP_Storage__.CurrentSample.Get();
 
 			else

@@ -105,8 +105,8 @@ public class
 	protected bool __VCL_Getter_ProcessHalf( bool _default_value_ )
 	{
 		// Storage wins over the native handle. A fresh storage object whose flag was never set
-		// returns whatever VclTmpStorage gives for an unassigned value, not the false default.
-		if( __VCL_TMP_Storage__ != null )
+		// falls through to the handle or the false default.
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ProcessHalf.IsAssigned() )
 			return __VCL_TMP_Storage__.ProcessHalf.Get();
 		else
 		if( Get_Own_Handle() != IntPtr.Zero )
@@ -144,7 +144,7 @@ public class
 	{
 		// The lookup order is storage, then native, then the default. This keeps a value set
 		// before the native object existed visible to readers.
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Magnitude.IsAssigned() )
 			return __VCL_TMP_Storage__.Magnitude.Get();
 		else
 		if( Get_Own_Handle() != IntPtr.Zero )

@@ -109,7 +109,7 @@ public class
 		// Storage is checked before the handle so a value set while detached wins over the native
 		// one. Only with neither present is the caller's default returned, 1024 from the property
 		// getter.
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.BufferSize.IsAssigned() )
 			return __VCL_TMP_Storage__.BufferSize.Get();
 		else
 		if( Get_Own_Handle() != IntPtr.Zero )

@@ -133,7 +133,7 @@ namespace Ixvotix.SignalLab
 		{
 			// Buffered values take priority over the native instance, so a read returns what was
 			// last set.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Order.IsAssigned() )
 				return __VCL_TMP_Storage__.Order.Get();
 			else
 			{
@@ -180,7 +180,7 @@ namespace Ixvotix.SignalLab
 		public BasicInverseFourier( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 		{
 			++m_InLayerUpdate;
-			this._VCL_InitializeDefaults( root != null, false );
+			this._VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 

@@ -127,7 +127,7 @@ namespace Ixvotix.SignalLab
 
 		protected Ixvotix.SignalLab.FourierNormalization __VCL_Getter_Normalization( Ixvotix.SignalLab.FourierNormalization _default_value_ )
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Normalization.IsAssigned() )
 				return __VCL_TMP_Storage__.Normalization.Get();
 			else
 			{

@@ -95,7 +95,7 @@ public class SimpleFilter : CommonRealFilter
   {
     get
     {
-      if( __VCL_TMP_Storage__ != null )
+      if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.NumTaps.IsAssigned() )
         return __VCL_TMP_Storage__.NumTaps.Get();
       return Get_Own_Handle() != IntPtr.Zero ? LocalImports.SimpleFilter.SLSimpleFilter_o_TSLSimpleFilter_o_GetProperty_o_NumTaps(Get_Own_Handle()) : 0;
     }
@@ -116,7 +116,7 @@ public class SimpleFilter : CommonRealFilter
   {
     get
     {
-      if( __VCL_TMP_Storage__ != null )
+      if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.WindowType.IsAssigned() )
         return __VCL_TMP_Storage__.WindowType.Get();
       return Get_Own_Handle() != IntPtr.Zero ? LocalImports.SimpleFilter.SLSimpleFilter_o_TSLSimpleFilter_o_GetProperty_o_WindowType(Get_Own_Handle()) : (WindowType)0;
     }
@@ -137,7 +137,7 @@ public class SimpleFilter : CommonRealFilter
   {
     get
     {
-      if( __VCL_TMP_Storage__ != null )
+      if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Alpha.IsAssigned() )
         return __VCL_TMP_Storage__.Alpha.Get();
       return Get_Own_Handle() != IntPtr.Zero ? LocalImports.SimpleFilter.SLSimpleFilter_o_TSLSimpleFilter_o_GetProperty_o_Alpha(Get_Own_Handle()) : 0;
     }

@@ -272,7 +272,7 @@ namespace Ixvotix.SignalLab
         {
             // Pending storage wins over the native value, so reads reflect the latest unapplied
             // write.
-            if( __VCL_TMP_Storage__ != null )
+            if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SnapShotSize.IsAssigned() )
                 return __VCL_TMP_Storage__.SnapShotSize.Get();
                         
             if( Get_Own_Handle() != IntPtr.Zero)

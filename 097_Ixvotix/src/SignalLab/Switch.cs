@@ -142,7 +142,7 @@ namespace Ixvotix.SignalLab
          /// </summary>
          protected Boolean __VCL_Getter_Enabled( Boolean _default_value_ )
          {
-              if ( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.Enabled.Get();
+              if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() ) return __VCL_TMP_Storage__.Enabled.Get();
               if ( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.Switch.SLSwitch_o_TSLSwitch_o_GetProperty_o_Enabled( this.Get_Own_Handle() );
               return _default_value_;
          }
@@ -170,7 +170,7 @@ namespace Ixvotix.SignalLab
 
          protected Boolean __VCL_Getter_ResetOnEnable( Boolean _default_value_ )
          {
-              if ( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.ResetOnEnable.Get();
+              if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ResetOnEnable.IsAssigned() ) return __VCL_TMP_Storage__.ResetOnEnable.Get();
               if ( this.Get_Own_Handle() != IntPtr.Zero ) return LocalImports.Switch.SLSwitch_o_TSLSwitch_o_GetProperty_o_ResetOnEnable( this.Get_Own_Handle() );
               return _default_value_;
          }

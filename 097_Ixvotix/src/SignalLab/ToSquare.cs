@@ -104,7 +104,7 @@ public class ToSquare: Ixvotix.SignalLab.CommonRealFilter
 	/// </summary>
 	protected double __VCL_Getter_Level( double _default_value_ )
 	{
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Level.IsAssigned() )
 			return __VCL_TMP_Storage__.Level.Get();
 
 		if( this.Get_Own_Handle() != IntPtr.Zero )
@@ -140,7 +140,7 @@ public class ToSquare: Ixvotix.SignalLab.CommonRealFilter
 	/// </summary>
 	protected double __VCL_Getter_High( double _default_value_ )
 	{
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.High.IsAssigned() )
 			return __VCL_TMP_Storage__.High.Get();
 
 		if( this.Get_Own_Handle() != IntPtr.Zero )
@@ -176,7 +176,7 @@ public class ToSquare: Ixvotix.SignalLab.CommonRealFilter
 	/// </summary>
 	protected double __VCL_Getter_Low( double _default_value_ )
 	{
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Low.IsAssigned() )
 			return __VCL_TMP_Storage__.Low.Get();
 
 		if( this.Get_Own_Handle() != IntPtr.Zero )

@@ -553,7 +553,7 @@ namespace Ixvotix.SignalLab
 		{
 			// Storage is checked before the handle so reads stay consistent with writes that are
 			// still pending.
-			if(__VCL_TMP_Storage__ != null) // Populated from Storage after handle destroy...
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Mean.IsAssigned()) // Populated from Storage after handle destroy...
 				return __VCL_TMP_Storage__.Mean.Get();
 			else
 			{
@@ -589,7 +589,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected double __VCL_Getter_StdDev(double _default_value_)
 		{
-			if(__VCL_TMP_Storage__ != null) // Populated from Storage after handle destroy...
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.StdDev.IsAssigned()) // Populated from Storage after handle destroy...
 				return __VCL_TMP_Storage__.StdDev.Get();
 			else
 			{
@@ -628,7 +628,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected uint __VCL_Getter_Seed(uint _default_value_)
 		{
-			if(__VCL_TMP_Storage__ != null) // Populated from Storage after handle destroy...
+			if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Seed.IsAssigned()) // Populated from Storage after handle destroy...
 				return __VCL_TMP_Storage__.Seed.Get();
 			else
 			{

@@ -424,7 +424,7 @@ namespace Ixvotix.SignalLab
         /// </summary>
         protected LdBMode __VCL_Getter_Mode( LdBMode _default_value_ )
         {
-        	if( __VCL_TMP_Storage__ != null )
+        	if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Mode.IsAssigned() )
         	{
         		return __VCL_TMP_Storage__.Mode.Get();
         	}
