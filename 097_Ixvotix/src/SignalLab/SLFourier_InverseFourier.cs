@@ -281,7 +281,7 @@ namespace Ixvotix.SignalLab
 		public InverseFourier( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 		{
 			++m_InLayerUpdate;
-			this._VCL_InitializeDefaults( root != null, false );
+			this._VCL_InitializeDefaults( FormInitSection, false );
 			--m_InLayerUpdate;
 		}
 
