@@ -381,7 +381,7 @@ namespace Ixvotix.SignalLab
         {
             // Uses m_InLayerUpdate, leaving m_InUpdate untouched for OpenVcl's third argument.
             m_InLayerUpdate += 1;
-            _VCL_InitializeDefaults( root != null, false );
+            _VCL_InitializeDefaults( FormInitSection, false );
             m_InLayerUpdate -= 1;
         }
 
