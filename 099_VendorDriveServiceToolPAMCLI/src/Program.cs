@@ -250,8 +250,10 @@ namespace Vendor.DriveServiceTool.PAMCLI
                                 {
                                     ZentemexZipFile zip = new ZentemexZipFile();
                                     zip.Create(packageFile.FullName);
-                                    zip_AddFolder(zip, packageRoot.FullName);
-                                    zip.Close();
+                                    try
+                                    { zip_AddFolder(zip, packageRoot.FullName); }
+                                    finally
+                                    { zip.Close(); }
                                 }
                                 catch(Exception ecp)
                                 { throw new Exception(string.Format("Error while adding folder '{1}' to newly created zip file '{0}'!", packageFile.FullName, packageRoot.FullName), ecp); }
@@ -292,8 +294,10 @@ namespace Vendor.DriveServiceTool.PAMCLI
                                 BuildContentFile(operativePath);
                                 ZentemexZipFile zip = new ZentemexZipFile();
                                 zip.Create(packageFile.FullName);
-                                zip_AddFolder(zip, operativePath);
-                                zip.Close();
+                                try
+                                { zip_AddFolder(zip, operativePath); }
+                                finally
+                                { zip.Close(); }
                             }//END BUILD PACKAGE
                              //UNINSTALL
                             else if(item.Equals(Options.uninstall.ToString()))
@@ -415,7 +419,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
                                 }
                             }
                             //GET KERNEL VERSION
-                            else if(item.Equals(Options.getKernelVersion.ToString()))
+                            else if(item.Equals(Options.getKernelVersion.ToString().ToLower(System.Globalization.CultureInfo.InvariantCulture)))
                             {
                                 if(i + 1 >= args.Length)
                                 {
@@ -696,6 +700,8 @@ namespace Vendor.DriveServiceTool.PAMCLI
         static void BuildContentFile(string folder)
         {
             StreamWriter sw = File.CreateText(Path.Combine(folder, "PackageContent.txt"));
+            try
+            {
             foreach(FileInfo fi in new DirectoryInfo(folder).GetFiles("*.*", SearchOption.AllDirectories))
             {
                 // Files directly in folder, including PackageContent.txt and the package
@@ -718,7 +724,9 @@ namespace Vendor.DriveServiceTool.PAMCLI
                     }
                 }
             }
-            sw.Close();
+            }
+            finally
+            { sw.Close(); }
         }
 
         static void SerializePlugIn(IPlugInDefinition plugin, FileInfo file)
@@ -1215,7 +1223,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
                         {
                             try
                             {
-                                string suffixPath = fi.Directory.FullName.Substring((subdir + "\\").Length);
+                                string suffixPath = fi.Directory.FullName.Substring(subdir.Length).TrimStart('\\');
                                 ta = Path.Combine(testRootPath, suffixPath, fi.Name);
                                 fl = ta.Length;
                                 checkFullPathLen = true;
@@ -1229,7 +1237,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
                             {
                                 if(fi.Directory.FullName.ToLower().StartsWith("c:\\pro"))
                                 {
-                                    string suffixPath = fi.Directory.FullName.Substring((subdir + "\\").Length);
+                                    string suffixPath = fi.Directory.FullName.Substring(subdir.Length).TrimStart('\\');
                                     ta = Path.Combine(r1, suffixPath, fi.Name);
                                     fl = ta.Length;
                                     checkFullPathLen = true;
@@ -1375,8 +1383,10 @@ namespace Vendor.DriveServiceTool.PAMCLI
             try
             {
                 ZentemexZipFile z = new ZentemexZipFile(zip.FullName);
-                z.ExtractToFolder(d.FullName);
-                z.Close();
+                try
+                { z.ExtractToFolder(d.FullName); }
+                finally
+                { z.Close(); }
                 CheckFolderContent(d.FullName);
             }
             finally
@@ -1397,12 +1407,28 @@ namespace Vendor.DriveServiceTool.PAMCLI
             try
             {
                 ZentemexZipFile z = new ZentemexZipFile(zipFilePath);
-                z.ExtractToFolder(tempPath);
+                try
+                { z.ExtractToFolder(tempPath); }
+                finally
+                { z.Close(); }
                 foreach(FileInfo fi in new DirectoryInfo(tempPath).GetFiles("*.*", SearchOption.AllDirectories))
                 {
                     if(fi.Extension.ToLower().Equals(".zip") == true)
                     {
-                        AnalyzeZipContent(parent, writer, fi.FullName);
+                        using(MemoryStream ms = new MemoryStream())
+                        {
+                            StreamWriter nested = new StreamWriter(ms);
+                            AnalyzeZipContent(tempPath, nested, fi.FullName);
+                            nested.Flush();
+                            ms.Position = 0;
+                            StreamReader nestedReader = new StreamReader(ms);
+                            string line;
+                            while((line = nestedReader.ReadLine()) != null)
+                            {
+                                string nestedname = Path.Combine(tempPath, line).Replace(tempPath, Path.GetDirectoryName(zipFilePath));
+                                writer.WriteLine(nestedname.Replace(parent + "\\", ""));
+                            }
+                        }
                     }
                     else
                     {

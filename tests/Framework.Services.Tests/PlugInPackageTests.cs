@@ -154,6 +154,15 @@ namespace Framework.Services.Tests
             Assert.Equal(-1, RunPackageCli("-isinstalled", KernelId.ToString(), "6.0"));
         }
 
+        /// <summary>The kernel version option, written as the help shows it, puts the kernel's version into the reply file.</summary>
+        [Fact]
+        public void PackageCommandLineWritesTheKernelVersion()
+        {
+            FileInfo reply = new FileInfo(Path.Combine(root.FullName, "kernel.txt"));
+            Assert.Equal(0, RunPackageCli("-getKernelVersion", reply.FullName));
+            Assert.Equal(BService.KernelVersion.ToString(), File.ReadAllText(reply.FullName).Trim());
+        }
+
         /// <summary>Runs the package command line (099) in its own process; its exit code is the answer.</summary>
         static int RunPackageCli(params string[] args)
         {
