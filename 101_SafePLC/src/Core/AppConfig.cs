@@ -34,11 +34,13 @@ namespace SafePLC.Core
             if (File.Exists(path))
             {
                 DataContractSerializer serializer = new DataContractSerializer(typeof(AppConfig), null, int.MaxValue, false, true, null);
-                var reader = XmlReader.Create(path);
-                // DataContractSerializer does not run the constructor, so a file missing the
-                // branding element leaves Branding null rather than empty.
-                appConfig = (AppConfig)serializer.ReadObject(reader, true);
-                reader.Close();
+                using (var reader = XmlReader.Create(path))
+                {
+                    // DataContractSerializer does not run the constructor, so a file missing the
+                    // branding element leaves Branding null rather than empty.
+                    appConfig = (AppConfig)serializer.ReadObject(reader, true);
+                    reader.Close();
+                }
             }
             else
             {
