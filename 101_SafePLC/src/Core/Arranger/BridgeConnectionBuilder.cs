@@ -78,7 +78,8 @@ namespace SafePLC.Core.Arranger
                 _conAttribs.Remove(attr);
                 foreach (ConnectionM con in Connections)
                 {
-                    con.AddAttrib(new NetworkIdAttrib(attr.NetworkId));
+                    if (con != null)
+                        con.AddAttrib(new NetworkIdAttrib(attr.NetworkId));
                 }
             }
             base.OnPostBuild();
