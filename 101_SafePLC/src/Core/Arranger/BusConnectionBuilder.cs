@@ -90,7 +90,7 @@ namespace SafePLC.Core.Arranger
                 var csegments = connection.Segments;
                 // Only segments whose start lies on the bus line's fixed coordinate are locked, so
                 // branch segments leading off the bus stay free.
-                foreach (var seg in csegments.Where(obj => (obj.IsHorizontal != isHorizontal || !isHorizontal) ? obj.StartPnt.Pos.X == segPos : obj.StartPnt.Pos.Y == segPos))
+                foreach (var seg in csegments.Where(obj => obj.IsHorizontal == isHorizontal && (isHorizontal ? obj.StartPnt.Pos.Y : obj.StartPnt.Pos.X) == segPos))
                 {
                     // A segment is only locked if it has no lock yet, so running the build again
                     // does not add a second LockedObjAttribute.
