@@ -150,8 +150,8 @@ namespace SafePLC.Core.Arranger
             return conPnt;
         }
         /// <summary>
-        /// Sets are equal when name, attribute and all counts match and at least one member of each
-        /// non-empty collection is shared; full membership is not compared.
+        /// Sets are equal when name, attribute and all counts match and every member of each
+        /// collection is also held by the other set; member order is not compared.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -163,16 +163,16 @@ namespace SafePLC.Core.Arranger
             if (_connectors.Count != rhs._connectors.Count || _conPnts.Count != rhs._conPnts.Count || _conBuilders.Count != rhs._conBuilders.Count || _pnt2Helper.Count != rhs._pnt2Helper.Count)
                 return false;
 
-            if (_connectors.Count > 0 && !_connectors.Any((iter) => rhs._connectors.Contains(iter)))
+            if (_connectors.Count > 0 && !_connectors.All((iter) => rhs._connectors.Contains(iter)))
                 return false;
 
-            if (_conPnts.Count > 0 && !_conPnts.Any((iter) => rhs._conPnts.Contains(iter)))
+            if (_conPnts.Count > 0 && !_conPnts.All((iter) => rhs._conPnts.Contains(iter)))
                 return false;
 
-            if (_conBuilders.Count > 0 && !_conBuilders.Any((iter) => rhs._conBuilders.Contains(iter)))
+            if (_conBuilders.Count > 0 && !_conBuilders.All((iter) => rhs._conBuilders.Contains(iter)))
                 return false;
 
-            if (_pnt2Helper.Values.Count > 0 && !_pnt2Helper.Values.Any((iter) => rhs._pnt2Helper.Values.Contains(iter)))
+            if (_pnt2Helper.Values.Count > 0 && !_pnt2Helper.Values.All((iter) => rhs._pnt2Helper.Values.Contains(iter)))
                 return false;
 
             return true;
@@ -185,7 +185,7 @@ namespace SafePLC.Core.Arranger
         public override int GetHashCode()
         {
             int hash = _name.GetHashCode();
-            hash &= _attrib.GetHashCode();
+            hash ^= _attrib.GetHashCode();
 
             _connectors.ForEach((obj) => hash ^= obj.GetHashCode());
             _conPnts.ForEach((obj) => hash ^= obj.GetHashCode());
