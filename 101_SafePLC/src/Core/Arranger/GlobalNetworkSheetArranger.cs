@@ -100,13 +100,12 @@ namespace SafePLC.Core.Arranger
                 var complexItems = _boxElements.Where(obj => obj.Element.IsComplex && obj.Element.LogicalElementVM.ParentDeviceVM == masterBox.Element.LogicalElementVM).ToList();
                 if (complexItems.Count != 0)
                 {
-                    // The spacer is added to the top panel, not the bottom one, and complex items
-                    // go into the slave row; the bottom panel created above stays empty.
-                    panelTop.AddChild(new EmptyBoxElement(new Size(masterBox.Size.Width + SheetArranger.Square, SheetArranger.Square)));
+                    // The spacer and the complex items are added to the bottom panel created above.
+                    panelBottom.AddChild(new EmptyBoxElement(new Size(masterBox.Size.Width + SheetArranger.Square, SheetArranger.Square)));
                     foreach (var complexBox in complexItems) 
                     {
                         complexBox.SetMargin(0, 0, 0, 1);  // left 0, up 0, right 0, down 1
-                        panelSlaves.AddChild(complexBox);
+                        panelBottom.AddChild(complexBox);
                         mainStackBox.AddKickable(complexBox);
                     }
                 }
