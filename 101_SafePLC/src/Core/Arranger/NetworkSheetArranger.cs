@@ -335,21 +335,24 @@ namespace SafePLC.Core.Arranger
                 if (conSetRingFinal != null)
                 {
                     // The first connection process from the main one, others are sorted by the same way as for usual fieldbuses (in one network)
-                    var visFirst = complexItems.Last();
+                    var visFirst = complexItems.LastOrDefault(obj => obj.GetAllConnectors().Any(con => conSetRingFinal.ConnectorsVM.Contains(con)));
                     complexItems.Remove(visFirst);
                     complexItems.ForEach(obj => SortItemConnectors(obj, conSets));
 
-                    // Internal connection of the first item is sorted by the same way as for usual fieldbuses (in one network)
-                    // Set of connectors should contain two connectors for connection between master and the first other one item inside the one network
-                    var chain = visFirst.GetAllConnectors().ToList();
-                    var conMaster = chain.First(obj => conSetRingFinal.ConnectorsVM.Contains(obj));
-                    var connectors = new List<VisualConnectorVM>();
-                    // The connector that is not the closing one goes first and the closing
-                    // connector second. This assumes the item has at least one other connector, or
-                    // First throws.
-                    connectors.Add(chain.First(obj => obj != conMaster));
-                    connectors.Add(conMaster);
-                    DoSortConnectors(visFirst, connectors);
+                    if (visFirst != null)
+                    {
+                        // Internal connection of the first item is sorted by the same way as for usual fieldbuses (in one network)
+                        // Set of connectors should contain two connectors for connection between master and the first other one item inside the one network
+                        var chain = visFirst.GetAllConnectors().ToList();
+                        var conMaster = chain.First(obj => conSetRingFinal.ConnectorsVM.Contains(obj));
+                        var connectors = new List<VisualConnectorVM>();
+                        // The connector that is not the closing one goes first and the closing
+                        // connector second. This assumes the item has at least one other connector, or
+                        // First throws.
+                        connectors.Add(chain.First(obj => obj != conMaster));
+                        connectors.Add(conMaster);
+                        DoSortConnectors(visFirst, connectors);
+                    }
                 }
             }
 
