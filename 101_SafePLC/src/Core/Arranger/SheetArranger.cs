@@ -206,6 +206,7 @@ namespace SafePLC.Core.Arranger
 					// measured again in the next OnGetKickedElement call.
 					_rootBoxElement = new RootBoxElement();
 					OnBuildArranger(_rootBoxElement, isAutoArrange);
+					_rootBoxElement.CalculatePosition();
 					kickedElem = OnGetKickedElement();
 				}
 
