@@ -943,13 +943,13 @@ namespace SafePLC.Core.Arranger
 
                         VisualItemVM device = deviceSet.Devices.First();
 
-                        // This assumes the top peripheral builder exists, which happens only when
-                        // a dirty device was found above. Otherwise First throws.
-                        MassConnectionBuilder massBuilder = builders.OfType<MassConnectionBuilder>().First(obj => obj.Name == builderTopPeripheral);
-                        massBuilder.AddSet(deviceSet);
-                        // This assumes at least one non-output peripheral is on this sheet.
-                        // Otherwise First throws.
-                        System.Windows.Rect bboxTop = peripherals.Where(obj => !obj.IsOutputPeripheral).First().BoundingBoxExpanded;
+                        // The top peripheral builder exists only when a dirty device was found
+                        // above. Otherwise the set is not added to it.
+                        MassConnectionBuilder massBuilder = builders.OfType<MassConnectionBuilder>().FirstOrDefault(obj => obj.Name == builderTopPeripheral);
+                        if (massBuilder != null)
+                            massBuilder.AddSet(deviceSet);
+                        // Without a non-output peripheral on this sheet the SDBus box is used.
+                        System.Windows.Rect bboxTop = peripherals.Where(obj => !obj.IsOutputPeripheral).Select(obj => obj.BoundingBoxExpanded).DefaultIfEmpty(bbox).First();
                         peripherals.Where(obj => !obj.IsOutputPeripheral).ToList().ForEach(obj => bboxTop.Union(obj.BoundingBoxExpanded));
 
                         // An existing pipe is reused only if it belongs to the same device and
