@@ -544,10 +544,15 @@ namespace SafePLC.Core
 
             main.Children.Add(okCancelStackPanel);
 
-            // A double click accepts the selection, including when the click lands outside any
-            // item.
+            // A double click accepts the selection, if there is one, including when the click
+            // lands outside any item.
             listBox.MouseDoubleClick += (s, e) =>
             {
+                if (listBox.SelectedItem == null)
+                {
+                    return;
+                }
+
                 dialog.DialogResult = true;
                 dialog.Close();
             };
