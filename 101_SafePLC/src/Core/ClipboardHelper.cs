@@ -214,7 +214,7 @@ namespace SafePLC.Core
             {
                 if (dataLW.SchemeType != sheet.SchemeType) return false;
 
-                if (dataLW.SheetOwner != ((ObjectVM)(object)sheet.Owner).Id) return false;
+                if (dataLW.SheetOwner != (sheet.Owner == null ? Guid.Empty : ((ObjectVM)(object)sheet.Owner).Id)) return false;
             }
             return true;
         }
