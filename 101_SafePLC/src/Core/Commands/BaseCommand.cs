@@ -54,10 +54,15 @@ namespace SafePLC.Core.Commands
             // too.
             WriteCommnadToScript(parameter);
             IsExecuting = true;
-            TryExecute(parameter);
-            // No try/finally here. If TryExecute throws, IsExecuting stays true and OnPostExecute
-            // does not run, so the wait cursor and RunningCommand are not reset.
-            IsExecuting = false;
+            try
+            {
+                TryExecute(parameter);
+            }
+            finally
+            {
+                // IsExecuting is reset even if TryExecute throws.
+                IsExecuting = false;
+            }
         }
 
         /// <summary>
@@ -74,12 +79,19 @@ namespace SafePLC.Core.Commands
                 return false;
 
 
-            ret = OnPreExecute(parameter);
-            if (ret)
-                ret = OnExecute(parameter) && !IsAborted;
-            // Post-execute always runs once pre-execute has run, including when it failed. Its
-            // flag is true whenever the result is false.
-            OnPostExecute(parameter, !ret);
+            bool preExecuted = OnPreExecute(parameter);
+            ret = false;
+            try
+            {
+                if (preExecuted)
+                    ret = OnExecute(parameter) && !IsAborted;
+            }
+            finally
+            {
+                // Post-execute always runs once pre-execute has run, including when it failed. Its
+                // flag is true whenever the result is false.
+                OnPostExecute(parameter, !ret);
+            }
 
             return ret;
         }
@@ -160,7 +172,7 @@ namespace SafePLC.Core.Commands
         {
             get
             {
-                if (MainVM.DocVM.ActiveSchemeVM == null)
+                if (MainVM.DocVM == null || MainVM.DocVM.ActiveSchemeVM == null)
                     return null;
                 return MainVM.DocVM.ActiveSchemeVM.ActiveSheetVM;
             }
