@@ -25,6 +25,8 @@ namespace SafePLC.Core.Commands
         public DynamicObject Instance { get; set; }        
         public string PropertyName { get; set; }
 
+        private bool batchModeStarted;
+
         protected override bool OnPreExecute(object parameter)
         {
             if (this.Instance == null || String.IsNullOrEmpty(this.PropertyName))
@@ -91,6 +93,7 @@ namespace SafePLC.Core.Commands
             // Opened here and closed in OnPostExecute, so the property grid refreshes once for the
             // whole edit.
             MainVM.DocVM.BeginUpdatePropertyGridBatchMode();
+            this.batchModeStarted = true;
             
             return base.OnPreExecute(parameter);
         }
@@ -114,7 +117,11 @@ namespace SafePLC.Core.Commands
             this.PropertyName = null;
 
             base.OnPostExecute(parameter, isAborted);
-            MainVM.DocVM.EndUpdatePropertyGridBatchMode();
+            if (this.batchModeStarted)
+            {
+                this.batchModeStarted = false;
+                MainVM.DocVM.EndUpdatePropertyGridBatchMode();
+            }
         }
 
         protected override void WriteCommnadToScript(object parameter)
