@@ -98,11 +98,11 @@ namespace SafePLC.Core.Commands
 
 
                 // delete old icon and replace with new
-                if (oldIconName != iconNewName)
+                if (!string.Equals(oldIconName, iconNewName, StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(oldIconFullPath);
-                    libStoredObject.LibraryIcon = iconNewName;
                 }
+                libStoredObject.LibraryIcon = iconNewName;
             }
             catch (Exception ex)
             {
