@@ -11,11 +11,13 @@ namespace SafePLC.Core.Commands
             // The layout is saved before the device interface closes so the current arrangement is
             // kept.
             Commands.SendNotificationCommand.Execute(MainVM.IsDeviceInterfaceMode ? "SaveUserLayoutDevInt" : "SaveUserLayout");
+            // Auto-recovery data is deleted only after the document closed; the close result decides
+            // the return value.
+            if (!Commands.CloseDocumentCommand.TryExecute(null))
+                return false;
             Commands.DeviceInterfaceCloseCommand.Execute(true);
-            // Auto-recovery data is deleted before closing; the close result decides the return
-            // value.
             Commands.DeleteAutoRecoveryCommand.TryExecute(null);
-            return Commands.CloseDocumentCommand.TryExecute(null);
+            return true;
         }
     }
 }
