@@ -237,7 +237,7 @@ namespace SafePLC.Core.Commands
             watch.Stop();
             // Ticks are divided by ticks per microsecond and then scaled to seconds; e.g. at
             // 10,000,000 ticks/s, 25,000,000 ticks gives 2,500,000 µs, which is 2.5 s.
-            double elapsedSec = (watch.ElapsedTicks / (Stopwatch.Frequency / (1000L * 1000L))) * 1e-6;
+            double elapsedSec = (watch.ElapsedTicks / (Stopwatch.Frequency / (1000.0 * 1000.0))) * 1e-6;
             MainVM.LogVM.Add("Compilation time: " + elapsedSec.ToString() + " s\r\n");
 
             if (MainVM.MessageWindowVM != null) 
