@@ -142,7 +142,8 @@ namespace SafePLC.Core.Commands {
 			// Move items to new Group.
 			foreach (var logE in itemsToMove) {
 				// Remove child from its old parent.
-				logE.ParentVM.DetachChild(logE);
+				var oldParentVM = logE.ParentVM;
+				oldParentVM.DetachChild(logE);
 
                 // Terminal out children of a moved Terminal in will be detached.
                 // And then attached to the moved Terminal in, so that they would be
@@ -164,6 +165,12 @@ namespace SafePLC.Core.Commands {
                 // A failed attach returns early and leaves the items moved so far inside the
                 // group.
                 if (!logicalGroupVM.AttachChild(logE)) {
+					oldParentVM.AttachChild(logE);
+					if (detachedTerminOuts != null) {
+						foreach (var terOut in detachedTerminOuts) {
+							logE.AttachChild(terOut);
+						}
+					}
 					return false;
 				}
 
