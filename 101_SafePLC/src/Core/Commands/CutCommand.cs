@@ -36,8 +36,9 @@ namespace SafePLC.Core.Commands
 
         protected override bool OnExecute(object parameter)
         {
-            // The result of the clipboard step is ignored, so items are disabled even if it fails.
-            base.OnExecute(parameter);
+            // Items are only disabled once the clipboard step succeeds.
+            if (base.OnExecute(parameter) == false)
+                return false;
             // Cut items are only disabled here; they are deleted later, once a paste is seen.
             ActiveSheet.SelectedVisualElements.OfType<VisualCanvasItemVM>().ToList().ForEach(obj => obj.IsEnabled = false);
             // Waits for the next clipboard change to decide whether the cut becomes final.
