@@ -6,8 +6,8 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
     {
         public override bool CanExecute(object parameter)
         {
-            // Always enabled; ChangeValue runs on whatever interface is active.
-            return true;
+            // Enabled only while an interface is active; ChangeValue runs on it.
+            return ActiveDiVM != null;
         }
 
         protected override bool OnExecute(object parameter)

@@ -9,7 +9,7 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
     {
         public override bool CanExecute(object parameter)
         {
-            return true;
+            return IsAnyActiveDiVM;
         }
 
         protected override bool OnExecute(object parameter)

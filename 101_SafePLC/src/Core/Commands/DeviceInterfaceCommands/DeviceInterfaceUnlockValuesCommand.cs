@@ -13,9 +13,8 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
         /// <returns>True - ok; False - not</returns>
         public override bool CanExecute(object parameter)
         {
-            // Always enabled, without calling the base check, so availability never depends on the
-            // base class state.
-            return true;
+            // Enabled while a device interface is active, without calling the base check.
+            return IsAnyActiveDiVM;
         }
 
         /// <summary>
