@@ -15,6 +15,7 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
         protected override bool OnExecute(object parameter)
         {
             // disable deviceInterface flag
+            bool wasDeviceInterfaceMode = MainVM.IsDeviceInterfaceMode;
             MainVM.IsDeviceInterfaceMode = false;
 
             // deactivate dummy device interface
@@ -31,7 +32,7 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
             {
                 // The && binds tighter than ||, so a non-Boolean parameter always sends the
                 // message.
-                if (!(parameter is Boolean) || ((Boolean)parameter) && MainVM.IsDeviceInterfaceMode)
+                if (!(parameter is Boolean) || ((Boolean)parameter) && wasDeviceInterfaceMode)
                 {
                     Messenger.Default.Send(new GalaSoft.MvvmLight.Messaging.NotificationMessage("DisablingDeviceInterfaceMode"));
                 }
