@@ -9,6 +9,8 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands {
 		}
 
 		protected override bool OnExecute(object parameter) {
+			if (ActiveDiVM == null)
+				return false;
 			ActiveDiVM.GeneratePMTReport();
 			return true;
 		}

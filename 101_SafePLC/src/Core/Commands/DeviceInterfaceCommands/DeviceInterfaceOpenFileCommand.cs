@@ -15,6 +15,8 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
     {
         protected override bool OnExecute(object parameter)
         {
+            if (ActiveDiVM == null)
+                return false;
             // Opening from a file is delegated to the active device interface view model.
             ActiveDiVM.OpenFile();
             return true;

@@ -15,6 +15,8 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
     {
         protected override bool OnExecute(object parameter)
         {
+            if (ActiveDiVM == null)
+                return false;
             // Saving to a file is delegated to the active device interface view model.
             ActiveDiVM.SaveAsFile();
             return true;

@@ -19,11 +19,12 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
     class DeviceInterfaceSaveFileCommand : DeviceInterfaceBaseCommand
     {
         /// <summary>
-        /// Saves through the active device interface view model and always reports success; nothing
-        /// checks for an active model first.
+        /// Saves through the active device interface view model; without one nothing is saved.
         /// </summary>
         protected override bool OnExecute(Object parameter)
         {
+            if (ActiveDiVM == null)
+                return false;
             ActiveDiVM.SaveFile();
             return true;
         }
