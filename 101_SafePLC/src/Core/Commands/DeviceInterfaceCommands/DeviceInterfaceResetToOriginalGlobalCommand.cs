@@ -8,7 +8,7 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
         {
             // Allowed only while a device dialog is active, initialized, has a parent and is not
             // locked.
-            return (IsAnyActiveDiVM && ActiveDiVM.IsInitialized && ActiveDiVM.DialogFormInst.MyParentClass != null && !ActiveDiVM.IsDeviceLocked);
+            return (IsAnyActiveDiVM && ActiveDiVM.IsInitialized && ActiveDiVM.DialogFormInst != null && ActiveDiVM.DialogFormInst.MyParentClass != null && !ActiveDiVM.IsDeviceLocked);
         }
         protected override bool OnExecute(object parameter)
         {

@@ -9,7 +9,7 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
         {
             // Resetting is refused while the device is locked, or when the dialog form has no
             // parent object.
-            return IsAnyActiveDiVM && ActiveDiVM.IsInitialized && ActiveDiVM.DialogFormInst.MyParentClass != null && !ActiveDiVM.IsDeviceLocked;
+            return IsAnyActiveDiVM && ActiveDiVM.IsInitialized && ActiveDiVM.DialogFormInst != null && ActiveDiVM.DialogFormInst.MyParentClass != null && !ActiveDiVM.IsDeviceLocked;
         }
 
         protected override bool OnExecute(object parameter)

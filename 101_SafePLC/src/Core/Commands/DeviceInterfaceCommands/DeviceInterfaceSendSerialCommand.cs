@@ -5,7 +5,7 @@ namespace SafePLC.Core.Commands.DeviceInterfaceCommands
         public override bool CanExecute(object parameter)
         {
             // Sending needs an open connection on the dialog form of an initialized interface.
-            return IsAnyActiveDiVM && ActiveDiVM.IsInitialized && ActiveDiVM.DialogFormInst.ConnectClass != null;
+            return IsAnyActiveDiVM && ActiveDiVM.IsInitialized && ActiveDiVM.DialogFormInst != null && ActiveDiVM.DialogFormInst.ConnectClass != null;
         }
 
         protected override bool OnExecute(object parameter)
