@@ -258,6 +258,7 @@ namespace SafePLC.Core.Commands
             catch (Exception)
             {
                 System.Windows.Forms.MessageBox.Show(@"Cannot Delete the folder C:\SolutionFolder");
+                dte2.Quit();
                 return false;
             }
             try
@@ -269,6 +270,7 @@ namespace SafePLC.Core.Commands
             catch (Exception)
             {
                 System.Windows.Forms.MessageBox.Show(@"Cannot Create project in C:\SolutionFolder");
+                dte2.Quit();
                 return false;
             }
             //create empty solution inside solutionfolder
@@ -299,6 +301,7 @@ namespace SafePLC.Core.Commands
             catch (Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Cannot load template to project!");
+                dte2.Quit();
                 return false;
             }
 
