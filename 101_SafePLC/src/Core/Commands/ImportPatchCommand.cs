@@ -103,7 +103,7 @@ namespace SafePLC.Core.Commands
 
                 try
                 {
-                    // A malformed entry stops the loop, and the entries read before it are kept.
+                    // A missing mapping or a malformed entry stops the loop and fails the import.
                     foreach (XElement element in document.Elements())
                     {
                         if (element.Name != "ModuleIdent")
@@ -120,6 +120,7 @@ namespace SafePLC.Core.Commands
                 }
                 catch (Exception)
                 {
+                    return false;
                 }
                 
                 foreach (XmlNode node in doc["EtherCATConfig"]["Config"].ChildNodes)
