@@ -60,6 +60,7 @@ namespace SafePLC.Core.Commands
                 return false;
 
             TrgSheet = parameter as SheetVM;
+            MovePeripherals = false;
             if (TrgSheet == null)
             {
                 // Select the sheet to move the items to
