@@ -410,6 +410,7 @@ namespace SafePLC.Core.Commands
                     if (!string.IsNullOrEmpty(error))
                     {
                         SafePlcApi.Current.SimpleDialogProvider.ShowMessageBox(error, "IDS_Library_Ids_Error_Title", MessageBoxButton.OK, MessageBoxImage.Hand);
+                        error = "";
                     }
                     return false;
                 }
@@ -432,10 +433,11 @@ namespace SafePLC.Core.Commands
             openedDocument.SavedToFileFullPath = fileName;
 
             // When library references cannot be resolved, the half-open document is discarded by
-            // starting a new document without a save prompt; undo then stays disabled on this
-            // path.
+            // starting a new document without a save prompt; undo recording is restored first on
+            // this path.
             if (!openedDocument.SetReferencesToLibraryObjects())
             {
+                UndoRoot.Current.IsUndoEnabled = isUndoEnabledOrg;
                 ActiveDocument.IsDocumentDirty = false;
                 Commands.NewDocumentCommand.TryExecute(null);
                 return;
