@@ -126,7 +126,7 @@ namespace SafePLC.Core.Commands
         }
 
         /// <summary>
-        /// Treats a file as locked when opening it for writing throws an IOException. A file that
+        /// Treats a file as locked when opening it for writing throws an IOException or access is denied. A file that
         /// does not exist yet is created by this probe and reported as not locked.
         /// </summary>
         protected bool IsLocked(FileInfo f)
@@ -139,6 +139,10 @@ namespace SafePLC.Core.Commands
                 return false;
             }
             catch (IOException)
+            {
+                return true;
+            }
+            catch (UnauthorizedAccessException)
             {
                 return true;
             }
