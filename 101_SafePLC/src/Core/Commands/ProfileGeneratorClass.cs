@@ -203,6 +203,7 @@ namespace SafePLC.Core.Commands
 
             Connectors.Clear();
             Parameters.Clear();
+            SLPMaxAccParameters.Clear();
             Axes.Clear();
 
             // The original buffer is read, not the copy; the copy in Export_Buffer is kept only as
@@ -221,13 +222,11 @@ namespace SafePLC.Core.Commands
                     line = line.Trim();
                     if (line == "") continue;
 
-                    // The BusTSize branch requires at least 8 fields but reads up to index 13, so
-                    // a line with 8 to 13 fields throws IndexOutOfRangeException out of this
-                    // method.
+                    // The BusTSize branch reads up to index 13, so it requires at least 14 fields.
                     if (line.Contains("BusTSize"))
                     {
                         string[] invalue = line.Split('|');
-                        if (invalue.Count() < 8) continue;
+                        if (invalue.Count() < 14) continue;
 
                         // TryParse writes 0 on failure, so a malformed field resets the stored
                         // length to zero rather than keeping the previous value.
@@ -256,9 +255,8 @@ namespace SafePLC.Core.Commands
                     if (line.Contains("PLC Timer|"))
                     {
                         string[] invalue = line.Split('|');
-                        // The check allows 4 fields but ExParam reads index 4, so exactly 4 fields
-                        // throws.
-                        if (invalue.Count() < 4) continue;
+                        // ExParam reads index 4, so at least 5 fields are required.
+                        if (invalue.Count() < 5) continue;
 
                         Parameter tempParam = new Parameter();
 
@@ -394,9 +392,8 @@ namespace SafePLC.Core.Commands
                     if (line.Contains("Axis"))
                     {
                         string[] invalue = line.Split('|');
-                        // At least 12 fields are required, yet indices up to 15 are read, so 12 to
-                        // 15 fields throw.
-                        if (invalue.Count() < 12) continue;
+                        // Indices up to 15 are read, so at least 16 fields are required.
+                        if (invalue.Count() < 16) continue;
 
                         Axis tempAxis = new Axis();
 
