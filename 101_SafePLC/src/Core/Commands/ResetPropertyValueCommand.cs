@@ -13,7 +13,7 @@ namespace SafePLC.Core.Commands
         {
             BaseProperty property = (this.Instance as IPropertyGridItemWrapper).GetDynamicProperty(this.PropertyName) as BaseProperty;
             // Falls back to the type-level default when the property has no default of its own.
-            object defValue = property.DefaultValue() ?? property.DefaultDefaultValue();
+            object defValue = property == null ? null : (property.DefaultValue() ?? property.DefaultDefaultValue());
             return base.OnPreExecute(defValue);
         }
 
