@@ -13,7 +13,7 @@ namespace SafePLC.Core.Commands
             // The parameter must be a non-empty string, and it becomes the notification text sent
             // to every Messenger.Default subscriber.
             if (String.IsNullOrEmpty(parameter as string))
-                throw new ArgumentNullException(parameter.ToString());
+                throw new ArgumentNullException("parameter");
 
             Messenger.Default.Send(new NotificationMessage(parameter as string));
             return true;
