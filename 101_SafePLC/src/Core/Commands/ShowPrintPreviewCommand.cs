@@ -14,6 +14,7 @@ namespace SafePLC.Core.Commands
     sealed class ShowPrintPreviewCommand : BaseCommand
     {
         private double[] _zooms;
+        private SheetVM[] _zoomSheets;
 
         public ShowPrintPreviewCommand()
         {
@@ -34,7 +35,8 @@ namespace SafePLC.Core.Commands
             {
                 // Stores each sheet's zoom so that hiding the preview can restore it. Every sheet
                 // is then set to 75%.
-                _zooms = sheets.Select(t => ((SheetVM)t).Zoom).ToArray();
+                _zoomSheets = sheets.Select(t => (SheetVM)t).ToArray();
+                _zooms = _zoomSheets.Select(t => t.Zoom).ToArray();
                 sheets.ForEach(t => ((SheetVM)t).Zoom = 0.75);
                 MainVM.IsPrintPreviewVisible = true;
                 Commands.CreatePreviewDocumentCommand.TryExecute(null);
@@ -44,16 +46,16 @@ namespace SafePLC.Core.Commands
                 MainVM.PrintPreviewDocument = null;
                 MainVM.IsPrintPreviewVisible = false;
                 ActiveSheet.RefreshVisualItems();
-                // Restores the zooms by position. This assumes the visible, included sheet list is
-                // unchanged since the preview was shown.
+                // Restores the zooms of the sheets that were stored when the preview was shown.
                 if (_zooms != null)
                 {
-                    for (int i = 0; i < sheets.Count; i++)
+                    for (int i = 0; i < _zoomSheets.Length; i++)
                     {
-                        ((SheetVM)sheets[i]).Zoom = _zooms[i];
+                        _zoomSheets[i].Zoom = _zooms[i];
                     }
 
                     _zooms = null;
+                    _zoomSheets = null;
                 }
             }
 
