@@ -34,6 +34,16 @@ namespace SafePLC.Core.Commands
         const int DM_OUT_BUFFER = 14;
 
         /// <summary>
+        /// Value returned by DocumentProperties when the user accepts the dialog.
+        /// </summary>
+        const int IDOK = 1;
+
+        /// <summary>
+        /// Print ticket built from the settings the user accepted in the last properties dialog.
+        /// </summary>
+        private PrintTicket selectedPrintTicket;
+
+        /// <summary>
         /// Expects a PrintDialog as parameter; any exception, including a wrong parameter type or a
         /// missing main window, makes the command report failure instead of propagating.
         /// </summary>
@@ -48,6 +58,11 @@ namespace SafePLC.Core.Commands
                 // properties call.
                 IntPtr pHandle = (new WindowInteropHelper(System.Windows.Application.Current.MainWindow)).Handle;
                 OpenPrinterPropertiesDialog(printerName, pHandle);
+                if (selectedPrintTicket != null)
+                {
+                    ((PrintDialog)parameter).PrintTicket = selectedPrintTicket;
+                    pQueue.UserPrintTicket = selectedPrintTicket;
+                }
             }
             catch (Exception)
             {
@@ -59,6 +74,7 @@ namespace SafePLC.Core.Commands
 
         private void OpenPrinterPropertiesDialog(string printerName, IntPtr pHandle)
         {
+            selectedPrintTicket = null;
             System.Drawing.Printing.PrinterSettings printerSettings = new System.Drawing.Printing.PrinterSettings();
             printerSettings.PrinterName = printerName;
 
@@ -70,7 +86,13 @@ namespace SafePLC.Core.Commands
 
             IntPtr devMode = Marshal.AllocHGlobal(sizeNeeded);
             // Second call fills the newly allocated buffer from the locked current device mode.
-            DocumentProperties(pHandle, IntPtr.Zero, printerSettings.PrinterName, devMode, pDevMode, DM_OUT_BUFFER);
+            int dialogResult = DocumentProperties(pHandle, IntPtr.Zero, printerSettings.PrinterName, devMode, pDevMode, DM_OUT_BUFFER);
+            byte[] devModeBytes = null;
+            if (dialogResult == IDOK)
+            {
+                devModeBytes = new byte[sizeNeeded];
+                Marshal.Copy(devMode, devModeBytes, 0, sizeNeeded);
+            }
 
             // The global handle must be unlocked before it is freed; the settings then take their
             // own copy of the new device mode before the unmanaged buffers are released.
@@ -79,6 +101,14 @@ namespace SafePLC.Core.Commands
             printerSettings.DefaultPageSettings.SetHdevmode(devMode);
             GlobalFree(hdev);
             Marshal.FreeHGlobal(devMode);
+
+            if (devModeBytes != null)
+            {
+                using (System.Printing.Interop.PrintTicketConverter converter = new System.Printing.Interop.PrintTicketConverter(printerName, System.Printing.Interop.PrintTicketConverter.MaxPrintSchemaVersion))
+                {
+                    selectedPrintTicket = converter.ConvertDevModeToPrintTicket(devModeBytes);
+                }
+            }
         }
     }
 }
