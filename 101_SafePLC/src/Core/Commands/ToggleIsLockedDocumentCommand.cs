@@ -21,6 +21,10 @@ namespace SafePLC.Core.Commands
             {
                 return false;
             }
+            if(MainVM.Singleton.DocVM == null)
+            {//no doc --> nothing to lock
+                return false;
+            }
             //Don't lock if one device is connected
             return !MainVM.Singleton.DocVM.LogicalTreeVM.RealMasterDevicesVM.Any(m => m.DeviceInterfaceVM.IsConnected);
         }
