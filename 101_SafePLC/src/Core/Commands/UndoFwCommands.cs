@@ -288,9 +288,10 @@ namespace SafePLC.Core.Commands
                         obj.SetFinalPosition(new Point(left, top));
                     }
 
+                    return true;
                 }
             }
-            return true;
+            return false;
         }
 
         protected override void OnPostExecute(object parameter, bool isAborted)
