@@ -35,10 +35,10 @@ namespace SafePLC.Core.Compiler
         public override void Add(string text, object hyperlinkReference)
         {
             base.Add(text, hyperlinkReference);
-            // A null reference makes GetHyperLinkFor return null, and that null is still added to
-            // Inlines.
+            // A null reference makes GetHyperLinkFor return null, and the text is then added as a
+            // plain run.
             Hyperlink hyperlink = GetHyperLinkFor(hyperlinkReference, text);
-            _inlines.Add(hyperlink);
+            _inlines.Add(hyperlink != null ? (Inline)hyperlink : new Run(text));
         }
         public override void JoinCompilerResult(ICompilerResult result)
         {
