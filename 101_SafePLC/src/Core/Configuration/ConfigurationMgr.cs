@@ -131,7 +131,7 @@ namespace SafePLC.Core.Configuration
                     elem.WriteToConfiguration(masterDevice, this, false, false, ref error);
 
             string errorOpCode = null;
-            if (!_opCode.WriteToConfiguration(masterDevice, this, assemblyCode, ref errorOpCode))
+            if (_opCode == null || !_opCode.WriteToConfiguration(masterDevice, this, assemblyCode, ref errorOpCode))
             {
                 error += errorOpCode;
                 PropertyEvaluator.Current.CallRaisePropertyChanged = true;
@@ -156,7 +156,7 @@ namespace SafePLC.Core.Configuration
                     }
                     // Status gets one CRC line per TOC mapping, in decimal and hex. For example,
                     // 4660 is shown as "4660 (0x1234)".
-                    Status += "// CRC : " + mapToc.GetTocHead.Crc + " (0x" + mapToc.GetTocHead.Crc.ToString("X") + ")";
+                    Status += (string.IsNullOrEmpty(Status) ? "" : "\r\n") + "// CRC : " + mapToc.GetTocHead.Crc + " (0x" + mapToc.GetTocHead.Crc.ToString("X") + ")";
                     var dc = masterDevice.ModelAsLogicalDeviceM.DeviceConfiguration;
                     dc[cfg.Key] = buffer;
                 }
