@@ -175,6 +175,11 @@ namespace SafePLC.Core.Configuration
             int axisIndex = -1;
             int id = -1;
 
+            if (parentNode.Attributes == null)
+            {
+                return true;
+            }
+
             XmlAttribute idAttribute = parentNode.Attributes[CfgNames.ID];
             // An Id or Axis value that cannot be parsed becomes -1, the same as a missing
             // attribute.
