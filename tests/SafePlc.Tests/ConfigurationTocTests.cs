@@ -44,6 +44,7 @@ namespace SafePlc.Tests
             Assert.True(head.AddTocElement("", "Limits", 0x2001, 2, Structs(), ref error), error);
             Assert.True(head.WriteData("ENTRY[0x2001].DATA[1].usMax", 500, ref error), error);
             Assert.True(head.WriteData("ENTRY[0x2001].DATA[1].ulTime", 70000, ref error), error);
+            Assert.True(head.WriteData("ENTRY[0x2001].DATA[0].usMax", 300u, ref error), error);
             Assert.True(head.WriteData("HEAD.ulCompilerId", 7, ref error), error);
 
             var image = new byte[head.GetSize()];
@@ -64,6 +65,7 @@ namespace SafePlc.Tests
             int element1 = read.DataOffset + 2 + 6;
             Assert.Equal((ushort)500, BitConverter.ToUInt16(image, element1));
             Assert.Equal(70000u, BitConverter.ToUInt32(image, element1 + 2));
+            Assert.Equal((ushort)300, BitConverter.ToUInt16(image, element1 - 6));
 
             // The CRC covers everything behind the 32-byte head.
             Assert.Equal(Crc32(image, 32, image.Length - 32), read.Crc);

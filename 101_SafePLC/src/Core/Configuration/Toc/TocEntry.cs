@@ -281,6 +281,8 @@ namespace SafePLC.Core.Configuration.Toc
                         int valInt = 0;
                         if (data.GetType() == typeof(int))
                             valInt = (int)data;
+                        else
+                            valInt = unchecked((int)(uint)data);
 
                         // Each target type name is accepted only with its expected byte size; a
                         // size mismatch falls through to the unsupported-type error below.
