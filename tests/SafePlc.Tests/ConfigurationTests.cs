@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
+using SafePLC.Core.Configuration;
 using SafePLC.MVVM.Model;
 using Xunit;
 
@@ -42,6 +44,20 @@ namespace SafePlc.Tests
             config["SMX100"] = new byte[] { 1 };
             config.Reset();
             Assert.Null(config["SMX100"]);
+        }
+
+        [Fact]
+        public void ASignedCharFieldReadsBackWhatWasWritten()
+        {
+            var mapping = new ConfigurationMapping(new Dictionary<string, CfgProperty2>
+                { { "Axis.cOffset", new CfgProperty2 { Offset = 1, Size = 1, TypeString = "char" } } }, "cfg");
+            var data = new byte[2];
+            string error = "";
+
+            mapping.SetPropertyValue(data, "Axis.cOffset", 0xFE, ref error);
+
+            Assert.Equal(-2, mapping.GetValue(data, "Axis.cOffset", ref error));
+            Assert.Equal("", error);
         }
     }
 }

@@ -539,7 +539,7 @@ namespace SafePLC.Core.Configuration
         }
 
         /// <summary>
-        /// This getter requires Size 2 for "char". It reads only the first byte and reinterprets it
+        /// This getter requires Size 1 for "char". It reads that byte and reinterprets it
         /// as signed, so 0xFF gives -1.
         /// </summary>
         public virtual int GetSbyte(byte[] data, string configurationPath, ref string error)
@@ -550,7 +550,7 @@ namespace SafePLC.Core.Configuration
                 LogError("Configuration property: " + configurationPath + " missing!", ref error);
                 return 0;
             }
-            if (format.Size != 2)
+            if (format.Size != 1)
             {
                 LogError("Configuration property: " + configurationPath + " Wrong size: " + format.Size, ref error);
                 return 0;
