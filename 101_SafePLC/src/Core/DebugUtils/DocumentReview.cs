@@ -75,7 +75,7 @@ namespace SafePLC.Core.DebugUtils
             }
 
             // Find the missing parent in all children of this object
-            for (int i = 0; i < obj.ChildrenM.Count; i++)
+            for (int i = obj.ChildrenM.Count - 1; i >= 0; i--)
             {
                 // Test if the child object contains and indicates the Non-existent Parent
                 if (!ReviewForMissingParents(obj.ChildrenM[i]))
