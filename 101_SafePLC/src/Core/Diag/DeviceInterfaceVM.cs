@@ -609,7 +609,7 @@ namespace SafePLC.Core.Diag
             MasterVM = logDeviceVM;
             _statusTimer.Tick += StatusTimerOnTick;
 
-            SafePlcApi.Current.LocalizationMgr.LanguageChangedEvent += (sender, args) => SwitchLanguageId();
+            SafePlcApi.Current.LocalizationMgr.LanguageChangedEvent += OnLanguageChanged;
         }
 
         /// <summary>
@@ -814,15 +814,18 @@ namespace SafePLC.Core.Diag
                     SendData(Device);
                 }
             Wait(200);
-            // If startup throws, the exception is swallowed: DialogFormInst keeps its previous
+            // If startup throws, the error is reported: DialogFormInst keeps its previous
             // value and OnInitialized is reached only if a form exists.
             try
             {
                 DialogFormInst = Device.StartDeviceInterfaceExFromSafePlc2(sp, tempConnect,
                                                                                   showingCase == Config.ShowingCase.Online);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                SafePlcApi.Current.SimpleDialogProvider.ShowError(
+                    "Cannot start device interface." + Environment.NewLine + Environment.NewLine +
+                    "Message:" + Environment.NewLine + e.Message, true);
             }
             SwitchLanguageId();
             Wait(200);
@@ -924,6 +927,7 @@ namespace SafePLC.Core.Diag
         /// </summary>
         public void Destroy()
         {
+            SafePlcApi.Current.LocalizationMgr.LanguageChangedEvent -= OnLanguageChanged;
             if (DialogFormInst != null)
             {
                 // This will let the device interface know the config was taken, rather than going in a loop.
@@ -979,11 +983,9 @@ namespace SafePLC.Core.Diag
         {
             if (_cachedConnectionStatus != null)
             {
-                // The check is by substring in both directions, so a new status that contains the
-                // cached one, or is contained in it, counts as no change and is neither logged nor
+                // A status equal to the cached one counts as no change and is neither logged nor
                 // raised.
-                if (ConnectionStatus.Contains(_cachedConnectionStatus) ||
-                    _cachedConnectionStatus.Contains(ConnectionStatus))
+                if (ConnectionStatus == _cachedConnectionStatus)
                 {
                     return;
                 }
@@ -1945,11 +1947,25 @@ namespace SafePLC.Core.Diag
             Commands.Commands.DeviceInterfaceGenerateReportCommand.RaiseCanExecuteChanged();
         }
 
+        private void OnLanguageChanged(object sender, EventArgs args)
+        {
+            SwitchLanguageId();
+        }
+
         private void SwitchLanguageId()
         {
-            // This switch only distinguishes de-DE from everything else, unlike the six-language
-            // mapping used in Initialize.
-            Config.Language languageId = System.Threading.Thread.CurrentThread.CurrentCulture.Name.Equals("de-DE") ? Config.Language.GERMAN : Config.Language.ENGLISH;
+            // Same six-language mapping as used in Initialize, read from the thread's culture: it is
+            // already switched when LanguageChangedEvent is raised, CurrentCultureName is not yet.
+            Config.Language languageId;
+            switch (System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName)
+            {
+                case "de": languageId = Config.Language.GERMAN; break;
+                case "es": languageId = Config.Language.SPANISH; break;
+                case "fr": languageId = Config.Language.FRENSH; break;
+                case "it": languageId = Config.Language.ITALIAN; break;
+                case "nl": languageId = Config.Language.DUTCH; break;
+                default: languageId = Config.Language.ENGLISH; break;
+            }
             if (DialogFormInst != null)
             {
                 DialogFormInst.MyParentClass.languageID = (int)languageId;
