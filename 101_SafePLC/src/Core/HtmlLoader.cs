@@ -57,7 +57,8 @@ namespace SafePLC.Core
 
             if (_browser != null)
             {
-                _browser.Dispose();
+                var browser = _browser;
+                browser.Dispatcher.BeginInvoke(new Action(browser.Dispose));
             }
         }
 
@@ -125,6 +126,8 @@ namespace SafePLC.Core
             }
             
             // Each successful lookup creates a new browser that replaces Content.
+            var oldBrowser = _browser;
+            var oldStream = _stream;
             _browser = new WebBrowser();
             string error = null;
             // The error starts as null, so for LibraryFileSystem a missing or unreadable file
@@ -145,6 +148,16 @@ namespace SafePLC.Core
             // The browser is shown even when the stream was null or navigation failed, giving an
             // empty page.
             Content= _browser;
+
+            if (oldBrowser != null)
+            {
+                oldBrowser.Dispose();
+            }
+
+            if (oldStream != null)
+            {
+                oldStream.Dispose();
+            }
         }
         #endregion
     }
