@@ -103,7 +103,11 @@ namespace SafePLC.Core
             }
 
             string pathForLog = null;
-            // A second load overwrites _stream without disposing the stream that was there before.
+            // A second load releases the stream that was there before and replaces it.
+            if (_stream != null)
+            {
+                _stream.Dispose();
+            }
             _stream = librarySystem.GetStream(imagePath, ref pathForLog);
             Image fullImage = new Image();
             fullImage.Source = Utils.GetImage(_stream, true);
