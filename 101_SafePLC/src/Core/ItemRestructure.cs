@@ -130,7 +130,7 @@ namespace SafePLC.Core
 
                         if (partialConnections != null)
                         {
-                            if (addRealPartialCon) partialConnections.Add(iter, realOtherCon);
+                            if (addRealPartialCon && !partialConnections.ContainsKey(iter)) partialConnections.Add(iter, realOtherCon);
                         }
                         var thisConItem = thisCon.ParentVisualItemVM;
                         var otherNearCon = realOtherCon.ConnectionVM.GetNearestConnectorBetween(realOtherCon, iter);
@@ -260,7 +260,7 @@ namespace SafePLC.Core
                 if (realTarget != null)
                 {
                     var devRest = realTarget.TerminalOtherSide.Except(delTerminals);
-                    if (!devRest.Any())
+                    if (!devRest.Any() && !delTerminals.Contains(realTarget))
                     {
                         delTerminals.Add(realTarget);
                     }
