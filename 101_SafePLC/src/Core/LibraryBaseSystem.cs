@@ -226,18 +226,22 @@ namespace SafePLC.Core
 			}
 
 			// Undo is switched off while the tree is built so that loading records no undo steps;
-			// the early returns before it is restored leave it off.
+			// the early returns restore it before leaving.
 			bool oldEnabled = UndoRoot.Current.IsUndoEnabled;
 			UndoRoot.Current.IsUndoEnabled = false;
 
 			var dic = LibDictionary;
 			RootObject = XmlExtension.GetLibraryObjectFromXml(null, path, null, ref dic, ref error);
 			if (RootObject == null)
+			{
+				UndoRoot.Current.IsUndoEnabled = oldEnabled;
 				return false;
+			}
 
 			if (!(RootObject is LibraryFolder))
 			{
 				error += LocalizationMgr.GetString("IDS_File_System_Library_Not_Found");
+				UndoRoot.Current.IsUndoEnabled = oldEnabled;
 				return false;
 			}
 
@@ -252,9 +256,10 @@ namespace SafePLC.Core
 
 				if (dic.ContainsKey(libObjId) && dic[libObjId] != null)
 					libObj.AddChild(dic[libObjId]);
-				else if (error != null)
+				else
 				{
-					error += LocalizationMgr.GetStringFormat("IDS_Error_Include_Lib_Object_Not_Found", pair.Value, pair.Key.Path) + Environment.NewLine;
+					if (error != null)
+						error += LocalizationMgr.GetStringFormat("IDS_Error_Include_Lib_Object_Not_Found", pair.Value, pair.Key.Path) + Environment.NewLine;
 					orphanedLibObjects.Add(libObj);
 				}
 			}
