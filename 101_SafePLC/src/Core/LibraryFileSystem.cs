@@ -67,9 +67,11 @@ namespace SafePLC.Core
             {
                 // Only XamlParseException is caught here. Other exceptions propagate to the
                 // caller.
-                var reader = XmlReader.Create(filepath);
-                // A root object that is not a T yields null with no error entry.
-                return XamlReader.Load(reader) as T;
+                using (var reader = XmlReader.Create(filepath))
+                {
+                    // A root object that is not a T yields null with no error entry.
+                    return XamlReader.Load(reader) as T;
+                }
             }
             catch (XamlParseException exception)
             {
@@ -333,11 +335,11 @@ namespace SafePLC.Core
             {
                 if (error != null)
                 {
-                    error += LocalizationMgr.GetString("IDS_Error_Could_Not_Read_File") + " " + rootPath + "\n";
+                    error += LocalizationMgr.GetString("IDS_Error_Could_Not_Read_File") + " " + path + "\n";
                 }
                 else
                 {
-                    SafePlcApi.Current.SimpleDialogProvider.ShowError(LocalizationMgr.GetString("IDS_Error_Could_Not_Read_File") + " " + rootPath + ", " + exception.StackTrace);
+                    SafePlcApi.Current.SimpleDialogProvider.ShowError(LocalizationMgr.GetString("IDS_Error_Could_Not_Read_File") + " " + path + ", " + exception.StackTrace);
                 }
 
                 return null;
