@@ -435,9 +435,9 @@ namespace SafePLC.Core.Observers
                             var notAccepted = otherArranger.AcceptKickedElements(kickedElements);
 
                             // The sibling took at least one element. For example, if 5 were kicked
-                            // and 3 are not accepted, it is placed in arrangers next to the
-                            // source: before it when the sibling's sheet precedes the source
-                            // sheet, after it otherwise.
+                            // and 3 are not accepted, it is placed in arrangers, unless already
+                            // there, next to the source: before it when the sibling's sheet
+                            // precedes the source sheet, after it otherwise.
                             if (notAccepted.Count != kickedElements.Count)
                             {
                                 var arrIndex = arrangers.IndexOf(arranger);
@@ -446,7 +446,8 @@ namespace SafePLC.Core.Observers
                                 if (curSheetIndex > oldSheetArrIndex)
                                     arrIndex++;
 
-                                arrangers.Insert(arrIndex, otherArranger);
+                                if (false == arrangers.Contains(otherArranger))
+                                    arrangers.Insert(arrIndex, otherArranger);
                                 arrangers2.Insert(0, otherArranger);
                             }
 
@@ -558,10 +559,11 @@ namespace SafePLC.Core.Observers
                                                 });
 
                                     bool goOn;
+                                    var firstIndex = sheets.Min(obj => scheme.ChildrenVM.IndexOf(obj));
 
                                     // Moves the first sheet that is out of place into position i,
-                                    // then starts the scan again. This repeats until the scheme's
-                                    // first sheets.Count children equal the sorted list. For
+                                    // then starts the scan again. This repeats until the
+                                    // sheets.Count children from the owner's first sheet on equal the sorted list. For
                                     // example, children [B, A, X] with sorted [A, B] become [A, B,
                                     // X] after one move.
                                     do
@@ -571,11 +573,11 @@ namespace SafePLC.Core.Observers
                                         for (var i = 0; i < sheets.Count; i++)
                                         {
                                             var matchSheet1 = sheets[i];
-                                            var matchSheet2 = scheme.ChildrenVM[i];
+                                            var matchSheet2 = scheme.ChildrenVM[firstIndex + i];
 
                                             if (matchSheet1 != matchSheet2)
                                             {
-                                                scheme.ChildrenVM.Move(scheme.ChildrenVM.IndexOf(matchSheet1), i);
+                                                scheme.ChildrenVM.Move(scheme.ChildrenVM.IndexOf(matchSheet1), firstIndex + i);
                                                 goOn = false;
                                                 break;
                                             }
@@ -894,13 +896,18 @@ namespace SafePLC.Core.Observers
                 {
                     // Update runs only when there is pending work. The flags are cleared either
                     // way.
-                    if (_dirtyElements.Count != 0 || _manualSheetsVM.Any() || _delOnSheetsVM.Any())
+                    try
                     {
-                        _isExecuting = true;
-                        Update();
+                        if (_dirtyElements.Count != 0 || _manualSheetsVM.Any() || _delOnSheetsVM.Any())
+                        {
+                            _isExecuting = true;
+                            Update();
+                        }
                     }
-
-                    Clear();
+                    finally
+                    {
+                        Clear();
+                    }
                 }
                 else if (propertyName == VisualUpdateDispatcher.EventForceArrange)
                     _forceArrange = true;
