@@ -10,7 +10,13 @@ namespace SafePLC.Core
         protected override MessageBoxResult DoShowMessageBoxInternal(string message, string title, MessageBoxButton button, MessageBoxImage icon)
         {
             // Parent is set here for the correct display of the messagebox!
-            return MessageBox.Show(Application.Current.MainWindow, message, title, button, icon);
+            var owner = Application.Current.MainWindow;
+            if (owner == null)
+            {
+                return MessageBox.Show(message, title, button, icon);
+            }
+
+            return MessageBox.Show(owner, message, title, button, icon);
         }
     }
 }
