@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
 using SafePLC.Core.UndoFw;
 using Xunit;
 
@@ -50,6 +52,21 @@ namespace SafePlc.Tests
         {
             var change = new UndoFieldChange(1, 2);
             Assert.Throws<InvalidOperationException>(() => change.Merge(new UndoObservableDictionaryChange<string, int>(null, new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset))));
+        }
+
+        [Fact]
+        public void AValueReplacedInADictionaryIsUndoneAndRedone()
+        {
+            var folders = new ObservableDictionary<string, string> { { "F1", "Inputs" } };
+            var change = new UndoObservableDictionaryChange<string, string>(folders, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace,
+                new KeyValuePair<string, string>("F1", "Safety inputs"), new KeyValuePair<string, string>("F1", "Inputs")));
+            folders["F1"] = "Safety inputs";
+
+            change.Undo(null, null);
+            Assert.Equal("Inputs", folders["F1"]);
+
+            change.Redo(null, null);
+            Assert.Equal("Safety inputs", folders["F1"]);
         }
 
         [Fact]

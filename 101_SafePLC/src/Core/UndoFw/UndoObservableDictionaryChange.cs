@@ -42,6 +42,13 @@ namespace SafePLC.Core.UndoFw
                             _collection.Add(pair.Key, pair.Value);
                         }
                         break;
+                    case NotifyCollectionChangedAction.Replace:
+                        foreach (var item in change.OldItems)
+                        {
+                            var pair = (KeyValuePair<TKey, TValue>)item;
+                            _collection[pair.Key] = pair.Value;
+                        }
+                        break;
                     case NotifyCollectionChangedAction.Reset:
                     default:
                         throw new NotSupportedException(
@@ -68,6 +75,13 @@ namespace SafePLC.Core.UndoFw
                         {
                             var pair = (KeyValuePair<TKey, TValue>)item;
                             _collection.Remove(pair.Key);
+                        }
+                        break;
+                    case NotifyCollectionChangedAction.Replace:
+                        foreach (var item in change.NewItems)
+                        {
+                            var pair = (KeyValuePair<TKey, TValue>)item;
+                            _collection[pair.Key] = pair.Value;
                         }
                         break;
                     case NotifyCollectionChangedAction.Reset:
