@@ -24,16 +24,16 @@ namespace SafePLC.Core.Utilities
             int oldStartingIndex)
         {
             // Items already present are skipped; an index outside the list appends, and a valid
-            // index inserts each item at that same index, so several new items end up in reverse
-            // order.
+            // index inserts the items in order starting at that index.
             if (action == NotifyCollectionChangedAction.Add && newItems != null)
             {
+                var insertIndex = newStartingIndex;
                 foreach (var item in newItems)
                 {
                     if (!output.Contains(item))
                     {
-                        if(newStartingIndex >= 0 && newStartingIndex < output.Count)
-                            output.Insert(newStartingIndex, item);
+                        if(insertIndex >= 0 && insertIndex <= output.Count)
+                            output.Insert(insertIndex++, item);
                         else
                             output.Add(item);
                     }
