@@ -607,7 +607,7 @@ namespace SafePLC.Core.Utilities.DragAndDrop
 			// Uses the last entered target, not sender. Without one in click-drag mode, zoom
 			// changes are ignored.
 			IDropByClickTarget senderByClick = _targetElement as IDropByClickTarget;
-			if (senderByClick == null || !senderByClick.IsDraggingObjectByClick)
+			if (senderByClick == null || !senderByClick.IsDraggingObjectByClick || !_targetElement.IsMouseOver)
 			{
 				return;
 			}
