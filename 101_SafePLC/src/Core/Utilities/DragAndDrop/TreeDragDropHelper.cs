@@ -387,8 +387,8 @@ namespace SafePLC.Core.Utilities.DragAndDrop
                 topWindow.DragLeave -= new DragEventHandler(TopWindow_DragLeave);
 
                 // Clearing the data stops further moves before the release from starting another
-                // drag.
-                draggedData = null;
+                // drag. The release was taken by the drag, so the press cycle is ended here too.
+                DragSource_OnUp();
 
                 // This runs after every drag, dropped or cancelled, but only when the global drop
                 // command is a DropCommand.
@@ -606,7 +606,8 @@ namespace SafePLC.Core.Utilities.DragAndDrop
 
         /// <summary>
         /// Only an ItemsSource implementing a generic IList&lt;T&gt; restricts the drop: the
-        /// dragged object's own type must be assignable to T. A ListCollectionView, any other
+        /// dragged object's own type, or for a list of browser items each item's type, must be
+        /// assignable to T. A ListCollectionView, any other
         /// source, or no source allows it, and a null item never does.
         /// </summary>
         private bool IsDropDataTypeAllowed(object draggedItem)
@@ -630,7 +631,9 @@ namespace SafePLC.Core.Utilities.DragAndDrop
                         if (t1 != null)
                         {
                             Type[] genericArgs = t1.GetGenericArguments();
-                            isDropDataTypeAllowed = genericArgs[0].IsAssignableFrom(draggedType);
+                            IEnumerable<IBrowserItemVM> draggedItems = draggedItem as IEnumerable<IBrowserItemVM>;
+                            isDropDataTypeAllowed = genericArgs[0].IsAssignableFrom(draggedType) ||
+                                (draggedItems != null && draggedItems.All(i => genericArgs[0].IsAssignableFrom(i.GetType())));
                         }
                         else if (typeof(IList).IsAssignableFrom(type))
                         {
