@@ -147,7 +147,7 @@ namespace SafePLC.Core.Utilities
             {
                 for (int j = 0; j < columnCount; j++)
                 {
-                    if (row[j].Equals(RowTemplate.ElementAt(j)))
+                    if (row[j].Equals(RowTemplate.ElementAt(j).DefaultValue))
                     {
                         dirtyRows.Add(row);
                         break;
@@ -187,11 +187,12 @@ namespace SafePLC.Core.Utilities
                 foreach (var cell in row)
                 {
                     byte[] cellData = GetDataOfPrimitiveType(cell);
-                    // Cells that would reach or pass the buffer end are dropped; offset is not
-                    // advanced here, so each cell is copied at offset 0.
-                    if (cellData != null && (cellData.Length + offset < byteArraySize))
+                    // Cells that would pass the buffer end are dropped; offset advances after
+                    // each copied cell.
+                    if (cellData != null && (cellData.Length + offset <= byteArraySize))
                     {
                         Buffer.BlockCopy(cellData, 0, table, offset, cellData.Length);
+                        offset += cellData.Length;
                     }
                 }
             }
@@ -234,9 +235,9 @@ namespace SafePLC.Core.Utilities
                 foreach (var cell in row)
                 {
                     byte[] cellData = GetDataOfPrimitiveType(cell);
-                    // The strict less-than leaves the last slot holding the prefill: with 3
-                    // requested rows (12 bytes), the third cell at offset 8 is skipped.
-                    if (cellData != null && (cellData.Length + offset < byteArraySize))
+                    // Cells that would pass the buffer end are dropped; unused slots keep the
+                    // prefill.
+                    if (cellData != null && (cellData.Length + offset <= byteArraySize))
                     {
                         Buffer.BlockCopy(cellData, 0, table, offset, cellData.Length);
                         offset += cellData.Length;
