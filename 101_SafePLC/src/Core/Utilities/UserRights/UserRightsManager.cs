@@ -88,8 +88,9 @@ namespace SafePLC.Core.Utilities.UserRights
                 this.UserDatabaseService = Activator.CreateInstance(type) as IUserManagementService;
                 this.UserDatabaseService.UserChanged += this.UserDatabaseService_OnUserChanged;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception("User database could not be loaded.", ex);
 
             }
         }
