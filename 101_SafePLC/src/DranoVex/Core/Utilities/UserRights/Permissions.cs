@@ -135,6 +135,16 @@ namespace SafePLC.Core.Utilities.UserRights
         #region Overrides of Object
 
         /// <summary>
+        /// Determines whether the specified object is equal to the current object.
+        /// </summary>
+        /// <param name="obj">The object to compare with the current object.</param>
+        /// <returns></returns>
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as Permissions);
+        }
+
+        /// <summary>
         /// Serves as the default hash function. 
         /// </summary>
         /// <returns>
