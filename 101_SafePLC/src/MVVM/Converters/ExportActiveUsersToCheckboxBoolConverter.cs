@@ -17,6 +17,11 @@ namespace SafePLC.MVVM.Converters
         /// </summary>
         private string _usersString = "";
 
+        private static bool ContainsUser (string usersString, string user)
+        {
+            return Array.IndexOf (usersString.Split (';'), user) >= 0;
+        }
+
         public object Convert (
             object value, Type targetType, 
             object parameter, System.Globalization.CultureInfo culture)
@@ -27,8 +32,8 @@ namespace SafePLC.MVVM.Converters
                 return System.Windows.DependencyProperty.UnsetValue;
 
             _usersString = usersString;
-            // This is a substring test, so the user "Op" also matches "Operator;".
-            return usersString.Contains (user);
+            // This tests whole ";"-separated entries, so the user "Op" does not match "Operator;".
+            return ContainsUser (usersString, user);
         }
 
         public object ConvertBack (
@@ -41,7 +46,7 @@ namespace SafePLC.MVVM.Converters
             if (hasRights)
             {
                 // When checked, the user plus ";" is appended, for example "A;" becomes "A;B;".
-                if (!_usersString.Contains (user))
+                if (!ContainsUser (_usersString, user))
                 {
                     return _usersString.Append (user + ";");
                 }
@@ -49,9 +54,9 @@ namespace SafePLC.MVVM.Converters
             else
             {
                 // When unchecked, every "user;" entry is removed, for example "A;B;" becomes "A;".
-                if (_usersString.Contains (user + ";"))
+                if (ContainsUser (_usersString, user))
                 {
-                    return _usersString.Replace (user + ";", "");
+                    return (";" + _usersString).Replace (";" + user + ";", ";").Substring (1);
                 }
             }
             return _usersString;
