@@ -20,7 +20,7 @@ namespace SafePLC.MVVM.Converters
 			if (values[3] == DependencyProperty.UnsetValue)
 				return DependencyProperty.UnsetValue;
 
-			var nameSelected = (PageMediaSizeName)values[0];
+			var nameSelected = values[0] as PageMediaSizeName?;
 			var sizesAdapted = (ReadOnlyCollection<PageMediaSize>)values[3];
 			foreach (var size in sizesAdapted)
 			{
