@@ -359,9 +359,8 @@ namespace SafePLC.MVVM.Model
 			}
 			else if (input[0] == '!' && input[1] == '{')
 			{
-				// Substring(1) keeps the braces, so the lookup key here is "{key}" with braces
-				// included.
-				Object val = inputs[input.Substring(1)];
+				// The "!" and the braces are stripped, so the lookup key here is the bare key.
+				Object val = inputs[input.Substring(2, input.Length - 3)];
 
 				if (val == null)
 				{
@@ -536,7 +535,7 @@ namespace SafePLC.MVVM.Model
 			{
 				return IfCondition.Parse(node, inputs, Operators.MoreEqual, ref error);
 			}
-			else if (node.Name == "Contains")
+			else if (node.Name.LocalName == "Contains")
 			{
 				return IfCondition.Parse(node, inputs, Operators.Contains, ref error);
 			}
