@@ -214,7 +214,16 @@ namespace SafePLC.MVVM.Model
             }
 
             // GetMethod by name alone throws if the type has overloads of that name.
-            MethodInfo resultMethod = dllFnType.GetMethod(functionName);
+            MethodInfo resultMethod = null;
+            try
+            {
+                resultMethod = dllFnType.GetMethod(functionName);
+            }
+            catch (AmbiguousMatchException ex)
+            {
+                error += ex.Message + " Dll: " + completeDllPath + " Type: " + typeName + " Function: " + functionName + "\r\n";
+                return null;
+            }
             if (resultMethod == null)
             {
                 error += "Not found requested function in dll. Dll: " + completeDllPath + " Type: " + typeName + " Function: " + functionName + "\r\n";
@@ -249,7 +258,7 @@ namespace SafePLC.MVVM.Model
 
                 if (!variablesMethod.GetParameters().Any())
                 {
-                    error += "DllFunction has " + resultMethod.GetParameters().Length + ", but requested is one or more parameters. Function path: " + dllName + ":" + typeName + "." + variableMethodName + "\r\n";
+                    error += "DllFunction has " + variablesMethod.GetParameters().Length + ", but requested is one or more parameters. Function path: " + dllName + ":" + typeName + "." + variableMethodName + "\r\n";
                     return null;
                 }
 
@@ -258,7 +267,15 @@ namespace SafePLC.MVVM.Model
                     error += "DllFunction parameter type doesn't match. Function path: " + dllName + ":" + typeName + "." + variableMethodName + "\r\n";
                     return null;
                 }
-                variablesMethod.Invoke(null, new object[] { inputs });
+                try
+                {
+                    variablesMethod.Invoke(null, new object[] { inputs });
+                }
+                catch (Exception ex)
+                {
+                    error += (ex.InnerException ?? ex).Message + " Function path: " + dllName + ":" + typeName + "." + variableMethodName + "\r\n";
+                    return null;
+                }
             }
 
             return resultMethod;
