@@ -91,9 +91,8 @@ namespace SafePLC.MVVM.Model
 				}
 				else
 				{
-					// If "Acc" is null, GetType throws NullReferenceException while this error
-					// message is being built.
-					AddErrorLine(ref error, "Using ReplaceString instruction is allowed only for string. Found: " + inputs["Acc"].GetType().ToString() + ".");
+					// If "Acc" is null, the error message reports "null" as the found type.
+					AddErrorLine(ref error, "Using ReplaceString instruction is allowed only for string. Found: " + (inputs["Acc"] == null ? "null" : inputs["Acc"].GetType().ToString()) + ".");
 				}
 			}
 			else
