@@ -297,11 +297,17 @@ namespace SafePLC.MVVM.Model{
       // The global inputs are filled first, then Value and IsUsedDefaultValue are set over them so
       // they take priority.
       PropertyEvaluator.FillInputsForGlobalFunction(ownerVM, migFunc, ref error);
+      if (!string.IsNullOrEmpty(error)){
+        return;
+      }
       migFunc.Inputs[@"Value"] = Value;
       migFunc.Inputs[@"IsUsedDefaultValue"] = IsUsedDefaultValue();
 
       error = @"";
       object newValue = migFunc.GetValue(ref error);
+      if (!string.IsNullOrEmpty(error)){
+        return;
+      }
 
       // This compares references, so a boxed value or a new string with equal content still counts
       // as a change and is written back.
