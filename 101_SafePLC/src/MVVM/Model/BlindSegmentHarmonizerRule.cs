@@ -30,9 +30,9 @@ namespace SafePLC.MVVM.Model
 
                 // A point with only one segment left has become a dead end, so that segment is
                 // queued too.
-                if (pnt1.SegmentsCount == 1)
+                if (pnt1.SegmentsCount == 1 && !segments.Contains(pnt1.GetSegmentAt(0)))
                     segments.Add(pnt1.GetSegmentAt(0));
-                if (pnt2.SegmentsCount == 1)
+                if (pnt2.SegmentsCount == 1 && !segments.Contains(pnt2.GetSegmentAt(0)))
                     segments.Add(pnt2.GetSegmentAt(0));
             }
             return res;
