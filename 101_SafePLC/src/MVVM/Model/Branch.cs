@@ -198,8 +198,8 @@ namespace SafePLC.MVVM.Model
 
         /// <summary>
         /// End points are the ends of segments whose point does not join exactly two segments. They
-        /// are sorted by ascending segment count, so a free end (count 1) is taken before a
-        /// junction.
+        /// are sorted so points touching one segment of this branch come before points inside it,
+        /// then by ascending segment count, so a free end (count 1) is taken before a junction.
         /// </summary>
         protected void Setup()
         {
@@ -218,6 +218,9 @@ namespace SafePLC.MVVM.Model
 
             outPoints.Sort(delegate (IConPoint conPnt1, IConPoint conPnt2)
             {
+                int cmp = CountInBranch(conPnt1).CompareTo(CountInBranch(conPnt2));
+                if (cmp != 0)
+                    return cmp;
                 return conPnt1.SegmentsCount.CompareTo(conPnt2.SegmentsCount);
             });
 
@@ -342,6 +345,11 @@ namespace SafePLC.MVVM.Model
                 return SegmentDirection.eOutput;
         }
 
+        private int CountInBranch(IConPoint conPnt)
+        {
+            return Segments.Count(obj => obj.StartPnt == conPnt || obj.EndPnt == conPnt);
+        }
+
         internal enum SegmentDirection
         {
             eNone,
@@ -351,12 +359,12 @@ namespace SafePLC.MVVM.Model
         }
 
         /// <summary>
-        /// Depth-first search over branches. A branch already in curPath returns null, which stops
+        /// Depth-first search over branches. A branch sharing segments with one in curPath returns null, which stops
         /// cycles. Each level copies the path, so sibling attempts do not share state.
         /// </summary>
         protected static List<Branch> FindPaths(IConPoint curPnt, Branch refBranch, IConPoint endPnt, List<Branch> curPath)
         {
-            if (curPath.Contains(refBranch))
+            if (curPath.Any(obj => obj.Segments.Intersect(refBranch.Segments).Any()))
                 return null;
 
             List<Branch> recPath = new List<Branch>();
