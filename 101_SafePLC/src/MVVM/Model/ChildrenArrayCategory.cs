@@ -212,7 +212,7 @@ namespace SafePLC.MVVM.Model
                 }
                 else if (currentProperty is PropertyFloat)
                 {
-                    childNumber = (int)currentProperty.Value;
+                    childNumber = (int)Convert.ToDouble(currentProperty.Value);
                     success = true;
                 }
                 if (success)
