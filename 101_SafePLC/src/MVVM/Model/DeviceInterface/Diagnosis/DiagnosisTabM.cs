@@ -86,7 +86,7 @@ namespace SafePLC.MVVM.Model.DeviceInterface.Diagnosis
             }
 
             // Analyze Data propperty
-            if (propertyPath.StartsWith(ProtocolPropertyPathPrefix) && Data != null)
+            if (propertyPath.StartsWith(ProtocolPropertyPathPrefix) && Data != null && DataDefinition != null)
             {
                 // Drops the prefix and the single separator character after it.
                 string dataProperty = new string(propertyPath.Skip(ProtocolPropertyPathPrefix.Length + 1).ToArray());
