@@ -74,7 +74,7 @@ namespace SafePLC.MVVM.Model.Document.Export
             // deserialization overwrites it.
             Guid = System.Guid.NewGuid().ToString(); // id generation
             _name = LocalizationMgr.GetString("IDS_Export_User_Name", true);
-            _password = "123456";
+            _password = System.Guid.NewGuid().ToString("N");
         }
     }
 }
