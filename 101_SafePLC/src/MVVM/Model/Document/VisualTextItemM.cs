@@ -49,8 +49,8 @@ namespace SafePLC.MVVM.Model.Document {
 
         public override ICloneableObj Clone( CloneMgr mgr ) {
             var itemM = (VisualTextItemM)base.Clone(mgr);
-            // The drop target is reset on this instance, not on the returned clone.
-            DropTarget = SchemeTypeM.NotDefined;
+            // The drop target is reset on the returned clone.
+            itemM.DropTarget = SchemeTypeM.NotDefined;
             return itemM;
         }
 
@@ -90,9 +90,9 @@ namespace SafePLC.MVVM.Model.Document {
                 return _fontWeight.Value;
             }
             set {
-                // The old value given to undo is the nullable field, which can be null before the
-                // weight has been read once.
-                Undo.OnChangingProperty(this, nameof(FontWeight), _fontWeight, value);
+                // The old value given to undo is the current weight, rebuilt from the stored
+                // string if needed.
+                Undo.OnChangingProperty(this, nameof(FontWeight), FontWeight, value);
                 _fontWeight = value;
                 _fontWeightAsString = value.ToString();
             }
