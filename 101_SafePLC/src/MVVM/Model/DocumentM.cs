@@ -282,12 +282,12 @@ namespace SafePLC.MVVM.Model
         documentList.Remove(group);
       }
 
-      // Pairs groups by position, so this assumes both lists end up in the same order and that the
-      // document list is no longer than the database list; otherwise databaseList[i] throws.
+      // Pairs each document group with its equal database group; after the add and remove above,
+      // every document group has a match in the database list.
       for (int i = 0; i < documentList.Count; i++)
       {
-        // These are synced by index.
-        UpdateUserList(documentList[i], databaseList[i]);
+        // These are synced by group equality, not by position.
+        UpdateUserList(documentList[i], databaseList[databaseList.IndexOf(documentList[i])]);
       }
     }
 
