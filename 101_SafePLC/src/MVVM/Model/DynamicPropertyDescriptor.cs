@@ -234,7 +234,7 @@ namespace SafePLC.MVVM.Model {
     }
 
     /// <summary>
-    /// Handlers are stored but never raised. RemoveValueChanged does not remove them.
+    /// Handlers are stored but never raised. RemoveValueChanged removes them.
     /// </summary>
     public override void AddValueChanged(object component, EventHandler handler){
       _listEventHandlers.Add(handler);
@@ -292,6 +292,7 @@ namespace SafePLC.MVVM.Model {
     }
 
     public override void RemoveValueChanged(object component, EventHandler handler){
+      _listEventHandlers.Remove(handler);
     }
 
     /// <summary>
