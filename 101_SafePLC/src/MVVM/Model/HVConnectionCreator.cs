@@ -104,6 +104,8 @@ namespace SafePLC.MVVM.Model
 			#endregion
 
 			#region vom PathFinder gefundene Verbindung ersetzen
+			if (_actPnt == null)
+				_actPnt = new ConPointM();
 			IConPoint pnt1 = _actPnt;
 			ConSegmentM segment1 = null;
 			if (conItem is ConSegmentM)
