@@ -57,7 +57,7 @@ namespace SafePLC.MVVM.Model
                 double v2Len = v2.Length;
                 if (v1Len != 0) v1.Normalize();
                 if (v2Len != 0) v2.Normalize();
-                if (v1 != v2)
+                if (!v1.IsEqualTo<Vector>(v2, 0.00001))
                 {
                     if (v1Len == 0)
                     {
@@ -78,7 +78,7 @@ namespace SafePLC.MVVM.Model
                 {
                     int temp = v1Len.CompareTo(v2Len);
                     // Among points behind _pnt, the farther one comes first.
-                    if (v1 != _dir) temp *= -1;
+                    if (!v1.IsEqualTo<Vector>(_dir, 0.00001)) temp *= -1;
                     return temp;
                 }
             }
