@@ -221,8 +221,9 @@ namespace SafePLC.MVVM.Model
             }
 
             // The node text becomes Left only when no Left attribute or element exists.
-            if (ifCondition._left == null && !String.IsNullOrEmpty(parentNode.Value))
-                ifCondition._left = parentNode.Value;
+            string ownText = String.Concat(parentNode.Nodes().OfType<XText>().Select(t => t.Value));
+            if (ifCondition._left == null && !String.IsNullOrEmpty(ownText))
+                ifCondition._left = ownText;
 
             if (ifCondition._left == null)
             {
