@@ -324,8 +324,8 @@ namespace SafePLC.MVVM.Model
             if (libDir == null || LibraryIcon == null)
                 return null;
 
-            // A relative Uri keeps the combined path as it is, without making it absolute.
-            return new Uri(System.IO.Path.Combine(libDir, LibraryIcon), UriKind.Relative).ToString();
+            // A relative combined path stays relative; an absolute one becomes an absolute Uri.
+            return new Uri(System.IO.Path.Combine(libDir, LibraryIcon), UriKind.RelativeOrAbsolute).ToString();
         }
 
         public string GetIconFullPath()
