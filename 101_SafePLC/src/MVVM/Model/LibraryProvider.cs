@@ -97,7 +97,9 @@ namespace SafePLC.MVVM.Model
 
         public FrameworkElement LoadContent(string id)
         {
-            return LoadContent(GetLibraryObject(id));
+            var libraryObject = GetLibraryObject(id);
+            if (libraryObject == null) throw new Exception("Not found element with id: " + id);
+            return LoadContent(libraryObject);
         }
 
         public FrameworkElement LoadContent(LibraryObject libraryObject)
@@ -242,8 +244,7 @@ namespace SafePLC.MVVM.Model
         }
 
         /// <summary>
-        /// The new system is installed before Load; if loading fails it stays installed and the old
-        /// one is dropped.
+        /// The new system is installed before Load; if loading fails the old one is restored.
         /// </summary>
         private bool OnChangingLibrarySystem(ILibrarySystem newSystem, ref string error)
         {
@@ -259,6 +260,10 @@ namespace SafePLC.MVVM.Model
                 {
                     MainVM.Singleton.LibraryVM.OnLibrarySystemChanged();
                 }
+            }
+            else
+            {
+                _librarySystem = oldSystem;
             }
 
             return success;
