@@ -68,15 +68,15 @@ namespace SafePLC.MVVM.Model {
                 // load the current properties into the list
                 if (CustomSlotNames != null && CustomSlotNames.Any()) {
                     int index = 0;
-                    // The condition index + 1 < Length leaves the last array entry unfilled.
-                    foreach (string name in CustomSlotNames.TakeWhile(name => index + 1 < names.Length))
+                    // The condition index < Length stops at the end of the array.
+                    foreach (string name in CustomSlotNames.TakeWhile(name => index < names.Length))
                         names[index++] = name;
                 }
                 // now add in the new properties
                 int indexNew = indexOld; // last existing property
-                // The new names are limited by the same condition, so of two names added to an
-                // array of 5, only names[3] is written.
-                foreach (string name in customSlotNames.TakeWhile(name => indexNew + 1 < names.Length))
+                // The new names are limited by the same condition, so two names added to an
+                // array of 5 fill names[3] and names[4].
+                foreach (string name in customSlotNames.TakeWhile(name => indexNew < names.Length))
                     names[indexNew++] = name;
                 CustomSlotNames = names;
             }
