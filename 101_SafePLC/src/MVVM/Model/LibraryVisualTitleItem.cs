@@ -43,9 +43,8 @@ namespace SafePLC.MVVM.Model
             foreach (ObjectM obj in createdObjs)
             {
                 VisualTitleItemM visTitleItem = (VisualTitleItemM)obj;
-                // Always the first listed drop scheme, even when requestTo names another one from
-                // the list.
-                visTitleItem.DropTarget = GetFirstDropSchemeType();
+                // The requested scheme when one is given, otherwise the first listed drop scheme.
+                visTitleItem.DropTarget = requestTo != SchemeTypeM.NotDefined ? requestTo : GetFirstDropSchemeType();
             }
 
             return createdObjs;
