@@ -57,7 +57,7 @@ namespace SafePLC.MVVM.Model
             }
             set
             {
-                Undo.OnChangingProperty(this, "Date", _date, value);
+                Undo.OnChangingProperty(this, "Date", Date, value);
                 _date = value;
                 // Round-trip format, for example 2020-01-02T03:04:05.0000000; null stores an empty
                 // string.
