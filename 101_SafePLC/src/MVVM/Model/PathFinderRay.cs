@@ -146,7 +146,7 @@ namespace SafePLC.MVVM.Model
         public bool IsParallelTo(PathFinderRay ray)
         {
             // Example: (1,0) with (-1,0) gives 0, so parallel; (1,0) with (0,1) gives 1.
-            double prod = _dir.X * ray.Direction.Y + _dir.Y * ray.Direction.X;
+            double prod = _dir.X * ray.Direction.Y - _dir.Y * ray.Direction.X;
             return Math.Abs(prod) < 1e-5;
         }
 
@@ -272,7 +272,7 @@ namespace SafePLC.MVVM.Model
                 return true;
             }
 
-            if (Math.Abs(coefX - coefY) > EPS)
+            if ((Math.Abs(coefX - coefY) > EPS) || (coefX < 0))
                 return false;
 
             pntIntersection = _pnt + coefX * _dir;
@@ -342,7 +342,7 @@ namespace SafePLC.MVVM.Model
             double dY = pntS.Y - _pnt.Y;
             double r1 = (dX * c22 - dY * c12) / det;
             double r2 = (dY * c11 - dX * c21) / det;
-            if ((r1 < 0) || (r2 < 0) || (r2 > 1))
+            if ((r1 < 0) || (r2 < 0) || (r2 > (pntE - pntS).Length))
                 return false;
             pntIntersection = _pnt + r1 * _dir;
             return true;
