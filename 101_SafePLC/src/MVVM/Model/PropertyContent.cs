@@ -38,12 +38,15 @@ namespace SafePLC.MVVM.Model
 
                 // Strips the library prefix so the stored folder is relative. Example: library
                 // "C:\App\Lib" and value "C:\App\Lib\Sensors\X" store "Sensors\X"; the +1 drops
-                // the separator. A value that does not start with the library path is stored
+                // the separator. The library folder itself is stored as an empty string. A value
+                // that does not start with the library path followed by a separator is stored
                 // unchanged.
                 int index = value.IndexOf(pathToLibrary);
-                if (index == 0)
+                if (index == 0 && (value.Length == pathToLibrary.Length
+                    || value[pathToLibrary.Length] == Path.DirectorySeparatorChar
+                    || value[pathToLibrary.Length] == Path.AltDirectorySeparatorChar))
                 {
-                    value = value.Substring(pathToLibrary.Length + 1);
+                    value = value.Length == pathToLibrary.Length ? "" : value.Substring(pathToLibrary.Length + 1);
                 }
                 
                 // Only a real change is recorded, so setting the same folder adds no undo step and
