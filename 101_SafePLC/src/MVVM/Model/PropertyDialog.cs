@@ -33,7 +33,9 @@ namespace SafePLC.MVVM.Model{
         int index = value.IndexOf(projectPath, System.StringComparison.InvariantCulture);
         // A path under the library folder is stored relative to it. The +1 skips the separator, so
         // "Lib\x" becomes "x". A null value throws at IndexOf.
-        if (index == 0){
+        if (index == 0 && value.Length > projectPath.Length &&
+            (value[projectPath.Length] == System.IO.Path.DirectorySeparatorChar ||
+             value[projectPath.Length] == System.IO.Path.AltDirectorySeparatorChar)){
           value = value.Substring(projectPath.Length + 1);
         }
 
