@@ -367,8 +367,9 @@ namespace SafePLC.MVVM.Model
                 libProperty.AdaptationFunction.Inputs["CurrentCultureName"] = SafePlcApi.Current.LocalizationMgr.CurrentCultureName;
 
                 string error = "";
-                // The error text is not checked; the returned value is used as it is.
                 var evalValue = libProperty.AdaptationFunction.GetDoubleValue(ref error);
+                if (!string.IsNullOrEmpty(error))
+                    return null;
 
                 // Exact comparison: any difference, however small, counts as an adaptation.
                 if (evalValue != (double) value)
@@ -415,7 +416,7 @@ namespace SafePLC.MVVM.Model
 
             // long string with some unit? -> then return first token as double
             
-            int i = value.LastIndexOf(' ');
+            int i = value.IndexOf(' ', value.Length - value.TrimStart().Length);
             string word = null;
 
             if (i != -1 && i > 0)

@@ -363,7 +363,7 @@ namespace SafePLC.MVVM.Model
 		#endregion
 
         /// <summary>
-        /// Accepts plain or hex numbers, then text with a trailing unit after the last space, e.g.
+        /// Accepts plain or hex numbers, then text with a trailing unit after the first space, e.g.
         /// "250 ms" gives 250, or trailing non-digits stripped, e.g. "250ms" gives 250.
         /// </summary>
         private static bool GetIntValueFromString(string value, out int intValue)
@@ -372,7 +372,7 @@ namespace SafePLC.MVVM.Model
             {
                 return true;
             }
-            int indexUnit = value.LastIndexOf(' ');
+            int indexUnit = value.IndexOf(' ', value.Length - value.TrimStart().Length);
             string intVal = null;
             if (indexUnit != -1 && indexUnit > 0)
             {
