@@ -36,8 +36,8 @@ namespace SafePLC.MVVM.Model
                     libPath = Path.Combine(AppInfo.Paths.ExecutingDir, libPath);
 
                 int ind = value.IndexOf(libPath, StringComparison.InvariantCulture);
-                if (ind == 0)
-                    value = value.Substring(libPath.Length + 1);
+                if (ind == 0 && (value.Length == libPath.Length || value[libPath.Length] == Path.DirectorySeparatorChar || value[libPath.Length] == Path.AltDirectorySeparatorChar))
+                    value = value.Length > libPath.Length ? value.Substring(libPath.Length + 1) : "";
 
                 // Equal values return early so no undo step is recorded and the document is not
                 // marked dirty.
