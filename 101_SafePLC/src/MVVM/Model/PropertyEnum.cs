@@ -240,6 +240,8 @@ namespace SafePLC.MVVM.Model
                 p.AdaptationFunction.Inputs["CurrentCultureName"] = SafePlcApi.Current.LocalizationMgr.CurrentCultureName;
                 var errors = "";
                 string newValue = p.AdaptationFunction.GetStringValue(ref errors);
+                if (!string.IsNullOrEmpty(errors))
+                    return errors;
 
                 // An unchanged value leaves value as it was and returns null, even if a
                 // Description was set.

@@ -116,8 +116,8 @@ namespace SafePLC.MVVM.Model{
     }
 
     /// <summary>
-    /// Returns a message only when the adaptation function fills the Description input. The adapted
-    /// value is returned through the ref value either way.
+    /// Returns a message when the adaptation function fills the Description input or fails. The adapted
+    /// value is returned through the ref value unless the function fails.
     /// </summary>
     public override String ValueAdaptationFunction(ref Object value, ElementObjectVM ownerVM){
       if (value is System.String){
@@ -136,6 +136,9 @@ namespace SafePLC.MVVM.Model{
 
         error = @"";
         string newValue = prop.AdaptationFunction.GetStringValue(ref error);
+        if (!string.IsNullOrEmpty(error)){
+          return error;
+        }
 
         if (newValue != (string)value){
           if (prop.AdaptationFunction.Inputs[@"Description"] != null && !string.IsNullOrEmpty((string)prop.AdaptationFunction.Inputs[@"Description"])){
