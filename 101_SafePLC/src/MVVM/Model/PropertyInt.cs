@@ -333,6 +333,8 @@ namespace SafePLC.MVVM.Model
 				string strError = "";
 
                 int retVal = libPropInt.AdaptationFunction.GetIntValue(ref strError);
+                if (!string.IsNullOrEmpty(strError))
+                    return null;
 				// The function may supply its own Description; otherwise a generic "adapted from
 				// to" message is built.
 				if (retVal != (int)value)

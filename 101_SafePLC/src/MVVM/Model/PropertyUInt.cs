@@ -22,11 +22,11 @@ namespace SafePLC.MVVM.Model
             get
             {
                 // Shows the unit as localized text next to the number when a unit is cached;
-                // otherwise it returns the bare int.
+                // otherwise it returns the bare unsigned number.
                 if (!string.IsNullOrEmpty(UnitCache))
-                    return ValueInt.ToString() + " " + LocalizationMgr.GetString(UnitCache);
+                    return ((UInt32)ValueInt).ToString() + " " + LocalizationMgr.GetString(UnitCache);
                 else
-                    return ValueInt;
+                    return (UInt32)ValueInt;
             }
         }
         public override object Value
@@ -83,6 +83,8 @@ namespace SafePLC.MVVM.Model
                 libraryPropertyInt.AdaptationFunction.Inputs["CurrentCultureName"] = SafePlcApi.Current.LocalizationMgr.CurrentCultureName;
                 string errorString = "";
                 UInt32 returnValue = (UInt32)libraryPropertyInt.AdaptationFunction.GetIntValue(ref errorString);
+                if (!string.IsNullOrEmpty(errorString))
+                    return null;
 
                 if (returnValue != (UInt32)value)
                 {
@@ -126,12 +128,12 @@ namespace SafePLC.MVVM.Model
             if (success)
                 return true;
 
-            // case 2: try text until last space, process string end of numbers at the end (hex numbers are excluded)
-            int lastSpaceIndex = value.LastIndexOf(' ');
+            // case 2: try text until first space, process string end of numbers at the end (hex numbers are excluded)
+            int spaceIndex = value.IndexOf(' ', value.Length - value.TrimStart().Length);
             string targetValue = null;
-            if ((lastSpaceIndex != -1) && (lastSpaceIndex > 0))
+            if ((spaceIndex != -1) && (spaceIndex > 0))
             {
-                targetValue = value.Substring(0, lastSpaceIndex);
+                targetValue = value.Substring(0, spaceIndex);
             }
             else if ((value.IndexOf("0x") != 0) && (value.IndexOf("0X") != 0))
             {
