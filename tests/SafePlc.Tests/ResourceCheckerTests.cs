@@ -43,6 +43,37 @@ namespace SafePlc.Tests
         }
 
         [Fact]
+        public void ALibraryMakingAResourceSingleUserKeepsEachSlotsFirstBlockAndNamesOnlyItsOwnersSlots()
+        {
+            bool undo = UndoRoot.Current.IsUndoEnabled;
+            UndoRoot.Current.IsUndoEnabled = false;
+            try
+            {
+                var controller = new LogicalDeviceM(1, new ElementData(), "CompactMasterDevice");
+                var module = new LogicalDeviceM(1, new ElementData(), "IoModule");
+                var checker = controller.ResourceChecker;
+                Assert.True(checker.AddNewResource(controller, Inputs, "Connector", 2, null, true));
+                Assert.True(checker.AddNewResource(module, Inputs, "Connector", 1));
+                var blocks = Enumerable.Range(0, 3).Select(i => new LogicalElementM(1, new ElementData(), "LogicalBlock")).ToList();
+                var resource = checker.GetResource(Inputs, "Connector");
+                Assert.True(resource.ConnectUser(blocks[0], 0));
+                Assert.True(resource.ConnectUser(blocks[1], 0));
+                Assert.True(resource.ConnectUser(blocks[2], 1));
+
+                // the order in which the library's settings reach the element's resources
+                resource.SetMultiUser(false);
+                resource.SetCustomSlotNames(module, new[] { "Module input" });
+
+                Assert.Equal(new ObjectM[] { blocks[0], blocks[2], null }, resource.OwnerUserSlots.Select(slot => slot.SingleUser));
+                Assert.Equal(new[] { null, null, "Module input" }, resource.OwnerUserSlots.Select(slot => slot.CustomName));
+            }
+            finally
+            {
+                UndoRoot.Current.IsUndoEnabled = undo;
+            }
+        }
+
+        [Fact]
         public void AResourceTheControllerLacksRefusesOnlyWhenItIsRequired()
         {
             bool undo = UndoRoot.Current.IsUndoEnabled;

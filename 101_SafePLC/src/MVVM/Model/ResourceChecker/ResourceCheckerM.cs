@@ -1547,19 +1547,19 @@ namespace SafePLC.MVVM.Model.ResourceChecker
 						}
 					}
 
-					foreach (var user in disconnect.Where(u => u != null))
-					{
-						DisconnectUser(user, false, false);
-					}
-
-					// After the disconnect, every slot is rebuilt as an empty single-user slot.
-					// This includes the slot of the kept first user.
+					// Before the disconnect, every slot is rebuilt as a single-user slot that keeps
+					// its first user.
 					var newCollection = new List<ResourceSlot>(OwnerUserSlots.Count);
 					newCollection.AddRange(OwnerUserSlots.Select(
-							slot => new ResourceSlot(slot.Owner, false, slot.ConditionPropertyId, _canHaveOneUserPerDevice, slot.CustomName)));
+							slot => new ResourceSlot(slot.Owner, slot.GetUserForPosition(0), slot.ConditionPropertyId, _canHaveOneUserPerDevice, slot.CustomName)));
 					for (var i = 0; i < OwnerUserSlots.Count; i++)
 					{
 						OwnerUserSlots[i] = newCollection[i];
+					}
+
+					foreach (var user in disconnect.Where(u => u != null))
+					{
+						DisconnectUser(user, false, false);
 					}
 				}
 			}
@@ -1617,15 +1617,15 @@ namespace SafePLC.MVVM.Model.ResourceChecker
 			{
 				var slotNamesAsArray = customSlotNames != null ? customSlotNames.ToArray() : null;
 
-				// Names are assigned by absolute slot index across all owners. The owner parameter
-				// is not used.
-				for (var i = 0; i < OwnerUserSlots.Count; i++)
+				// Names are assigned by slot index among the given owner's slots only.
+				var ownerSlots = OwnerUserSlots.Where(slot => slot.Owner == owner).ToList();
+				for (var i = 0; i < ownerSlots.Count; i++)
 				{
 					var cst = slotNamesAsArray != null && i < slotNamesAsArray.Length
 								? slotNamesAsArray[i]
 								: null;
 
-					var el = OwnerUserSlots[i];
+					var el = ownerSlots[i];
 					el.CustomName = cst;
 				}
 			}
