@@ -200,9 +200,12 @@ namespace Vendor.DriveServiceTool.DomainBase
 
            
             // The index is built lazily on the first request the runtime could not satisfy.
-            if (PlugInDlls == null)
+            lock (plugInDllsLock)
             {
-               DomainBaseServices.DeterminePlugInDlls();
+                if (PlugInDlls == null)
+                {
+                   DomainBaseServices.DeterminePlugInDlls();
+                }
             }
                       
             try
@@ -232,6 +235,7 @@ namespace Vendor.DriveServiceTool.DomainBase
 
 
         private static Dictionary<string, string> plugInDlls = null;
+        private static readonly object plugInDllsLock = new object();
         private static Dictionary<string, string> PlugInDlls
         {
             get { return DomainBaseServices.plugInDlls; }

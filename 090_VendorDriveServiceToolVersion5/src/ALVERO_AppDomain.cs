@@ -11,6 +11,7 @@ using Vendor.DriveServiceTool.Interfaces;
 namespace Vendor.DriveServiceTool.Version5 {
   public class ALVERO_AppDomain {
     private static Dictionary<string, string> PlugInDlls;
+    private static readonly object PlugInDllsLock = new object();
 
     public static AppDomain CreateDomain(string Name) {
       string path = DetermineKernelPath();
@@ -112,8 +113,10 @@ namespace Vendor.DriveServiceTool.Version5 {
     /// file path; a miss or any exception returns null, so the load fails as it normally would.
     /// </summary>
     private static Assembly domain_AssemblyResolve(object sender, ResolveEventArgs args) {
-      if (PlugInDlls == null) {
-        DeterminePlugInDlls();
+      lock (PlugInDllsLock) {
+        if (PlugInDlls == null) {
+          DeterminePlugInDlls();
+        }
       }
       try {
         // Lookup is by exact full display name (name, version, culture, public key token), so a
