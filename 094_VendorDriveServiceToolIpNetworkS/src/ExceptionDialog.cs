@@ -281,7 +281,7 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                             catch
                             {
                             }
-                            return;
+                            break;
                         }
                         else
                         {
@@ -303,6 +303,7 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                 try
                 {
                     this.ShowDialog(((IpNetSetupEnvironment)BService.Instance).MainForm);
+                    return;
                 }
                 catch
                 {
@@ -332,8 +333,8 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
             }
             try
             {
-                // Reached after the MainForm attempt, whether it succeeded or threw, and not after
-                // a return inside the try block. In that case the project is also set offline.
+                // Reached only when neither owner could show the dialog, and not after a return
+                // inside the try block.
                 this.EmergencyReaction();
             }
             catch (Exception err)
@@ -604,8 +605,11 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                 }
                 else
                 {
-                    // Without a stored form, the window that hosts this dialog is closed.
-                    ParentForm.Close();
+                    // Without a stored form, the window that hosts this dialog is closed, if any.
+                    if (ParentForm != null)
+                    {
+                        ParentForm.Close();
+                    }
                 }
             }
             else if (Button_Cancel.Text == Properties.Resources.Button_CloseProject)

@@ -190,7 +190,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 			finally
 			{
 				exceptionPending--;
-				try {
+				if (exceptionPending == 0) try {
 					// Resume halted timers.
 					if (TimerHaltHandle != Guid.Empty) {
 						BService.Instance.ProposeStartTimer (TimerHaltHandle, @"ShowException", @"C:\TWS\Personalizer_DB\DriveServiceTool\2Apps\2CommissioningLoader\ExceptionDialog.cs", 174);
@@ -308,9 +308,8 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 							catch
 							{
 							}
-							// This returns even when ShowDialog threw, so the emergency reaction
-							// below is skipped for the first window found in the chain.
-							return;
+							// When ShowDialog threw, the main form is tried next.
+							break;
 						}
 						if (parent is Control)
 							parent = ((Control)parent).Parent;
@@ -326,6 +325,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 				try
 				{
 					ShowDialog ((LoaderEnvironment.Instance as LoaderEnvironment).MainForm);
+					return;
 				}
 				catch
 				{
@@ -336,7 +336,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 			{
 				exceptionPending--;
 
-				try {
+				if (exceptionPending == 0) try {
 					// Resume halted timers.
 					if (TimerHaltHandle != Guid.Empty) {
 						BService.Instance.ProposeStartTimer (TimerHaltHandle, @"ShowException", @"C:\TWS\Personalizer_DB\DriveServiceTool\2Apps\2CommissioningLoader\ExceptionDialog.cs", 308);
@@ -357,8 +357,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 			// Massive error, emergency reaction
 			try
 			{
-				// Runs whenever the dialog was not shown through the parent chain, including after
-				// the main-form attempt above.
+				// Runs only when neither the parent chain nor the main form could show the dialog.
 				EmergencyReaction ();
 				return;
 			}
@@ -634,7 +633,8 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 				}
 				else
 				{
-					ParentForm.Close ();
+					if (ParentForm != null)
+						ParentForm.Close ();
 				}
 			}
 			else if (Button_Cancel.Text == Properties.Resources.Button_CloseProject)
