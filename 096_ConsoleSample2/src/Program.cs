@@ -49,6 +49,7 @@ namespace ConsoleSample2
         /// <summary>
         /// all erros/warnings of para 85-SIOF are summarized in one byte
         /// </summary>
+        [Flags]
         private enum SIOF_MASK : byte
         {
             /// <summary>
@@ -149,6 +150,8 @@ namespace ConsoleSample2
             catch (Exception exc)
             {
                 ShowException(exc);
+                error = exc.Message;
+                return false;
             }
 
             // The reply of parameter 85 is read as a hexadecimal byte, so it must hold one or two
@@ -398,7 +401,7 @@ namespace ConsoleSample2
                             try
                             {
                                 byte[] Temp = env.RS232_Enquiry(COM, SingleParaAccessCode(TestPid));
-                                if (Temp.Length == 0) break;
+                                if (Temp.Length == 0) continue;
                                 Text = ASCII.GetString(Temp);
                                 Console.WriteLine("P{0} = {1}", TestPid, Text);
                             }
