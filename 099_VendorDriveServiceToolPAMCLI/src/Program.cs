@@ -1223,7 +1223,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
                         {
                             try
                             {
-                                string suffixPath = fi.Directory.FullName.Substring(subdir.Length).TrimStart('\\');
+                                string suffixPath = fi.Directory.FullName.Substring(subdir.Length).TrimStart('\\', '/');
                                 ta = Path.Combine(testRootPath, suffixPath, fi.Name);
                                 fl = ta.Length;
                                 checkFullPathLen = true;
@@ -1237,7 +1237,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
                             {
                                 if(fi.Directory.FullName.ToLower().StartsWith("c:\\pro"))
                                 {
-                                    string suffixPath = fi.Directory.FullName.Substring(subdir.Length).TrimStart('\\');
+                                    string suffixPath = fi.Directory.FullName.Substring(subdir.Length).TrimStart('\\', '/');
                                     ta = Path.Combine(r1, suffixPath, fi.Name);
                                     fl = ta.Length;
                                     checkFullPathLen = true;

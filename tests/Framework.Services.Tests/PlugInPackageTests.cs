@@ -163,6 +163,17 @@ namespace Framework.Services.Tests
             Assert.Equal(BService.KernelVersion.ToString(), File.ReadAllText(reply.FullName).Trim());
         }
 
+        /// <summary>A file in a sub-folder of the plug-in whose path would be too long once installed refuses the build.</summary>
+        [Fact]
+        public void PackageCommandLineRefusesAFileInASubFolderWhosePathWouldBeTooLong()
+        {
+            Package("IpKernel", KernelId, "6.0", Guid.Empty, PlugInType.Full, true).Delete();
+            DirectoryInfo build = new DirectoryInfo(Path.Combine(root.FullName, "build", "IpKernel6.0"));
+            File.WriteAllText(Path.Combine(build.FullName, "PlugIn", "assemblies", new string('a', 150) + ".txt"), "");
+
+            Assert.Equal(1, RunPackageCli("-buildpackage", Path.Combine(build.FullName, "PlugIn", KernelId + ".package.xml")));
+        }
+
         /// <summary>Runs the package command line (099) in its own process; its exit code is the answer.</summary>
         static int RunPackageCli(params string[] args)
         {

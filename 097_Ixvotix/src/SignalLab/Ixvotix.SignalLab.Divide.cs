@@ -65,7 +65,7 @@ namespace Ixvotix.SignalLab
         global::OpenWire.Proxy.SinkPin Result = __m_VCL_DivisibleInputPin;
         return Result;
       }
-      // The old pin is read before its field is cleared and disposed only after the new one is
+      // The old pin is read before its field is replaced and disposed only after the new one is
       // registered, so a value that refers to it stays usable while the copy is built.
       set
       {

@@ -42,8 +42,6 @@ namespace Ixvotix.SignalLab //$!TD INS c_orca_designer_namespace_name
         // The old pin is kept so it is disposed only after the new one is registered, and the
         // value is passed to the new pin's constructor.
         var lOldValue = MagnInputPin;
-        // Frees the field before replacing it; the old pin object is still reachable through
-        // lOldValue.
         __m_VCL_MagnInputPin = new Proxy.SinkPin( this, "MagnInputPin", value );
         Proxy.Pin.OWPinRegister( MagnInputPin );
         lOldValue.Dispose();

@@ -561,7 +561,7 @@ namespace SafePLC.Core.Observers
                                     bool goOn;
                                     var firstIndex = sheets.Min(obj => scheme.ChildrenVM.IndexOf(obj));
 
-                                    // Moves the first sheet that is out of place into position i,
+                                    // Moves the first sheet that is out of place into position firstIndex + i,
                                     // then starts the scan again. This repeats until the
                                     // sheets.Count children from the owner's first sheet on equal the sorted list. For
                                     // example, children [B, A, X] with sorted [A, B] become [A, B,

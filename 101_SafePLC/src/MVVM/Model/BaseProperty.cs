@@ -297,9 +297,6 @@ namespace SafePLC.MVVM.Model{
       // The global inputs are filled first, then Value and IsUsedDefaultValue are set over them so
       // they take priority.
       PropertyEvaluator.FillInputsForGlobalFunction(ownerVM, migFunc, ref error);
-      if (!string.IsNullOrEmpty(error)){
-        return;
-      }
       migFunc.Inputs[@"Value"] = Value;
       migFunc.Inputs[@"IsUsedDefaultValue"] = IsUsedDefaultValue();
 

@@ -359,8 +359,8 @@ namespace SafePLC.MVVM.Model
         }
 
         /// <summary>
-        /// Depth-first search over branches. A branch sharing segments with one in curPath returns null, which stops
-        /// cycles. Each level copies the path, so sibling attempts do not share state.
+        /// Depth-first search over branches. A branch sharing segments with one in curPath returns null,
+        /// which stops cycles. Each level copies the path, so sibling attempts do not share state.
         /// </summary>
         protected static List<Branch> FindPaths(IConPoint curPnt, Branch refBranch, IConPoint endPnt, List<Branch> curPath)
         {
