@@ -210,11 +210,6 @@ namespace SafePLC.Core.Arranger
 					kickedElem = OnGetKickedElement();
 				}
 
-				// Positions are calculated again only when something was kicked; otherwise the
-				// positions from the first pass still hold.
-				if (_kickedElements.Count > 0)
-					_rootBoxElement.CalculatePosition();
-
 				// Every kicked box is marked dirty, so the sheet that takes it places it again.
 				_kickedElements.ForEach(obj => { obj.IsDirty = true; });
 			}
