@@ -51,7 +51,12 @@ namespace SafePLC.MVVM.Model
 
             var functionName = parentNode.Attribute("Function").Value;
             int indexOfClassName = functionName.LastIndexOf('.');
-            // A name without a dot makes LastIndexOf return -1, and Substring(0, -1) then throws.
+            // A name without a dot makes LastIndexOf return -1 and is reported as a parse error.
+            if (indexOfClassName < 0)
+            {
+                error += "Function attribute must include the class name.\r\n";
+                return null;
+            }
             var className = functionName.Substring(0, indexOfClassName);
             string method = functionName.Substring(indexOfClassName + 1);
             
