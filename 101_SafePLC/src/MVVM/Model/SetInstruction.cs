@@ -26,6 +26,18 @@ namespace SafePLC.MVVM.Model
             if (_targetType == "Object")
             {
                 inputs[_targetVariable] = EvaluateInputAsObject(Right, inputs, ref error);
+                if (!string.IsNullOrEmpty(_targetConfigurationCache))
+                {
+                    var cacheObj = inputs["CurrentObject"] as ExportElementVM;
+                    if (cacheObj == null)
+                    {
+                        AddErrorLine(ref error, "Missing CurrentObject in inputs, or current object is not ExportElementVM.");
+                    }
+                    else
+                    {
+                        cacheObj.SetConfigurationCache(_targetConfigurationCache, inputs[_targetVariable]);
+                    }
+                }
                 return null;
             }
 
@@ -91,6 +103,10 @@ namespace SafePLC.MVVM.Model
                     else if (targetType == typeof(long))
                     {
                         targetOwner[targetProp.Id] = (long)((double?)retValue).Value;
+                    }
+                    else if (targetType == typeof(ulong))
+                    {
+                        targetOwner[targetProp.Id] = (ulong)((double?)retValue).Value;
                     }
                     else if (targetType == typeof(double))
                     {
