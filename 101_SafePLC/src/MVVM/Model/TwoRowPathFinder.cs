@@ -363,7 +363,8 @@ namespace SafePLC.MVVM.Model
                 // and pntEnd, so it stays last.
                 var seg = segments.Last();
                 segments.Remove(seg);
-                var pnt = pntEnd as ConPointM;
+                var startPnt = seg.NextPoint(pntEnd);
+                IConPoint pnt = startPnt;
 
                 for (var ind = segments.Count; ind < reqCount - 1; ind++)
                 {
@@ -374,7 +375,7 @@ namespace SafePLC.MVVM.Model
                     segments.Add(newSeg);
                 }
 
-                seg.DisconnectFrom(pntEnd);
+                seg.DisconnectFrom(startPnt);
                 seg.ConnectTo(pnt);
                 segments.Add(seg);
             }
