@@ -35,7 +35,7 @@ namespace SafePLC.MVVM.Model
             get { return _absPos; }
             set
             {
-                if (ReferenceEquals(_absPos, value))
+                if (_absPos == value)
                 {
                     return;
                 }
@@ -128,7 +128,7 @@ namespace SafePLC.MVVM.Model
                             return pos + new Vector(width / 2, height / 2);
                         }
                     }
-                    else if (visualChild != null)
+                    else if (visualChild != null && visualChild.ParentM is VisualElementM)
                     {
                         VisualElementM parent = visualChild.ParentM as VisualElementM;
                         Vector parentPos = parent.VisualData.AbsPos;
@@ -143,7 +143,7 @@ namespace SafePLC.MVVM.Model
                     }
                 }
 
-                // Reached for a connector whose parent is not a VisualElementM, and for a
+                // Reached for a child whose parent is not a VisualElementM, and for a
                 // top-level item with no stored position.
                 return new Vector(0d, 0d);
             }
@@ -213,9 +213,9 @@ namespace SafePLC.MVVM.Model
                                                 // A parent width of 200 and a child width of 40
                                                 // leave 160, so an AbsoluteX of 80 becomes 0.5. A
                                                 // child as wide as its parent leaves 0 here, and the
-                                                // quotient is infinite, or NaN for an offset of 0.
+                                                // fraction is then stored as 0.
                                                 double w = parentWidth - childWidth;
-                                                x = PositionData.RelativeX = PositionData.AbsoluteX.Value/w;
+                                                x = PositionData.RelativeX = w != 0 ? PositionData.AbsoluteX.Value/w : 0d;
                                                 PositionData.AbsoluteX = null;
                                             }
                                         }
@@ -228,7 +228,7 @@ namespace SafePLC.MVVM.Model
                                                     (double)(Owner as VisualChildItemM).Property("IDP_Height").Value;
                                                 double parentHeight = (double)parent.Property("IDP_Height").Value;
                                                 double h = parentHeight - childHeight;
-                                                y = PositionData.RelativeY = PositionData.AbsoluteY.Value/h;
+                                                y = PositionData.RelativeY = h != 0 ? PositionData.AbsoluteY.Value/h : 0d;
                                                 PositionData.AbsoluteY = null;
                                             }
                                         }
@@ -292,7 +292,7 @@ namespace SafePLC.MVVM.Model
                             else if (PositionData.AbsoluteX != null)
                             {
                                 x = PositionData.AbsoluteX.Value;
-                                PositionData.RelativeX = PositionData.AbsoluteX/w;
+                                PositionData.RelativeX = w != 0 ? PositionData.AbsoluteX/w : 0d;
                                 PositionData.AbsoluteX = null;
                             }
                             if (PositionData.RelativeY != null)
@@ -302,7 +302,7 @@ namespace SafePLC.MVVM.Model
                             else if (PositionData.AbsoluteY != null)
                             {
                                 y = PositionData.AbsoluteY.Value;
-                                PositionData.RelativeY = PositionData.AbsoluteY/h;
+                                PositionData.RelativeY = h != 0 ? PositionData.AbsoluteY/h : 0d;
                                 PositionData.AbsoluteY = null;
                             }
                         }
@@ -328,7 +328,7 @@ namespace SafePLC.MVVM.Model
                         var w = parentWidth - childWidth;
                         var h = parentHeight - childHeight;
                         // Stored as fractions, so an offset of 40 in 160 free units becomes 0.25.
-                        RelPosInParent = new Vector(value.X/w, value.Y/h);
+                        RelPosInParent = new Vector(w != 0 ? value.X/w : 0d, h != 0 ? value.Y/h : 0d);
                     }
                 }
             }
