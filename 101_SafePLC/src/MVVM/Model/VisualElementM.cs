@@ -63,6 +63,10 @@ namespace SafePLC.MVVM.Model
                 // old value.
                 Undo.OnChangingField(this, "_visualData", _visualData, value, true, true);
                 _visualData = value;
+                if (_visualData != null)
+                {
+                    _visualData.Owner = this;
+                }
             }
         }
 
