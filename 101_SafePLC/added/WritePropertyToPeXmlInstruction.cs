@@ -49,7 +49,7 @@ namespace SafePLC.MVVM.Model
 
             // The element is appended before its text is known, so an empty element is still
             // written when the property value is null, empty or neither string nor Boolean.
-            XmlElement descr = xmlDocumentDest.CreateElement(Right);
+            XmlElement descr = xmlDocumentDest.CreateElement(Right.Trim());
             xmlDestElement.AppendChild(descr);
 
             if( !string.IsNullOrEmpty(_property))

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Xml;
 using System.Xml.Linq;
 using SafePLC.MVVM.Model;
 using Xunit;
@@ -34,6 +35,22 @@ namespace SafePlc.Tests
             inputs["Acc"] = 0;
             Assert.Equal(1, code.Evaluate(inputs, ref error));
             Assert.Contains("IDP_Name", error);
+        }
+
+        [Fact]
+        public void ADescriptionNamedOnItsOwnIndentedLineIsWrittenToTheExport()
+        {
+            string error = "";
+            var inputs = new Dictionary<string, object>();
+            var code = WriteDescriptionToPeXmlInstruction.Parse(XDocument.Parse("<WriteDescriptionToPeXml Value=\"SMX 100\">\n    DeviceName\n</WriteDescriptionToPeXml>").Root, inputs, ref error);
+            var doc = new XmlDocument();
+            var device = doc.CreateElement("Device");
+            device.AppendChild(doc.CreateElement("Description"));
+            inputs["XmlDocument"] = doc;
+            inputs["ParentXmlElement"] = device;
+
+            code.Evaluate(inputs, ref error);
+            Assert.Equal("SMX 100", device["Description"]["DeviceName"].InnerText);
         }
     }
 }
