@@ -140,6 +140,7 @@ namespace SafePLC.MVVM.View.Canvas.Adorners {
 
             // Any loss of capture ends the drag without applying the selection, since the up
             // handler is the only place that applies it.
+            _curHighlighted.ForEach(obj => obj.IsHighlighted = false);
             RemoveAdorner();
         }
 
