@@ -86,10 +86,18 @@ namespace SafePLC.MVVM.View.Canvas {
 
         private void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs dependencyPropertyChangedEventArgs)
         {
+            var oldVm = dependencyPropertyChangedEventArgs.OldValue as ConnectionVM;
+            if (oldVm != null) {
+                oldVm.ChildrenVM.CollectionChanged -= OnChildrenVMCollectionChanged;
+                foreach (var oldItemVM in oldVm.ChildrenVM.OfType<ConItemVM>()) {
+                    oldItemVM.PropertyChanged -= OnConItemPropertyChanged;
+                }
+                UpdtSegment(null);
+            }
             var vm = DataContext as ConnectionVM;
             if (vm != null) {
-                // Subscribes to the new view model; handlers are not removed from a previous data
-                // context here.
+                // Subscribes to the new view model; handlers of a previous data context are
+                // removed above.
                 vm.ChildrenVM.CollectionChanged += OnChildrenVMCollectionChanged;
                 foreach (var connItemVM in vm.ChildrenVM.OfType<ConItemVM>()) {
                     if (!connItemVM.IsRubberband) {
