@@ -23,6 +23,7 @@ namespace SafePLC.MVVM.View.Canvas {
 
         private Cursor _baseCursor;
         private bool _bBaseCursor;
+        private CanvasV _canvasV;
 
         
         public bool Occupied {
@@ -119,13 +120,15 @@ namespace SafePLC.MVVM.View.Canvas {
 
         private void OnLoaded( object sender, RoutedEventArgs routedEventArgs ) {
             var canvasV = GetCanvasV();
+            _canvasV = canvasV;
             if (canvasV != null) {
                 canvasV.CursorChanged += CanvasVOnCursorChanged;
             }
         }
 
         private void OnUnloaded(object sender, RoutedEventArgs routedEventArgs) {
-            var canvasV = GetCanvasV();
+            var canvasV = _canvasV;
+            _canvasV = null;
             if (canvasV != null) {
                 canvasV.CursorChanged -= CanvasVOnCursorChanged;
             }
