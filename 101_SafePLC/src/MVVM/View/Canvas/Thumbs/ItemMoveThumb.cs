@@ -222,9 +222,9 @@ namespace SafePLC.MVVM.View.Canvas.Thumbs
 
             bool outofView = IsPointOutOfScrollViewer(position);
 
-            // A new args object carries the out-of-view flag as its canceled value, so a drop
-            // outside the scroll viewer is treated as cancelled by the base class.
-            DragCompletedEventArgs e2 = new DragCompletedEventArgs(e.HorizontalChange, e.VerticalChange, outofView);
+            // A new args object carries the cancel or out-of-view flag as its canceled value, so a
+            // cancelled drag or a drop outside the scroll viewer is treated as cancelled by the base class.
+            DragCompletedEventArgs e2 = new DragCompletedEventArgs(e.HorizontalChange, e.VerticalChange, e.Canceled || outofView);
             base.OnDragCompleted(sender, e2);
         }
 
