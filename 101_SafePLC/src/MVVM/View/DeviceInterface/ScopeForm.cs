@@ -105,9 +105,9 @@ namespace SafePLC.MVVM.View.DeviceInterface
       ScopeControl.Einheit = 5;
       int deviceNo = ScopeControl.CurrentDevice;
       // deviceNo is an int here, so device 0 on a Modular becomes -1.
-      if(_connectClass.ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", _connectClass.DeviceId))
+      if((_connectClass.ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", _connectClass.DeviceId)) || (_connectClass.ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular200", _connectClass.DeviceId)))
         deviceNo--;
-      if (_dialogForm.DataDoc.AchsBG.TotalAxis.Find(item => item.GetAxisID == (deviceNo * 2) + axisNo) != null)
+      if (_dialogForm != null && _dialogForm.DataDoc.AchsBG.TotalAxis.Find(item => item.GetAxisID == (deviceNo * 2) + axisNo) != null)
       {
         LorbeRex.DataClass.Element element = _dialogForm.DataDoc.AchsBG.TotalAxis.Find(item => item.GetAxisID == (deviceNo * 2) + axisNo);
         ScopeControl.PFactor = (long)element.FaktorPos;
@@ -127,6 +127,7 @@ namespace SafePLC.MVVM.View.DeviceInterface
 			// Any other schema leaves the list empty, so the axis stays unchanged.
 			var elementList = new List<LorbeRex.DataClass.Element>();
 
+			if (_dialogForm != null)
 			switch (function)
 			{
 				case Scope.ScopeControl.ScopeType.eSLS_SCP:
