@@ -392,7 +392,7 @@ namespace SafePLC.MVVM.ViewModel.Browser {
     #endregion Events
 
         private void BringToView() {
-            if (ParentDeviceVM == null ) return;
+            if (ParentDeviceVM == null || ParentDeviceVM.ParentDocumentVM == null) return;
 
             // Folders with no allowed schemes are never brought into view.
             if(AllowedSchemes != null && AllowedSchemes.Length > 0) {
