@@ -55,7 +55,7 @@ namespace SafePLC.MVVM.ViewModel
             OnLoadedCommand = new RelayCommand(OnLoadedExecute);
             ChooseRpcDllPathCommand = new RelayCommand(ChooseRpcDllPathExecute);
             // Loading the settings ends with a store, which writes the normalized values back and
-            // sets the state to disconnected.
+            // only resets the state to disconnected while configuring.
             FetchData(true);
         }
         #endregion
@@ -246,9 +246,10 @@ namespace SafePLC.MVVM.ViewModel
             // A timeout that does not parse as an integer leaves the previous interval unchanged.
             if (int.TryParse(Timeout, out tempInt)) _connect.Timeout_Interval = tempInt;
 
-            // Every successful store leaves the connection in the disconnected state, also after
-            // OnLoadedExecute set it to configure.
-            _connect.Connection_State = DynEnums.ValueOf("Connect_State.Disconnected", _connect.DeviceId);
+            // A successful store made after OnLoadedExecute set the state to configure leaves the
+            // connection in the disconnected state; any other state is kept.
+            if (_connect.Connection_State == DynEnums.ValueOf("Connect_State.Configure", _connect.DeviceId))
+                _connect.Connection_State = DynEnums.ValueOf("Connect_State.Disconnected", _connect.DeviceId);
         }
 
         private void DiscardData()
