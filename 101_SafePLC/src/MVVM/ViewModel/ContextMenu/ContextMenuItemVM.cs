@@ -75,7 +75,7 @@ namespace SafePLC.MVVM.ViewModel.ContextMenu
             IsCheckable = true;
             IsCheckedBinding = isCheckedBinding;
             if (IsCheckedBinding.Source is INotifyPropertyChanged)
-                (IsCheckedBinding.Source as INotifyPropertyChanged).PropertyChanged += OnCheckedBindingSourcePropertyChanged;
+                PropertyChangedEventManager.AddHandler((INotifyPropertyChanged)IsCheckedBinding.Source, OnCheckedBindingSourcePropertyChanged, string.Empty);
         }
 
         #endregion
@@ -186,10 +186,11 @@ namespace SafePLC.MVVM.ViewModel.ContextMenu
             if (IsCheckedBinding == null)
                 return;
 
-            // Reacts only to a change of the single property named by the binding path.
+            // Reacts only to a change of the single property named by the binding path, or to a
+            // notification that all properties changed.
             var path = IsCheckedBinding.Path.Path;
 
-            if (e.PropertyName.Equals(path))
+            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName.Equals(path))
             {
                 var sourceValue = GetSourcePropertyValue();
                 // Assigns only on a real difference. The setter then skips the write-back when the
