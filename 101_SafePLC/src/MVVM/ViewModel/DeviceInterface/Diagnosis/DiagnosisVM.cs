@@ -207,29 +207,39 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
         IsUpdating = false;
         return;
       }
-      if (DeviceInterfaceVM.CanDisconnect())
+      try
       {
-        Refresh();
+        if (DeviceInterfaceVM.CanDisconnect())
+        {
+          Refresh();
+        }
       }
-
-      if (IsUpdating)
-        _timer.Start();
+      finally
+      {
+        if (IsUpdating)
+          _timer.Start();
+      }
     }
 
     #region More Methods
 
     void Refresh()
     {
-      // StopUpdating waits on this flag. It is not reset if a tab throws.
+      // StopUpdating waits on this flag. It is reset even if a tab throws.
       _isBeingUpdated = true;
 
-      foreach (IDiagnosisTab diagnosisTabVM in TabViewModels.Where(
-        diagnosisTabVM => diagnosisTabVM.IsActive))
+      try
       {
-        diagnosisTabVM.Refresh();
+        foreach (IDiagnosisTab diagnosisTabVM in TabViewModels.Where(
+          diagnosisTabVM => diagnosisTabVM.IsActive))
+        {
+          diagnosisTabVM.Refresh();
+        }
       }
-
-      _isBeingUpdated = false;
+      finally
+      {
+        _isBeingUpdated = false;
+      }
 
     }
 
