@@ -698,7 +698,7 @@ default:
 	}
      break;
 }
-return GetValue_Modular200(varName, ComponentValue, subID, varValue, PI);
+return GetValue_Modular200(varName, varValue, subID, ComponentValue, PI);
 }
 
 /// <summary>

@@ -121,7 +121,7 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
       }
 
       //refresh the diag window table
-      foreach (FunctionBlockTableItem item in Items)
+      foreach (FunctionBlockTableItem item in Items.ToList())
       {
         // OldSymbAddress is used because GetAdressState resolves addresses in the old symbol form.
         item.Value = GetAdressState(item.OldSymbAddress, Model.Data);
@@ -326,9 +326,7 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
             return ret;
         break;
       }
-      // The callee declares its parameters as (VarValue, VarValue2, Component), so these arguments
-      // bind by position, not by name.
-      return GetValue_Modular200(VarName, Component, VarValue2, VarValue, PI);
+      return GetValue_Modular200(VarName, VarValue, VarValue2, Component, PI);
     }
 
     /// <summary>
