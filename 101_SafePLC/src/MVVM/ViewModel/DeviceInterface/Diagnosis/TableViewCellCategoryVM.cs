@@ -24,7 +24,7 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
         public object GetValue()
         {
             // Jestliže je PropertyPath v {}, potom se bere persistent property, jinak se bere vlastni value.
-            if (ValueBinding.First() == '{' && ValueBinding.Last() == '}')
+            if (ValueBinding.Length > 0 && ValueBinding.First() == '{' && ValueBinding.Last() == '}')
             {
                 // "{Name}" becomes "Name" after both braces are removed.
                 var propertyPath = ValueBinding.Remove(0, 1);
@@ -44,7 +44,8 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
         /// </summary>
         public override string ToString()
         {
-            return GetValue().ToString();
+            var value = GetValue();
+            return value == null ? string.Empty : value.ToString();
         }
     }
 }
