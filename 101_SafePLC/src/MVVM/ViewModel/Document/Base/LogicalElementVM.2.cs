@@ -368,8 +368,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                 foreach (var res in ModelAsLogicalElementM.Resources)
                 {
                     // Resources are yielded as they are in the model, paired with this element's
-                    // model. The children's own children are not included, because the recursive
-                    // call uses the default of false.
+                    // model. Children are included recursively to any depth.
                     yield return Tuple.Create(res, (ObjectM)ModelAsLogicalElementM);
                 }
             }
@@ -378,7 +377,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             {
                 foreach (var child in ChildrenVM.OfType<LogicalElementVM>())
                 {
-                    foreach (var childRes in child.GetMyResources(masterOrComplexDev))
+                    foreach (var childRes in child.GetMyResources(masterOrComplexDev, includeChildrenResources))
                     {
                         yield return childRes;
                     }
