@@ -419,7 +419,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                                     // Requirements checked on the root logical tree use the
                                     // device-level checker; all others use the scheme checker.
                                     var resChecker = req.CheckOnRootLogicalTree ? deviceResChecker : schemeResChecker;
-                                    if (resChecker.ContainsResource(resName))
+                                    if (resChecker != null && resChecker.ContainsResource(resName))
                                     {
                                         var res = resChecker.GetResource(resName);
                                         var prop = (PropertyEnumDynamic)kvp.Value;
@@ -523,10 +523,10 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                                                                     // the end label is 6 and the text becomes "4-6".
                                                                     // Custom names replace either end when they are set.
                                                                     int resEndInd = resStartInd + neededSegmentsCount - 1;
-                                                                    // Here resEndInd is used directly as a slot index to
-                                                                    // find the last slot's custom name. If it falls past
+                                                                    // The last slot's list index is counted from segI to
+                                                                    // find its custom name. If it falls past
                                                                     // the list, the first slot's name stands in.
-                                                                    var lastSlot = resEndInd < res.OwnerUserSlots.Count ? res.OwnerUserSlots[resEndInd] : firstSlot;
+                                                                    var lastSlot = segI + neededSegmentsCount - 1 < res.OwnerUserSlots.Count ? res.OwnerUserSlots[segI + neededSegmentsCount - 1] : firstSlot;
                                                                     string key = (string.IsNullOrEmpty(firstSlot.CustomName) ? resStartInd.ToString() : LocalizationMgr.GetString(firstSlot.CustomName, true)) +
                                                                         (neededSegmentsCount > 1 ? ("-" + (string.IsNullOrEmpty(lastSlot.CustomName) ? resEndInd.ToString() : LocalizationMgr.GetString(lastSlot.CustomName, true))) : "");
                                                                     prop.AddEnum(segI.ToString(CultureInfo.InvariantCulture), key);
@@ -536,11 +536,11 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                                                                     int resStartInd = segI + (zeroBasedResources ? 0 : 1);
                                                                     var firstSlot = res.OwnerUserSlots[segI];
                                                                     int resEndInd = resStartInd + neededSegmentsCount - 1;
-                                                                    // Here the one-based end label is turned back into a
-                                                                    // list index with "- 1". For example, start 0 with 2
+                                                                    // Here the last slot's list index is counted from
+                                                                    // segI, whatever the numbering. For example, start 0 with 2
                                                                     // slots and one-based numbering gives labels 1-2 and
                                                                     // reads slot 1.
-                                                                    var lastSlot = resEndInd <= res.OwnerUserSlots.Count ? res.OwnerUserSlots[resEndInd - 1] : firstSlot;
+                                                                    var lastSlot = segI + neededSegmentsCount - 1 < res.OwnerUserSlots.Count ? res.OwnerUserSlots[segI + neededSegmentsCount - 1] : firstSlot;
                                                                     string key = (string.IsNullOrEmpty(firstSlot.CustomName) ? resStartInd.ToString() : LocalizationMgr.GetString(firstSlot.CustomName, true)) +
                                                                         (neededSegmentsCount > 1 ? ("-" + (string.IsNullOrEmpty(lastSlot.CustomName) ? resEndInd.ToString() : LocalizationMgr.GetString(lastSlot.CustomName, true))) : "");
                                                                     // Same range text, with the owner appended so the
