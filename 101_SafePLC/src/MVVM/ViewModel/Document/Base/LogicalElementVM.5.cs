@@ -416,11 +416,10 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
 
             if (actionDelayed || actionImmediate)
             {
-                // When both checkers changed, only the immediate checker is notified because of
-                // the else branch.
+                // Each checker that changed is notified of its own changed resources.
                 if (actionImmediate && immediate != null)
                     immediate.OnChanged(ResourceCheckerM.ResourceCheckerChangeType.ConnectedUser, changedImmediateResNames);
-                else if (actionDelayed && delayed != null)
+                if (actionDelayed && delayed != null)
                     delayed.OnChanged(ResourceCheckerM.ResourceCheckerChangeType.ConnectedUser, changedDelayedResNames);
 
                 if (refreshState)
