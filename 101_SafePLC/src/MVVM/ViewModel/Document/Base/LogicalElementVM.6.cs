@@ -536,7 +536,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                 // When the count grows, the element is disconnected first so its own slots count
                 // as free. It is then reconnected at its old position only if that position can
                 // hold the larger count. Otherwise it stays disconnected.
-                res.DisconnectUser(this.Model, false, false);
+                bool disconnected = res.DisconnectUser(this.Model, false, false);
 
                 IEnumerable<ObjectM> reqAllowedOwners = GetRequirementAllowedOwners(requirement, resChecker);
 
@@ -544,6 +544,12 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                         && res.ConnectUser(this.Model, userReqRes, newReqNumber, true, false))
                 {
                     resCheckerChanges?.Add(ResourceCheckerM.ResourceCheckerChangeType.ConnectedUser);
+                    return true;
+                }
+
+                if (disconnected)
+                {
+                    resCheckerChanges?.Add(ResourceCheckerM.ResourceCheckerChangeType.DisconnectedUser);
                     return true;
                 }
             }
