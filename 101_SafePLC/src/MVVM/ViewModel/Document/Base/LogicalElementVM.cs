@@ -117,7 +117,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                     return logVisConnector.GetElementObjectFromPropertyPath(restPath2, out restPath, showAssert);
                 }
 
-                // The error text is assembled but only the null result reaches the caller.
+                // The error text is assembled and asserted when showAssert is set; the caller gets null.
                 string error = "";
                 if (visConnectors.Count() == 0)
                     error += "None of visual connector was found for connector id: " + connectorId + "\r\n";
@@ -130,6 +130,9 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                     error += "More than one visual connectors were found for logical connector id: " + connectorId + "\r\n";
 
                 error += "Error occured during parsing property path:\r\n" + path;
+
+                if (showAssert)
+                    System.Diagnostics.Debug.Assert(false, error);
 
                 restPath = null;
                 return null;
