@@ -969,7 +969,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
 
             foreach (VisualElementVM child in this.ChildrenVMReadOnly.OfType<VisualElementVM>())
             {
-                res.AddRange(child.GetConnectorChildrenArrayProperties(isInput, type));
+                res.AddRange(child.GetConnectorChildrenArrayProperties(isInput, type, location));
             }
 
             return res;
@@ -1163,7 +1163,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             {
                 foreach (VisualElementVM visualChild in this.ChildrenVMReadOnly.OfType<VisualElementVM>())
                 {
-                    visualChild.UpdateChildrenAndConnectorPositions();
+                    visualChild.UpdateChildrenAndConnectorPositions(isRecurrent);
                 }
             }
         }
@@ -1640,9 +1640,10 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             var tmpForceConnectorSelection = VisualItemVM.SuspendConnectionAutoSelection;
             VisualItemVM.SuspendConnectionAutoSelection = true;
 
+            allOtherElements = allOtherElements.Where(e => !e.IsSelected).ToList();
             outConnectors.ForEach(c => c.OnTraceForward());
-            // Tracing recurses into each reached element; on a signal loop it relies on the
-            // selection check in the callee, as the trace does not track visited elements itself.
+            // Tracing recurses into each reached element that was not already selected, which
+            // ends the trace on a signal loop; the trace does not track visited elements itself.
             allOtherElements.ForEach(e => e.OnTraceForward());
 
             VisualItemVM.SuspendConnectionAutoSelection = tmpForceConnectorSelection;
@@ -1678,6 +1679,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             var tmpForceConnectorSelection = VisualItemVM.SuspendConnectionAutoSelection;
             VisualItemVM.SuspendConnectionAutoSelection = true;
 
+            allOtherElements = allOtherElements.Where(e => !e.IsSelected).ToList();
             outConnectors.ForEach(c => c.OnTraceBackward());
             foreach (var element in allOtherElements)
             {
@@ -2204,10 +2206,10 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                 var conn = childrenCats.First(c => c.Id == childVM.ModelAsVisualElementM.InstanceId);
 
                 bool relPosFixed = false;
-                Vector fixedRelPos = new Vector();
+                Vector fixedRelPos = childVM.RelPosInParent;
                 var rPos = childVM.RelPosInParent;
                 // Each axis is compared separately with the library position; an axis that matches
-                // falls back to 0 in the fixed vector.
+                // keeps its current value in the fixed vector.
                 if (rPos.X != conn.VisualData.RelPosInParent.X)
                 {
                     relPosFixed = true;
