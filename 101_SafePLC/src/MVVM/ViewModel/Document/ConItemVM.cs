@@ -120,7 +120,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                 // keeps adds and removes paired.
                 if (SetField(ref _highlighted, value, "IsHighlighted") == false)
                     return;
-                if (_parent.ConnectionManagerVM == null)
+                if (_parent == null || _parent.ConnectionManagerVM == null)
                     return;
                 var sheet = _parent.ConnectionManagerVM.ParentVM as SheetVM;
                 if (_highlighted)
@@ -281,7 +281,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                     return true;
 
                 //Check site library locking
-                if (Model.Attribs.Any(obj => obj is LockedObjAttribute))
+                if (Model != null && Model.Attribs.Any(obj => obj is LockedObjAttribute))
                 {
                     return true;
                 }
