@@ -95,7 +95,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         ConItemVM segmentVM = FindSelectedSegment();
         if (segmentVM == null)
           return false;
-        return segmentVM.IsSelected;
+        return segmentVM.IsSelected || Segments.Exists(s => s.IsSelected);
       }
       set
       {
