@@ -382,9 +382,10 @@ namespace SafePLC.MVVM.ViewModel.Document
         {
             get
             {
-                // Takes for granted that an out connector exists; with none, this throws when the
-                // sequence is enumerated.
-                yield return OutConnectorVM.ParentVM as VisualElementVM;
+                // With no out connector or no element parent, there is nothing to trace back to.
+                VisualElementVM element = OutConnectorVM?.ParentVM as VisualElementVM;
+                if (element != null)
+                    yield return element;
             }
         }
 
@@ -904,7 +905,7 @@ namespace SafePLC.MVVM.ViewModel.Document
 
             //From refCon, consider the what is between and also check whether the other side of the connections are also linked to otherCon
 
-            foreach (VisualConnectorVM iter in others.Where(obj => obj.ParentVisualElementVMWithLogElement.IsTerminal))
+            foreach (VisualConnectorVM iter in others.Where(obj => obj != null && obj.ParentVisualElementVMWithLogElement != null && obj.ParentVisualElementVMWithLogElement.IsTerminal))
             {
                 LogicalElementVM logEl = iter.ParentVisualItemVM.LogicalElementVM;
 
