@@ -852,6 +852,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             // Moves selection to a neighbour before removal: the previous scheme if closing the
             // last one, otherwise the next. With a single scheme the index becomes -1 and no
             // scheme is active.
+            int removedIndex = Schemes.IndexOf(child);
             if (child == _activeSchemeVM)
             {
                 if (SelectedSchemeIndex == Schemes.Count - 1)
@@ -867,6 +868,10 @@ namespace SafePLC.MVVM.ViewModel.Document
             // The removal comes after the index change, so the index computed above still refers
             // to the list with the child in it.
             Schemes.Remove(child);
+            if (removedIndex >= 0 && removedIndex < SelectedSchemeIndex)
+            {
+                SelectedSchemeIndex -= 1;
+            }
         }
 
         public void Close()
@@ -907,6 +912,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         {
             // Same neighbour choice as in OnChildRequestClose, applied when a scheme is detached
             // rather than closed.
+            int removedIndex = Schemes.IndexOf(detachedChild);
             if (ActiveSchemeVM == detachedChild)
             {
                 if (SelectedSchemeIndex == Schemes.Count - 1)
@@ -922,6 +928,10 @@ namespace SafePLC.MVVM.ViewModel.Document
             if (Schemes.Contains(detachedChild))
             {
                 Schemes.Remove(detachedChild);
+                if (removedIndex < SelectedSchemeIndex)
+                {
+                    SelectedSchemeIndex -= 1;
+                }
             }
         }
 
@@ -1229,7 +1239,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             }
 
             // check if active scheme contains own sheet
-            SheetVM currentSheetVM = ActiveSchemeVM.ActiveSheetVM;
+            SheetVM currentSheetVM = ActiveSheetVM;
             // Stays on the current sheet when it already shows the element and either no scheme
             // type is preferred or the types match.
             if (ownSheetsOfChildVisuals.Contains(currentSheetVM) && (preferedSchemeType == null || currentSheetVM.SchemeType == (SchemeTypeM)preferedSchemeType))
