@@ -144,8 +144,8 @@ namespace SafePLC.MVVM.ViewModel.Document.Export
             }
             if (logicalChildren != null)
             {
-                // The filtered view is built once here, so a later change to ChildrenFilter does
-                // not re-filter this container by itself.
+                // The filtered view is built once here; a later change to ChildrenFilter refreshes
+                // it through the setter.
                 _childrenForBrowser.Add(new CollectionContainer() { Collection = FilteredLogicalChildren });
             }
             // This runs before the name, icon and commands are set, so the whole-tree refresh sees
@@ -542,10 +542,15 @@ namespace SafePLC.MVVM.ViewModel.Document.Export
             }
             set
             {
-                // The filtered view created in the constructor is not refreshed here, and no
-                // change notification is raised.
+                // The filtered view created in the constructor is refreshed here, and a change
+                // notification is raised.
                 Undo.OnChangingField(this, "_childrenFilter", _childrenFilter, value, true, true);
                 _childrenFilter = value;
+                foreach (var container in _childrenForBrowser.OfType<CollectionContainer>())
+                {
+                    (container.Collection as ICollectionView)?.Refresh();
+                }
+                RaisePropertyChanged("ChildrenFilter");
             }
         }
 
