@@ -172,9 +172,13 @@ namespace SafePLC.MVVM.ViewModel.Document.Export
         public IEnumerable<BaseProperty> GetActiveUsersDynProperties()
         {
             const string postfix = "_Active_Users";
-            // This casts the definition directly, so a definition that is not a LibraryElement
-            // throws here instead of returning null as the other members do.
-            return ((LibraryElement)ModelAsExportElementM.GetDefinition()).ElementData.Properties.Where(p => p.Key.EndsWith(postfix)).Select(p => p.Value);
+            // An element without a LibraryElement definition has no such properties.
+            LibraryElement libraryElement = ModelAsExportElementM.GetDefinition() as LibraryElement;
+            if (libraryElement == null)
+            {
+                return Enumerable.Empty<BaseProperty>();
+            }
+            return libraryElement.ElementData.Properties.Where(p => p.Key.EndsWith(postfix)).Select(p => p.Value);
         }
         
         #region export stuff
