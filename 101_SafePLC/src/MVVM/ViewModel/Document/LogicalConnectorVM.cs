@@ -85,7 +85,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                     // = this on the new side finds it already equal and returns.
                     if (oldValue != null)
                     {
-                        if (oldValue.LinkedConnectorVM != null) oldValue.LinkedConnectorVM = null;
+                        if (Object.ReferenceEquals(oldValue.LinkedConnectorVM, this)) oldValue.LinkedConnectorVM = null;
                     }
                     if (_linkedConnectorVM != null)
                     {
@@ -1031,7 +1031,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             LogicalConnectorVM parentConnectorIfSecViaDevice = ((this.ParentVM is LogicalDeviceVM) ? this : secondConVM);
             LogicalConnectorVM firstConnectorIfViaDevice = this == parentConnectorIfSecViaDevice ? secondConVM : this;
 
-            LogicalDeviceVM parentDeviceVM = ((LogicalDeviceVM)parentConnectorIfSecViaDevice.ParentVM);
+            LogicalDeviceVM parentDeviceVM = parentConnectorIfSecViaDevice.ParentVM as LogicalDeviceVM;
 
             /////// Code Added for multiple encoder combination
             LogicalEncoderCombItemVM nextParentEncoderCombLogItemVM = firstConnectorIfViaDevice.GetLastAncestorAs<LogicalEncoderCombItemVM>(false);
