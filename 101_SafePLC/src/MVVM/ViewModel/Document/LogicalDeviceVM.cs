@@ -497,6 +497,16 @@ namespace SafePLC.MVVM.ViewModel.Document
             return base.GetCanWrite(user) && !IsLocked;
         }
 
+        /// <summary>
+        /// Clears the remembered password, so the next user does not inherit it.
+        /// </summary>
+        public override void OnCurrentUserChanged(User newUser)
+        {
+            base.OnCurrentUserChanged(newUser);
+
+            OldPassword = null;
+        }
+
         public override void OnLoaded()
         {
             base.OnLoaded();
