@@ -489,7 +489,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                 else//no replace is allowed, just select one or ask user to select
                 {
                     var intersectingDev = GetDeviceIntersectingVisually(possibleDevicesAndAxis.Select(pair => pair.Item1));
-                    if (intersectingDev != null)
+                    if (findVisualIntersection == true && intersectingDev != null)
                     {
                         // The intersecting device came from this same list, so First always finds
                         // a pair; the device's first listed axis is taken.
