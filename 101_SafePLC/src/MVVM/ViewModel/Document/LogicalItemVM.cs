@@ -807,7 +807,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                             otherConnector.ParentVisualElementVMWithLogElement.LogicalElementVM.InstanceLogicalType ==
                             "LogicalBlock")
                         {
-                            var val = connector;
+                            var val = connector.Name;
                             sb.AppendLine(LocalizationMgr.GetStringFormat("IDS_Error_Connector_Not_Connected_To_Safety_Input_Block", val));
                         }
                     }
