@@ -173,8 +173,8 @@ namespace SafePLC.MVVM.ViewModel.Document
             var myConnectorVM = GetVisualConnector();
 
             // GetVisualConnector can return null when there is not exactly one visual item with
-            // one connector; this line then throws.
-            if (myConnectorVM.ConnectionVM != null)
+            // one connector; then there is nothing to update.
+            if (myConnectorVM != null && myConnectorVM.ConnectionVM != null)
             {
                 this.OnVisualConnectorChangedState(myConnectorVM, null);
             }
