@@ -413,7 +413,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                         // Picking "None" re-runs the connector state handling so the connection
                         // type and logical link are checked against the current connection.
                         VisualConnectorVM visualConnector = this.GetVisualConnector(); ;
-                        if (visualConnector.ConnectionVM != null)
+                        if (visualConnector != null && visualConnector.ConnectionVM != null)
                         {
                             this.OnVisualConnectorChangedState(visualConnector, visualConnector.ConnectionVM);
                         }
@@ -506,9 +506,9 @@ namespace SafePLC.MVVM.ViewModel.Document
                 if (ParentVM != null && !(ParentVM is LogicalTerminalInVM))
                 {
                     VisualConnectorVM terminalOutVisualConnector = GetVisualConnector();
-                    // GetVisualConnector can return null, so this line depends on a single
-                    // connector being present.
-                    if (terminalOutVisualConnector.ConnectionVM != null)
+                    // GetVisualConnector can return null, so the connection is only updated when a
+                    // single connector is present.
+                    if (terminalOutVisualConnector != null && terminalOutVisualConnector.ConnectionVM != null)
                     {
                         UpdateLogicalConnectionByVisualConnection(terminalOutVisualConnector.ConnectionVM);
                     }
