@@ -340,6 +340,11 @@ namespace SafePLC.MVVM.ViewModel.Document
                             devToReplace = FindDeviceOnDropPosition(visualChildrenVM, LogicalDeviceTypeM.Slave);
                         }
 
+                        if (masterDevForPlacing == null)
+                        {
+                            return false;
+                        }
+
                         Boolean replaceDev = false;
                         if (devToReplace != null)
                         {
