@@ -291,7 +291,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             {
                 // Both comparisons matter: an item with a default name must still be able to take
                 // a name equal to the shown default text.
-                if (this.Name == value)
+                if (this.Name == value && !HasDefaultName)
                     return;
 
                 if (this.Model.Name == value)
