@@ -253,6 +253,8 @@ namespace SafePLC.MVVM.ViewModel.Document
                 bool? value = libraryProperty.InputValidationFunction.GetBoolValue(ref error);
 
                 // A null result from a failed call rejects the input.
+                if (error.Length != 0)
+                    SafePlcApi.Current.App.Dispatcher.BeginInvoke(new Action(() => { Debug.Fail(error); }));
                 return (value.HasValue && value.Value);
             }
 
