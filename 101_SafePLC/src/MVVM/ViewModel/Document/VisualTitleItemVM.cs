@@ -260,8 +260,8 @@ namespace SafePLC.MVVM.ViewModel.Document
         protected override void OnAttachedToParent()
         {
             base.OnAttachedToParent();
-            AbsLeft = Math.Min(AbsLeft, 1980d - Width);
-            AbsTop = Math.Min(AbsTop, 1440d - Height);
+            if (!double.IsNaN(Width)) AbsLeft = Math.Min(AbsLeft, 1980d - Width);
+            if (!double.IsNaN(Height)) AbsTop = Math.Min(AbsTop, 1440d - Height);
             SetPropertiesFromParent();
         }
 
