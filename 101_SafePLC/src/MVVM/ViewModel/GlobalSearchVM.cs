@@ -406,16 +406,16 @@ namespace SafePLC.MVVM.ViewModel
     }
 
     /// <summary>
-    /// Whole-word mode wraps the escaped text in \b, so "Axis" matches "Axis 1" but not "Axis1".
+    /// Whole-word mode requires no word character right before or after the escaped text, so "Axis" matches "Axis 1" but not "Axis1".
     /// Without match case both sides are lowercased invariantly.
     /// </summary>
     private bool CompareWithSearchedText(string s)
     {
       if (IsMatchCaseMode)
       {
-        return IsMatchWholeWordMode ? Regex.IsMatch(s, @"\b" + Regex.Escape(SearchedText) + @"\b") : s.Contains(SearchedText);
+        return IsMatchWholeWordMode ? Regex.IsMatch(s, @"(?<!\w)" + Regex.Escape(SearchedText) + @"(?!\w)") : s.Contains(SearchedText);
       }
-      return IsMatchWholeWordMode ? Regex.IsMatch(s, @"\b" + Regex.Escape(SearchedText) + @"\b", RegexOptions.IgnoreCase) : s.ToLowerInvariant().Contains(SearchedText.ToLowerInvariant());
+      return IsMatchWholeWordMode ? Regex.IsMatch(s, @"(?<!\w)" + Regex.Escape(SearchedText) + @"(?!\w)", RegexOptions.IgnoreCase) : s.ToLowerInvariant().Contains(SearchedText.ToLowerInvariant());
     }
 
     private void NavigateToVisualExecute(Guid guid)
