@@ -31,6 +31,9 @@ namespace SafePLC.MVVM.ViewModel.Library
                     return;
                 _defaultItem = value;
                 RaisePropertyChanged("DefaultItem");
+                RaisePropertyChanged("CurrentItem");
+                RaisePropertyChanged("Icon");
+                RaisePropertyChanged("HelpKeyword");
                 // Name follows CurrentItem, which falls back to DefaultItem, so a new default can
                 // change the displayed name.
                 RaisePropertyChanged("Name");
@@ -54,8 +57,8 @@ namespace SafePLC.MVVM.ViewModel.Library
                 
                 // The description pane is only updated while this node is selected, so a pick made
                 // elsewhere leaves it alone.
-                if (IsSelected && _currentItem != null)
-                    MainVM.Singleton.DocVM.Library.SetDescriptionContent(_currentItem.DescriptionContent, true);
+                if (IsSelected && CurrentItem != null)
+                    MainVM.Singleton.DocVM.Library.SetDescriptionContent(CurrentItem.DescriptionContent, true);
             }
         }
 
