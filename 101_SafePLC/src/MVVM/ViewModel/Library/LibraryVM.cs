@@ -311,6 +311,7 @@ namespace SafePLC.MVVM.ViewModel.Library
                     if (LibraryProvider.DeviceGroupDefinitions.FirstOrDefault() != null)
                         PropertiesProvider.DeviceGroupSetting = LibraryProvider.DeviceGroupDefinitions.FirstOrDefault().Id;
                 }
+                deviceGroupId = PropertiesProvider.DeviceGroupSetting;
             }
 
             // Set before the early return, so the group is recorded even when no library
@@ -333,10 +334,10 @@ namespace SafePLC.MVVM.ViewModel.Library
             // system leaves the previous tree in place.
             _schemesRootLibObjects.Clear();
             
-            foreach (var structure in allStructures)
+            foreach (var structure in allStructures.Distinct())
             {
                 // A structure is filed only under the first scheme type in its filter, even when
-                // it was picked for several scheme types, so it may be added more than once.
+                // it was picked for several scheme types, and it is added only once.
                 var schemeType = structure.SchemeFilter.First();
                 var children = new ObservableCollection<LibraryObjectVM>();
                 LibraryObjectVM.CreateFromStructure(structure.RootFolder, null, schemeType, children, LibraryProvider.LibrarySystem.LibDictionary);
@@ -454,7 +455,7 @@ namespace SafePLC.MVVM.ViewModel.Library
 
         private LibraryObjectVM FindSelectedObjectForScheme(SchemeTypeM schemeType)
         {
-            return GetAllLibraryObjectsVMs(schemeType, true).FirstOrDefault(libObjVM => libObjVM.IsSelected);
+            return GetAllLibraryObjectsVMs(schemeType, true, true).FirstOrDefault(libObjVM => libObjVM.IsSelected);
         }
 
         #endregion
