@@ -62,11 +62,16 @@ namespace SafePLC.MVVM.ViewModel
 		/// </summary>
 		public void AddLine(string text, MessageKind kind)
 		{
-			// Only the Inlines list is trimmed here; the paragraph gets the new inline through
-			// AddInlines, which never adds it to this list.
+			// The paragraph gets the new inline through AddInlines, which never adds it to this
+			// list, so the list and the paragraph are trimmed separately here.
 			if (Inlines.Count > 500)
 			{
 				Inlines.RemoveAt(0);
+			}
+
+			if (Paragraph != null && Paragraph.Inlines.Count > 500)
+			{
+				Paragraph.Inlines.Remove(Paragraph.Inlines.FirstInline);
 			}
 
 			string timeStr = DateTime.Now.ToString("T");
