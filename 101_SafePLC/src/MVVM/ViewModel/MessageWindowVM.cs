@@ -190,9 +190,9 @@ namespace SafePLC.MVVM.ViewModel
             var appOutputVM = OutputsVM.FirstOrDefault(o => o.Type == MessageWindowOutputType.Application);
             if (appOutputVM != null)
             {
-                appOutputVM.AddLine(text, kind);
+                Application.Current.Dispatcher.BeginInvoke(new Action(() => appOutputVM.AddLine(text, kind)));
                 if (IsAutoscroll)
-                    ScrollToBottom(appOutputVM);
+                    Application.Current.Dispatcher.BeginInvoke(new Action(() => ScrollToBottom(appOutputVM)));
             }
         }
 
@@ -220,9 +220,9 @@ namespace SafePLC.MVVM.ViewModel
             var diOutputVM = OutputsVM.FirstOrDefault(o => o.Type == MessageWindowOutputType.DeviceInterface);
             if (diOutputVM != null)
             {
-                diOutputVM.AddLine(text, kind);
+                Application.Current.Dispatcher.BeginInvoke(new Action(() => diOutputVM.AddLine(text, kind)));
                 if (IsAutoscroll)
-                    ScrollToBottom(diOutputVM);
+                    Application.Current.Dispatcher.BeginInvoke(new Action(() => ScrollToBottom(diOutputVM)));
             }
         }
 
@@ -377,7 +377,7 @@ namespace SafePLC.MVVM.ViewModel
 
             TextRange searchRange;
             // If this is consecutive search, start from currently selected text (highlighted), as VStudio works
-            if (IsHighlightedTextMatchingWith(searchText))
+            if (IsHighlightedTextMatchingWith(searchText) && HighlightedText.End.IsInSameDocument(fdScrollViewer.Document.ContentEnd))
                 searchRange = new TextRange(HighlightedText.End, fdScrollViewer.Document.ContentEnd);
             else
                 searchRange = new TextRange(fdScrollViewer.Document.ContentStart, fdScrollViewer.Document.ContentEnd);
