@@ -46,6 +46,13 @@ namespace SafePLC.MVVM.ViewModel
                 }
 
 
+                // Passing through an empty wrapper first makes the grid rebind to the new content.
+                if (value != null && _instance.Instance != null)
+                {
+                    _instance.Instance = null;
+                    RaisePropertyChanged("Instance");
+                }
+
                 _instance.Instance = value as System.Dynamic.DynamicObject;
                 RaisePropertyChanged("Instance");
                 // Registers this change notification with the current undo root.
