@@ -244,8 +244,10 @@ namespace SafePLC
 		private void MainWindowOnClosing(object sender, System.ComponentModel.CancelEventArgs args)
 		{
 			// Cancel is set when the close command refuses; the device teardown and settings save
-			// below still run even when closing was cancelled.
+			// below run only when closing goes ahead.
 			args.Cancel = !Commands.CloseWindowCommand.TryExecute(null);
+			if (args.Cancel)
+				return;
 
 			// disconnect all devices and close ports
 
