@@ -57,6 +57,10 @@ namespace SafePLCDialogs.Views
 
             var index = 0;
             Columns.Clear();
+            if (newTable == null)
+            {
+                return;
+            }
             var cellStyle = SafePlcDialogsAdapter.GetStyle("TableCellStyle");
 
             foreach (IColumnDefinition columnDefinition in newTable.RowTemplate)
