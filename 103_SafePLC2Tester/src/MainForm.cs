@@ -322,7 +322,7 @@ namespace SafePLC2_Tester
                 {
                     // File names are matched case-insensitively against the bare file name; two
                     // project entries with the same name are both processed.
-                    if (node["File"].InnerText.ToUpper() == Path.GetFileName(file).ToUpper())
+                    if (Path.GetFileName(node["File"].InnerText).ToUpper() == Path.GetFileName(file).ToUpper())
                     {
                         if (node["Binary"] != null)
                         {
