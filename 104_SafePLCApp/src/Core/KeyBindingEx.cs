@@ -22,13 +22,13 @@ namespace SafePLCApp.Core
         /// <param name="e">E property values.</param>
         private static void OnCommandReferenceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            // Fires when VmCommand is set; e.NewValue is assumed to be non-null, since a null
-            // value makes the Gesture access throw.
+            // Fires when VmCommand is set; e.NewValue may be null, in which case only the
+            // command is cleared.
             var _this = (KeyBindingEx)d;
             var commandReference = (SafePLC.Core.Commands.IBaseCommand)e.NewValue;
             _this.Command = commandReference;
             // Keeps any gesture already set on the binding when the command supplies none.
-            if (commandReference.Gesture != null)
+            if (commandReference != null && commandReference.Gesture != null)
                 _this.Gesture = commandReference.Gesture;
         }
 
