@@ -146,9 +146,10 @@ namespace SafePLCApp.Core
         {
           topParent.Insert(topIndex, schemesGroup); // re-insert SchemesGroup as it has been removed
         }
-        // Loads the startup layout instead; ResetLayout passes defaultLayout true, and a null
-        // stream makes it return at the top rather than recurse.
-        ResetLayout(dockMgr, rc);
+        // Loads the startup layout instead, unless restoring the startup layout is what just
+        // failed, so the reset is not retried.
+        if (!defaultLayout)
+          ResetLayout(dockMgr, rc);
         // Error is empty when the file simply does not exist, so the warning only appears when
         // restoring actually threw.
         if (!string.IsNullOrEmpty(error))
