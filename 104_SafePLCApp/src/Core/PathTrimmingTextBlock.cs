@@ -16,9 +16,16 @@ namespace SafePLCApp.Core
               "Path",
               typeof(string),
               typeof(PathTrimmingTextBlock),
-              new UIPropertyMetadata(""));
+              new UIPropertyMetadata("", OnPathChanged));
 
         private FrameworkElement _container;
+
+        private static void OnPathChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var block = (PathTrimmingTextBlock)d;
+            if (block._container != null)
+                block.Text = block.GetTrimmedPath(block.GetContainerWidth(block._container));
+        }
 
         public PathTrimmingTextBlock()
         {
@@ -51,8 +58,10 @@ namespace SafePLCApp.Core
 
             foreach (var c in text)
             {
-                // Characters missing from the font's map throw KeyNotFoundException here.
-                ushort glyphIndex = glyphTypeface.CharacterToGlyphMap[c];
+                // Characters missing from the font's map fall back to FormattedText measurement.
+                ushort glyphIndex;
+                if (!glyphTypeface.CharacterToGlyphMap.TryGetValue(c, out glyphIndex))
+                    return GetFormattedTextWidth(text, fontFamily, fontStyle, fontWeight, fontStretch, fontSize);
                 double width = glyphTypeface.AdvanceWidths[glyphIndex] * fontSize;
 
                 double height = glyphTypeface.AdvanceHeights[glyphIndex] * fontSize;
@@ -80,9 +89,11 @@ namespace SafePLCApp.Core
 
         void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
         {
-            // Assumes the direct parent is a FrameworkElement; the text is only computed after
-            // Loaded and when the parent resizes, not when Path changes.
-            _container = (FrameworkElement)this.Parent;
+            // Uses the logical parent, or the visual parent when there is none; the text is computed
+            // after Loaded, when the parent resizes and when Path changes.
+            _container = (this.Parent ?? VisualTreeHelper.GetParent(this)) as FrameworkElement;
+            if (_container == null)
+                return;
             _container.SizeChanged += ContainerOnSizeChanged;
 
             var containerWidth = GetContainerWidth(_container);
@@ -123,8 +134,10 @@ namespace SafePLCApp.Core
         /// </summary>
         private string GetTrimmedPath(double width)
         {
+            if (string.IsNullOrEmpty(Path))
+                return string.Empty;
             var fileName = System.IO.Path.GetFileName(Path);
-            var folderName = System.IO.Path.GetDirectoryName(Path);
+            var folderName = System.IO.Path.GetDirectoryName(Path) ?? "";
 
             var trimmed = false;
             do
