@@ -24,8 +24,8 @@ namespace SafePLCApp.MVVM.Converters
         /// </returns>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // Maps scheme type to a DevExpress tab setting; the two branches return different enum
-            // types, so the target property must accept whichever value is returned.
+            // Maps scheme type to a DevExpress tab new-button show mode; both branches return
+            // a NewButtonShowMode value.
             SchemeTypeM type = (SchemeTypeM)value;
             switch (type)
             {
@@ -33,7 +33,7 @@ namespace SafePLCApp.MVVM.Converters
                 case SchemeTypeM.Device:
                 case SchemeTypeM.Library:
                     // Project, Device and Library schemes share a single result.
-                    return TabControlDragDropMode.DockOnly;
+                    return NewButtonShowMode.NoWhere;
                 default:
                     return NewButtonShowMode.InTabPanel;
             }
