@@ -180,6 +180,7 @@ namespace SafePLCApp.MVVM.ViewModel {
       }
       GridSizesMultipliers.CurrentChanged -= GridSizesOnCurrentChanged;
       SaveDocumentSettings.CurrentChanged -= SaveDocumentSettingsOnCurrentChanged;
+      DeviceGroupSettings.CurrentChanged -= DeviceGroupSettingsOnCurrentChanged;
     }
 
     void Cancel() {
@@ -244,7 +245,7 @@ namespace SafePLCApp.MVVM.ViewModel {
     void SelectLibraryPathExecute() {
       var filePath = this.ShowOpenLibraryDialog();
       if (!string.IsNullOrEmpty(filePath)) {
-        if (System.IO.Path.GetExtension(filePath).Contains(SafePLCBase.Core.Utilities.LibraryFileExtension.lib.ToString())) {
+        if (string.Equals(System.IO.Path.GetExtension(filePath).TrimStart('.'), SafePLCBase.Core.Utilities.LibraryFileExtension.lib.ToString(), StringComparison.OrdinalIgnoreCase)) {
           this.PathLibrary = System.IO.Path.GetDirectoryName(filePath);
         } else {
           this.PathLibrary = filePath;
