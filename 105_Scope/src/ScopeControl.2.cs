@@ -516,7 +516,7 @@ namespace Scope
                                 Devicelabel.Visible = DevicecomboBox.Visible = false;
                                 break;
                             case ScopeType.eSZMc:
-                                IxvotixScope.Title.Text = tr("SLSc");
+                                IxvotixScope.Title.Text = tr("SZMc");
                                 channels[0].Name = tr("Release");
                                 channels[1].Name = tr("DiagCode");
                                 channels[2].Name = tr("ViolatedGuardID");
@@ -725,7 +725,7 @@ namespace Scope
                                 ShowAxisCase();
                                 break;
                             case ScopeType.eSLA_EncoderBox:
-                                IxvotixScope.Title.Text = tr("EncoderPass2");
+                                IxvotixScope.Title.Text = tr("SLA");
                                 channels[0].Name = tr("Speed") + "(" + unitV() + ")";
                                 channels[1].Name = tr("Speed Forecast") + "(" + unitV() + ")";
                                 channels[2].Name = tr("Speed Difference") + "(" + unitV() + ")";
