@@ -92,7 +92,8 @@ namespace Scope
                 Loadbutton.Text = FastTranslate.Translate("Load", CLanguageID);
                 Importbutton.Text = FastTranslate.Translate("Import", CLanguageID);
                 Exportbutton.Text = FastTranslate.Translate("Export", CLanguageID);
-                // Every branch below replaces existing entries by index and never adds any.
+                // Every branch below replaces existing entries by index; only the Modular200 branch
+                // first pads the list up to the highest index it writes.
                 // SchemacomboBox must already hold at least as many items as the highest index
                 // written, or the assignment throws. The constructor adds 12 items, or 14 when
                 // AnalogFunctions is set.
@@ -146,12 +147,14 @@ namespace Scope
                     SchemacomboBox.Items[9] = new SchemaComboboxItem(ScopeType.eSLS_SCP, FastTranslate.Translate("SLS", CLanguageID));
                     SchemacomboBox.Items[10] = new SchemaComboboxItem(ScopeType.eSCA_SCP, FastTranslate.Translate("SCA", CLanguageID));
                     SchemacomboBox.Items[11] = new SchemaComboboxItem(ScopeType.eSCA_Position, FastTranslate.Translate("SCA Position", CLanguageID));
+                    while (SchemacomboBox.Items.Count < 14) SchemacomboBox.Items.Add(string.Empty);
                     SchemacomboBox.Items[12] = new SchemaComboboxItem(ScopeType.eSOS_SCP, FastTranslate.Translate("SOS", CLanguageID));
                     SchemacomboBox.Items[13] = new SchemaComboboxItem(ScopeType.eSLA_EncoderBox, FastTranslate.Translate("SLA", CLanguageID));
                     // Indices 14 and 15 are written only for these two sub IDs. Other Modular200
                     // devices keep whatever entries were there before.
                     if (Devicesubid == "ID_Dev_SMX200" || Devicesubid == "ID_Dev_SCU_2")
                     {
+                        while (SchemacomboBox.Items.Count < 16) SchemacomboBox.Items.Add(string.Empty);
                         SchemacomboBox.Items[14] = new SchemaComboboxItem(ScopeType.eSCU_MPM1, FastTranslate.Translate("MPM1", CLanguageID));
                         SchemacomboBox.Items[15] = new SchemaComboboxItem(ScopeType.eSCU_MPM2, FastTranslate.Translate("MPM2", CLanguageID));
                     }
@@ -159,6 +162,7 @@ namespace Scope
                     // overwrites indices 0 to 13. It also writes up to index 17.
                     if (Devicesubid == "ID_Dev_DSMD")
                     {
+                        while (SchemacomboBox.Items.Count < 18) SchemacomboBox.Items.Add(string.Empty);
                         SchemacomboBox.Items[0] = new SchemaComboboxItem(ScopeType.eEncoderSCP, FastTranslate.Translate("Encoder Data", CLanguageID));
                         SchemacomboBox.Items[1] = new SchemaComboboxItem(ScopeType.eSpeedEncoderSCP, FastTranslate.Translate("Speed Encoder", CLanguageID));
                         SchemacomboBox.Items[2] = new SchemaComboboxItem(ScopeType.eEncoderPositionPass1SCP, FastTranslate.Translate("Position Pass1", CLanguageID));
