@@ -2219,13 +2219,13 @@ namespace Scope
             if (!LogIt)
             {
                 //Finden der Groeßte Zeit
-                if (((TimePoint + RecordedMS) != 0) && ((XDistance) < MinXDistance))
+                if ((TimePoint != 0) && ((XDistance) < MinXDistance))
                 {
                     // Until 1000 ms of capture time has passed, the window width equals the
                     // elapsed time so the curve fills the plot. After that it stays at
                     // MinXDistance.
-                    if ((TimePoint + RecordedMS) < 1000)
-                        XDistance = ((int)(TimePoint + RecordedMS));
+                    if (TimePoint < 1000)
+                        XDistance = ((int)(TimePoint));
                     else
                         XDistance = (int)MinXDistance;
                 }
