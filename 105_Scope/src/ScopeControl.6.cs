@@ -308,7 +308,7 @@ namespace Scope
                         Fullscope.Channels[channel.Index].Data.SetXYData(channel.Data.GetXData(), channel.Data.GetYData());
 
                         double[] Values = channel.Data.GetYData();
-                        for (int i = 0; i < Values.Length - 1; i++)
+                        for (int i = 0; i < Values.Length; i++)
                         {
                             if (Values[i] > MaxYAxis)
                                 MaxYAxis = Values[i];
@@ -420,7 +420,7 @@ namespace Scope
                     }
                     try
                     {
-                        CursordataGridView.Rows[tmpindex].Cells[IxvotixScope.Channels.Count].Value = string.Format("{0,0:0.00}",item.Position.X);
+                        CursordataGridView.Rows[tmpindex].Cells["Time"].Value = string.Format("{0,0:0.00}",item.Position.X);
                     }
                     catch
                     {
@@ -609,7 +609,7 @@ namespace Scope
 
         private void Fullscope_MouseUp(object sender, MouseEventArgs e)
         {
-            if (!Fullscope.Cursors[0].CanDrag)
+            if (Fullscope.Cursors.Count > 0 && !Fullscope.Cursors[0].CanDrag)
                 Fullscope.Cursors[0].CanDrag = true;
             OnFullScope_CurrentSelectedCursor = null;
             IsPressed = false;
@@ -724,7 +724,7 @@ namespace Scope
 
         private void IxvotixScope_OverChannel(object sender, OverChannelEventArgs Args)
         {
-            if (Args.ChannelIndex <= CursordataGridView.Columns.Count && Args.ChannelIndex > 0)
+            if (Args.ChannelIndex + 1 < CursordataGridView.Columns.Count && Args.ChannelIndex >= 0)
             {
                 CursordataGridView.Columns[Args.ChannelIndex + 1].Selected = true;
             }

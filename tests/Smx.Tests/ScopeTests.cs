@@ -85,6 +85,52 @@ namespace Smx.Tests
             });
         }
 
+        [Fact]
+        public void Cursor_ShowsItsTimeInTheTimeColumn()
+        {
+            RunOnUiThread(() =>
+            {
+                using (Form form = new Form())
+                {
+                    ScopeControl scope = new ScopeControl(true) { Dock = DockStyle.Fill };
+                    form.Controls.Add(scope);
+                    form.Show();
+                    // a compact device's schema, and an SCP one that has a channel more than columns
+                    foreach (string device in new[] { "Compact", "SCP" })
+                    {
+                        scope.Device_Type = DynEnums.ValueOf("Connected_Device_Type." + device, null);
+                        scope.InitSchemaComboBox(true);
+                        scope.CurrentSchema = device == "SCP" ? ScopeControl.ScopeType.eEncoderSCP : ScopeControl.ScopeType.eEncoder;
+                        // a double click on the plot adds a cursor and its row
+                        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(
+                            Find<Ixvotix.PlotLab.Scope>(scope, "IxvotixScope"), new object[] { EventArgs.Empty });
+                        DataGridView grid = Find<DataGridView>(scope, "CursordataGridView");
+                        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Last();
+                        PumpUntil(() => row.Cells["Time"].Value != null, 2000);
+                        Assert.NotNull(row.Cells["Time"].Value);
+                        Assert.Null(row.Cells[grid.Columns.Count - 2].Value);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void Overview_TakesAButtonReleaseBeforeAnyRangeCursorExists()
+        {
+            RunOnUiThread(() =>
+            {
+                using (Form form = new Form())
+                {
+                    ScopeControl scope = new ScopeControl(true) { Dock = DockStyle.Fill };
+                    form.Controls.Add(scope);
+                    form.Show();
+                    // the button pressed beside the overview chart and released over it
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(
+                        Find<Ixvotix.PlotLab.Scope>(scope, "Fullscope"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+                }
+            });
+        }
+
         /// <summary>
         /// Scope's start as `mono Scope.exe` runs it (ScopeClass.Main, the connection set to TCP on
         /// this machine): Connect, Capture and Stop, Save the record, Reset, Load it: it plots again.
