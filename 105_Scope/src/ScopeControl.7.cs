@@ -283,7 +283,7 @@ namespace Scope
                 // MaxYAxis * MaxRes centres the view on value. For example, with MaxYAxis 1000,
                 // MaxRes 100 and value 250, the pan is -25 and the centre is 250. The scroll bar
                 // Value must stay inside its Minimum and Maximum.
-                YAxisPanvScrollBar.Value = (int)((-value / MaxYAxis) * MaxRes);
+                YAxisPanvScrollBar.Value = (int)Math.Max(YAxisPanvScrollBar.Minimum, Math.Min(YAxisPanvScrollBar.Maximum, (-value / MaxYAxis) * MaxRes));
 
 
                 // This is the same formula the zoom and pan scroll handlers use. The half-range is
@@ -680,6 +680,7 @@ namespace Scope
             // is exported, and 1 to 8 pick an Outputsscope channel.
             SelectForm.ShowDialog();
             int SelectOutput = SelectForm.SelectedOutput;
+            SelectForm.Dispose();
             
             /*********For Saving File Dialog******************/
             int bit;
@@ -689,7 +690,10 @@ namespace Scope
             saveFileDialog1.Filter = "Scope Package Files|*.ScpXml";
 
             if (saveFileDialog1.ShowDialog() == DialogResult.Cancel)
+            {
+                saveFileDialog1.Dispose();
                 return;
+            }
 
             //Setting after File dialog,for SaveFileDialog will change our culture to Chinese
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
@@ -1088,6 +1092,7 @@ namespace Scope
                 {
                     ((IDisposable)cXW).Dispose();
                 }
+                saveFileDialog1.Dispose();
             }
 
         }
