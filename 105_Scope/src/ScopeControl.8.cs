@@ -300,7 +300,7 @@ namespace Scope
                            
                             //Zum bestimmen der Y-Grenzwerte die Min/Max Werte berechnen
                             double[] serieYData = serie.Data.GetYData();
-                            for (int i = 0; i < serieYData.Length - 1; i++)
+                            for (int i = 0; i < serieYData.Length; i++)
                             {
                                 // Both checks keep the largest absolute value, so the Y axis stays
                                 // symmetric around zero.
