@@ -55,7 +55,11 @@ namespace AlneZo
             foreach (XElement t in node.Elements().Where(t => t.NodeType == XmlNodeType.Element))
             {
                 DynEnum dynEnum = DynEnum.Parse(t, ref error);
-                if (dynEnum != null)
+                if (dynEnum != null && dynEnum.Name == null)
+                {
+                    error += "Enumeration element without a name. ";
+                }
+                else if (dynEnum != null)
                 {
                     parentDict.Add(dynEnum.Name, dynEnum);
                 }

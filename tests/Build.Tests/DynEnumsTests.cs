@@ -41,5 +41,14 @@ namespace Build.Tests
             Assert.Null(DynEnum.Parse(XElement.Parse("<E Name='Bad'><A>x</A></E>"), ref error));
             Assert.Contains("Cannot parse value", error);
         }
+
+        [Fact]
+        public void Parse_ReportsAnEnumWithoutNameAndKeepsTheOthers()
+        {
+            string error = string.Empty;
+            DynEnums.Parse(XElement.Parse("<Enums><E><A/></E><E Name='Transmit_State'><Idle/></E></Enums>"), null, ref error);
+            Assert.NotEqual(string.Empty, error);
+            Assert.Equal(0, DynEnums.ValueOf("Transmit_State.Idle", null));
+        }
     }
 }
