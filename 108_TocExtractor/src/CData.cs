@@ -429,14 +429,16 @@ namespace TocExtractor
                     // The template is reused for every cell, so a clone taken after each read
                     // keeps that cell's value.
                     dataForThisRow.Add(DataDefinition.Clone());
-                    DataDefinition.Offset += offsetBetweenCells;
+                    int nextCellOffset = DataDefinition.Offset + offsetBetweenCells;
+                    DataDefinition.ComputeOffsets(ref nextCellOffset);
                 }
                 DataWithValues.Add(dataForThisRow);
             }
 
             // Moves the template back to cell [0][0] so the ComputeOffsets result holds for later
             // loads.
-            DataDefinition.Offset = firstOffset;
+            int resetOffset = firstOffset;
+            DataDefinition.ComputeOffsets(ref resetOffset);
         }
     }
 
@@ -536,7 +538,7 @@ namespace TocExtractor
         {
             foreach (CData cData in DataList)
             {
-                cData.LoadBinFile(Data, Offset);
+                cData.LoadBinFile(Data, Offset + (cData.Offset - this.Offset));
             }
         }
 

@@ -42,6 +42,33 @@ namespace Smx.Tests
         }
 
         [Fact]
+        public void ReadRecurently_FromBytes_ReadsEachMemberAtItsOffset()
+        {
+            ClassIdToClassName.InitializeClassIdToClassNameMap();
+            ClassIdToClassName.InitializecHeaderParser();
+            byte[] data = MakeImage();
+            TocHead toc = new TocHead(ref data);
+            Assert.True(toc.ReadRecurently(0));
+
+            Assert.Equal(new long[] { 7, 8, 3, 0, 0x11223344, 0 }, toc.Get_entries[0].Get_cstruct[0].DataList.ConvertAll(d => d.Value).ToArray());
+        }
+
+        [Fact]
+        public void LoadBinFile_ReadsEachCellOfATwoDimensionalStructArray()
+        {
+            string error = null;
+            CHeaderParser parser = new CHeaderParser();
+            parser.ParseFromString("typedef struct\n{\n    unsigned short A;\n    unsigned short B;\n} CELL_TYP;\n" +
+                                   "typedef struct\n{\n    CELL_TYP Map[2][2];\n} MAP_TYP;\n", ref error);
+            CStruct map = parser.Structs["MAP_TYP"];
+            map.LoadBinFile(new BinaryReader(new MemoryStream(new byte[] { 1, 0, 2, 0, 3, 0, 4, 0, 5, 0, 6, 0, 7, 0, 8, 0 })));
+
+            CArray2 cells = (CArray2)map.DataList[0];
+            Assert.Equal(new long[] { 3, 4 }, ((CStruct)cells.DataWithValues[0][1]).DataList.ConvertAll(d => d.Value).ToArray());
+            Assert.Equal(new long[] { 7, 8 }, ((CStruct)cells.DataWithValues[1][1]).DataList.ConvertAll(d => d.Value).ToArray());
+        }
+
+        [Fact]
         public void ReadRecurently_HandsTheStructElementsToTheReport()
         {
             ClassIdToClassName.InitializeClassIdToClassNameMap();
