@@ -67,8 +67,13 @@ namespace TocExtractor
             if (_structs.ContainsKey("SMF_Transfer"))
             { startingPoint = 0; mainStruct = _structs["SMF_Transfer"]; }
 
-            // mainStruct is null here when none of the known root names was parsed, so this call
-            // throws; callers must supply a header that defines one of them.
+            // mainStruct is null here when none of the known root names was parsed; nothing is
+            // computed or written then.
+            if (mainStruct == null)
+            {
+                Console.WriteLine("None of the known root structs was parsed.");
+                return;
+            }
             mainStruct.ComputeOffsets(ref startingPoint);
 
             if (string.IsNullOrEmpty(outputName) == false)
@@ -167,7 +172,7 @@ namespace TocExtractor
                 return;
             }
 
-            using (BinaryReader br = new BinaryReader(File.Open(fileName, FileMode.Open)))
+            using (BinaryReader br = new BinaryReader(File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read)))
             {
                 mainStruct.LoadBinFile(br);
             }
@@ -670,13 +675,13 @@ namespace TocExtractor
 
         private void ClearTextBlock(List<string> lines, int lineBegin, int posBegin, int lineEnd, int posEnd)
         {
-            // Within a single line the begin case applies, so text after the comment end on that
-            // line is dropped as well.
+            // Within a single line the begin case applies, and text after the comment end on that
+            // line is kept.
             for (int line = lineBegin; (line <= lineEnd) && (line < lines.Count); line++)
             {
                 if (line == lineBegin)
                 {
-                    lines[line] = lines[line].Substring(0, posBegin);
+                    lines[line] = lines[line].Substring(0, posBegin) + ((line == lineEnd) ? lines[line].Substring(posEnd) : "");
                 }
                 else if (line == lineEnd)
                 {
@@ -741,13 +746,12 @@ namespace TocExtractor
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Console.WriteLine("Could not write " + sFileName + ": " + ex.Message);
                 return false;
             }
-            // The success path also returns false, so callers cannot use the result to detect
-            // success.
-            return false;
+            return true;
         }
 
 

@@ -109,5 +109,15 @@ namespace Smx.Tests
             Assert.False(new TocHead().ReadRecurently(new BinaryReader(new MemoryStream(cut)), 0));
             Assert.False(new TocHead(ref cut).ReadRecurently(0));
         }
+
+        [Fact]
+        public void ParseFromString_KeepsTheCodeAfterACommentOnTheSameLine()
+        {
+            string error = null;
+            CHeaderParser parser = new CHeaderParser();
+            parser.ParseFromString("typedef struct\n{\n    /* version */ unsigned short Version;\n    unsigned long CRC;\n} PARAM_TYP;\n", ref error);
+
+            Assert.Equal(new[] { "Version", "CRC" }, parser.Structs["PARAM_TYP"].DataList.ConvertAll(d => d.Name).ToArray());
+        }
     }
 }
