@@ -39,12 +39,14 @@ namespace TocExtractor
                     ClassIdToClassNameMap.Add(ushortValue, node.Name);
             }
 
-            // IDs 1 to 4095 are added with Add after the XML entries, so Add throws
-            // ArgumentException if the XML already defined any of them.
-            ClassIdToClassNameMap.Add(1, "HEAD");
+            // IDs 1 to 4095 are added after the XML entries; an ID the XML already
+            // defined keeps its XML name.
+            if (!ClassIdToClassNameMap.ContainsKey(1))
+                ClassIdToClassNameMap.Add(1, "HEAD");
             
             for (ushort i = 2; i <= 4095; i++)
-                ClassIdToClassNameMap.Add(i, "HEAD");
+                if (!ClassIdToClassNameMap.ContainsKey(i))
+                    ClassIdToClassNameMap.Add(i, "HEAD");
 
         }
 
