@@ -36,7 +36,8 @@ namespace Vendor.DriveServiceTool.Version5
             get
             {
                 this.dir.UseDefault = this.checkBox_UseDefault.Checked;
-                this.dir.Special = this.textBox_Directory.Text;
+                if (!this.checkBox_UseDefault.Checked)
+                    this.dir.Special = this.textBox_Directory.Text;
                 return this.dir;
             }
             set
@@ -53,7 +54,7 @@ namespace Vendor.DriveServiceTool.Version5
         {
             this.textBox_Directory.ReadOnly = this.checkBox_UseDefault.Checked;
             this.button_Search.Enabled = !this.checkBox_UseDefault.Checked;
-            this.textBox_Directory.Text = this.dir.Default;
+            this.textBox_Directory.Text = this.checkBox_UseDefault.Checked ? this.dir.Default : this.dir.Special;
             this.IsDirty?.Invoke(this);
         }
 

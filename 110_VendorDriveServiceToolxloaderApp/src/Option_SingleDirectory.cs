@@ -31,20 +31,23 @@ namespace Vendor.DriveServiceTool.xloaderApplication
         /// </summary>
         public SingleDirectory Directory
         {
-            // Copies the control state into the held object before returning it. While the default
-            // is used, the text box shows the default path, so Special then receives that path.
+            // Copies the control state into the held object before returning it. Special is taken
+            // from the text box only while the default is not used.
             get
             {
                 this.dir.UseDefault = this.checkBox_UseDefault.Checked;
-                this.dir.Special = this.textBox_Directory.Text;
+                if (!this.checkBox_UseDefault.Checked)
+                {
+                    this.dir.Special = this.textBox_Directory.Text;
+                }
                 return this.dir;
             }
 
             set
             {
                 this.dir = value;
-                // This may raise the check box handler, which overwrites the text with the
-                // default; the text is therefore set after it.
+                // This may raise the check box handler, which sets the text as well; the text is
+                // therefore set after it.
                 this.checkBox_UseDefault.Checked = this.dir.UseDefault;
                 if (this.dir.UseDefault)
                 {
@@ -74,10 +77,10 @@ namespace Vendor.DriveServiceTool.xloaderApplication
         private void checkBox_UseDefault_CheckedChanged(object sender, EventArgs e)
         {
             // Runs only after construction, since the designer sets Checked before attaching it;
-            // dir must be set by then. The text is reset to the default on both check and uncheck.
+            // dir must be set by then. The text shows the default when checked and the special path when unchecked.
             this.textBox_Directory.ReadOnly = this.checkBox_UseDefault.Checked;
             this.button_Search.Enabled = !this.checkBox_UseDefault.Checked;
-            this.textBox_Directory.Text = this.dir.Default;
+            this.textBox_Directory.Text = this.checkBox_UseDefault.Checked ? this.dir.Default : this.dir.Special;
             if (this.IsDirty != null)
             {
                 this.IsDirty(this);
