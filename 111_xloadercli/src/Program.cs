@@ -253,14 +253,14 @@ namespace xloadercli
         private void ParserError(string option, string val)
         {
             Console.ForegroundColor = ConsoleColor.Red;
-            Console.WriteLine("Command line error: Illegal value \"{0}\" in option \"{1}\"!", option, val);
+            Console.WriteLine("Command line error: Illegal value \"{0}\" in option \"{1}\"!", val, option);
             Console.ForegroundColor = ConsoleColor.White;
         }
 
         private void ParserError(string option, string val, string help)
         {
             Console.ForegroundColor = ConsoleColor.Red;
-            Console.WriteLine("Command line error: Illegal value \"{0}\" in option \"{1}\"!", option, val);
+            Console.WriteLine("Command line error: Illegal value \"{0}\" in option \"{1}\"!", val, option);
             Console.ForegroundColor = ConsoleColor.White;
             Console.WriteLine(help);
         }
@@ -316,7 +316,7 @@ namespace xloadercli
                     {
                         string help = "Use on of the following ID´s:\r\n";
                         foreach (string d in Enum.GetNames(typeof(DriveServiceEnvironment.DeviceTypeID)))
-                            help += string.Format("ID: {0}       Device: {1}", (uint)(DriveServiceEnvironment.DeviceTypeID)Enum.Parse(typeof(DriveServiceEnvironment.DeviceTypeID), d), d);
+                            help += string.Format("ID: {0}       Device: {1}\r\n", (uint)(DriveServiceEnvironment.DeviceTypeID)Enum.Parse(typeof(DriveServiceEnvironment.DeviceTypeID), d), d);
 
                         ParserError("-T", arg.Substring("-T".Length), help);
                         Environment.Exit((int)ExitCode.CommandLineError);
@@ -407,6 +407,7 @@ namespace xloadercli
             // path are settled, so a bad command line never loads it.
             DriveServiceEnvironment env = new DriveServiceEnvironment();
             WriteLine("done.");
+            int exitCode = (int)ExitCode.ProgramException;
 
             try
             {
@@ -496,7 +497,7 @@ namespace xloadercli
                 
                 // Exit code 0 is reached only after the whole sequence completes without an
                 // exception.
-                System.Environment.Exit((int)ExitCode.NoError);
+                exitCode = (int)ExitCode.NoError;
             }
             catch (Exception exc)
             {
@@ -505,12 +506,13 @@ namespace xloadercli
                     Console.ReadKey();
                 // Every exception from building, describing, loading or restarting maps to
                 // ProgramException (2).
-                System.Environment.Exit((int)ExitCode.ProgramException);
+                exitCode = (int)ExitCode.ProgramException;
             }
             finally
             {
                 if (env != null) env.Project_Close();
             }
+            System.Environment.Exit(exitCode);
 
         }
 
