@@ -612,6 +612,17 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                     }
                 }
             }
+            else if (Button_Cancel.Text == Properties.Resources.Button_CloseDocument)
+            {
+                if (register != null)
+                {
+                    register.Close();
+                }
+                else if (document != null)
+                {
+                    document.Close();
+                }
+            }
             else if (Button_Cancel.Text == Properties.Resources.Button_CloseProject)
             {
                 if (BService.Instance.Project != null)

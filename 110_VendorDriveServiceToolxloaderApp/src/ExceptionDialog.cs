@@ -637,6 +637,17 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 						ParentForm.Close ();
 				}
 			}
+			else if (Button_Cancel.Text == Properties.Resources.Button_CloseDocument)
+			{
+				if (register != null)
+				{
+					register.Close ();
+				}
+				else if (document != null)
+				{
+					document.Close ();
+				}
+			}
 			else if (Button_Cancel.Text == Properties.Resources.Button_CloseProject)
 			{
 				if (null != BService.Instance.Project) {
