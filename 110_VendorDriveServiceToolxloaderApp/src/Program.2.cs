@@ -79,6 +79,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
                 msgs += "\nStack:\n";
                 msgs += ex.StackTrace; // Stack des Top-Exception
                 MessageBox.Show(msgs);
+                ExitApplication(1);
             }
 		}
 
