@@ -92,10 +92,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         if (base.IsSelected)
           return true;
 
-        ConItemVM segmentVM = FindSelectedSegment();
-        if (segmentVM == null)
-          return false;
-        return segmentVM.IsSelected || Segments.Exists(s => s.IsSelected);
+        return Segments.Exists(s => s.IsSelected);
       }
       set
       {

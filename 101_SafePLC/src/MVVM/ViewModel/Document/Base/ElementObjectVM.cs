@@ -1298,7 +1298,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                 }
 
                 var obj = logicalTree.ChildrenVMReadOnly.FirstOrDefault(objInternal =>
-                    (objInternal.Model is ElementObjectM) && ((ElementObjectM)objInternal.Model).GetDefinition() != null && ((ElementObjectM)objInternal.Model).GetDefinition().Id == key);
+                    (objInternal.Model as ElementObjectM)?.GetDefinition()?.Id == key);
 
                 if (obj != null && obj is ElementObjectVM)
                 {
