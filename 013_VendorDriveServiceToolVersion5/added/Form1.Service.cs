@@ -1,4 +1,4 @@
-// Written for a gap of this part: the service that Form1.11 and Form1.14 reach as Service (no file declared
+// Written for a gap of this part: the service that Form1.DeviceChanges.cs and Form1.ClosingAndUserLevels.cs reach as Service (no file declared
 // the member); it is the running service environment, seen as its base service. Those files name the
 // type Service as well (Service.Instance), so they alias Service to ABaseService and both readings meet.
 using Vendor.DriveServiceTool.Abstracts;

@@ -13,7 +13,7 @@ using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.KernelTools;
 
-// In the Applications namespace: 013's Form1.24.cs imports only that one (017's builder sits in it).
+// In the Applications namespace: 013's Form1.ProjectArchive.cs imports only that one (017's builder sits in it).
 namespace Vendor.DriveServiceTool.Applications
 {
     /// <summary>Asks which components of the device go into its commissioning file, and whether over TFTP.</summary>
