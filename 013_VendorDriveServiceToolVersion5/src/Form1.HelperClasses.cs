@@ -188,7 +188,7 @@ namespace Vendor.DriveServiceTool.Version5
                     // load, so the bar never reads 100 while loads remain. Example: 1 load pending
                     // gives 100 - 100*1/2 = 50; after it finishes, count 0 gives 100. absCount is
                     // never 0 here because loadPending is only set together with absCount = 2.
-                    main.dmTreeView_Project.ShowProgress((int)(100 - ((100 * this.count) / this.absCount)));
+                    main.dmTreeView_Project.ShowProgress(100 - ((100 * this.count) / this.absCount));
                 }
                 else
                 {

@@ -229,7 +229,7 @@ namespace Vendor.DriveServiceTool.Version5
     {
       try
       {
-        IParaDevice obj = ((object)this.dmTreeView_Project.treeView1.SelectedNode.Tag) as IParaDevice;
+        IParaDevice obj = this.dmTreeView_Project.treeView1.SelectedNode.Tag as IParaDevice;
         obj.Blink();
         IWaitMessage f = BService.Instance.WaitMessage;
         f.ShowMessage(string.Format(Resource1.Info_LookToBlinkingDevice, obj.ToString()));
@@ -246,7 +246,7 @@ namespace Vendor.DriveServiceTool.Version5
     {
       try
       {
-        IParaDevice obj = ((object)this.dmTreeView_Project.treeView1.SelectedNode.Tag) as IParaDevice;
+        IParaDevice obj = this.dmTreeView_Project.treeView1.SelectedNode.Tag as IParaDevice;
         // Blink needs both a device that supports it and an online connection.
         this.blinkToolStripMenuItem.Enabled = obj.HasBlinkFunction &&
                                               obj.Online;

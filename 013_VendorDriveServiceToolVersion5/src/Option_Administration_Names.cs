@@ -78,11 +78,11 @@ namespace Vendor.DriveServiceTool.Version5
 		/// </summary>
 		public void SaveOptions(Settings setting)
     {
-      ((object)BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.DeviceInternal, setting.Level_Name_DeviceInternal = _DeviceInternal.Text);
-      ((object)BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.Fitter, setting.Level_Name_Fitter = _Fitter.Text);
-			((object)BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.GlobalAdmin, setting.Level_Name_GlobalAdministrator = _GlobalAdmin.Text);
-			((object)BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.LocalAdmin, setting.Level_Name_LocalAdministrator = _LocalAdmin.Text);
-			((object)BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.Observer, setting.Level_Name_Observer = _Observer.Text);
+      (BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.DeviceInternal, setting.Level_Name_DeviceInternal = _DeviceInternal.Text);
+      (BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.Fitter, setting.Level_Name_Fitter = _Fitter.Text);
+			(BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.GlobalAdmin, setting.Level_Name_GlobalAdministrator = _GlobalAdmin.Text);
+			(BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.LocalAdmin, setting.Level_Name_LocalAdministrator = _LocalAdmin.Text);
+			(BService.Instance as ServiceEnv).NewUserLevelName(UserLevels.Observer, setting.Level_Name_Observer = _Observer.Text);
 			((Form1)((RegisterService)BService.Instance).MainForm).ShowLevelNames();
 			dirty = false;
 		}
