@@ -549,16 +549,16 @@ namespace Vendor.DriveServiceTool.Version5
                         {
                             if (!dicExceptions.ContainsKey(device) && !restartedDevices.Contains(device))
                             {
-                                bool b = false;
+                                bool resetEnded = false;
                                 if (hasExtendedReset)
                                 {
-                                    b = device.EndResetExtended();
+                                    resetEnded = device.EndResetExtended();
                                 }
                                 else
                                 {
-                                    b = device.EndReset();
+                                    resetEnded = device.EndReset();
                                 }
-                                if (b)
+                                if (resetEnded)
                                 {
                                     restartedDevices.Add(device);
                                 }

@@ -620,7 +620,7 @@ namespace Vendor.DriveServiceTool.Version5
                 // A fresh Guid identifies this request to halt the timer, and the timer is only
                 // restarted if this call actually halted it.
                 Guid g = Guid.NewGuid();
-                bool b = BService.Instance.ProposeHaltTimer(g);
+                bool timerHalted = BService.Instance.ProposeHaltTimer(g);
                 try
                 {
                     AllDevices_RestartDevice(BService.Instance.Project.Devices);
@@ -629,7 +629,7 @@ namespace Vendor.DriveServiceTool.Version5
                 {
                     // The timer is restarted in finally, so a restart that throws does not leave
                     // it halted.
-                    if (b == true)
+                    if (timerHalted == true)
                     {
                         BService.Instance.ProposeStartTimer(g);
                     }
@@ -646,7 +646,7 @@ namespace Vendor.DriveServiceTool.Version5
             try
             {
                 Guid g = Guid.NewGuid();
-                bool b = BService.Instance.ProposeHaltTimer(g);
+                bool timerHalted = BService.Instance.ProposeHaltTimer(g);
                 try
                 {
                     // Only a project node or a device cluster node starts a restart; any other
@@ -663,7 +663,7 @@ namespace Vendor.DriveServiceTool.Version5
                 }
                 finally
                 {
-                    if (b == true)
+                    if (timerHalted == true)
                     {
                         BService.Instance.ProposeStartTimer(g);
                     }

@@ -83,31 +83,31 @@ namespace Vendor.DriveServiceTool.Version5
 
 		private bool AfterProjectTextIdRenamed(string oldProjectTextId)
 		{
-			string text = "";
+			string projectsFolder = "";
 			if (BService.Instance.Directories.DirDocuments.EndsWith(oldProjectTextId))
 			{
-				int num = BService.Instance.Directories.DirDocuments.LastIndexOf(Path.DirectorySeparatorChar);
-				if (num >= 0)
+				int lastSeparator = BService.Instance.Directories.DirDocuments.LastIndexOf(Path.DirectorySeparatorChar);
+				if (lastSeparator >= 0)
 				{
-					text = BService.Instance.Directories.DirDocuments.Remove(num);
+					projectsFolder = BService.Instance.Directories.DirDocuments.Remove(lastSeparator);
 				}
 			}
 			else
 			{
-				text = BService.Instance.Directories.DirProjects;
+				projectsFolder = BService.Instance.Directories.DirProjects;
 			}
-			if (text == "" || !Directory.Exists(text))
+			if (projectsFolder == "" || !Directory.Exists(projectsFolder))
 			{
 				throw new Exception("invalid project name/path combination");
 			}
-			string text2 = Path.Combine(text, BService.Instance.Directories.ConvertToFileName(BService.Instance.Project.TextId));
-			if (Directory.Exists(text2))
+			string newProjectPath = Path.Combine(projectsFolder, BService.Instance.Directories.ConvertToFileName(BService.Instance.Project.TextId));
+			if (Directory.Exists(newProjectPath))
 			{
-				if (MessageBox.Show(this, string.Format(Resource1.AskForReplaceDirectory, text2), GeneralRessources.Text.Caption_Question, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Cancel)
+				if (MessageBox.Show(this, string.Format(Resource1.AskForReplaceDirectory, newProjectPath), GeneralRessources.Text.Caption_Question, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Cancel)
 				{
 					return false;
 				}
-				Directory.Delete(text2, recursive: true);
+				Directory.Delete(newProjectPath, recursive: true);
 			}
 			if (projectFilePath != "")
 			{
@@ -126,8 +126,8 @@ namespace Vendor.DriveServiceTool.Version5
 				LastProjects.Remove(projectFilePath);
 				projectFilePath = "";
 			}
-			directories.RenameProject(BService.Instance.Project.TextId, text2);
-			projectFilePath = text2;
+			directories.RenameProject(BService.Instance.Project.TextId, newProjectPath);
+			projectFilePath = newProjectPath;
 			projectFilePath = Path.Combine(projectFilePath, GenerateProjectFileName(BService.Instance.Project.TextId));
 			LastProjects.Add(ProjectFilePath);
 			SaveProject(noInterAction: false);
@@ -146,26 +146,26 @@ namespace Vendor.DriveServiceTool.Version5
 				{
 					return;
 				}
-				List<char> list = new List<char>(Path.GetInvalidFileNameChars());
-				List<char> list2 = new List<char>();
-				char[] array = e.Label.ToCharArray();
-				foreach (char item in array)
+				List<char> invalidChars = new List<char>(Path.GetInvalidFileNameChars());
+				List<char> foundInvalidChars = new List<char>();
+				char[] labelChars = e.Label.ToCharArray();
+				foreach (char item in labelChars)
 				{
-					if (list.Contains(item) && !list2.Contains(item))
+					if (invalidChars.Contains(item) && !foundInvalidChars.Contains(item))
 					{
-						list2.Add(item);
+						foundInvalidChars.Add(item);
 					}
 				}
-				if (list2.Count > 0)
+				if (foundInvalidChars.Count > 0)
 				{
-					MessageBox.Show(this, string.Format(Resource1.Warning_InvalidPathCharsInName, new string(list2.ToArray())), GeneralRessources.Text.Caption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(this, string.Format(Resource1.Warning_InvalidPathCharsInName, new string(foundInvalidChars.ToArray())), GeneralRessources.Text.Caption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					(e.Node.Tag as Vendor.DriveServiceTool.Abstracts.BProject).TextId = oldProjectName;
 					e.CancelEdit = true;
 					e.Node.Text = oldProjectName;
 					return;
 				}
-				string text = BService.Instance.Directories.ConvertToFileName(e.Label);
-				if (MessageBox.Show(this, string.Format(Resource1.AskForRenameProject, oldProjectName, text), GeneralRessources.Text.Caption_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+				string fileName = BService.Instance.Directories.ConvertToFileName(e.Label);
+				if (MessageBox.Show(this, string.Format(Resource1.AskForRenameProject, oldProjectName, fileName), GeneralRessources.Text.Caption_Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
 				{
 					(e.Node.Tag as Vendor.DriveServiceTool.Abstracts.BProject).TextId = oldProjectName;
 					e.CancelEdit = true;
@@ -259,8 +259,8 @@ namespace Vendor.DriveServiceTool.Version5
 				if (deviceTypeChanged)
 				{
 					Guid guid = Guid.NewGuid();
-					bool halted = BService.Instance.ProposeHaltTimer(guid);
-					bool halted2 = BService.Instance.ProposeHaltCommunication(guid);
+					bool timerHalted = BService.Instance.ProposeHaltTimer(guid);
+					bool communicationHalted = BService.Instance.ProposeHaltCommunication(guid);
 					try
 					{
 						DeviceTypeChangedDialog deviceTypeChangedDialog = new DeviceTypeChangedDialog
@@ -295,14 +295,14 @@ namespace Vendor.DriveServiceTool.Version5
 					{
 						try
 						{
-							if (halted)
+							if (timerHalted)
 							{
 								BService.Instance.ProposeStartTimer(guid);
 							}
 						}
 						finally
 						{
-							if (halted2)
+							if (communicationHalted)
 							{
 								BService.Instance.ProposeStartCommunication(guid);
 							}
@@ -317,23 +317,23 @@ namespace Vendor.DriveServiceTool.Version5
 					}
 					return true;
 				}
-				bool flag = false;
+				bool partialUpdateStarted = false;
 				IWaitMessage waitMessage = BService.Instance.WaitMessage;
 				waitMessage.ShowMessage(string.Format(Resource1.RemovingChangedDevice, device));
-				Guid guid2 = Guid.NewGuid();
+				Guid haltGuid = Guid.NewGuid();
 				try
 				{
 					try
 					{
-						if (!BService.Instance.ProposeHaltTimer(guid2))
+						if (!BService.Instance.ProposeHaltTimer(haltGuid))
 						{
-							guid2 = Guid.Empty;
+							haltGuid = Guid.Empty;
 						}
 						try
 						{
 							if (dmTreeView_Project.SearchNodeOf(com) != null)
 							{
-								flag = true;
+								partialUpdateStarted = true;
 								dmTreeView_Project.BeginPartialUpdate(com, true);
 							}
 						}
@@ -343,12 +343,12 @@ namespace Vendor.DriveServiceTool.Version5
 						}
 						waitMessage.Close();
 						waitMessage.ShowMessage(Resource1.ACom_ScanParameterList);
-						bool flag2 = (object)device == ActualDevice;
+						bool wasActualDevice = (object)device == ActualDevice;
 						try
 						{
 							try
 							{
-								if (flag2)
+								if (wasActualDevice)
 								{
 									ChangeActualDevice(null);
 								}
@@ -362,13 +362,13 @@ namespace Vendor.DriveServiceTool.Version5
 						}
 						finally
 						{
-							if (flag)
+							if (partialUpdateStarted)
 							{
 								dmTreeView_Project.EndPartialUpdate(com, true);
 								SortDeviceTree();
 							}
 						}
-						if (flag2)
+						if (wasActualDevice)
 						{
 							ChangeActualDevice(com.SearchFirst(typeof(IParaDevice)) as IParaDevice);
 						}
@@ -376,9 +376,9 @@ namespace Vendor.DriveServiceTool.Version5
 					}
 					finally
 					{
-						if (guid2 != Guid.Empty)
+						if (haltGuid != Guid.Empty)
 						{
-							BService.Instance.ProposeStartTimer(guid2);
+							BService.Instance.ProposeStartTimer(haltGuid);
 						}
 					}
 				}

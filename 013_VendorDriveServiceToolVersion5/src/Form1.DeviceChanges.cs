@@ -592,9 +592,9 @@ namespace Vendor.DriveServiceTool.Version5
 
 
                     }
-                    foreach (xDeviceLoaderDialog current6 in overtakingDevices)
+                    foreach (xDeviceLoaderDialog loaderDialog in overtakingDevices)
                     {
-                        DeviceAsyncArchiveLoaderList.Remove(current6);
+                        DeviceAsyncArchiveLoaderList.Remove(loaderDialog);
                     }
                     StartDeviceAsyncArchiveLoader_Overtake();
                     // Restart prompt and journal come only when the last pending loader has
@@ -609,14 +609,14 @@ namespace Vendor.DriveServiceTool.Version5
                         if (LoaderErrorMessages.Keys.Count > 0)
                         {
                             shallRestartDevices = false;
-                            string s = "";
-                            foreach (IPAddress current7 in LoaderErrorMessages.Keys)
+                            string errorList = "";
+                            foreach (IPAddress address in LoaderErrorMessages.Keys)
                             {
-                                s = s + current7.ToString() + ":\n"
-                                    + LoaderErrorMessages[current7] + "\n";
+                                errorList = errorList + address.ToString() + ":\n"
+                                    + LoaderErrorMessages[address] + "\n";
                             }
                             LoaderErrorMessages.Clear();
-                            MessageBox.Show(this, String.Format(Resource1.Warning_SomeLoaderFailed, s), GeneralRessources.Text.Caption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(this, String.Format(Resource1.Warning_SomeLoaderFailed, errorList), GeneralRessources.Text.Caption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         else
                         {

@@ -291,16 +291,16 @@ namespace Vendor.DriveServiceTool.Version5
                                         this.Cursor = Cursors.WaitCursor;
                                         try
                                         {
-                                                Form_ViewTypeSelector form1 = new Form_ViewTypeSelector(activeObject as IParaSet);
+                                                Form_ViewTypeSelector viewTypeSelector = new Form_ViewTypeSelector(activeObject as IParaSet);
 
-                                                if (form1.ShowDialog() == DialogResult.Cancel)
+                                                if (viewTypeSelector.ShowDialog() == DialogResult.Cancel)
                                                 {
                                                         return;
                                                 }
                                                 // The editor is built before the two confirmations.
                                                 // If either is declined, it is simply never
                                                 // registered.
-                                                ParaViewEditorAppli viewEditor = new ParaViewEditorAppli(activeObject as IParaSet, form1);
+                                                ParaViewEditorAppli viewEditor = new ParaViewEditorAppli(activeObject as IParaSet, viewTypeSelector);
 
                                                 // Levels above 2 must confirm. Both No and Cancel
                                                 // abort.
@@ -566,9 +566,9 @@ namespace Vendor.DriveServiceTool.Version5
                 {
                         try
                         {
-                                using (Options form1 = new Options(settings, this))
+                                using (Options optionsDialog = new Options(settings, this))
                                 {
-                                        form1.ShowDialog(this);
+                                        optionsDialog.ShowDialog(this);
                                 }
                         }
                         catch (Exception ex)

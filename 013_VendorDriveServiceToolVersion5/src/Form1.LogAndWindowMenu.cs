@@ -551,19 +551,19 @@ namespace Vendor.DriveServiceTool.Version5
 			{
 				// Tab groups can be split only for tabbed documents with at least two tabs in the
 				// layout; dock, float and auto-hide apply only to dockable windows.
-				bool b = lastActivatedWindow is TabbedDocument;
-				bool b2 = lastActivatedWindow.LayoutSystem.Controls.Count >= 2;
-				mnuWindowNewHorizontalTabGroup.Visible = b;
-				mnuWindowNewHorizontalTabGroup.Enabled = b2;
-				mnuWindowNewVerticalTabGroup.Visible = b;
-				mnuWindowNewVerticalTabGroup.Enabled = b2;
+				bool isTabbedDocument = lastActivatedWindow is TabbedDocument;
+				bool canSplitTabs = lastActivatedWindow.LayoutSystem.Controls.Count >= 2;
+				mnuWindowNewHorizontalTabGroup.Visible = isTabbedDocument;
+				mnuWindowNewHorizontalTabGroup.Enabled = canSplitTabs;
+				mnuWindowNewVerticalTabGroup.Visible = isTabbedDocument;
+				mnuWindowNewVerticalTabGroup.Enabled = canSplitTabs;
 
-				bool b3 = lastActivatedWindow is DockableWindow;
-				mnuWindowDock.Visible = b3; ;
+				bool isDockable = lastActivatedWindow is DockableWindow;
+				mnuWindowDock.Visible = isDockable; ;
 				mnuWindowDock.Enabled = lastActivatedWindow.IsFloating;
-				mnuWindowFloat.Visible = b3;
+				mnuWindowFloat.Visible = isDockable;
 				mnuWindowFloat.Enabled = lastActivatedWindow.IsDocked && !lastActivatedWindow.Collapsed;
-				mnuWindowAutoHide.Visible = b3;
+				mnuWindowAutoHide.Visible = isDockable;
 				mnuWindowAutoHide.Enabled = lastActivatedWindow.IsDocked;
 				mnuWindowAutoHide.Checked = lastActivatedWindow.Collapsed;
 

@@ -246,11 +246,11 @@ namespace Vendor.DriveServiceTool.Version5
 			{
 				if (e.Data.GetDataPresent(DataFormats.FileDrop, false) == true)
 				{
-					object obj = e.Data.GetData(DataFormats.FileDrop);
+					object droppedData = e.Data.GetData(DataFormats.FileDrop);
 
-					if (obj is Array)
+					if (droppedData is Array)
 					{
-						foreach (object s in (Array)obj)
+						foreach (object s in (Array)droppedData)
 						{
 							FileInfo fi = new System.IO.FileInfo(s.ToString());
 
@@ -271,11 +271,11 @@ namespace Vendor.DriveServiceTool.Version5
 		{
 			try
 			{
-				object obj = e.Data.GetData(DataFormats.FileDrop);
+				object droppedData = e.Data.GetData(DataFormats.FileDrop);
 
-				if (obj is Array)
+				if (droppedData is Array)
 				{
-					foreach (object o in (Array)obj)
+					foreach (object o in (Array)droppedData)
 					{
 						OpenAnyFile(o.ToString());
 					}
@@ -425,23 +425,23 @@ namespace Vendor.DriveServiceTool.Version5
 		{
 			bool Returnvar = false;
 
-			int t = ParaChanges_c1FlexGrid.Selection.TopRow;
-			int tt = ParaChanges_c1FlexGrid.Selection.BottomRow;
+			int topRow = ParaChanges_c1FlexGrid.Selection.TopRow;
+			int bottomRow = ParaChanges_c1FlexGrid.Selection.BottomRow;
 			// Row 0 never holds a change, so at least two rows are needed before the selection can
 			// be editable.
-			if (ParaChanges_c1FlexGrid.Rows.Count > 1 && ParaChanges_c1FlexGrid.Rows[t].UserData != null && ParaChanges_c1FlexGrid.Rows[t].UserData is IParaChange)
+			if (ParaChanges_c1FlexGrid.Rows.Count > 1 && ParaChanges_c1FlexGrid.Rows[topRow].UserData != null && ParaChanges_c1FlexGrid.Rows[topRow].UserData is IParaChange)
 			{
 				// This is a range check on the selection span. Every selected row must still hold
 				// an IParaChange whose parameter belongs to the project, or editing stays off.
-				Returnvar = ((t - tt) <= 2);
+				Returnvar = ((topRow - bottomRow) <= 2);
 				if (!Returnvar) return false;
-				for(int ttt = t;ttt<=tt; ttt++)
+				for(int row = topRow;row<=bottomRow; row++)
 				{ 
-					if (!(ParaChanges_c1FlexGrid.Rows[ttt].UserData is IParaChange)) return false;
+					if (!(ParaChanges_c1FlexGrid.Rows[row].UserData is IParaChange)) return false;
 					if (Returnvar)
 					{
 						bool all_children_of_project = false;
-						IDmObject MacroParaCur = (ParaChanges_c1FlexGrid.Rows[ttt].UserData as IParaChange).SubPara;
+						IDmObject MacroParaCur = (ParaChanges_c1FlexGrid.Rows[row].UserData as IParaChange).SubPara;
 						if (MacroParaCur != null)
 							if (BService.Instance.Project != null)
 								if (MacroParaCur.IsChildOf(BService.Instance.Project))
@@ -451,7 +451,7 @@ namespace Vendor.DriveServiceTool.Version5
 						if (all_children_of_project == false)
 						{
 							Returnvar = false;
-							(ParaChanges_c1FlexGrid.Rows[ttt].UserData as IParaChange).SubPara = null;
+							(ParaChanges_c1FlexGrid.Rows[row].UserData as IParaChange).SubPara = null;
 							return false;
 						}
 					}

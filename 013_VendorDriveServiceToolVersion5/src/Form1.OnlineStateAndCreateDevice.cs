@@ -405,9 +405,9 @@ namespace Vendor.DriveServiceTool.Version5
           (dmTreeView_Project.treeView1.SelectedNode.Tag as IComManager).Open(address.Ip);
 
           // Child nodes are made visible after opening so the found devices show in the tree.
-          foreach (object tmp in dmTreeView_Project.treeView1.SelectedNode.Nodes)
+          foreach (object childNode in dmTreeView_Project.treeView1.SelectedNode.Nodes)
           {
-            (tmp as TreeNode).EnsureVisible();
+            (childNode as TreeNode).EnsureVisible();
           }
         }
         else

@@ -584,11 +584,11 @@ namespace Vendor.DriveServiceTool.Version5
 
                 // The proposed name counts up until no file has it. For example, if
                 // "P.dmprj_archive" exists, "P_1.dmprj_archive" is offered.
-                string f = defaultFileName + ".dmprj_archive";
+                string proposedPath = defaultFileName + ".dmprj_archive";
                 Int32 count = 0;
-                while (new FileInfo(f).Exists)
+                while (new FileInfo(proposedPath).Exists)
                 {
-                    f = string.Format("{0}_{1}{2}",
+                    proposedPath = string.Format("{0}_{1}{2}",
                                       defaultFileName,
                                       ++count,
                                       ".dmprj_archive");
@@ -599,7 +599,7 @@ namespace Vendor.DriveServiceTool.Version5
                     saveFileDialog_ProjectArchive.InitialDirectory = ((IBaseService)BService.Instance).Directories.DirProjects;
                 }
 
-                saveFileDialog_ProjectArchive.FileName = Path.GetFileName(f);
+                saveFileDialog_ProjectArchive.FileName = Path.GetFileName(proposedPath);
 
                 Boolean archiveDialogLoop = true;
                 while (archiveDialogLoop)
@@ -618,7 +618,7 @@ namespace Vendor.DriveServiceTool.Version5
                         MessageBox.Show(this, Resources.Resource1.Warning_SaveArchiveToProjectDirNotAllowed,
                                         GeneralRessources.Text.Caption_Note, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                        saveFileDialog_ProjectArchive.FileName = Path.GetFileName(f);
+                        saveFileDialog_ProjectArchive.FileName = Path.GetFileName(proposedPath);
                     }
                     else
                         archiveDialogLoop = false;

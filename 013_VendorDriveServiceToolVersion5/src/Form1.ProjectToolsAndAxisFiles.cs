@@ -69,13 +69,13 @@ namespace Vendor.DriveServiceTool.Version5
           BService.Instance.Project.TextId);
         string filepath = topath + ".dmprj_archive";
 
-        int ii = 0;
+        int copyNumber = 0;
         // Picks the first free name: with "Demo.dmprj_archive" taken, the next tries are
         // "Demo_1.dmprj_archive", "Demo_2.dmprj_archive" and so on, so an existing archive is
         // never overwritten.
         while(new System.IO.FileInfo(filepath).Exists)
         {
-          filepath = string.Format("{0}_{1}{2}", topath, ++ii, ".dmprj_archive");
+          filepath = string.Format("{0}_{1}{2}", topath, ++copyNumber, ".dmprj_archive");
         }
 
         SaveProjectArchive(filepath);

@@ -217,10 +217,10 @@ namespace Vendor.DriveServiceTool.Version5
       try
       {
         ActualDevice.Blink();
-        IWaitMessage f = BService.Instance.WaitMessage;
-        f.ShowMessage(string.Format(Resource1.Info_LookToBlinkingDevice, ActualDevice.ToString()));
+        IWaitMessage waitMessage = BService.Instance.WaitMessage;
+        waitMessage.ShowMessage(string.Format(Resource1.Info_LookToBlinkingDevice, ActualDevice.ToString()));
         BService.Instance.Sleep(4000);
-        f.Close();
+        waitMessage.Close();
       }
       catch (Exception e1) {  BService.Instance.ShowException(e1, this); }
     }
@@ -229,12 +229,12 @@ namespace Vendor.DriveServiceTool.Version5
     {
       try
       {
-        IParaDevice obj = this.dmTreeView_Project.treeView1.SelectedNode.Tag as IParaDevice;
-        obj.Blink();
-        IWaitMessage f = BService.Instance.WaitMessage;
-        f.ShowMessage(string.Format(Resource1.Info_LookToBlinkingDevice, obj.ToString()));
+        IParaDevice device = this.dmTreeView_Project.treeView1.SelectedNode.Tag as IParaDevice;
+        device.Blink();
+        IWaitMessage waitMessage = BService.Instance.WaitMessage;
+        waitMessage.ShowMessage(string.Format(Resource1.Info_LookToBlinkingDevice, device.ToString()));
         BService.Instance.Sleep(4000);
-        f.Close();
+        waitMessage.Close();
       }
       catch (Exception e1) {  BService.Instance.ShowException(e1, this); }
     }
@@ -246,20 +246,20 @@ namespace Vendor.DriveServiceTool.Version5
     {
       try
       {
-        IParaDevice obj = this.dmTreeView_Project.treeView1.SelectedNode.Tag as IParaDevice;
+        IParaDevice device = this.dmTreeView_Project.treeView1.SelectedNode.Tag as IParaDevice;
         // Blink needs both a device that supports it and an online connection.
-        this.blinkToolStripMenuItem.Enabled = obj.HasBlinkFunction &&
-                                              obj.Online;
+        this.blinkToolStripMenuItem.Enabled = device.HasBlinkFunction &&
+                                              device.Online;
         // Items are gated by the global user level: level 2 for this item and level 3 for the
         // firmware archive.
         this.toolStripMenuItem26.Visible = BService.Instance.GlobalUserLevel >= 2u;
-        this.DeviceloaderToolStripMenuItem.Enabled = obj.Online;
-        this.optionalToolStripMenuItem.Checked = obj.com.IsOptional;
+        this.DeviceloaderToolStripMenuItem.Enabled = device.Online;
+        this.optionalToolStripMenuItem.Checked = device.com.IsOptional;
         // The archive item is hidden and disabled first. It only reappears for a loader device at
         // level 3 or above that has a firmware loader present.
         this.createFirmwareArchiveToolStripMenuItem.Enabled = this.createFirmwareArchiveToolStripMenuItem.Visible = false;
-        if (BService.Instance.GlobalUserLevel >= 3u && obj is IxLoaderDevice)
-          this.createFirmwareArchiveToolStripMenuItem.Enabled = this.createFirmwareArchiveToolStripMenuItem.Visible = (obj as IxLoaderDevice).IsFirmwareLoaderPresent;
+        if (BService.Instance.GlobalUserLevel >= 3u && device is IxLoaderDevice)
+          this.createFirmwareArchiveToolStripMenuItem.Enabled = this.createFirmwareArchiveToolStripMenuItem.Visible = (device as IxLoaderDevice).IsFirmwareLoaderPresent;
       }
       catch (Exception e1) {  BService.Instance.ShowException(e1, this); }
     }
