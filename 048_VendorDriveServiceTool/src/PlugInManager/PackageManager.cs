@@ -446,8 +446,8 @@ namespace Vendor.DriveServiceTool.PlugInManager
         /// <returns></returns>
         public IPlugInDefinition GetPlugIn(DirectoryInfo PlugInMainDir)
         {
-            string temp;
-            return GetPlugIn(PlugInMainDir, out temp);
+            string plugInPath;
+            return GetPlugIn(PlugInMainDir, out plugInPath);
         }
 
         /// <summary>
@@ -544,8 +544,8 @@ namespace Vendor.DriveServiceTool.PlugInManager
         /// <param name="plugInMainDir">directory to test</param>
         public void RegisterPackage(DirectoryInfo plugInMainDir)
         {
-            string temp;
-            RegisterPackage(GetPlugIn(plugInMainDir, out temp), temp);
+            string plugInPath;
+            RegisterPackage(GetPlugIn(plugInMainDir, out plugInPath), plugInPath);
         }
 
         /// <summary>
