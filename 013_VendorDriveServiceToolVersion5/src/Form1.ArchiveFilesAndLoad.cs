@@ -69,13 +69,13 @@ namespace Vendor.DriveServiceTool.Version5
           ipString =  "_" + ipString;
         }
 
-        xDeviceCommissioningComponentSelector xcdccs = new xDeviceCommissioningComponentSelector(LoaderDevice as IxCloneLoaderDevice);
-        if (xcdccs.ShowDialog(this) == DialogResult.Cancel) return;
+        xDeviceCommissioningComponentSelector componentSelector = new xDeviceCommissioningComponentSelector(LoaderDevice as IxCloneLoaderDevice);
+        if (componentSelector.ShowDialog(this) == DialogResult.Cancel) return;
 
         // A firmware-only archive reads nothing from the device settings, so there is no offer to
         // save first. The clone, general and setting archives include settings, so they ask first.
         bool wannaSave = false;
-        switch (xcdccs.SelectedComponent)
+        switch (componentSelector.SelectedComponent)
         {
           case LoaderComponentSelectionSet.firmware:
             wannaSave = false;
@@ -111,7 +111,7 @@ namespace Vendor.DriveServiceTool.Version5
         }
 
         string deviceSelectionString = "";
-        switch (xcdccs.SelectedComponent)
+        switch (componentSelector.SelectedComponent)
         {
           case LoaderComponentSelectionSet.firmware:
             deviceSelectionString = "firmware";
@@ -135,7 +135,7 @@ namespace Vendor.DriveServiceTool.Version5
         string FileName = BService.Instance.Directories.ConvertToFileName( string.Format(@"{0}{1}_{2}_{3}",
                                    (LoaderDevice as IDmObject).ToString().Replace('.', '_'),ipString,LoaderDevice.SwVersionString, deviceSelectionString));
 
-        if (xcdccs.Is_TFTP_File)
+        if (componentSelector.Is_TFTP_File)
         {
           saveFileDialog_TFTP_DeviceCommissioningFile.FileName = FileName;
           if (saveFileDialog_TFTP_DeviceCommissioningFile.ShowDialog(this.FindForm()) == DialogResult.OK)
@@ -525,9 +525,9 @@ namespace Vendor.DriveServiceTool.Version5
       {
         // BytesSum >> 20 gives whole mebibytes, so 3,145,728 bytes shows as 3. The age is rounded
         // to whole days.
-        LogFileCheckForm lfcf = new LogFileCheckForm(GeneralRessources.Text.Caption_Question, string.Format(Resources.Resource1.Question_DeleteOldLogFiles, FilesToBeDeleted.Count, BytesSum >> 20, Convert.ToInt32(OlderThan.TotalDays)));
+        LogFileCheckForm logFileCheckForm = new LogFileCheckForm(GeneralRessources.Text.Caption_Question, string.Format(Resources.Resource1.Question_DeleteOldLogFiles, FilesToBeDeleted.Count, BytesSum >> 20, Convert.ToInt32(OlderThan.TotalDays)));
         // When QueryDelete is false, the files are deleted without showing the dialog.
-        if (!QueryDelete || lfcf.ShowDialog(this) == DialogResult.Yes)
+        if (!QueryDelete || logFileCheckForm.ShowDialog(this) == DialogResult.Yes)
         {
           string projectRootPath = "";
           if (BService.Instance.Project == null)

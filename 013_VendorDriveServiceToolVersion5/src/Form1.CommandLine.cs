@@ -60,7 +60,7 @@ namespace Vendor.DriveServiceTool.Version5
                 // count given to one -Ac does not carry over to the next.
                 Int32 numOfEthernetDevicesBoundToTheOnlineProject = 50;
 
-                String cmdxxxx;
+                String subOption;
 
                 int i = 0;
                 // Tokens starting with "-" select an option; any other token at this level is
@@ -259,7 +259,7 @@ namespace Vendor.DriveServiceTool.Version5
                                     if (args[i].StartsWith("/IP", StringComparison.Ordinal) ||
                                         args[i].StartsWith("/IPnet", StringComparison.Ordinal))
                                     {
-                                        cmdxxxx = args[i];
+                                        subOption = args[i];
                                         // Both values are optional and positional: first an
                                         // address, then a count. The count is only looked for
                                         // after the address check, whatever its result.
@@ -271,7 +271,7 @@ namespace Vendor.DriveServiceTool.Version5
                                                 i++;
                                                 if (!IPAddress.TryParse(args[i], out ipAddrETH))
                                                 {
-                                                    MessageBox.Show(this, String.Format(global::Vendor.DriveServiceTool.Version5.Resources.Resource1.CmdOptError_SubOptionValue, args[i], cmdxxxx, "-Ac"),
+                                                    MessageBox.Show(this, String.Format(global::Vendor.DriveServiceTool.Version5.Resources.Resource1.CmdOptError_SubOptionValue, args[i], subOption, "-Ac"),
                                                         global::Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                     ShowCommandLineHelp();
                                                     return;
@@ -284,7 +284,7 @@ namespace Vendor.DriveServiceTool.Version5
                                                 i++;
                                                 if (!int.TryParse(args[i], out numOfEthernetDevicesBoundToTheOnlineProject))
                                                 {
-                                                    MessageBox.Show(this, String.Format(global::Vendor.DriveServiceTool.Version5.Resources.Resource1.CmdOptError_SubOptionValue, args[i], cmdxxxx, "-Ac"),
+                                                    MessageBox.Show(this, String.Format(global::Vendor.DriveServiceTool.Version5.Resources.Resource1.CmdOptError_SubOptionValue, args[i], subOption, "-Ac"),
                                                         global::Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                     ShowCommandLineHelp();
                                                     return;
@@ -294,7 +294,7 @@ namespace Vendor.DriveServiceTool.Version5
                                         // Only the exact token "/IP" adds a single device. Any
                                         // other token starting with "/IP", such as "/IPnet", scans
                                         // count addresses starting at the given one.
-                                        if (cmdxxxx == "/IP")
+                                        if (subOption == "/IP")
                                         {
                                             Add_IP_DeviceOnline(ipAddrETH, false);
                                         }
@@ -305,7 +305,7 @@ namespace Vendor.DriveServiceTool.Version5
                                     }
                                     else if (args[i].StartsWith("/USB_RS232", StringComparison.Ordinal))
                                     {
-                                        cmdxxxx = args[i];
+                                        subOption = args[i];
                                         // An empty port name is passed on when no value follows.
                                         String portname = "";
                                         if (args.Count > (i + 1))
@@ -321,7 +321,7 @@ namespace Vendor.DriveServiceTool.Version5
                                     }
                                     else if (args[i].StartsWith("/USB", StringComparison.Ordinal))
                                     {
-                                        cmdxxxx = args[i];
+                                        subOption = args[i];
                                         // Plain /USB accepts no value; a following value is
                                         // reported as an error.
                                         if (args.Count > (i + 1))
@@ -378,7 +378,7 @@ namespace Vendor.DriveServiceTool.Version5
                                     if (args[i].StartsWith("/IP", StringComparison.Ordinal))
                                     {
                                         currentConnectionMode = InterpretCommandLine_Connections.IP;
-                                        cmdxxxx = args[i];
+                                        subOption = args[i];
                                         if (args.Count > (i + 1))
                                         {
                                             if ((!(args[i + 1].StartsWith("/", StringComparison.Ordinal))) &&
@@ -387,7 +387,7 @@ namespace Vendor.DriveServiceTool.Version5
                                                 i++;
                                                 if (!IPAddress.TryParse(args[i], out ipAddrETH))
                                                 {
-                                                    MessageBox.Show(this, String.Format(global::Vendor.DriveServiceTool.Version5.Resources.Resource1.CmdOptError_SubOptionValue, args[i], cmdxxxx, "-Ad"),
+                                                    MessageBox.Show(this, String.Format(global::Vendor.DriveServiceTool.Version5.Resources.Resource1.CmdOptError_SubOptionValue, args[i], subOption, "-Ad"),
                                                         global::Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                     ShowCommandLineHelp();
                                                     return;
@@ -398,7 +398,7 @@ namespace Vendor.DriveServiceTool.Version5
                                     else if (args[i].StartsWith("/USB_RS232", StringComparison.Ordinal))
                                     {
                                         currentConnectionMode = InterpretCommandLine_Connections.USB_RS232;
-                                        cmdxxxx = args[i];
+                                        subOption = args[i];
                                         if (args.Count > (i + 1))
                                         {
                                             if ((!(args[i + 1].StartsWith("/", StringComparison.Ordinal))) &&
@@ -412,7 +412,7 @@ namespace Vendor.DriveServiceTool.Version5
                                     else if (args[i].StartsWith("/USB", StringComparison.Ordinal))
                                     {
                                         currentConnectionMode = InterpretCommandLine_Connections.USB;
-                                        cmdxxxx = args[i];
+                                        subOption = args[i];
                                         if (args.Count > (i + 1))
                                         {
                                             if ((!(args[i + 1].StartsWith("/", StringComparison.Ordinal))) &&
@@ -427,7 +427,7 @@ namespace Vendor.DriveServiceTool.Version5
                                     }
                                     else if (args[i].StartsWith("/Da", StringComparison.Ordinal))
                                     {
-                                        cmdxxxx = args[i];
+                                        subOption = args[i];
                                         if (args.Count > (i + 1))
                                         {
                                             if ((!(args[i + 1].StartsWith("/", StringComparison.Ordinal))) &&

@@ -272,8 +272,8 @@ namespace Vendor.DriveServiceTool.Version5
     {
       try
       {
-        BusStressTest bsst = new BusStressTest();
-        bsst.Show(this);
+        BusStressTest busStressTest = new BusStressTest();
+        busStressTest.Show(this);
       }
       catch (Exception e1) {  ((IRegisterService)BService.Instance).ShowException(e1, this); }
     }
