@@ -4,7 +4,7 @@ using Vendor.DriveServiceTool.Interfaces;
 
 namespace Vendor.DriveServiceTool.PlugInManagerOld
 {
-    #region ___2703__
+    #region SoftwareVersion
     /// <summary>
     /// Class that represents a version/release code of a software and offers some usefull operations.
     /// </summary>
