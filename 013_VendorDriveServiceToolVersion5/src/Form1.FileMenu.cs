@@ -426,11 +426,11 @@ namespace Vendor.DriveServiceTool.Version5
                                                                 // second one.
                                                                 if (comman.Parent == null)
                                                                 {
-                                                                        foreach (IComManager man1 in BService.Instance.Project.Search<IComManager>(3))
+                                                                        foreach (IComManager projectManager in BService.Instance.Project.Search<IComManager>(3))
                                                                         {
-                                                                                if (man1.GetType().Equals(man.GetType()))
+                                                                                if (projectManager.GetType().Equals(man.GetType()))
                                                                                 {
-                                                                                        existsingManager = man1;
+                                                                                        existsingManager = projectManager;
                                                                                         break;
                                                                                 }
                                                                         }

@@ -305,14 +305,14 @@ namespace Vendor.DriveServiceTool.Version5
             try
             {
                 ((IBaseService)BService.Instance).MessageCollection.AddInformation("Extracting project files from archive", projectArchiveName, "MainWindow");
-                ZentemexZipFile w1 = new ZentemexZipFile(projectArchiveName);
+                ZentemexZipFile archive = new ZentemexZipFile(projectArchiveName);
                 try
                 {
-                    w1.ExtractToFolder(tempDir);
+                    archive.ExtractToFolder(tempDir);
                 }
                 finally
                 {
-                    w1.Close();
+                    archive.Close();
                 }
 
                 FileInfo projectFileInfo = null,
