@@ -455,8 +455,8 @@ namespace Vendor.DriveServiceTool.DigitalScope {
 
                 // X and Y must have the same length, and every element must be a boxed double for
                 // the casts to succeed.
-                int num = newSeriesList.X.Length;
-                for(int i = 0; i < num; i++) {
+                int sampleCount = newSeriesList.X.Length;
+                for(int i = 0; i < sampleCount; i++) {
                     Sample_type sample = new Sample_type();
                     sample.TimeStamp = (double) newSeriesList.X[i];
                     sample.Value = (double) newSeriesList.Y[i];
@@ -1853,17 +1853,17 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                     BitData.SetT1Value(dY1Value);
                     BitData.SetSignalStatus(this.measureData1.GetActive(index));
                     dY1Value = Math.Round(dY1Value, iDecimalPlace);
-                    string str1 = "";
+                    string valueText = "";
                     if (ShowHex) {
-                      string str2 = dY1Value < 0.0 ? "-" : " ";
+                      string sign = dY1Value < 0.0 ? "-" : " ";
                       // Hex shows the sign separately and the floored magnitude, so -16.2 becomes
                       // "-0x10" and 255.9 becomes " 0xFF". Convert.ToInt64 throws
                       // OverflowException for magnitudes of 2^63 and above.
-                      str1 = string.Format("{0}0x{1:X}", (object) str2, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY1Value))));
+                      valueText = string.Format("{0}0x{1:X}", (object) sign, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY1Value))));
                     }
                     else
-                      str1 = dY1Value.ToString();
-                    measureData1.SetX1Value(index, str1);
+                      valueText = dY1Value.ToString();
+                    measureData1.SetX1Value(index, valueText);
                   }
                   else {
                     measureData1.SetX1Value(index, "-");
@@ -1874,26 +1874,26 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                   if (this.SampleRowGetYCoordinate(channel, this.dCursor2X, ref dY2Value) == 1 && this.measureData1.GetActive(index)) {
                     BitData.SetT2Value(dY2Value);
                     dY2Value = Math.Round(dY2Value, iDecimalPlace);
-                    string str1 = "";
+                    string valueText = "";
                     if (ShowHex) {
-                      string str2 = dY2Value < 0.0 ? "-" : " ";
-                      str1 = string.Format("{0}0x{1:X}", (object) str2, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY2Value))));
+                      string sign = dY2Value < 0.0 ? "-" : " ";
+                      valueText = string.Format("{0}0x{1:X}", (object) sign, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY2Value))));
                     } 
-                    else str1 = dY2Value.ToString();
-                    measureData1.SetX2Value(index, str1);
+                    else valueText = dY2Value.ToString();
+                    measureData1.SetX2Value(index, valueText);
                     if (measureData1.GetX1Value(index) != "-") {
                       // The delta is the value change between the cursors, for example Y1 = 2 and
                       // Y2 = 5 give 3.
                       double dY3Value = dY2Value - dY1Value;
                       dY3Value = Math.Round(dY3Value, iDecimalPlace);
-                      string str2 = "";
+                      string deltaText = "";
                       if (ShowHex) {
-                        string str3 = dY3Value < 0.0 ? "-" : " ";
-                        str2 = string.Format("{0}0x{1:X}", (object) str3, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY3Value))));
+                        string sign = dY3Value < 0.0 ? "-" : " ";
+                        deltaText = string.Format("{0}0x{1:X}", (object) sign, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY3Value))));
                       }
                       else
-                        str2 = dY3Value.ToString();
-                      measureData1.SetDeltaValue(index, str2);
+                        deltaText = dY3Value.ToString();
+                      measureData1.SetDeltaValue(index, deltaText);
                     }
                   }
                   else {
@@ -2415,8 +2415,8 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                 bool bActive = true;
                 bool bFnd = false;
                 if(this.measureData1 != null) {
-                    int num = this.measureData1.Count();
-                    for(int id = 0; id < num; ++id) {
+                    int rowCount = this.measureData1.Count();
+                    for(int id = 0; id < rowCount; ++id) {
                         int i = this.measureData1.GetId(id);
                         if(i != 900 && i != 901) {
                             bool checkstatus = this.measureData1.GetActive(id);
@@ -2487,13 +2487,13 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                 // built and kept in seriesList but added to no group, so MeasureDataOnVisibleApply
                 // can add it back.
                 if(cas.align != AxisAlignment.None) {
-                    double[] array1 = new double[channel.Sample.Length], num1 = new double[channel.Sample.Length];
+                    double[] values = new double[channel.Sample.Length], timeStamps = new double[channel.Sample.Length];
                     for(int i = 0; i < channel.Sample.Length; i++) {
-                        array1[i] = channel.Sample[i].Value;
-                        num1[i] = channel.Sample[i].TimeStamp;
+                        values[i] = channel.Sample[i].Value;
+                        timeStamps[i] = channel.Sample[i].TimeStamp;
                     }
-                    s.Y.CopyDataIn(array1);
-                    s.X.CopyDataIn(num1);
+                    s.Y.CopyDataIn(values);
+                    s.X.CopyDataIn(timeStamps);
 
                     if(bActive) {
                         switch(cas.align) {
