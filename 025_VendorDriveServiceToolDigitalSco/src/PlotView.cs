@@ -1100,8 +1100,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
             c1Chart1.PrintChart(PrintScaleEnum.FitPage, new Rectangle(new Point(0, 0), c1Chart1.Size), page);
         }
         public Image Print_New() {
-            Image keepImage = c1Chart1.GetImage();
-            return keepImage;
+            return c1Chart1.GetImage();
        }
         /// <summary>
         /// After a data change, marker labels are rebuilt from the stored cursor values. Only axes
@@ -1859,7 +1858,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                       // Hex shows the sign separately and the floored magnitude, so -16.2 becomes
                       // "-0x10" and 255.9 becomes " 0xFF". Convert.ToInt64 throws
                       // OverflowException for magnitudes of 2^63 and above.
-                      valueText = string.Format("{0}0x{1:X}", (object) sign, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY1Value))));
+                      valueText = string.Format("{0}0x{1:X}", sign, Convert.ToInt64(Math.Floor(Math.Abs(dY1Value))));
                     }
                     else
                       valueText = dY1Value.ToString();
@@ -1877,7 +1876,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                     string valueText = "";
                     if (ShowHex) {
                       string sign = dY2Value < 0.0 ? "-" : " ";
-                      valueText = string.Format("{0}0x{1:X}", (object) sign, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY2Value))));
+                      valueText = string.Format("{0}0x{1:X}", sign, Convert.ToInt64(Math.Floor(Math.Abs(dY2Value))));
                     } 
                     else valueText = dY2Value.ToString();
                     measureData1.SetX2Value(index, valueText);
@@ -1889,7 +1888,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                       string deltaText = "";
                       if (ShowHex) {
                         string sign = dY3Value < 0.0 ? "-" : " ";
-                        deltaText = string.Format("{0}0x{1:X}", (object) sign, (object) Convert.ToInt64(Math.Floor(Math.Abs(dY3Value))));
+                        deltaText = string.Format("{0}0x{1:X}", sign, Convert.ToInt64(Math.Floor(Math.Abs(dY3Value))));
                       }
                       else
                         deltaText = dY3Value.ToString();
