@@ -484,9 +484,8 @@ namespace Vendor.DriveServiceTool.Controls
 			else
 			{
 				IDmObject device = (row.UserData as IDmObject).SearchBackward(typeof(IParaDevice)) as IParaDevice;
-				string num = "";
 				if (row.UserData is ISubPara)
-					row[ColName_SubId] = num;
+					row[ColName_SubId] = "";
 			}
 		}
 

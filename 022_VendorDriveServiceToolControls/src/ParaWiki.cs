@@ -1136,9 +1136,7 @@ namespace Vendor.DriveServiceTool.Controls
 
 		private bool IsTextRelation(string a, string b, out double relationQualityFactor)
 		{
-			string a2 = a.ToLower();
-			string b2 = b.ToLower();
-			return IsCaseSensitiveTextRelation(a2, b2, out relationQualityFactor);
+			return IsCaseSensitiveTextRelation(a.ToLower(), b.ToLower(), out relationQualityFactor);
 		}
 
 		/// <summary>
