@@ -193,22 +193,22 @@ namespace ConsoleSample8
         /// </summary>
         static bool CheckSIOF(DriveServiceEnvironment env, Int32 COM, out string error)
         {
-            string b1 = "";
+            string reply = "";
             try
             {
-                b1 = System.Text.Encoding.ASCII.GetString(env.RS232_Enquiry(COM, SingleParaAccessCode(85)));
+                reply = System.Text.Encoding.ASCII.GetString(env.RS232_Enquiry(COM, SingleParaAccessCode(85)));
             }
             catch (Exception ex1)
             {
                 ShowException(ex1);
             }
             // The reply to parameter 85 is read as one hex byte. Zero means no status flag is set.
-            byte b = byte.Parse(b1, System.Globalization.NumberStyles.HexNumber);
+            byte status = byte.Parse(reply, System.Globalization.NumberStyles.HexNumber);
             error = "No error";
-            if (b == 0) return true;
+            if (status == 0) return true;
             // SIOF_MASK has no [Flags] attribute, so a single bit prints its name, but a
             // combination such as 3 prints only the number.
-            error = string.Format("SIOF error = {0}", ((SIOF_MASK)Enum.ToObject(typeof(SIOF_MASK), b)).ToString());
+            error = string.Format("SIOF error = {0}", ((SIOF_MASK)Enum.ToObject(typeof(SIOF_MASK), status)).ToString());
             return false;
         }
         #endregion
