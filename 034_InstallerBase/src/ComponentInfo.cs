@@ -73,7 +73,7 @@ namespace InstallerBase
             string s;
             version = "";
             string[] numbs = { "0.", "1.", "2.", "3.", "4.", "5.", "6.", "7.", "8.", "9." };
-            string num = "0123456789";
+            string digits = "0123456789";
 
             bool containted = false;
             foreach (string numb in numbs)
@@ -94,7 +94,7 @@ namespace InstallerBase
             s = NameVersionMix.Split(numbs, System.StringSplitOptions.None)[0];
             int c;
             for (c = s.Length - 1; c >= 0; c--)
-                if (!num.Contains(s[c]))
+                if (!digits.Contains(s[c]))
                 {
                     s = s.Substring(0, c + 1);
                     break;
