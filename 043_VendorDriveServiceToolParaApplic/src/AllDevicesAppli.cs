@@ -109,29 +109,29 @@ namespace Vendor.DriveServiceTool.ParaApplications
 
         /// <summary>
         /// Returns true only when parameter 701 of the device's first parameter set reads exactly
-        /// 1. A failed read leaves num at -1, which gives false. A device without a parameter set
+        /// 1. A failed read leaves supplyState at -1, which gives false. A device without a parameter set
         /// logs an information message and also gives false.
         /// </summary>
         private bool CheckSupplyUnitConnected(IParaDevice _device)
         {
-            bool flag = false;
+            bool connected = false;
             IParaSet set = _device.SearchFirst(typeof(IParaSet)) as IParaSet;
             if (set != null)
             {
-                long num = -1L;
+                long supplyState = -1L;
                 try
                 {
-                    num = set.Parameter(701)[0].AsInt;
+                    supplyState = set.Parameter(701)[0].AsInt;
                 }
                 catch (Exception exception)
                 {
                     string message = exception.Message;
                 }
-                flag = num == 1L;
-                return flag;
+                connected = supplyState == 1L;
+                return connected;
             }
             ((IBaseService)BService.Instance).MessageCollection.AddInformation(string.Format("can't get parameter set of device '{0}'", _device.Name), "", "");
-            return flag;
+            return connected;
         }
 
         protected override void Dispose(bool disposing)
