@@ -268,7 +268,7 @@ namespace StartProductSetup
         {
             get
             {
-                return (bool)Info.LoggerOn;
+                return Info.LoggerOn;
             }
         }
 
@@ -276,7 +276,7 @@ namespace StartProductSetup
         {
             get
             {
-                return (bool)Info.LoggerAppend;
+                return Info.LoggerAppend;
             }
         }
 
@@ -284,7 +284,7 @@ namespace StartProductSetup
         {
             get
             {
-                return (bool)Info.LogDetails;
+                return Info.LogDetails;
             }
         }
 
@@ -309,7 +309,7 @@ namespace StartProductSetup
         {
             get
             {
-                return (bool)Info.DebugMode;
+                return Info.DebugMode;
             }
         }
 
@@ -317,7 +317,7 @@ namespace StartProductSetup
         {
             get
             {
-                return (bool)Info.AutoMode;
+                return Info.AutoMode;
             }
         }
 
@@ -1057,7 +1057,7 @@ namespace StartProductSetup
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(SetupCtrl_type));
             try
             {
-                xmlSerializer.Serialize((TextWriter)streamWriter, (object)InfoHelper._setupCtrl);
+                xmlSerializer.Serialize(streamWriter, InfoHelper._setupCtrl);
             }
             finally
             {
