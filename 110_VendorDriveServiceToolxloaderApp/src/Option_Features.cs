@@ -75,11 +75,9 @@ namespace Vendor.DriveServiceTool.xloaderApplication
                     com.LogAnyWriteAccess = !this.ChangeLogger_ChangesOnly_checkBox.Checked;
                 }
             }
-            RadioButton changeLoggerAutomtic_radioButton = this.ChangeLoggerAutomtic_radioButton;
             // All three are cleared first. A status with no case below leaves none of them
             // checked.
-            bool flag = this.ChangeLoggerOff_radioButton.Checked = this.ChangeLoggerOn_radioButton.Checked = false;
-            changeLoggerAutomtic_radioButton.Checked = flag;
+            this.ChangeLoggerAutomtic_radioButton.Checked = this.ChangeLoggerOff_radioButton.Checked = this.ChangeLoggerOn_radioButton.Checked = false;
             switch (staticParameterChangesDetectionStatus)
             {
                 case StaticParameterChangesDetectionStatus.REVISION_ANALYSIS:
