@@ -156,7 +156,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
                             {
                                 BService.Instance.MessageCollection.AddInformation(string.Format("stream is valid, try to serialze"));
                                 try
-                                { serializer.Serialize(stream, (DigitalScopeRecord)record); }
+                                { serializer.Serialize(stream, record); }
                                 finally
                                 { stream.Close(); }
                                 BService.Instance.MessageCollection.AddInformation(string.Format("successfully seralized"));
@@ -186,7 +186,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
                                 // trip.
                                 FileStream stream = tempFile.Create();
                                 try
-                                { serializer.Serialize(stream, (DigitalScopeRecord)record); }
+                                { serializer.Serialize(stream, record); }
                                 finally
                                 { stream.Close(); }
 
@@ -695,7 +695,7 @@ namespace Vendor.DriveServiceTool.ExportFilter
 
             // The count is first set to the total channel number, including channels that are off.
             // It is then reset and counted up for each channel that is on.
-            v1.TB_Channels.AddTB_ChannelsRow((int)dsact.Channels.Length, false, false, recordrow);
+            v1.TB_Channels.AddTB_ChannelsRow(dsact.Channels.Length, false, false, recordrow);
             DigitalScopeRecordv1.TB_ChannelsRow channelsrow = v1.TB_Channels[0];
             channelsrow.Count = 0;
             int i = 0;
