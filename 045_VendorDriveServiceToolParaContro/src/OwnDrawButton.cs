@@ -208,7 +208,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     [Browsable(true)]
     [Category("Sonstiges")]
     [Description("Width of the button shadow.")]
-    [DefaultValue((int)8)]
+    [DefaultValue(8)]
     public int ShadowWidth
     {
       get
@@ -223,7 +223,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     [Browsable(true)]
     [Category("Sonstiges")]
     [Description("The width of the 3D border.")]
-    [DefaultValue((int)8)]
+    [DefaultValue(8)]
     public int BorderWidth
     {
       get

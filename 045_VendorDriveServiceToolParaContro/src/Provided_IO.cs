@@ -202,7 +202,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
     /// <summary>
     /// Update interval of the function code in milliseconds.
     /// </summary>
-    [DefaultValue((int)3000)]
+    [DefaultValue(3000)]
     public int FunctionDescriptor_Timer_ms
     {
       get
