@@ -22,7 +22,7 @@ namespace Vendor.DriveServiceTool.ParaInstrumentsLibrary
 	public class ParaIndicatingInstrument : AParaDefinedInstrument, IMultiParaControl, IParaControl
 	{
 		private System.Windows.Forms.Control[] toolTipControls;
-		private const double stepDefualt = (Double)(-1.0);
+		private const double stepDefualt = -1.0;
 
 		#region Constructors
 		public ParaIndicatingInstrument()
@@ -362,7 +362,7 @@ namespace Vendor.DriveServiceTool.ParaInstrumentsLibrary
         /// <summary>
         /// Matches the start value of dblStep, so the designer does not write the default out.
         /// </summary>
-        [DefaultValue((double)stepDefualt )]
+        [DefaultValue(stepDefualt )]
 		[Browsable( true )]
 		[Description( "Step width of the major scale lines." )]
 		[Category( "Sonstiges" )]
@@ -388,7 +388,7 @@ namespace Vendor.DriveServiceTool.ParaInstrumentsLibrary
 		/// <summary>
 		/// -1 means the step has not been set and is taken from the range.
 		/// </summary>
-		private double dblStep		= (Double)(-1.0);
+		private double dblStep		= -1.0;
 
 		[Browsable( true )]
 		[Description( "Draw instrument or only the numeric value." )]
