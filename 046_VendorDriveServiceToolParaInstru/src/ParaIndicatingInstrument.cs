@@ -388,7 +388,7 @@ namespace Vendor.DriveServiceTool.ParaInstrumentsLibrary
 		/// <summary>
 		/// -1 means the step has not been set and is taken from the range.
 		/// </summary>
-		private double dblStep		= -1.0;
+		private double dblStep		= stepDefualt;
 
 		[Browsable( true )]
 		[Description( "Draw instrument or only the numeric value." )]
