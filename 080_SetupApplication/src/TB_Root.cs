@@ -292,31 +292,31 @@ namespace SetupApplication
             {
                 add
                 {
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler2;
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler = this.uninstallBeforeRowChanging;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler seen;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler current = this.uninstallBeforeRowChanging;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_UninstallBeforeRowChangeEventHandler handler3 = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Combine(handler2, value);
+                        seen = current;
+                        TB_Root.TB_UninstallBeforeRowChangeEventHandler updated = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Combine(seen, value);
                         // If another thread changed the field since it was read, CompareExchange
                         // returns that newer value and the loop retries the combine on it.
-                        handler = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowChanging, handler3, handler2);
+                        current = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowChanging, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
                 remove
                 {
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler2;
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler = this.uninstallBeforeRowChanging;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler seen;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler current = this.uninstallBeforeRowChanging;
                     do
                     {
-                        handler2 = handler;
+                        seen = current;
                         // Removing a handler that was never added leaves the list unchanged. The
                         // loop still ends after one successful exchange.
-                        TB_Root.TB_UninstallBeforeRowChangeEventHandler handler3 = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Remove(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowChanging, handler3, handler2);
+                        TB_Root.TB_UninstallBeforeRowChangeEventHandler updated = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Remove(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowChanging, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
             }
 
@@ -324,27 +324,27 @@ namespace SetupApplication
             {
                 add
                 {
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler2;
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler = this.uninstallBeforeRowChanged;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler seen;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler current = this.uninstallBeforeRowChanged;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_UninstallBeforeRowChangeEventHandler handler3 = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Combine(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowChanged, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_UninstallBeforeRowChangeEventHandler updated = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Combine(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowChanged, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
                 remove
                 {
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler2;
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler = this.uninstallBeforeRowChanged;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler seen;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler current = this.uninstallBeforeRowChanged;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_UninstallBeforeRowChangeEventHandler handler3 = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Remove(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowChanged, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_UninstallBeforeRowChangeEventHandler updated = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Remove(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowChanged, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
             }
 
@@ -352,27 +352,27 @@ namespace SetupApplication
             {
                 add
                 {
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler2;
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler = this.uninstallBeforeRowDeleting;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler seen;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler current = this.uninstallBeforeRowDeleting;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_UninstallBeforeRowChangeEventHandler handler3 = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Combine(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowDeleting, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_UninstallBeforeRowChangeEventHandler updated = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Combine(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowDeleting, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
                 remove
                 {
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler2;
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler = this.uninstallBeforeRowDeleting;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler seen;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler current = this.uninstallBeforeRowDeleting;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_UninstallBeforeRowChangeEventHandler handler3 = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Remove(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowDeleting, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_UninstallBeforeRowChangeEventHandler updated = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Remove(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowDeleting, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
             }
 
@@ -380,27 +380,27 @@ namespace SetupApplication
             {
                 add
                 {
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler2;
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler = this.uninstallBeforeRowDeleted;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler seen;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler current = this.uninstallBeforeRowDeleted;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_UninstallBeforeRowChangeEventHandler handler3 = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Combine(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowDeleted, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_UninstallBeforeRowChangeEventHandler updated = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Combine(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowDeleted, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
                 remove
                 {
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler2;
-                    TB_Root.TB_UninstallBeforeRowChangeEventHandler handler = this.uninstallBeforeRowDeleted;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler seen;
+                    TB_Root.TB_UninstallBeforeRowChangeEventHandler current = this.uninstallBeforeRowDeleted;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_UninstallBeforeRowChangeEventHandler handler3 = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Remove(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowDeleted, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_UninstallBeforeRowChangeEventHandler updated = (TB_Root.TB_UninstallBeforeRowChangeEventHandler) Delegate.Remove(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_UninstallBeforeRowChangeEventHandler>(ref this.uninstallBeforeRowDeleted, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
             }
 
@@ -836,29 +836,29 @@ namespace SetupApplication
             {
                 add
                 {
-                    TB_Root.TB_BatchesRowChangeEventHandler handler2;
-                    TB_Root.TB_BatchesRowChangeEventHandler handler = this.batchesRowChanging;
+                    TB_Root.TB_BatchesRowChangeEventHandler seen;
+                    TB_Root.TB_BatchesRowChangeEventHandler current = this.batchesRowChanging;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_BatchesRowChangeEventHandler handler3 = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Combine(handler2, value);
+                        seen = current;
+                        TB_Root.TB_BatchesRowChangeEventHandler updated = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Combine(seen, value);
                         // A changed field makes CompareExchange return the newer list, and the
                         // loop retries on that list.
-                        handler = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowChanging, handler3, handler2);
+                        current = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowChanging, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
                 remove
                 {
-                    TB_Root.TB_BatchesRowChangeEventHandler handler2;
-                    TB_Root.TB_BatchesRowChangeEventHandler handler = this.batchesRowChanging;
+                    TB_Root.TB_BatchesRowChangeEventHandler seen;
+                    TB_Root.TB_BatchesRowChangeEventHandler current = this.batchesRowChanging;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_BatchesRowChangeEventHandler handler3 = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Remove(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowChanging, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_BatchesRowChangeEventHandler updated = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Remove(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowChanging, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
             }
 
@@ -866,27 +866,27 @@ namespace SetupApplication
             {
                 add
                 {
-                    TB_Root.TB_BatchesRowChangeEventHandler handler2;
-                    TB_Root.TB_BatchesRowChangeEventHandler handler = this.batchesRowChanged;
+                    TB_Root.TB_BatchesRowChangeEventHandler seen;
+                    TB_Root.TB_BatchesRowChangeEventHandler current = this.batchesRowChanged;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_BatchesRowChangeEventHandler handler3 = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Combine(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowChanged, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_BatchesRowChangeEventHandler updated = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Combine(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowChanged, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
                 remove
                 {
-                    TB_Root.TB_BatchesRowChangeEventHandler handler2;
-                    TB_Root.TB_BatchesRowChangeEventHandler handler = this.batchesRowChanged;
+                    TB_Root.TB_BatchesRowChangeEventHandler seen;
+                    TB_Root.TB_BatchesRowChangeEventHandler current = this.batchesRowChanged;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_BatchesRowChangeEventHandler handler3 = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Remove(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowChanged, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_BatchesRowChangeEventHandler updated = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Remove(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowChanged, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
             }
 
@@ -894,27 +894,27 @@ namespace SetupApplication
             {
                 add
                 {
-                    TB_Root.TB_BatchesRowChangeEventHandler handler2;
-                    TB_Root.TB_BatchesRowChangeEventHandler handler = this.batchesRowDeleting;
+                    TB_Root.TB_BatchesRowChangeEventHandler seen;
+                    TB_Root.TB_BatchesRowChangeEventHandler current = this.batchesRowDeleting;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_BatchesRowChangeEventHandler handler3 = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Combine(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowDeleting, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_BatchesRowChangeEventHandler updated = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Combine(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowDeleting, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
                 remove
                 {
-                    TB_Root.TB_BatchesRowChangeEventHandler handler2;
-                    TB_Root.TB_BatchesRowChangeEventHandler handler = this.batchesRowDeleting;
+                    TB_Root.TB_BatchesRowChangeEventHandler seen;
+                    TB_Root.TB_BatchesRowChangeEventHandler current = this.batchesRowDeleting;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_BatchesRowChangeEventHandler handler3 = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Remove(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowDeleting, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_BatchesRowChangeEventHandler updated = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Remove(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowDeleting, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
             }
 
@@ -922,27 +922,27 @@ namespace SetupApplication
             {
                 add
                 {
-                    TB_Root.TB_BatchesRowChangeEventHandler handler2;
-                    TB_Root.TB_BatchesRowChangeEventHandler handler = this.batchesRowDeleted;
+                    TB_Root.TB_BatchesRowChangeEventHandler seen;
+                    TB_Root.TB_BatchesRowChangeEventHandler current = this.batchesRowDeleted;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_BatchesRowChangeEventHandler handler3 = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Combine(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowDeleted, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_BatchesRowChangeEventHandler updated = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Combine(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowDeleted, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
                 remove
                 {
-                    TB_Root.TB_BatchesRowChangeEventHandler handler2;
-                    TB_Root.TB_BatchesRowChangeEventHandler handler = this.batchesRowDeleted;
+                    TB_Root.TB_BatchesRowChangeEventHandler seen;
+                    TB_Root.TB_BatchesRowChangeEventHandler current = this.batchesRowDeleted;
                     do
                     {
-                        handler2 = handler;
-                        TB_Root.TB_BatchesRowChangeEventHandler handler3 = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Remove(handler2, value);
-                        handler = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowDeleted, handler3, handler2);
+                        seen = current;
+                        TB_Root.TB_BatchesRowChangeEventHandler updated = (TB_Root.TB_BatchesRowChangeEventHandler) Delegate.Remove(seen, value);
+                        current = Interlocked.CompareExchange<TB_Root.TB_BatchesRowChangeEventHandler>(ref this.batchesRowDeleted, updated, seen);
                     }
-                    while (handler != handler2);
+                    while (current != seen);
                 }
             }
 
