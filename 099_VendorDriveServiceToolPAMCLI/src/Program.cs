@@ -1145,12 +1145,12 @@ namespace Vendor.DriveServiceTool.PAMCLI
         {
             tooLongPathList = new List<string>();
             tooLongPathList.Clear();
-            string ra = string.Format(@"C:\Program Files(x86)\{0}\Kemro\DriveManager - Package\1.0.0.0\Common\Kernel",
+            string kernelRoot = string.Format(@"C:\Program Files(x86)\{0}\Kemro\DriveManager - Package\1.0.0.0\Common\Kernel",
                                       Resource1.Company_Text);
             // A fresh GUID has the same 36-character text form as any plug-in GUID, so the
             // simulated path length does not depend on which GUID is drawn.
-            string testRootPath = Path.Combine(ra, @"Plug-in", Guid.NewGuid().ToString(), "5.15.0.0");
-            string r1 = Path.Combine(ra, "Plug-in");
+            string testRootPath = Path.Combine(kernelRoot, @"Plug-in", Guid.NewGuid().ToString(), "5.15.0.0");
+            string plugInRoot = Path.Combine(kernelRoot, "Plug-in");
             Regex containsABadCharacter = new Regex("[" + Regex.Escape(new String(Path.GetInvalidPathChars())) + "]");
             Regex containsABadFileName = new Regex("[" + Regex.Escape(new String(Path.GetInvalidFileNameChars())) + "]");
             //attempt to match against the reg exp that checks for reserved words.  Note that this string
@@ -1183,7 +1183,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
             }
             bool checkFullPathLen = false;
             int zipCorrectDeepth = 0;
-            int fl = 0;
+            int pathLength = 0;
 
             const int MaxPath = 260;
 
@@ -1211,21 +1211,21 @@ namespace Vendor.DriveServiceTool.PAMCLI
                 }
 
                 {
-                    string ta = null;
+                    string targetPath = null;
                     if(_doPathLenTest)
                     {
                         // The flag and length are reset for every file, so a file outside any
                         // plugin folder is never judged by the previous file's numbers.
                         checkFullPathLen = false;
-                        fl = 0;
+                        pathLength = 0;
                         string subdir = null;
                         if(CheckForSubDir(fi.Directory.FullName, @"plugin", out subdir))
                         {
                             try
                             {
                                 string suffixPath = fi.Directory.FullName.Substring(subdir.Length).TrimStart('\\', '/');
-                                ta = Path.Combine(testRootPath, suffixPath, fi.Name);
-                                fl = ta.Length;
+                                targetPath = Path.Combine(testRootPath, suffixPath, fi.Name);
+                                pathLength = targetPath.Length;
                                 checkFullPathLen = true;
                             }
                             catch
@@ -1238,13 +1238,13 @@ namespace Vendor.DriveServiceTool.PAMCLI
                                 if(fi.Directory.FullName.ToLower().StartsWith("c:\\pro"))
                                 {
                                     string suffixPath = fi.Directory.FullName.Substring(subdir.Length).TrimStart('\\', '/');
-                                    ta = Path.Combine(r1, suffixPath, fi.Name);
-                                    fl = ta.Length;
+                                    targetPath = Path.Combine(plugInRoot, suffixPath, fi.Name);
+                                    pathLength = targetPath.Length;
                                     checkFullPathLen = true;
                                 }
                                 else
                                 {
-                                    fl = fi.FullName.Length;
+                                    pathLength = fi.FullName.Length;
                                     checkFullPathLen = true;
                                 }
                             }
@@ -1257,26 +1257,26 @@ namespace Vendor.DriveServiceTool.PAMCLI
                             {
                                 // A .zip file's own path is allowed 7 characters more than other
                                 // files; for other files zipCorrectDeepth is 0.
-                                fl -= zipCorrectDeepth;
+                                pathLength -= zipCorrectDeepth;
                                 // Paths are measured against the Windows MAX_PATH of 260. For
-                                // example, fl = 270 asks to remove 10 characters, better 24. fl =
+                                // example, pathLength = 270 asks to remove 10 characters, better 24. pathLength =
                                 // 250 passes this test but fails the next one, since 250 + 14 =
                                 // 264 > 260, and it asks to remove 4.
-                                if(fl > MaxPath)
+                                if(pathLength > MaxPath)
                                 {
                                     Log(string.Format("Path of file\n\"{0}\"\n" +
                                                       "if used as\n\"{3}\"\n" +
                                                       "is too long! Please remove at least {1} character(s), " +
                                                       "better remove {2}.",
-                                                      fi.FullName, fl - MaxPath,
-                                                      fl - MaxPath + _saveLenReserve, ta));
+                                                      fi.FullName, pathLength - MaxPath,
+                                                      pathLength - MaxPath + _saveLenReserve, targetPath));
                                 }
-                                else if(fl + _saveLenReserve > MaxPath)
+                                else if(pathLength + _saveLenReserve > MaxPath)
                                 {
                                     Log(string.Format("Path of file\n\"{0}\"\n" +
                                                       "if used as\n\"{2}\"\n" +
                                                       "may be too long!  Please remove {1} character(s).",
-                                                      fi.FullName, fl - MaxPath + _saveLenReserve, ta));
+                                                      fi.FullName, pathLength - MaxPath + _saveLenReserve, targetPath));
                                 }
                             }
                         }
