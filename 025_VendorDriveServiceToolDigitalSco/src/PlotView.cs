@@ -1846,9 +1846,8 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                   var channel = this.record.Channels[iCount];
                   ++iCount;
                   var BitData = new BitStatusObject(channel.Signal.Name, channel.Signal.Id.ToString(), channel);
-                  // The literal 1 is SampleRowReturnType.Valid. An unchecked row shows "-" even
-                  // when a value exists.
-                  if (this.SampleRowGetYCoordinate(channel, this.dCursor1X, ref dY1Value) == 1 && this.measureData1.GetActive(index)) {
+                  // An unchecked row shows "-" even when a value exists.
+                  if (this.SampleRowGetYCoordinate(channel, this.dCursor1X, ref dY1Value) == (int)SampleRowReturnType.Valid && this.measureData1.GetActive(index)) {
                     BitData.SetT1Value(dY1Value);
                     BitData.SetSignalStatus(this.measureData1.GetActive(index));
                     dY1Value = Math.Round(dY1Value, iDecimalPlace);
@@ -1870,7 +1869,7 @@ namespace Vendor.DriveServiceTool.DigitalScope {
                     // so a delta is never computed from a missing T1 value.
                     measureData1.SetDeltaValue(index, "-");
                   }
-                  if (this.SampleRowGetYCoordinate(channel, this.dCursor2X, ref dY2Value) == 1 && this.measureData1.GetActive(index)) {
+                  if (this.SampleRowGetYCoordinate(channel, this.dCursor2X, ref dY2Value) == (int)SampleRowReturnType.Valid && this.measureData1.GetActive(index)) {
                     BitData.SetT2Value(dY2Value);
                     dY2Value = Math.Round(dY2Value, iDecimalPlace);
                     string valueText = "";
