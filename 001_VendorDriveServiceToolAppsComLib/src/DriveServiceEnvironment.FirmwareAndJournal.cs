@@ -646,10 +646,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
 
             // The delegates are created once and kept in locals so the same instances can be
             // removed in finally.
-            IxloaderAskDelegate d1 = new IxloaderAskDelegate(this.loader_AskForContinueAfterDeviceError);
-            IxloaderFileDelegate d2 = new IxloaderFileDelegate(this.loader_DoBackupSetting);
-            IxloaderActionDelegate d3 = new IxloaderActionDelegate(this.loader_DoSettingDownLoad);
-            IxloaderProtocolDelegate d4 = new IxloaderProtocolDelegate(this.loader_ProtocolInformation);
+            IxloaderAskDelegate askHandler = new IxloaderAskDelegate(this.loader_AskForContinueAfterDeviceError);
+            IxloaderFileDelegate backupHandler = new IxloaderFileDelegate(this.loader_DoBackupSetting);
+            IxloaderActionDelegate downloadHandler = new IxloaderActionDelegate(this.loader_DoSettingDownLoad);
+            IxloaderProtocolDelegate protocolHandler = new IxloaderProtocolDelegate(this.loader_ProtocolInformation);
             try
             {
                 ServiceProvider.SwitchContext(InstanceName);
@@ -674,10 +674,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 device.Enable_TFTP_Loader = true;
 
                 loader = device.GetLoaderInstance();
-                loader.AskForContinueAfterDeviceError += d1;
-                loader.DoBackupSetting += d2;
-                loader.DoSettingDownLoad += d3;
-                loader.ProtocolInformation += d4;
+                loader.AskForContinueAfterDeviceError += askHandler;
+                loader.DoBackupSetting += backupHandler;
+                loader.DoSettingDownLoad += downloadHandler;
+                loader.ProtocolInformation += protocolHandler;
               
                 //load
                 LoaderReturnCode result = loader.Load(new FileInfo(fileName), device.LoaderPassword, new DummySlider(), service.ProgressView);
@@ -727,10 +727,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                     ServiceProvider.SwitchContext(InstanceName);
                     // Handlers are removed so that a loader kept by the device does not call back
                     // into this environment on later runs.
-                    loader.AskForContinueAfterDeviceError -= d1;
-                    loader.DoBackupSetting -= d2;
-                    loader.DoSettingDownLoad -= d3;
-                    loader.ProtocolInformation -= d4;
+                    loader.AskForContinueAfterDeviceError -= askHandler;
+                    loader.DoBackupSetting -= backupHandler;
+                    loader.DoSettingDownLoad -= downloadHandler;
+                    loader.ProtocolInformation -= protocolHandler;
                 }
             }
         }
@@ -761,10 +761,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
 
             IxLoader loader = null;
 
-            IxloaderAskDelegate d1 = new IxloaderAskDelegate(this.loader_AskForContinueAfterDeviceError);
-            IxloaderFileDelegate d2 = new IxloaderFileDelegate(this.loader_DoBackupSetting);
-            IxloaderActionDelegate d3 = new IxloaderActionDelegate(this.loader_DoSettingDownLoad);
-            IxloaderProtocolDelegate d4 = new IxloaderProtocolDelegate(this.loader_ProtocolInformation);
+            IxloaderAskDelegate askHandler = new IxloaderAskDelegate(this.loader_AskForContinueAfterDeviceError);
+            IxloaderFileDelegate backupHandler = new IxloaderFileDelegate(this.loader_DoBackupSetting);
+            IxloaderActionDelegate downloadHandler = new IxloaderActionDelegate(this.loader_DoSettingDownLoad);
+            IxloaderProtocolDelegate protocolHandler = new IxloaderProtocolDelegate(this.loader_ProtocolInformation);
 
             try
             {
@@ -791,10 +791,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 }
 
                 loader = device.GetLoaderInstance();
-                loader.AskForContinueAfterDeviceError += d1;
-                loader.DoBackupSetting += d2;
-                loader.DoSettingDownLoad += d3;
-                loader.ProtocolInformation += d4;
+                loader.AskForContinueAfterDeviceError += askHandler;
+                loader.DoBackupSetting += backupHandler;
+                loader.DoSettingDownLoad += downloadHandler;
+                loader.ProtocolInformation += protocolHandler;
 
                 //load
                 LoaderReturnCode result = loader.Load(new FileInfo(fileName), device.LoaderPassword, new DummySlider(), service.ProgressView);
@@ -836,10 +836,10 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
                 if (loader != null)
                 {
                     ServiceProvider.SwitchContext(InstanceName);
-                    loader.AskForContinueAfterDeviceError -= d1;
-                    loader.DoBackupSetting -= d2;
-                    loader.DoSettingDownLoad -= d3;
-                    loader.ProtocolInformation -= d4;
+                    loader.AskForContinueAfterDeviceError -= askHandler;
+                    loader.DoBackupSetting -= backupHandler;
+                    loader.DoSettingDownLoad -= downloadHandler;
+                    loader.ProtocolInformation -= protocolHandler;
                 }
             }
         }
