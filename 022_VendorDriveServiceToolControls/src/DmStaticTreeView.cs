@@ -331,12 +331,12 @@ namespace Vendor.DriveServiceTool.Controls
         {
             string retVal = "";
 
-            Exception ex2 = ex;
-            while (ex2 != null)
+            Exception current = ex;
+            while (current != null)
             {
-                retVal += ex2.Message;
-                ex2 = ex2.InnerException;
-                if (ex2 != null)
+                retVal += current.Message;
+                current = current.InnerException;
+                if (current != null)
                 {
                     retVal += "\n---> "; 
                 }
