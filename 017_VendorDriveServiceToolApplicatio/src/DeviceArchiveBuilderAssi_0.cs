@@ -369,8 +369,8 @@ namespace Vendor.DriveServiceTool.Applications
                         // A private random temp folder receives the extracted package. The finally
                         // block deletes it again, even when no Software update folder is found and
                         // the method returns.
-                        DirectoryInfo f1 = new DirectoryInfo(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
-                        f1.Create();
+                        DirectoryInfo tempFolder = new DirectoryInfo(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+                        tempFolder.Create();
                         try
                         {
                             try
@@ -384,11 +384,11 @@ namespace Vendor.DriveServiceTool.Applications
                                     )
                                 {
                                     ZentemexZipFile kf = new ZentemexZipFile(this.firmwareFrag.FilePath);
-                                    kf.ExtractToFolder(f1.FullName);
-                                    f1.Refresh();
-                                    if (f1.Exists)
+                                    kf.ExtractToFolder(tempFolder.FullName);
+                                    tempFolder.Refresh();
+                                    if (tempFolder.Exists)
                                     {
-                                        DirectoryInfo[] dirs = f1.GetDirectories(xDeviceLoader.VolumeName_SoftwareUpdate, SearchOption.AllDirectories);
+                                        DirectoryInfo[] dirs = tempFolder.GetDirectories(xDeviceLoader.VolumeName_SoftwareUpdate, SearchOption.AllDirectories);
                                         if (dirs.Length > 0)
                                         {
                                             GeneralRessources.Tools.XCopyDirectoryTo(dirs[0], this.firmwareFrag.Directory, true);
@@ -431,7 +431,7 @@ namespace Vendor.DriveServiceTool.Applications
                         }
                         finally
                         {
-                            f1.Delete(true);
+                            tempFolder.Delete(true);
                         }
                     }
 
