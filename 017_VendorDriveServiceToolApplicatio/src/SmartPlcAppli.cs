@@ -216,14 +216,14 @@ namespace Vendor.DriveServiceTool.Applications
                 // Selection is done only when this is the first entry in the list. The order is:
                 // current debug target, then the current editor device, then the first item. Later
                 // additions never change the selection.
-                bool b = _DB_SelectTargetDevice.Items.Count == 0;
+                bool firstEntry = _DB_SelectTargetDevice.Items.Count == 0;
 
                 // The list holds each device only once, because this method is called both from
                 // the project event and from the first tick scan.
                 if(!_DB_SelectTargetDevice.Items.Contains(obj))
                     _DB_SelectTargetDevice.Items.Add(obj);
 
-                if (b)
+                if (firstEntry)
                 {
                     if (DebugTargetDevice != null) _DB_SelectTargetDevice.SelectedItem = DebugTargetDevice;
                     else if (PlcDevice != null) _DB_SelectTargetDevice.SelectedItem = PlcDevice;
