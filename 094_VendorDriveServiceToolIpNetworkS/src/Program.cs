@@ -16,23 +16,23 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
 			try
 			{
 				// The application runs in its own domain; CreateDomain fills appPlugInDlls.
-				AppDomain domain0 = DomainBaseServices.CreateDomain("IPNetwork_Domain", ref appPlugInDlls);
+				AppDomain domain = DomainBaseServices.CreateDomain("IPNetwork_Domain", ref appPlugInDlls);
 				Type cls = typeof(OtherProgram);
 				// OtherProgram is MarshalByRefObject, so this returns a proxy and Main runs inside
 				// the new domain.
-				OtherProgram other = domain0.CreateInstanceAndUnwrap(cls.Assembly.FullName, cls.FullName) as OtherProgram;
+				OtherProgram other = domain.CreateInstanceAndUnwrap(cls.Assembly.FullName, cls.FullName) as OtherProgram;
 				other.Main(Arguments);
 			}
 			catch (Exception e)
 			{
 				string text = "";
-				Exception e0 = e;
-				while (e0 != null)
+				Exception current = e;
+				while (current != null)
 				{
-					text += e0.Message;
-					if (e0.InnerException != null)
+					text += current.Message;
+					if (current.InnerException != null)
 						text += "\n---> ";
-					e0 = e0.InnerException;
+					current = current.InnerException;
 				}
 				text += "\nStack:\n";
 				text += e.StackTrace;
