@@ -315,14 +315,14 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
         {
             get
             {
-                // Once b is true, the || skips further IsValueDirty calls. If the walk throws, the
+                // Once dirty is true, the || skips further IsValueDirty calls. If the walk throws, the
                 // result so far is returned.
-                bool b = false;
+                bool dirty = false;
                 try{
                     foreach (Control c in AllControls)
                     {
                         if (c is IParaEditControl)
-                            b = b || (c as IParaEditControl).IsValueDirty;
+                            dirty = dirty || (c as IParaEditControl).IsValueDirty;
                     }
                 }
                 catch(Exception exc)
@@ -330,7 +330,7 @@ namespace Vendor.DriveServiceTool.ParaControlLibrary
                     BService.Instance.ShowException(exc, this);
                 }
 
-                return b;
+                return dirty;
             }
         }
 
