@@ -301,10 +301,10 @@ namespace InstallerBase
                             {
                                 if (c.ShortCuts.TargetFolder != "")
                                 {
-                                    bool b = (shlc.FullName != "");
+                                    bool hasName = (shlc.FullName != "");
                                     // A separator is added only when the shortcut has a name. A
                                     // shortcut with an empty name gets the folder prefix alone.
-                                    shlc.FullName = c.ShortCuts.TargetFolder + (b ? "\\" : "") + shlc.FullName;
+                                    shlc.FullName = c.ShortCuts.TargetFolder + (hasName ? "\\" : "") + shlc.FullName;
                                 }
 
                                 // In common-folder mode, all desktop placeholders are redirected
@@ -337,8 +337,8 @@ namespace InstallerBase
                             string oldLink = s;
                             if (c.ShortCuts.TargetFolder != "")
                             {
-                                bool b = (s != "");
-                                oldLink = c.ShortCuts.TargetFolder + (b ? "\\" : "") + s;
+                                bool hasName = (s != "");
+                                oldLink = c.ShortCuts.TargetFolder + (hasName ? "\\" : "") + s;
                             }
 
                             // With common-folder mode off, the old and new paths are equal, so
