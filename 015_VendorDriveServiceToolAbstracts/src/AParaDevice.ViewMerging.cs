@@ -25,7 +25,7 @@ namespace Vendor.DriveServiceTool.Abstracts
     /// </summary>
     public abstract partial class AParaDevice : ADmComObject, IxLoaderDevice, IGuiParaDevice
     {
-#if APARADEVICE_4_DUPLICATES // Name, Icon, HelpId, HelpFileFormat, HelpFileName, DialogGuid: AParaDevice.cs and aparadevice.7.cs hold the built copies
+#if APARADEVICE_SECOND_DECLARATIONS // Name, Icon, HelpId, HelpFileFormat, HelpFileName, DialogGuid: AParaDevice.cs and AParaDevice.RestartAndHelpers.cs hold the built copies
         #region members
         /// <summary>
         /// All parameter devices share this one name, because it is static and taken from a

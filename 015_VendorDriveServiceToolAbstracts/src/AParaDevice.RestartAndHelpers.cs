@@ -1280,7 +1280,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
 
 		#region ISubParaUpdateInformation.IxInt aus Gründen der Kommunikationseffizienz
-#if APARADEVICE_7_DUPLICATES // AParaDevice.2.cs declares these delegates too
+#if APARADEVICE_SECOND_DECLARATIONS // AParaDevice.StateNameAndUnits.cs declares these delegates too
 		private delegate void determineUserUnits(string baseUnit);
 		private delegate void updateUserUnit(ref subParaUnit unit, string baseUnit);
 #endif
