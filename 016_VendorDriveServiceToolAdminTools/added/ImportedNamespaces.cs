@@ -1,4 +1,4 @@
-// Namespaces that ParameterViewEditor.5.cs imports and no file declares; they hold no types.
+// Namespaces that ParameterViewEditor.Harmonize.cs imports and no file declares; they hold no types.
 // Declaring them lets those using directives resolve.
 namespace Vendor.DriveServiceTool.AFrame.DummyServices { }
 namespace Vendor.DriveServiceTool.AFrame.SimpleServices { }

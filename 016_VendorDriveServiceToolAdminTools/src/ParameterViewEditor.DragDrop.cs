@@ -11,7 +11,7 @@ namespace Vendor.DriveServiceTool.AdminTools
     {
         #region Member
 
-#if PARAMETERVIEWEDITOR_SECOND_DECLARATIONS // declared in ParameterViewEditor.cs (fields) and ParameterViewEditor.6.cs (keys)
+#if PARAMETERVIEWEDITOR_SECOND_DECLARATIONS // declared in ParameterViewEditor.cs (fields) and ParameterViewEditor.Designer.cs (keys)
         TB_ParameterView view;
         TreeNode Waste;
         ValueSubstRegistry valSubstRegistry;
