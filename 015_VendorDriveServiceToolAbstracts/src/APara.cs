@@ -267,15 +267,15 @@ namespace Vendor.DriveServiceTool.Abstracts
       try
       {
         this.baseInitStream();
-        bool flag = true;
+        bool registered = true;
         if (this.com is ACom)
         {
-          flag = (this.com as ACom).RegisterParaStream(this);
+          registered = (this.com as ACom).RegisterParaStream(this);
           this.stream.Online = this.Online;
         }
         // Content is applied only if registration succeeded; a non-ACom connection skips
         // registration and always applies it.
-        if (flag)
+        if (registered)
           this.ParaStream.InitFromString(streamData);
         this.__isInitialized = true;
       }
@@ -296,13 +296,13 @@ namespace Vendor.DriveServiceTool.Abstracts
       try
       {
         this.baseInitStream(forceNew);
-        bool flag = true;
+        bool registered = true;
         if (this.com is ACom)
         {
-          flag = (this.com as ACom).RegisterParaStream(this, forceNew);
+          registered = (this.com as ACom).RegisterParaStream(this, forceNew);
           this.stream.Online = this.Online;
         }
-        if (flag)
+        if (registered)
           this.ParaStream.Content = streamData;
         this.__isInitialized = true;
       }

@@ -1314,8 +1314,8 @@ namespace Vendor.DriveServiceTool.Abstracts
 
             // Defaults are built for every bit of the value. For example, a 2-byte value gives 16
             // names, "Bit 0" to "Bit 15".
-            int b = this.ByteSize * 8;
-            for (int i = 0; i < b; i++)
+            int bitCount = this.ByteSize * 8;
+            for (int i = 0; i < bitCount; i++)
             {
                 bitNames.Add(this.StandardBitName(i));
             }
@@ -1408,9 +1408,9 @@ namespace Vendor.DriveServiceTool.Abstracts
                 return new String[0];
             }
 
-            int b = this.ByteSize * 8;
+            int bitCount = this.ByteSize * 8;
             List<String> bitIntros = new List<string>();
-            for (int i = 0; i < b; i++)
+            for (int i = 0; i < bitCount; i++)
             {
                 bitIntros.Add(this.StandardBitIntro(i));
 

@@ -15,20 +15,20 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
         public static int CompareIP(IDmObject x, IDmObject y)
         {
-            IPAddress iP = null;
-            IPAddress iP2 = null;
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
+            IPAddress addressX = null;
+            IPAddress addressY = null;
+            bool fromIpCom = false;
+            bool xIsCluster = false;
+            bool yIsCluster = false;
             if (x is IIPCom)
             {
-                iP = (x as IIPCom).IP;
-                flag = true;
+                addressX = (x as IIPCom).IP;
+                fromIpCom = true;
             }
             if (y is IIPCom)
             {
-                iP2 = (y as IIPCom).IP;
-                flag = true;
+                addressY = (y as IIPCom).IP;
+                fromIpCom = true;
             }
             // A cluster manager with a head-end device is ranked by its lowest address; this
             // replaces any address taken from IIPCom above.
@@ -38,8 +38,8 @@ namespace Vendor.DriveServiceTool.Abstracts
                 {
                     // Parse throws on a null or malformed address; the empty catch keeps the
                     // earlier value, which may still be null.
-                    iP = IPAddress.Parse((x as IDeviceClusterManager).LowestAddress);
-                    flag2 = true;
+                    addressX = IPAddress.Parse((x as IDeviceClusterManager).LowestAddress);
+                    xIsCluster = true;
                 }
                 catch
                 {
@@ -49,23 +49,23 @@ namespace Vendor.DriveServiceTool.Abstracts
             {
                 try
                 {
-                    iP2 = IPAddress.Parse((y as IDeviceClusterManager).LowestAddress);
-                    flag3 = true;
+                    addressY = IPAddress.Parse((y as IDeviceClusterManager).LowestAddress);
+                    yIsCluster = true;
                 }
                 catch
                 {
                 }
             }
-            if (iP != null && iP2 != null)
+            if (addressX != null && addressY != null)
             {
-                int num = IPComComparer.CompareIP(iP, iP2);
+                int result = IPComComparer.CompareIP(addressX, addressY);
                 // Equal addresses put the cluster side first only when one side came from IIPCom and
                 // one side from a cluster's lowest address, so that pair is never reported as equal.
-                if (num == 0 && flag && flag2 != flag3)
+                if (result == 0 && fromIpCom && xIsCluster != yIsCluster)
                 {
-                    return flag2 ? -1 : 1;
+                    return xIsCluster ? -1 : 1;
                 }
-                return num;
+                return result;
             }
             // Reached when either address is null, including non-IDmObject arguments passed
             // through the object overload as null.

@@ -654,8 +654,8 @@ namespace Vendor.DriveServiceTool.Abstracts
             // consumed. On success it stays next to the migrated file.
             if (!success)
             {
-                FileInfo b = new FileInfo(BackupProjectFileName);
-                if (!b.Exists)
+                FileInfo backupFile = new FileInfo(BackupProjectFileName);
+                if (!backupFile.Exists)
                 {
                     BService.Instance.MessageCollection.AddWarning("Cannot restore project file after migration failed! The backup file doesn´t exist!", backupProjectFileName);
                     // Returning here leaves both unpacked XML files on disk.
@@ -664,7 +664,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 BService.Instance.MessageCollection.AddInformation("Try to restore project file after migration failed.", NativeProjectFileName);
                 FileInfo f = new FileInfo(NativeProjectFileName);
                 if (f.Exists) f.Delete();
-                b.MoveTo(NativeProjectFileName);
+                backupFile.MoveTo(NativeProjectFileName);
                 BService.Instance.MessageCollection.AddInformation("Project restored successful after migration failed.", NativeProjectFileName);
             }
             else
