@@ -221,22 +221,22 @@ namespace Vendor.DriveServiceTool.AdminTools
 							{
 								this.pathSeparator
 							}, StringSplitOptions.RemoveEmptyEntries);
-							string text = "";
+							string path = "";
 							treeNode4 = Parameterlist;
-							foreach (string text2 in collection)
+							foreach (string segment in collection)
 							{
-								text += text2;
-								TreeNode treeNode5 = SearchGroupPath(treeNode4, text);
+								path += segment;
+								TreeNode treeNode5 = SearchGroupPath(treeNode4, path);
 								if (treeNode5 == null)
 								{
 									// Intermediate nodes are keyed by their cumulative path but
 									// show only their own segment. They carry no group row as Tag
 									// until a row with that exact path is reached.
-									treeNode5 = treeNode4.Nodes.Add(text, text2, Key_Group, Key_Group);
+									treeNode5 = treeNode4.Nodes.Add(path, segment, Key_Group, Key_Group);
 									arrayList.Add(treeNode5);
 								}
 								treeNode4 = treeNode5;
-								text += this.pathSeparator;
+								path += this.pathSeparator;
 							}
 						}
 					}
@@ -347,28 +347,28 @@ namespace Vendor.DriveServiceTool.AdminTools
 					SortedList<int, TreeNode> sortedList = new SortedList<int, TreeNode>();
 					foreach (TreeNode treeNode in node.Nodes)
 					{
-						int num;
+						int position;
 						// Two children with the same stored position collide in the SortedList.
 						// The later one is moved to the next free position, and that new position
 						// is written back to the node. For example, if positions 3, 3 and 4 are
 						// stored, the second 3 becomes 4 and the 4 becomes 5.
-						for (num = ParameterViewEditor.nodeComparer.GetNodePos(treeNode); ; num++)
+						for (position = ParameterViewEditor.nodeComparer.GetNodePos(treeNode); ; position++)
 						{
 							try
 							{
-								sortedList.Add(num, treeNode);
+								sortedList.Add(position, treeNode);
 								break;
 							}
 							catch
 							{
 							}
-							ParameterViewEditor.nodeComparer.SetNodePos(treeNode, num + 1);
+							ParameterViewEditor.nodeComparer.SetNodePos(treeNode, position + 1);
 						}
 					}
 					node.Nodes.Clear();
-					TreeNode[] array = new TreeNode[sortedList.Count];
-					sortedList.Values.CopyTo(array, 0);
-					node.Nodes.AddRange(array);
+					TreeNode[] sortedNodes = new TreeNode[sortedList.Count];
+					sortedList.Values.CopyTo(sortedNodes, 0);
+					node.Nodes.AddRange(sortedNodes);
 				}
 			}
 			foreach (TreeNode node2 in node.Nodes)
@@ -384,10 +384,10 @@ namespace Vendor.DriveServiceTool.AdminTools
 		/// </summary>
 		private TreeNode SearchGroupPath(TreeNode root, string Path)
 		{
-			string text = "";
+			string rootPath = "";
 			if (root.ImageKey == Key_ParameterList)
 			{
-				text = "";
+				rootPath = "";
 			}
 			else
 			{
@@ -395,14 +395,14 @@ namespace Vendor.DriveServiceTool.AdminTools
 				{
 					return null;
 				}
-				text = GetGroupPath(root);
+				rootPath = GetGroupPath(root);
 			}
-			if (text != "")
+			if (rootPath != "")
 			{
-				text += pathSeparator;
+				rootPath += pathSeparator;
 			}
-			text += root.Text;
-			if (text == Path)
+			rootPath += root.Text;
+			if (rootPath == Path)
 			{
 				return root;
 			}
@@ -560,22 +560,22 @@ namespace Vendor.DriveServiceTool.AdminTools
 			}
 			if (node.ImageKey == Key_Parameter)
 			{
-				string[] array = new string[view.TB_Device[0].GetTB_SaveGroupRows().Length];
-				int num = 0;
+				string[] saveGroupNames = new string[view.TB_Device[0].GetTB_SaveGroupRows().Length];
+				int index = 0;
 				DS.TB_SaveGroupRow[] tB_SaveGroupRows = view.TB_Device[0].GetTB_SaveGroupRows();
 				for (int i = 0; i < tB_SaveGroupRows.Length; i++)
 				{
 					DS.TB_SaveGroupRow tB_SaveGroupRow = tB_SaveGroupRows[i];
-					array[num++] = tB_SaveGroupRow.Name;
+					saveGroupNames[index++] = tB_SaveGroupRow.Name;
 				}
 				// Tops up the parameter's save-group flags with false entries until there is one
 				// per save group. For example, 2 existing flags and 5 groups add 3 rows. Flags
 				// beyond the group count are left as they are.
-				for (int j = (node.Tag as DS.TB_ParameterRow).GetTB_SaveGroupFlagRows().Length; j < array.Length; j++)
+				for (int j = (node.Tag as DS.TB_ParameterRow).GetTB_SaveGroupFlagRows().Length; j < saveGroupNames.Length; j++)
 				{
 					view.TB_SaveGroupFlag.AddTB_SaveGroupFlagRow(node.Tag as DS.TB_ParameterRow, false);
 				}
-				PV_Parameter pV_Parameter = new PV_Parameter(node, array);
+				PV_Parameter pV_Parameter = new PV_Parameter(node, saveGroupNames);
 				pV_Parameter.Dock = DockStyle.Fill;
 				splitContainer1.Panel2.Controls.Add(pV_Parameter);
 				return;
@@ -589,25 +589,25 @@ namespace Vendor.DriveServiceTool.AdminTools
 			}
 			if (node.ImageKey == Key_SubParameter)
 			{
-				string[] array2 = new string[view.TB_Device[0].GetTB_ValueSubstitutionTextEntryRows().Length];
-				string[] array3 = new string[view.TB_Device[0].GetTB_BitTextEntryRows().Length];
-				int num2 = 0;
+				string[] valueSubstKeys = new string[view.TB_Device[0].GetTB_ValueSubstitutionTextEntryRows().Length];
+				string[] bitTextKeys = new string[view.TB_Device[0].GetTB_BitTextEntryRows().Length];
+				int index = 0;
 				DS.TB_ValueSubstitutionTextEntryRow[] tB_ValueSubstitutionTextEntryRows = view.TB_Device[0].GetTB_ValueSubstitutionTextEntryRows();
 				for (int i = 0; i < tB_ValueSubstitutionTextEntryRows.Length; i++)
 				{
 					DS.TB_ValueSubstitutionTextEntryRow tB_ValueSubstitutionTextEntryRow = tB_ValueSubstitutionTextEntryRows[i];
-					array2[num2++] = tB_ValueSubstitutionTextEntryRow.Key;
+					valueSubstKeys[index++] = tB_ValueSubstitutionTextEntryRow.Key;
 				}
 				// The counter is reset so that the bit-text keys start again at index 0 of their
 				// own array.
-				num2 = 0;
+				index = 0;
 				DS.TB_BitTextEntryRow[] tB_BitTextEntryRows = view.TB_Device[0].GetTB_BitTextEntryRows();
 				for (int i = 0; i < tB_BitTextEntryRows.Length; i++)
 				{
 					DS.TB_BitTextEntryRow tB_BitTextEntryRow = tB_BitTextEntryRows[i];
-					array3[num2++] = tB_BitTextEntryRow.Key;
+					bitTextKeys[index++] = tB_BitTextEntryRow.Key;
 				}
-				PV_SubParameter pV_SubParameter = new PV_SubParameter(node, array2, this.valSubstRegistry, array3, this.bitTextRegistry);
+				PV_SubParameter pV_SubParameter = new PV_SubParameter(node, valueSubstKeys, this.valSubstRegistry, bitTextKeys, this.bitTextRegistry);
 				pV_SubParameter.Dock = DockStyle.Fill;
 				splitContainer1.Panel2.Controls.Add(pV_SubParameter);
 				return;
@@ -689,7 +689,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 			List<DS.TB_ParameterRow> list = new List<DS.TB_ParameterRow>();
 			foreach (DS.TB_ParameterRow tB_ParameterRow in this.view.TB_Parameter)
 			{
-				bool flag = false;
+				bool inGroup = false;
 				try
 				{
 					DS.TB_ParameterRow[] tB_ParameterRows = tB_ParameterRow.TB_GroupRow.GetTB_ParameterRows();
@@ -698,7 +698,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 						DS.TB_ParameterRow tB_ParameterRow2 = tB_ParameterRows[i];
 						if (tB_ParameterRow2.TB_Parameter_Id == tB_ParameterRow.TB_Parameter_Id && tB_ParameterRow2.TB_GroupRow.Equals(tB_ParameterRow.TB_GroupRow))
 						{
-							flag = true;
+							inGroup = true;
 							break;
 						}
 					}
@@ -706,7 +706,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 				catch
 				{
 				}
-				if (!flag)
+				if (!inGroup)
 				{
 					list.Add(tB_ParameterRow);
 				}
@@ -827,17 +827,17 @@ namespace Vendor.DriveServiceTool.AdminTools
 		private string GetGroupPath(TreeNode groupNode)
 		{
 			TreeNode treeNode = groupNode.Parent;
-			string text = "";
-			string text2 = "";
+			string path = "";
+			string separator = "";
 			// The loop assumes every group has a non-group ancestor. The parameter list node
 			// provides that stop for groups placed under it.
 			while (treeNode.ImageKey == Key_Group)
 			{
-				text = treeNode.Text + text2 + text;
+				path = treeNode.Text + separator + path;
 				treeNode = treeNode.Parent;
-				text2 = pathSeparator;
+				separator = pathSeparator;
 			}
-			return text;
+			return path;
 		}
 
 		/// <summary>
