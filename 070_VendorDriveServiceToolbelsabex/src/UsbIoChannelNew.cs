@@ -349,34 +349,34 @@ namespace Vendor.DriveServiceTool.belsabex
                 // The header is rebuilt in memory from the values received so its checksum can be
                 // recomputed and compared with the one sent after it.
                 binaryWriter.Write(MAGIC_NO);
-                uint num1 = binaryReader.ReadUInt32();
+                uint channelId = binaryReader.ReadUInt32();
                 monRx += 4L;
-                if ((int)num1 != (int)Id)
+                if ((int)channelId != (int)Id)
                     throw new belsaBexException(ExceptionClassification.Warning, (Enum)Errors.InvalidReplyData, this);
                 binaryWriter.Write(Id);
-                uint num2 = binaryReader.ReadUInt32();
+                uint serviceCode = binaryReader.ReadUInt32();
                 monRx += 4L;
-                binaryWriter.Write(num2);
-                int num3 = binaryReader.ReadInt32();
+                binaryWriter.Write(serviceCode);
+                int dataLength = binaryReader.ReadInt32();
                 monRx += 4L;
-                binaryWriter.Write(num3);
-                uint num4 = binaryReader.ReadUInt32();
+                binaryWriter.Write(dataLength);
+                uint headerChecksum = binaryReader.ReadUInt32();
                 monRx += 4L;
                 // The header checksum covers marker, channel id, service code and length, 16 bytes
                 // in all, matching the layout SendServiceSynchron writes.
-                if (Crc32.Build(memoryStream.ToArray()) != num4)
+                if (Crc32.Build(memoryStream.ToArray()) != headerChecksum)
                     throw new belsaBexException(ExceptionClassification.Warning, (Enum)baseChannel.Errors.InvalidContentChecksum, this);
-                uint num5 = binaryReader.ReadUInt32();
+                uint dataChecksum = binaryReader.ReadUInt32();
                 monRx += 4L;
                 // The length comes from the header as a signed int, and it is used only after the
                 // header checksum has passed.
-                serviceData = binaryReader.ReadBytes(num3);
+                serviceData = binaryReader.ReadBytes(dataLength);
                 monRx += serviceData.Length;
-                uint num6 = Crc32.Build(serviceData);
-                if ((int)num5 != (int)num6)
+                uint computedChecksum = Crc32.Build(serviceData);
+                if ((int)dataChecksum != (int)computedChecksum)
                     throw new belsaBexException(ExceptionClassification.Warning, (Enum)baseChannel.Errors.InvalidContentChecksum, this);
                 monDataIn += serviceData.Length;
-                return (AServiceCom.ServiceId)Enum.ToObject(typeof(AServiceCom.ServiceId), num2);
+                return (AServiceCom.ServiceId)Enum.ToObject(typeof(AServiceCom.ServiceId), serviceCode);
             }
             catch (Exception ex)
             {
