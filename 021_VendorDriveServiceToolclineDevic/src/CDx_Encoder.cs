@@ -327,7 +327,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
         private void timer_EncoderChecker_Tick(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool restartTimer = true;
             //pruefen, ob abgeschaltet wurde
             if (this.EncoderCheckerTimer == null || !this.EncoderCheckerTimer.Stop())
                 return;
@@ -338,7 +338,7 @@ namespace Vendor.DriveServiceTool.clineDevice
                 {
                     // Clearing the flag keeps the finally block from restarting the timer, so the
                     // result dialog appears only once per identification.
-                    flag = false;
+                    restartTimer = false;
                     if (encoderOffset.OperationSuccessful == true)
                     {
                         OKCancelDialog okD = new OKCancelDialog(GeneralRessources.Text.Caption_Note, GeneralRessources.Text.IdentificationSuccessful, GeneralRessources.Text.OK,
@@ -364,7 +364,7 @@ namespace Vendor.DriveServiceTool.clineDevice
             finally
             {
                 //wieder EINschalten
-                if (this.EncoderCheckerTimer != null && flag)
+                if (this.EncoderCheckerTimer != null && restartTimer)
                 {
                     this.EncoderCheckerTimer.Start();
                 }

@@ -102,10 +102,10 @@ namespace Vendor.DriveServiceTool.clineDevice
 
 		private void GetParaSet()
 		{
-			int num = device.ParaSets.Length;
+			int setCount = device.ParaSets.Length;
 			// Takes the last entry of ParaSets; an empty array makes the index -1 and throws
 			// IndexOutOfRangeException.
-			paraSet = device.ParaSets[num - 1];
+			paraSet = device.ParaSets[setCount - 1];
 		}
 
 		protected override void Dispose(bool disposing)

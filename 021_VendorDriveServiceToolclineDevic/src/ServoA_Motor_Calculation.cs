@@ -262,14 +262,14 @@ namespace Vendor.DriveServiceTool.clineDevice
             {
                 sc_mopnm = 90.0;
             }
-            double num = ((-4.334006007411517E-06 * sc_mopnm + 0.0007233438082039356) * sc_mopnm + 0.005217318423092365) * sc_mopnm - 0.00015676762268412858;
+            double inertia = ((-4.334006007411517E-06 * sc_mopnm + 0.0007233438082039356) * sc_mopnm + 0.005217318423092365) * sc_mopnm - 0.00015676762268412858;
             // Motors with fewer than 3 pole pairs scale the estimate by npp²/9. For example, 2
             // pole pairs gives a factor of 4/9.
             if (sc_monpp < 3.0)
             {
-                num *= (sc_monpp * sc_monpp) / 9.0;
+                inertia *= (sc_monpp * sc_monpp) / 9.0;
             }
-            sc_mojnm = num;
+            sc_mojnm = inertia;
         }
 
         /// <summary>
