@@ -172,70 +172,70 @@ namespace Vendor.DriveServiceTool.AdminTools
 			pathSeparator = view.TB_Header[0].PathSeparator;
 			root = new TreeNode(Resource1.NameHeader, imageList1.Images.IndexOfKey(Key_Header), imageList1.Images.IndexOfKey(Key_Header));
 			root.Tag = view.TB_Header[0];
-			TreeNode treeNode = root.Nodes.Add(Key_Device, Resource1.NameDevice, Key_Device, Key_Device);
-			Tools = treeNode.Nodes.Add(Key_Tools, Resource1.NameTools, Key_Tools, Key_Tools);
-			SubstNode = treeNode.Nodes.Add(Key_Subst, Resource1.NameValueSubst, Key_Subst, Key_Subst);
+			TreeNode deviceNode = root.Nodes.Add(Key_Device, Resource1.NameDevice, Key_Device, Key_Device);
+			Tools = deviceNode.Nodes.Add(Key_Tools, Resource1.NameTools, Key_Tools, Key_Tools);
+			SubstNode = deviceNode.Nodes.Add(Key_Subst, Resource1.NameValueSubst, Key_Subst, Key_Subst);
 			SubstNode.Tag = view.TB_Device[0];
-			BitTextNode = treeNode.Nodes.Add(Key_BitText, Resource1.NameBitText, Key_BitText, Key_BitText);
+			BitTextNode = deviceNode.Nodes.Add(Key_BitText, Resource1.NameBitText, Key_BitText, Key_BitText);
 			BitTextNode.Tag = view.TB_Device[0];
-			treeNode.Nodes.Add(Key_SaveGroup, Resource1.NameSaveGroups, Key_SaveGroup, Key_SaveGroup).Tag = view.TB_Device[0];
-			Parameterlist = treeNode.Nodes.Add(Key_ParameterList, view.TB_Header[0].ViewName, Key_ParameterList, Key_ParameterList);
-			Waste = treeNode.Nodes.Add(Key_Waste, Resource1.NameWaste, Key_Waste, Key_Waste);
-			foreach (DS.TB_ToolButtonRow current in view.TB_Device[0].GetTB_ToolButtonRows())
+			deviceNode.Nodes.Add(Key_SaveGroup, Resource1.NameSaveGroups, Key_SaveGroup, Key_SaveGroup).Tag = view.TB_Device[0];
+			Parameterlist = deviceNode.Nodes.Add(Key_ParameterList, view.TB_Header[0].ViewName, Key_ParameterList, Key_ParameterList);
+			Waste = deviceNode.Nodes.Add(Key_Waste, Resource1.NameWaste, Key_Waste, Key_Waste);
+			foreach (DS.TB_ToolButtonRow toolButtonRow in view.TB_Device[0].GetTB_ToolButtonRows())
 			{
-				TreeNode treeNode2 = Tools.Nodes.Add(Key_ToolButton, current.Text, Key_ToolButton, Key_ToolButton);
-				treeNode2.Tag = current;
-				treeNode2.ToolTipText = current.ToolTip;
+				TreeNode toolNode = Tools.Nodes.Add(Key_ToolButton, toolButtonRow.Text, Key_ToolButton, Key_ToolButton);
+				toolNode.Tag = toolButtonRow;
+				toolNode.ToolTipText = toolButtonRow.ToolTip;
 			}
 			valSubstRegistry = new ValueSubstRegistry(view, view.TB_Device[0]);
 			bitTextRegistry = new BitTextRegistry(view, view.TB_Device[0]);
-			ArrayList arrayList = new ArrayList();
-			ArrayList arrayList2 = new ArrayList();
-			ArrayList arrayList3 = new ArrayList();
+			ArrayList groupNodes = new ArrayList();
+			ArrayList parameterNodes = new ArrayList();
+			ArrayList signalNodes = new ArrayList();
 			foreach (DS.TB_GroupRow tB_GroupRow in view.TB_Device[0].GetTB_GroupRows())
 			{
-				TreeNode treeNode3 = null;
+				TreeNode groupNode = null;
 				if (tB_GroupRow.ParentGroup.Length != 0)
 				{
 					// A group is found by its full path, which is its parent path plus its name
 					// joined with the view's separator. For example, parent "A/B" and name "C"
 					// with separator "/" give "A/B/C".
-					treeNode3 = SearchGroupPath(Parameterlist, tB_GroupRow.ParentGroup + pathSeparator + tB_GroupRow.Name);
+					groupNode = SearchGroupPath(Parameterlist, tB_GroupRow.ParentGroup + pathSeparator + tB_GroupRow.Name);
 				}
 				else
 				{
-					treeNode3 = SearchGroupPath(Parameterlist, tB_GroupRow.Name);
+					groupNode = SearchGroupPath(Parameterlist, tB_GroupRow.Name);
 				}
-				if (treeNode3 == null)
+				if (groupNode == null)
 				{
-					TreeNode treeNode4 = Parameterlist;
+					TreeNode parentNode = Parameterlist;
 					if (tB_GroupRow.ParentGroup.Length != 0)
 					{
-						treeNode4 = SearchGroupPath(treeNode4, tB_GroupRow.ParentGroup);
+						parentNode = SearchGroupPath(parentNode, tB_GroupRow.ParentGroup);
 						// If the parent path is not yet in the tree, each missing level is created
 						// in turn. A row whose parent is listed after it therefore still lands
 						// under the right chain of groups.
-						if (treeNode4 == null)
+						if (parentNode == null)
 						{
 							string[] collection = tB_GroupRow.ParentGroup.Split(new string[]
 							{
 								this.pathSeparator
 							}, StringSplitOptions.RemoveEmptyEntries);
 							string path = "";
-							treeNode4 = Parameterlist;
+							parentNode = Parameterlist;
 							foreach (string segment in collection)
 							{
 								path += segment;
-								TreeNode treeNode5 = SearchGroupPath(treeNode4, path);
-								if (treeNode5 == null)
+								TreeNode levelNode = SearchGroupPath(parentNode, path);
+								if (levelNode == null)
 								{
 									// Intermediate nodes are keyed by their cumulative path but
 									// show only their own segment. They carry no group row as Tag
 									// until a row with that exact path is reached.
-									treeNode5 = treeNode4.Nodes.Add(path, segment, Key_Group, Key_Group);
-									arrayList.Add(treeNode5);
+									levelNode = parentNode.Nodes.Add(path, segment, Key_Group, Key_Group);
+									groupNodes.Add(levelNode);
 								}
-								treeNode4 = treeNode5;
+								parentNode = levelNode;
 								path += this.pathSeparator;
 							}
 						}
@@ -251,43 +251,43 @@ namespace Vendor.DriveServiceTool.AdminTools
 					{
 					}
 					tB_GroupRow.ParentGroupGuid = g.ToString();
-					treeNode3 = treeNode4.Nodes.Add(tB_GroupRow.Name, tB_GroupRow.Name, Key_Group, Key_Group);
-					arrayList.Add(treeNode3);
+					groupNode = parentNode.Nodes.Add(tB_GroupRow.Name, tB_GroupRow.Name, Key_Group, Key_Group);
+					groupNodes.Add(groupNode);
 				}
 				// This also attaches the row to a node that already existed because it was built
 				// as an intermediate path level above.
-				treeNode3.Tag = tB_GroupRow;
-				treeNode3.ToolTipText = tB_GroupRow.Introduction;
+				groupNode.Tag = tB_GroupRow;
+				groupNode.ToolTipText = tB_GroupRow.Introduction;
 				using (IEnumerator<DS.TB_ParameterRow> enumerator3 = ((IEnumerable<DS.TB_ParameterRow>)tB_GroupRow.GetTB_ParameterRows()).GetEnumerator())
 				{
 					while (enumerator3.MoveNext())
 					{
-						DS.TB_ParameterRow current2 = enumerator3.Current;
-						TreeNode treeNode6 = treeNode3.Nodes.Add(current2.Name, current2.Name, Key_Parameter, Key_Parameter);
-						treeNode6.Tag = current2;
-						treeNode6.ToolTipText = string.Format("{0}-{1}, {2}", new object[]
+						DS.TB_ParameterRow parameterRow = enumerator3.Current;
+						TreeNode parameterNode = groupNode.Nodes.Add(parameterRow.Name, parameterRow.Name, Key_Parameter, Key_Parameter);
+						parameterNode.Tag = parameterRow;
+						parameterNode.ToolTipText = string.Format("{0}-{1}, {2}", new object[]
 						{
-							current2.Id,
-							current2.Name,
-							current2.Introduction
+							parameterRow.Id,
+							parameterRow.Name,
+							parameterRow.Introduction
 						});
-						arrayList2.Add(treeNode6);
-						using (IEnumerator<DS.TB_SubParameterRow> enumerator4 = ((IEnumerable<DS.TB_SubParameterRow>)current2.GetTB_SubParameterRows()).GetEnumerator())
+						parameterNodes.Add(parameterNode);
+						using (IEnumerator<DS.TB_SubParameterRow> enumerator4 = ((IEnumerable<DS.TB_SubParameterRow>)parameterRow.GetTB_SubParameterRows()).GetEnumerator())
 						{
 							while (enumerator4.MoveNext())
 							{
-								DS.TB_SubParameterRow current3 = enumerator4.Current;
-								TreeNode treeNode7 = treeNode6.Nodes.Add(current3.Name, current3.Name, Key_SubParameter, Key_SubParameter);
-								treeNode7.Tag = current3;
+								DS.TB_SubParameterRow subParameterRow = enumerator4.Current;
+								TreeNode subParameterNode = parameterNode.Nodes.Add(subParameterRow.Name, subParameterRow.Name, Key_SubParameter, Key_SubParameter);
+								subParameterNode.Tag = subParameterRow;
 								// The bracketed index is the sub-parameter's position among its
 								// parameter's children at load time. It is not updated when the
 								// nodes are later re-sorted or moved.
-								treeNode7.ToolTipText = string.Format("{0}[{3}]-{1}, {2}", new object[]
+								subParameterNode.ToolTipText = string.Format("{0}[{3}]-{1}, {2}", new object[]
 								{
-									current2.Id,
-									current3.Name,
-									current3.Introduction,
-									treeNode7.Index
+									parameterRow.Id,
+									subParameterRow.Name,
+									subParameterRow.Introduction,
+									subParameterNode.Index
 								});
 							}
 							continue;
@@ -298,9 +298,9 @@ namespace Vendor.DriveServiceTool.AdminTools
 				for (int j = 0; j < tB_SignalRows.Length; j++)
 				{
 					DS.TB_SignalRow tB_SignalRow = tB_SignalRows[j];
-					TreeNode treeNode8 = treeNode3.Nodes.Add(tB_SignalRow.Name, tB_SignalRow.Name, Key_Signal, Key_Signal);
-					treeNode8.Tag = tB_SignalRow;
-					treeNode8.ToolTipText = string.Format("{4}: {0}[{1}]-{2}, {3}", new object[]
+					TreeNode signalNode = groupNode.Nodes.Add(tB_SignalRow.Name, tB_SignalRow.Name, Key_Signal, Key_Signal);
+					signalNode.Tag = tB_SignalRow;
+					signalNode.ToolTipText = string.Format("{4}: {0}[{1}]-{2}, {3}", new object[]
 					{
 						tB_SignalRow.Id,
 						tB_SignalRow.SubId,
@@ -308,7 +308,7 @@ namespace Vendor.DriveServiceTool.AdminTools
 						tB_SignalRow.Introduction,
 						tB_SignalRow.SignalType
 					});
-					arrayList3.Add(treeNode8);
+					signalNodes.Add(signalNode);
 				}
 			}
 			// Sorting runs before the root is attached, and inside BeginUpdate/EndUpdate, so the
