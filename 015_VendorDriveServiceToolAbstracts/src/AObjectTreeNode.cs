@@ -37,8 +37,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             get
             {
-                IObjectTreeNode[] result = nodes.ToArray();
-                return result;
+                return nodes.ToArray();
             }
         }
 

@@ -798,8 +798,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             dirInfos.Add(new DirectoryInfo(dir + '\\' + device.DeviceType.ToString() + '\\' + culture.IetfLanguageTag));
             dirInfos.Add(new DirectoryInfo(dir + '\\' + (device.DeviceType / 1000 * 1000).ToString() + '\\' + culture.IetfLanguageTag));
             dirInfos.Add(new DirectoryInfo(dir + '\\' + 0 + '\\' + culture.IetfLanguageTag));
-            ICultureDictionary Dictionaries = ScanDictionaryDirectories(dirInfos.ToArray(), culture);
-            return Dictionaries;
+            return ScanDictionaryDirectories(dirInfos.ToArray(), culture);
         }
         public static FileInfo[] DetermineFilesOfCultureDictionaries(IParaDevice device, string dir, CultureInfo culture)
         {
@@ -807,13 +806,11 @@ namespace Vendor.DriveServiceTool.Abstracts
             dirInfos.Add(new DirectoryInfo(dir + '\\' + device.DeviceType.ToString() + '\\' + culture.IetfLanguageTag));
             dirInfos.Add(new DirectoryInfo(dir + '\\' + (device.DeviceType / 1000 * 1000).ToString() + '\\' + culture.IetfLanguageTag));
             dirInfos.Add(new DirectoryInfo(dir + '\\' + 0 + '\\' + culture.IetfLanguageTag));
-            FileInfo[] FileInfos = ScanDictionaryDirectories(dirInfos.ToArray());
-            return FileInfos;
+            return ScanDictionaryDirectories(dirInfos.ToArray());
         }
         public virtual ICultureDictionary DetermineLocalCultureDictionaries(CultureInfo culture)
         {
-            ICultureDictionary Dictionaries = DetermineLocalCultureDictionaries(this, culture);
-            return Dictionaries;
+            return DetermineLocalCultureDictionaries(this, culture);
         }
         public static ICultureDictionary DetermineLocalCultureDictionaries(IParaDevice device, CultureInfo culture)
         {
@@ -821,8 +818,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
         public virtual ICultureDictionary[] DetermineGlobalCultureDictionaries(CultureInfo culture)
         {
-            ICultureDictionary[] Dictionaries = DetermineGlobalCultureDictionaries(this, culture);
-            return Dictionaries;
+            return DetermineGlobalCultureDictionaries(this, culture);
         }
         public static ICultureDictionary[] DetermineGlobalCultureDictionaries(IParaDevice device, CultureInfo culture)
         {

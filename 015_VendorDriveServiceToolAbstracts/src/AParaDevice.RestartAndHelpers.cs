@@ -739,8 +739,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 		{
 			// The cache file lies in the default repository directory of the cache manager; the
 			// file need not exist.
-			FileInfo fi = new FileInfo(System.IO.Path.Combine(BService.Instance.DeviceCacheManager.DefaultRespositoryDirectoryFullName,this.BuildCacheFileName()));
-			return fi;
+			return new FileInfo(System.IO.Path.Combine(BService.Instance.DeviceCacheManager.DefaultRespositoryDirectoryFullName,this.BuildCacheFileName()));
 		}
 
 		/// <summary>
@@ -777,8 +776,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 		/// <returns>Voll qualifizierender Cachedateiname</returns>
 		public virtual FileInfo BuildImplicitCacheFilePath()
 		{
-			FileInfo fi = new FileInfo(System.IO.Path.Combine(BService.Instance.DeviceCacheManager.DefaultRespositoryDirectoryFullName, this.BuildImplicitCacheFileName()));
-			return fi;
+			return new FileInfo(System.IO.Path.Combine(BService.Instance.DeviceCacheManager.DefaultRespositoryDirectoryFullName, this.BuildImplicitCacheFileName()));
 		}
 
 		public virtual string BuildImplicitCacheFileName()

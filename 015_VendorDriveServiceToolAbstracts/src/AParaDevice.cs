@@ -787,8 +787,7 @@ namespace Vendor.DriveServiceTool.Abstracts
 
         public virtual ICachedDeviceTypeSignature CacheSignature()
         {
-            ICachedDeviceTypeSignature ret = new ADeviceCacheSignature(this.DeviceIdentification, this);
-            return ret;
+            return new ADeviceCacheSignature(this.DeviceIdentification, this);
         }
 
         public virtual ICachedDeviceTypeSignature CacheSignature(uint DeviceTypeID,

@@ -651,8 +651,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         /// <returns>An array of axis covering all axis in the specified parameter set.</returns>
         public virtual Vendor.DriveServiceTool.Interfaces.IParaAxis[] GetAxisOfSet(IParaSet set)
         {            
-            IParaAxis[] ret = getAxisOfSet(set).ToArray();
-            return ret;
+            return getAxisOfSet(set).ToArray();
         }
 
         /// <summary>
@@ -696,8 +695,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             get
             {
-                IParaAxis[] axis = NativeAxis;
-                return axis;
+                return NativeAxis;
             }
         }
 
@@ -744,8 +742,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             get
             {
-                IVirtualParaAxis[] axis = Axis;
-                return axis;
+                return Axis;
             }
         }
 
@@ -760,8 +757,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             {
                 if (Axis.Length != 0)
                 {
-                    IVirtualDevice[] devices = Axis;
-                    return devices;
+                    return Axis;
                 }
                 else return base.VirtualDevices;
             }

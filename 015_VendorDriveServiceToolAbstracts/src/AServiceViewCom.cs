@@ -1342,8 +1342,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             string searchPath = node.RootPath + seperator + ParentGroupPath;
             try
             {
-                ADmObject searchedNode = node.ChildAtNamePath(searchPath) as ADmObject;
-                return searchedNode;                            
+                return node.ChildAtNamePath(searchPath) as ADmObject;
             }
             catch { }
             return null;
