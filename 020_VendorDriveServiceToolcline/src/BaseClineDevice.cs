@@ -275,8 +275,7 @@ namespace Vendor.DriveServiceTool.cline
                 {
                     result[k] = this.AButtons[k] as IGroupToolButton;
                 }
-                IGroupToolButton[] result2 = this.buttons;
-                return result2;
+                return this.buttons;
             }
             set
             {
