@@ -133,8 +133,7 @@ namespace Vendor.DriveServiceTool.belsabex
 				// A new ResourceManager is built on every get; the image is looked up by the name
 				// "UsbManager".
 				System.Resources.ResourceManager resourceManager = new System.Resources.ResourceManager("Vendor.DriveServiceTool.belsabex.Resource1",typeof(Resource1).Assembly);
-				Image tmp = (Image)(resourceManager.GetObject(name));
-				return tmp;
+				return (Image)(resourceManager.GetObject(name));
 			}
 		}
 
