@@ -528,8 +528,8 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             device = null;
             subPara = null;
-            Id = (int)0;
-            SubId = (int)0;
+            Id = 0;
+            SubId = 0;
             Name = "";
             Unit = "";
         }

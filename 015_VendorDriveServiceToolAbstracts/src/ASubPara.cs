@@ -16,7 +16,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         public enum Errors { MaxViolation, MinViolation, RangeViolation, InvalidValue, CommunicationError }
         private bool dirty = default(bool);
         private bool offlineChanged = default(bool);
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int showTypeValue = default(int);
         private string unit = "";
         private long streamPos = -1L;

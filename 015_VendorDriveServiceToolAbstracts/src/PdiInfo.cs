@@ -153,15 +153,15 @@ namespace Vendor.DriveServiceTool.Abstracts
 
                 Dictionary<Type, MethodInfo> ParaTypeConverter = new Dictionary<Type, MethodInfo>();
 
-                ParaDataType.Add(typeof(BSubParaUInt8), (int)1);
-                ParaDataType.Add(typeof(BSubParaUInt16), (int)2);
-                ParaDataType.Add(typeof(BSubParaUInt32), (int)3);
-                ParaDataType.Add(typeof(BSubParaInt8), (int)4);
-                ParaDataType.Add(typeof(BSubParaInt16), (int)5);
-                ParaDataType.Add(typeof(BSubParaInt32), (int)6);
-                ParaDataType.Add(typeof(BSubParaFloat), (int)7);
-                ParaDataType.Add(typeof(BSubParaBool32), (int)8);
-                ParaDataType.Add(typeof(BSubParaString), (int)9);
+                ParaDataType.Add(typeof(BSubParaUInt8), 1);
+                ParaDataType.Add(typeof(BSubParaUInt16), 2);
+                ParaDataType.Add(typeof(BSubParaUInt32), 3);
+                ParaDataType.Add(typeof(BSubParaInt8), 4);
+                ParaDataType.Add(typeof(BSubParaInt16), 5);
+                ParaDataType.Add(typeof(BSubParaInt32), 6);
+                ParaDataType.Add(typeof(BSubParaFloat), 7);
+                ParaDataType.Add(typeof(BSubParaBool32), 8);
+                ParaDataType.Add(typeof(BSubParaString), 9);
 
                 ParaTypeConverter.Add(typeof(BSubParaUInt8), typeof(Convert).GetMethod("ToByte", new[] { typeof(Byte) }));
                 ParaTypeConverter.Add(typeof(BSubParaUInt16), typeof(BitConverter).GetMethod("GetBytes", new[] { typeof(UInt16) }));
