@@ -1202,7 +1202,7 @@ namespace Vendor.DriveServiceTool.cline
                                         // For parameter 96 the minimum is forced to 0 before any
                                         // view override is applied.
                                         if (nativeSub.ParaId == 96)
-                                            minvalue = (int)0;
+                                            minvalue = 0;
 
                                         if (subrow.IsMin)
                                             minvalue = subrow.Min;
