@@ -420,7 +420,7 @@ namespace Vendor.DriveServiceTool.clineDevice
       // them.
       if (WaitUntilMotorStandsStill())
       {
-        paraSet.Parameter((uint)ParameterList.SWDGT)[0].DirectAsDouble = (double)0.0;
+        paraSet.Parameter((uint)ParameterList.SWDGT)[0].DirectAsDouble = 0.0;
         RestorePara();
         paraSet.Parameter((uint)ParameterList.SDOPC)[0].DirectAsInt = smdis;
         paraSet.Parameter((uint)ParameterList.PLRDY)[0].DirectAsDouble = 1.0;       //FreeRun signal is set to inactive via PLC (after start-up)
@@ -473,9 +473,9 @@ namespace Vendor.DriveServiceTool.clineDevice
         // The watchdog time is set before anything else is changed, and ManualModeOff sets it back
         // to 0. StorePara must run before the drive is switched over, because it captures the
         // values that RestorePara later writes back.
-        paraSet.Parameter((uint)ParameterList.SWDGT)[0].DirectAsDouble = (double)10.0;
+        paraSet.Parameter((uint)ParameterList.SWDGT)[0].DirectAsDouble = 10.0;
         StorePara();
-        paraSet.Parameter((uint)ParameterList.PLRDY)[0].DirectAsDouble = (double)1.0;
+        paraSet.Parameter((uint)ParameterList.PLRDY)[0].DirectAsDouble = 1.0;
 
         CDx_clineObject.InitiateUnits();
         SetType();
@@ -1348,12 +1348,12 @@ namespace Vendor.DriveServiceTool.clineDevice
       // tiny residues as zero.
       if (Math.Round(this.trackBar_Speed.Value, 2) > 0)
       {
-        paraSet.Parameter((uint)ParameterList.RSIO)[0].DirectAsDouble = (double)0.0;
+        paraSet.Parameter((uint)ParameterList.RSIO)[0].DirectAsDouble = 0.0;
         this.subParaTextBox1.TextBox.Text = "0";
       }
       else
       {
-        paraSet.Parameter((uint)ParameterList.RSIO)[0].DirectAsDouble = (double)MinVal;
+        paraSet.Parameter((uint)ParameterList.RSIO)[0].DirectAsDouble = MinVal;
         this.subParaTextBox1.TextBox.Text = MinVal.ToString();
       }
     }
@@ -1364,12 +1364,12 @@ namespace Vendor.DriveServiceTool.clineDevice
       // MaxVal.
       if (Math.Round(this.trackBar_Speed.Value, 2) < 0)
       {
-        paraSet.Parameter((uint)ParameterList.RSIO)[0].DirectAsDouble = (double)0.0;
+        paraSet.Parameter((uint)ParameterList.RSIO)[0].DirectAsDouble = 0.0;
         this.subParaTextBox1.TextBox.Text = "0";
       }
       else
       {
-        paraSet.Parameter((uint)ParameterList.RSIO)[0].DirectAsDouble = (double)MaxVal;
+        paraSet.Parameter((uint)ParameterList.RSIO)[0].DirectAsDouble = MaxVal;
         this.subParaTextBox1.TextBox.Text = MaxVal.ToString();
       }
     }
