@@ -403,15 +403,15 @@ namespace Vendor.DriveServiceTool.LO.Kernel
 
             try
             {
-                com.ReadParaStream(-1, 4, (int)0, 1, ref imported);
+                com.ReadParaStream(-1, 4, 0, 1, ref imported);
                 strSerialNumber = (string)com.ReadString(new System.IO.BinaryReader(new System.IO.MemoryStream(imported), System.Text.Encoding.ASCII), 32);
-                com.ReadParaStream(-1, 3, (int)0, 1, ref imported);
+                com.ReadParaStream(-1, 3, 0, 1, ref imported);
                 strProductName = (string)com.ReadString(new System.IO.BinaryReader(new System.IO.MemoryStream(imported), System.Text.Encoding.ASCII), 32);
-                com.ReadParaStream(-1, 2, (int)0, 1, ref imported);
+                com.ReadParaStream(-1, 2, 0, 1, ref imported);
                 strFamilyName = (string)com.ReadString(new System.IO.BinaryReader(new System.IO.MemoryStream(imported), System.Text.Encoding.ASCII), 32);
                 try
                 {
-                    com.ReadParaStream(-1, (uint)DeviceIdentParameter.FamilyName, (int)0, 1, ref imported);
+                    com.ReadParaStream(-1, (uint)DeviceIdentParameter.FamilyName, 0, 1, ref imported);
                     strOemFamilyName = (string)com.ReadString(new System.IO.BinaryReader(new System.IO.MemoryStream(imported), System.Text.Encoding.ASCII), 32);
                 }
                 catch (Exception x)
@@ -423,15 +423,15 @@ namespace Vendor.DriveServiceTool.LO.Kernel
                 com.ReadParaStream(-1, 6, 0, 1, ref imported);
                 VersionValue = System.Convert.ToDouble((System.UInt32)new System.IO.BinaryReader(new System.IO.MemoryStream(imported)).ReadUInt32());
                 AxisCount = (Int32)1;
-                com.ReadParaStream(-1, (uint)DeviceIdentParameter.VendorName, (int)0, 1, ref imported);
+                com.ReadParaStream(-1, (uint)DeviceIdentParameter.VendorName, 0, 1, ref imported);
                 strVendorName = (string)com.ReadString(new System.IO.BinaryReader(new System.IO.MemoryStream(imported), System.Text.Encoding.ASCII), 32);
                 // ArticleNumber
-                com.ReadParaStream(-1, (uint)DeviceIdentParameter.SerialNumber, (int)0, 1, ref imported);
+                com.ReadParaStream(-1, (uint)DeviceIdentParameter.SerialNumber, 0, 1, ref imported);
                 strArticleNumber = (string)com.ReadString(new System.IO.BinaryReader(new System.IO.MemoryStream(imported), System.Text.Encoding.ASCII), 32);
                 strAliasName = strArticleNumber; // No alias known inside the device itself
                 try
                 {
-                    com.ReadParaStream(-1, (uint)DeviceIdentParameter.ArticleNumber, (int)0, 1, ref imported);
+                    com.ReadParaStream(-1, (uint)DeviceIdentParameter.ArticleNumber, 0, 1, ref imported);
                     strIdentLabelName = (string)com.ReadString(new System.IO.BinaryReader(new System.IO.MemoryStream(imported), System.Text.Encoding.ASCII), 32).Trim();
                 }
                 catch { }
