@@ -353,12 +353,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Grid
         {
             if (this.radioButtonNoLinear.Checked)
             {
-                this._paraSet.Parameter(ParaID.GRID_PWRREDANA_IP)[0].DirectAsInt = (int)0;
+                this._paraSet.Parameter(ParaID.GRID_PWRREDANA_IP)[0].DirectAsInt = 0;
 
             }
             else if (this.radioButtonLinear.Checked)
             {
-                this._paraSet.Parameter(ParaID.GRID_PWRREDANA_IP)[0].DirectAsInt = (int)1;
+                this._paraSet.Parameter(ParaID.GRID_PWRREDANA_IP)[0].DirectAsInt = 1;
 
             }
             SetRadioButtons(true);
