@@ -107,8 +107,8 @@ namespace Vendor.DriveServiceTool.clineDevice
         /// </summary>
         private void GetParaSet()
         {
-            int c = device.ParaSets.Length;
-            paraSet = device.ParaSets[c - 1];
+            int paraSetCount = device.ParaSets.Length;
+            paraSet = device.ParaSets[paraSetCount - 1];
         }
         private void CheckFISA0()
         {

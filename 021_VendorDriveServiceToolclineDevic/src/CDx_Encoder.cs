@@ -155,8 +155,8 @@ namespace Vendor.DriveServiceTool.clineDevice
         {
             // This always picks the last parameter set. An empty ParaSets array makes the index -1
             // and throws.
-            int temp = device.ParaSets.Length;
-            paraSet = device.ParaSets[temp-1];
+            int paraSetCount = device.ParaSets.Length;
+            paraSet = device.ParaSets[paraSetCount-1];
         }
 
    

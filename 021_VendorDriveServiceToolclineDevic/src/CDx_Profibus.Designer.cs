@@ -58,8 +58,8 @@ namespace Vendor.DriveServiceTool.clineDevice
 
         private void GetParaSet()
         {
-            int num = this.device.ParaSets.Length;
-            this.paraSet = this.device.ParaSets[num - 1];
+            int paraSetCount = this.device.ParaSets.Length;
+            this.paraSet = this.device.ParaSets[paraSetCount - 1];
         }
 
         private void init()

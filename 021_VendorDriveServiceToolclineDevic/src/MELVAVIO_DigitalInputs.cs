@@ -102,10 +102,10 @@ namespace Vendor.DriveServiceTool.clineDevice
 
 		private void GetParaSet()
 		{
-			int setCount = device.ParaSets.Length;
+			int paraSetCount = device.ParaSets.Length;
 			// Takes the last entry of ParaSets; an empty array makes the index -1 and throws
 			// IndexOutOfRangeException.
-			paraSet = device.ParaSets[setCount - 1];
+			paraSet = device.ParaSets[paraSetCount - 1];
 		}
 
 		protected override void Dispose(bool disposing)

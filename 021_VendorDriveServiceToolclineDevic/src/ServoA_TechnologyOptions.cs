@@ -64,10 +64,10 @@ namespace Vendor.DriveServiceTool.clineDevice
         private void GetParaSet()
         {
             // Assumes the linked device has at least one parameter set; with an empty ParaSets
-            // array x is 0 and indexing x - 1 throws. With three sets, x is 3 and index 2, the
+            // array paraSetCount is 0 and indexing paraSetCount - 1 throws. With three sets, paraSetCount is 3 and index 2, the
             // last set, is taken.
-            int x = device.ParaSets.Length;
-            paraSet = device.ParaSets[x - 1];
+            int paraSetCount = device.ParaSets.Length;
+            paraSet = device.ParaSets[paraSetCount - 1];
         }
         private void timer_ActivateAllowedChecker_Tick(object sender, EventArgs e)
         {
