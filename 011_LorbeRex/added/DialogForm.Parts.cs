@@ -6,7 +6,7 @@ namespace LorbeRex
     public partial class DialogForm
     {
         // Handlers behind the events MediaStatusChanged, Device_LockChanged,
-        // Device_DU_LockChanged and LockStatusChanged (DialogForm.2.cs).
+        // Device_DU_LockChanged and LockStatusChanged (DialogForm.TocCatalog.cs).
         private EventHandler ak;
         private EventHandler DeviceLock_event;
         private EventHandler Device_DU_Lock_event;
