@@ -7,10 +7,10 @@ namespace LorbeRex
     {
         // Handlers behind the events MediaStatusChanged, Device_LockChanged,
         // Device_DU_LockChanged and LockStatusChanged (DialogForm.TocCatalog.cs).
-        private EventHandler ak;
+        private EventHandler MediaStatus_event;
         private EventHandler DeviceLock_event;
         private EventHandler Device_DU_Lock_event;
-        private EventHandler an;
+        private EventHandler LockStatus_event;
 
         /// <summary>Raised when the progress bar changes (ChangeProgressValue).</summary>
         public event EventHandler ProgressChanged;

@@ -838,7 +838,7 @@ namespace LorbeRex
         public void ChangeMediaStatus(string status)
         {
             MediatoolStripStatusLabel.Text = status;
-            EventHandler handler = ak;
+            EventHandler handler = MediaStatus_event;
             if (handler != null)
                 handler(this, EventArgs.Empty);
         }
@@ -862,7 +862,7 @@ namespace LorbeRex
         public void ChangeLockStatus(bool status)
         {
             DLocktoolStripStatusLabel.Visible = status;
-            EventHandler handler = an;
+            EventHandler handler = LockStatus_event;
             if (handler != null)
                 handler(this, EventArgs.Empty);
         }

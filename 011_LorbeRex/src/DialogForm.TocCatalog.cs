@@ -30,8 +30,8 @@ namespace LorbeRex
 
         public event EventHandler MediaStatusChanged
         {
-            add { ak += value; }
-            remove { ak -= value; }
+            add { MediaStatus_event += value; }
+            remove { MediaStatus_event -= value; }
         }
         public event EventHandler Device_LockChanged
         {
@@ -45,8 +45,8 @@ namespace LorbeRex
         }
         public event EventHandler LockStatusChanged
         {
-            add { an += value; }
-            remove { an -= value; }
+            add { LockStatus_event += value; }
+            remove { LockStatus_event -= value; }
         }
 
         /// <summary>
