@@ -25,13 +25,11 @@ namespace LorbeRex
 			{
 				byte b = 0;
 				// The editor opens only when the current value parses as a byte.
-				bool flag = byte.TryParse(this.SMFdataGridView.SelectedCells[0].Value.ToString(), out b);
-				if (flag)
+				if (byte.TryParse(this.SMFdataGridView.SelectedCells[0].Value.ToString(), out b))
 				{
 					ByteEditorForm byteEditorForm = new ByteEditorForm(b, this.MyParentClass.languageID);
 					byteEditorForm.ShowDialog();
-					bool flag2 = byteEditorForm.DialogResult == DialogResult.OK;
-					if (flag2)
+					if (byteEditorForm.DialogResult == DialogResult.OK)
 					{
 						this.SMFdataGridView.SelectedCells[0].Value = byteEditorForm.Value;
 						// Committing and ending the edit pushes the value from the editor into the
@@ -48,8 +46,7 @@ namespace LorbeRex
 			byte b = 0;
 			// Only values that parse as a byte (0 to 255) are accepted. Anything else keeps the
 			// cell in edit mode.
-			bool flag = !byte.TryParse(e.FormattedValue.ToString(), out b);
-			if (flag)
+			if (!byte.TryParse(e.FormattedValue.ToString(), out b))
 			{
 				e.Cancel = true;
 			}
@@ -66,11 +63,9 @@ namespace LorbeRex
 			string text2 = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
 			// The prompt is skipped when neither original buffer exists, because there is nothing
 			// to restore.
-			bool flag = this.MyParentClass.OrgPRF == null && this.MyParentClass.OrgSMF == null;
-			if (!flag)
+			if (!(this.MyParentClass.OrgPRF == null && this.MyParentClass.OrgSMF == null))
 			{
-				bool flag2 = DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-				if (flag2)
+				if (DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					this.LoadSMFPRFtoGUI(this.MyParentClass.OrgPRF, this.MyParentClass.OrgSMF);
 				}
@@ -79,8 +74,7 @@ namespace LorbeRex
 
 		private void Devicebutton_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.MyParentClass.IsConfigLoaded;
-			if (flag)
+			if (!this.MyParentClass.IsConfigLoaded)
 			{
 				DiMessageHelper.ShowMessage(FastTranslate.Translate("No Project loaded !", this.MyParentClass.languageID), this.Name, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
@@ -90,18 +84,15 @@ namespace LorbeRex
 				bool flag3 = false;
 				// flag2 reports whether PRF data is present on the device and flag3 whether SMF
 				// data is present. When the readback fails, nothing happens.
-				bool flag4 = !this.DataDoc.ReadbackSMFPRF(out flag2, out flag3);
-				if (!flag4)
+				if (this.DataDoc.ReadbackSMFPRF(out flag2, out flag3))
 				{
 					string text = FastTranslate.Translate("All PRF and SMF data will be reset to the device values. Do you want to discard all changes and continue?", this.MyParentClass.languageID);
 					string text2 = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
-					bool flag5 = DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
-					if (!flag5)
+					if (DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
 						// After this warning the load still goes on, and the GUI is filled from
 						// two null buffers.
-						bool flag6 = !flag2 && !flag3;
-						if (flag6)
+						if (!flag2 && !flag3)
 						{
 							DiMessageHelper.ShowMessage(FastTranslate.Translate("This device does not contains any PRF or SMF data.", this.MyParentClass.languageID), this.Name, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						}
@@ -109,13 +100,11 @@ namespace LorbeRex
 						int num2;
 						byte[] buff = null;
 						byte[] buff2 = null;
-						bool flag7 = flag3;
-						if (flag7)
+						if (flag3)
 						{
 							buff = this.ConnectClass.Download_SMF(out num);
 						}
-						bool flag8 = flag2;
-						if (flag8)
+						if (flag2)
 						{
 							buff2 = this.ConnectClass.Download_PRF(out num2);
 						}
@@ -132,8 +121,7 @@ namespace LorbeRex
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			saveFileDialog.DefaultExt = "psxml";
 			saveFileDialog.Filter = "PRF - SMF Data Files|*.psxml";
-			bool flag = saveFileDialog.ShowDialog() == DialogResult.Cancel;
-			if (!flag)
+			if (saveFileDialog.ShowDialog() != DialogResult.Cancel)
 			{
 				using (XmlWriter xmlWriter = XmlWriter.Create(saveFileDialog.FileName))
 				{
@@ -141,8 +129,7 @@ namespace LorbeRex
 					xmlWriter.WriteStartElement("PRFSMF");
 					// Only visible grids are exported, so a file may hold any subset of PRFx, PRFy
 					// and SMF. The import accepts each section on its own.
-					bool visible = this.PRFXdataGridView.Visible;
-					if (visible)
+					if (this.PRFXdataGridView.Visible)
 					{
 						xmlWriter.WriteStartElement("PRFx");
 						xmlWriter.WriteAttributeString("Size", this.PRFXdataGridView.Columns.Count.ToString());
@@ -158,8 +145,7 @@ namespace LorbeRex
 						}
 						xmlWriter.WriteEndElement();
 					}
-					bool visible2 = this.PRFYdataGridView.Visible;
-					if (visible2)
+					if (this.PRFYdataGridView.Visible)
 					{
 						xmlWriter.WriteStartElement("PRFy");
 						xmlWriter.WriteAttributeString("Size", this.PRFYdataGridView.Rows.Count.ToString());
@@ -175,8 +161,7 @@ namespace LorbeRex
 						}
 						xmlWriter.WriteEndElement();
 					}
-					bool visible3 = this.SMFdataGridView.Visible;
-					if (visible3)
+					if (this.SMFdataGridView.Visible)
 					{
 						xmlWriter.WriteStartElement("SMF");
 						xmlWriter.WriteAttributeString("SizeX", this.SMFdataGridView.Columns.Count.ToString());
@@ -219,8 +204,7 @@ namespace LorbeRex
 			// the choice to psxml files.
 			openFileDialog.DefaultExt = "sxml";
 			openFileDialog.Filter = "PRF - SMF Data Files|*.psxml";
-			bool flag = openFileDialog.ShowDialog() == DialogResult.Cancel;
-			if (!flag)
+			if (openFileDialog.ShowDialog() != DialogResult.Cancel)
 			{
 				smx_cfg.PRF_Transfer_Typ prf_Transfer_TYP = default(smx_cfg.PRF_Transfer_Typ);
 				// The table sizes are fixed here and not taken from the file: PTableX holds 2048
@@ -238,8 +222,7 @@ namespace LorbeRex
 						{
 							xmlReader.Read();
 							string name = xmlReader.Name;
-							bool flag2 = name != null;
-							if (flag2)
+							if (name != null)
 							{
 								switch (name)
 								{
@@ -255,8 +238,7 @@ namespace LorbeRex
 												// The elements must appear as X0, X1, ... in order.
 												// A name that doesn't match leaves that entry at
 												// zero instead of shifting the later values.
-												bool flag3 = xmlReader.Read() && xmlReader.Name == "X" + num.ToString();
-												if (flag3)
+												if (xmlReader.Read() && xmlReader.Name == "X" + num.ToString())
 												{
 													// If a value fails to parse, TryParse writes 0 into
 													// the entry, so bad text imports as zero without any
@@ -273,8 +255,7 @@ namespace LorbeRex
 											prf_Transfer_TYP.PositionTables.General_flags = 1;
 											for (int num = 0; num < (int)prf_Transfer_TYP.PositionTables.Used_Pos_Y; num++)
 											{
-												bool flag3 = xmlReader.Read() && xmlReader.Name == "Y" + num.ToString();
-												if (flag3)
+												if (xmlReader.Read() && xmlReader.Name == "Y" + num.ToString())
 												{
 													int.TryParse(xmlReader.ReadString(), out prf_Transfer_TYP.PositionTables.PTableY[num]);
 												}
@@ -291,8 +272,7 @@ namespace LorbeRex
 										// SizeX and SizeY must both parse as short. If either
 										// fails, no cells are read and General_flags stays unset
 										// for the SMF block.
-										bool flag5 = !short.TryParse(xmlReader.GetAttribute("SizeX"), out sMF_Transfer_TYP.Anzahl_X) || !short.TryParse(xmlReader.GetAttribute("SizeY"), out sMF_Transfer_TYP.Anzahl_Y);
-										if (!flag5)
+										if (short.TryParse(xmlReader.GetAttribute("SizeX"), out sMF_Transfer_TYP.Anzahl_X) && short.TryParse(xmlReader.GetAttribute("SizeY"), out sMF_Transfer_TYP.Anzahl_Y))
 										{
 											sMF_Transfer_TYP.General_flags = 1;
 											for (int i = 0; i < (int)sMF_Transfer_TYP.Anzahl_Y; i++)
@@ -302,8 +282,7 @@ namespace LorbeRex
 													// An element is read only when its name matches the
 													// expected X{j}Y{i} position. A cell whose element
 													// is out of order or missing keeps its zero value.
-													bool flag4 = xmlReader.Read() && xmlReader.Name == "X" + j.ToString() + "Y" + i.ToString();
-													if (flag4)
+													if (xmlReader.Read() && xmlReader.Name == "X" + j.ToString() + "Y" + i.ToString())
 													{
 														byte.TryParse(xmlReader.ReadString(), out sMF_Transfer_TYP.Cellvalue[i * (int)sMF_Transfer_TYP.Anzahl_X + j]);
 													}
@@ -332,8 +311,7 @@ namespace LorbeRex
 		{
 			// Row 0 of the X grid is not editable data. A single click there moves the selection
 			// to the value cell in row 1 of the same column.
-			bool flag = this.PRFXdataGridView.SelectedCells.Count == 1 && this.PRFXdataGridView.SelectedCells[0].RowIndex == 0;
-			if (flag)
+			if (this.PRFXdataGridView.SelectedCells.Count == 1 && this.PRFXdataGridView.SelectedCells[0].RowIndex == 0)
 			{
 				this.PRFXdataGridView.Rows[1].Cells[this.PRFXdataGridView.SelectedCells[0].ColumnIndex].Selected = true;
 			}
@@ -342,8 +320,7 @@ namespace LorbeRex
 				// The three grids form one matrix: the X grid supplies the columns, the Y grid the
 				// rows, and the SMF grid the cells. A selection in one grid is mirrored into the
 				// others.
-				bool flag2 = this.PRFXdataGridView.SelectedCells[0].ColumnIndex != this.SMFdataGridView.SelectedCells[0].ColumnIndex;
-				if (flag2)
+				if (this.PRFXdataGridView.SelectedCells[0].ColumnIndex != this.SMFdataGridView.SelectedCells[0].ColumnIndex)
 				{
 					this.SMFdataGridView.Rows[this.PRFYdataGridView.SelectedCells[0].RowIndex].Cells[this.PRFXdataGridView.SelectedCells[0].ColumnIndex].Selected = true;
 				}
@@ -357,15 +334,13 @@ namespace LorbeRex
 		{
 			// Column 0 of the Y grid is not the data column, so the selection is moved to column 1
 			// of the same row.
-			bool flag = this.PRFYdataGridView.SelectedCells.Count == 1 && this.PRFYdataGridView.SelectedCells[0].ColumnIndex == 0;
-			if (flag)
+			if (this.PRFYdataGridView.SelectedCells.Count == 1 && this.PRFYdataGridView.SelectedCells[0].ColumnIndex == 0)
 			{
 				this.PRFYdataGridView.Rows[this.PRFYdataGridView.SelectedCells[0].RowIndex].Cells[1].Selected = true;
 			}
 			try
 			{
-				bool flag2 = this.PRFYdataGridView.SelectedCells[0].RowIndex != this.SMFdataGridView.SelectedCells[0].RowIndex;
-				if (flag2)
+				if (this.PRFYdataGridView.SelectedCells[0].RowIndex != this.SMFdataGridView.SelectedCells[0].RowIndex)
 				{
 					this.SMFdataGridView.Rows[this.PRFYdataGridView.SelectedCells[0].RowIndex].Cells[this.PRFXdataGridView.SelectedCells[0].ColumnIndex].Selected = true;
 				}
@@ -377,13 +352,11 @@ namespace LorbeRex
 
 		private void SMFdataGridView_SelectionChanged(object sender, EventArgs e)
 		{
-			bool flag = this.SMFdataGridView.SelectedCells.Count == 1;
-			if (flag)
+			if (this.SMFdataGridView.SelectedCells.Count == 1)
 			{
 				try
 				{
-					bool flag2 = this.PRFYdataGridView.SelectedCells[0].RowIndex != this.SMFdataGridView.SelectedCells[0].RowIndex;
-					if (flag2)
+					if (this.PRFYdataGridView.SelectedCells[0].RowIndex != this.SMFdataGridView.SelectedCells[0].RowIndex)
 					{
 						this.PRFYdataGridView.Rows[this.SMFdataGridView.SelectedCells[0].RowIndex].Cells[1].Selected = true;
 					}
@@ -393,8 +366,7 @@ namespace LorbeRex
 				}
 				try
 				{
-					bool flag3 = this.PRFXdataGridView.SelectedCells[0].ColumnIndex != this.SMFdataGridView.SelectedCells[0].ColumnIndex;
-					if (flag3)
+					if (this.PRFXdataGridView.SelectedCells[0].ColumnIndex != this.SMFdataGridView.SelectedCells[0].ColumnIndex)
 					{
 						this.PRFXdataGridView.Rows[1].Cells[this.SMFdataGridView.SelectedCells[0].ColumnIndex].Selected = true;
 					}
@@ -411,8 +383,7 @@ namespace LorbeRex
 			{
 				// The SMF grid drives scrolling in both directions. The Y grid follows its row
 				// offset and the X grid its column offset.
-				bool flag = this.PRFYdataGridView.FirstDisplayedScrollingRowIndex != this.SMFdataGridView.FirstDisplayedScrollingRowIndex;
-				if (flag)
+				if (this.PRFYdataGridView.FirstDisplayedScrollingRowIndex != this.SMFdataGridView.FirstDisplayedScrollingRowIndex)
 				{
 					this.PRFYdataGridView.FirstDisplayedScrollingRowIndex = this.SMFdataGridView.FirstDisplayedScrollingRowIndex;
 				}
@@ -422,8 +393,7 @@ namespace LorbeRex
 			}
 			try
 			{
-				bool flag2 = this.PRFXdataGridView.FirstDisplayedScrollingColumnIndex != this.SMFdataGridView.FirstDisplayedScrollingColumnIndex;
-				if (flag2)
+				if (this.PRFXdataGridView.FirstDisplayedScrollingColumnIndex != this.SMFdataGridView.FirstDisplayedScrollingColumnIndex)
 				{
 					this.PRFXdataGridView.FirstDisplayedScrollingColumnIndex = this.SMFdataGridView.FirstDisplayedScrollingColumnIndex;
 				}
@@ -437,8 +407,7 @@ namespace LorbeRex
 		{
 			try
 			{
-				bool flag = this.PRFYdataGridView.FirstDisplayedScrollingRowIndex != this.SMFdataGridView.FirstDisplayedScrollingRowIndex;
-				if (flag)
+				if (this.PRFYdataGridView.FirstDisplayedScrollingRowIndex != this.SMFdataGridView.FirstDisplayedScrollingRowIndex)
 				{
 					this.SMFdataGridView.FirstDisplayedScrollingRowIndex = this.PRFYdataGridView.FirstDisplayedScrollingRowIndex;
 				}
@@ -452,8 +421,7 @@ namespace LorbeRex
 		{
 			try
 			{
-				bool flag = this.PRFXdataGridView.FirstDisplayedScrollingColumnIndex != this.SMFdataGridView.FirstDisplayedScrollingColumnIndex;
-				if (flag)
+				if (this.PRFXdataGridView.FirstDisplayedScrollingColumnIndex != this.SMFdataGridView.FirstDisplayedScrollingColumnIndex)
 				{
 					this.SMFdataGridView.FirstDisplayedScrollingColumnIndex = this.PRFXdataGridView.FirstDisplayedScrollingColumnIndex;
 				}
@@ -472,14 +440,12 @@ namespace LorbeRex
 		{
 			byte[] array = null;
 			byte[] array2 = null;
-			bool flag = PRFbuff != null;
-			if (flag)
+			if (PRFbuff != null)
 			{
 				array = new byte[PRFbuff.Length];
 				PRFbuff.CopyTo(array, 0);
 			}
-			bool flag2 = SMFbuff != null;
-			if (flag2)
+			if (SMFbuff != null)
 			{
 				array2 = new byte[SMFbuff.Length];
 				SMFbuff.CopyTo(array2, 0);
@@ -492,8 +458,7 @@ namespace LorbeRex
 		{
 			// Leaving the tab with unsaved edits goes through the same confirmation as the Apply
 			// button. Answering No keeps the edits in the grids only.
-			bool flag = !this.CompaireGUItoSMFPRF(this.MyParentClass.PRF, this.MyParentClass.SMF);
-			if (flag)
+			if (!this.CompaireGUItoSMFPRF(this.MyParentClass.PRF, this.MyParentClass.SMF))
 			{
 				this.ApplyApplyGUItoSMFPRFbuttonbutton_Click(sender, e);
 			}
@@ -503,8 +468,7 @@ namespace LorbeRex
 		{
 			string text = FastTranslate.Translate("All PRF and SMF data going to be changed. Do you want to discard all old data and continue?", this.MyParentClass.languageID);
 			string text2 = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
-			bool flag = DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
-			if (!flag)
+			if (DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				// The PRF buffer changes here, so its CRC in the configuration is recomputed right
 				// after. Otherwise the stored CRC would no longer match the data.
@@ -540,17 +504,14 @@ namespace LorbeRex
 
 		private void prfSmfCRCToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.DataDoc.StartDevice(true, false);
-			if (!flag)
+			if (this.DataDoc.StartDevice(true, false))
 			{
-				bool gotoStop = this.ConnectClass.GotoStop;
-				if (gotoStop)
+				if (this.ConnectClass.GotoStop)
 				{
 					// A one-second pause gives the device time to reach the stop state before it
 					// is queried.
 					ConnectClass.Wait(1000);
-					bool flag2 = this.ConnectClass.Device_State == AlneZo.DynEnums.ValueOf("Device_State.Stop", DeviceId);
-					if (flag2)
+					if (this.ConnectClass.Device_State == AlneZo.DynEnums.ValueOf("Device_State.Stop", DeviceId))
 					{
 						int num;
 						int num2;
@@ -567,18 +528,15 @@ namespace LorbeRex
 
 		private void UL_pDFTableToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.DataDoc.StartDevice(true, false);
-			if (!flag)
+			if (this.DataDoc.StartDevice(true, false))
 			{
-				bool gotoStop = this.ConnectClass.GotoStop;
-				if (gotoStop)
+				if (this.ConnectClass.GotoStop)
 				{
 					ConnectClass.Wait(1000);
 					this.DataDoc.Boarding = FastTranslate.Translate("Sending PDF", this.MyParentClass.languageID);
 					byte[] array = this.DataDoc.LoadfileRequest("PDF Files|*.pdf", 0);
 					int num = this.ConnectClass.Upload(array, AlneZo.DynEnums.ValueOf("UploadCommand.PDF", DeviceId));
-					bool flag2 = num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId);
-					if (flag2)
+					if (num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
 						DiMessageHelper.ShowMessage(FastTranslate.Translate("PDF Data send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
@@ -588,8 +546,7 @@ namespace LorbeRex
 
 		private void DL_pDFTableToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool flag = this.DataDoc.StartDevice(true, false) && this.ConnectClass.GotoStop;
-			if (flag)
+			if (this.DataDoc.StartDevice(true, false) && this.ConnectClass.GotoStop)
 			{
 				ConnectClass.Wait(1000);
 				int num = 0;
@@ -607,8 +564,7 @@ namespace LorbeRex
 			// stop request is made. In any other mode a failed stop aborts the command.
 			if (ConnectClass.CurrentSendMode != AlneZo.DynEnums.ValueOf("Send_Mode.Serial_InStop", DeviceId))
 			{
-				bool gotoStop = this.ConnectClass.GotoStop;
-				if (!gotoStop)
+				if (!this.ConnectClass.GotoStop)
 				{
 					return;
 				}
@@ -645,8 +601,7 @@ namespace LorbeRex
 			pmt_CRC_Modular.Send_Mode = 1;
 			if (ConnectClass.CurrentSendMode != AlneZo.DynEnums.ValueOf("Send_Mode.Serial_InStop", DeviceId))
 			{
-				bool gotoStop = this.ConnectClass.GotoStop;
-				if (!gotoStop)
+				if (!this.ConnectClass.GotoStop)
 				{
 					return;
 				}
@@ -665,8 +620,7 @@ namespace LorbeRex
 
 		private void pRFSMFEditorToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.MaintabControl.TabPages.Contains(this.PrfSmftabPage);
-			if (flag)
+			if (!this.MaintabControl.TabPages.Contains(this.PrfSmftabPage))
 			{
 				// The editor tab is inserted right after the project tab, and only once.
 				this.MaintabControl.TabPages.Insert(this.MaintabControl.TabPages.IndexOf(this.ProjecttabPage) + 1, this.PrfSmftabPage);
@@ -678,19 +632,16 @@ namespace LorbeRex
 			// The UnknownStruct flag is set from the connected device type before StartDevice
 			// runs, so it is in place for the transfer that follows.
 			Device.UnknownStruct = this.ConnectClass.ConnectedDeviceType != AlneZo.DynEnums.ValueOf("Connected_Device_Type.Unknown", DeviceId);
-			bool flag = !this.DataDoc.StartDevice(true, true);
-			if (!flag)
+			if (this.DataDoc.StartDevice(true, true))
 			{
 				string text = ".CFG";
 				// An empty output name is replaced with Untitled so that the suggested file name
 				// is never just the extension.
-				bool flag2 = this.MyParentClass.outputFilename == "";
-				if (flag2)
+				if (this.MyParentClass.outputFilename == "")
 				{
 					this.MyParentClass.outputFilename = "Untitled";
 				}
-				bool gotoStop = this.ConnectClass.GotoStop;
-				if (gotoStop)
+				if (this.ConnectClass.GotoStop)
 				{
 					ConnectClass.Wait(500);
 					this.DataDoc.Boarding = FastTranslate.Translate("Reading Firmware", this.MyParentClass.languageID);
@@ -703,18 +654,15 @@ namespace LorbeRex
 		private void sendFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Device.UnknownStruct = this.ConnectClass.ConnectedDeviceType != AlneZo.DynEnums.ValueOf("Connected_Device_Type.Unknown", DeviceId);
-			bool flag = !this.DataDoc.StartDevice(true, true);
-			if (!flag)
+			if (this.DataDoc.StartDevice(true, true))
 			{
-				bool gotoStop = this.ConnectClass.GotoStop;
-				if (gotoStop)
+				if (this.ConnectClass.GotoStop)
 				{
 					ConnectClass.Wait(500);
 					this.DataDoc.Boarding = FastTranslate.Translate("Sending Firmware", this.MyParentClass.languageID);
 					byte[] array = this.DataDoc.LoadfileRequest("Firmware Files|*.cfg", 0);
 					int num = this.ConnectClass.Upload(array, AlneZo.DynEnums.ValueOf("UploadCommand.Firmware", DeviceId));
-					bool flag2 = num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId);
-					if (flag2)
+					if (num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
 						DiMessageHelper.ShowMessage(FastTranslate.Translate("Firmware Data send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
@@ -726,17 +674,14 @@ namespace LorbeRex
 		private void sendWithCRCToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Device.UnknownStruct = this.ConnectClass.ConnectedDeviceType != AlneZo.DynEnums.ValueOf("Connected_Device_Type.Unknown", DeviceId);
-			bool flag = !this.DataDoc.StartDevice(true, true);
-			if (!flag)
+			if (this.DataDoc.StartDevice(true, true))
 			{
-				bool gotoStop = this.ConnectClass.GotoStop;
-				if (gotoStop)
+				if (this.ConnectClass.GotoStop)
 				{
 					ConnectClass.Wait(500);
 					this.DataDoc.Boarding = FastTranslate.Translate("Sending Firmware", this.MyParentClass.languageID);
 					byte[] array = this.DataDoc.LoadfileRequest("Firmware Files|*.cfg", 0);
-					bool flag2 = array == null;
-					if (!flag2)
+					if (array != null)
 					{
 						GCHandle gchandle = GCHandle.Alloc(array, GCHandleType.Pinned);
 						smx_cfg.Firmware_TYP firmware_TYP = (smx_cfg.Firmware_TYP)Marshal.PtrToStructure(gchandle.AddrOfPinnedObject(), typeof(smx_cfg.Firmware_TYP));
@@ -746,8 +691,7 @@ namespace LorbeRex
 						firmware_TYP.CRC = 0;
 						firmware_TYP.CRC = (short)this.MyParentClass.CreateCRC(Device.StructureToByteArray(firmware_TYP, 0), 0U);
 						int num = this.ConnectClass.Upload(Device.StructureToByteArray(firmware_TYP, 0), AlneZo.DynEnums.ValueOf("UploadCommand.Firmware", DeviceId));
-						bool flag3 = num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId);
-						if (flag3)
+						if (num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
 						{
 							DiMessageHelper.ShowMessage(FastTranslate.Translate("Firmware Data send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
@@ -766,18 +710,15 @@ namespace LorbeRex
 
 		private void sendModularToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool flag = this.ConnectClass.ConnectedDeviceType != AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId);
-			if (!flag)
+			if (this.ConnectClass.ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId))
 			{
 				// The offset table goes to a flash sector chosen first. The upload runs only on
 				// Modular devices and only when selecting the sector succeeds.
-				bool flag2 = this.ConnectClass.SetFlashSector(AlneZo.DynEnums.ValueOf("Command_Code.DS_PMT_OFFSETS", DeviceId));
-				if (flag2)
+				if (this.ConnectClass.SetFlashSector(AlneZo.DynEnums.ValueOf("Command_Code.DS_PMT_OFFSETS", DeviceId)))
 				{
 					byte[] array = this.DataDoc.LoadfileRequest("Offset Table Files|*.ot", 0);
 					int num = this.ConnectClass.Upload(array, AlneZo.DynEnums.ValueOf("UploadCommand.Config", DeviceId));
-					bool flag3 = num == AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId);
-					if (!flag3)
+					if (num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
 						DiMessageHelper.ShowMessage(FastTranslate.Translate("Offset Table send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
@@ -787,8 +728,7 @@ namespace LorbeRex
 
 		private void readModularToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool flag = this.ConnectClass.ConnectedDeviceType != AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId);
-			if (!flag)
+			if (this.ConnectClass.ConnectedDeviceType == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId))
 			{
 				// The offset table is read on Modular devices only. The second argument picks the
 				// offsets block.
