@@ -23,11 +23,11 @@ namespace LorbeRex
 		{
 			if (this.SMFdataGridView.SelectedCells.Count == 1)
 			{
-				byte b = 0;
+				byte value = 0;
 				// The editor opens only when the current value parses as a byte.
-				if (byte.TryParse(this.SMFdataGridView.SelectedCells[0].Value.ToString(), out b))
+				if (byte.TryParse(this.SMFdataGridView.SelectedCells[0].Value.ToString(), out value))
 				{
-					ByteEditorForm byteEditorForm = new ByteEditorForm(b, this.MyParentClass.languageID);
+					ByteEditorForm byteEditorForm = new ByteEditorForm(value, this.MyParentClass.languageID);
 					byteEditorForm.ShowDialog();
 					if (byteEditorForm.DialogResult == DialogResult.OK)
 					{
@@ -43,10 +43,10 @@ namespace LorbeRex
 
 		private void SMFdataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
-			byte b = 0;
+			byte value = 0;
 			// Only values that parse as a byte (0 to 255) are accepted. Anything else keeps the
 			// cell in edit mode.
-			if (!byte.TryParse(e.FormattedValue.ToString(), out b))
+			if (!byte.TryParse(e.FormattedValue.ToString(), out value))
 			{
 				e.Cancel = true;
 			}
@@ -59,13 +59,13 @@ namespace LorbeRex
 
 		private void Originalbutton_Click(object sender, EventArgs e)
 		{
-			string text = FastTranslate.Translate("All PRF and SMF data will be reset to the original file values. Do you want to discard all changes and continue?", this.MyParentClass.languageID);
-			string text2 = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
+			string message = FastTranslate.Translate("All PRF and SMF data will be reset to the original file values. Do you want to discard all changes and continue?", this.MyParentClass.languageID);
+			string caption = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
 			// The prompt is skipped when neither original buffer exists, because there is nothing
 			// to restore.
 			if (!(this.MyParentClass.OrgPRF == null && this.MyParentClass.OrgSMF == null))
 			{
-				if (DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				if (DiMessageHelper.ShowMessage(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					this.LoadSMFPRFtoGUI(this.MyParentClass.OrgPRF, this.MyParentClass.OrgSMF);
 				}
@@ -80,37 +80,37 @@ namespace LorbeRex
 			}
 			else
 			{
-				bool flag2 = false;
-				bool flag3 = false;
-				// flag2 reports whether PRF data is present on the device and flag3 whether SMF
+				bool prfExists = false;
+				bool smfExists = false;
+				// prfExists reports whether PRF data is present on the device and smfExists whether SMF
 				// data is present. When the readback fails, nothing happens.
-				if (this.DataDoc.ReadbackSMFPRF(out flag2, out flag3))
+				if (this.DataDoc.ReadbackSMFPRF(out prfExists, out smfExists))
 				{
-					string text = FastTranslate.Translate("All PRF and SMF data will be reset to the device values. Do you want to discard all changes and continue?", this.MyParentClass.languageID);
-					string text2 = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
-					if (DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+					string message = FastTranslate.Translate("All PRF and SMF data will be reset to the device values. Do you want to discard all changes and continue?", this.MyParentClass.languageID);
+					string caption = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
+					if (DiMessageHelper.ShowMessage(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
 						// After this warning the load still goes on, and the GUI is filled from
 						// two null buffers.
-						if (!flag2 && !flag3)
+						if (!prfExists && !smfExists)
 						{
 							DiMessageHelper.ShowMessage(FastTranslate.Translate("This device does not contains any PRF or SMF data.", this.MyParentClass.languageID), this.Name, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						}
-						int num;
-						int num2;
-						byte[] buff = null;
-						byte[] buff2 = null;
-						if (flag3)
+						int smfCrc;
+						int prfCrc;
+						byte[] smf = null;
+						byte[] prf = null;
+						if (smfExists)
 						{
-							buff = this.ConnectClass.Download_SMF(out num);
+							smf = this.ConnectClass.Download_SMF(out smfCrc);
 						}
-						if (flag2)
+						if (prfExists)
 						{
-							buff2 = this.ConnectClass.Download_PRF(out num2);
+							prf = this.ConnectClass.Download_PRF(out prfCrc);
 						}
 						// LoadSMFPRFtoGUI takes PRF first and SMF second. Any table the device
 						// lacks is passed as null.
-						this.LoadSMFPRFtoGUI(buff2, buff);
+						this.LoadSMFPRFtoGUI(prf, smf);
 					}
 				}
 			}
@@ -133,15 +133,15 @@ namespace LorbeRex
 					{
 						xmlWriter.WriteStartElement("PRFx");
 						xmlWriter.WriteAttributeString("Size", this.PRFXdataGridView.Columns.Count.ToString());
-						int num = 0;
-						while (num < this.PRFXdataGridView.Columns.Count)
+						int column = 0;
+						while (column < this.PRFXdataGridView.Columns.Count)
 						{
-							xmlWriter.WriteStartElement("X" + num.ToString());
+							xmlWriter.WriteStartElement("X" + column.ToString());
 							// The PRFx values live in row 1 of the X grid. The export writes one
 							// element per column, named X0, X1, and so on.
-							xmlWriter.WriteValue(this.PRFXdataGridView.Rows[1].Cells[num].Value);
+							xmlWriter.WriteValue(this.PRFXdataGridView.Rows[1].Cells[column].Value);
 							xmlWriter.WriteEndElement();
-							num++;
+							column++;
 						}
 						xmlWriter.WriteEndElement();
 					}
@@ -149,15 +149,15 @@ namespace LorbeRex
 					{
 						xmlWriter.WriteStartElement("PRFy");
 						xmlWriter.WriteAttributeString("Size", this.PRFYdataGridView.Rows.Count.ToString());
-						int num = 0;
-						while (num < this.PRFYdataGridView.Rows.Count)
+						int row = 0;
+						while (row < this.PRFYdataGridView.Rows.Count)
 						{
-							xmlWriter.WriteStartElement("Y" + num.ToString());
+							xmlWriter.WriteStartElement("Y" + row.ToString());
 							// The PRFy values live in column 1 of the Y grid. The export writes
 							// one element per row, named Y0, Y1, and so on.
-							xmlWriter.WriteValue(this.PRFYdataGridView.Rows[num].Cells[1].Value);
+							xmlWriter.WriteValue(this.PRFYdataGridView.Rows[row].Cells[1].Value);
 							xmlWriter.WriteEndElement();
-							num++;
+							row++;
 						}
 						xmlWriter.WriteEndElement();
 					}
@@ -166,26 +166,26 @@ namespace LorbeRex
 						xmlWriter.WriteStartElement("SMF");
 						xmlWriter.WriteAttributeString("SizeX", this.SMFdataGridView.Columns.Count.ToString());
 						xmlWriter.WriteAttributeString("SizeY", this.SMFdataGridView.Rows.Count.ToString());
-						int num = 0;
-						while (num < this.SMFdataGridView.Rows.Count)
+						int row = 0;
+						while (row < this.SMFdataGridView.Rows.Count)
 						{
-							int num2 = 0;
-							while (num2 < this.SMFdataGridView.Columns.Count)
+							int column = 0;
+							while (column < this.SMFdataGridView.Columns.Count)
 							{
 								// Cell names use X for the column and Y for the row, such as X3Y2.
 								// The import reads them back in the same row-major order.
 								xmlWriter.WriteStartElement(string.Concat(new string[]
 								{
 									"X",
-									num2.ToString(),
+									column.ToString(),
 									"Y",
-									num.ToString()
+									row.ToString()
 								}));
-								xmlWriter.WriteValue(this.SMFdataGridView.Rows[num].Cells[num2].Value);
+								xmlWriter.WriteValue(this.SMFdataGridView.Rows[row].Cells[column].Value);
 								xmlWriter.WriteEndElement();
-								num2++;
+								column++;
 							}
-							num++;
+							row++;
 						}
 						xmlWriter.WriteEndElement();
 					}
@@ -233,17 +233,17 @@ namespace LorbeRex
 											// parses, which marks the position tables as present
 											// in the transfer structure.
 											prf_Transfer_TYP.PositionTables.General_flags = 1;
-											for (int num = 0; num < (int)prf_Transfer_TYP.PositionTables.Used_Pos_X; num++)
+											for (int column = 0; column < (int)prf_Transfer_TYP.PositionTables.Used_Pos_X; column++)
 											{
 												// The elements must appear as X0, X1, ... in order.
 												// A name that doesn't match leaves that entry at
 												// zero instead of shifting the later values.
-												if (xmlReader.Read() && xmlReader.Name == "X" + num.ToString())
+												if (xmlReader.Read() && xmlReader.Name == "X" + column.ToString())
 												{
 													// If a value fails to parse, TryParse writes 0 into
 													// the entry, so bad text imports as zero without any
 													// message.
-													int.TryParse(xmlReader.ReadString(), out prf_Transfer_TYP.PositionTables.PTableX[num]);
+													int.TryParse(xmlReader.ReadString(), out prf_Transfer_TYP.PositionTables.PTableX[column]);
 												}
 											}
 										}
@@ -253,11 +253,11 @@ namespace LorbeRex
 										if (ushort.TryParse(xmlReader.GetAttribute("Size"), out prf_Transfer_TYP.PositionTables.Used_Pos_Y))
 										{
 											prf_Transfer_TYP.PositionTables.General_flags = 1;
-											for (int num = 0; num < (int)prf_Transfer_TYP.PositionTables.Used_Pos_Y; num++)
+											for (int row = 0; row < (int)prf_Transfer_TYP.PositionTables.Used_Pos_Y; row++)
 											{
-												if (xmlReader.Read() && xmlReader.Name == "Y" + num.ToString())
+												if (xmlReader.Read() && xmlReader.Name == "Y" + row.ToString())
 												{
-													int.TryParse(xmlReader.ReadString(), out prf_Transfer_TYP.PositionTables.PTableY[num]);
+													int.TryParse(xmlReader.ReadString(), out prf_Transfer_TYP.PositionTables.PTableY[row]);
 												}
 											}
 										}
@@ -438,20 +438,20 @@ namespace LorbeRex
 		/// </summary>
 		public bool CompaireGUItoSMFPRF(byte[] PRFbuff, byte[] SMFbuff)
 		{
-			byte[] array = null;
-			byte[] array2 = null;
+			byte[] prfCopy = null;
+			byte[] smfCopy = null;
 			if (PRFbuff != null)
 			{
-				array = new byte[PRFbuff.Length];
-				PRFbuff.CopyTo(array, 0);
+				prfCopy = new byte[PRFbuff.Length];
+				PRFbuff.CopyTo(prfCopy, 0);
 			}
 			if (SMFbuff != null)
 			{
-				array2 = new byte[SMFbuff.Length];
-				SMFbuff.CopyTo(array2, 0);
+				smfCopy = new byte[SMFbuff.Length];
+				SMFbuff.CopyTo(smfCopy, 0);
 			}
-			this.StoreGUItoSMFPRF(ref array, ref array2);
-			return DataClass.ByteArrayCompare(array, PRFbuff) && DataClass.ByteArrayCompare(array2, SMFbuff);
+			this.StoreGUItoSMFPRF(ref prfCopy, ref smfCopy);
+			return DataClass.ByteArrayCompare(prfCopy, PRFbuff) && DataClass.ByteArrayCompare(smfCopy, SMFbuff);
 		}
 
 		private void PrfSmftabPage_Leave(object sender, EventArgs e)
@@ -466,9 +466,9 @@ namespace LorbeRex
 
 		private void ApplyApplyGUItoSMFPRFbuttonbutton_Click(object sender, EventArgs e)
 		{
-			string text = FastTranslate.Translate("All PRF and SMF data going to be changed. Do you want to discard all old data and continue?", this.MyParentClass.languageID);
-			string text2 = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
-			if (DiMessageHelper.ShowMessage(text, text2, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			string message = FastTranslate.Translate("All PRF and SMF data going to be changed. Do you want to discard all old data and continue?", this.MyParentClass.languageID);
+			string caption = FastTranslate.Translate("User Confirmation", this.MyParentClass.languageID);
+			if (DiMessageHelper.ShowMessage(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				// The PRF buffer changes here, so its CRC in the configuration is recomputed right
 				// after. Otherwise the stored CRC would no longer match the data.
@@ -513,13 +513,13 @@ namespace LorbeRex
 					ConnectClass.Wait(1000);
 					if (this.ConnectClass.Device_State == AlneZo.DynEnums.ValueOf("Device_State.Stop", DeviceId))
 					{
-						int num;
-						int num2;
+						int smfCrc;
+						int prfCrc;
 						// The first out value is the SMF CRC and the second the PRF CRC, as the
 						// message text shows.
-						this.ConnectClass.Download_PRFSMF_CRC(out num, out num2);
-						string text = "PRF CRC:" + num2.ToString() + "\nSMF CRC:" + num.ToString();
-						DiMessageHelper.ShowMessage(text, null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						this.ConnectClass.Download_PRFSMF_CRC(out smfCrc, out prfCrc);
+						string message = "PRF CRC:" + prfCrc.ToString() + "\nSMF CRC:" + smfCrc.ToString();
+						DiMessageHelper.ShowMessage(message, null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}
 			}
@@ -534,11 +534,11 @@ namespace LorbeRex
 				{
 					ConnectClass.Wait(1000);
 					this.DataDoc.Boarding = FastTranslate.Translate("Sending PDF", this.MyParentClass.languageID);
-					byte[] array = this.DataDoc.LoadfileRequest("PDF Files|*.pdf", 0);
-					int num = this.ConnectClass.Upload(array, AlneZo.DynEnums.ValueOf("UploadCommand.PDF", DeviceId));
-					if (num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
+					byte[] pdf = this.DataDoc.LoadfileRequest("PDF Files|*.pdf", 0);
+					int state = this.ConnectClass.Upload(pdf, AlneZo.DynEnums.ValueOf("UploadCommand.PDF", DeviceId));
+					if (state != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
-						DiMessageHelper.ShowMessage(FastTranslate.Translate("PDF Data send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						DiMessageHelper.ShowMessage(FastTranslate.Translate("PDF Data send state : ", this.MyParentClass.languageID) + state.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}
 			}
@@ -549,9 +549,9 @@ namespace LorbeRex
 			if (this.DataDoc.StartDevice(true, false) && this.ConnectClass.GotoStop)
 			{
 				ConnectClass.Wait(1000);
-				int num = 0;
+				int pdfCrc = 0;
 				this.DataDoc.Boarding = FastTranslate.Translate("Reading PDF", this.MyParentClass.languageID);
-				byte[] buff = this.ConnectClass.Download_PDF(out num);
+				byte[] buff = this.ConnectClass.Download_PDF(out pdfCrc);
 				this.DataDoc.SavefileRequest(buff, "PDF Files|*.pdf", 0, this.MyParentClass.GetDirectoryNameX(this.MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(this.MyParentClass.outputFilename) + ".PDFbin");
 			}
 		}
@@ -586,13 +586,13 @@ namespace LorbeRex
 
 			Command cmd = new Command(this.ConnectClass.ConnectedDeviceType, AlneZo.DynEnums.ValueOf("Command_Code.DS_PMT_CRC", DeviceId), 0, this.ConnectClass.CurrentSendMode, DeviceId);
 			this.ConnectClass.SendCommand(ref cmd);
-			byte[] array = new byte[Marshal.SizeOf(pmt_CRC_Modular)];
-			Buffer.BlockCopy(cmd.RecievePacket.Data, 0, array, 0, Marshal.SizeOf(pmt_CRC_Modular));
-			GCHandle gchandle = GCHandle.Alloc(array, GCHandleType.Pinned);
+			byte[] received = new byte[Marshal.SizeOf(pmt_CRC_Modular)];
+			Buffer.BlockCopy(cmd.RecievePacket.Data, 0, received, 0, Marshal.SizeOf(pmt_CRC_Modular));
+			GCHandle gchandle = GCHandle.Alloc(received, GCHandleType.Pinned);
 			pmt_CRC_Modular = (PMT_CRC_Modular)Marshal.PtrToStructure(gchandle.AddrOfPinnedObject(), typeof(PMT_CRC_Modular));
 			gchandle.Free();
 			// The raw received bytes are saved, not the marshalled structure.
-			this.DataDoc.SavefileRequest(array, "PMT CRC Modlar Files|*.pcm", 0, "Untitled.pcm");
+			this.DataDoc.SavefileRequest(received, "PMT CRC Modlar Files|*.pcm", 0, "Untitled.pcm");
 		}
 
 		private void binaryToolStripMenuItem_Click(object sender, EventArgs e)
@@ -607,14 +607,14 @@ namespace LorbeRex
 				}
 			}
 			Command cmd = new Command(this.ConnectClass.ConnectedDeviceType, AlneZo.DynEnums.ValueOf("Command_Code.DL_PMT_CRC", DeviceId), 0, this.ConnectClass.CurrentSendMode, DeviceId);
-			byte[] array = this.DataDoc.LoadfileRequest("PMT CRC Modlar Files|*.pcm", 0);
-			if (array == null || array.Length < Marshal.SizeOf(pmt_CRC_Modular))
+			byte[] fileData = this.DataDoc.LoadfileRequest("PMT CRC Modlar Files|*.pcm", 0);
+			if (fileData == null || fileData.Length < Marshal.SizeOf(pmt_CRC_Modular))
 			{
 				return;
 			}
 			// Exactly the structure's size is copied from the loaded file into the packet. The
 			// file must be at least that long.
-			Buffer.BlockCopy(array, 0, cmd.StopModeSendPacket.Data, 0, Marshal.SizeOf(pmt_CRC_Modular));
+			Buffer.BlockCopy(fileData, 0, cmd.StopModeSendPacket.Data, 0, Marshal.SizeOf(pmt_CRC_Modular));
 			this.ConnectClass.SendCommand(ref cmd);
 		}
 
@@ -634,7 +634,7 @@ namespace LorbeRex
 			Device.UnknownStruct = this.ConnectClass.ConnectedDeviceType != AlneZo.DynEnums.ValueOf("Connected_Device_Type.Unknown", DeviceId);
 			if (this.DataDoc.StartDevice(true, true))
 			{
-				string text = ".CFG";
+				string extension = ".CFG";
 				// An empty output name is replaced with Untitled so that the suggested file name
 				// is never just the extension.
 				if (this.MyParentClass.outputFilename == "")
@@ -646,7 +646,7 @@ namespace LorbeRex
 					ConnectClass.Wait(500);
 					this.DataDoc.Boarding = FastTranslate.Translate("Reading Firmware", this.MyParentClass.languageID);
 					byte[] buff = this.ConnectClass.Download(AlneZo.DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_FW", DeviceId), 0);
-					this.DataDoc.SavefileRequest(buff, "Firmware Files|*.cfg", 0, this.MyParentClass.GetDirectoryNameX(this.MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(this.MyParentClass.outputFilename) + text);
+					this.DataDoc.SavefileRequest(buff, "Firmware Files|*.cfg", 0, this.MyParentClass.GetDirectoryNameX(this.MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(this.MyParentClass.outputFilename) + extension);
 				}
 			}
 		}
@@ -660,11 +660,11 @@ namespace LorbeRex
 				{
 					ConnectClass.Wait(500);
 					this.DataDoc.Boarding = FastTranslate.Translate("Sending Firmware", this.MyParentClass.languageID);
-					byte[] array = this.DataDoc.LoadfileRequest("Firmware Files|*.cfg", 0);
-					int num = this.ConnectClass.Upload(array, AlneZo.DynEnums.ValueOf("UploadCommand.Firmware", DeviceId));
-					if (num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
+					byte[] firmware = this.DataDoc.LoadfileRequest("Firmware Files|*.cfg", 0);
+					int state = this.ConnectClass.Upload(firmware, AlneZo.DynEnums.ValueOf("UploadCommand.Firmware", DeviceId));
+					if (state != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
-						DiMessageHelper.ShowMessage(FastTranslate.Translate("Firmware Data send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						DiMessageHelper.ShowMessage(FastTranslate.Translate("Firmware Data send state : ", this.MyParentClass.languageID) + state.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}
 			}
@@ -680,20 +680,20 @@ namespace LorbeRex
 				{
 					ConnectClass.Wait(500);
 					this.DataDoc.Boarding = FastTranslate.Translate("Sending Firmware", this.MyParentClass.languageID);
-					byte[] array = this.DataDoc.LoadfileRequest("Firmware Files|*.cfg", 0);
-					if (array != null)
+					byte[] firmware = this.DataDoc.LoadfileRequest("Firmware Files|*.cfg", 0);
+					if (firmware != null)
 					{
-						GCHandle gchandle = GCHandle.Alloc(array, GCHandleType.Pinned);
+						GCHandle gchandle = GCHandle.Alloc(firmware, GCHandleType.Pinned);
 						smx_cfg.Firmware_TYP firmware_TYP = (smx_cfg.Firmware_TYP)Marshal.PtrToStructure(gchandle.AddrOfPinnedObject(), typeof(smx_cfg.Firmware_TYP));
 						gchandle.Free();
 						// The CRC field is zeroed before the checksum is computed, so the old CRC
 						// value doesn't feed into the new one. The file's own CRC is discarded.
 						firmware_TYP.CRC = 0;
 						firmware_TYP.CRC = (short)this.MyParentClass.CreateCRC(Device.StructureToByteArray(firmware_TYP, 0), 0U);
-						int num = this.ConnectClass.Upload(Device.StructureToByteArray(firmware_TYP, 0), AlneZo.DynEnums.ValueOf("UploadCommand.Firmware", DeviceId));
-						if (num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
+						int state = this.ConnectClass.Upload(Device.StructureToByteArray(firmware_TYP, 0), AlneZo.DynEnums.ValueOf("UploadCommand.Firmware", DeviceId));
+						if (state != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
 						{
-							DiMessageHelper.ShowMessage(FastTranslate.Translate("Firmware Data send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+							DiMessageHelper.ShowMessage(FastTranslate.Translate("Firmware Data send state : ", this.MyParentClass.languageID) + state.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
 					}
 				}
@@ -716,11 +716,11 @@ namespace LorbeRex
 				// Modular devices and only when selecting the sector succeeds.
 				if (this.ConnectClass.SetFlashSector(AlneZo.DynEnums.ValueOf("Command_Code.DS_PMT_OFFSETS", DeviceId)))
 				{
-					byte[] array = this.DataDoc.LoadfileRequest("Offset Table Files|*.ot", 0);
-					int num = this.ConnectClass.Upload(array, AlneZo.DynEnums.ValueOf("UploadCommand.Config", DeviceId));
-					if (num != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
+					byte[] offsetTable = this.DataDoc.LoadfileRequest("Offset Table Files|*.ot", 0);
+					int state = this.ConnectClass.Upload(offsetTable, AlneZo.DynEnums.ValueOf("UploadCommand.Config", DeviceId));
+					if (state != AlneZo.DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
-						DiMessageHelper.ShowMessage(FastTranslate.Translate("Offset Table send state : ", this.MyParentClass.languageID) + num.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						DiMessageHelper.ShowMessage(FastTranslate.Translate("Offset Table send state : ", this.MyParentClass.languageID) + state.ToString(), null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}
 			}
@@ -739,8 +739,8 @@ namespace LorbeRex
 
 		public void Exe_DirectReportDevice(bool useDynamicDesc = false, SharedEnums.ReportFileType? fileType = null)
 		{
-			string text;
-			this.DataDoc.Validation(default(ReportGenerator.ReportType), out text, true, true, useDynamicDesc, fileType);
+			string errorMessage;
+			this.DataDoc.Validation(default(ReportGenerator.ReportType), out errorMessage, true, true, useDynamicDesc, fileType);
 		}
 
 		private void deviceToolStripMenuItem_Click(object sender, EventArgs e)
@@ -751,16 +751,16 @@ namespace LorbeRex
 		private void exportToolStripMenuItem_Click_1(object sender, EventArgs e)
 		{
 			this.DataDoc.BuildPEXML(false);
-			string text;
-			this.DataDoc.ExportReport(default(ReportGenerator.ReportType), out text, true, true, false, null);
+			string errorMessage;
+			this.DataDoc.ExportReport(default(ReportGenerator.ReportType), out errorMessage, true, true, false, null);
 			this.Focus();
 		}
 
 		private void exportToolStripMenuItemOld_Click(object sender, EventArgs e)
 		{
 			this.DataDoc.BuildPEXML(false);
-			string text;
-			this.DataDoc.ExportReport(default(ReportGenerator.ReportType), out text, true, false, false, null);
+			string errorMessage;
+			this.DataDoc.ExportReport(default(ReportGenerator.ReportType), out errorMessage, true, false, false, null);
 			this.Focus();
 		}
 
