@@ -42,11 +42,11 @@ namespace LorbeRex
             // The declaration is inserted before the root, which makes it the first node of the
             // document.
             this.MyParentClass.peXml.InsertBefore(newChild, documentElement);
-			// num is a single running index shared by all four parameter groups, in this order:
+			// index is a single running index shared by all four parameter groups, in this order:
 			// Supervision, AchsBG, Timer, Configuration. Only active parameters use up an index.
 			// For example, with 3 active supervision parameters the first active AchsBG parameter
 			// gets index 3. Overflow throws because of the checked block.
-			int num = 0;
+			int index = 0;
 			checked
 			{
 				foreach (Parameter parameter in this.Supervision.TotalParameters)
@@ -54,8 +54,8 @@ namespace LorbeRex
 					Parameter param = parameter;
 					if (param.Active)
 					{
-						documentElement.AppendChild(param.CreateXML(this.MyParentClass.peXml, num, this.MyParentClass.languageID));
-						num++;
+						documentElement.AppendChild(param.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
+						index++;
 					}
 				}
 				foreach (Parameter parameter2 in this.AchsBG.TotalParameters)
@@ -63,8 +63,8 @@ namespace LorbeRex
 					Parameter param2 = parameter2;
 					if (param2.Active)
 					{
-						documentElement.AppendChild(param2.CreateXML(this.MyParentClass.peXml, num, this.MyParentClass.languageID));
-						num++;
+						documentElement.AppendChild(param2.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
+						index++;
 					}
 				}
 				foreach (Parameter parameter3 in this.Timer.TotalParameters)
@@ -72,8 +72,8 @@ namespace LorbeRex
 					Parameter param3 = parameter3;
 					if (param3.Active)
 					{
-						documentElement.AppendChild(param3.CreateXML(this.MyParentClass.peXml, num, this.MyParentClass.languageID));
-						num++;
+						documentElement.AppendChild(param3.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
+						index++;
 					}
 				}
 				foreach (Parameter parameter4 in this.Configuration.TotalParameters)
@@ -81,8 +81,8 @@ namespace LorbeRex
 					Parameter param4 = parameter4;
 					if (param4.Active)
 					{
-						documentElement.AppendChild(param4.CreateXML(this.MyParentClass.peXml, num, this.MyParentClass.languageID));
-						num++;
+						documentElement.AppendChild(param4.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
+						index++;
 					}
 				}
 				XmlNode xmlNode = this.MyParentClass.peXml.CreateNode(XmlNodeType.Element, "Description", "");
@@ -275,21 +275,21 @@ namespace LorbeRex
 					return false;
 				}
                 this.Boarding = FastTranslate.Translate("Checking Firmware Version ...", this.MyParentClass.languageID);
-				// num starts at 0. A device type that is neither compact nor modular therefore
+				// supportState starts at 0. A device type that is neither compact nor modular therefore
 				// ends up in the "cannot be retrieved" branch below.
-				int num = 0;
+				int supportState = 0;
                 if (this.MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
 				{
-					num = this.IsSupportVersion(Config.MinPMTSupportVersion_Compact);
+					supportState = this.IsSupportVersion(Config.MinPMTSupportVersion_Compact);
 				}
                 else if (this.MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId))
 				{
-					num = this.IsSupportVersion(Config.MinPMTSupportVersion_Modular);
+					supportState = this.IsSupportVersion(Config.MinPMTSupportVersion_Modular);
 				}
 				// A result of 2 from IsSupportVersion means the firmware is older than the
 				// configured minimum for PMT. A result of 0 means the version could not be read.
 				// Any other value lets the export continue.
-				if (num == 2)
+				if (supportState == 2)
 				{
 					error_message = FastTranslate.Translate("This firmware version does not support PMT functions!", this.MyParentClass.languageID);
 					if (warn)
@@ -299,7 +299,7 @@ namespace LorbeRex
                     this.Boarding = "";
 					return false;
 				}
-				if (num == 0)
+				if (supportState == 0)
 				{
 					error_message = FastTranslate.Translate("Device information cannot be retrived!", this.MyParentClass.languageID);
 					if (warn)
@@ -312,22 +312,22 @@ namespace LorbeRex
 				// This is a copy of everything in Device.Cfg from byte 500 to the end. For
 				// example, a 1500-byte Cfg yields a 1000-byte array. Cfg must be at least 500
 				// bytes long, or the allocation and block copy fail.
-				byte[] array = new byte[Device.Cfg.Length - 500 - 1 + 1];
-				Buffer.BlockCopy(Device.Cfg, 500, array, 0, array.Length);
+				byte[] buffer = new byte[Device.Cfg.Length - 500 - 1 + 1];
+				Buffer.BlockCopy(Device.Cfg, 500, buffer, 0, buffer.Length);
                 if (this.MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
 				{
-                    array = Device.StructureToByteArray(this.MyParentClass.SetCRC_Compact(array), 0);
+                    buffer = Device.StructureToByteArray(this.MyParentClass.SetCRC_Compact(buffer), 0);
 					// For compact devices the array carrying the CRC is written back into Cfg at
 					// offset 500. The CRC step further down copies from Cfg again and reads
 					// CRC_Rahmen out of it, so it depends on this write-back.
-					Buffer.BlockCopy(array, 0, Device.Cfg, 500, array.Length);
+					Buffer.BlockCopy(buffer, 0, Device.Cfg, 500, buffer.Length);
 				}
                 else if (this.MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId))
 				{
                     // For modular devices both the configuration slice and ProgBuffer are updated
                     // in place through ref. Both are uploaded later, each into its own flash
                     // sector.
-                    this.MyParentClass.SetCRC_Modular(ref array, ref this.MyParentClass.ProgBuffer);
+                    this.MyParentClass.SetCRC_Modular(ref buffer, ref this.MyParentClass.ProgBuffer);
 				}
                 this.Boarding = FastTranslate.Translate("Preparing Device ...", this.MyParentClass.languageID);
 				int offset;
@@ -360,7 +360,7 @@ namespace LorbeRex
                 this.Boarding = FastTranslate.Translate("Sending Configuration", this.MyParentClass.languageID);
                 if (this.MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
 				{
-                    if (this.ConnectClass.Upload(array, DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
+                    if (this.ConnectClass.Upload(buffer, DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
 						uploadState = DataClass.UploadState.Success;
 					}
@@ -370,7 +370,7 @@ namespace LorbeRex
                     // The order is fixed: select sector 1, upload the configuration, select sector
                     // 2, then upload ProgBuffer. The && chain stops at the first step that fails.
                     // In that case uploadState stays None and is reported as a send failure.
-                    if (this.ConnectClass.SetFlashSector(DynEnums.ValueOf("Command_Code.DS_SETFLASHSECTOR1", DeviceId)) && this.ConnectClass.Upload(array, DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId) && this.ConnectClass.SetFlashSector(DynEnums.ValueOf("Command_Code.DS_SETFLASHSECTOR2", DeviceId)) && this.ConnectClass.Upload(this.MyParentClass.ProgBuffer, DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
+                    if (this.ConnectClass.SetFlashSector(DynEnums.ValueOf("Command_Code.DS_SETFLASHSECTOR1", DeviceId)) && this.ConnectClass.Upload(buffer, DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId) && this.ConnectClass.SetFlashSector(DynEnums.ValueOf("Command_Code.DS_SETFLASHSECTOR2", DeviceId)) && this.ConnectClass.Upload(this.MyParentClass.ProgBuffer, DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
 						uploadState = DataClass.UploadState.Success;
 					}
@@ -387,10 +387,10 @@ namespace LorbeRex
                 this.Boarding = FastTranslate.Translate("Sending Offset Table", this.MyParentClass.languageID);
                 // The offset table structure is marshalled into a byte array of exactly its native
                 // size before it is uploaded.
-                array = new byte[Marshal.SizeOf(pDT_OFFSET_TYPE) - 1 + 1];
+                buffer = new byte[Marshal.SizeOf(pDT_OFFSET_TYPE) - 1 + 1];
 				IntPtr intPtr = Marshal.AllocHGlobal(Marshal.SizeOf(pDT_OFFSET_TYPE));
 				Marshal.StructureToPtr(pDT_OFFSET_TYPE, intPtr, true);
-				Marshal.Copy(intPtr, array, 0, Marshal.SizeOf(pDT_OFFSET_TYPE));
+				Marshal.Copy(intPtr, buffer, 0, Marshal.SizeOf(pDT_OFFSET_TYPE));
 				Marshal.FreeHGlobal(intPtr);
                 // The offset table branches on ConnectClass.ConnectedDeviceType rather than on the
                 // project type. The earlier compatibility check guarantees that the two match. On
@@ -404,7 +404,7 @@ namespace LorbeRex
 					}
 					if (uploadState == DataClass.UploadState.Success)
 					{
-						if (this.ConnectClass.Upload(array, DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
+						if (this.ConnectClass.Upload(buffer, DynEnums.ValueOf("UploadCommand.Config", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
 						{
 							uploadState = DataClass.UploadState.Success;
 						}
@@ -416,7 +416,7 @@ namespace LorbeRex
 				}
                 else if (this.ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
 				{
-                    if (this.ConnectClass.Upload(array, DynEnums.ValueOf("UploadCommand.Offset_Table", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
+                    if (this.ConnectClass.Upload(buffer, DynEnums.ValueOf("UploadCommand.Offset_Table", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
 						uploadState = DataClass.UploadState.Success;
 					}
@@ -439,13 +439,13 @@ namespace LorbeRex
 				PMT_CRC_Modular pMT_CRC_Modular = new PMT_CRC_Modular();
 				// The CRC is taken from a fresh copy of Cfg from offset 500 onward, so it reflects
 				// any CRC that SetCRC_Compact wrote back.
-				array = new byte[Device.Cfg.Length - 500 - 1 + 1];
-				Buffer.BlockCopy(Device.Cfg, 500, array, 0, array.Length);
+				buffer = new byte[Device.Cfg.Length - 500 - 1 + 1];
+				Buffer.BlockCopy(Device.Cfg, 500, buffer, 0, buffer.Length);
 				if (this.ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
 				{
 					// The array is pinned so its address stays fixed while the structure is read
 					// from it. The handle is freed straight after the read.
-					GCHandle gCHandle = GCHandle.Alloc(array, GCHandleType.Pinned);
+					GCHandle gCHandle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
 					SMXTransfer_TYP_NoHeader sMXTransfer_TYP_NoHeader = (SMXTransfer_TYP_NoHeader)Marshal.PtrToStructure(gCHandle.AddrOfPinnedObject(), typeof(SMXTransfer_TYP_NoHeader));
 					gCHandle.Free();
 					pMT_CRC_Compact.CRC_AFB = sMXTransfer_TYP_NoHeader.CRC_Rahmen;
@@ -458,12 +458,12 @@ namespace LorbeRex
 					// compact structure is sent.
 					pMT_CRC_Compact.Send_Mode = 1;
 					pMT_CRC_Modular.Send_Mode = 1;
-					array = new byte[Marshal.SizeOf(pMT_CRC_Compact) - 1 + 1];
+					buffer = new byte[Marshal.SizeOf(pMT_CRC_Compact) - 1 + 1];
 					intPtr = Marshal.AllocHGlobal(Marshal.SizeOf(pMT_CRC_Compact));
 					Marshal.StructureToPtr(pMT_CRC_Compact, intPtr, true);
-					Marshal.Copy(intPtr, array, 0, Marshal.SizeOf(pMT_CRC_Compact));
+					Marshal.Copy(intPtr, buffer, 0, Marshal.SizeOf(pMT_CRC_Compact));
 					Marshal.FreeHGlobal(intPtr);
-					if (this.ConnectClass.Upload(array, DynEnums.ValueOf("UploadCommand.CRC", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
+					if (this.ConnectClass.Upload(buffer, DynEnums.ValueOf("UploadCommand.CRC", DeviceId)) == DynEnums.ValueOf("Upload_State.Success", DeviceId))
 					{
 						uploadState = DataClass.UploadState.Success;
 					}
@@ -474,7 +474,7 @@ namespace LorbeRex
 				}
 				else if (this.ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId))
 				{
-					GCHandle gCHandle = GCHandle.Alloc(array, GCHandleType.Pinned);
+					GCHandle gCHandle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
 					SMX_PARAM1_TYPNoHeader sMX_PARAM1_TYPNoHeader = (SMX_PARAM1_TYPNoHeader)Marshal.PtrToStructure(gCHandle.AddrOfPinnedObject(), typeof(SMX_PARAM1_TYPNoHeader));
 					gCHandle.Free();
 					pMT_CRC_Modular.CRC_AFB = sMX_PARAM1_TYPNoHeader.smx100_param1_Header.crc_param1;
@@ -570,12 +570,12 @@ namespace LorbeRex
 		/// </summary>
 		public static ReportGenerator.ReportType GetReoprtType(string filename)
 		{
-            string text = Path.GetExtension(filename).ToUpper();
-			if (text != null)
+            string extension = Path.GetExtension(filename).ToUpper();
+			if (extension != null)
 			{
-				if (!(text == ".XLSX"))
+				if (!(extension == ".XLSX"))
 				{
-					if (text == ".PDF")
+					if (extension == ".PDF")
 					{
 						return ReportGenerator.ReportType.PDF;
 					}
