@@ -349,19 +349,19 @@ namespace LorbeRex
                     }
                     if (ParentClass.ModularCase) 
                     {
-                        byte[] b = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(smx100_cfg.SMXAchsbaugruppe_TYP))];
-                        for (int i = 0; i < b.Length; i++) b[i] = 0;
+                        byte[] modularPeripherie = new byte[System.Runtime.InteropServices.Marshal.SizeOf(typeof(smx100_cfg.SMXAchsbaugruppe_TYP))];
+                        for (int i = 0; i < modularPeripherie.Length; i++) modularPeripherie[i] = 0;
 
                         if (MyAchsBG == null)
                         {
                             if (PeripherieByteOffset != 0 && 0 != PeripherieByteLength)
-                                b = bh.Getbytes(PeripherieByteOffset, PeripherieByteLength);
+                                modularPeripherie = bh.Getbytes(PeripherieByteOffset, PeripherieByteLength);
                         }
-                        else MyAchsBG.Achs_PeripherieStruct(Configuration).CopyTo(b, 0);
+                        else MyAchsBG.Achs_PeripherieStruct(Configuration).CopyTo(modularPeripherie, 0);
 
                         // The norm check always receives the compact layout, so modular data is
                         // converted first.
-                        buf = ModularToCompact_Cfg(b);
+                        buf = ModularToCompact_Cfg(modularPeripherie);
                     }
 
 
@@ -743,36 +743,36 @@ namespace LorbeRex
             {
                 get
                 {
-                    bool b = false;
+                    bool active = false;
                     foreach (Element e in Childs)
-                        if (e.IsPMTActive) b = true;
+                        if (e.IsPMTActive) active = true;
 
                     foreach (Parameter p in Parameters)
-                        if (p.Active) b = true;
+                        if (p.Active) active = true;
 
                     if (Tree_Node != null)
                     {
                         if (Tree_Node.NodeFont == null) Tree_Node.NodeFont = new System.Drawing.Font(ParentClass.DefaultTreeviewFont,System.Drawing.FontStyle.Regular);
                         if (Config.FormCase == Config.ShowingCase.Export)
                         {
-                            bool f = Tree_Node.NodeFont.Bold;
-                            if (b != f)
+                            bool wasBold = Tree_Node.NodeFont.Bold;
+                            if (active != wasBold)
                             {
                                 System.Drawing.Font oldFont = Tree_Node.NodeFont;
-                                Tree_Node.NodeFont = new System.Drawing.Font(oldFont, b ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
+                                Tree_Node.NodeFont = new System.Drawing.Font(oldFont, active ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
                                 oldFont.Dispose();
                             }
                             // A bold font is wider, and setting the text again makes the TreeView
                             // measure the node again so the label is not clipped.
-                            if (Tree_Node.NodeFont.Bold != f) Tree_Node.Text = Tree_Node.Text;                            
+                            if (Tree_Node.NodeFont.Bold != wasBold) Tree_Node.Text = Tree_Node.Text;                            
                         }
                         else
                         {
-                            if (!b) Tree_Node.Remove();
+                            if (!active) Tree_Node.Remove();
                         }
                     }
 
-                    return b;
+                    return active;
                 }
             }
         }
