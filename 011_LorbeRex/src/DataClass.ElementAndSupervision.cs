@@ -703,8 +703,7 @@ namespace LorbeRex
                 if (Int32.TryParse(XML_FieldsWithID["General_flags"]["ByteOffs"].InnerText, out offset))
                 {
                     BinFileHandler bh = new BinFileHandler(Configuration);
-                    bool v = bh.GetOffsetBit(Convert.ToInt32(offset), 0, 1).ToBool();
-                    return v;
+                    return bh.GetOffsetBit(Convert.ToInt32(offset), 0, 1).ToBool();
                 }
                 return false;
             }
