@@ -149,8 +149,7 @@ namespace ConnectionClassLibrary
         /// </summary>
         public byte[] GetGAMDiagData()
         {
-            byte[] Buff = null;
-            return Buff;
+            return null;
         }
 
         /// <summary>
