@@ -14,14 +14,12 @@ namespace SimplePackage
 
         public byte[] EncryptData(byte[] data) {
             ICryptoTransform transform = Algorithm.CreateEncryptor();
-            byte[] crypto = transform.TransformFinalBlock(data, 0, data.Length);
-            return crypto;
+            return transform.TransformFinalBlock(data, 0, data.Length);
         }
 
         public byte[] DecryptData(byte[] cryptoData) {
             ICryptoTransform transform = Algorithm.CreateDecryptor();
-            byte[] data = transform.TransformFinalBlock(cryptoData, 0, cryptoData.Length);
-            return data;
+            return transform.TransformFinalBlock(cryptoData, 0, cryptoData.Length);
         }
 
         public void SetKey(string password) {
