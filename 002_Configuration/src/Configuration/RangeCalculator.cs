@@ -5615,8 +5615,7 @@ namespace Configuration
             var fN = 1.0;
             var f_a = 1.0;
 
-            var normPos = (int)ROUND((Math.Pow(2, shiftPos) * (f_a * resolution * fN * f_n)) / axisFactorPos, 0, true);
-            return normPos;
+            return (int)ROUND((Math.Pow(2, shiftPos) * (f_a * resolution * fN * f_n)) / axisFactorPos, 0, true);
         }
 
         private static int CalcEncoderNormSpeedSCU(int unit, double axisFactorSpeed, int resolution, int shiftSpeed, double cycleTime)
@@ -5626,8 +5625,7 @@ namespace Configuration
             var fN = 1.0;
             var t = cycleTime;
 
-            var normSpeed = (int)ROUND((Math.Pow(2, shiftSpeed) * (t * resolution * fN * f_n)) / axisFactorSpeed, 0, true);
-            return normSpeed;
+            return (int)ROUND((Math.Pow(2, shiftSpeed) * (t * resolution * fN * f_n)) / axisFactorSpeed, 0, true);
         }
 
         private static int GetX_10_factorPos(int unit, double factorPos, int encoderResolution)
