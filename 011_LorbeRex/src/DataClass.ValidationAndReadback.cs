@@ -69,13 +69,13 @@ namespace LorbeRex
 
                 this.Boarding = FastTranslate.Translate("Reading Configuration", MyParentClass.languageID);
 
-                byte[] b = null;// Download Configuration
+                byte[] deviceCfg = null;// Download Configuration
 
-                b = ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", this.DeviceId), 0x00);
+                deviceCfg = ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", this.DeviceId), 0x00);
 
 
 
-                if (b == null)
+                if (deviceCfg == null)
                 {
                     error_message = FastTranslate.Translate("Cannot read back device configuration!", MyParentClass.languageID);
                     if (warn)
@@ -90,12 +90,12 @@ namespace LorbeRex
                      // Device.Cfg keeps the configuration at offset 500, after a 500-byte leading
                      // area. For example, a 2000-byte read needs a 2500-byte buffer. The buffer is
                      // allocated only when it is null, so an existing one must already be at least
-                     // b.Length + 500 bytes.
-                     if(Device.Cfg==null)  Device.Cfg = new byte[b.Length + 500];
-                    System.Buffer.BlockCopy(b, 0, Device.Cfg, 500, b.Length);
+                     // deviceCfg.Length + 500 bytes.
+                     if(Device.Cfg==null)  Device.Cfg = new byte[deviceCfg.Length + 500];
+                    System.Buffer.BlockCopy(deviceCfg, 0, Device.Cfg, 500, deviceCfg.Length);
 
                     TocHead toc_head = new TocHead();
-                    Stream stream = new MemoryStream(b, 0, b.Length);
+                    Stream stream = new MemoryStream(deviceCfg, 0, deviceCfg.Length);
                     BinaryReader br = new BinaryReader(stream);
                     // The class-id map and header parser must be initialised before ReadRecurently
                     // walks the TOC, since the walk names each block through them.
@@ -129,7 +129,7 @@ namespace LorbeRex
                 {
                     // Pin the array so its address stays fixed while Marshal copies it into the
                     // structure. The handle must be freed afterwards, or the array stays pinned.
-                    GCHandle pinnedPacket = GCHandle.Alloc(b, GCHandleType.Pinned);
+                    GCHandle pinnedPacket = GCHandle.Alloc(deviceCfg, GCHandleType.Pinned);
                     smx_cfg.SMXTransfer_TYP_NoHeader Cfg_Compact_Org = (smx_cfg.SMXTransfer_TYP_NoHeader)Marshal.PtrToStructure(pinnedPacket.AddrOfPinnedObject(), typeof(smx_cfg.SMXTransfer_TYP_NoHeader));
                     if (Cfg_Compact_Org.Config.Prf.General_flags != 0) PRF_Exists = true;
                     if (Cfg_Compact_Org.Config.Smf.General_flags != 0) SMF_Exists = true;
@@ -143,11 +143,11 @@ namespace LorbeRex
                     //Do Nothing
                 }
                 else
-                    b = null;
+                    deviceCfg = null;
 
                 #region reconstruct PRF Smf
 
-                ReportGen.AddBinary(b);    
+                ReportGen.AddBinary(deviceCfg);    
 
                 //we need to report the PRF and the SMK                
                 if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular", this.DeviceId))
@@ -620,13 +620,13 @@ namespace LorbeRex
 
             Boarding = FastTranslate.Translate("Reading Configuration", MyParentClass.languageID);
 
-            byte[] b = ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", this.DeviceId), 0x00);
+            byte[] deviceCfg = ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", this.DeviceId), 0x00);
 
-            if (b != null)
+            if (deviceCfg != null)
             {
                 // The configuration read from the device goes in after the 500-byte leading area.
-                // Device.Cfg must hold at least 500 + b.Length bytes.
-                b.CopyTo(Device.Cfg, 500);
+                // Device.Cfg must hold at least 500 + deviceCfg.Length bytes.
+                deviceCfg.CopyTo(Device.Cfg, 500);
 
                 // Rebuild the file handler so it reflects the new buffer contents.
                 MyParentClass.binfilehandler = new BinFileHandler(Device.Cfg);
@@ -682,13 +682,13 @@ namespace LorbeRex
 
             Boarding = FastTranslate.Translate("Reading Configuration", MyParentClass.languageID);
 
-            byte[] b = null;// Download Configuration
+            byte[] deviceCfg = null;// Download Configuration
 
-            b = ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", this.DeviceId), 0x00);
+            deviceCfg = ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", this.DeviceId), 0x00);
 
 
 
-            if (b == null)
+            if (deviceCfg == null)
             {
                 DiMessageHelper.ShowMessage(FastTranslate.Translate("Cannot read back device configuration!", MyParentClass.languageID), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
@@ -697,7 +697,7 @@ namespace LorbeRex
 
             if (ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact", this.DeviceId))
             {
-                GCHandle pinnedPacket = GCHandle.Alloc(b, GCHandleType.Pinned);
+                GCHandle pinnedPacket = GCHandle.Alloc(deviceCfg, GCHandleType.Pinned);
                 smx_cfg.SMXTransfer_TYP_NoHeader Cfg_Compact_Org = (smx_cfg.SMXTransfer_TYP_NoHeader)Marshal.PtrToStructure(pinnedPacket.AddrOfPinnedObject(), typeof(smx_cfg.SMXTransfer_TYP_NoHeader));
                 if (Cfg_Compact_Org.Config.Prf.General_flags != 0) PRFExists = true;
                 if (Cfg_Compact_Org.Config.Smf.General_flags != 0) SMFExists = true;
@@ -708,7 +708,7 @@ namespace LorbeRex
                 //Do Nothing
             }
             else
-                b = null;
+                deviceCfg = null;
 
             return true;
 
