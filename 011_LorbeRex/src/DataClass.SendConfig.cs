@@ -137,10 +137,10 @@ namespace LorbeRex
 					// The param export must be loaded before Get_Offset_Table runs, because the
 					// table is built from the report generator's loaded state.
 					ReportGen.LoadParamExport(StreamToByteArray(ms));
-					int d1 = 0;
-					// d1 is an out value from Get_Offset_Table, and it later decides the CRC
+					int modifiedCounter = 0;
+					// modifiedCounter is an out value from Get_Offset_Table, and it later decides the CRC
 					// table's Send_Mode.
-					ConnectionClassLibrary.ConnectionConfig.PMT_OFFSET_TYPE offset_table = this.Get_Offset_Table(out d1, false);
+					ConnectionClassLibrary.ConnectionConfig.PMT_OFFSET_TYPE offset_table = this.Get_Offset_Table(out modifiedCounter, false);
 					if (offset_table == null) {
 						Boarding = "";
 
@@ -254,10 +254,10 @@ namespace LorbeRex
 						// case the Send_Mode and CRC_PDV edits reach only the uploaded bytes, and
 						// CRC_Table_Compact keeps the cloned values.
 						ConnectionClassLibrary.ConnectionConfig.PMT_CRC_Compact crct = MyParentClass.CRC_Table_Compact;
-						// When Get_Offset_Table reported d1 == 0, Send_Mode is 3 and the stored
+						// When Get_Offset_Table reported modifiedCounter == 0, Send_Mode is 3 and the stored
 						// CRC_PDV is kept. Otherwise Send_Mode is 2, CRC_PDV is zeroed and its
 						// inverse is recomputed so the pair stays consistent (0 gives 0xFFFF).
-						if (d1 == 0)
+						if (modifiedCounter == 0)
 							crct.Send_Mode = 3;
 						else {
 							crct.Send_Mode = 2;
@@ -283,9 +283,9 @@ namespace LorbeRex
 						}
 					} else if (MyParentClass.Device_Type == AlneZo.DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId)) {
 						ConnectionClassLibrary.ConnectionConfig.PMT_CRC_Modular crct = MyParentClass.CRC_Table_Modular;
-						// The modular table follows the same d1 rule, but it has no inverse field.
+						// The modular table follows the same modifiedCounter rule, but it has no inverse field.
 						// Consistency is carried by the Checksum computed below instead.
-						if (d1 == 0)
+						if (modifiedCounter == 0)
 							crct.Send_Mode = 3;
 						else {
 							crct.Send_Mode = 2;

@@ -1855,13 +1855,13 @@ namespace LorbeRex
         /// </summary>
         public string GetDirectoryNameX(string path)
         {
-            var an = Path.GetDirectoryName(path);
+            var directory = Path.GetDirectoryName(path);
             {
-                if (an.Length > 0)
-                    if (an[an.Length - 1] != '\\')
-                        an += '\\';
+                if (directory.Length > 0)
+                    if (directory[directory.Length - 1] != '\\')
+                        directory += '\\';
             }
-            return an;
+            return directory;
         }
 
         /// <summary>

@@ -229,9 +229,9 @@ namespace LorbeRex
 			if (ConnectClass.GotoStop)
 			{
 				ConnectionClassLibrary.ConnectClass.Wait(1000);
-				int a = 0;
+				int prfCrc = 0;
 				DataDoc.Boarding = FastTranslate.Translate("Reading PRF", MyParentClass.languageID);
-				DataDoc.SavefileRequest(ConnectClass.Download_PRF(out a), "PRF Files|*.prf", 0, MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + ".PRF");
+				DataDoc.SavefileRequest(ConnectClass.Download_PRF(out prfCrc), "PRF Files|*.prf", 0, MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + ".PRF");
 			}
 		}
 		private void DL_sMFMatrixToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
@@ -242,8 +242,8 @@ namespace LorbeRex
 			{
 				ConnectionClassLibrary.ConnectClass.Wait(1000);
 				DataDoc.Boarding = FastTranslate.Translate("Reading SMF", MyParentClass.languageID);
-				int a = 0;
-				DataDoc.SavefileRequest(ConnectClass.Download_SMF(out a), "SMF Files|*.smf", 0, MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + ".SMF");
+				int smfCrc = 0;
+				DataDoc.SavefileRequest(ConnectClass.Download_SMF(out smfCrc), "SMF Files|*.smf", 0, MyParentClass.GetDirectoryNameX(MyParentClass.outputFilename) + Path.GetFileNameWithoutExtension(MyParentClass.outputFilename) + ".SMF");
 			}
 		}
 		public bool CanExe_SendConfigSubmenu
