@@ -1272,14 +1272,14 @@ namespace Configuration
             }
 
             variables["Input"] = accDiffMax;
-            object obj = NormalizeSpeedValue(variables);
-            if (obj == null || !(obj is int))
+            object normalized = NormalizeSpeedValue(variables);
+            if (normalized == null || !(normalized is int))
             {
                 return "";
             }
 
             // The cast to short keeps only the low 16 bits. Normalized values above 32767 wrap.
-            short normAccFctr = (short)(int)obj;
+            short normAccFctr = (short)(int)normalized;
 
             LorbeRex_Conf.Config.Range_typ range = new LorbeRex_Conf.Config.Range_typ();
             int normValue = 0;
@@ -4088,13 +4088,13 @@ namespace Configuration
             }
 
             variables["Input"] = (double)accDiffMax;
-            object obj = NormalizeSpeedValue(variables);
-            if (obj == null || !(obj is int))
+            object normalized = NormalizeSpeedValue(variables);
+            if (normalized == null || !(normalized is int))
             {
                 return null;
             }
 
-            short normAccFctr = (short)(int)obj;
+            short normAccFctr = (short)(int)normalized;
 
             LorbeRex_Conf.Config.Range_typ range = new LorbeRex_Conf.Config.Range_typ();
             int normValue = 0;
@@ -4141,13 +4141,13 @@ namespace Configuration
             }
 
             variables["Input"] = (double)accDiffMax;
-            object obj = NormalizeSpeedValue(variables);
-            if (obj == null || !(obj is int))
+            object normalized = NormalizeSpeedValue(variables);
+            if (normalized == null || !(normalized is int))
             {
                 return null;
             }
 
-            short normAccFctr = (short)(int)obj;
+            short normAccFctr = (short)(int)normalized;
 
             LorbeRex_Conf.Config.Range_typ range = new LorbeRex_Conf.Config.Range_typ();
             int normValue = 0;
