@@ -33,8 +33,8 @@ namespace ConnectionClassLibrary
                             // short packet gives zeroed trailing fields rather than an
                             // out-of-bounds read.
                             Byte[] SysInfo_data = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.SystemInfo_Compact_Typ));
-                            IntPtr SysInfo_params = Marshal.AllocHGlobal((Int32)SysInfo_data.Length);
-                            Marshal.Copy(SysInfo_data, 0, SysInfo_params, (Int32)SysInfo_data.Length);
+                            IntPtr SysInfo_params = Marshal.AllocHGlobal(SysInfo_data.Length);
+                            Marshal.Copy(SysInfo_data, 0, SysInfo_params, SysInfo_data.Length);
                             // PtrToStructure builds a managed object from the unmanaged copy. That
                             // object does not depend on the buffer, so the buffer can be freed
                             // right after.
@@ -83,8 +83,8 @@ namespace ConnectionClassLibrary
                         if (command.State == DynEnums.ValueOf("Command_State.Success", DeviceId)) //success
                         {
                             Byte[] SysInfo_data = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.SystemInfo_Modular_Typ));
-                            IntPtr SysInfo_params = Marshal.AllocHGlobal((Int32)SysInfo_data.Length);
-                            Marshal.Copy(SysInfo_data, 0, SysInfo_params, (Int32)SysInfo_data.Length);
+                            IntPtr SysInfo_params = Marshal.AllocHGlobal(SysInfo_data.Length);
+                            Marshal.Copy(SysInfo_data, 0, SysInfo_params, SysInfo_data.Length);
                             // The decoded struct replaces SystemInfo only on success. Otherwise
                             // the getter returns whatever SystemInfo already held, which may be an
                             // earlier reading or null.
@@ -134,8 +134,8 @@ namespace ConnectionClassLibrary
                         if (command.State == DynEnums.ValueOf("Command_State.Success", DeviceId)) //success
                         {
                             Byte[] SysInfo_data = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.SystemInfo_SCP_Typ));
-                            IntPtr SysInfo_params = Marshal.AllocHGlobal((Int32)SysInfo_data.Length);
-                            Marshal.Copy(SysInfo_data, 0, SysInfo_params, (Int32)SysInfo_data.Length);
+                            IntPtr SysInfo_params = Marshal.AllocHGlobal(SysInfo_data.Length);
+                            Marshal.Copy(SysInfo_data, 0, SysInfo_params, SysInfo_data.Length);
                             returnsys = (ConnectionConfig.SystemInfo_SCP_Typ)Marshal.PtrToStructure(SysInfo_params, typeof(ConnectionConfig.SystemInfo_SCP_Typ));
                             Marshal.FreeHGlobal(SysInfo_params);
                             Wait(40);
@@ -178,8 +178,8 @@ namespace ConnectionClassLibrary
                         if (command.State == DynEnums.ValueOf("Command_State.Success", DeviceId)) //success
                         {
                             Byte[] SysInfo_data = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.SystemInfo_EncoderBox_Typ));
-                            IntPtr SysInfo_params = Marshal.AllocHGlobal((Int32)SysInfo_data.Length);
-                            Marshal.Copy(SysInfo_data, 0, SysInfo_params, (Int32)SysInfo_data.Length);
+                            IntPtr SysInfo_params = Marshal.AllocHGlobal(SysInfo_data.Length);
+                            Marshal.Copy(SysInfo_data, 0, SysInfo_params, SysInfo_data.Length);
                             returnsys = (ConnectionConfig.SystemInfo_EncoderBox_Typ)Marshal.PtrToStructure(SysInfo_params, typeof(ConnectionConfig.SystemInfo_EncoderBox_Typ));
                             Marshal.FreeHGlobal(SysInfo_params);
                             Wait(40);
@@ -227,8 +227,8 @@ namespace ConnectionClassLibrary
                             if (command.State == DynEnums.ValueOf("Command_State.Success", DeviceId)) //success
                             {
                                 Byte[] Data_bytes = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.FirmwareInfo_Modular_Typ));
-                                IntPtr Data_params = Marshal.AllocHGlobal((Int32)Data_bytes.Length);
-                                Marshal.Copy(Data_bytes, 0, Data_params, (Int32)Data_bytes.Length);
+                                IntPtr Data_params = Marshal.AllocHGlobal(Data_bytes.Length);
+                                Marshal.Copy(Data_bytes, 0, Data_params, Data_bytes.Length);
                                 // The reply is decoded with the Modular layout for all four
                                 // accepted types, including SCP and EncoderBox. Unlike the
                                 // system-info getters, CurrentFirmware is not touched here.
@@ -265,8 +265,8 @@ namespace ConnectionClassLibrary
                             if (command.State == DynEnums.ValueOf("Command_State.Success", DeviceId)) //success
                             {
                                 Byte[] Data_bytes = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.FirmwareInfo_SCP_Typ));
-                                IntPtr Data_params = Marshal.AllocHGlobal((Int32)Data_bytes.Length);
-                                Marshal.Copy(Data_bytes, 0, Data_params, (Int32)Data_bytes.Length);
+                                IntPtr Data_params = Marshal.AllocHGlobal(Data_bytes.Length);
+                                Marshal.Copy(Data_bytes, 0, Data_params, Data_bytes.Length);
                                 returnsys = (ConnectionConfig.FirmwareInfo_SCP_Typ)Marshal.PtrToStructure(Data_params, typeof(ConnectionConfig.FirmwareInfo_SCP_Typ));
                                 Marshal.FreeHGlobal(Data_params);
                                 Wait(40);
@@ -302,8 +302,8 @@ namespace ConnectionClassLibrary
                             if (command.State == DynEnums.ValueOf("Command_State.Success", DeviceId)) //success
                             {
                                 Byte[] Data_bytes = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.FSoE_EncoderBox_Typ));
-                                IntPtr Data_params = Marshal.AllocHGlobal((Int32)Data_bytes.Length);
-                                Marshal.Copy(Data_bytes, 0, Data_params, (Int32)Data_bytes.Length);
+                                IntPtr Data_params = Marshal.AllocHGlobal(Data_bytes.Length);
+                                Marshal.Copy(Data_bytes, 0, Data_params, Data_bytes.Length);
                                 returnsys = (ConnectionConfig.FSoE_EncoderBox_Typ)Marshal.PtrToStructure(Data_params, typeof(ConnectionConfig.FSoE_EncoderBox_Typ));
                                 Marshal.FreeHGlobal(Data_params);
                                 Wait(40);
@@ -339,8 +339,8 @@ namespace ConnectionClassLibrary
                         if (returndata != null)
                         {
                             Byte[] Data_bytes = PadToStructSize(returndata, typeof(ConnectionConfig.Diag_EncoderBox_Typ));
-                            IntPtr Data_params = Marshal.AllocHGlobal((Int32)Data_bytes.Length);
-                            Marshal.Copy(Data_bytes, 0, Data_params, (Int32)Data_bytes.Length);
+                            IntPtr Data_params = Marshal.AllocHGlobal(Data_bytes.Length);
+                            Marshal.Copy(Data_bytes, 0, Data_params, Data_bytes.Length);
                             returnsys = (ConnectionConfig.Diag_EncoderBox_Typ)Marshal.PtrToStructure(Data_params, typeof(ConnectionConfig.Diag_EncoderBox_Typ));
                             Marshal.FreeHGlobal(Data_params);
                         }
@@ -370,8 +370,8 @@ namespace ConnectionClassLibrary
                         if (returndata != null)
                         {
                             Byte[] Data_bytes = PadToStructSize(returndata, typeof(ConnectionConfig.Analog_EncoderBox_Typ));
-                            IntPtr Data_params = Marshal.AllocHGlobal((Int32)Data_bytes.Length);
-                            Marshal.Copy(Data_bytes, 0, Data_params, (Int32)Data_bytes.Length);
+                            IntPtr Data_params = Marshal.AllocHGlobal(Data_bytes.Length);
+                            Marshal.Copy(Data_bytes, 0, Data_params, Data_bytes.Length);
                             returnsys = (ConnectionConfig.Analog_EncoderBox_Typ)Marshal.PtrToStructure(Data_params, typeof(ConnectionConfig.Analog_EncoderBox_Typ));
                             Marshal.FreeHGlobal(Data_params);
                         }
@@ -404,8 +404,8 @@ namespace ConnectionClassLibrary
                             if (command.State == DynEnums.ValueOf("Command_State.Success", DeviceId)) //success
                             {
                                 Byte[] Data_bytes = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.PerformanceTrace_EncoderBox_Typ));
-                                IntPtr Data_params = Marshal.AllocHGlobal((Int32)Data_bytes.Length);
-                                Marshal.Copy(Data_bytes, 0, Data_params, (Int32)Data_bytes.Length);
+                                IntPtr Data_params = Marshal.AllocHGlobal(Data_bytes.Length);
+                                Marshal.Copy(Data_bytes, 0, Data_params, Data_bytes.Length);
                                 returnsys = (ConnectionConfig.PerformanceTrace_EncoderBox_Typ)Marshal.PtrToStructure(Data_params, typeof(ConnectionConfig.PerformanceTrace_EncoderBox_Typ));
                                 Marshal.FreeHGlobal(Data_params);
                                 Wait(40);
@@ -441,8 +441,8 @@ namespace ConnectionClassLibrary
                             // The reply is decoded with the FC_SCU layout whatever device
                             // answered.
                             Byte[] Data_bytes = PadToStructSize(command.RecievePacket.Data, typeof(ConnectionConfig.FC_SCU_Typ));
-                            IntPtr Data_params = Marshal.AllocHGlobal((Int32)Data_bytes.Length);
-                            Marshal.Copy(Data_bytes, 0, Data_params, (Int32)Data_bytes.Length);
+                            IntPtr Data_params = Marshal.AllocHGlobal(Data_bytes.Length);
+                            Marshal.Copy(Data_bytes, 0, Data_params, Data_bytes.Length);
                             returnsys = (ConnectionConfig.FC_SCU_Typ)Marshal.PtrToStructure(Data_params, typeof(ConnectionConfig.FC_SCU_Typ));
                             Marshal.FreeHGlobal(Data_params);
                             Wait(40);

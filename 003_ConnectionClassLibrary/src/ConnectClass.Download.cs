@@ -68,7 +68,7 @@ namespace ConnectionClassLibrary
             ConnectionConfig.Command m_Cmd;
             // Setting Transmit_State to Abort from outside stops the loop before the next chunk.
             // The buffer is then short, so the final check returns null.
-            while ((NewOffset < ((int)buffer.Length)) && (Transmit_State != DynEnums.ValueOf("Transmit_State.Abort", DeviceId)))
+            while ((NewOffset < buffer.Length) && (Transmit_State != DynEnums.ValueOf("Transmit_State.Abort", DeviceId)))
             {
                 m_Cmd = new ConnectionConfig.Command(ConnectedDeviceType, Command_Code, 0, CurrentSendMode, DeviceId);
                     // Offset and length are 16-bit fields, so a frame has to fit in 65535 bytes.
@@ -205,7 +205,7 @@ namespace ConnectionClassLibrary
             struct_Daten.Framelen = buffer.Length;
             struct_Daten.blocklen = (UInt16)buffer.Length;
             struct_Daten.blockoffset = 0;
-            while ((NewOffset < ((int)buffer.Length)) && (Transmit_State != DynEnums.ValueOf("Transmit_State.Abort", DeviceId)))
+            while ((NewOffset < buffer.Length) && (Transmit_State != DynEnums.ValueOf("Transmit_State.Abort", DeviceId)))
             {
                 ConnectionConfig.Command m_Cmd = new ConnectionConfig.Command(ConnectedDeviceType, Command_Code, 0, CurrentSendMode, DeviceId);
                 struct_Daten.blockoffset = (UInt16)NewOffset;
