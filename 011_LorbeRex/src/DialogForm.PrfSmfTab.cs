@@ -233,7 +233,7 @@ namespace LorbeRex
 											// parses, which marks the position tables as present
 											// in the transfer structure.
 											prf_Transfer_TYP.PositionTables.General_flags = 1;
-											for (int column = 0; column < (int)prf_Transfer_TYP.PositionTables.Used_Pos_X; column++)
+											for (int column = 0; column < prf_Transfer_TYP.PositionTables.Used_Pos_X; column++)
 											{
 												// The elements must appear as X0, X1, ... in order.
 												// A name that doesn't match leaves that entry at
@@ -253,7 +253,7 @@ namespace LorbeRex
 										if (ushort.TryParse(xmlReader.GetAttribute("Size"), out prf_Transfer_TYP.PositionTables.Used_Pos_Y))
 										{
 											prf_Transfer_TYP.PositionTables.General_flags = 1;
-											for (int row = 0; row < (int)prf_Transfer_TYP.PositionTables.Used_Pos_Y; row++)
+											for (int row = 0; row < prf_Transfer_TYP.PositionTables.Used_Pos_Y; row++)
 											{
 												if (xmlReader.Read() && xmlReader.Name == "Y" + row.ToString())
 												{
@@ -275,16 +275,16 @@ namespace LorbeRex
 										if (short.TryParse(xmlReader.GetAttribute("SizeX"), out sMF_Transfer_TYP.Anzahl_X) && short.TryParse(xmlReader.GetAttribute("SizeY"), out sMF_Transfer_TYP.Anzahl_Y))
 										{
 											sMF_Transfer_TYP.General_flags = 1;
-											for (int i = 0; i < (int)sMF_Transfer_TYP.Anzahl_Y; i++)
+											for (int i = 0; i < sMF_Transfer_TYP.Anzahl_Y; i++)
 											{
-												for (int j = 0; j < (int)sMF_Transfer_TYP.Anzahl_X; j++)
+												for (int j = 0; j < sMF_Transfer_TYP.Anzahl_X; j++)
 												{
 													// An element is read only when its name matches the
 													// expected X{j}Y{i} position. A cell whose element
 													// is out of order or missing keeps its zero value.
 													if (xmlReader.Read() && xmlReader.Name == "X" + j.ToString() + "Y" + i.ToString())
 													{
-														byte.TryParse(xmlReader.ReadString(), out sMF_Transfer_TYP.Cellvalue[i * (int)sMF_Transfer_TYP.Anzahl_X + j]);
+														byte.TryParse(xmlReader.ReadString(), out sMF_Transfer_TYP.Cellvalue[i * sMF_Transfer_TYP.Anzahl_X + j]);
 													}
 												}
 											}
