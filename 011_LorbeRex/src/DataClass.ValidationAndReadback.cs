@@ -107,13 +107,13 @@ namespace LorbeRex
                 #region Device SMF PRF states
                 Boarding = FastTranslate.Translate("Reading Program", MyParentClass.languageID);
                 // Device Programm Data
-                byte[] p = null;//Program buffer
+                byte[] program = null;//Program buffer
                 // For Modular devices the program is stored in flash sector 2 and is read as a
                 // separate block. Any failure aborts the report.
                 if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular", this.DeviceId))
                 {
-                    p = ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", this.DeviceId), DynEnums.ValueOf("Command_Code.DS_SETFLASHSECTOR2", this.DeviceId));
-                    if (p == null)
+                    program = ConnectClass.Download(DynEnums.ValueOf("Command_Code.DL_REQDATABLOCK_CFG", this.DeviceId), DynEnums.ValueOf("Command_Code.DS_SETFLASHSECTOR2", this.DeviceId));
+                    if (program == null)
                     {
                         error_message = FastTranslate.Translate("Cannot read back device program!", MyParentClass.languageID);
                         if (warn)
@@ -151,7 +151,7 @@ namespace LorbeRex
 
                 //we need to report the PRF and the SMK                
                 if (MyParentClass.Device_Type == DynEnums.ValueOf("Connected_Device_Type.Modular", this.DeviceId))
-                    ReportGen.AddBinary(p);
+                    ReportGen.AddBinary(program);
                 // PRF is read when either block exists, so a device with only SMF still
                 // contributes its PRF data and CRC.
                 if (PRF_Exists || SMF_Exists)
