@@ -49,39 +49,35 @@ namespace LorbeRex
 			int index = 0;
 			checked
 			{
-				foreach (Parameter parameter in this.Supervision.TotalParameters)
+				foreach (Parameter param in this.Supervision.TotalParameters)
 				{
-					Parameter param = parameter;
 					if (param.Active)
 					{
 						documentElement.AppendChild(param.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
 						index++;
 					}
 				}
-				foreach (Parameter parameter2 in this.AchsBG.TotalParameters)
+				foreach (Parameter param in this.AchsBG.TotalParameters)
 				{
-					Parameter param2 = parameter2;
-					if (param2.Active)
+					if (param.Active)
 					{
-						documentElement.AppendChild(param2.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
+						documentElement.AppendChild(param.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
 						index++;
 					}
 				}
-				foreach (Parameter parameter3 in this.Timer.TotalParameters)
+				foreach (Parameter param in this.Timer.TotalParameters)
 				{
-					Parameter param3 = parameter3;
-					if (param3.Active)
+					if (param.Active)
 					{
-						documentElement.AppendChild(param3.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
+						documentElement.AppendChild(param.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
 						index++;
 					}
 				}
-				foreach (Parameter parameter4 in this.Configuration.TotalParameters)
+				foreach (Parameter param in this.Configuration.TotalParameters)
 				{
-					Parameter param4 = parameter4;
-					if (param4.Active)
+					if (param.Active)
 					{
-						documentElement.AppendChild(param4.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
+						documentElement.AppendChild(param.CreateXML(this.MyParentClass.peXml, index, this.MyParentClass.languageID));
 						index++;
 					}
 				}
