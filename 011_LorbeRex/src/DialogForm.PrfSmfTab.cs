@@ -210,8 +210,8 @@ namespace LorbeRex
 				// The table sizes are fixed here and not taken from the file: PTableX holds 2048
 				// entries and PTableY 128. Only the first Used_Pos_X or Used_Pos_Y entries are
 				// filled, and the rest stay zero.
-				prf_Transfer_TYP.PositionTables.PTableX = new int[2048];
-				prf_Transfer_TYP.PositionTables.PTableY = new int[128];
+				prf_Transfer_TYP.PositionTables.PTableX = new int[smx_cfg.ANZAHL_POS_X];
+				prf_Transfer_TYP.PositionTables.PTableY = new int[smx_cfg.ANZAHL_POS_Y];
 				smx_cfg.SMF_Transfer_Typ sMF_Transfer_TYP = null;
 				try
 				{
