@@ -628,8 +628,8 @@ namespace LorbeRex
 						// With no existing profile, the table arrays are created here so the loops
 						// below can index into them; X holds up to 2048 entries and Y up to 128.
 						profile = new smx_cfg.PRF_Transfer_Typ();
-					profile.PositionTables.PTableX = new int[2048];
-					profile.PositionTables.PTableY = new int[128];
+					profile.PositionTables.PTableX = new int[smx_cfg.ANZAHL_POS_X];
+					profile.PositionTables.PTableY = new int[smx_cfg.ANZAHL_POS_Y];
 				}
 
 				// The used counts come from the grid shape. LoadSMFPRFtoGUI set the columns from
