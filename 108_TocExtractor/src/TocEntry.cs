@@ -310,7 +310,7 @@ namespace TocExtractor
                             Array.Clear(o.Data, offs + 12, 4);
                             // The CRC field is zeroed before hashing so the stored value does not
                             // feed into its own checksum.
-                            uint crc = (uint)TocHead.CreateCRC_TOC(o.Data, offs, find.GetDataSize() - 4);
+                            uint crc = TocHead.CreateCRC_TOC(o.Data, offs, find.GetDataSize() - 4);
                             Array.Copy(BitConverter.GetBytes(crc), 0, o.Data, offs + 12, 4);
 
                             // the same CRC is also stored in the FSoE entry
