@@ -1,5 +1,5 @@
 // Written for gaps of this part: the owner of the diagnosis form (holds the connection it reads
-// from), and the EnDat/I2C service namespace that DiagnosisControl.2.cs imports.
+// from), and the EnDat/I2C service namespace that DiagnosisControl.ModularTexts.cs imports.
 using ConnectionClassLibrary;
 
 namespace Diagnosis
@@ -17,7 +17,7 @@ namespace Diagnosis
 
 namespace AlneZo.Service_I2C_EnDat
 {
-    /// <summary>Imported by DiagnosisControl.2.cs; nothing of it is used there.</summary>
+    /// <summary>Imported by DiagnosisControl.ModularTexts.cs; nothing of it is used there.</summary>
     public static class SI2C
     {
     }
