@@ -11,7 +11,7 @@ namespace Scope
     public partial class ScopeControl : UserControl, IDisposable
     {
         #region Private
-#if SCOPECONTROL_SECOND_DECLARATIONS // left out: ScopeType (all members) and the event delegates are declared in ScopeControl.9.cs
+#if SCOPECONTROL_SECOND_DECLARATIONS // left out: ScopeType (all members) and the event delegates are declared in ScopeControl.Types.cs
         
         // If the enum's values are modified, the exporting file interface need to change too
         public enum ScopeType

@@ -11,7 +11,7 @@ namespace Scope
 	public partial class ScopeControl : UserControl
 	{
 
-#if SCOPECONTROL_SECOND_DECLARATIONS // left out: the fuller declarations are in ScopeControl.cs, .2, .3 and .9
+#if SCOPECONTROL_SECOND_DECLARATIONS // left out: the fuller declarations are in ScopeControl.cs, .Schema.cs, .Constructor.cs and .Types.cs
 		public ConnectClass ConnectClass;
 		private int CLanguageID;
 

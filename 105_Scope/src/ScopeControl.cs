@@ -19,7 +19,7 @@ namespace Scope
   {
     #region Interfaces
 
-#if SCOPECONTROL_SECOND_DECLARATIONS // left out: the delegates that ScopeForm and the configuration tool use are declared in ScopeControl.9.cs
+#if SCOPECONTROL_SECOND_DECLARATIONS // left out: the delegates that ScopeForm and the configuration tool use are declared in ScopeControl.Types.cs
     /// <summary>
     /// The axis event handler
     /// </summary>

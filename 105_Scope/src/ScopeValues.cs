@@ -1,6 +1,6 @@
 // Channel indices of the scope schemas: each enum numbers the plot channels (and LiveValues,
 // MinValues, MaxValues entries) of one schema in the order that SetSchemaGraphs' callers name the
-// channels in ScopeControl.2.cs (channels[0], channels[1], ...).
+// channels in ScopeControl.Schema.cs (channels[0], channels[1], ...).
 namespace Scope
 {
     public partial class ScopeControl
