@@ -33,12 +33,12 @@ namespace Scope
                     return;
                 foreach (XmlNode actChild in Root.ChildNodes)
                 {
-                    XmlNodeList CLBeg;
-                    CLBeg = actChild.ChildNodes;
+                    XmlNodeList entryNodes;
+                    entryNodes = actChild.ChildNodes;
                     // Each entry needs at least three child nodes in the order German, English,
                     // ID. Fewer throws inside the static constructor and leaves FastTranslate
                     // unusable.
-                    FillDict(CLBeg[0].InnerText, CLBeg[1].InnerText, CLBeg[2].InnerText);
+                    FillDict(entryNodes[0].InnerText, entryNodes[1].InnerText, entryNodes[2].InnerText);
                 }
             }
         }

@@ -153,10 +153,10 @@ namespace Scope
             // Passing null makes the class create and own its ConnectClass. Dispose runs only
             // after the modal dialog closes.
             DiDynData.Load();
-            var SC = new ScopeClass(null);
-            SC.Monitoring = false;
-            SC.StartDialog(true);
-            SC.Dispose();
+            var scope = new ScopeClass(null);
+            scope.Monitoring = false;
+            scope.StartDialog(true);
+            scope.Dispose();
         }
         #endregion
     }

@@ -478,18 +478,18 @@ namespace Scope
             // Finds the smallest unused "CursorN" name. For example, with Cursor1 and Cursor3
             // present, the loop picks Cursor2. Grid rows and removals are matched by name, so
             // names must stay unique.
-            bool repaet = true;
-            while (repaet == true)
+            bool nameTaken = true;
+            while (nameTaken == true)
             {
-                repaet = false;
+                nameTaken = false;
                 foreach (ScopeCursor item in IxvotixScope.Cursors)
                 {
                     if (item.Name.Equals("Cursor" + number))
                     {
-                        repaet = true;
+                        nameTaken = true;
                     }
                 }
-                if (repaet == true)
+                if (nameTaken == true)
                 {
                     number++;
                 }

@@ -1450,85 +1450,85 @@ namespace Scope
 					// factors of their own.
 					case ScopeType.eEncoder:
 						{
-							Scope_Encoder_Typ Double1 = null;
+							Scope_Encoder_Typ sample = null;
 
-							if(ConnectClass.Scope_ScopeEncoder(ref Double1, CurrentAxis))
+							if(ConnectClass.Scope_ScopeEncoder(ref sample, CurrentAxis))
 							{
-								LiveValues[(int)ScopeEncoderValues.ActualAcceleration] = (float)(Double1.acc_system) / (float)VFactor;
-								LiveValues[(int)ScopeEncoderValues.PositionEncoderA] = (float)(Double1.position20A) / (float)PFactor;
-								LiveValues[(int)ScopeEncoderValues.PositionEncoderB] = (float)(Double1.position20B) / (float)PFactor;
-								LiveValues[(int)ScopeEncoderValues.Speed] = (float)(Double1.vsystemA) / (float)VFactor;
-                                OutputSource = Double1.Outputs;
+								LiveValues[(int)ScopeEncoderValues.ActualAcceleration] = (float)(sample.acc_system) / (float)VFactor;
+								LiveValues[(int)ScopeEncoderValues.PositionEncoderA] = (float)(sample.position20A) / (float)PFactor;
+								LiveValues[(int)ScopeEncoderValues.PositionEncoderB] = (float)(sample.position20B) / (float)PFactor;
+								LiveValues[(int)ScopeEncoderValues.Speed] = (float)(sample.vsystemA) / (float)VFactor;
+                                OutputSource = sample.Outputs;
 
 								hold = !hold;
 
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[(int)ScopeEncoderValues.ActualAcceleration].Data.AddXYPoint( TimePoint, (float)(Double1.acc_system) / (float)VFactor );
-									IxvotixScope.Channels[(int)ScopeEncoderValues.PositionEncoderA].Data.AddXYPoint( TimePoint, (float)(Double1.position20A) / (float)PFactor );
-									IxvotixScope.Channels[(int)ScopeEncoderValues.PositionEncoderB].Data.AddXYPoint( TimePoint, (float)(Double1.position20B) / (float)PFactor );
-									IxvotixScope.Channels[(int)ScopeEncoderValues.Speed].Data.AddXYPoint( TimePoint, (float)(Double1.vsystemA) / (float)VFactor );
+									IxvotixScope.Channels[(int)ScopeEncoderValues.ActualAcceleration].Data.AddXYPoint( TimePoint, (float)(sample.acc_system) / (float)VFactor );
+									IxvotixScope.Channels[(int)ScopeEncoderValues.PositionEncoderA].Data.AddXYPoint( TimePoint, (float)(sample.position20A) / (float)PFactor );
+									IxvotixScope.Channels[(int)ScopeEncoderValues.PositionEncoderB].Data.AddXYPoint( TimePoint, (float)(sample.position20B) / (float)PFactor );
+									IxvotixScope.Channels[(int)ScopeEncoderValues.Speed].Data.AddXYPoint( TimePoint, (float)(sample.vsystemA) / (float)VFactor );
 
-                                    Fullscope.Channels[(int)ScopeEncoderValues.ActualAcceleration].Data.AddXYPoint(TimePoint, (float)(Double1.acc_system) / (float)VFactor);
-                                    Fullscope.Channels[(int)ScopeEncoderValues.PositionEncoderA].Data.AddXYPoint(TimePoint, (float)(Double1.position20A) / (float)PFactor);
-                                    Fullscope.Channels[(int)ScopeEncoderValues.PositionEncoderB].Data.AddXYPoint(TimePoint, (float)(Double1.position20B) / (float)PFactor);
-                                    Fullscope.Channels[(int)ScopeEncoderValues.Speed].Data.AddXYPoint(TimePoint, (float)(Double1.vsystemA) / (float)VFactor);
+                                    Fullscope.Channels[(int)ScopeEncoderValues.ActualAcceleration].Data.AddXYPoint(TimePoint, (float)(sample.acc_system) / (float)VFactor);
+                                    Fullscope.Channels[(int)ScopeEncoderValues.PositionEncoderA].Data.AddXYPoint(TimePoint, (float)(sample.position20A) / (float)PFactor);
+                                    Fullscope.Channels[(int)ScopeEncoderValues.PositionEncoderB].Data.AddXYPoint(TimePoint, (float)(sample.position20B) / (float)PFactor);
+                                    Fullscope.Channels[(int)ScopeEncoderValues.Speed].Data.AddXYPoint(TimePoint, (float)(sample.vsystemA) / (float)VFactor);
                                 }
 							}
 						}break;
 					case ScopeType.eSpeedEncoder:
 						{
-							Scope_SpeedEncoder_Typ Double1 = null;
+							Scope_SpeedEncoder_Typ sample = null;
 
-							if( ConnectClass.Scope_SpeedEncoder( ref Double1, CurrentAxis) )
+							if( ConnectClass.Scope_SpeedEncoder( ref sample, CurrentAxis) )
 							{
-								LiveValues[(int)ScopeSpeedEncoderValues.SpeedEncoderA] = (double)(Double1.vsystemA) / VFactor;
-								LiveValues[(int)ScopeSpeedEncoderValues.SpeedEncoderB] = (double)(Double1.vsystemB) / VFactor;
-								LiveValues[(int)ScopeSpeedEncoderValues.Speed] = (double)(Double1.vdiff) / VFactor;
-                                OutputSource = Double1.Outputs;
+								LiveValues[(int)ScopeSpeedEncoderValues.SpeedEncoderA] = (double)(sample.vsystemA) / VFactor;
+								LiveValues[(int)ScopeSpeedEncoderValues.SpeedEncoderB] = (double)(sample.vsystemB) / VFactor;
+								LiveValues[(int)ScopeSpeedEncoderValues.Speed] = (double)(sample.vdiff) / VFactor;
+                                OutputSource = sample.Outputs;
 
 								hold = !hold;
 
 								// Online Datenspeicherung
 								if( !LogIt )
 								{
-									IxvotixScope.Channels[(int)ScopeSpeedEncoderValues.SpeedEncoderA].Data.AddXYPoint( TimePoint, (double)(Double1.vsystemA) / VFactor );
-									IxvotixScope.Channels[(int)ScopeSpeedEncoderValues.SpeedEncoderB].Data.AddXYPoint( TimePoint, (double)(Double1.vsystemB) / VFactor );
-									IxvotixScope.Channels[(int)ScopeSpeedEncoderValues.Speed].Data.AddXYPoint( TimePoint, (double)(Double1.vdiff) / VFactor );
+									IxvotixScope.Channels[(int)ScopeSpeedEncoderValues.SpeedEncoderA].Data.AddXYPoint( TimePoint, (double)(sample.vsystemA) / VFactor );
+									IxvotixScope.Channels[(int)ScopeSpeedEncoderValues.SpeedEncoderB].Data.AddXYPoint( TimePoint, (double)(sample.vsystemB) / VFactor );
+									IxvotixScope.Channels[(int)ScopeSpeedEncoderValues.Speed].Data.AddXYPoint( TimePoint, (double)(sample.vdiff) / VFactor );
 
-                                    Fullscope.Channels[(int)ScopeSpeedEncoderValues.SpeedEncoderA].Data.AddXYPoint(TimePoint, (double)(Double1.vsystemA) / VFactor);
-                                    Fullscope.Channels[(int)ScopeSpeedEncoderValues.SpeedEncoderB].Data.AddXYPoint(TimePoint, (double)(Double1.vsystemB) / VFactor);
-                                    Fullscope.Channels[(int)ScopeSpeedEncoderValues.Speed].Data.AddXYPoint(TimePoint, (double)(Double1.vdiff) / VFactor);
+                                    Fullscope.Channels[(int)ScopeSpeedEncoderValues.SpeedEncoderA].Data.AddXYPoint(TimePoint, (double)(sample.vsystemA) / VFactor);
+                                    Fullscope.Channels[(int)ScopeSpeedEncoderValues.SpeedEncoderB].Data.AddXYPoint(TimePoint, (double)(sample.vsystemB) / VFactor);
+                                    Fullscope.Channels[(int)ScopeSpeedEncoderValues.Speed].Data.AddXYPoint(TimePoint, (double)(sample.vdiff) / VFactor);
                                 }
 							}
 						}break;
 					case ScopeType.eSLA:
 						{
-							Scope_SLA_Typ Double1 = null;
+							Scope_SLA_Typ sample = null;
 
-							if(ConnectClass.Scope_SLA(ref Double1,CurrentAxis, ExtendedPI))
+							if(ConnectClass.Scope_SLA(ref sample,CurrentAxis, ExtendedPI))
 							{
-								LiveValues[(int)ScopeSLAValues.ActualValue] = (double)(Double1.SpeedAct) / VFactor;
-								LiveValues[(int)ScopeSLAValues.ForecastSpeed] = (double)(Double1.SpeedFc) / VFactor;
-								LiveValues[(int)ScopeSLAValues.Difference] = (double)(Double1.SpeedDiff) / VFactor;
-								LiveValues[(int)ScopeSLAValues.SpeedLimit] = (double)(Double1.SpeedLimit) / VFactor;
-                                OutputSource = Double1.Outputs;
+								LiveValues[(int)ScopeSLAValues.ActualValue] = (double)(sample.SpeedAct) / VFactor;
+								LiveValues[(int)ScopeSLAValues.ForecastSpeed] = (double)(sample.SpeedFc) / VFactor;
+								LiveValues[(int)ScopeSLAValues.Difference] = (double)(sample.SpeedDiff) / VFactor;
+								LiveValues[(int)ScopeSLAValues.SpeedLimit] = (double)(sample.SpeedLimit) / VFactor;
+                                OutputSource = sample.Outputs;
 
 								hold = !hold;
 
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[(int)ScopeSLAValues.ActualValue].Data.AddXYPoint( TimePoint, (double)(Double1.SpeedAct) / VFactor );
-									IxvotixScope.Channels[(int)ScopeSLAValues.ForecastSpeed].Data.AddXYPoint( TimePoint, (double)(Double1.SpeedFc) / VFactor );
-									IxvotixScope.Channels[(int)ScopeSLAValues.Difference].Data.AddXYPoint( TimePoint, (double)(Double1.SpeedDiff) / VFactor );
-									IxvotixScope.Channels[(int)ScopeSLAValues.SpeedLimit].Data.AddXYPoint( TimePoint, (double)(Double1.SpeedLimit) / VFactor );
+									IxvotixScope.Channels[(int)ScopeSLAValues.ActualValue].Data.AddXYPoint( TimePoint, (double)(sample.SpeedAct) / VFactor );
+									IxvotixScope.Channels[(int)ScopeSLAValues.ForecastSpeed].Data.AddXYPoint( TimePoint, (double)(sample.SpeedFc) / VFactor );
+									IxvotixScope.Channels[(int)ScopeSLAValues.Difference].Data.AddXYPoint( TimePoint, (double)(sample.SpeedDiff) / VFactor );
+									IxvotixScope.Channels[(int)ScopeSLAValues.SpeedLimit].Data.AddXYPoint( TimePoint, (double)(sample.SpeedLimit) / VFactor );
 
-                                    Fullscope.Channels[(int)ScopeSLAValues.ActualValue].Data.AddXYPoint(TimePoint, (double)(Double1.SpeedAct) / VFactor);
-                                    Fullscope.Channels[(int)ScopeSLAValues.ForecastSpeed].Data.AddXYPoint(TimePoint, (double)(Double1.SpeedFc) / VFactor);
-                                    Fullscope.Channels[(int)ScopeSLAValues.Difference].Data.AddXYPoint(TimePoint, (double)(Double1.SpeedDiff) / VFactor);
-                                    Fullscope.Channels[(int)ScopeSLAValues.SpeedLimit].Data.AddXYPoint(TimePoint, (double)(Double1.SpeedLimit) / VFactor);
+                                    Fullscope.Channels[(int)ScopeSLAValues.ActualValue].Data.AddXYPoint(TimePoint, (double)(sample.SpeedAct) / VFactor);
+                                    Fullscope.Channels[(int)ScopeSLAValues.ForecastSpeed].Data.AddXYPoint(TimePoint, (double)(sample.SpeedFc) / VFactor);
+                                    Fullscope.Channels[(int)ScopeSLAValues.Difference].Data.AddXYPoint(TimePoint, (double)(sample.SpeedDiff) / VFactor);
+                                    Fullscope.Channels[(int)ScopeSLAValues.SpeedLimit].Data.AddXYPoint(TimePoint, (double)(sample.SpeedLimit) / VFactor);
                                 }
 							}
 						}break;
@@ -1539,26 +1539,26 @@ namespace Scope
 					case ScopeType.eESS3:
 					case ScopeType.eESS4:						
 						{
-							Scope_ESS_Typ Double1 = null;
+							Scope_ESS_Typ sample = null;
 
-							byte iess=0;
+							byte essNumber=0;
 							// Bestimmen der ESS Kanales
 							if(CurrentSchemaValue == ScopeType.eESS1)
-								iess = 1;
+								essNumber = 1;
 							if(CurrentSchemaValue == ScopeType.eESS2)
-								iess = 2;
+								essNumber = 2;
 							if(CurrentSchemaValue == ScopeType.eESS3)
-								iess = 3;
+								essNumber = 3;
 							if(CurrentSchemaValue == ScopeType.eESS4)
-								iess = 4;
+								essNumber = 4;
 
-							if(ConnectClass.Scope_ScopeESS(ref Double1, iess, CurrentAxis))
+							if(ConnectClass.Scope_ScopeESS(ref sample, essNumber, CurrentAxis))
 							{
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[0].Data.AddXYPoint(TimePoint, (double)(Double1.acc_akt) /(double)VFactor);
-                                    Fullscope.Channels[0].Data.AddXYPoint(TimePoint, (double)(Double1.acc_akt) / (double)VFactor);
+									IxvotixScope.Channels[0].Data.AddXYPoint(TimePoint, (double)(sample.acc_akt) /(double)VFactor);
+                                    Fullscope.Channels[0].Data.AddXYPoint(TimePoint, (double)(sample.acc_akt) / (double)VFactor);
                                 }
 
 								double DataChannel2 = 0.0;
@@ -1567,126 +1567,126 @@ namespace Scope
 									// Each ESS channel extracts its own bit of statusdiagnose as 0
 									// or 1. For example, statusdiagnose = 0x0A gives 0 for ESS1, 1
 									// for ESS2, 0 for ESS3 and 1 for ESS4.
-									case ScopeType.eESS1: DataChannel2 = (double)(Double1.statusdiagnose & 0x01); break;
-									case ScopeType.eESS2: DataChannel2 = (double)((Double1.statusdiagnose & 0x02) / 2); break;
-									case ScopeType.eESS3: DataChannel2 = (double)((Double1.statusdiagnose & 0x04) / 4); break;
-									case ScopeType.eESS4: DataChannel2 = (double)((Double1.statusdiagnose & 0x08) / 8); break;
+									case ScopeType.eESS1: DataChannel2 = (double)(sample.statusdiagnose & 0x01); break;
+									case ScopeType.eESS2: DataChannel2 = (double)((sample.statusdiagnose & 0x02) / 2); break;
+									case ScopeType.eESS3: DataChannel2 = (double)((sample.statusdiagnose & 0x04) / 4); break;
+									case ScopeType.eESS4: DataChannel2 = (double)((sample.statusdiagnose & 0x08) / 8); break;
 								}
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
 									IxvotixScope.Channels[1].Data.AddXYPoint(TimePoint, DataChannel2);
-									IxvotixScope.Channels[2].Data.AddXYPoint(TimePoint, (double)(Double1.v_grenze_akt) / (double)VFactor);
-									IxvotixScope.Channels[3].Data.AddXYPoint(TimePoint, (double)(Double1.vsystem) / (double)VFactor);
+									IxvotixScope.Channels[2].Data.AddXYPoint(TimePoint, (double)(sample.v_grenze_akt) / (double)VFactor);
+									IxvotixScope.Channels[3].Data.AddXYPoint(TimePoint, (double)(sample.vsystem) / (double)VFactor);
 
                                     Fullscope.Channels[1].Data.AddXYPoint(TimePoint, DataChannel2);
-                                    Fullscope.Channels[2].Data.AddXYPoint(TimePoint, (double)(Double1.v_grenze_akt) / (double)VFactor);
-                                    Fullscope.Channels[3].Data.AddXYPoint(TimePoint, (double)(Double1.vsystem) / (double)VFactor);
+                                    Fullscope.Channels[2].Data.AddXYPoint(TimePoint, (double)(sample.v_grenze_akt) / (double)VFactor);
+                                    Fullscope.Channels[3].Data.AddXYPoint(TimePoint, (double)(sample.vsystem) / (double)VFactor);
                                 }
 
-								LiveValues[0] = (double)(Double1.acc_akt) / (double)VFactor;
+								LiveValues[0] = (double)(sample.acc_akt) / (double)VFactor;
 								LiveValues[1] = DataChannel2;
-								LiveValues[2] = (double)(Double1.v_grenze_akt) / (double)VFactor;
-								LiveValues[3] = (double)(Double1.vsystem) / (double)VFactor;
-                                OutputSource = Double1.Outputs;
+								LiveValues[2] = (double)(sample.v_grenze_akt) / (double)VFactor;
+								LiveValues[3] = (double)(sample.vsystem) / (double)VFactor;
+                                OutputSource = sample.Outputs;
 
 								hold = !hold;
 							}
 						}break;
 					case ScopeType.eELC2:
 						{
-							Scope_ELC_Typ Double1 = null;
+							Scope_ELC_Typ sample = null;
 
-							if(ConnectClass.Scope_ScopeELC(ref Double1, CurrentAxis))
+							if(ConnectClass.Scope_ScopeELC(ref sample, CurrentAxis))
 							{
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[0].Data.AddXYPoint(TimePoint, (double)(Double1.position20A) / (double)PFactor);
-									IxvotixScope.Channels[1].Data.AddXYPoint(TimePoint, (double)(Double1.vsystemA) / (double)VFactor);
-									IxvotixScope.Channels[2].Data.AddXYPoint(TimePoint, (double)(Double1.acc_system) / (double)VFactor);
-									IxvotixScope.Channels[3].Data.AddXYPoint(TimePoint, (double)(Double1.bremspositionA) / (double)PFactor);
+									IxvotixScope.Channels[0].Data.AddXYPoint(TimePoint, (double)(sample.position20A) / (double)PFactor);
+									IxvotixScope.Channels[1].Data.AddXYPoint(TimePoint, (double)(sample.vsystemA) / (double)VFactor);
+									IxvotixScope.Channels[2].Data.AddXYPoint(TimePoint, (double)(sample.acc_system) / (double)VFactor);
+									IxvotixScope.Channels[3].Data.AddXYPoint(TimePoint, (double)(sample.bremspositionA) / (double)PFactor);
 
-                                    Fullscope.Channels[0].Data.AddXYPoint(TimePoint, (double)(Double1.position20A) / (double)PFactor);
-                                    Fullscope.Channels[1].Data.AddXYPoint(TimePoint, (double)(Double1.vsystemA) / (double)VFactor);
-                                    Fullscope.Channels[2].Data.AddXYPoint(TimePoint, (double)(Double1.acc_system) / (double)VFactor);
-                                    Fullscope.Channels[3].Data.AddXYPoint(TimePoint, (double)(Double1.bremspositionA) / (double)PFactor);
+                                    Fullscope.Channels[0].Data.AddXYPoint(TimePoint, (double)(sample.position20A) / (double)PFactor);
+                                    Fullscope.Channels[1].Data.AddXYPoint(TimePoint, (double)(sample.vsystemA) / (double)VFactor);
+                                    Fullscope.Channels[2].Data.AddXYPoint(TimePoint, (double)(sample.acc_system) / (double)VFactor);
+                                    Fullscope.Channels[3].Data.AddXYPoint(TimePoint, (double)(sample.bremspositionA) / (double)PFactor);
                                 }
 
-								LiveValues[0] = (double)(Double1.position20A) / (double)PFactor;
-								LiveValues[1] = (double)(Double1.vsystemA) / (double)VFactor;
-								LiveValues[2] = (double)(Double1.acc_system) / (double)VFactor;
-								LiveValues[3] = (double)(Double1.bremspositionA) / (double)PFactor;
-                                OutputSource = Double1.Outputs;
+								LiveValues[0] = (double)(sample.position20A) / (double)PFactor;
+								LiveValues[1] = (double)(sample.vsystemA) / (double)VFactor;
+								LiveValues[2] = (double)(sample.acc_system) / (double)VFactor;
+								LiveValues[3] = (double)(sample.bremspositionA) / (double)PFactor;
+                                OutputSource = sample.Outputs;
 
 								hold = !hold;
 							}
 						}break;
 					case ScopeType.eMsc1Filter:
 						{
-							Scope_Filter_Typ Double1 = null;
+							Scope_Filter_Typ sample = null;
 
-							if(ConnectClass.Scope_ScopeMSCFilter(ref Double1, CurrentAxis))
+							if(ConnectClass.Scope_ScopeMSCFilter(ref sample, CurrentAxis))
 							{
 								// The integral is divided by 125 for display. With unit 5 it is
 								// divided by a further 60. For example, 7500 gives 60, or 1 with
 								// unit 5.
-								double DataChannel3 = (double)(Double1.integral / 125.0);
+								double DataChannel3 = (double)(sample.integral / 125.0);
 								if(Einheit == 5) //Wenn Einheit Minuten ist, muss auch integral von us auf min umgerechnet werden
 									DataChannel3 = (DataChannel3 / 60.0);
 
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[0].Data.AddXYPoint(TimePoint, (double)(Double1.vsystem) / (double)VFactor );
-									IxvotixScope.Channels[1].Data.AddXYPoint(TimePoint, (double)(Double1.v_limit) / (double)VFactor );
+									IxvotixScope.Channels[0].Data.AddXYPoint(TimePoint, (double)(sample.vsystem) / (double)VFactor );
+									IxvotixScope.Channels[1].Data.AddXYPoint(TimePoint, (double)(sample.v_limit) / (double)VFactor );
 									IxvotixScope.Channels[2].Data.AddXYPoint(TimePoint, DataChannel3 / VFactor );
-									IxvotixScope.Channels[3].Data.AddXYPoint(TimePoint, (double)(Double1.status));
+									IxvotixScope.Channels[3].Data.AddXYPoint(TimePoint, (double)(sample.status));
 
-                                    Fullscope.Channels[0].Data.AddXYPoint(TimePoint, (double)(Double1.vsystem) / (double)VFactor);
-                                    Fullscope.Channels[1].Data.AddXYPoint(TimePoint, (double)(Double1.v_limit) / (double)VFactor);
+                                    Fullscope.Channels[0].Data.AddXYPoint(TimePoint, (double)(sample.vsystem) / (double)VFactor);
+                                    Fullscope.Channels[1].Data.AddXYPoint(TimePoint, (double)(sample.v_limit) / (double)VFactor);
                                     Fullscope.Channels[2].Data.AddXYPoint(TimePoint, DataChannel3 / VFactor);
-                                    Fullscope.Channels[3].Data.AddXYPoint(TimePoint, (double)(Double1.status));
+                                    Fullscope.Channels[3].Data.AddXYPoint(TimePoint, (double)(sample.status));
                                 }
 
-								LiveValues[0] = (double)(Double1.vsystem) / (double)VFactor;
-								LiveValues[1] = (double)(Double1.v_limit) / (double)VFactor;
+								LiveValues[0] = (double)(sample.vsystem) / (double)VFactor;
+								LiveValues[1] = (double)(sample.v_limit) / (double)VFactor;
 								LiveValues[2] = DataChannel3 / VFactor;
-								LiveValues[3] = Double1.status;
-                                OutputSource = Double1.Outputs;
+								LiveValues[3] = sample.status;
+                                OutputSource = sample.Outputs;
 
                                 hold = !hold;
 							}
 						}break;
 					case ScopeType.ePsc1Filter:
 						{
-							Scope_Filter_Typ Double1 = null;
+							Scope_Filter_Typ sample = null;
 
-							if(ConnectClass.Scope_ScopePSCFilter(ref Double1, CurrentAxis))
+							if(ConnectClass.Scope_ScopePSCFilter(ref sample, CurrentAxis))
 							{
-								double DataChannel3 = (double)(Double1.integral / 125.0);
+								double DataChannel3 = (double)(sample.integral / 125.0);
 								if(Einheit == 5) //Wenn Einheit Minuten ist, muss auch integral von us auf min umgerechnet werden
 									DataChannel3 = (DataChannel3 / 60.0);
 
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[0].Data.AddXYPoint(TimePoint, (double)(Double1.vsystem) / VFactor );
-									IxvotixScope.Channels[1].Data.AddXYPoint(TimePoint, (double)(Double1.v_limit) / VFactor );
+									IxvotixScope.Channels[0].Data.AddXYPoint(TimePoint, (double)(sample.vsystem) / VFactor );
+									IxvotixScope.Channels[1].Data.AddXYPoint(TimePoint, (double)(sample.v_limit) / VFactor );
 									IxvotixScope.Channels[2].Data.AddXYPoint(TimePoint, DataChannel3 / VFactor );
-									IxvotixScope.Channels[3].Data.AddXYPoint(TimePoint, (double)(Double1.status));
+									IxvotixScope.Channels[3].Data.AddXYPoint(TimePoint, (double)(sample.status));
 
-                                    Fullscope.Channels[0].Data.AddXYPoint(TimePoint, (double)(Double1.vsystem) / VFactor);
-                                    Fullscope.Channels[1].Data.AddXYPoint(TimePoint, (double)(Double1.v_limit) / VFactor);
+                                    Fullscope.Channels[0].Data.AddXYPoint(TimePoint, (double)(sample.vsystem) / VFactor);
+                                    Fullscope.Channels[1].Data.AddXYPoint(TimePoint, (double)(sample.v_limit) / VFactor);
                                     Fullscope.Channels[2].Data.AddXYPoint(TimePoint, DataChannel3 / VFactor);
-                                    Fullscope.Channels[3].Data.AddXYPoint(TimePoint, (double)(Double1.status));
+                                    Fullscope.Channels[3].Data.AddXYPoint(TimePoint, (double)(sample.status));
                                 }
 
-								LiveValues[0] = (double)(Double1.vsystem) / (double)VFactor;
-								LiveValues[1] = (double)(Double1.v_limit) / (double)VFactor;
+								LiveValues[0] = (double)(sample.vsystem) / (double)VFactor;
+								LiveValues[1] = (double)(sample.v_limit) / (double)VFactor;
 								LiveValues[2] = DataChannel3 / VFactor;
-								LiveValues[3] = Double1.status;
-                                OutputSource = Double1.Outputs;
+								LiveValues[3] = sample.status;
+                                OutputSource = sample.Outputs;
 
                                 hold = !hold;
 							}
@@ -1697,17 +1697,17 @@ namespace Scope
 					case ScopeType.eAnalogFilter:
 					case ScopeType.eAnalogAdder:
 						{
-							PicEncoderPass1s_Typ Double2 = null;
-							if(ConnectClass.Diag_PicEncoderPass1( ref Double2))
+							PicEncoderPass1s_Typ sample = null;
+							if(ConnectClass.Diag_PicEncoderPass1( ref sample))
 							{
 								switch(CurrentSchemaValue)
 								{
 									case ScopeType.eSensorPass:
 									{
-										LiveValues[(int)ScopeSensorPassValues.AnalogPassSysA] = Double2.PicEncoderPass1SysA.AnalogPass1;
-										LiveValues[(int)ScopeSensorPassValues.AnalogPassSysB] = Double2.PicEncoderPass1SysB.AnalogPass1;
-										LiveValues[(int)ScopeSensorPassValues.AnalogPass2SysA] = Double2.PicEncoderPass1SysA.AnalogPass2;
-										LiveValues[(int)ScopeSensorPassValues.AnalogPass2SysB] = Double2.PicEncoderPass1SysB.AnalogPass2;
+										LiveValues[(int)ScopeSensorPassValues.AnalogPassSysA] = sample.PicEncoderPass1SysA.AnalogPass1;
+										LiveValues[(int)ScopeSensorPassValues.AnalogPassSysB] = sample.PicEncoderPass1SysB.AnalogPass1;
+										LiveValues[(int)ScopeSensorPassValues.AnalogPass2SysA] = sample.PicEncoderPass1SysA.AnalogPass2;
+										LiveValues[(int)ScopeSensorPassValues.AnalogPass2SysB] = sample.PicEncoderPass1SysB.AnalogPass2;
 
 										// Online Datenspeicherung
 										if(!LogIt)
@@ -1725,10 +1725,10 @@ namespace Scope
                                     }break;
 									case ScopeType.eAnalogFilter:
 									{
-										LiveValues[(int)ScopeAnalogFilterValues.AnalogFilterSysA] = Double2.PicEncoderPass1SysA.AnalogFilter1;
-										LiveValues[(int)ScopeAnalogFilterValues.AnalogFilterSysB] = Double2.PicEncoderPass1SysB.AnalogFilter1;
-										LiveValues[(int)ScopeAnalogFilterValues.AnalogFilter2SysA] = Double2.PicEncoderPass1SysA.AnalogFilter2;
-										LiveValues[(int)ScopeAnalogFilterValues.AnalogFilter2SysB] = Double2.PicEncoderPass1SysB.AnalogFilter2;
+										LiveValues[(int)ScopeAnalogFilterValues.AnalogFilterSysA] = sample.PicEncoderPass1SysA.AnalogFilter1;
+										LiveValues[(int)ScopeAnalogFilterValues.AnalogFilterSysB] = sample.PicEncoderPass1SysB.AnalogFilter1;
+										LiveValues[(int)ScopeAnalogFilterValues.AnalogFilter2SysA] = sample.PicEncoderPass1SysA.AnalogFilter2;
+										LiveValues[(int)ScopeAnalogFilterValues.AnalogFilter2SysB] = sample.PicEncoderPass1SysB.AnalogFilter2;
 
 										// Online Datenspeicherung
 										if(!LogIt)
@@ -1746,8 +1746,8 @@ namespace Scope
 									}break;
 									case ScopeType.eAnalogAdder:
 									{
-										LiveValues[(int)ScopeAnalogAdderValues.AnalogAdderSysA] = Double2.PicEncoderPass1SysA.AnalogAddierer;
-										LiveValues[(int)ScopeAnalogAdderValues.AnalogAdderSysB] = Double2.PicEncoderPass1SysB.AnalogAddierer;
+										LiveValues[(int)ScopeAnalogAdderValues.AnalogAdderSysA] = sample.PicEncoderPass1SysA.AnalogAddierer;
+										LiveValues[(int)ScopeAnalogAdderValues.AnalogAdderSysB] = sample.PicEncoderPass1SysB.AnalogAddierer;
 
 										// Online Datenspeicherung
 										if(!LogIt)
@@ -1766,25 +1766,25 @@ namespace Scope
 						}break;
 					case ScopeType.eEncoderPosition:
 						{
-							Scope_SpeedEncoder_Typ Double1 = null;
+							Scope_SpeedEncoder_Typ sample = null;
 							// The speed-encoder telegram is only requested for the compact,
-							// modular, Modular200 and SCP unit types. For other types Double1
+							// modular, Modular200 and SCP unit types. For other types sample
 							// stays null and no sample is taken.
 							if(ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId))
 							{
-								if(!ConnectClass.Scope_SpeedEncoder(ref Double1, CurrentAxis)) Double1 = null;
+								if(!ConnectClass.Scope_SpeedEncoder(ref sample, CurrentAxis)) sample = null;
 							}
 							if(ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular", DeviceId) || 
 								ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.Modular200", DeviceId) ||
 								ConnectClass.ConnectedDeviceType == DynEnums.ValueOf("Connected_Device_Type.SCP", DeviceId))
 							{
-								if(!ConnectClass.Scope_SpeedEncoder(ref Double1, CurrentAxis)) Double1 = null;
+								if(!ConnectClass.Scope_SpeedEncoder(ref sample, CurrentAxis)) sample = null;
 							}
-							if(Double1 != null)
+							if(sample != null)
 							{
 								// The raw original encoder positions are shown without any factor.
-								LiveValues[(int)ScopeEncoderPositionValues.PositionEncoderA] = Double1.positionOrgA;
-								LiveValues[(int)ScopeEncoderPositionValues.PositionEncoderB] = Double1.positionOrgB;
+								LiveValues[(int)ScopeEncoderPositionValues.PositionEncoderA] = sample.positionOrgA;
+								LiveValues[(int)ScopeEncoderPositionValues.PositionEncoderB] = sample.positionOrgB;
 
 								// Online Datenspeicherung
 								if(!LogIt)
@@ -1801,18 +1801,18 @@ namespace Scope
 						}break;
 					case ScopeType.eAnalog:
 						{
-							Scope_Analog_Typ Double1 = null;
+							Scope_Analog_Typ sample = null;
 
-							if(ConnectClass.Scope_ScopeAnalog(ref Double1))
+							if(ConnectClass.Scope_ScopeAnalog(ref sample))
 							{
 								// A successful read can still return no object. In that case the
 								// tick counts as "no sample".
-								if(Double1 != null)
+								if(sample != null)
 								{
-									LiveValues[(int)ScopeAnalogValues.AnalogSignalA] = Double1.analogA;
-									LiveValues[(int)ScopeAnalogValues.AnalogSignalB] = Double1.analogB;
-									LiveValues[(int)ScopeAnalogValues.ActualAnalogValue] = Double1.analogDiff;
-									LiveValues[(int)ScopeAnalogValues.FilteredAnalogValue] = Double1.ausgangGefiltert;
+									LiveValues[(int)ScopeAnalogValues.AnalogSignalA] = sample.analogA;
+									LiveValues[(int)ScopeAnalogValues.AnalogSignalB] = sample.analogB;
+									LiveValues[(int)ScopeAnalogValues.ActualAnalogValue] = sample.analogDiff;
+									LiveValues[(int)ScopeAnalogValues.FilteredAnalogValue] = sample.ausgangGefiltert;
 
 									// Online Datenspeicherung
 									if(!LogIt)
@@ -1834,96 +1834,96 @@ namespace Scope
 						}break;
 					case ScopeType.eEncoderPass1_EncoderBox:
 						{
-							Scope_EncoderPass1_EncoderBox_Typ Double1 = null;
+							Scope_EncoderPass1_EncoderBox_Typ sample = null;
 
-							if(ConnectClass.Scope_EncoderPass1_EncoderBox(ref Double1))
+							if(ConnectClass.Scope_EncoderPass1_EncoderBox(ref sample))
 							{
 								// The encoder box sends factors as powers of ten. For example,
 								// FaktorPos = 3 gives PFactor = 1000, so PositionA = 12345 shows
 								// as 12.345.
-								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
-								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
+								PFactor = (long)Math.Pow(10, (double)sample.FaktorPos);
+								VFactor = (long)Math.Pow(10, (double)sample.FaktorSpeed);
 								Einheit = 5;
-								if(Double1.Einheit != 0) { Einheit = Double1.Einheit; }
+								if(sample.Einheit != 0) { Einheit = sample.Einheit; }
 								if(Einheit == 15) Einheit = 6;
 								if(Einheit == 51) Einheit = 7;
 
-								LiveValues[(int)ScopeEncoder1BoxValues.PositionA] = (double)Double1.PositionA / PFactor;
-								LiveValues[(int)ScopeEncoder1BoxValues.PositionB] = (double)Double1.PositionB / PFactor;
-								LiveValues[(int)ScopeEncoder1BoxValues.SpeedA] = (double)Double1.SpeedA / VFactor;
-								LiveValues[(int)ScopeEncoder1BoxValues.SpeedB] = (double)Double1.SpeedB / VFactor;
-								OutputSource = Double1.Outputs;
+								LiveValues[(int)ScopeEncoder1BoxValues.PositionA] = (double)sample.PositionA / PFactor;
+								LiveValues[(int)ScopeEncoder1BoxValues.PositionB] = (double)sample.PositionB / PFactor;
+								LiveValues[(int)ScopeEncoder1BoxValues.SpeedA] = (double)sample.SpeedA / VFactor;
+								LiveValues[(int)ScopeEncoder1BoxValues.SpeedB] = (double)sample.SpeedB / VFactor;
+								OutputSource = sample.Outputs;
 
 								hold = !hold;
 
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[(int)ScopeEncoder1BoxValues.PositionA].Data.AddXYPoint( TimePoint, (double)Double1.PositionA / PFactor );
-									IxvotixScope.Channels[(int)ScopeEncoder1BoxValues.PositionB].Data.AddXYPoint( TimePoint, (double)Double1.PositionB / PFactor );
-									IxvotixScope.Channels[(int)ScopeEncoder1BoxValues.SpeedA].Data.AddXYPoint( TimePoint , (double)Double1.SpeedA / VFactor );
-									IxvotixScope.Channels[(int)ScopeEncoder1BoxValues.SpeedB].Data.AddXYPoint( TimePoint , (double)Double1.SpeedB / VFactor );
+									IxvotixScope.Channels[(int)ScopeEncoder1BoxValues.PositionA].Data.AddXYPoint( TimePoint, (double)sample.PositionA / PFactor );
+									IxvotixScope.Channels[(int)ScopeEncoder1BoxValues.PositionB].Data.AddXYPoint( TimePoint, (double)sample.PositionB / PFactor );
+									IxvotixScope.Channels[(int)ScopeEncoder1BoxValues.SpeedA].Data.AddXYPoint( TimePoint , (double)sample.SpeedA / VFactor );
+									IxvotixScope.Channels[(int)ScopeEncoder1BoxValues.SpeedB].Data.AddXYPoint( TimePoint , (double)sample.SpeedB / VFactor );
 
-                                    Fullscope.Channels[(int)ScopeEncoder1BoxValues.PositionA].Data.AddXYPoint(TimePoint, (double)Double1.PositionA / PFactor);
-                                    Fullscope.Channels[(int)ScopeEncoder1BoxValues.PositionB].Data.AddXYPoint(TimePoint, (double)Double1.PositionB / PFactor);
-                                    Fullscope.Channels[(int)ScopeEncoder1BoxValues.SpeedA].Data.AddXYPoint(TimePoint, (double)Double1.SpeedA / VFactor);
-                                    Fullscope.Channels[(int)ScopeEncoder1BoxValues.SpeedB].Data.AddXYPoint(TimePoint, (double)Double1.SpeedB / VFactor);
+                                    Fullscope.Channels[(int)ScopeEncoder1BoxValues.PositionA].Data.AddXYPoint(TimePoint, (double)sample.PositionA / PFactor);
+                                    Fullscope.Channels[(int)ScopeEncoder1BoxValues.PositionB].Data.AddXYPoint(TimePoint, (double)sample.PositionB / PFactor);
+                                    Fullscope.Channels[(int)ScopeEncoder1BoxValues.SpeedA].Data.AddXYPoint(TimePoint, (double)sample.SpeedA / VFactor);
+                                    Fullscope.Channels[(int)ScopeEncoder1BoxValues.SpeedB].Data.AddXYPoint(TimePoint, (double)sample.SpeedB / VFactor);
                                 }
 							}
 						}break;
 					case ScopeType.eEncoderPass2_EncoderBox:
 						{
-							Scope_EncoderPass2_EncoderBox_Typ Double1 = null;
+							Scope_EncoderPass2_EncoderBox_Typ sample = null;
 
-							if(ConnectClass.Scope_EncoderPass2_EncoderBox(ref Double1))
+							if(ConnectClass.Scope_EncoderPass2_EncoderBox(ref sample))
 							{
-								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
-								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
+								PFactor = (long)Math.Pow(10, (double)sample.FaktorPos);
+								VFactor = (long)Math.Pow(10, (double)sample.FaktorSpeed);
 								Einheit = 5;
-								if (Double1.Einheit != 0) { Einheit = Double1.Einheit; }
+								if (sample.Einheit != 0) { Einheit = sample.Einheit; }
 								if (Einheit == 15) Einheit = 6;
 								if (Einheit == 51) Einheit = 7;
 
-								LiveValues[(int)ScopeEncoder2BoxValues.Position] = (double)Double1.Position / PFactor;
-								LiveValues[(int)ScopeEncoder2BoxValues.Speed] = (double)Double1.Speed / VFactor;
-								OutputSource = Double1.Outputs;
+								LiveValues[(int)ScopeEncoder2BoxValues.Position] = (double)sample.Position / PFactor;
+								LiveValues[(int)ScopeEncoder2BoxValues.Speed] = (double)sample.Speed / VFactor;
+								OutputSource = sample.Outputs;
 
 								hold = !hold;
 
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[(int)ScopeEncoder2BoxValues.Position].Data.AddXYPoint( TimePoint, (double)Double1.Position / PFactor );
-									IxvotixScope.Channels[(int)ScopeEncoder2BoxValues.Speed].Data.AddXYPoint( TimePoint , (double)Double1.Speed / VFactor );
+									IxvotixScope.Channels[(int)ScopeEncoder2BoxValues.Position].Data.AddXYPoint( TimePoint, (double)sample.Position / PFactor );
+									IxvotixScope.Channels[(int)ScopeEncoder2BoxValues.Speed].Data.AddXYPoint( TimePoint , (double)sample.Speed / VFactor );
 
-                                    Fullscope.Channels[(int)ScopeEncoder2BoxValues.Position].Data.AddXYPoint(TimePoint, (double)Double1.Position / PFactor);
-                                    Fullscope.Channels[(int)ScopeEncoder2BoxValues.Speed].Data.AddXYPoint(TimePoint, (double)Double1.Speed / VFactor);
+                                    Fullscope.Channels[(int)ScopeEncoder2BoxValues.Position].Data.AddXYPoint(TimePoint, (double)sample.Position / PFactor);
+                                    Fullscope.Channels[(int)ScopeEncoder2BoxValues.Speed].Data.AddXYPoint(TimePoint, (double)sample.Speed / VFactor);
                                 }
 							}
 						}break;
 
 					case ScopeType.eSLA_EncoderBox:
 						{
-							Scope_SLA_EncoderBox_Typ Double1 = null;
+							Scope_SLA_EncoderBox_Typ sample = null;
 
-							if(ConnectClass.Scope_SLA_EncoderBox(ref Double1))
+							if(ConnectClass.Scope_SLA_EncoderBox(ref sample))
 							{
-								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
-								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
+								PFactor = (long)Math.Pow(10, (double)sample.FaktorPos);
+								VFactor = (long)Math.Pow(10, (double)sample.FaktorSpeed);
 								// Pow(10, n) cast to long is 0 for negative exponents, for example
 								// 10^-1 = 0.1 becomes 0. Such factors are therefore replaced by 1.
 								if (PFactor == 0) { PFactor = 1; }
 								if (VFactor == 0) { VFactor = 1; }
 								Einheit = 5;
-								if (Double1.Einheit != 0) { Einheit = Double1.Einheit; }
+								if (sample.Einheit != 0) { Einheit = sample.Einheit; }
 								if (Einheit == 15) Einheit = 6;
 								if (Einheit == 51) Einheit = 7;
 
-								LiveValues[(int)ScopeSLA_EncoderBoxValues.ActualSpeed] = (double)Double1.Speed / VFactor;
-								LiveValues[(int)ScopeSLA_EncoderBoxValues.ForecastSpeed] = (double)Double1.SpeedFc / VFactor;
-								LiveValues[(int)ScopeSLA_EncoderBoxValues.SpeedDifference] = (double)Double1.SpeedDiff / VFactor;
-								LiveValues[(int)ScopeSLA_EncoderBoxValues.Threshold] = (double)Double1.Threshold / VFactor;
-								OutputSource = Double1.Outputs;
+								LiveValues[(int)ScopeSLA_EncoderBoxValues.ActualSpeed] = (double)sample.Speed / VFactor;
+								LiveValues[(int)ScopeSLA_EncoderBoxValues.ForecastSpeed] = (double)sample.SpeedFc / VFactor;
+								LiveValues[(int)ScopeSLA_EncoderBoxValues.SpeedDifference] = (double)sample.SpeedDiff / VFactor;
+								LiveValues[(int)ScopeSLA_EncoderBoxValues.Threshold] = (double)sample.Threshold / VFactor;
+								OutputSource = sample.Outputs;
 
                                 IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.ActualSpeed].Name = FastTranslate.Translate("Speed", CLanguageID) + "(" + FastTranslate.Translate(ScopeClass.Einheit_V[Einheit - 1], CLanguageID) + ")";
                                 IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.ForecastSpeed].Name = FastTranslate.Translate("Speed Forecast", CLanguageID) + "(" + FastTranslate.Translate(ScopeClass.Einheit_V[Einheit - 1], CLanguageID) + ")";
@@ -1940,40 +1940,40 @@ namespace Scope
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.ActualSpeed].Data.AddXYPoint( TimePoint, (double)Double1.Speed / VFactor );
-									IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.ForecastSpeed].Data.AddXYPoint( TimePoint, (double)Double1.SpeedFc / VFactor );
-									IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.SpeedDifference].Data.AddXYPoint( TimePoint, (double)Double1.SpeedDiff / VFactor );
-									IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.Threshold].Data.AddXYPoint( TimePoint, (double)Double1.Threshold / VFactor );
+									IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.ActualSpeed].Data.AddXYPoint( TimePoint, (double)sample.Speed / VFactor );
+									IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.ForecastSpeed].Data.AddXYPoint( TimePoint, (double)sample.SpeedFc / VFactor );
+									IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.SpeedDifference].Data.AddXYPoint( TimePoint, (double)sample.SpeedDiff / VFactor );
+									IxvotixScope.Channels[(int)ScopeSLA_EncoderBoxValues.Threshold].Data.AddXYPoint( TimePoint, (double)sample.Threshold / VFactor );
 
-                                    Fullscope.Channels[(int)ScopeSLA_EncoderBoxValues.ActualSpeed].Data.AddXYPoint(TimePoint, (double)Double1.Speed / VFactor);
-                                    Fullscope.Channels[(int)ScopeSLA_EncoderBoxValues.ForecastSpeed].Data.AddXYPoint(TimePoint, (double)Double1.SpeedFc / VFactor);
-                                    Fullscope.Channels[(int)ScopeSLA_EncoderBoxValues.SpeedDifference].Data.AddXYPoint(TimePoint, (double)Double1.SpeedDiff / VFactor);
-                                    Fullscope.Channels[(int)ScopeSLA_EncoderBoxValues.Threshold].Data.AddXYPoint(TimePoint, (double)Double1.Threshold / VFactor);
+                                    Fullscope.Channels[(int)ScopeSLA_EncoderBoxValues.ActualSpeed].Data.AddXYPoint(TimePoint, (double)sample.Speed / VFactor);
+                                    Fullscope.Channels[(int)ScopeSLA_EncoderBoxValues.ForecastSpeed].Data.AddXYPoint(TimePoint, (double)sample.SpeedFc / VFactor);
+                                    Fullscope.Channels[(int)ScopeSLA_EncoderBoxValues.SpeedDifference].Data.AddXYPoint(TimePoint, (double)sample.SpeedDiff / VFactor);
+                                    Fullscope.Channels[(int)ScopeSLA_EncoderBoxValues.Threshold].Data.AddXYPoint(TimePoint, (double)sample.Threshold / VFactor);
                                 }
 							}
 						}break;
 					case ScopeType.eEVCPosition:
 						{
-							Scope_EVCPosition Double1 = null;
+							Scope_EVCPosition sample = null;
 
-							if(ConnectClass.Scope_EVCPosition(ref Double1))
+							if(ConnectClass.Scope_EVCPosition(ref sample))
 							{
-								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
-								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
+								PFactor = (long)Math.Pow(10, (double)sample.FaktorPos);
+								VFactor = (long)Math.Pow(10, (double)sample.FaktorSpeed);
 								if (PFactor == 0) { PFactor = 1; }
 								if (VFactor == 0) { VFactor = 1; }
 								Einheit = 5;
-								if (Double1.Einheit != 0) { Einheit = Double1.Einheit; }
+								if (sample.Einheit != 0) { Einheit = sample.Einheit; }
 								if (Einheit == 15) Einheit = 6;
 								if (Einheit == 51) Einheit = 7;
 
 								// The EVC values are plotted in raw increments, marked "(i)". The
 								// factors read here are not applied to them.
-								LiveValues[(int)ScopeEVCPosValues.ulPosCommand] = Double1.ulPosCommand;
-								LiveValues[(int)ScopeEVCPosValues.ulPosActual] = Double1.ulPosActual;
-								LiveValues[(int)ScopeEVCPosValues.ulPosMin] = Double1.ulPosMin;
-								LiveValues[(int)ScopeEVCPosValues.ulPosMax] = Double1.ulPosMax;
-								OutputSource = Double1.Outputs;
+								LiveValues[(int)ScopeEVCPosValues.ulPosCommand] = sample.ulPosCommand;
+								LiveValues[(int)ScopeEVCPosValues.ulPosActual] = sample.ulPosActual;
+								LiveValues[(int)ScopeEVCPosValues.ulPosMin] = sample.ulPosMin;
+								LiveValues[(int)ScopeEVCPosValues.ulPosMax] = sample.ulPosMax;
+								OutputSource = sample.Outputs;
 
                                 IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosCommand].Name = FastTranslate.Translate("Command", CLanguageID) + "(i)";
                                 IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosActual].Name = FastTranslate.Translate("Actual Position", CLanguageID) + "(i)";
@@ -1990,38 +1990,38 @@ namespace Scope
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosCommand].Data.AddXYPoint( TimePoint, (double)Double1.ulPosCommand );
-									IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosActual].Data.AddXYPoint( TimePoint, (double)Double1.ulPosActual );
-									IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosMin].Data.AddXYPoint( TimePoint, (double)Double1.ulPosMin );
-									IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosMax].Data.AddXYPoint( TimePoint, (double)Double1.ulPosMax );
+									IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosCommand].Data.AddXYPoint( TimePoint, (double)sample.ulPosCommand );
+									IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosActual].Data.AddXYPoint( TimePoint, (double)sample.ulPosActual );
+									IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosMin].Data.AddXYPoint( TimePoint, (double)sample.ulPosMin );
+									IxvotixScope.Channels[(int)ScopeEVCPosValues.ulPosMax].Data.AddXYPoint( TimePoint, (double)sample.ulPosMax );
 
-                                    Fullscope.Channels[(int)ScopeEVCPosValues.ulPosCommand].Data.AddXYPoint(TimePoint, (double)Double1.ulPosCommand);
-                                    Fullscope.Channels[(int)ScopeEVCPosValues.ulPosActual].Data.AddXYPoint(TimePoint, (double)Double1.ulPosActual);
-                                    Fullscope.Channels[(int)ScopeEVCPosValues.ulPosMin].Data.AddXYPoint(TimePoint, (double)Double1.ulPosMin);
-                                    Fullscope.Channels[(int)ScopeEVCPosValues.ulPosMax].Data.AddXYPoint(TimePoint, (double)Double1.ulPosMax);
+                                    Fullscope.Channels[(int)ScopeEVCPosValues.ulPosCommand].Data.AddXYPoint(TimePoint, (double)sample.ulPosCommand);
+                                    Fullscope.Channels[(int)ScopeEVCPosValues.ulPosActual].Data.AddXYPoint(TimePoint, (double)sample.ulPosActual);
+                                    Fullscope.Channels[(int)ScopeEVCPosValues.ulPosMin].Data.AddXYPoint(TimePoint, (double)sample.ulPosMin);
+                                    Fullscope.Channels[(int)ScopeEVCPosValues.ulPosMax].Data.AddXYPoint(TimePoint, (double)sample.ulPosMax);
                                 }
 							}
 						}break;
 					case ScopeType.eEVCSpeed:
 						{
-							Scope_EVCSpeed Double1 = null;
+							Scope_EVCSpeed sample = null;
 
-							if(ConnectClass.Scope_EVCSpeed(ref Double1))
+							if(ConnectClass.Scope_EVCSpeed(ref sample))
 							{
-								PFactor = (long)Math.Pow(10, (double)Double1.FaktorPos);
-								VFactor = (long)Math.Pow(10, (double)Double1.FaktorSpeed);
+								PFactor = (long)Math.Pow(10, (double)sample.FaktorPos);
+								VFactor = (long)Math.Pow(10, (double)sample.FaktorSpeed);
 								if (PFactor == 0) { PFactor = 1; }
 								if (VFactor == 0) { VFactor = 1; }
 								Einheit = 5;
-								if (Double1.Einheit != 0) { Einheit = Double1.Einheit; }
+								if (sample.Einheit != 0) { Einheit = sample.Einheit; }
 								if (Einheit == 15) Einheit = 6;
 								if (Einheit == 51) Einheit = 7;
 
-								LiveValues[(int)ScopeEVCSpeedValues.ulSpeedCommand] = Double1.ulSpeedCommand;
-								LiveValues[(int)ScopeEVCSpeedValues.ulSpeedActual] = Double1.ulSpeedActual;
-								LiveValues[(int)ScopeEVCSpeedValues.ulSpeedMin] = Double1.ulSpeedMin;
-								LiveValues[(int)ScopeEVCSpeedValues.ulSpeedMax] = Double1.ulSpeedMax;
-								OutputSource = Double1.Outputs;
+								LiveValues[(int)ScopeEVCSpeedValues.ulSpeedCommand] = sample.ulSpeedCommand;
+								LiveValues[(int)ScopeEVCSpeedValues.ulSpeedActual] = sample.ulSpeedActual;
+								LiveValues[(int)ScopeEVCSpeedValues.ulSpeedMin] = sample.ulSpeedMin;
+								LiveValues[(int)ScopeEVCSpeedValues.ulSpeedMax] = sample.ulSpeedMax;
+								OutputSource = sample.Outputs;
 
                                 IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedCommand].Name = FastTranslate.Translate("Command", CLanguageID) + "(i)";
                                 IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedActual].Name = FastTranslate.Translate("Actual Speed", CLanguageID) + "(i)";
@@ -2038,47 +2038,47 @@ namespace Scope
 								// Online Datenspeicherung
 								if(!LogIt)
 								{
-									IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedCommand].Data.AddXYPoint( TimePoint, (double)Double1.ulSpeedCommand );
-									IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedActual].Data.AddXYPoint( TimePoint, (double)Double1.ulSpeedActual );
-									IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedMin].Data.AddXYPoint( TimePoint, (double)Double1.ulSpeedMin );
-									IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedMax].Data.AddXYPoint( TimePoint, (double)Double1.ulSpeedMax );
+									IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedCommand].Data.AddXYPoint( TimePoint, (double)sample.ulSpeedCommand );
+									IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedActual].Data.AddXYPoint( TimePoint, (double)sample.ulSpeedActual );
+									IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedMin].Data.AddXYPoint( TimePoint, (double)sample.ulSpeedMin );
+									IxvotixScope.Channels[(int)ScopeEVCSpeedValues.ulSpeedMax].Data.AddXYPoint( TimePoint, (double)sample.ulSpeedMax );
 
-                                    Fullscope.Channels[(int)ScopeEVCSpeedValues.ulSpeedCommand].Data.AddXYPoint(TimePoint, (double)Double1.ulSpeedCommand);
-                                    Fullscope.Channels[(int)ScopeEVCSpeedValues.ulSpeedActual].Data.AddXYPoint(TimePoint, (double)Double1.ulSpeedActual);
-                                    Fullscope.Channels[(int)ScopeEVCSpeedValues.ulSpeedMin].Data.AddXYPoint(TimePoint, (double)Double1.ulSpeedMin);
-                                    Fullscope.Channels[(int)ScopeEVCSpeedValues.ulSpeedMax].Data.AddXYPoint(TimePoint, (double)Double1.ulSpeedMax);
+                                    Fullscope.Channels[(int)ScopeEVCSpeedValues.ulSpeedCommand].Data.AddXYPoint(TimePoint, (double)sample.ulSpeedCommand);
+                                    Fullscope.Channels[(int)ScopeEVCSpeedValues.ulSpeedActual].Data.AddXYPoint(TimePoint, (double)sample.ulSpeedActual);
+                                    Fullscope.Channels[(int)ScopeEVCSpeedValues.ulSpeedMin].Data.AddXYPoint(TimePoint, (double)sample.ulSpeedMin);
+                                    Fullscope.Channels[(int)ScopeEVCSpeedValues.ulSpeedMax].Data.AddXYPoint(TimePoint, (double)sample.ulSpeedMax);
                                 }
 							}
 						}break;
 					case ScopeType.eSCU_MPM1:
 					case ScopeType.eSCU_MPM2:
 						{
-							Scope_MPM_Typ Double1 = null;
+							Scope_MPM_Typ sample = null;
 							bool result = false;
 
-							if(CurrentSchemaValue == ScopeType.eSCU_MPM1) { result = ConnectClass.Scope_SCU_MPM1(ref Double1, (int)CurrentAxis); }
-							else { result = ConnectClass.Scope_SCU_MPM2(ref Double1, (int)CurrentAxis); }
+							if(CurrentSchemaValue == ScopeType.eSCU_MPM1) { result = ConnectClass.Scope_SCU_MPM1(ref sample, (int)CurrentAxis); }
+							else { result = ConnectClass.Scope_SCU_MPM2(ref sample, (int)CurrentAxis); }
 
 							if(result)
 							{
-								PFactor = Double1.FaktorPos;
+								PFactor = sample.FaktorPos;
 								if (PFactor == 0) { PFactor = 1; }
 								Einheit = 5;
-								if (Double1.Einheit != 0) { Einheit = Double1.Einheit; }
+								if (sample.Einheit != 0) { Einheit = sample.Einheit; }
 								if (Einheit == 15) Einheit = 6;
 								if (Einheit == 51) Einheit = 7;
 
 								// The measuring start is subtracted before scaling here, not added
 								// after it. For example, MasterPostion = 15000, messlen_min = 5000
 								// and PFactor = 100 gives 100.
-								double MasterPos = ((double)Double1.MasterPostion - (double)Double1.messlen_min) / PFactor;
-								double SlavePos = ((double)Double1.SlavePostion_calc - (double)Double1.messlen_min) / PFactor;
-								double tol = (double)Double1.Tolerance / PFactor;
+								double MasterPos = ((double)sample.MasterPostion - (double)sample.messlen_min) / PFactor;
+								double SlavePos = ((double)sample.SlavePostion_calc - (double)sample.messlen_min) / PFactor;
+								double tol = (double)sample.Tolerance / PFactor;
 
 								LiveValues[(int)ScopeMPMValues.eMasterPosition] = MasterPos;
 								LiveValues[(int)ScopeMPMValues.eSlavePosition] = SlavePos;
 								LiveValues[(int)ScopeMPMValues.eTolerance] = tol;
-								LiveValues[(int)ScopeMPMValues.eState] = Double1.state;
+								LiveValues[(int)ScopeMPMValues.eState] = sample.state;
 
                                 IxvotixScope.Channels[(int)ScopeMPMValues.eMasterPosition].Name = FastTranslate.Translate("Master Postion", CLanguageID) + "(" + FastTranslate.Translate(ScopeClass.Einheit_S[Einheit - 1], CLanguageID) + ")";
                                 IxvotixScope.Channels[(int)ScopeMPMValues.eSlavePosition].Name = FastTranslate.Translate("Slave Postion calc", CLanguageID) + "(" + FastTranslate.Translate(ScopeClass.Einheit_S[Einheit - 1], CLanguageID) + ")";
@@ -2098,12 +2098,12 @@ namespace Scope
 									IxvotixScope.Channels[(int)ScopeMPMValues.eMasterPosition].Data.AddXYPoint( TimePoint, (double)MasterPos );
 									IxvotixScope.Channels[(int)ScopeMPMValues.eSlavePosition].Data.AddXYPoint( TimePoint, (double)SlavePos );
 									IxvotixScope.Channels[(int)ScopeMPMValues.eTolerance].Data.AddXYPoint( TimePoint, (double)tol );
-									IxvotixScope.Channels[(int)ScopeMPMValues.eState].Data.AddXYPoint( TimePoint, (double)Double1.state );
+									IxvotixScope.Channels[(int)ScopeMPMValues.eState].Data.AddXYPoint( TimePoint, (double)sample.state );
 
                                     Fullscope.Channels[(int)ScopeMPMValues.eMasterPosition].Data.AddXYPoint(TimePoint, (double)MasterPos);
                                     Fullscope.Channels[(int)ScopeMPMValues.eSlavePosition].Data.AddXYPoint(TimePoint, (double)SlavePos);
                                     Fullscope.Channels[(int)ScopeMPMValues.eTolerance].Data.AddXYPoint(TimePoint, (double)tol);
-                                    Fullscope.Channels[(int)ScopeMPMValues.eState].Data.AddXYPoint(TimePoint, (double)Double1.state);
+                                    Fullscope.Channels[(int)ScopeMPMValues.eState].Data.AddXYPoint(TimePoint, (double)sample.state);
                                 }
 							}
 						} break;

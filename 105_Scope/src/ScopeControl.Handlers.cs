@@ -112,17 +112,17 @@ namespace Scope
                 // device type will not match them.
                 foreach (ScopeChannel channel in Outputsscope.Channels)
                 {
-                    string tmp = GetOutputName(channel.Index, Device_Type, Devicesubid);
+                    string outputName = GetOutputName(channel.Index, Device_Type, Devicesubid);
 
                     // An output with no name cannot become an XML element name, so it is left out
                     // of the file.
-                    if (tmp.Trim() == "")
+                    if (outputName.Trim() == "")
                     {
                         continue;
                     }
                     // The output name becomes an element name, so it must be a valid XML name or
                     // the writer throws.
-                    writer.WriteStartElement(tmp);
+                    writer.WriteStartElement(outputName);
                     xvalue = GetBytesAlt(channel.Data.GetYData());
                     writer.WriteAttributeString("Size", xvalue.Length.ToString());
                     writer.WriteStartElement("Data");
@@ -155,12 +155,12 @@ namespace Scope
                     // Positions the reader on the root element so that its attributes can be read.
                     reader.MoveToContent();
                     CurrentSchemaValue = (ScopeType)Enum.Parse(typeof(ScopeType), reader.GetAttribute("Name")); // Define the name of schema
-                    int tmp;
-                    if ((reader.GetAttribute("DeviceID") != null) && (int.TryParse(reader.GetAttribute("DeviceID"), out tmp)))
+                    int id;
+                    if ((reader.GetAttribute("DeviceID") != null) && (int.TryParse(reader.GetAttribute("DeviceID"), out id)))
                     {
-                        if (tmp < DevicecomboBox.Items.Count)
+                        if (id < DevicecomboBox.Items.Count)
                         {
-                            DevicecomboBox.SelectedIndex = tmp;
+                            DevicecomboBox.SelectedIndex = id;
                         }
                         else
                         {
@@ -171,13 +171,13 @@ namespace Scope
                     {
                         DevicecomboBox.SelectedIndex = 0;
                     }
-                    if ((reader.GetAttribute("AxisID") != null) && (int.TryParse(reader.GetAttribute("AxisID"), out tmp)))
+                    if ((reader.GetAttribute("AxisID") != null) && (int.TryParse(reader.GetAttribute("AxisID"), out id)))
                     {
                         // The stored AxisID is one-based while the combo index is zero-based.
                         // Saving 3 selects index 2.
-                        if (tmp - 1 < IDcomboBox.Items.Count)
+                        if (id - 1 < IDcomboBox.Items.Count)
                         {
-                            IDcomboBox.SelectedIndex = tmp - 1;
+                            IDcomboBox.SelectedIndex = id - 1;
                         }
                         else
                         {
@@ -239,18 +239,18 @@ namespace Scope
                             if (int.TryParse(reader.GetAttribute("Size"), out size))
                             {
                                 string AxisName = reader.GetAttribute("Name");
-                                int oldc = IxvotixScope.Channels.Count;
+                                int channelIndex = IxvotixScope.Channels.Count;
                                 IxvotixScope.Channels.Add();
                                 // Removes the " 0" suffix from saved channel names before display.
-                                IxvotixScope.Channels[oldc].Name = AxisName.Replace(" 0", "");
-                                if (oldc > -1)
+                                IxvotixScope.Channels[channelIndex].Name = AxisName.Replace(" 0", "");
+                                if (channelIndex > -1)
                                 {
                                     reader.Read();
                                     if (reader.Name == "Data")
                                     {
                                         byte[] valueb = new byte[size];
                                         reader.ReadElementContentAsBase64(valueb, 0, valueb.Length);
-                                        IxvotixScope.Channels[oldc].Data.SetXYData(xvalue, GetDoublesAlt(valueb));
+                                        IxvotixScope.Channels[channelIndex].Data.SetXYData(xvalue, GetDoublesAlt(valueb));
                                     }
                                 }
                             }
