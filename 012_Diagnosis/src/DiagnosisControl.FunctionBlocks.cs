@@ -22,7 +22,7 @@ private short GetValue_Modular(string VarName, short VarValue, short Component, 
 // Returns -1 when VarName matches no case; the grid shows -1 as an empty cell. Address numbers are
 // 1-based, so offset is the 0-based bit number.
 short Value = -1;
-int index, temp;
+int index, bitNumber;
 // VarValue 0 gives offset -1, which the bit arithmetic below does not guard against.
 int offset = VarValue - 1;
 switch (VarName)
@@ -192,8 +192,8 @@ break;
 case "EOR_EN":
 // Uses VarValue rather than offset, and Component counts from 1, with 32 bits per component. For
 // example, Component 2 with VarValue 3 gives 32+3+4 = 39, which is byte 4, bit 7.
-temp = (Component - 1) * 32 + VarValue + 4;//(COMPONENT_SCO * COMPONENT_MEMSIZE) + (VarValue + SCO_ENABLEBITOFFSET)
-Value = (short)GetBitValue(PI.PAA.SCO_cmd_status[temp / 8], (ushort)(temp % 8));
+bitNumber = (Component - 1) * 32 + VarValue + 4;//(COMPONENT_SCO * COMPONENT_MEMSIZE) + (VarValue + SCO_ENABLEBITOFFSET)
+Value = (short)GetBitValue(PI.PAA.SCO_cmd_status[bitNumber / 8], (ushort)(bitNumber % 8));
 break;
 
 // XDVC
@@ -324,13 +324,13 @@ break;
 
 case "SCO_CMD":
 // Same 32-bit-per-component layout as EOR_EN, without the +4.
-temp = (Component - 1) * 32 + VarValue;//(COMPONENT_SCO * COMPONENT_MEMSIZE) +VarValue
-Value = (short)GetBitValue(PI.PAA.SCO_cmd_status[temp / 8], (ushort)(temp % 8));
+bitNumber = (Component - 1) * 32 + VarValue;//(COMPONENT_SCO * COMPONENT_MEMSIZE) +VarValue
+Value = (short)GetBitValue(PI.PAA.SCO_cmd_status[bitNumber / 8], (ushort)(bitNumber % 8));
 break;
 
 case "SCO_STS":
-temp = (Component - 1) * 32 + VarValue;//(COMPONENT_SCO * COMPONENT_MEMSIZE) +VarValue
-Value = (short)GetBitValue(PI.PAE.SCO_status[temp / 8], (ushort)(temp % 8));
+bitNumber = (Component - 1) * 32 + VarValue;//(COMPONENT_SCO * COMPONENT_MEMSIZE) +VarValue
+Value = (short)GetBitValue(PI.PAE.SCO_status[bitNumber / 8], (ushort)(bitNumber % 8));
 break;
 
 // Emulation
@@ -462,12 +462,12 @@ case "2_M":
 varValue=6;
      break;
 default:
-short temp = 0;
-	if (!short.TryParse(String_varValue, out temp))
+short parsed = 0;
+	if (!short.TryParse(String_varValue, out parsed))
 	{
 		return value;
 	}
-	varValue = temp;
+	varValue = parsed;
      break;
 }
 return GetValue_Compact(varName, varValue, PI);
@@ -527,12 +527,12 @@ case "2_M":
 varValue=6;
      break;
 default:
-short temp = 0;
-	if (!short.TryParse(String_varValue, out temp))
+short parsed = 0;
+	if (!short.TryParse(String_varValue, out parsed))
 	{
 		return value;
 	}
-	varValue = temp;
+	varValue = parsed;
      break;
 }
 return GetValue_Compact(varName, varValue, PI);

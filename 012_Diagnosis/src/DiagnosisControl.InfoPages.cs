@@ -537,18 +537,18 @@ namespace Diagnosis
 
         public void AddFunctionBlock(FunctionBlockStruct FB) 
         {            
-            FunctionBlockIndex AFBi = new FunctionBlockIndex();
-            AFBi.FB = FB;
+            FunctionBlockIndex entry = new FunctionBlockIndex();
+            entry.FB = FB;
 
             // Blocks are identified by pCnctr, so adding a block whose pCnctr is already listed
             // adds no second row.
             if (FBIndexes.Exists(item => item.FB.pCnctr == FB.pCnctr) == false)
             {
-                int i = FunctionBlockdataGridView.Rows.Add(new string[] { AFBi.FB.BlockID.ToString(), AFBi.FB.SymbolAddress, "", AFBi.FB.Description });
+                int i = FunctionBlockdataGridView.Rows.Add(new string[] { entry.FB.BlockID.ToString(), entry.FB.SymbolAddress, "", entry.FB.Description });
                 // The grid row is stored with the block so that a double-click can map the
                 // selected row back to its block.
-                AFBi.row = FunctionBlockdataGridView.Rows[i];
-                FBIndexes.Add(AFBi);
+                entry.row = FunctionBlockdataGridView.Rows[i];
+                FBIndexes.Add(entry);
             }
         }
 

@@ -80,8 +80,8 @@ namespace Diagnosis
 
         private void DevicecomboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBox CB = (ComboBox)sender;
-            CurrentDevice = (byte)CB.SelectedIndex;
+            ComboBox comboBox = (ComboBox)sender;
+            CurrentDevice = (byte)comboBox.SelectedIndex;
         }
 
         //LogBook
@@ -274,15 +274,15 @@ namespace Diagnosis
 
         private void DiagEncoderBox_DevicecomboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBox CB = (ComboBox)sender;
+            ComboBox comboBox = (ComboBox)sender;
             // Access IDs are 1-based, so combo index 0 maps to ID 1.
-            CurrentAccessID = (byte)(CB.SelectedIndex + 1);
+            CurrentAccessID = (byte)(comboBox.SelectedIndex + 1);
         }
 
         private void FSoEInfo_DevicecomboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBox CB = (ComboBox)sender;
-            CurrentAccessID = (byte)(CB.SelectedIndex +1);
+            ComboBox comboBox = (ComboBox)sender;
+            CurrentAccessID = (byte)(comboBox.SelectedIndex +1);
         }
 
         private void SMMCtabPage_Enter(object sender, EventArgs e)

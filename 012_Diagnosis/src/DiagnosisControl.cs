@@ -231,8 +231,8 @@ namespace Diagnosis
             set
             {
                 this.CurrentEnheit = value;
-                int num = 0;
-                num = this.EncPositiondataGridView.Rows.Count;
+                int rowCount = 0;
+                rowCount = this.EncPositiondataGridView.Rows.Count;
             }
         }
         
