@@ -29,11 +29,11 @@ switch (VarName)
 {
 case "E":
 // Eight bits per byte. For example, VarValue 10 gives offset 9, which is byte segment+1, bit 1.
-index = (int)SegmentIndex(Component, VarName) + offset / 8;
+index = SegmentIndex(Component, VarName) + offset / 8;
 Value = GetBitValue(PI.PAE.DI[index], (byte)((byte)offset % (byte)8));
 break;
 case "EAE":
-index = (int)SegmentIndex(Component, VarName) + 1;
+index = SegmentIndex(Component, VarName) + 1;
 // For a nonzero Component the segment starts at bit 4. Offsets 0-3 map to bits 4-7 of the first
 // byte, and offsets 4-9 map to bits 0-5 of the next byte. Offsets of 10 or more are left unchanged
 // and reduced mod 8.
@@ -58,7 +58,7 @@ Value = GetBitValue(PI.PAE.DI[index], (byte)((byte)offset % (byte)8));
 break;
 #region A-Eingang
 case "A":
-index = (int)SegmentIndex(Component, VarName);
+index = SegmentIndex(Component, VarName);
 
 // For Component 0 the outputs start at bit 6. Offsets 0-1 map to bits 6-7, and offsets 2-9 map to
 // bits 0-7 of the next byte. In the 10-199 range, 104 is subtracted. For example, offset 105 gives
@@ -104,7 +104,7 @@ offset -= 106;
 Value = GetBitValue(PI.PAA.DO[index], (byte)((byte)offset % (byte)8));
 break;
 case "AK":
-index = (int)SegmentIndex(Component, VarName);
+index = SegmentIndex(Component, VarName);
 // Offsets 0-1 map to bits 4-5. Higher offsets move to the next byte at bit offset-2, and no mod 8
 // is applied here.
 if (offset > 1)
@@ -119,7 +119,7 @@ offset += 4;
 Value = GetBitValue(PI.PAA.DO[index], (byte)offset);
 break;
 case "EAA":  //internal access
-index = (int)SegmentIndex(Component, VarName);
+index = SegmentIndex(Component, VarName);
 // For a nonzero Component the layout matches case "A" with a 2-bit start: bits 6-7, then the next
 // byte.
 if (Component != 0)
@@ -193,7 +193,7 @@ case "EOR_EN":
 // Uses VarValue rather than offset, and Component counts from 1, with 32 bits per component. For
 // example, Component 2 with VarValue 3 gives 32+3+4 = 39, which is byte 4, bit 7.
 bitNumber = (Component - 1) * 32 + VarValue + 4;//(COMPONENT_SCO * COMPONENT_MEMSIZE) + (VarValue + SCO_ENABLEBITOFFSET)
-Value = (short)GetBitValue(PI.PAA.SCO_cmd_status[bitNumber / 8], (ushort)(bitNumber % 8));
+Value = GetBitValue(PI.PAA.SCO_cmd_status[bitNumber / 8], (ushort)(bitNumber % 8));
 break;
 
 // XDVC
@@ -325,12 +325,12 @@ break;
 case "SCO_CMD":
 // Same 32-bit-per-component layout as EOR_EN, without the +4.
 bitNumber = (Component - 1) * 32 + VarValue;//(COMPONENT_SCO * COMPONENT_MEMSIZE) +VarValue
-Value = (short)GetBitValue(PI.PAA.SCO_cmd_status[bitNumber / 8], (ushort)(bitNumber % 8));
+Value = GetBitValue(PI.PAA.SCO_cmd_status[bitNumber / 8], (ushort)(bitNumber % 8));
 break;
 
 case "SCO_STS":
 bitNumber = (Component - 1) * 32 + VarValue;//(COMPONENT_SCO * COMPONENT_MEMSIZE) +VarValue
-Value = (short)GetBitValue(PI.PAE.SCO_status[bitNumber / 8], (ushort)(bitNumber % 8));
+Value = GetBitValue(PI.PAE.SCO_status[bitNumber / 8], (ushort)(bitNumber % 8));
 break;
 
 // Emulation
@@ -397,7 +397,7 @@ break;
 //SMMC
 case "SMMC_EN":
 // Reads EAA_SMMC as one continuous bit field indexed by offset.
-Value = (short)GetBitValue(PI.PAA.EAA_SMMC, (ushort)(offset));
+Value = GetBitValue(PI.PAA.EAA_SMMC, (ushort)(offset));
 break;
 default:
 Value = -1;

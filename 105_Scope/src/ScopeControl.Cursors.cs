@@ -745,7 +745,7 @@ namespace Scope
                 MotorSpeed = IxvotixScope.Channels[2].Data.GetYData();
 
 
-                tmp1 = (string)IxvotixScope.Channels[3].Name;
+                tmp1 = IxvotixScope.Channels[3].Name;
                 // A channel 3 with no name is treated as absent. It is exported as a zero-filled
                 // column of the same length as channel 0, and GraphDescr_4 is written as "-".
                 if (tmp1 == null)
