@@ -99,10 +99,10 @@ namespace AlneZo
             int val;
             if (s.StartsWith("{") && s.EndsWith("}"))
             {
-                string s2 = s.Substring(1, s.Length - 2);
+                string enumPath = s.Substring(1, s.Length - 2);
                 // The enum lookup's failure codes pass through: NotFound rejects, but -1 from a
                 // malformed path is accepted as a value.
-                val = DynEnums.ValueOf(s2, deviceId);
+                val = DynEnums.ValueOf(enumPath, deviceId);
             }
             else if (!int.TryParse(s, out val))
             {

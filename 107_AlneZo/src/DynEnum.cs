@@ -26,7 +26,7 @@ namespace AlneZo
 
             // Entries without a value count on from the previous one, e.g. A, B=5, C gives 0, 5,
             // 6.
-            int i = -1;
+            int lastValue = -1;
             
             foreach (XElement t in node.Elements().Where(t => t.NodeType == XmlNodeType.Element))
             {
@@ -39,7 +39,7 @@ namespace AlneZo
                 if (string.IsNullOrEmpty(value))
                 {
                     // A repeated tag name throws from Add.
-                    enums.Add(t.Name.LocalName, ++i);
+                    enums.Add(t.Name.LocalName, ++lastValue);
                     continue;
                 }
 
@@ -47,7 +47,7 @@ namespace AlneZo
                 if (int.TryParse(value, out val))
                 {
                     enums.Add(t.Name.LocalName, val);
-                    i = val;
+                    lastValue = val;
                 }
                 else if (error != null)
                 {
