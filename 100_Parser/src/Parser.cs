@@ -304,7 +304,7 @@ namespace Parser
 			pattern.Sort ((x, y) => y.Length.CompareTo (x.Length));
 
 			// Build regular expression pattern from hash keys.
-			_tokenizerPattern = "(" + String.Join ("|", pattern.Select (obj => System.Text.RegularExpressions.Regex.Escape(obj)).ToArray()) + ")";	
+			_tokenizerPattern = "(" + String.Join ("|", pattern.Select (part => System.Text.RegularExpressions.Regex.Escape(part)).ToArray()) + ")";	
 		}
 
 		/// <summary>
