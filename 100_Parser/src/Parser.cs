@@ -46,8 +46,7 @@ namespace Parser
 		/// </summary>
 		public ExprToken Execute(ExprToken arg1, ExprToken arg2)
 		{
-			var value = _func(arg1.Value, arg2.Value);
-			return new ExprToken(value);
+			return new ExprToken(_func(arg1.Value, arg2.Value));
 		}
 
 		/// <summary>
@@ -56,8 +55,7 @@ namespace Parser
 		/// </summary>
 		public ExprToken ExecuteUnary(ExprToken arg1)
 		{
-			var value = _funcUnary(arg1.Value);
-			return new ExprToken(value);
+			return new ExprToken(_funcUnary(arg1.Value));
 		}
 	}
 
