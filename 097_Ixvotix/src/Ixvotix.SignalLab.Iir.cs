@@ -106,8 +106,7 @@ namespace SignalLab
 
 		private static IntPtr _LoadVCLLibrary_()
 		{
-			IntPtr RetValue = Ixvotix.SignalLab.Package.Get_Package();
-			return RetValue;
+			return Ixvotix.SignalLab.Package.Get_Package();
 		}
 
 		protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )

@@ -13,8 +13,7 @@ namespace Ixvotix.SignalLab
   {
     private static global::System.IntPtr _LoadVCLLibrary_()
     {
-      global::System.IntPtr Result = LocalImports.Package.Get_Package();
-      return Result;
+      return LocalImports.Package.Get_Package();
     }
     
     /// <summary>
@@ -50,8 +49,7 @@ namespace Ixvotix.SignalLab
     {
       get
       {
-        global::OpenWire.Proxy.PinListOwner Result = __m_VCL_InputPins;
-        return Result;
+        return __m_VCL_InputPins;
       }
       // The old list is disposed only after the new one, built from value, is registered.
       set

@@ -14,8 +14,7 @@ namespace Ixvotix.SignalLab
   {
     public override bool Get_Has_Storage()
     {
-      bool Result = (!(__VCL_TMP_Storage__ == null));
-      return Result;
+      return (!(__VCL_TMP_Storage__ == null));
     }
 
     /// <summary>
@@ -63,8 +62,7 @@ namespace Ixvotix.SignalLab
     
     private static global::System.IntPtr _LoadVCLLibrary_()
     {
-      global::System.IntPtr Result = LocalImports.Package.Get_Package();
-      return Result;
+      return LocalImports.Package.Get_Package();
     }
     
     protected void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
@@ -121,8 +119,7 @@ namespace Ixvotix.SignalLab
         global::System.IntPtr Handle = (global::System.IntPtr) this.Get_Own_Handle();
         if((Handle != global::System.IntPtr.Zero))
         {
-          double Result_ = Ixvotix.SignalLab.LocalImports.ApplyRealConst.SLApplyRealConst_o_TSLApplyRealConst_o_GetProperty_o_Value(Handle);
-          return Result_;
+          return Ixvotix.SignalLab.LocalImports.ApplyRealConst.SLApplyRealConst_o_TSLApplyRealConst_o_GetProperty_o_Value(Handle);
         }
         else
         {
@@ -131,8 +128,7 @@ namespace Ixvotix.SignalLab
       }
       else
       {
-        double Result = __VCL_TMP_Storage__.Value.Get();
-        return Result;
+        return __VCL_TMP_Storage__.Value.Get();
       }
     }
     
@@ -171,8 +167,7 @@ namespace Ixvotix.SignalLab
         global::System.IntPtr Handle = (global::System.IntPtr) this.Get_Own_Handle();
         if((Handle != global::System.IntPtr.Zero))
         {
-          global::Ixvotix.SignalLab.RealApplyOperation Result_ = Ixvotix.SignalLab.LocalImports.ApplyRealConst.SLApplyRealConst_o_TSLApplyRealConst_o_GetProperty_o_ApplyOperation(Handle);
-          return Result_;
+          return Ixvotix.SignalLab.LocalImports.ApplyRealConst.SLApplyRealConst_o_TSLApplyRealConst_o_GetProperty_o_ApplyOperation(Handle);
         }
         else
         {
@@ -181,8 +176,7 @@ namespace Ixvotix.SignalLab
       }
       else
       {
-        global::Ixvotix.SignalLab.RealApplyOperation Result = __VCL_TMP_Storage__.ApplyOperation.Get();
-        return Result;
+        return __VCL_TMP_Storage__.ApplyOperation.Get();
       }
     }
     
@@ -193,8 +187,7 @@ namespace Ixvotix.SignalLab
     {
       get
       {
-        global::Vcl.VclBinaryData Result = base.InternalData;
-        return Result;
+        return base.InternalData;
       }
       set
       {

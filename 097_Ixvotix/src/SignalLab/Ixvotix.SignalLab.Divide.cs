@@ -14,8 +14,7 @@ namespace Ixvotix.SignalLab
   {
     private static global::System.IntPtr _LoadVCLLibrary_()
     {
-      global::System.IntPtr Result = LocalImports.Package.Get_Package();
-      return Result;
+      return LocalImports.Package.Get_Package();
     }
     
     /// <summary>
@@ -62,8 +61,7 @@ namespace Ixvotix.SignalLab
     {
       get
       {
-        global::OpenWire.Proxy.SinkPin Result = __m_VCL_DivisibleInputPin;
-        return Result;
+        return __m_VCL_DivisibleInputPin;
       }
       // The old pin is read before its field is replaced and disposed only after the new one is
       // registered, so a value that refers to it stays usable while the copy is built.
@@ -85,8 +83,7 @@ namespace Ixvotix.SignalLab
     {
       get
       {
-        global::OpenWire.Proxy.SinkPin Result = __m_VCL_DividerInputPin;
-        return Result;
+        return __m_VCL_DividerInputPin;
       }
       set
       {
