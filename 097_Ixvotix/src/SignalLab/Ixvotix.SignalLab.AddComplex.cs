@@ -24,7 +24,7 @@ namespace Ixvotix.SignalLab
     {
       _LoadVCLLibrary_();
       if(!Opened)
-        base.OpenVcl("TSLAddComplex", FormInitSection, ((bool)(m_FromDesignMode) || (m_InUpdate == (int)0)), false);
+        base.OpenVcl("TSLAddComplex", FormInitSection, (m_FromDesignMode || (m_InUpdate == 0)), false);
       base._VCL_InitializeDefaults(FormInitSection, true);
       Vcl.VclProperty.DisposeElement(ref __m_VCL_InputPins);
       __m_VCL_InputPins = new global::OpenWire.Proxy.PinListOwner((global::Vcl.IVclContainer) this, "InputPins");
@@ -78,7 +78,7 @@ namespace Ixvotix.SignalLab
     /// </summary>
     public override void MakeVCLInstance(bool FromAddRange)
     {
-      if((m_InUpdate == (int)0))
+      if((m_InUpdate == 0))
       {
         _VCL_InitializeDefaults(false, false);
         if(!FromAddRange)

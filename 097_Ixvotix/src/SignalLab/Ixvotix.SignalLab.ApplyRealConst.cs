@@ -42,7 +42,7 @@ namespace Ixvotix.SignalLab
     /// </summary>
     public override void VCL_PopulateFromStorage()
     {
-      global::System.IntPtr Handle = (global::System.IntPtr) this.Get_Own_Handle();
+      global::System.IntPtr Handle = this.Get_Own_Handle();
       if((Handle != global::System.IntPtr.Zero))
       {
         if((__VCL_TMP_Storage__ != null))
@@ -69,7 +69,7 @@ namespace Ixvotix.SignalLab
     {
       _LoadVCLLibrary_();
       if(!Opened)
-        base.OpenVcl("TSLApplyRealConst", FormInitSection, ((bool)(m_FromDesignMode) || (m_InUpdate == (int)0)), false);
+        base.OpenVcl("TSLApplyRealConst", FormInitSection, (m_FromDesignMode || (m_InUpdate == 0)), false);
       base._VCL_InitializeDefaults(FormInitSection, true);
     }
     
@@ -116,7 +116,7 @@ namespace Ixvotix.SignalLab
     {
       if((__VCL_TMP_Storage__ == null))
       {
-        global::System.IntPtr Handle = (global::System.IntPtr) this.Get_Own_Handle();
+        global::System.IntPtr Handle = this.Get_Own_Handle();
         if((Handle != global::System.IntPtr.Zero))
         {
           return Ixvotix.SignalLab.LocalImports.ApplyRealConst.SLApplyRealConst_o_TSLApplyRealConst_o_GetProperty_o_Value(Handle);
@@ -164,7 +164,7 @@ namespace Ixvotix.SignalLab
     {
       if((__VCL_TMP_Storage__ == null))
       {
-        global::System.IntPtr Handle = (global::System.IntPtr) this.Get_Own_Handle();
+        global::System.IntPtr Handle = this.Get_Own_Handle();
         if((Handle != global::System.IntPtr.Zero))
         {
           return Ixvotix.SignalLab.LocalImports.ApplyRealConst.SLApplyRealConst_o_TSLApplyRealConst_o_GetProperty_o_ApplyOperation(Handle);
@@ -252,7 +252,7 @@ namespace Ixvotix.SignalLab
     /// </summary>
     public override void MakeVCLInstance(bool FromAddRange)
     {
-      if((m_InUpdate == (int)0))
+      if((m_InUpdate == 0))
       {
         _VCL_InitializeDefaults(false, false);
         if(!FromAddRange)

@@ -27,7 +27,7 @@ namespace Ixvotix.SignalLab
       // The third argument is true in design mode or outside a nested update; the container and
       // root constructors raise m_InUpdate around this call to make it false.
       if(!Opened)
-        base.OpenVcl("TSLDivide", FormInitSection, ((bool)(m_FromDesignMode) || (m_InUpdate == (int)0)), false);
+        base.OpenVcl("TSLDivide", FormInitSection, (m_FromDesignMode || (m_InUpdate == 0)), false);
       base._VCL_InitializeDefaults(FormInitSection, true);
       // Re-initialising disposes any previous pin first, so repeated calls from MakeVCLInstance do
       // not leave two pins registered under the same name.
@@ -117,7 +117,7 @@ namespace Ixvotix.SignalLab
     /// </summary>
     public override void MakeVCLInstance(bool FromAddRange)
     {
-      if((m_InUpdate == (int)0))
+      if((m_InUpdate == 0))
       {
         _VCL_InitializeDefaults(false, false);
         // Temporary storage is dropped unless the call comes from an AddRange, where the stored
