@@ -2227,7 +2227,7 @@ namespace Scope
                     if (TimePoint < 1000)
                         XDistance = ((int)(TimePoint));
                     else
-                        XDistance = (int)MinXDistance;
+                        XDistance = MinXDistance;
                 }
 
                 // While frozen by the trigger, the window stays where it stopped and data keeps
