@@ -18,123 +18,123 @@ namespace Diagnosis
         /// </summary>
         private short GetValue_Compact(string VarName, short VarValue, ConnectionClassLibrary.ConnectionConfig.ProzessabbildA_Compact_Typ_EX PI)
         {
-            short Values = -1;
+            short value = -1;
 
             switch (VarName)
             {
                 case "PDM":
                     // These functions have fixed bit positions and ignore the number.
-                    Values = GetBitValue(PI.PAE.DriveSF, 0);
+                    value = GetBitValue(PI.PAE.DriveSF, 0);
                     break;
                 case "PAO":
-                    Values = GetBitValue(PI.PAE.DriveSF, 1);
+                    value = GetBitValue(PI.PAE.DriveSF, 1);
                     break;
                 case "EMU":
-                    Values = GetBitValue(PI.PAE.DriveEMU, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveEMU, VarValue-1);
                     break;
                 case "EMU_EN":
-                    Values = GetBitValue(PI.PAA.DriveEMU_EN, (VarValue - 1));
+                    value = GetBitValue(PI.PAA.DriveEMU_EN, (VarValue - 1));
                     break;
                     // ListenBox DDZ sagt z.B. SCA, DiagService und die Compact erwartet wiederum PSC.
                 case "SCA":
                 case "PSC":
-                    Values = GetBitValue(PI.PAE.DrivePSC, VarValue-1);
+                    value = GetBitValue(PI.PAE.DrivePSC, VarValue-1);
                     break;
                 case "SCA_EN":
                 case "PSC_EN":
-                    Values = GetBitValue(PI.PAA.DrivePSC_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DrivePSC_EN, VarValue-1);
                     break;
                 case "SSX":
                 case "ESS":
-                    Values = GetBitValue(PI.PAE.DriveESS, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveESS, VarValue-1);
                     break;
                 case "SSX_EN":
                 case "ESS_EN":
-                    Values = GetBitValue(PI.PAA.DriveESS_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveESS_EN, VarValue-1);
                     break;
                 case "ECS":
                     // Bits 0 to 3 of DriveBASE belong to other signals, so ECS 1 reads bit 4.
-                    Values = GetBitValue(PI.PAE.DriveBASE, 4 + (VarValue - 1));
+                    value = GetBitValue(PI.PAE.DriveBASE, 4 + (VarValue - 1));
                     break;
                 case "ECS_EN":
-                    Values = GetBitValue(PI.PAA.DriveBASE, 4 + (VarValue - 1));
+                    value = GetBitValue(PI.PAA.DriveBASE, 4 + (VarValue - 1));
                     break;
                 case "SOS":
                 case "ZSC":
-                    Values = GetBitValue(PI.PAE.DriveZSC, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveZSC, VarValue-1);
                     break;
                 case "SOS_EN":
                 case "ZSC_EN":
-                    Values = GetBitValue(PI.PAA.DriveZSC_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveZSC_EN, VarValue-1);
                     break;
                 case "SLP":
                 case "OLC":
-                    Values = GetBitValue(PI.PAE.DriveOLC, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveOLC, VarValue-1);
                     break;
                 case "SLP_EN":
                 case "OLC_EN":
-                    Values = GetBitValue(PI.PAA.DriveOLC_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveOLC_EN, VarValue-1);
                     break;
                 case "SEL":
                 case "ELC":
-                    Values = GetBitValue(PI.PAE.DriveELC, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveELC, VarValue-1);
                     break;
                 case "SEL_EN":
                 case "ELC_EN":
-                    Values = GetBitValue(PI.PAA.DriveELC_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveELC_EN, VarValue-1);
                     break;
                 case "SLS":
                 case "MSC":
-                    Values = GetBitValue(PI.PAE.DriveMSC, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveMSC, VarValue-1);
                     break;
                 case "SLS_EN":
                 case "MSC_EN":
-                    Values = GetBitValue(PI.PAA.DriveMSC_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveMSC_EN, VarValue-1);
                     break;
                 case "SDI":
                 case "DMC":
-                    Values = GetBitValue(PI.PAE.DriveDMC, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveDMC, VarValue-1);
                     break;
                 case "SDI_EN":
                 case "DMC_EN":
-                    Values = GetBitValue(PI.PAA.DriveDMC_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveDMC_EN, VarValue-1);
                     break;
                 case "SAC":
                 case "AMC":
-                    Values = GetBitValue(PI.PAE.DriveAMC, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveAMC, VarValue-1);
                     break;
                 case "SAC_EN":
                 case "AMC_EN":
-                    Values = GetBitValue(PI.PAA.DriveAMC_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveAMC_EN, VarValue-1);
                     break;
                 case "SLI":
                 case "JSS":
-                    Values = GetBitValue(PI.PAE.DriveJSS, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveJSS, VarValue-1);
                     break;
                 case "SLI_EN":
                 case "JSS_EN":
-                    Values = GetBitValue(PI.PAA.DriveJSS_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveJSS_EN, VarValue-1);
                     break;
                 case "SMF":
-                    Values = GetBitValue(PI.PAE.DriveSMF, VarValue-1);
+                    value = GetBitValue(PI.PAE.DriveSMF, VarValue-1);
                     break;
                 case "SMF_EN":
-                    Values = GetBitValue(PI.PAA.DriveSMF_EN, VarValue-1);
+                    value = GetBitValue(PI.PAA.DriveSMF_EN, VarValue-1);
                     break;
                 case "DO":
                 case "AD0":
                 case "AH0":
-                    Values = GetBitValue(PI.PAA.DO8, VarValue-1);
+                    value = GetBitValue(PI.PAA.DO8, VarValue-1);
                     break;
                 case "AK0":
                 case "K":
                     // Relays share DO8 with the plain outputs and start at bit 4, so K 1 reads bit
                     // 4.
-                    Values = GetBitValue(PI.PAA.DO8, VarValue - 1 + 4);
+                    value = GetBitValue(PI.PAA.DO8, VarValue - 1 + 4);
                     break;
                 case "A0":
                 case "O":
-                    Values = GetBitValue(PI.PAA.HW_Output, VarValue-1);
+                    value = GetBitValue(PI.PAA.HW_Output, VarValue-1);
                     break;
                 case "E0":
                 case "E":
@@ -142,199 +142,199 @@ namespace Diagnosis
                     // Higher numbers keep -1.
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAE.DI8, VarValue-1);
+                        value = GetBitValue(PI.PAE.DI8, VarValue-1);
                         break;
                     }
                     else if (VarValue <= 16)
                     {
-                        Values = GetBitValue(PI.PAE.DI16, (VarValue - 8-1));
+                        value = GetBitValue(PI.PAE.DI16, (VarValue - 8-1));
                         break;
                     }
                     break;
                 case "E1":
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAE.DI24, VarValue-1);
+                        value = GetBitValue(PI.PAE.DI24, VarValue-1);
                         break;
                     }
                     else if (VarValue <= 12)
                     {
-                        Values = GetBitValue(PI.PAE.DI32, (VarValue - 8-1));
+                        value = GetBitValue(PI.PAE.DI32, (VarValue - 8-1));
                         break;
                     }
                     break;
                 case "E2":
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAE.EA2_In8, VarValue-1);
+                        value = GetBitValue(PI.PAE.EA2_In8, VarValue-1);
                         break;
                     }
                     else if (VarValue <= 12)
                     {
                         // The +4 puts E2 inputs 9 to 12 on DI32 bits 4 to 7, behind E1's bits 0 to
                         // 3.
-                        Values = GetBitValue(PI.PAE.DI32, (VarValue - 8 - 1+4));
+                        value = GetBitValue(PI.PAE.DI32, (VarValue - 8 - 1+4));
                         break;
                     }
                     break;
                 case "M":
-                    Values = GetBitValue(PI.PAA.PLCMerker, VarValue-1);
+                    value = GetBitValue(PI.PAA.PLCMerker, VarValue-1);
                     break;
                 case "IE":
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAE.PLCTimer16, (VarValue-1));
+                        value = GetBitValue(PI.PAE.PLCTimer16, (VarValue-1));
                         break;
                     }
                     if (VarValue <= 16)
                     {
-                        Values = GetBitValue(PI.PAE.Reserve1, (VarValue - 8-1));
+                        value = GetBitValue(PI.PAE.Reserve1, (VarValue - 8-1));
                         break;
                     }
                     break;
                 case "ICS":
-                    Values = GetBitValue(PI.PAE.DriveBASE, 7);
+                    value = GetBitValue(PI.PAE.DriveBASE, 7);
                     break;
                 case "ICS_EN":
-                    Values = GetBitValue(PI.PAA.DriveBASE, 7);
+                    value = GetBitValue(PI.PAA.DriveBASE, 7);
                     break;
                 case "ACS":
-                    Values = GetBitValue(PI.PAE.DriveBASE, 6);
+                    value = GetBitValue(PI.PAE.DriveBASE, 6);
                     break;
                 case "ACS_EN":
-                    Values = GetBitValue(PI.PAA.DriveBASE, 6);
+                    value = GetBitValue(PI.PAA.DriveBASE, 6);
                     break;
                 case "MET":
-                    Values = GetBitValue(PI.PAE.StartelementTimer, VarValue-1);
+                    value = GetBitValue(PI.PAE.StartelementTimer, VarValue-1);
                     break;
                 case "MEZ":
-                    Values = GetBitValue(PI.PAE.AusgangZweihandTimer, VarValue-1);
+                    value = GetBitValue(PI.PAE.AusgangZweihandTimer, VarValue-1);
                     break;
                 case "MES":
-                    Values = GetBitValue(PI.PAE.Startelement, VarValue-1);
+                    value = GetBitValue(PI.PAE.Startelement, VarValue-1);
                     break;
                 case "MEA":
-                    Values = GetBitValue(PI.PAE.Anlauftest, VarValue-1);
+                    value = GetBitValue(PI.PAE.Anlauftest, VarValue-1);
                     break;
                 case "MX":
                     // MX bits are stored 8 to a byte; MX 10 gives byte 1 and bit 1.
                     int numshift = ((int)(VarValue-1)/ 8);
-                    Values = GetBitValue(PI.PAA.PLCMXMerker[numshift], VarValue-1-(numshift*8));
+                    value = GetBitValue(PI.PAA.PLCMXMerker[numshift], VarValue-1-(numshift*8));
                     break;
                 case "META_EN":
                     // Each timer number owns two adjacent enable bits: A uses the even bit and B
                     // the odd one, so timer 2 uses bits 2 and 3.
-                    Values = GetBitValue(PI.PAA.EnableEingangTimer, ((VarValue * 2)-2));
+                    value = GetBitValue(PI.PAA.EnableEingangTimer, ((VarValue * 2)-2));
                     break;
                 case "METB_EN":
-                    Values = GetBitValue(PI.PAA.EnableEingangTimer, ((VarValue * 2)-1));
+                    value = GetBitValue(PI.PAA.EnableEingangTimer, ((VarValue * 2)-1));
                     break;
                 case "PLCT":
                     // Timers 1 to 24 are split over three 8-bit fields; timer 17 reads PLCTimer24
                     // bit 0.
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAE.PLCTimer, VarValue-1);
+                        value = GetBitValue(PI.PAE.PLCTimer, VarValue-1);
                         break;
                     }
                     else if (VarValue <= 16)
                     {
-                        Values = GetBitValue(PI.PAE.PLCTimer16, (VarValue-8)-1);
+                        value = GetBitValue(PI.PAE.PLCTimer16, (VarValue-8)-1);
                         break;
                     }
                     else if (VarValue <= 24)
                     {
-                        Values = GetBitValue(PI.PAE.PLCTimer24, (VarValue - 16) - 1);
+                        value = GetBitValue(PI.PAE.PLCTimer24, (VarValue - 16) - 1);
                         break;
                     }
                     break;
                 case "PLCT_EN":
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAA.PLCTimer_EN, VarValue-1);
+                        value = GetBitValue(PI.PAA.PLCTimer_EN, VarValue-1);
                         break;
                     }
                     else if (VarValue <= 16)
                     {
-                        Values = GetBitValue(PI.PAA.PLCTimer16_EN, (VarValue-8)-1);
+                        value = GetBitValue(PI.PAA.PLCTimer16_EN, (VarValue-8)-1);
                         break;
                     }
                     else if (VarValue <= 24)
                     {
-                        Values = GetBitValue(PI.PAA.PLCTimer24_EN, (VarValue-16)-1);
+                        value = GetBitValue(PI.PAA.PLCTimer24_EN, (VarValue-16)-1);
                         break;
                     }
                     break;
                 case "MEZ_EN":
-                    Values = GetBitValue(PI.PAA.EnableEingangZweihandTimer, (VarValue - 1));
+                    value = GetBitValue(PI.PAA.EnableEingangZweihandTimer, (VarValue - 1));
                     break;
                 case "MES_EN":
-                    Values = GetBitValue(PI.PAA.EnableStartelement, (VarValue - 1));
+                    value = GetBitValue(PI.PAA.EnableStartelement, (VarValue - 1));
                     break;
                 case "MEAA_EN":
-                    Values = GetBitValue(PI.PAA.EnableAnlauftest, (VarValue - 1));
+                    value = GetBitValue(PI.PAA.EnableAnlauftest, (VarValue - 1));
                     break;
                 case "ALRESET":
-                    Values = GetBitValue(PI.PAE.DriveBASE, 3);
+                    value = GetBitValue(PI.PAE.DriveBASE, 3);
                     break;
                 case "A1":
                     // Each output module owns 2 bits of HW_Output: A1 starts at bit 2 and A2 at
                     // bit 4.
-                    Values = GetBitValue(PI.PAA.HW_Output, (VarValue-1)+2);
+                    value = GetBitValue(PI.PAA.HW_Output, (VarValue-1)+2);
                     break;
                 case "A2":
-                    Values = GetBitValue(PI.PAA.HW_Output, (VarValue - 1) + 4);
+                    value = GetBitValue(PI.PAA.HW_Output, (VarValue - 1) + 4);
                     break;
                 case "EAE1":
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAE.EA_IN8, (VarValue-1));
+                        value = GetBitValue(PI.PAE.EA_IN8, (VarValue-1));
                         break;
                     }
                     if (VarValue <= 10)
                     {
                         // Inputs 9 and 10 of the first extension use the low 2 bits of EA_IN16;
                         // the second extension therefore starts at bit 2 there.
-                        Values = GetBitValue(PI.PAE.EA_IN16, ((VarValue - 8)-1));
+                        value = GetBitValue(PI.PAE.EA_IN16, ((VarValue - 8)-1));
                         break;
                     }
                     break;
                 case "EAE2":
                     if (VarValue <= 6)
                     {
-                        Values = GetBitValue(PI.PAE.EA_IN16, VarValue-1+2);
+                        value = GetBitValue(PI.PAE.EA_IN16, VarValue-1+2);
                         break;
                     }
                     if (VarValue <= 10)
                     {
                         // The second extension's inputs 7 to 10 continue in DriveTTS bits 0 to 3.
-                        Values = GetBitValue(PI.PAE.DriveTTS, VarValue - 1 - 6);
+                        value = GetBitValue(PI.PAE.DriveTTS, VarValue - 1 - 6);
                         break;
                     }
                     break;
                 case "EAA1":
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAA.EAA1_8, VarValue-1);
+                        value = GetBitValue(PI.PAA.EAA1_8, VarValue-1);
                         break;
                     }
                     if (VarValue <= 10)
                     {
                         // Outputs 9 and 10 of the first extension map to DO8 bits 6 and 7.
-                        Values = GetBitValue(PI.PAA.DO8, (VarValue-1)-2);
+                        value = GetBitValue(PI.PAA.DO8, (VarValue-1)-2);
                         break;
                     }
                     break;
                 case "EAA2":
                     if (VarValue <= 8)
                     {
-                        Values = GetBitValue(PI.PAA.EAA2_8, VarValue-1);
+                        value = GetBitValue(PI.PAA.EAA2_8, VarValue-1);
                         break;
                     }
                     if (VarValue <= 10)
                     {
                         // Outputs 9 and 10 of the second extension map to HW_Output bits 6 and 7.
-                        Values = GetBitValue(PI.PAA.HW_Output, ((VarValue-1)-8)+6);
+                        value = GetBitValue(PI.PAA.HW_Output, ((VarValue-1)-8)+6);
                         break;
                     }
                     break;
@@ -343,28 +343,28 @@ namespace Diagnosis
                     // The bit index passed on is reduced by the byte offset, so number 9 reads
                     // bit 0 of the module's second byte.
                     numshift = ((int)(VarValue - 1) / 8);
-                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift], VarValue-1-(numshift*8));
+                    value = GetBitValue(PI.PAE.EAE_SMMC[numshift], VarValue-1-(numshift*8));
                     break;
                 case "SMMC1":
                     numshift = ((int)(VarValue - 1) / 8);
-                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+2], VarValue-1-(numshift*8));
+                    value = GetBitValue(PI.PAE.EAE_SMMC[numshift+2], VarValue-1-(numshift*8));
                     break;
                 case "SMMC2":
                     numshift = ((int)(VarValue - 1) / 8);
-                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+4], VarValue-1-(numshift*8));
+                    value = GetBitValue(PI.PAE.EAE_SMMC[numshift+4], VarValue-1-(numshift*8));
                     break;
                 case "SMMC3":
                     numshift = ((int)(VarValue - 1) / 8);
-                    Values = GetBitValue(PI.PAE.EAE_SMMC[numshift+6], VarValue-1-(numshift*8));
+                    value = GetBitValue(PI.PAE.EAE_SMMC[numshift+6], VarValue-1-(numshift*8));
                     break;
                 case "SMMC_EN":
-                    Values = GetBitValue(PI.PAA.EAA_SMMC, VarValue-1);
+                    value = GetBitValue(PI.PAA.EAA_SMMC, VarValue-1);
                     break;
                 default:
-                    Values = -1;
+                    value = -1;
                     break;
             }
-            return Values;
+            return value;
         }
 
         /// <summary>
@@ -865,7 +865,7 @@ namespace Diagnosis
         /// </summary>
         private short GetValue_Modular200(string VarName, short VarValue, short VarValue2, short Component, ConnectionClassLibrary.ConnectionConfig.ProzessabbildA_SCP_Typ PI)
         {
-            short Values = -1;
+            short value = -1;
             byte code = GetOperandCode(VarName);
 
             // Every program entry is scanned and nothing stops the loop early, so when several
@@ -926,11 +926,11 @@ namespace Diagnosis
                         // The process image is serialized again for every matching program entry;
                         // when StructureToByteArray fails it returns null and the index below
                         // throws.
-                        byte[] t = StructureToByteArray(PI, 0);
+                        byte[] imageBytes = StructureToByteArray(PI, 0);
 
 
                         //Hier wird der PI-Abbild ausgewertet.
-                        byte pi = t[ConnectClass.AWL_Trans_SCP.Awl[i].ByteAdr + 18]; //des passende process image infos
+                        byte imageByte = imageBytes[ConnectClass.AWL_Trans_SCP.Awl[i].ByteAdr + 18]; //des passende process image infos
                         // Math.Pow returns a double, so the cast yields the single-bit mask 1 <<
                         // BitAdr; a BitAdr of 0 gives 1 and 7 gives 128, and BitAdr 8 or above no
                         // longer fits in a byte.
@@ -938,19 +938,19 @@ namespace Diagnosis
 
                         // The result is only 1 or 0 here; all bits in the mask must be set, which
                         // for a single-bit mask means that bit is set.
-                        if ((pi & bit_byte) == bit_byte)
+                        if ((imageByte & bit_byte) == bit_byte)
                         {
-                            Values = 1;
+                            value = 1;
                         }
                         else
                         {
-                            Values = 0;
+                            value = 0;
                         }
                     }
                 }
             }
 
-            return Values;
+            return value;
         }
     }
 }
