@@ -218,8 +218,8 @@ namespace Diagnosis
                     break;
                 case "MX":
                     // MX bits are stored 8 to a byte; MX 10 gives byte 1 and bit 1.
-                    int numshift = ((int)(VarValue-1)/ 8);
-                    value = GetBitValue(PI.PAA.PLCMXMerker[numshift], VarValue-1-(numshift*8));
+                    int byteIndex = ((int)(VarValue-1)/ 8);
+                    value = GetBitValue(PI.PAA.PLCMXMerker[byteIndex], VarValue-1-(byteIndex*8));
                     break;
                 case "META_EN":
                     // Each timer number owns two adjacent enable bits: A uses the even bit and B
@@ -342,20 +342,20 @@ namespace Diagnosis
                     // Each SMMC module owns two bytes of EAE_SMMC, so module 1 starts at index 2.
                     // The bit index passed on is reduced by the byte offset, so number 9 reads
                     // bit 0 of the module's second byte.
-                    numshift = ((int)(VarValue - 1) / 8);
-                    value = GetBitValue(PI.PAE.EAE_SMMC[numshift], VarValue-1-(numshift*8));
+                    byteIndex = ((int)(VarValue - 1) / 8);
+                    value = GetBitValue(PI.PAE.EAE_SMMC[byteIndex], VarValue-1-(byteIndex*8));
                     break;
                 case "SMMC1":
-                    numshift = ((int)(VarValue - 1) / 8);
-                    value = GetBitValue(PI.PAE.EAE_SMMC[numshift+2], VarValue-1-(numshift*8));
+                    byteIndex = ((int)(VarValue - 1) / 8);
+                    value = GetBitValue(PI.PAE.EAE_SMMC[byteIndex+2], VarValue-1-(byteIndex*8));
                     break;
                 case "SMMC2":
-                    numshift = ((int)(VarValue - 1) / 8);
-                    value = GetBitValue(PI.PAE.EAE_SMMC[numshift+4], VarValue-1-(numshift*8));
+                    byteIndex = ((int)(VarValue - 1) / 8);
+                    value = GetBitValue(PI.PAE.EAE_SMMC[byteIndex+4], VarValue-1-(byteIndex*8));
                     break;
                 case "SMMC3":
-                    numshift = ((int)(VarValue - 1) / 8);
-                    value = GetBitValue(PI.PAE.EAE_SMMC[numshift+6], VarValue-1-(numshift*8));
+                    byteIndex = ((int)(VarValue - 1) / 8);
+                    value = GetBitValue(PI.PAE.EAE_SMMC[byteIndex+6], VarValue-1-(byteIndex*8));
                     break;
                 case "SMMC_EN":
                     value = GetBitValue(PI.PAA.EAA_SMMC, VarValue-1);
