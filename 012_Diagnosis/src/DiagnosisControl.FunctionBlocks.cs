@@ -52,7 +52,7 @@ offset -= 4;
 else
 {
 // For Component 0 the data starts one byte after the segment start and runs in plain 8-bit steps.
-index += (1 + (int)(offset / 8));
+index += (1 + (offset / 8));
 }
 Value = GetBitValue(PI.PAE.DI[index], (byte)((byte)offset % (byte)8));
 break;
@@ -137,7 +137,7 @@ offset -= 2;
 else
 {
 // For Component 0 the data starts two bytes past the segment start.
-index += 2 + (int)(offset / 8);
+index += 2 + (offset / 8);
 }
 Value = GetBitValue(PI.PAA.DO[index], (byte)((byte)offset % (byte)8));
 break;
@@ -165,27 +165,27 @@ case "MST_IN_A":
 // Each Meisterschalter byte holds two switches at 4 bits each. An even offset uses bits 0-3 and an
 // odd offset uses bits 4-7. A, B and C add 0, 1 and 2 within that nibble. For example, VarValue 4
 // gives offset 3, which is byte 1, bit 4.
-Value = GetBitValue(PI.PAA.Meisterschalter_Enable[(int)(offset / 2)], (byte)((byte)(4 * (offset % 2))));
+Value = GetBitValue(PI.PAA.Meisterschalter_Enable[(offset / 2)], (byte)(4 * (offset % 2)));
 break;
 case "MST_IN_B":
-Value = GetBitValue(PI.PAA.Meisterschalter_Enable[(int)(offset / 2)], (byte)((byte)(4 * (offset % 2))+1));
+Value = GetBitValue(PI.PAA.Meisterschalter_Enable[(offset / 2)], (byte)((byte)(4 * (offset % 2))+1));
 break;
 case "MST_IN_C":
-Value = GetBitValue(PI.PAA.Meisterschalter_Enable[(int)(offset / 2)], (byte)((byte)(4 * (offset % 2))+2));
+Value = GetBitValue(PI.PAA.Meisterschalter_Enable[(offset / 2)], (byte)((byte)(4 * (offset % 2))+2));
 break;
 // Steuersignalmarker
 case "MST_RA":
 // Same nibble layout as the MST_IN cases. RA, N, RC and STATUS are bits +0 to +3 of the nibble.
-Value = GetBitValue(PI.PAE.Meisterschalter_Eingang[(int)(offset / 2)], (byte)((byte)(4 * (offset % 2))));
+Value = GetBitValue(PI.PAE.Meisterschalter_Eingang[(offset / 2)], (byte)(4 * (offset % 2)));
 break;
 case "MST_N":
-Value = GetBitValue(PI.PAE.Meisterschalter_Eingang[(int)(offset / 2)], (byte)((byte)(4 * (offset % 2))+1));
+Value = GetBitValue(PI.PAE.Meisterschalter_Eingang[(offset / 2)], (byte)((byte)(4 * (offset % 2))+1));
 break;
 case "MST_RC":
-Value = GetBitValue(PI.PAE.Meisterschalter_Eingang[(int)(offset / 2)], (byte)((byte)(4 * (offset % 2))+2));
+Value = GetBitValue(PI.PAE.Meisterschalter_Eingang[(offset / 2)], (byte)((byte)(4 * (offset % 2))+2));
 break;
 case "MST_STATUS":
-Value = GetBitValue(PI.PAE.Meisterschalter_Eingang[(int)(offset / 2)], (byte)((byte)(4 * (offset % 2))+3));
+Value = GetBitValue(PI.PAE.Meisterschalter_Eingang[(offset / 2)], (byte)((byte)(4 * (offset % 2))+3));
 break;
 
 //EnableOrdersubSwitch

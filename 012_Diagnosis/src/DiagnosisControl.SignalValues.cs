@@ -218,7 +218,7 @@ namespace Diagnosis
                     break;
                 case "MX":
                     // MX bits are stored 8 to a byte; MX 10 gives byte 1 and bit 1.
-                    int byteIndex = ((int)(VarValue-1)/ 8);
+                    int byteIndex = ((VarValue-1)/ 8);
                     value = GetBitValue(PI.PAA.PLCMXMerker[byteIndex], VarValue-1-(byteIndex*8));
                     break;
                 case "META_EN":
@@ -342,19 +342,19 @@ namespace Diagnosis
                     // Each SMMC module owns two bytes of EAE_SMMC, so module 1 starts at index 2.
                     // The bit index passed on is reduced by the byte offset, so number 9 reads
                     // bit 0 of the module's second byte.
-                    byteIndex = ((int)(VarValue - 1) / 8);
+                    byteIndex = ((VarValue - 1) / 8);
                     value = GetBitValue(PI.PAE.EAE_SMMC[byteIndex], VarValue-1-(byteIndex*8));
                     break;
                 case "SMMC1":
-                    byteIndex = ((int)(VarValue - 1) / 8);
+                    byteIndex = ((VarValue - 1) / 8);
                     value = GetBitValue(PI.PAE.EAE_SMMC[byteIndex+2], VarValue-1-(byteIndex*8));
                     break;
                 case "SMMC2":
-                    byteIndex = ((int)(VarValue - 1) / 8);
+                    byteIndex = ((VarValue - 1) / 8);
                     value = GetBitValue(PI.PAE.EAE_SMMC[byteIndex+4], VarValue-1-(byteIndex*8));
                     break;
                 case "SMMC3":
-                    byteIndex = ((int)(VarValue - 1) / 8);
+                    byteIndex = ((VarValue - 1) / 8);
                     value = GetBitValue(PI.PAE.EAE_SMMC[byteIndex+6], VarValue-1-(byteIndex*8));
                     break;
                 case "SMMC_EN":
