@@ -368,39 +368,39 @@ namespace Scope
                 DeviceClockGen.Start();
             CaptureLabel();
             
-            int tmpindex = CursordataGridViewRowIndex("Live", 0);
-            if (tmpindex != -1)
+            int rowIndex = CursordataGridViewRowIndex("Live", 0);
+            if (rowIndex != -1)
             {
                 for (int i = 0; i < LiveValues.Length; i++)
                 {
                     // Column 0 holds the row label, so channel i lives in column i + 1. The guard
                     // skips channels that have no column yet.
-                    if (CursordataGridView.Rows[tmpindex].Cells.Count > i + 1)
-                        CursordataGridView.Rows[tmpindex].Cells[i + 1].Value = string.Format("{0:0,0.######}", LiveValues[i]);
+                    if (CursordataGridView.Rows[rowIndex].Cells.Count > i + 1)
+                        CursordataGridView.Rows[rowIndex].Cells[i + 1].Value = string.Format("{0:0,0.######}", LiveValues[i]);
                 }
             }
-            tmpindex = CursordataGridViewRowIndex("Min", 0);
-            if (tmpindex != -1)
+            rowIndex = CursordataGridViewRowIndex("Min", 0);
+            if (rowIndex != -1)
             {
                 for (int i = 0; i < MinValues.Length; i++)
                 {
-                    if (CursordataGridView.Rows[tmpindex].Cells.Count > i + 1)
-                        CursordataGridView.Rows[tmpindex].Cells[i + 1].Value = string.Format("{0:0,0.######}", MinValues[i]);
+                    if (CursordataGridView.Rows[rowIndex].Cells.Count > i + 1)
+                        CursordataGridView.Rows[rowIndex].Cells[i + 1].Value = string.Format("{0:0,0.######}", MinValues[i]);
                 }
             }
-            tmpindex = CursordataGridViewRowIndex("Max", 0);
-            if (tmpindex != -1)
+            rowIndex = CursordataGridViewRowIndex("Max", 0);
+            if (rowIndex != -1)
             {
                 for (int i = 0; i < MaxValues.Length; i++)
                 {
-                    if (CursordataGridView.Rows[tmpindex].Cells.Count > i + 1)
-                        CursordataGridView.Rows[tmpindex].Cells[i + 1].Value = string.Format("{0:0,0.######}", MaxValues[i]);
+                    if (CursordataGridView.Rows[rowIndex].Cells.Count > i + 1)
+                        CursordataGridView.Rows[rowIndex].Cells[i + 1].Value = string.Format("{0:0,0.######}", MaxValues[i]);
                 }
             }
             foreach (ScopeCursor item in IxvotixScope.Cursors)
             {
-                tmpindex = CursordataGridViewRowIndex(item.Name, -1);
-                if (tmpindex != -1)
+                rowIndex = CursordataGridViewRowIndex(item.Name, -1);
+                if (rowIndex != -1)
                 {
                     foreach (ScopeChannel channel in IxvotixScope.Channels)
                     {
@@ -411,7 +411,7 @@ namespace Scope
                                 // The cursor's Y value is written for each channel. Formatting or
                                 // index errors are ignored so that one bad cell does not stop the
                                 // refresh.
-                                CursordataGridView.Rows[tmpindex].Cells[channel.Index + 1].Value =  string.Format("{0,0:0.00}",channel.GetYPointsAtValue(item.Position.X).GetValue(0));
+                                CursordataGridView.Rows[rowIndex].Cells[channel.Index + 1].Value =  string.Format("{0,0:0.00}",channel.GetYPointsAtValue(item.Position.X).GetValue(0));
                             }
                             catch
                             {
@@ -420,7 +420,7 @@ namespace Scope
                     }
                     try
                     {
-                        CursordataGridView.Rows[tmpindex].Cells["Time"].Value = string.Format("{0,0:0.00}",item.Position.X);
+                        CursordataGridView.Rows[rowIndex].Cells["Time"].Value = string.Format("{0,0:0.00}",item.Position.X);
                     }
                     catch
                     {
