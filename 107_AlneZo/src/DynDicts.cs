@@ -45,11 +45,11 @@ namespace AlneZo
 
             // Parsing the same device id twice merges into one set, so a repeated table name
             // throws from Add.
-            DynDicts parentDict = _deviceSets.FirstOrDefault(s => s.DeviceId == deviceId);
-            if (parentDict == null)
+            DynDicts deviceSet = _deviceSets.FirstOrDefault(s => s.DeviceId == deviceId);
+            if (deviceSet == null)
             {
-                parentDict = new DynDicts(deviceId);
-                _deviceSets.Add(parentDict);
+                deviceSet = new DynDicts(deviceId);
+                _deviceSets.Add(deviceSet);
             }
 
             foreach (XElement t in node.Elements().Where(t => t.NodeType == XmlNodeType.Element))
@@ -59,7 +59,7 @@ namespace AlneZo
                 {
                     // Tables are resolved as they are parsed, so any enum referenced by
                     // "{Enum.Entry}" must already be parsed.
-                    parentDict.Add(dynDict.Name, dynDict);
+                    deviceSet.Add(dynDict.Name, dynDict);
                 }
             }
         }
@@ -96,9 +96,9 @@ namespace AlneZo
         {
             // Unknown device ids use the default set; a table missing from a device set is then
             // looked up in the default set.
-            DynDicts dicts = _deviceSets.FirstOrDefault(s => s.DeviceId == deviceId) ?? DefaultSet;
-            DynDict dynDict = dicts.GetDynDict(dictName);
-            if (dynDict == null && dicts != DefaultSet && DefaultSet != null)
+            DynDicts deviceSet = _deviceSets.FirstOrDefault(s => s.DeviceId == deviceId) ?? DefaultSet;
+            DynDict dynDict = deviceSet.GetDynDict(dictName);
+            if (dynDict == null && deviceSet != DefaultSet && DefaultSet != null)
             {
                 dynDict = DefaultSet.GetDynDict(dictName);
             }

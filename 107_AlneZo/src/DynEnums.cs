@@ -45,11 +45,11 @@ namespace AlneZo
 
             // Repeated parsing for one device id merges into one set; a duplicate enum name throws
             // from Add.
-            DynEnums parentDict = _deviceSets.FirstOrDefault(s => s.DeviceId == deviceId);
-            if (parentDict == null)
+            DynEnums deviceSet = _deviceSets.FirstOrDefault(s => s.DeviceId == deviceId);
+            if (deviceSet == null)
             {
-                parentDict = new DynEnums(deviceId);
-                _deviceSets.Add(parentDict);
+                deviceSet = new DynEnums(deviceId);
+                _deviceSets.Add(deviceSet);
             }
             
             foreach (XElement t in node.Elements().Where(t => t.NodeType == XmlNodeType.Element))
@@ -61,7 +61,7 @@ namespace AlneZo
                 }
                 else if (dynEnum != null)
                 {
-                    parentDict.Add(dynEnum.Name, dynEnum);
+                    deviceSet.Add(dynEnum.Name, dynEnum);
                 }
             }
         }
@@ -114,9 +114,9 @@ namespace AlneZo
         {
             // Unknown device ids fall back to the default set, and a missing enum is retried in
             // the default set.
-            DynEnums dynDicts = _deviceSets.FirstOrDefault(s => s.DeviceId == deviceId) ?? DefaultSet;
-            DynEnum dynEnum = dynDicts.GetDynEnum(enumName);
-            if (dynEnum == null && dynDicts != DefaultSet && DefaultSet != null)
+            DynEnums deviceSet = _deviceSets.FirstOrDefault(s => s.DeviceId == deviceId) ?? DefaultSet;
+            DynEnum dynEnum = deviceSet.GetDynEnum(enumName);
+            if (dynEnum == null && deviceSet != DefaultSet && DefaultSet != null)
             {
                 dynEnum = DefaultSet.GetDynEnum(enumName);
             }
