@@ -707,7 +707,7 @@ namespace Scope
 
             // Creating the writer opens or overwrites the chosen file at once, so an exception
             // later in the method can leave a partial file.
-            XmlWriter cXW = XmlWriter.Create(saveFileDialog1.FileName, xmlWriterSettings);
+            XmlWriter writer = XmlWriter.Create(saveFileDialog1.FileName, xmlWriterSettings);
 
             try
             {
@@ -779,39 +779,39 @@ namespace Scope
                 ExpandScopeData(ref ActuatorForce);
                 ExpandScopeData(ref OutputValue);
 
-                cXW.WriteStartDocument();
-                cXW.WriteComment("XML");
+                writer.WriteStartDocument();
+                writer.WriteComment("XML");
 
-                cXW.WriteStartElement("Root");
+                writer.WriteStartElement("Root");
 
-                cXW.WriteStartElement("Header");
+                writer.WriteStartElement("Header");
 
-                cXW.WriteStartElement("File");
+                writer.WriteStartElement("File");
 
-                cXW.WriteStartElement("Time");
-                cXW.WriteString(DateTime.Now.ToString("ddd MMM dd hh:mm:ss yyyy"));
-                cXW.WriteEndElement();
+                writer.WriteStartElement("Time");
+                writer.WriteString(DateTime.Now.ToString("ddd MMM dd hh:mm:ss yyyy"));
+                writer.WriteEndElement();
 
 
-                cXW.WriteStartElement("FileName");
-                cXW.WriteString(saveFileDialog1.FileName);
-                cXW.WriteEndElement();
-                cXW.WriteEndElement();
+                writer.WriteStartElement("FileName");
+                writer.WriteString(saveFileDialog1.FileName);
+                writer.WriteEndElement();
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("Version");
-                cXW.WriteString("26");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("Version");
+                writer.WriteString("26");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement(ScopeXMLHeader);
+                writer.WriteStartElement(ScopeXMLHeader);
 
-                cXW.WriteStartElement("AxisID");
+                writer.WriteStartElement("AxisID");
 
                 // The file stores a 0-based axis id, so the value is written one less than
                 // CurrentAxisIDValue.
-                cXW.WriteString((CurrentAxisIDValue - 1).ToString());
-                cXW.WriteEndElement();
+                writer.WriteString((CurrentAxisIDValue - 1).ToString());
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("ScpType");
+                writer.WriteStartElement("ScpType");
                 // The file codes do not follow the enum order. For example, eSpeedEncoder writes 2
                 // while eESS1 writes 1, and ePsc1Filter writes 13 although it comes before
                 // eMsc1Filter in the enum. Any new ScopeType value falls to "-1" until it gets a
@@ -849,248 +849,248 @@ namespace Scope
                         tmp1 = "-1";
                         break;
                 }
-                cXW.WriteString(tmp1);
-                cXW.WriteEndElement();
+                writer.WriteString(tmp1);
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GraphScale_1");
+                writer.WriteStartElement("GraphScale_1");
                 // Step is always 1 here, so every GraphScale is written as "1.000000".
-                cXW.WriteString(Step.ToString() + ".000000");
-                cXW.WriteEndElement();
+                writer.WriteString(Step.ToString() + ".000000");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GraphScale_2");
-                cXW.WriteString(Step.ToString() + ".000000");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("GraphScale_2");
+                writer.WriteString(Step.ToString() + ".000000");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GraphScale_3");
-                cXW.WriteString(Step.ToString() + ".000000");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("GraphScale_3");
+                writer.WriteString(Step.ToString() + ".000000");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GraphScale_4");
-                cXW.WriteString(Step.ToString() + ".000000");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("GraphScale_4");
+                writer.WriteString(Step.ToString() + ".000000");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GraphDescr_1");
-                cXW.WriteString(IxvotixScope.Channels[0].Name);
-                cXW.WriteEndElement();
+                writer.WriteStartElement("GraphDescr_1");
+                writer.WriteString(IxvotixScope.Channels[0].Name);
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GraphDescr_2");
-                cXW.WriteString(IxvotixScope.Channels[1].Name);
-                cXW.WriteEndElement();
+                writer.WriteStartElement("GraphDescr_2");
+                writer.WriteString(IxvotixScope.Channels[1].Name);
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GraphDescr_3");
-                cXW.WriteString(IxvotixScope.Channels[2].Name);
-                cXW.WriteEndElement();
+                writer.WriteStartElement("GraphDescr_3");
+                writer.WriteString(IxvotixScope.Channels[2].Name);
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GraphDescr_4");
+                writer.WriteStartElement("GraphDescr_4");
                 if (IxvotixScope.Channels[3].Name == null)
                 {
-                    cXW.WriteString("-");
+                    writer.WriteString("-");
                 }
                 else
                 {
-                    cXW.WriteString(IxvotixScope.Channels[3].Name);
+                    writer.WriteString(IxvotixScope.Channels[3].Name);
                 }
-                cXW.WriteEndElement();
+                writer.WriteEndElement();
 
                 // The element is always written. It is left empty when no output was selected.
-                cXW.WriteStartElement("GraphDescr_5");
+                writer.WriteStartElement("GraphDescr_5");
                 if (SelectOutput != 0)
                 {
-                    cXW.WriteString("Output Value [" + Outputsscope.Channels[SelectOutput - 1].Name + "]");
+                    writer.WriteString("Output Value [" + Outputsscope.Channels[SelectOutput - 1].Name + "]");
                 }
-                cXW.WriteEndElement();
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("TicksBegin");
-                cXW.WriteString("0");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("TicksBegin");
+                writer.WriteString("0");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("TicksEnd");
-                cXW.WriteString(ToMachineTicks.Length.ToString());
-                cXW.WriteEndElement();
+                writer.WriteStartElement("TicksEnd");
+                writer.WriteString(ToMachineTicks.Length.ToString());
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("OutPortBit");
-                cXW.WriteString(bit.ToString());
-                cXW.WriteEndElement();
+                writer.WriteStartElement("OutPortBit");
+                writer.WriteString(bit.ToString());
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("EssFilterMax");
-                cXW.WriteString("0.000000");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("EssFilterMax");
+                writer.WriteString("0.000000");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("StatusChangeCutOff");
-                cXW.WriteString("0");
-                cXW.WriteEndElement();
-                cXW.WriteEndElement();
+                writer.WriteStartElement("StatusChangeCutOff");
+                writer.WriteString("0");
+                writer.WriteEndElement();
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("Configuration");
+                writer.WriteStartElement("Configuration");
 
-                cXW.WriteStartElement("ConfigID");
-                cXW.WriteString("4113");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("ConfigID");
+                writer.WriteString("4113");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("DeviceConfig");
-                cXW.WriteString("1");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("DeviceConfig");
+                writer.WriteString("1");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("Encoder0");
+                writer.WriteStartElement("Encoder0");
 
-                cXW.WriteStartElement("ShiftValPos");
-                cXW.WriteString("10");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("ShiftValPos");
+                writer.WriteString("10");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("ShiftValSpeed");
-                cXW.WriteString("19");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("ShiftValSpeed");
+                writer.WriteString("19");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("ExtModes");
-                cXW.WriteString("4");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("ExtModes");
+                writer.WriteString("4");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("Offset");
-                cXW.WriteString("0");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("Offset");
+                writer.WriteString("0");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("GageLength");
-                cXW.WriteString("500");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("GageLength");
+                writer.WriteString("500");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("Resolution");
-                cXW.WriteString("1024");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("Resolution");
+                writer.WriteString("1024");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("ScalingPos");
-                cXW.WriteString("4194");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("ScalingPos");
+                writer.WriteString("4194");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("ScalingSpeed");
-                cXW.WriteString("286331");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("ScalingSpeed");
+                writer.WriteString("286331");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("MaxSpeed");
-                cXW.WriteString("2000");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("MaxSpeed");
+                writer.WriteString("2000");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("ShutDownTshld");
-                cXW.WriteString("10000");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("ShutDownTshld");
+                writer.WriteString("10000");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("SpeedFilterAvg");
-                cXW.WriteString("0");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("SpeedFilterAvg");
+                writer.WriteString("0");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("SpeedShutDownTshld");
-                cXW.WriteString("100");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("SpeedShutDownTshld");
+                writer.WriteString("100");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("PosFctr");
-                cXW.WriteString("1000");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("PosFctr");
+                writer.WriteString("1000");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("SpeedFctr");
-                cXW.WriteString("1");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("SpeedFctr");
+                writer.WriteString("1");
+                writer.WriteEndElement();
 
-                cXW.WriteStartElement("Unit");
-                cXW.WriteString("5");
-                cXW.WriteEndElement();
-
-
-                cXW.WriteEndElement(); //Encoder0
-
-                cXW.WriteStartElement("Encoder1");
-
-                cXW.WriteStartElement("ShiftValPos");
-                cXW.WriteString("1");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("ShiftValSpeed");
-                cXW.WriteString("1");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("ExtModes");
-                cXW.WriteString("4");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("Offset");
-                cXW.WriteString("0");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("GageLength");
-                cXW.WriteString("500");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("Resolution");
-                cXW.WriteString("1024");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("ScalingPos");
-                cXW.WriteString("1");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("ScalingSpeed");
-                cXW.WriteString("1");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("MaxSpeed");
-                cXW.WriteString("2000");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("ShutDownTshld");
-                cXW.WriteString("10000");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("SpeedFilterAvg");
-                cXW.WriteString("0");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("SpeedShutDownTshld");
-                cXW.WriteString("100");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("PosFctr");
-                cXW.WriteString("1000");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("SpeedFctr");
-                cXW.WriteString("1");
-                cXW.WriteEndElement();
-
-                cXW.WriteStartElement("Unit");
-                cXW.WriteString("5");
-                cXW.WriteEndElement();
+                writer.WriteStartElement("Unit");
+                writer.WriteString("5");
+                writer.WriteEndElement();
 
 
-                cXW.WriteEndElement(); //Encoder1
-                cXW.WriteEndElement(); //Configuration
-                cXW.WriteEndElement(); //ScpHeader
+                writer.WriteEndElement(); //Encoder0
 
-                cXW.WriteStartElement("Data");
+                writer.WriteStartElement("Encoder1");
+
+                writer.WriteStartElement("ShiftValPos");
+                writer.WriteString("1");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("ShiftValSpeed");
+                writer.WriteString("1");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("ExtModes");
+                writer.WriteString("4");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("Offset");
+                writer.WriteString("0");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("GageLength");
+                writer.WriteString("500");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("Resolution");
+                writer.WriteString("1024");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("ScalingPos");
+                writer.WriteString("1");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("ScalingSpeed");
+                writer.WriteString("1");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("MaxSpeed");
+                writer.WriteString("2000");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("ShutDownTshld");
+                writer.WriteString("10000");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("SpeedFilterAvg");
+                writer.WriteString("0");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("SpeedShutDownTshld");
+                writer.WriteString("100");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("PosFctr");
+                writer.WriteString("1000");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("SpeedFctr");
+                writer.WriteString("1");
+                writer.WriteEndElement();
+
+                writer.WriteStartElement("Unit");
+                writer.WriteString("5");
+                writer.WriteEndElement();
+
+
+                writer.WriteEndElement(); //Encoder1
+                writer.WriteEndElement(); //Configuration
+                writer.WriteEndElement(); //ScpHeader
+
+                writer.WriteStartElement("Data");
 
                 // Each row becomes an element named T plus the index padded to at least four
                 // digits. For example, 7 becomes "T0007" and 12345 becomes "T12345". Each row
                 // holds the five columns in a fixed order, each followed by ", ".
                 for (int i = 0; i < ToMachineTicks.Length; i++)
                 {
-                    cXW.WriteStartElement("T" + ((Int32)i).ToString("000#"));
-                    cXW.WriteString(ToMachineTicks[i].ToString("n2") + ", "
+                    writer.WriteStartElement("T" + ((Int32)i).ToString("000#"));
+                    writer.WriteString(ToMachineTicks[i].ToString("n2") + ", "
                         + ActualSpeed[i].ToString("n2") + ", "
                         + MotorSpeed[i].ToString("n2") + ", "
                         + ActuatorForce[i].ToString("n2") + ", "
                         + OutputValue[i].ToString("n2") + ", "
                         );
-                    cXW.WriteEndElement();
+                    writer.WriteEndElement();
                 }
 
-                cXW.WriteEndDocument();
-                cXW.Flush();
-                cXW.Close();
+                writer.WriteEndDocument();
+                writer.Flush();
+                writer.Close();
             }
             finally
             {
-                // cXW is never null at this point, because XmlWriter.Create either returns a
+                // writer is never null at this point, because XmlWriter.Create either returns a
                 // writer or throws. Disposing the writer after Close has no further effect.
-                if (cXW != null)
+                if (writer != null)
                 {
-                    ((IDisposable)cXW).Dispose();
+                    ((IDisposable)writer).Dispose();
                 }
                 saveFileDialog1.Dispose();
             }
