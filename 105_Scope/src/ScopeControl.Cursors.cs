@@ -1090,7 +1090,7 @@ namespace Scope
                 // writer or throws. Disposing the writer after Close has no further effect.
                 if (writer != null)
                 {
-                    ((IDisposable)writer).Dispose();
+                    writer.Dispose();
                 }
                 saveFileDialog1.Dispose();
             }
