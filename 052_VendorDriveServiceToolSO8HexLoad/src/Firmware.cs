@@ -65,8 +65,8 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 ParaTransfer.Instance.Write(PN_LD_Command, 0, (uint)COMMAND.ERASE_PROGRAM);
                 // The wait grows with image size. Example: a 512 KiB image with EraseTimeOut 10
                 // and Tolerance 1.5 waits 512 * 10 * 1.5 = 7680.
-                double num = (double)oHexFile.LoadSize / (double)1024 * (double)DeviceFlash.EraseTimeOut * DeviceFlash.Tolerance;
-                WaitProcess(num, wait);
+                double waitTime = (double)oHexFile.LoadSize / (double)1024 * (double)DeviceFlash.EraseTimeOut * DeviceFlash.Tolerance;
+                WaitProcess(waitTime, wait);
                 // The result read is retried up to LoopCount times, waiting the full estimate
                 // again between tries. Only the last failure is rethrown.
                 for (int i = 0; i < DeviceFlash.LoopCount; i++)
@@ -83,7 +83,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                             throw new Exception("Multiple erase operation failed", arg);
                         }
                         ((IBaseService)BService.Instance).MessageCollection.AddLog("Try " + (i + 1) + " FLASH erase operation failed", oHexFile.SoType.ToString(), "");
-                        WaitProcess(num, wait);
+                        WaitProcess(waitTime, wait);
                     }
                 }
             }
@@ -117,8 +117,8 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 ParaTransfer.Instance.Write(PN_LD_Address, 0, FIRMWARE_APPHEADER + 20);
                 ParaTransfer.Instance.Write(PN_LD_Length, 0, oHexFile.LoadSize);
                 ParaTransfer.Instance.Write(PN_LD_Command, 0, (uint)COMMAND.BURN_PROGRAM);
-                double num = (double)oHexFile.LoadSize / (double)1024 * (double)DeviceFlash.WriteTimeOut * DeviceFlash.Tolerance;
-                WaitProcess(num, wait);
+                double waitTime = (double)oHexFile.LoadSize / (double)1024 * (double)DeviceFlash.WriteTimeOut * DeviceFlash.Tolerance;
+                WaitProcess(waitTime, wait);
                 for (int i = 0; i < DeviceFlash.LoopCount; i++)
                 {
                     try
@@ -133,7 +133,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                             throw new Exception("Multiple programming operation failed", arg);
                         }
                         ((IBaseService)BService.Instance).MessageCollection.AddLog("Try " + (i + 1) + " FLASH programming operation failed", oHexFile.SoType.ToString(), "");
-                        WaitProcess(num, wait);
+                        WaitProcess(waitTime, wait);
                     }
                 }
             }
@@ -155,7 +155,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
         /// </summary>
         private void CrcBurn(IProgressView wait)
         {
-            uint num = 0u;
+            uint deviceCrc = 0u;
             try
             {
                 wait.Text = Resources.Wait_ProgrammingCRC;
@@ -165,9 +165,9 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 ParaTransfer.Instance.Write(PN_LD_Command, 0, (uint)COMMAND.GET_CHECKSUM);
                 // The 0.2 factor makes the checksum wait a fifth of a full-read estimate for the
                 // same size.
-                double num2 = (double)oHexFile.LoadSize / (double)1024 * (double)DeviceFlash.ReadTimeOut * DeviceFlash.Tolerance * 0.2;
-                WaitProcess(num2, wait);
-                num = ParaTransfer.Instance.Read<uint>(PN_LD_Result, 0);
+                double waitTime = (double)oHexFile.LoadSize / (double)1024 * (double)DeviceFlash.ReadTimeOut * DeviceFlash.Tolerance * 0.2;
+                WaitProcess(waitTime, wait);
+                deviceCrc = ParaTransfer.Instance.Read<uint>(PN_LD_Result, 0);
             }
             catch (Exception ex)
             {
@@ -175,12 +175,12 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             }
             // The device result is compared as a full uint with the 16-bit file CRC, so any set
             // upper bits make the check fail.
-            if (num == oHexFile.Crc)
+            if (deviceCrc == oHexFile.Crc)
             {
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("RAM CRC check finished", string.Format("CRC = {0:X8}h", num), oHexFile.SoType.ToString());
+                ((IBaseService)BService.Instance).MessageCollection.AddLog("RAM CRC check finished", string.Format("CRC = {0:X8}h", deviceCrc), oHexFile.SoType.ToString());
                 return;
             }
-            throw new Exception(string.Format("RAM CRC check failed. Native = {0:X8}h, RAM = {1:X8}h", oHexFile.Crc, num));
+            throw new Exception(string.Format("RAM CRC check failed. Native = {0:X8}h, RAM = {1:X8}h", oHexFile.Crc, deviceCrc));
         }
 
         /// <summary>

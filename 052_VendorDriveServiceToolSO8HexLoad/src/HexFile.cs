@@ -58,27 +58,27 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
         /// </summary>
         private void ParseHeader(ref HexHeader oHexHeader, ref byte[] head, ref FileStream fs)
         {
-            string s = Encoding.ASCII.GetString(head, 1, 2);
-            oHexHeader.len = byte.Parse(s, NumberStyles.AllowHexSpecifier);
-            string s2 = Encoding.ASCII.GetString(head, 3, 4);
-            ushort num = (oHexHeader.addr16 = ushort.Parse(s2, NumberStyles.AllowHexSpecifier));
-            string s3 = Encoding.ASCII.GetString(head, 7, 2);
-            oHexHeader.type = byte.Parse(s3, NumberStyles.AllowHexSpecifier);
+            string lenText = Encoding.ASCII.GetString(head, 1, 2);
+            oHexHeader.len = byte.Parse(lenText, NumberStyles.AllowHexSpecifier);
+            string addrText = Encoding.ASCII.GetString(head, 3, 4);
+            ushort addr16 = (oHexHeader.addr16 = ushort.Parse(addrText, NumberStyles.AllowHexSpecifier));
+            string typeText = Encoding.ASCII.GetString(head, 7, 2);
+            oHexHeader.type = byte.Parse(typeText, NumberStyles.AllowHexSpecifier);
             if (oHexHeader.type == 4)
             {
-                byte[] array = new byte[oHexHeader.len * 2];
-                byte[] array2 = new byte[2];
+                byte[] offsetChars = new byte[oHexHeader.len * 2];
+                byte[] checksum = new byte[2];
                 // Skipping the two line-end bytes assumes CR LF endings; LF-only files would
                 // misalign every later record.
-                fs.Read(array, 0, oHexHeader.len * 2);
-                string s4 = Encoding.ASCII.GetString(array, 0, oHexHeader.len * 2);
-                oHexHeader.offset = ushort.Parse(s4, NumberStyles.AllowHexSpecifier);
-                fs.Read(array2, 0, 2);
+                fs.Read(offsetChars, 0, oHexHeader.len * 2);
+                string offsetText = Encoding.ASCII.GetString(offsetChars, 0, oHexHeader.len * 2);
+                oHexHeader.offset = ushort.Parse(offsetText, NumberStyles.AllowHexSpecifier);
+                fs.Read(checksum, 0, 2);
                 fs.ReadByte();
                 fs.ReadByte();
             }
             // Example: offset 0x0800 with address 0x1234 gives 0x08001234.
-            oHexHeader.addr32 = (uint)((oHexHeader.offset << 16) + num);
+            oHexHeader.addr32 = (uint)((oHexHeader.offset << 16) + addr16);
         }
         /// <summary>
         /// Parses records until an EOF record; blocks are flushed when they would pass 1024 bytes,
@@ -90,41 +90,41 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             try
             {
                 HexHeader oHexHeader = default(HexHeader);
-                List<byte> list = new List<byte>();
+                List<byte> blockBytes = new List<byte>();
                 fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                byte[] array = new byte[9];
-                uint num = 0u;
-                bool flag = false;
-                uint num2 = 0u;
-                uint num3 = 0u;
-                byte b = 0;
-                uint num4 = 0u;
-                // b is set only by data or EOF records, so a file with no EOF record runs until a
+                byte[] header = new byte[9];
+                uint blockLength = 0u;
+                bool firstRecordRead = false;
+                uint startAddress = 0u;
+                uint blockAddress = 0u;
+                byte recordType = 0;
+                uint loadLength = 0u;
+                // recordType is set only by data or EOF records, so a file with no EOF record runs until a
                 // read or parse fails.
-                while (b != 1)
+                while (recordType != 1)
                 {
-                    fileStream.Read(array, 0, array.Length);
-                    ParseHeader(ref oHexHeader, ref array, ref fileStream);
-                    if (!flag)
+                    fileStream.Read(header, 0, header.Length);
+                    ParseHeader(ref oHexHeader, ref header, ref fileStream);
+                    if (!firstRecordRead)
                     {
-                        num3 = oHexHeader.addr32;
-                        num2 = oHexHeader.addr32;
-                        flag = true;
+                        blockAddress = oHexHeader.addr32;
+                        startAddress = oHexHeader.addr32;
+                        firstRecordRead = true;
                     }
                     if (oHexHeader.type != 4)
                     {
-                        byte[] array2 = new byte[2];
-                        byte[] array3 = new byte[oHexHeader.len * 2];
-                        fileStream.Read(array3, 0, oHexHeader.len * 2);
-                        fileStream.Read(array2, 0, 2);
+                        byte[] checksum = new byte[2];
+                        byte[] recordData = new byte[oHexHeader.len * 2];
+                        fileStream.Read(recordData, 0, oHexHeader.len * 2);
+                        fileStream.Read(checksum, 0, 2);
                         fileStream.ReadByte();
                         fileStream.ReadByte();
-                        uint num5 = num;
-                        for (uint num6 = 0u; num6 < oHexHeader.len * 2; num6 += 2)
+                        uint bufferedCount = blockLength;
+                        for (uint charIndex = 0u; charIndex < oHexHeader.len * 2; charIndex += 2)
                         {
-                            string s = Encoding.ASCII.GetString(array3, (int)num6, 2);
-                            list.Add(byte.Parse(s, NumberStyles.AllowHexSpecifier));
-                            num5++;
+                            string s = Encoding.ASCII.GetString(recordData, (int)charIndex, 2);
+                            blockBytes.Add(byte.Parse(s, NumberStyles.AllowHexSpecifier));
+                            bufferedCount++;
                         }
                         // Type-5 data holds the 32-bit start address. The four bytes are compared
                         // in reverse with the previous start address; on a mismatch the record's
@@ -132,131 +132,131 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                         // removed from the buffer.
                         if (oHexHeader.type == 5)
                         {
-                            int num7 = 0;
-                            byte[] bytes = BitConverter.GetBytes(num2);
+                            int matchingBytes = 0;
+                            byte[] bytes = BitConverter.GetBytes(startAddress);
                             for (int i = 0; i < 4; i++)
                             {
-                                if (list[(int)(num5 - 1 - i)] == bytes[i])
+                                if (blockBytes[(int)(bufferedCount - 1 - i)] == bytes[i])
                                 {
-                                    num7++;
+                                    matchingBytes++;
                                 }
                             }
-                            if (num7 != 4)
+                            if (matchingBytes != 4)
                             {
-                                int p = list.Count - 4;
-                                num2 = (uint)((list[p] << 24) | (list[p + 1] << 16) | (list[p + 2] << 8) | list[p + 3]);
+                                int p = blockBytes.Count - 4;
+                                startAddress = (uint)((blockBytes[p] << 24) | (blockBytes[p + 1] << 16) | (blockBytes[p + 2] << 8) | blockBytes[p + 3]);
                             }
                             for (int j = 0; j < 4; j++)
                             {
-                                list.RemoveAt(list.Count - 1);
+                                blockBytes.RemoveAt(blockBytes.Count - 1);
                             }
                             continue;
                         }
-                        num4 += oHexHeader.len;
-                        b = oHexHeader.type;
-                        num += oHexHeader.len;
+                        loadLength += oHexHeader.len;
+                        recordType = oHexHeader.type;
+                        blockLength += oHexHeader.len;
                         uint recordAddr = oHexHeader.addr32;
                         uint len = oHexHeader.len;
                         // Looks ahead at the next record's address to find gaps, then rewinds so
                         // that record is read normally.
                         long position = fileStream.Position;
-                        fileStream.Read(array, 0, array.Length);
-                        ParseHeader(ref oHexHeader, ref array, ref fileStream);
+                        fileStream.Read(header, 0, header.Length);
+                        ParseHeader(ref oHexHeader, ref header, ref fileStream);
                         fileStream.Position = position;
-                        uint num8 = oHexHeader.addr32 - len;
-                        uint num9 = 0u;
+                        uint nextAddrLessLen = oHexHeader.addr32 - len;
+                        uint gapBlocks = 0u;
                         // A small gap that fits in the current block is padded with zeros. A
                         // larger gap flushes the block and emits zero-filled blocks of up to 1024
                         // bytes, unless the gap is 100 KiB or more.
-                        if (num8 > recordAddr)
+                        if (nextAddrLessLen > recordAddr)
                         {
-                            uint num10 = num8 - recordAddr;
-                            if (num10 < 1024 - num5)
+                            uint gapSize = nextAddrLessLen - recordAddr;
+                            if (gapSize < 1024 - bufferedCount)
                             {
-                                for (int k = 0; k < num10; k++)
+                                for (int k = 0; k < gapSize; k++)
                                 {
-                                    list.Add(0);
-                                    num5++;
+                                    blockBytes.Add(0);
+                                    bufferedCount++;
                                 }
-                                num += num10;
+                                blockLength += gapSize;
                             }
                             else
                             {
-                                if (num > 0)
+                                if (blockLength > 0)
                                 {
-                                    data.Add(list.ToArray());
-                                    addr.Add(num3);
-                                    num3 += (uint)list.Count;
-                                    list.Clear();
-                                    num = 0u;
+                                    data.Add(blockBytes.ToArray());
+                                    addr.Add(blockAddress);
+                                    blockAddress += (uint)blockBytes.Count;
+                                    blockBytes.Clear();
+                                    blockLength = 0u;
                                 }
-                                list.Clear();
-                                num9 = num10 / 1024;
-                                if (num9 < 100)
+                                blockBytes.Clear();
+                                gapBlocks = gapSize / 1024;
+                                if (gapBlocks < 100)
                                 {
-                                    for (int l = 0; l <= num9; l++)
+                                    for (int l = 0; l <= gapBlocks; l++)
                                     {
-                                        int num11 = COPY_SIZE;
-                                        if ((l + 1) * COPY_SIZE > num10)
+                                        int copyLength = COPY_SIZE;
+                                        if ((l + 1) * COPY_SIZE > gapSize)
                                         {
-                                            num11 = (int)num10 - l * COPY_SIZE;
+                                            copyLength = (int)gapSize - l * COPY_SIZE;
                                         }
-                                        for (int m = 0; m < num11; m++)
+                                        for (int m = 0; m < copyLength; m++)
                                         {
-                                            list.Add(0);
+                                            blockBytes.Add(0);
                                         }
-                                        num = (uint)num11;
-                                        data.Add(list.ToArray());
-                                        addr.Add(num3);
-                                        num3 += (uint)list.Count;
-                                        list.Clear();
-                                        num = 0u;
+                                        blockLength = (uint)copyLength;
+                                        data.Add(blockBytes.ToArray());
+                                        addr.Add(blockAddress);
+                                        blockAddress += (uint)blockBytes.Count;
+                                        blockBytes.Clear();
+                                        blockLength = 0u;
                                     }
                                 }
                             }
                             // Gaps of 100 KiB or more are neither filled nor counted in the load
                             // size.
-                            if (num9 < 100)
+                            if (gapBlocks < 100)
                             {
-                                num4 += num10;
+                                loadLength += gapSize;
                             }
                             else
                             {
-                                num3 += num10;
+                                blockAddress += gapSize;
                             }
                         }
-                        if (num + oHexHeader.len > 1024 || b == 1)
+                        if (blockLength + oHexHeader.len > 1024 || recordType == 1)
                         {
-                            data.Add(list.ToArray());
-                            addr.Add(num3);
-                            num3 += (uint)list.Count;
-                            list.Clear();
-                            num = 0u;
+                            data.Add(blockBytes.ToArray());
+                            addr.Add(blockAddress);
+                            blockAddress += (uint)blockBytes.Count;
+                            blockBytes.Clear();
+                            blockLength = 0u;
                         }
                         continue;
                     }
-                    if (num > 0)
+                    if (blockLength > 0)
                     {
-                        data.Add(list.ToArray());
-                        addr.Add(num3);
-                        num3 += (uint)list.Count;
-                        list.Clear();
-                        num = 0u;
+                        data.Add(blockBytes.ToArray());
+                        addr.Add(blockAddress);
+                        blockAddress += (uint)blockBytes.Count;
+                        blockBytes.Clear();
+                        blockLength = 0u;
                     }
-                    num = 0u;
+                    blockLength = 0u;
                 }
                 // The CRC covers padding bytes too, so it matches the contiguous image the device
                 // sees.
                 crc = 0;
                 for (int n = 0; n < data.Count; n++)
                 {
-                    for (int num12 = 0; num12 < data[n].Length; num12++)
+                    for (int byteIndex = 0; byteIndex < data[n].Length; byteIndex++)
                     {
-                        crc = Crc16.CrcAddByte(crc, data[n][num12]);
+                        crc = Crc16.CrcAddByte(crc, data[n][byteIndex]);
                     }
                 }
-                loadsize = num4;
-                entrypoint = num2;
+                loadsize = loadLength;
+                entrypoint = startAddress;
                 soType = SOFTWARE_TYPE.FIRMWARE;
                 // A load size of at most 458752 bytes (448 KiB) is treated as a bootloader;
                 // anything larger is firmware.
