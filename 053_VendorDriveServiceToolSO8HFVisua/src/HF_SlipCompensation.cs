@@ -110,8 +110,8 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
             // The selection of parameter 5035 is read as a double and rounded to int; only the
             // value 1 enables the dependent fields, and every other value disables them.
-            int num = Convert.ToInt32(subParaComboBox1.SubPara.DirectAsDouble);
-            if (num == 1)
+            int selection = Convert.ToInt32(subParaComboBox1.SubPara.DirectAsDouble);
+            if (selection == 1)
             {
                 label19.Enabled = true;
                 subParaFullTextBox10.Enabled = true;
