@@ -107,8 +107,8 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
         {
             // The last parameter set of the device is used. An empty ParaSets array makes this
             // index -1 and throws.
-            int num = device.ParaSets.Length;
-            paraSet = device.ParaSets[num-1];
+            int paraSetCount = device.ParaSets.Length;
+            paraSet = device.ParaSets[paraSetCount-1];
         }
 
         /// <summary>
