@@ -298,13 +298,13 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
 					// means Apply copies that selection's text into 284.
 					this.POS_label.ReadOnly = 
 						(Convert.ToInt32(this.ParaView.ParaSet.Parameter(2247)[0].AsDouble) != 0);
-					string text = (this.device as IVirtualParaAxis).GetUsersUnit(ServoOne.Unit_Position_Key);
+					string positionUnit = (this.device as IVirtualParaAxis).GetUsersUnit(ServoOne.Unit_Position_Key);
 					// A pending flag is cleared only when the drive's unit text differs from what
 					// is shown. That is why ShowUsersUnits blanks the boxes first: the next read
 					// always differs and clears the flag.
-					if (!text.Equals(this.POS_label.Text))
+					if (!positionUnit.Equals(this.POS_label.Text))
 					{
-						this.POS_label.Text = text;
+						this.POS_label.Text = positionUnit;
 						uint MovementFlags = this.NormAssiMovementFlag;
 						MovementFlags &= ~Convert.ToUInt32(NormAssiMovement.Position);
 						this.NormAssiMovementFlag = MovementFlags;
@@ -319,15 +319,15 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
 					this.ACC_label.ReadOnly =	// same as SPEED_label
 						(Convert.ToInt32(this.ParaView.ParaSet.Parameter(2249)[0].AsDouble) != 0);
 
-					string text1 = (this.device as IVirtualParaAxis).GetUsersUnit(ServoOne.Unit_Speed_Key);
-					string text2 = (this.device as IVirtualParaAxis).GetUsersUnit(ServoOne.Unit_Acceleration_Key);
+					string speedUnit = (this.device as IVirtualParaAxis).GetUsersUnit(ServoOne.Unit_Speed_Key);
+					string accelerationUnit = (this.device as IVirtualParaAxis).GetUsersUnit(ServoOne.Unit_Acceleration_Key);
 					// The speed block also writes the acceleration text and clears the
 					// acceleration flag. So the acceleration block below is skipped when a speed
 					// change was detected.
-					if (!text1.Equals(this.SPEED_label.Text))
+					if (!speedUnit.Equals(this.SPEED_label.Text))
 					{
-						this.SPEED_label.Text = text1;
-						this.ACC_label.Text = text2;
+						this.SPEED_label.Text = speedUnit;
+						this.ACC_label.Text = accelerationUnit;
 						this.AccIndex_label.Text =
 							this.ParaView.ParaSet.Parameter(2249)[0].DirectAsString + "/s";
 						uint MovementFlags = this.NormAssiMovementFlag;
@@ -341,10 +341,10 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
 				{
 					this.ACC_label.ReadOnly =	// same as SPEED_label
 						(Convert.ToInt32(this.ParaView.ParaSet.Parameter(2249)[0].AsDouble) != 0);
-					string text = (this.device as IVirtualParaAxis).GetUsersUnit(ServoOne.Unit_Acceleration_Key);
-					if (!text.Equals(this.ACC_label.Text))
+					string accelerationUnit = (this.device as IVirtualParaAxis).GetUsersUnit(ServoOne.Unit_Acceleration_Key);
+					if (!accelerationUnit.Equals(this.ACC_label.Text))
 					{
-						this.ACC_label.Text = text;
+						this.ACC_label.Text = accelerationUnit;
 						this.AccIndex_label.Text =
 							this.ParaView.ParaSet.Parameter(2249)[0].DirectAsString + "/s";
 						uint MovementFlags = this.NormAssiMovementFlag;
