@@ -93,13 +93,13 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             if (this.VFCON_panel == null) return;
             try
             {
-                long num = this.paraSet.Parameter(300U)[0U].AsInt;
-                if (num != this.oldControlMode)
+                long controlMode = this.paraSet.Parameter(300U)[0U].AsInt;
+                if (controlMode != this.oldControlMode)
                 {
                     // All three panels share one origin inside panel1; only the visible one
                     // occupies it.
                     Point point = new Point(10, 9);
-                    switch (num)
+                    switch (controlMode)
                     {
                         case 1:
                             this.TCON_panel.Location = point;
@@ -125,7 +125,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                 }
                 // Stored even when unchanged, so layout work only runs when parameter 300 moves to
                 // a new value.
-                this.oldControlMode = num;
+                this.oldControlMode = controlMode;
             }
             catch (Exception ex)
             {

@@ -29,10 +29,10 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 		public EncoderConfiguration_IncrementalsignalDialog(Vendor.DriveServiceTool.Interfaces.IDmObject obj)
 			: this()
 		{
-			Vendor.DriveServiceTool.Interfaces.IParaSet obj2 = null;
-			if (obj is Vendor.DriveServiceTool.Interfaces.IParaSet obj3)
+			Vendor.DriveServiceTool.Interfaces.IParaSet paraSet = null;
+			if (obj is Vendor.DriveServiceTool.Interfaces.IParaSet objAsSet)
 			{
-				obj2 = obj3;
+				paraSet = objAsSet;
 			}
 			else
 			{
@@ -40,7 +40,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 				{
 					// The cast throws if the found object is not an IParaSet; any exception from
 					// this search falls back to SearchFirst.
-					obj2 = (Vendor.DriveServiceTool.Interfaces.IParaSet)obj.SearchBackward(typeof(Vendor.DriveServiceTool.Interfaces.IParaSet));
+					paraSet = (Vendor.DriveServiceTool.Interfaces.IParaSet)obj.SearchBackward(typeof(Vendor.DriveServiceTool.Interfaces.IParaSet));
 				}
 				catch
 				{
@@ -48,16 +48,16 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 					{
 						// A wrong type gives null here instead of throwing; failure leaves ParaSet
 						// unassigned.
-						obj2 = obj.SearchFirst(typeof(Vendor.DriveServiceTool.Interfaces.IParaSet)) as Vendor.DriveServiceTool.Interfaces.IParaSet;
+						paraSet = obj.SearchFirst(typeof(Vendor.DriveServiceTool.Interfaces.IParaSet)) as Vendor.DriveServiceTool.Interfaces.IParaSet;
 					}
 					catch
 					{
 					}
 				}
 			}
-			if (obj2 != null)
+			if (paraSet != null)
 			{
-				base.ParaSet = obj2;
+				base.ParaSet = paraSet;
 			}
 		}
 

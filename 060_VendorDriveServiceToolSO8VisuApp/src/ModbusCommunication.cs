@@ -778,19 +778,19 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             this.clearHolding_button.Enabled         = (holdingEntries > 0) ? true : false;
 
             // Save button enable/ disable
-            bool b = false;
+            bool saveEnabled = false;
 
             if (entries > 0)
-                b = true;
+                saveEnabled = true;
 
             if (holdingEntries > 0)
-                b = true;
+                saveEnabled = true;
 
-            this.saveTables_button.Enabled = b;
+            this.saveTables_button.Enabled = saveEnabled;
 
-            this.createCSVMappingFile_button.Enabled = b;
+            this.createCSVMappingFile_button.Enabled = saveEnabled;
 
-            this.writeMappingParameter_checkBox.Enabled = b;
+            this.writeMappingParameter_checkBox.Enabled = saveEnabled;
         }
 
         /// <summary>
