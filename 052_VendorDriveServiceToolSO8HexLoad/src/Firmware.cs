@@ -23,7 +23,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             IProgressView wait = null;
             try
             {
-                wait = ((IBaseService)BService.Instance).ProgressView;
+                wait = BService.Instance.ProgressView;
                 wait.Show("Please wait...");
                 Info(wait);
                 // Upload and CrcUpload run before Erase, so flash is only erased once the
@@ -58,7 +58,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             try
             {
                 wait.Text = Resources.Wait_ErasingFlash;
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("Starting FLASH erase operation...", oHexFile.SoType.ToString(), "");
+                BService.Instance.MessageCollection.AddLog("Starting FLASH erase operation...", oHexFile.SoType.ToString(), "");
                 ParaTransfer.Instance.Write(PN_LD_Address, 0, FIRMWARE_APPHEADER);
                 // The 20 extra bytes cover the application header that sits in front of the image.
                 ParaTransfer.Instance.Write(PN_LD_Length, 0, oHexFile.LoadSize + 20);
@@ -82,7 +82,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                         {
                             throw new Exception("Multiple erase operation failed", arg);
                         }
-                        ((IBaseService)BService.Instance).MessageCollection.AddLog("Try " + (i + 1) + " FLASH erase operation failed", oHexFile.SoType.ToString(), "");
+                        BService.Instance.MessageCollection.AddLog("Try " + (i + 1) + " FLASH erase operation failed", oHexFile.SoType.ToString(), "");
                         WaitProcess(waitTime, wait);
                     }
                 }
@@ -95,7 +95,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             }
             if (result == 0)
             {
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("FLASH erase operation successfully finished", oHexFile.SoType.ToString(), "");
+                BService.Instance.MessageCollection.AddLog("FLASH erase operation successfully finished", oHexFile.SoType.ToString(), "");
                 return;
             }
             throw new Exception("FLASH erase operation failed!");
@@ -110,7 +110,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             try
             {
                 wait.Text = Resources.Wait_ProgrammingFlash;
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("Programming operation started...", oHexFile.SoType.ToString(), "");
+                BService.Instance.MessageCollection.AddLog("Programming operation started...", oHexFile.SoType.ToString(), "");
                 // Gives the device a fixed pause after the erase before the programming registers
                 // are written.
                 WaitProcess(1000, wait);
@@ -132,7 +132,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                         {
                             throw new Exception("Multiple programming operation failed", arg);
                         }
-                        ((IBaseService)BService.Instance).MessageCollection.AddLog("Try " + (i + 1) + " FLASH programming operation failed", oHexFile.SoType.ToString(), "");
+                        BService.Instance.MessageCollection.AddLog("Try " + (i + 1) + " FLASH programming operation failed", oHexFile.SoType.ToString(), "");
                         WaitProcess(waitTime, wait);
                     }
                 }
@@ -143,7 +143,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             }
             if (result == 0)
             {
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("FLASH programming operation finished successfully", oHexFile.SoType.ToString(), "");
+                BService.Instance.MessageCollection.AddLog("FLASH programming operation finished successfully", oHexFile.SoType.ToString(), "");
                 return;
             }
             throw new Exception(string.Format("FLASH programming operation failed!"));
@@ -159,7 +159,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             try
             {
                 wait.Text = Resources.Wait_ProgrammingCRC;
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("Programming CRC value...", string.Format("Address = {0:X8}h", FIRMWARE_APPHEADER + 20), oHexFile.SoType.ToString());
+                BService.Instance.MessageCollection.AddLog("Programming CRC value...", string.Format("Address = {0:X8}h", FIRMWARE_APPHEADER + 20), oHexFile.SoType.ToString());
                 ParaTransfer.Instance.Write(PN_LD_Address, 0, FIRMWARE_APPHEADER + 20);
                 ParaTransfer.Instance.Write(PN_LD_Length, 0, oHexFile.LoadSize);
                 ParaTransfer.Instance.Write(PN_LD_Command, 0, (uint)COMMAND.GET_CHECKSUM);
@@ -177,7 +177,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             // upper bits make the check fail.
             if (deviceCrc == oHexFile.Crc)
             {
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("RAM CRC check finished", string.Format("CRC = {0:X8}h", deviceCrc), oHexFile.SoType.ToString());
+                BService.Instance.MessageCollection.AddLog("RAM CRC check finished", string.Format("CRC = {0:X8}h", deviceCrc), oHexFile.SoType.ToString());
                 return;
             }
             throw new Exception(string.Format("RAM CRC check failed. Native = {0:X8}h, RAM = {1:X8}h", oHexFile.Crc, deviceCrc));
@@ -194,7 +194,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             try
             {
                 wait.Text = Resources.Wait_WritingAppliHeader;
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("Start writing application information data...", oHexFile.SoType.ToString(), "");
+                BService.Instance.MessageCollection.AddLog("Start writing application information data...", oHexFile.SoType.ToString(), "");
                 ParaTransfer.Instance.Write(PN_LD_Address, 0, 0u);
                 var list = new System.Collections.Generic.List<byte>();
                 list.AddRange(BitConverter.GetBytes(MAGIC));
@@ -221,7 +221,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
             }
             if (result == 0)
             {
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("Writing application data successfully finished", oHexFile.SoType.ToString(), "");
+                BService.Instance.MessageCollection.AddLog("Writing application data successfully finished", oHexFile.SoType.ToString(), "");
                 return;
             }
             throw new Exception("Writing application data failed!");
@@ -233,7 +233,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
         private void Restart(IProgressView wait)
         {
             wait.Text = Resources.Wait_Restart;
-            ((IBaseService)BService.Instance).MessageCollection.AddLog("Restarting new application...", oHexFile.SoType.ToString(), "");
+            BService.Instance.MessageCollection.AddLog("Restarting new application...", oHexFile.SoType.ToString(), "");
             ParaTransfer.Instance.Write(PN_LD_Command, 0, (uint)COMMAND.RESTART_PROGRAM);
             ParaTransfer.Instance.Close();
             WaitProcess(1000, wait);

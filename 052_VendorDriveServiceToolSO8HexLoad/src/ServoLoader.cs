@@ -98,13 +98,13 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
         }
         public ServoLoader(System.Net.IPAddress address)
         {
-            ((IBaseService)BService.Instance).MessageCollection.AddLog("TS: IPAddress " + address.ToString(), "", "");
+            BService.Instance.MessageCollection.AddLog("TS: IPAddress " + address.ToString(), "", "");
             cType = COMTYPE.Ethernet;
             comStr = address.ToString();
         }
         public ServoLoader()
         {
-            ((IBaseService)BService.Instance).MessageCollection.AddLog("TS: USB ", "", "");
+            BService.Instance.MessageCollection.AddLog("TS: USB ", "", "");
             cType = COMTYPE.UsbIO;
             // USB connections are opened with the identifier "0".
             comStr = "0";
@@ -112,7 +112,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
 
         private void ServoLoader_Load(object sender, EventArgs e)
         {
-            ((IBaseService)BService.Instance).MessageCollection.AddInformation("Boot loader started", DeviceRootPath, Assembly.GetExecutingAssembly().FullName, "");
+            BService.Instance.MessageCollection.AddInformation("Boot loader started", DeviceRootPath, Assembly.GetExecutingAssembly().FullName, "");
         }
         public void Close()
         {
@@ -130,11 +130,11 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                 IWaitMessage wait = null;
                 try
                 {
-                    wait = ((IBaseService)BService.Instance).WaitMessage;
+                    wait = BService.Instance.WaitMessage;
                     wait.ShowMessage(Resources.WaitAnalysingHexFile);
                     oHexFile = new HexFile(value);
                     oHexFile.Parse();
-                    ((IBaseService)BService.Instance).MessageCollection.AddLog("Hex file analysis finished", HexfileName, "");
+                    BService.Instance.MessageCollection.AddLog("Hex file analysis finished", HexfileName, "");
                     if (oHexFile.SoType == HexFile.SOFTWARE_TYPE.BOOTLOADER)
                     {
                         if (wait != null)
@@ -147,10 +147,10 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                         {
                             throw new Exception("Bootloader update canceled by user!\nRestart device (power off/on) to deactivate loader mode");
                         }
-                        ((IBaseService)BService.Instance).MessageCollection.AddLog("Ready for bootloader update", DeviceName, DeviceRootPath);
+                        BService.Instance.MessageCollection.AddLog("Ready for bootloader update", DeviceName, DeviceRootPath);
                         return;
                     }
-                    ((IBaseService)BService.Instance).MessageCollection.AddLog("Ready for firmware update", DeviceName, DeviceRootPath);
+                    BService.Instance.MessageCollection.AddLog("Ready for firmware update", DeviceName, DeviceRootPath);
                 }
                 catch (Exception ex)
                 {
@@ -168,7 +168,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
         /// </summary>
         public void DoUploadProgramData()
         {
-            ((IBaseService)BService.Instance).MessageCollection.AddLog("Connecting device", cType.ToString(), comStr);
+            BService.Instance.MessageCollection.AddLog("Connecting device", cType.ToString(), comStr);
             ParaTransfer.Instance.Open(cType, comStr);
             try
             {
@@ -189,7 +189,7 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
                     fwUpdater.DeviceFlash = GeneralFlash;
                 }
                 fwUpdater.Upload(oHexFile);
-                ((IBaseService)BService.Instance).MessageCollection.AddLog("Upload of program data finished", HexfileName, DeviceRootPath);
+                BService.Instance.MessageCollection.AddLog("Upload of program data finished", HexfileName, DeviceRootPath);
             }
             finally
             {

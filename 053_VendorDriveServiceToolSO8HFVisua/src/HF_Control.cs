@@ -62,7 +62,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
         /// </summary>
         /// <param name="args">DM-path of group</param>
         public HF_Control(string[] args)
-            : this(((IBaseService)BService.Instance).Project.ChildAt(args[0]))
+            : this(BService.Instance.Project.ChildAt(args[0]))
         { }
 
         private void init()

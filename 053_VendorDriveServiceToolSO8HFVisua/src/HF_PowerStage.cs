@@ -49,7 +49,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 		/// The construtor of the this class
 		/// </summary>
 		public HF_PowerStage(string[] args)
-			: this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+			: this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
 		{
 		}
 

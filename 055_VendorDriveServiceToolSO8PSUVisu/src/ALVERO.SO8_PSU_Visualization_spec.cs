@@ -114,7 +114,7 @@ namespace Vendor.DriveServiceTool.SO8.PSU.Visualization
         /// the display.
         /// </summary>
         public PSU_ActualValuesDisplay(string[] args)
-            : this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+            : this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
         {
         }
 

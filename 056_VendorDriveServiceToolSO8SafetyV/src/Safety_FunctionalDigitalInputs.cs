@@ -67,7 +67,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
         /// control is built.
         /// </summary>
         public Safety_FunctionalDigitalInputs(string[] args)
-            : this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+            : this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
         {
         }
 

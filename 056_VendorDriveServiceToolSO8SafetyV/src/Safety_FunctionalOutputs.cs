@@ -48,7 +48,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
         /// this is the standard app constructor (caller based on command line)
         /// </summary>
         public Safety_FunctionalOutputs(string[] args)
-            : this(((IBaseService)BService.Instance).Project.ChildAt(args[0]))
+            : this(BService.Instance.Project.ChildAt(args[0]))
         {
         }
         #endregion //constructors

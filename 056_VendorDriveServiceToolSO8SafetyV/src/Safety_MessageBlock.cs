@@ -47,7 +47,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
         /// (mit <object type=/> names="{Guid der Applikation}") aufgerufen weden.
         /// </summary>
         public Safety_MessageBlock(string[] args)
-            : this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+            : this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
         {
         }
 

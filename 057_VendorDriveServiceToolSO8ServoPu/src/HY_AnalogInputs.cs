@@ -101,7 +101,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
 		/// </summary>
 		/// <param name="args"></param>
 		public HY_AnalogInputs(string[] args)
-			: this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+			: this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
 		{
 		}
 

@@ -236,7 +236,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
         /// </summary>
         /// <param name="args">Arguments given at command line call.</param>
         public PressureControl(string[] args)
-            : this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+            : this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
         {
         }
         #endregion
@@ -325,7 +325,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
             catch (Exception exception)
             {
                 this.Cursor = Cursors.Default;
-                ((IBaseService)BService.Instance).ShowException(exception, this);
+                BService.Instance.ShowException(exception, this);
             }
 
             this.Cursor = Cursors.Default;
@@ -381,7 +381,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
             }
             catch (Exception exception)
             {
-                ((IMessageCollectionBase)((IBaseService)BService.Instance).MessageCollection).AddWarning(exception);
+                ((IMessageCollectionBase)BService.Instance.MessageCollection).AddWarning(exception);
             }
         }
 
@@ -411,7 +411,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
             }
             catch (Exception exception)
             {
-                ((IBaseService)BService.Instance).ShowException(exception, this);
+                BService.Instance.ShowException(exception, this);
             }
             finally
             {

@@ -307,7 +307,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
         /// Executable via command """ execute("project::Object13714") """ or via menu ""Extras/Macros or command batch""
         /// </summary>
         public SignalConditioning(string[] args)
-            : this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+            : this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
         {
         }
 
@@ -446,7 +446,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
             }
             catch (Exception ex)
             {
-                ((IMessageCollectionBase)((IBaseService)BService.Instance).MessageCollection).AddWarning(ex);
+                ((IMessageCollectionBase)BService.Instance.MessageCollection).AddWarning(ex);
             }
 
         }
@@ -550,7 +550,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
             }
             catch (Exception ex)
             {
-                ((IBaseService)BService.Instance).ShowException(ex, this);
+                BService.Instance.ShowException(ex, this);
             }
             finally
             {

@@ -84,7 +84,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
         /// element.
         /// </summary>
         public Powerfail(string[] args)
-            : this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+            : this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
         {
         }// Powerfail
 
@@ -450,7 +450,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             }
             catch (Exception ex)
             {
-                ((IBaseService)BService.Instance).ShowException(ex, this);
+                BService.Instance.ShowException(ex, this);
             }
             finally
             {

@@ -109,7 +109,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
         /// is built.
         /// </summary>
         public ActualValuesDisplay(string[] args) :
-            this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt(args[0]))
+            this(((IDmObject)BService.Instance.Project).ChildAt(args[0]))
         {
 
         }

@@ -165,7 +165,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
             }
             catch (Exception ex)
             {
-                ((IBaseService)BService.Instance).ShowException(ex, this);
+                BService.Instance.ShowException(ex, this);
             }
             finally
             {

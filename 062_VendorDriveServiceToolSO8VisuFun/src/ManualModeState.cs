@@ -63,7 +63,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 		/// before the object constructor runs.
 		/// </summary>
 		public ManualModeState(string[] args) 
-		:this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt (args[0]))
+		:this(((IDmObject)BService.Instance.Project).ChildAt (args[0]))
 		{}
  		
 		#endregion

@@ -58,7 +58,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 		/// Resolves args[0] as a child of the current project; an empty args array throws.
 		/// </summary>
 		public WarningStatus(string[] args) 
-		:this(((IDmObject)((IBaseService)BService.Instance).Project).ChildAt (args[0]))
+		:this(((IDmObject)BService.Instance.Project).ChildAt (args[0]))
 		{}
  		
 		#endregion
