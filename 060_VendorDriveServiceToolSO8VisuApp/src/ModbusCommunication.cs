@@ -741,7 +741,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             int entries = 0;
 
             if (this.modbusObject.InputRegister != null)
-                entries = (int)this.modbusObject.InputRegister.Length;
+                entries = this.modbusObject.InputRegister.Length;
 
             this.totalInputRegister_label.Text      = entries.ToString();
             this.remainingInputRegister_label.Text  = (this.inputRegisterListMax - entries).ToString();
@@ -749,7 +749,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             entries = 0;
 
             if (this.modbusObject.HoldingRegister != null)
-                entries = (int)this.modbusObject.HoldingRegister.Length;
+                entries = this.modbusObject.HoldingRegister.Length;
 
             this.totalHoldingRegister_label.Text    = entries.ToString();
             this.remainingHoldingRegister_label.Text    = (this.holdingRegisterListMax - entries).ToString();
@@ -764,7 +764,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             int entries = 0;
 
             if (this.modbusObject.InputRegister != null)
-                entries = (int)this.modbusObject.InputRegister.Length;
+                entries = this.modbusObject.InputRegister.Length;
 
             this.editInputRegister_button.Enabled    = (entries > 0) ? true : false;
             this.clearInput_button.Enabled           = (entries > 0) ? true : false;
@@ -772,7 +772,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             int holdingEntries = 0;
 
             if (this.modbusObject.HoldingRegister != null)
-                holdingEntries = (int)this.modbusObject.HoldingRegister.Length;
+                holdingEntries = this.modbusObject.HoldingRegister.Length;
 
             this.editHoldingRegister_button.Enabled  = (holdingEntries > 0) ? true : false;
             this.clearHolding_button.Enabled         = (holdingEntries > 0) ? true : false;
