@@ -133,12 +133,12 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
                 }
             }
 
-            ToolStripMenuItem item2 = new ToolStripMenuItem();
-            item2.Name = Resource1.PopUpMenuSelectInstruments;
-            item2.Text = Resource1.PopUpMenuSelectInstruments;
-            item2.Image = Resource1.SelectInstrument;
-            item2.Click += new EventHandler(ConInstrumentsOnClick);
-            contextMenuStrip1.Items.Add(item2);
+            ToolStripMenuItem selectInstrumentsItem = new ToolStripMenuItem();
+            selectInstrumentsItem.Name = Resource1.PopUpMenuSelectInstruments;
+            selectInstrumentsItem.Text = Resource1.PopUpMenuSelectInstruments;
+            selectInstrumentsItem.Image = Resource1.SelectInstrument;
+            selectInstrumentsItem.Click += new EventHandler(ConInstrumentsOnClick);
+            contextMenuStrip1.Items.Add(selectInstrumentsItem);
             contextMenuStrip1.Items.Insert(contextMenuStrip1.Items.Count, new ToolStripSeparator());
 
             // The base items are copied to an array first. Inserting a ToolStripItem into another
