@@ -9,17 +9,17 @@ namespace Vendor.DriveServiceTool.SO8HexLoader
     /// </summary>
     public class DeviceFlash
     {
-        private static DeviceFlash xxxInstance;
+        private static DeviceFlash instance;
 
         public static DeviceFlash Instance
         {
             get
             {
-                if (xxxInstance == null)
+                if (instance == null)
                 {
-                    xxxInstance = new DeviceFlash();
+                    instance = new DeviceFlash();
                 }
-                return xxxInstance;
+                return instance;
             }
         }
 
