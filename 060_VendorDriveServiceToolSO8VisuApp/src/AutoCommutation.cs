@@ -239,19 +239,19 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             try
             {
                 //Set Parameter(s)
-                ParaView.ParaSet.Parameter((uint)391)[(uint)0].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.CON_ICOM_KpScale)[(uint)0].DirectAsInt = (long)0;
                 // Each write goes directly to the device in this order. If one write throws, the
                 // writes before it stay applied and the rest are skipped. Only a warning is
                 // recorded.
-                ParaView.ParaSet.Parameter((uint)392)[(uint)0].DirectAsInt = (long)0;
-                ParaView.ParaSet.Parameter((uint)392)[(uint)1].DirectAsInt = (long)0;
-                ParaView.ParaSet.Parameter((uint)392)[(uint)2].DirectAsInt = (long)0;
-                ParaView.ParaSet.Parameter((uint)392)[(uint)3].DirectAsInt = (long)0;
-                ParaView.ParaSet.Parameter((uint)366)[(uint)0].DirectAsInt = (long)0;
-                ParaView.ParaSet.Parameter((uint)393)[(uint)0].DirectAsInt = (long)0;
-                ParaView.ParaSet.Parameter((uint)393)[(uint)1].DirectAsInt = (long)0;
-                ParaView.ParaSet.Parameter((uint)1504)[(uint)0].DirectAsInt = (long)0;
-                ParaView.ParaSet.Parameter((uint)1504)[(uint)1].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.CON_ICOM_Time)[(uint)0].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.CON_ICOM_Time)[(uint)1].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.CON_ICOM_Time)[(uint)2].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.CON_ICOM_Time)[(uint)3].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.CON_ICOM_RefSpeed)[(uint)0].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.CON_ICOM_Current)[(uint)0].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.CON_ICOM_Current)[(uint)1].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.SCD_TSIG_Time)[(uint)0].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.SCD_TSIG_Time)[(uint)1].DirectAsInt = (long)0;
             }
             catch (Exception ex)
             {

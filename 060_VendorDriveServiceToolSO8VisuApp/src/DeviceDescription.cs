@@ -197,7 +197,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
                     string tmpMac = "";
                     for (int i = 5; i >= 0; i--)
                     {
-                        tmpMac += paraSet.Parameter(670)[((uint)i)].AsString;
+                        tmpMac += paraSet.Parameter((uint)ParameterList.DV_CAL_MAC_Address)[((uint)i)].AsString;
                         if (i > 0)
                         {
                             tmpMac += "-";
