@@ -26,7 +26,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
                     this.GetParaSet();
 
                     // Parameter 2840, subindex 17 is Q1Q4PressureControl
-                    long q1Q4PressureControl = this.paraSet.Parameter(2840)[17].AsInt;
+                    long q1Q4PressureControl = this.paraSet.Parameter((uint)ParameterList.HYD_Cfg)[17].AsInt;
 
                     if (q1Q4PressureControl != this.q1Q4PressureControlOld)
                     {
@@ -134,7 +134,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
 					this.GetActualDevice();
 					this.GetParaSet();
 
-					long kpControlType = this.paraSet.Parameter(2840)[16].DirectAsInt; // subIndex = 16 is KpControlType
+					long kpControlType = this.paraSet.Parameter((uint)ParameterList.HYD_Cfg)[16].DirectAsInt; // subIndex = 16 is KpControlType
 					if (kpControlType != this.pressureControlSelectionOld)
 					{
 						string unitText = "rpm/bar";

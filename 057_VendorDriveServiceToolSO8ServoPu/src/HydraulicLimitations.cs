@@ -182,7 +182,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
                 // Index 5 of parameter 2840 is the pressure maximum source. The indices run 5, 4,
                 // 7, 6 for pressure max, pressure min, flow max and flow min, so keep each index
                 // with its own switch when editing.
-                source = this.paraSet.Parameter(2840)[5].AsInt;
+                source = this.paraSet.Parameter((uint)ParameterList.HYD_Cfg)[5].AsInt;
                 if (source != pressureMaxSourceOld)
                 {
                     switch (source)
@@ -221,7 +221,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
                 // switch when the parameter still reads the same.
                 pressureMaxSourceOld = source;
 
-                source = this.paraSet.Parameter(2840)[4].AsInt;
+                source = this.paraSet.Parameter((uint)ParameterList.HYD_Cfg)[4].AsInt;
                 if (source != pressureMinSourceOld)
                 {
                     switch (source)
@@ -261,7 +261,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
                 pressureMinSourceOld = source;
 
 
-                source = this.paraSet.Parameter(2840)[7].AsInt;
+                source = this.paraSet.Parameter((uint)ParameterList.HYD_Cfg)[7].AsInt;
                 if (source != flowRateMaxSourceOld)
                 {
                     switch (source)
@@ -296,7 +296,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
                 }
                 flowRateMaxSourceOld = source;
 
-                source = this.paraSet.Parameter(2840)[6].AsInt;
+                source = this.paraSet.Parameter((uint)ParameterList.HYD_Cfg)[6].AsInt;
                 if (source != flowRateMinSourceOld)
                 {
                     switch (source)

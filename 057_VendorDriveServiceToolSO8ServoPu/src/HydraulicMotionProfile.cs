@@ -139,8 +139,8 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
 			var paraset = this.subParaFullTextBox2.ParaSet;
 			// Subparameter 0 is the same entry that subParaFullTextBox1 (2841/0) and
 			// subParaFullTextBox2 (2842/0) display.
-			var sub_para_1 = paraset.Parameter(2841)[0]; //Control para HYD_CTRL
-			var sub_para_2 = paraset.Parameter(2842)[0]; //para HYD_State
+			var sub_para_1 = paraset.Parameter((uint)ParameterList.HYD_Ctrl)[0]; //Control para HYD_CTRL
+			var sub_para_2 = paraset.Parameter((uint)ParameterList.HYD_State)[0]; //para HYD_State
 
 			this.paraBitEditApplication1.SubPara = sub_para_1;
 			this.paraBitStatusApplication1.SubPara = sub_para_2;
@@ -182,7 +182,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
 			// Subparameter 11 of 2840 is the limiter mode, the same value subParaComboBox2 edits.
 			// Value 1 is the second entry of HYD_AltPressConLimit_values. The panel holds the 2852
 			// subparameters 4 to 6.
-			var HYD_Cfg = this.paraSet.Parameter(2840)[11];
+			var HYD_Cfg = this.paraSet.Parameter((uint)ParameterList.HYD_Cfg)[11];
 			if (HYD_Cfg.DirectAsInt == 1) // check for "PressConLimiter_Q1_Q4_separated", then show hysteresis panel
 			{
 				this.hysteresis_panel.Visible = true;

@@ -328,7 +328,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
 				GetParaSet();
 				// Re-read on every tick, so a control structure changed elsewhere reaches the
 				// view. Values 0 to 3 each select one panel; any other value hides all four.
-				long newControlStructure = paraSet.Parameter(2840u)[12u].AsInt;
+				long newControlStructure = paraSet.Parameter((uint)ParameterList.HYD_Cfg)[12u].AsInt;
 				// The chosen panel is placed 27 pixels below the combo box. For example, a combo
 				// box at Y = 140 puts the panel at Y = 167. Only the panel being shown is moved;
 				// the hidden ones keep their last location.
@@ -409,7 +409,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
 				GetParaSet();
 				// Values 0 to 2 set all three switches to that same position. Any other value
 				// falls through to the default branch.
-				long newFeedforwardSelection = paraSet.Parameter(2880u)[0u].DirectAsInt;
+				long newFeedforwardSelection = paraSet.Parameter((uint)ParameterList.PosCon_RefSpdFF)[0u].DirectAsInt;
 				if(newFeedforwardSelection != oldFeedforwardSelection)
 				{
 					// change the position of the switches

@@ -343,7 +343,7 @@ namespace Vendor.DriveServiceTool.SO8.ServoPump.Visualization
 
                 // Parameter 2840, element 16, is read directly as an integer on every check; a
                 // failed read throws and leaves controlModeOld unchanged.
-                var actControlMode = ((IParaGroup)this.paraSet).Parameter(2840)[16].DirectAsInt;
+                var actControlMode = ((IParaGroup)this.paraSet).Parameter((uint)ParameterList.HYD_Cfg)[16].DirectAsInt;
 
                 // Panels are moved and toggled only when the mode changes, not on every tick.
                 if (actControlMode != this.controlModeOld)
