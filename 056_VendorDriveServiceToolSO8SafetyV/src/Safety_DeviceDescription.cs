@@ -93,7 +93,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                 {
                     // Only the first four characters are shown, as two pairs. For example, "0A1F"
                     // gives "0A.1F".
-                    string getFPGAVersion = paraSet.Parameter(54)[0].DirectAsString;
+                    string getFPGAVersion = paraSet.Parameter((uint)ParameterList.DV_HwCpldID)[0].DirectAsString;
 
                     string FPGAVersion_C1 = getFPGAVersion.Substring(0, 2);
                     string FPGAVersion_C2 = getFPGAVersion.Substring(2, 2);
@@ -109,7 +109,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                 {
                     // The integer needs at least five digits. For example, 10203 gives "1.02-03".
                     // A shorter value throws, and label28 keeps its last text.
-                    string getBiosVersion = (Convert.ToString(paraSet.Parameter(80)[0].DirectAsInt));
+                    string getBiosVersion = (Convert.ToString(paraSet.Parameter((uint)ParameterList.DV_SwBootVersion)[0].DirectAsInt));
                     string result3 = getBiosVersion.Substring(0, 1);
                     string result4 = getBiosVersion.Substring(1, 2);
                     string result5 = getBiosVersion.Substring(3, 2);
@@ -125,9 +125,9 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                     // The raw value indexes the range's intro list, so a value outside the list
                     // throws. Because these three reads share one try block, that also skips
                     // label29 and label30.
-                    label13.Text = ParaSet.Parameter(52)[0].RangeIntroAsList[(int)(Convert.ToInt32(ParaSet.Parameter(52)[0].DirectAsDouble))];
-                    label29.Text = ParaSet.Parameter(53)[0].RangeIntroAsList[(int)(Convert.ToInt32(ParaSet.Parameter(53)[0].DirectAsDouble))];
-                    label30.Text = ParaSet.Parameter(21308)[0].AsString;
+                    label13.Text = ParaSet.Parameter((uint)ParameterList.DV_HwOptionX11ID)[0].RangeIntroAsList[(int)(Convert.ToInt32(ParaSet.Parameter((uint)ParameterList.DV_HwOptionX11ID)[0].DirectAsDouble))];
+                    label29.Text = ParaSet.Parameter((uint)ParameterList.DV_HwOptionX12ID)[0].RangeIntroAsList[(int)(Convert.ToInt32(ParaSet.Parameter((uint)ParameterList.DV_HwOptionX12ID)[0].DirectAsDouble))];
+                    label30.Text = ParaSet.Parameter((uint)ParameterList.COM_SERIII_HwRevision)[0].AsString;
                     
                 }
                 catch (Exception ex)
@@ -137,7 +137,7 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                 try
                 {
 
-                string getFSAFEinfo =  Convert.ToInt32(paraSet.Parameter(1811)[25].DirectAsDouble).ToString();
+                string getFSAFEinfo =  Convert.ToInt32(paraSet.Parameter((uint)ParameterList.FSAFE_Info)[25].DirectAsDouble).ToString();
                     // Subindex 25 is read as a whole number, and its last four digits become two
                     // groups. For example, 10203 gives "V1.02-03". Fewer than four digits throws,
                     // and the label keeps its previous text.
