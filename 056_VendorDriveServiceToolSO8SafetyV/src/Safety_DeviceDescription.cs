@@ -125,8 +125,8 @@ namespace Vendor.DriveServiceTool.SO8.Safety.Visualization
                     // The raw value indexes the range's intro list, so a value outside the list
                     // throws. Because these three reads share one try block, that also skips
                     // label29 and label30.
-                    label13.Text = ParaSet.Parameter((uint)ParameterList.DV_HwOptionX11ID)[0].RangeIntroAsList[(int)(Convert.ToInt32(ParaSet.Parameter((uint)ParameterList.DV_HwOptionX11ID)[0].DirectAsDouble))];
-                    label29.Text = ParaSet.Parameter((uint)ParameterList.DV_HwOptionX12ID)[0].RangeIntroAsList[(int)(Convert.ToInt32(ParaSet.Parameter((uint)ParameterList.DV_HwOptionX12ID)[0].DirectAsDouble))];
+                    label13.Text = ParaSet.Parameter((uint)ParameterList.DV_HwOptionX11ID)[0].RangeIntroAsList[Convert.ToInt32(ParaSet.Parameter((uint)ParameterList.DV_HwOptionX11ID)[0].DirectAsDouble)];
+                    label29.Text = ParaSet.Parameter((uint)ParameterList.DV_HwOptionX12ID)[0].RangeIntroAsList[Convert.ToInt32(ParaSet.Parameter((uint)ParameterList.DV_HwOptionX12ID)[0].DirectAsDouble)];
                     label30.Text = ParaSet.Parameter((uint)ParameterList.COM_SERIII_HwRevision)[0].AsString;
                     
                 }

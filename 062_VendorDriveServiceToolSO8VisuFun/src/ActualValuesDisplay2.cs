@@ -150,7 +150,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuFunctions
 						for (int j = 0; j < numOfObj; j++)
 							{
 							Control c = controls[j];
-							if (idPara == (int)Convert.ToInt32((c as AParaDefinedInstrument).IdPara) && idSubPara == (int)Convert.ToInt32((c as AParaDefinedInstrument).IdSubPara))
+							if (idPara == Convert.ToInt32((c as AParaDefinedInstrument).IdPara) && idSubPara == Convert.ToInt32((c as AParaDefinedInstrument).IdSubPara))
 								{
 								c.Visible = Properties.Settings.Default.InstrumentsVisibility[i];
 								if (c is ParaIndicatingInstrument)
