@@ -93,7 +93,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             if (this.VFCON_panel == null) return;
             try
             {
-                long controlMode = this.paraSet.Parameter(300U)[0U].AsInt;
+                long controlMode = this.paraSet.Parameter((uint)ParameterList.CON_Cfcon)[0U].AsInt;
                 if (controlMode != this.oldControlMode)
                 {
                     // All three panels share one origin inside panel1; only the visible one

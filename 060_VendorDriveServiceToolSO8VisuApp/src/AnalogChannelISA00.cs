@@ -89,7 +89,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             try
             {
                 // Get current setting of control mode
-                long smode = this.paraSet.Parameter(300)[0].AsInt;
+                long smode = this.paraSet.Parameter((uint)ParameterList.CON_Cfcon)[0].AsInt;
                 // The panels are only moved and swapped when the mode has changed, so polling
                 // every 500 ms does not reposition them on each tick.
                 if (smode != oldControlMode)

@@ -142,7 +142,7 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
             // A change made elsewhere therefore shows up on the next tick without the user
             // touching the box. Reading this parameter, parameter 701 or the combo binding may
             // throw; on the timer path the tick handler shows that exception.
-            long iSelected = paraSet.Parameter(2940)[0].AsInt;
+            long iSelected = paraSet.Parameter((uint)ParameterList.CON_PowerFail_Sel)[0].AsInt;
             // The controls are only rewritten when the selection changes. iSelectedSelectorOld
             // starts at -1, which no selection value matches, so the first call always applies a
             // layout.
