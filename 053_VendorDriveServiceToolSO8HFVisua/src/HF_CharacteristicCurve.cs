@@ -94,7 +94,7 @@ namespace Vendor.DriveServiceTool.SO8.HF.Visualization
 
 
             // hole Statuswort
-            StatWord = Convert.ToInt32(((IParaGroup)((ParaSimpleAppli)this).ParaSet).Parameter((uint)5007)[0U].DirectAsDouble);
+            StatWord = Convert.ToInt32(((IParaGroup)((ParaSimpleAppli)this).ParaSet).Parameter((uint)ParameterList.CON_VFC_StatWord)[0U].DirectAsDouble);
 
             // Zweitheide Sourceanzeige Inhalt Statuswort für Masken Rundtisch und linear
             Source = (StatWord & 0xFF00) >> 8;
