@@ -247,12 +247,12 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 IMultiAxisDeviceError[] errorArray = this.ErrorHistoryAxis_Cached;
                 // Copies into an array of the base interface type, oldest-to-newest order
                 // unchanged.
-                IDeviceError[] errorArray2 = new IDeviceError[errorArray.Length];
+                IDeviceError[] deviceErrors = new IDeviceError[errorArray.Length];
                 for (int i = 0; i < errorArray.Length; i++)
                 {
-                    errorArray2[i] = errorArray[i];
+                    deviceErrors[i] = errorArray[i];
                 }
-                return errorArray2;
+                return deviceErrors;
             }
         }
 
@@ -281,7 +281,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 // with 4 entries each give 10 records.
                 int length = this[0].Parameter(100).ChildCount / Enum.GetValues(typeof(x2Error.SubPara_ERR_Stack)).Length;
                 IMultiAxisDeviceError[] errorArray = new IMultiAxisDeviceError[length];
-                IMultiAxisDeviceError[] errorArray2 = new IMultiAxisDeviceError[length];
+                IMultiAxisDeviceError[] newestFirst = new IMultiAxisDeviceError[length];
                 IPara para = this[0].Parameter(0x69);
                 for (int j = 0; j < length; j++)
                 {
@@ -290,42 +290,42 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 // The stack pointer is the start index. The walk goes backwards and wraps from -1
                 // to the last slot, so the newest entry comes first. For example, with 10 records
                 // and pointer 3 the order is 3,2,1,0,9,8,7,6,5,4.
-                int num = Convert.ToInt32(para[0].AsInt);
+                int stackIndex = Convert.ToInt32(para[0].AsInt);
                 int index = 0;
                 while (index < errorArray.Length)
                 {
-                    if (num < 0)
+                    if (stackIndex < 0)
                     {
-                        num = errorArray.Length - 1;
+                        stackIndex = errorArray.Length - 1;
                     }
                     // A negative AxisId marks a device-level entry, which takes the device alias
                     // when one is set.
-                    if (errorArray[num].AxisId < 0)
+                    if (errorArray[stackIndex].AxisId < 0)
                     {
                         if (!base.AliasName.Equals(""))
                         {
-                            (errorArray[num] as x2Error).source = base.AliasName;
+                            (errorArray[stackIndex] as x2Error).source = base.AliasName;
                         }
                     }
-                    else if ((errorArray[num].AxisId >= 0) && (errorArray[num].AxisId < (this[0].SearchBackward(typeof(IParaMultiAxisDevice)) as IParaMultiAxisDevice).Axis.Length))
+                    else if ((errorArray[stackIndex].AxisId >= 0) && (errorArray[stackIndex].AxisId < (this[0].SearchBackward(typeof(IParaMultiAxisDevice)) as IParaMultiAxisDevice).Axis.Length))
                     {
                         // Entries for a known axis get the axis alias prefixed, as "Alias
                         // (source)". Entries whose axis id is beyond the axis count get an empty
                         // source.
-                        if (!this.Axis[errorArray[num].AxisId].Alias.Equals(""))
+                        if (!this.Axis[errorArray[stackIndex].AxisId].Alias.Equals(""))
                         {
-                            (errorArray[num] as x2Error).ErrorSource = string.Format("{0} ({1})", this.Axis[errorArray[num].AxisId].Alias, errorArray[num].ErrorSource);
+                            (errorArray[stackIndex] as x2Error).ErrorSource = string.Format("{0} ({1})", this.Axis[errorArray[stackIndex].AxisId].Alias, errorArray[stackIndex].ErrorSource);
                         }
                     }
                     else
                     {
-                        (errorArray[num] as x2Error).ErrorSource = "";
+                        (errorArray[stackIndex] as x2Error).ErrorSource = "";
                     }
-                    errorArray2[index] = errorArray[num];
+                    newestFirst[index] = errorArray[stackIndex];
                     index++;
-                    num--;
+                    stackIndex--;
                 }
-                return errorArray2;
+                return newestFirst;
             }
         }
 
@@ -1224,9 +1224,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
         /// </summary>
         public override string ObjectId(uint ID, uint SubID, int ObjectIdEnumerationIndex, out string ObjectSubId)
         {
-            uint num = ID;
+            uint unmaskedId = ID;
             // Clears bits 16 to 18 of the index, so 0x11018 becomes 0x1018. The unmasked value in
-            // num is still used for the lookup below, so the attribute test reads the full
+            // unmaskedId is still used for the lookup below, so the attribute test reads the full
             // parameter.
             ID &= 0xfff8ffff;
             ObjectSubId = "";
@@ -1234,7 +1234,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             {
                 case ObjectIdEnum.EtherCAT:
                     {
-                        x2Para para = this[0].Parameter(num) as x2Para;
+                        x2Para para = this[0].Parameter(unmaskedId) as x2Para;
                         // Attribute bit 0x400 is the one ParaIdOfObjectID calls "ProfileConform".
                         // Parameters without it are moved into the 0x2000 range, so parameter
                         // 0x5C4 becomes object "25C4".
@@ -1272,29 +1272,29 @@ namespace Vendor.DriveServiceTool.SOCKernel
             {
                 case ObjectIdEnum.EtherCAT:
                     {
-                        uint num = uint.Parse(ObjectId, NumberStyles.HexNumber);
+                        uint paraId = uint.Parse(ObjectId, NumberStyles.HexNumber);
                         SubId = uint.Parse(ObjectSubId, NumberStyles.HexNumber);
                         // An index in 0x1000-0x1FFF may stand for a parameter stored 0x10000
                         // higher. That parameter is used only if it exists and is profile conform.
-                        if ((num >= 0x1000) && (num <= 0x1fff))
+                        if ((paraId >= 0x1000) && (paraId <= 0x1fff))
                         {
-                            uint num2 = num + 0x10000;
+                            uint workaroundId = paraId + 0x10000;
                             try
                             {
-                                x2Para para = this[0].Parameter(num2) as x2Para;
+                                x2Para para = this[0].Parameter(workaroundId) as x2Para;
                                 if (para != null)
                                 {
                                     if ((para.Attributes & Convert.ToUInt32(1024)) == 0)
                                     {
                                         // This throw lands in the catch just below, so it only
                                         // logs a warning and the plain object index is returned.
-                                        throw new Exception(string.Format("There´s a corresponding workround parameter ID ({0} for EtherCAT object ID ({1}) existing but it´s parameter hasn´t the attribute \"ProfileConform\"", num2, ObjectId));
+                                        throw new Exception(string.Format("There´s a corresponding workround parameter ID ({0} for EtherCAT object ID ({1}) existing but it´s parameter hasn´t the attribute \"ProfileConform\"", workaroundId, ObjectId));
                                     }
-                                    if ((((num < 0x1600) || (num > 0x1620)) && ((num < 0x1a00) || (num > 0x1a20))) && ((((num < 0x1c00) || (num > 0x1c14)) && (num != 0x17f0)) && (para.ChildCount > 1)))
+                                    if ((((paraId < 0x1600) || (paraId > 0x1620)) && ((paraId < 0x1a00) || (paraId > 0x1a20))) && ((((paraId < 0x1c00) || (paraId > 0x1c14)) && (paraId != 0x17f0)) && (para.ChildCount > 1)))
                                     {
                                         SubId = SubId - 1;
                                     }
-                                    num = num2;
+                                    paraId = workaroundId;
                                 }
                             }
                             catch (Exception exception)
@@ -1302,24 +1302,24 @@ namespace Vendor.DriveServiceTool.SOCKernel
                                 BService.Instance.MessageCollection.AddWarning(exception);
                             }
                         }
-                        else if (num >= 0x2000)
+                        else if (paraId >= 0x2000)
                         {
-                            uint num3 = num - 0x2000;
+                            uint plainId = paraId - 0x2000;
                             try
                             {
-                                x2Para para2 = this[0].Parameter(num3) as x2Para;
+                                x2Para para2 = this[0].Parameter(plainId) as x2Para;
                                 if ((para2 != null) && ((para2.Attributes & Convert.ToUInt32(1024)) == 0))
                                 {
-                                    num = num3;
+                                    paraId = plainId;
                                 }
-                                para2 = this[0].Parameter(num) as x2Para;
+                                para2 = this[0].Parameter(paraId) as x2Para;
                                 if (para2 != null)
                                 {
-                                    uint num6 = uint.Parse(ObjectId, NumberStyles.HexNumber);
+                                    uint objectIndex = uint.Parse(ObjectId, NumberStyles.HexNumber);
                                     // This branch only sees indices of 0x2000 and above, so the
                                     // excluded ranges never match here. The sub-index is lowered
                                     // by one whenever the parameter has more than one entry.
-                                    if ((((num6 < 0x1600) || (num6 > 0x1620)) && ((num6 < 0x1a00) || (num6 > 0x1a20))) && ((((num6 < 0x1c00) || (num6 > 0x1c14)) && (num6 != 0x17f0)) && (para2.ChildCount > 1)))
+                                    if ((((objectIndex < 0x1600) || (objectIndex > 0x1620)) && ((objectIndex < 0x1a00) || (objectIndex > 0x1a20))) && ((((objectIndex < 0x1c00) || (objectIndex > 0x1c14)) && (objectIndex != 0x17f0)) && (para2.ChildCount > 1)))
                                     {
                                         SubId = SubId - 1;
                                     }
@@ -1330,7 +1330,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                                 BService.Instance.MessageCollection.AddWarning(exception2);
                             }
                         }
-                        return num;
+                        return paraId;
                     }
             }
             throw new Exception(string.Format("Device '{0}' has no object ID converter available!", base.ID_ProductName));
@@ -1516,14 +1516,14 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     ISubPara para3 = this[0].Parameter(0x6c)[2];
                     ISubPara para4 = this[0].Parameter(0x6c)[3];
                     ISubPara para5 = this[0].Parameter(0x6c)[4];
-                    int num = Convert.ToInt32(para.Max);
+                    int lastGroup = Convert.ToInt32(para.Max);
                     // Groups run from 0 to sub 0's Max inclusive. Keys look like
                     // "Error;0003;0012;;cause text".
-                    for (int i = 0; i <= num; i++)
+                    for (int i = 0; i <= lastGroup; i++)
                     {
                         para.DirectAsDouble = Convert.ToDouble(i);
-                        int num3 = Convert.ToInt32(para2.DirectAsDouble);
-                        for (int j = 0; j < num3; j++)
+                        int entryCount = Convert.ToInt32(para2.DirectAsDouble);
+                        for (int j = 0; j < entryCount; j++)
                         {
                             para3.DirectAsDouble = Convert.ToDouble(j);
                             list.Add(new KeyValuePair<string, string>(para4.DirectAsString, string.Format("Error;{0:D4};{1:D4};;cause text", i, j)));

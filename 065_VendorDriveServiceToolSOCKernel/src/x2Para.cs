@@ -115,9 +115,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
         {
             get
             {
-                // num is the count of Attributes names. The display attribute labels begin at
-                // index num.
-                int num = Enum.GetNames(typeof(x2Channel.Attributes)).Length;
+                // The display attribute labels begin right after the Attributes names, at the
+                // index that counts them.
+                int firstDisplayIndex = Enum.GetNames(typeof(x2Channel.Attributes)).Length;
 
 
                 List<string> newAttributes = new List<string>(Attributes_Text);
@@ -132,11 +132,11 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 newAttributes[8] = Resources.x2Text_ParaAtt_PDO_Writeable;
                 newAttributes[9] = Resources.x2Text_ParaAtt_ComplexArray;
                 newAttributes[10] = Resources.x2Text_ParaAtt_ProfileConform;
-                // Indexes 0 to 10 and num to num+2 are overwritten. Attributes therefore needs at
+                // Indexes 0 to 10 and firstDisplayIndex to firstDisplayIndex+2 are overwritten. Attributes therefore needs at
                 // least 11 names and DisplayAttributes at least 3, or the list indexer throws.
-                newAttributes[num + 1] = Resources.x2Text_ParaAtt_AsapEffective;
-                newAttributes[num + 2] = Resources.x2Text_ParaAtt_Interactive;
-                newAttributes[num] = Resources.x2Text_ParaAtt_RealTimeEffective;                
+                newAttributes[firstDisplayIndex + 1] = Resources.x2Text_ParaAtt_AsapEffective;
+                newAttributes[firstDisplayIndex + 2] = Resources.x2Text_ParaAtt_Interactive;
+                newAttributes[firstDisplayIndex] = Resources.x2Text_ParaAtt_RealTimeEffective;                
 
 
                 return newAttributes.ToArray();
