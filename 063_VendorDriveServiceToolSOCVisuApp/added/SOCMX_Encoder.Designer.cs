@@ -1,5 +1,5 @@
 // The field half of SOCMX_Encoder's designer code: its InitializeComponent parts
-// (src/SOCMX_Encoder.5.cs to .10.cs) create and lay out these controls, and no file declared them
+// (src/SOCMX_Encoder.InitializeComponent.cs and its *Panels.cs pieces) create and lay out these controls, and no file declared them
 // (written from how the code uses each control).
 using System.Drawing;
 using Vendor.DriveServiceTool.Interfaces;
