@@ -1,5 +1,5 @@
 // The field half of x2EncoderBasic's designer code: its InitializeComponent parts
-// (src/x2EncoderBasic.designer.cs, _InitComponent.cs, .2-.5.Designer.cs, .5.cs) create and lay out
+// (src/x2EncoderBasic.designer.cs, _InitComponent.cs, .*Panels.Designer.cs, .TtlNonePanelsAndTimers.cs) create and lay out
 // these controls, and no file declared them (written from how the code uses each control).
 using System.Drawing;
 using Vendor.DriveServiceTool.Interfaces;
