@@ -474,7 +474,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
               this.warningStateDevice_panel2.Visible = true;
               this.warningStateDevice_panel3.Visible = true;
 
-              uint num = (uint)Vendor.DriveServiceTool.SOC.VisuApplications.x2ErrorHistory.ParameterList.SUPPLY_FastPara;
+              uint fastParaId = (uint)Vendor.DriveServiceTool.SOC.VisuApplications.x2ErrorHistory.ParameterList.SUPPLY_FastPara;
               // The estatS sub-parameter shows only bit 5. Names, intros and positions must stay
               // index-aligned with each other.
               var sp = ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_FastPara)[(uint)SUPPLY_FastPara_value.estatS];
@@ -486,7 +486,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                   strarray2[0] = sp.BitIntros[5];
                   int[] numArray = new int[1];
                   numArray[0] = 5;
-                  SubParaLedContainer warningAdditionalContent = new SubParaLedContainer() { IdPara = num.ToString(), IdSubPara = ((int)SUPPLY_FastPara_value.estatS).ToString(), BitIntroductions = strarray2, BitNames = strarray, BitPositions = numArray, ParaView = this.paraView1, AutoScroll = false, Dock = DockStyle.None, Location = new Point(0, 0), AutoSize = false };
+                  SubParaLedContainer warningAdditionalContent = new SubParaLedContainer() { IdPara = fastParaId.ToString(), IdSubPara = ((int)SUPPLY_FastPara_value.estatS).ToString(), BitIntroductions = strarray2, BitNames = strarray, BitPositions = numArray, ParaView = this.paraView1, AutoScroll = false, Dock = DockStyle.None, Location = new Point(0, 0), AutoSize = false };
                   warningAdditionalContent.Parent = this.warningStateDevice_panel1;
                   warningAdditionalContent.Width = this.warningStateDevice_panel1.Width - SystemInformation.VerticalScrollBarWidth;
                   warningAdditionalContent.Height = (int)(this.warningStateDevice_panel1.Height * 1.8);
@@ -507,7 +507,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                   positions[0] = 0;
                   positions[1] = 2;
                   positions[2] = 3;
-                  SubParaLedContainer spc2 = new SubParaLedContainer() { IdPara = num.ToString(), IdSubPara = ((int)SUPPLY_FastPara_value.astatS).ToString(), BitIntroductions = introductions, BitNames = names, BitPositions = positions, ParaView = this.paraView1, AutoScroll = false, Dock = DockStyle.None, Location = new Point(0, 0), AutoSize = false };
+                  SubParaLedContainer spc2 = new SubParaLedContainer() { IdPara = fastParaId.ToString(), IdSubPara = ((int)SUPPLY_FastPara_value.astatS).ToString(), BitIntroductions = introductions, BitNames = names, BitPositions = positions, ParaView = this.paraView1, AutoScroll = false, Dock = DockStyle.None, Location = new Point(0, 0), AutoSize = false };
                   spc2.Parent = this.warningStateDevice_panel2;
                   spc2.Width = this.warningStateDevice_panel2.Width - SystemInformation.VerticalScrollBarWidth;
                   spc2.Height = (int)(this.warningStateDevice_panel2.Height * 1.8);
@@ -543,7 +543,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                   positions[5] = 9;
                   positions[6] = 12;
                   positions[7] = 14;
-                  SubParaLedContainer spc3 = new SubParaLedContainer() { IdPara = num.ToString(), IdSubPara = ((int)SUPPLY_FastPara_value.tstatS).ToString(), BitIntroductions = introductions, BitNames = names, BitPositions = positions, ParaView = this.paraView1, AutoScroll = false, Dock = DockStyle.None, Location = new Point(0, 0), AutoSize = false };
+                  SubParaLedContainer spc3 = new SubParaLedContainer() { IdPara = fastParaId.ToString(), IdSubPara = ((int)SUPPLY_FastPara_value.tstatS).ToString(), BitIntroductions = introductions, BitNames = names, BitPositions = positions, ParaView = this.paraView1, AutoScroll = false, Dock = DockStyle.None, Location = new Point(0, 0), AutoSize = false };
                   spc3.Parent = this.warningStateDevice_panel3;
                   spc3.Width = this.warningStateDevice_panel3.Width - SystemInformation.VerticalScrollBarWidth;
                   spc3.Height = (int)(this.warningStateDevice_panel3.Height * 1.8);
