@@ -70,7 +70,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
         private void checkDevice()
         {
             if (!deviceInstalled && (null != device))
-                SetSignalContext((IParaDevice)device);
+                SetSignalContext(device);
         }
 
         IParaDevice device;

@@ -60,7 +60,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             newPara.AfterParaIdChanged(oldId);
             // Clears bit 64, the flag IsFirstAxis reads, so a clone is never marked as the first
             // axis.
-            newPara.Attributes = (UInt32)(newPara.Attributes & ~(UInt32)Convert.ToUInt32(64));
+            newPara.Attributes = newPara.Attributes & ~Convert.ToUInt32(64);
 
             ((IADmObject)parent).Include(newPara);
 
