@@ -413,7 +413,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         foreach (IParaAxis axis in device.Axis)
         {
             // The general warning-state number is mapped to this axis's own parameter number.
-            uint paraID = ((IParaAxis)axis).AxisParaID((uint)ParameterList.ERR_WRN_State);
+            uint paraID = axis.AxisParaID((uint)ParameterList.ERR_WRN_State);
             var warningStates = axis.Parameter(paraID)[0U];
 
             if (warningStates != null)
