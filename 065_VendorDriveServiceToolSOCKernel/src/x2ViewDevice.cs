@@ -124,8 +124,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     aDevice[i] = AButtons[i];
                 }
                 // Returns the stored array itself, so changes made by a caller affect this device.
-                IGroupToolButton[] buttons = this.buttons;
-                return buttons;
+                return this.buttons;
             }
             set
             {
