@@ -375,7 +375,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // Show warning
                     startCalculateCosPhi_button.Enabled = false;
-                    MessageBox.Show(((Control)this).FindForm(), Resource1.MotorInertiaCheck, Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, 
+                    MessageBox.Show(this.FindForm(), Resource1.MotorInertiaCheck, Vendor.DriveServiceTool.GeneralRessources.Text.Caption_Caution, 
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
