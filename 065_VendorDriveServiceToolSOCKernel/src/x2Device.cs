@@ -336,34 +336,34 @@ namespace Vendor.DriveServiceTool.SOCKernel
         /// </summary>
         public override void ErrorHistoryAxis_UpdateCache()
         {
-            IPara para = null;
-            IPara para2 = null;
-            IPara para3 = null;
-            IPara para4 = null;
+            IPara errorStack = null;
+            IPara stackPointer = null;
+            IPara sysState = null;
+            IPara axisState = null;
             try
             {
-                para = this[0].Parameter(100);
-                para2 = this[0].Parameter(0x69);
-                para3 = this[0].Parameter(0x65);
-                para4 = this[0].Parameter(0x66);
+                errorStack = this[0].Parameter(100);
+                stackPointer = this[0].Parameter(0x69);
+                sysState = this[0].Parameter(0x65);
+                axisState = this[0].Parameter(0x66);
             }
             catch
             {
             }
-            if (para == null)
+            if (errorStack == null)
             {
                 return;
             }
-            if (para2 == null)
+            if (stackPointer == null)
             {
                 return;
             }
-            para2.Update();
-            para.Update();
-            if ((para4 != null) && (para3 != null))
+            stackPointer.Update();
+            errorStack.Update();
+            if ((axisState != null) && (sysState != null))
             {
-                para4.Update();
-                para3.Update();
+                axisState.Update();
+                sysState.Update();
             }
         }
 
@@ -640,8 +640,8 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     if (!base.Online)
                     {
                         this.deviceLoader = null;
-                        IPara para = null;
-                        IPara para2 = null;
+                        IPara bufferSizePara = null;
+                        IPara clockPara = null;
                         this.biosChecked = false;
                         if (this.ParaSets.Length != 0)
                         {
@@ -649,14 +649,14 @@ namespace Vendor.DriveServiceTool.SOCKernel
                             // channels.
                             if (base.com is x2TcpIpChannel)
                             {
-                                para = this[0].Parameter(0x87);
+                                bufferSizePara = this[0].Parameter(0x87);
                             }
-                            if (para != null)
+                            if (bufferSizePara != null)
                             {
-                                (base.com as ACom).ServiceBufferGrossSize = Convert.ToInt32(para[0].DirectAsInt);
+                                (base.com as ACom).ServiceBufferGrossSize = Convert.ToInt32(bufferSizePara[0].DirectAsInt);
                             }
-                            para2 = this[0].Parameter(0x2f);
-                            if (para2 != null)
+                            clockPara = this[0].Parameter(0x2f);
+                            if (clockPara != null)
                             {
                                 base.com.ParameterChangesDetectionEnabled = false;
                                 try
@@ -666,7 +666,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                                     // during the write and is always restored in finally, even if
                                     // the write fails.
                                     DateTime time = new DateTime(0x76c, 1, 1, 0, 0, 0);
-                                    para2[0].DirectAsInt = Convert.ToInt64((DateTime.Now - time).TotalSeconds);
+                                    clockPara[0].DirectAsInt = Convert.ToInt64((DateTime.Now - time).TotalSeconds);
                                 }
                                 catch (Exception exception)
                                 {
@@ -798,9 +798,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     return UserLevels.Internal;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                BService.Instance.MessageCollection.AddError(exception2);
+                BService.Instance.MessageCollection.AddError(exception);
             }
             if (this.IsDeviceLevelChecked(UserLevels.GlobalAdmin))
             {
@@ -813,9 +813,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     this[0].Parameter(0x5c)[0].Update();
                 }
             }
-            catch (Exception exception3)
+            catch (Exception exception)
             {
-                BService.Instance.MessageCollection.AddWarning(exception3);
+                BService.Instance.MessageCollection.AddWarning(exception);
                 online = false;
             }
             try
@@ -825,9 +825,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     return UserLevels.GlobalAdmin;
                 }
             }
-            catch (Exception exception4)
+            catch (Exception exception)
             {
-                BService.Instance.MessageCollection.AddWarning(exception4);
+                BService.Instance.MessageCollection.AddWarning(exception);
                 online = false;
             }
             if (this.IsDeviceLevelChecked(UserLevels.LocalAdmin))
@@ -841,9 +841,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     this[0].Parameter(0x5b)[0].Update();
                 }
             }
-            catch (Exception exception5)
+            catch (Exception exception)
             {
-                BService.Instance.MessageCollection.AddWarning(exception5);
+                BService.Instance.MessageCollection.AddWarning(exception);
                 online = false;
             }
             try
@@ -853,9 +853,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     return UserLevels.LocalAdmin;
                 }
             }
-            catch (Exception exception6)
+            catch (Exception exception)
             {
-                BService.Instance.MessageCollection.AddWarning(exception6);
+                BService.Instance.MessageCollection.AddWarning(exception);
             }
             if (this.IsDeviceLevelChecked(UserLevels.Fitter))
             {
@@ -868,9 +868,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     this[0].Parameter(90)[0].Update();
                 }
             }
-            catch (Exception exception7)
+            catch (Exception exception)
             {
-                BService.Instance.MessageCollection.AddWarning(exception7);
+                BService.Instance.MessageCollection.AddWarning(exception);
                 online = false;
             }
             try
@@ -880,9 +880,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     return UserLevels.Fitter;
                 }
             }
-            catch (Exception exception8)
+            catch (Exception exception)
             {
-                BService.Instance.MessageCollection.AddWarning(exception8);
+                BService.Instance.MessageCollection.AddWarning(exception);
             }
             return UserLevels.NoOne;
         }
@@ -1034,20 +1034,20 @@ namespace Vendor.DriveServiceTool.SOCKernel
                         para.Update();
                     }
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
-                    if ((exception2 is IException) && ((exception2 as IException).ErrorType == ExceptionClassification.SoftwareFailure))
+                    if ((exception is IException) && ((exception as IException).ErrorType == ExceptionClassification.SoftwareFailure))
                     {
                         throw;
                     }
-                    BService.Instance.MessageCollection.AddWarning(exception2);
+                    BService.Instance.MessageCollection.AddWarning(exception);
                 }
                 // If only the refresh failed, the last cached value is returned.
                 return para.AsString;
             }
-            catch (Exception exception3)
+            catch (Exception exception)
             {
-                BService.Instance.MessageCollection.AddWarning(exception3);
+                BService.Instance.MessageCollection.AddWarning(exception);
             }
             return base.GetPassWord(level, online);
         }
@@ -1325,9 +1325,9 @@ namespace Vendor.DriveServiceTool.SOCKernel
                                     }
                                 }
                             }
-                            catch (Exception exception2)
+                            catch (Exception exception)
                             {
-                                BService.Instance.MessageCollection.AddWarning(exception2);
+                                BService.Instance.MessageCollection.AddWarning(exception);
                             }
                         }
                         return paraId;
@@ -1511,23 +1511,23 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     // Sub 0 selects the error group and sub 2 the entry within it. Sub 1 gives the
                     // entry count, and subs 3 and 4 return the texts for the current selection.
                     // The writes must come before the reads.
-                    ISubPara para = this[0].Parameter(0x6c)[0];
-                    ISubPara para2 = this[0].Parameter(0x6c)[1];
-                    ISubPara para3 = this[0].Parameter(0x6c)[2];
-                    ISubPara para4 = this[0].Parameter(0x6c)[3];
-                    ISubPara para5 = this[0].Parameter(0x6c)[4];
-                    int lastGroup = Convert.ToInt32(para.Max);
+                    ISubPara groupSub = this[0].Parameter(0x6c)[0];
+                    ISubPara countSub = this[0].Parameter(0x6c)[1];
+                    ISubPara entrySub = this[0].Parameter(0x6c)[2];
+                    ISubPara causeSub = this[0].Parameter(0x6c)[3];
+                    ISubPara remedySub = this[0].Parameter(0x6c)[4];
+                    int lastGroup = Convert.ToInt32(groupSub.Max);
                     // Groups run from 0 to sub 0's Max inclusive. Keys look like
                     // "Error;0003;0012;;cause text".
                     for (int i = 0; i <= lastGroup; i++)
                     {
-                        para.DirectAsDouble = Convert.ToDouble(i);
-                        int entryCount = Convert.ToInt32(para2.DirectAsDouble);
+                        groupSub.DirectAsDouble = Convert.ToDouble(i);
+                        int entryCount = Convert.ToInt32(countSub.DirectAsDouble);
                         for (int j = 0; j < entryCount; j++)
                         {
-                            para3.DirectAsDouble = Convert.ToDouble(j);
-                            list.Add(new KeyValuePair<string, string>(para4.DirectAsString, string.Format("Error;{0:D4};{1:D4};;cause text", i, j)));
-                            list.Add(new KeyValuePair<string, string>(para5.DirectAsString, string.Format("Error;{0:D4};{1:D4};;remedy text", i, j)));
+                            entrySub.DirectAsDouble = Convert.ToDouble(j);
+                            list.Add(new KeyValuePair<string, string>(causeSub.DirectAsString, string.Format("Error;{0:D4};{1:D4};;cause text", i, j)));
+                            list.Add(new KeyValuePair<string, string>(remedySub.DirectAsString, string.Format("Error;{0:D4};{1:D4};;remedy text", i, j)));
                         }
                     }
                 }
@@ -1577,35 +1577,35 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     // All six lookups run before any entry is added, so a single failed lookup
                     // returns an empty array. The order is Level1 to Level4, then
                     // ParaDownloadAndSave, then ManualMode.
-                    IPara para = this[0].Parameter(0x5a);
-                    IPara para2 = this[0].Parameter(0x5b);
-                    IPara para3 = this[0].Parameter(0x5c);
-                    IPara para4 = this[0].Parameter(0x5d);
-                    IPara para5 = this[0].Parameter(0x5e);
-                    IPara para6 = this[0].Parameter(0x5f);
-                    if (para != null)
+                    IPara level1Password = this[0].Parameter(0x5a);
+                    IPara level2Password = this[0].Parameter(0x5b);
+                    IPara level3Password = this[0].Parameter(0x5c);
+                    IPara level4Password = this[0].Parameter(0x5d);
+                    IPara downloadAndSavePassword = this[0].Parameter(0x5e);
+                    IPara manualModePassword = this[0].Parameter(0x5f);
+                    if (level1Password != null)
                     {
-                        list.Add(para[0]);
+                        list.Add(level1Password[0]);
                     }
-                    if (para2 != null)
+                    if (level2Password != null)
                     {
-                        list.Add(para2[0]);
+                        list.Add(level2Password[0]);
                     }
-                    if (para3 != null)
+                    if (level3Password != null)
                     {
-                        list.Add(para3[0]);
+                        list.Add(level3Password[0]);
                     }
-                    if (para4 != null)
+                    if (level4Password != null)
                     {
-                        list.Add(para4[0]);
+                        list.Add(level4Password[0]);
                     }
-                    if (para5 != null)
+                    if (downloadAndSavePassword != null)
                     {
-                        list.Add(para5[0]);
+                        list.Add(downloadAndSavePassword[0]);
                     }
-                    if (para6 != null)
+                    if (manualModePassword != null)
                     {
-                        list.Add(para6[0]);
+                        list.Add(manualModePassword[0]);
                     }
                 }
                 catch (Exception exception)
