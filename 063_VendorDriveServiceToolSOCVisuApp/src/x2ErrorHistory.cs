@@ -480,13 +480,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
               var sp = ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_FastPara)[(uint)SUPPLY_FastPara_value.estatS];
               if (sp != null)
               {
-                  String[] strarray = new string[1];
-                  strarray[0] = sp.BitNames[5];
-                  String[] strarray2 = new string[1];
-                  strarray2[0] = sp.BitIntros[5];
-                  int[] numArray = new int[1];
-                  numArray[0] = 5;
-                  SubParaLedContainer warningAdditionalContent = new SubParaLedContainer() { IdPara = fastParaId.ToString(), IdSubPara = ((int)SUPPLY_FastPara_value.estatS).ToString(), BitIntroductions = strarray2, BitNames = strarray, BitPositions = numArray, ParaView = this.paraView1, AutoScroll = false, Dock = DockStyle.None, Location = new Point(0, 0), AutoSize = false };
+                  String[] estatNames = new string[1];
+                  estatNames[0] = sp.BitNames[5];
+                  String[] estatIntroductions = new string[1];
+                  estatIntroductions[0] = sp.BitIntros[5];
+                  int[] estatPositions = new int[1];
+                  estatPositions[0] = 5;
+                  SubParaLedContainer warningAdditionalContent = new SubParaLedContainer() { IdPara = fastParaId.ToString(), IdSubPara = ((int)SUPPLY_FastPara_value.estatS).ToString(), BitIntroductions = estatIntroductions, BitNames = estatNames, BitPositions = estatPositions, ParaView = this.paraView1, AutoScroll = false, Dock = DockStyle.None, Location = new Point(0, 0), AutoSize = false };
                   warningAdditionalContent.Parent = this.warningStateDevice_panel1;
                   warningAdditionalContent.Width = this.warningStateDevice_panel1.Width - SystemInformation.VerticalScrollBarWidth;
                   warningAdditionalContent.Height = (int)(this.warningStateDevice_panel1.Height * 1.8);
