@@ -28,7 +28,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (axis != null)
                 {
                     // 2876: EncoderErrorFunctionality
-                    uint baseID = axis.AxisParaID(0xB3C);
+                    uint baseID = axis.AxisParaID((uint)ParameterList.ENC_CH1_Backup);
                     // Reached only when reading sub-index 4 of parameter 2876 succeeds. Any
                     // exception there hides all seven panels instead. With no axis found, the
                     // panels keep their current visibility.
@@ -72,7 +72,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             if (axis != null)
             {
                 // 2876: Backup Data Valid Channel1
-                uint baseID = axis.AxisParaID(0xB3C);
+                uint baseID = axis.AxisParaID((uint)ParameterList.ENC_CH1_Backup);
                 long value = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[2].DirectAsInt;
 
                 // The image is reassigned only when the reading differs from the last tick. This
@@ -93,7 +93,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 oldBackupDataValidChannel1 = value;
 
                 // Backup Data Valid EtherCat 1
-                long value_valid_EtherCat1 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(0x326)[2].DirectAsInt;
+                long value_valid_EtherCat1 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC1_Backup)[2].DirectAsInt;
 
                 if (value_valid_EtherCat1 != oldBackupDataValidEtherCat1)
                 {
@@ -109,7 +109,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 oldBackupDataValidEtherCat1 = value_valid_EtherCat1;
 
                 // Backup Data Valid EtherCat 2
-                long value_valid_EtherCat2 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(0x327)[2].DirectAsInt;
+                long value_valid_EtherCat2 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC2_Backup)[2].DirectAsInt;
 
                 if (value_valid_EtherCat2 != oldBackupDataValidEtherCat2)
                 {
@@ -125,7 +125,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 oldBackupDataValidEtherCat2 = value_valid_EtherCat2;
 
                 // Backup Data Valid EtherCat 3
-                long value_valid_EtherCat3 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(0x328)[2].DirectAsInt;
+                long value_valid_EtherCat3 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC3_Backup)[2].DirectAsInt;
 
                 if (value_valid_EtherCat3 != oldBackupDataValidEtherCat3)
                 {
@@ -141,7 +141,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 oldBackupDataValidEtherCat3 = value_valid_EtherCat3;
 
                 // 2887: Backup Data Valid Channel4
-                baseID = axis.AxisParaID(0xB47);
+                baseID = axis.AxisParaID((uint)ParameterList.ENC_CH4_Backup);
                 long value_channel4 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[2].DirectAsInt;
 
                 if (value_channel4 != oldBackupDataValidChannel4)
@@ -175,7 +175,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             if (axis != null)
             {
                 // 2318: Motor brake control: Motor brake active
-                uint baseID = axis.AxisParaID(0x90E);
+                uint baseID = axis.AxisParaID((uint)ParameterList.MPRO_OUTPUT_FS_MOTBRK);
                 // This reads AsInt, while the other reads in this class use DirectAsInt.
                 long value = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].AsInt;
 
@@ -228,7 +228,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (axis != null)
                 {
                     // 2257: Encoder Initialization Control
-                    uint baseID = axis.AxisParaID(0x8D1);
+                    uint baseID = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsDouble = 2;
                     // CheckButtonsEnabled also writes Enabled on every ActivateAllowedTimer tick,
                     // and keeps the button disabled while encoderInitTimer is running.
@@ -257,7 +257,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (axis != null)
                 {
                     // 2257: Encoder Initialization Control
-                    uint baseID = axis.AxisParaID(0x8D1);
+                    uint baseID = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     long posStaetimeout = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsInt;
 
                     // 0 means success and 1 means failure. Any other value counts as still
@@ -359,7 +359,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 bool SignalAcquisitionEnabled = false;
                 if (!(axis is null))
                 {
-                    uint baseID = axis.AxisParaID(0x8CB);
+                    uint baseID = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_ControlWord);
                     long value = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsInt;
                     // Only bit 0 counts. For example, 3 or 1 disables both buttons, while 2 or 0
                     // leaves the decision to the other conditions.
@@ -395,11 +395,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 Interfaces.IParaAxis axis = LinkObject.SearchBackward(typeof(Interfaces.IParaAxis)) as Interfaces.IParaAxis;
                 if (!(axis is null))
                 {
-                    uint baseID = axis.AxisParaID(0x608F);
+                    uint baseID = axis.AxisParaID((uint)ParameterList.PosEncRes);
                     long motorRevolutions = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[1].DirectAsInt;
                     long drivingShaftRevolutions = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsInt;
 
-                    uint baseIDGear = axis.AxisParaID(0x6093);
+                    uint baseIDGear = axis.AxisParaID((uint)ParameterList.PosFactor);
                     long gearDenominator = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseIDGear)[0].DirectAsInt;
                     long gearNumerator = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseIDGear)[1].DirectAsInt;
 
@@ -407,7 +407,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     double gearInDegree = (double)(gearDenominator * motorRevolutions * 360) / (double)(gearNumerator * drivingShaftRevolutions);
 
                     // 2848: Position encoder 1
-                    uint baseID_encoder1 = axis.AxisParaID(0xB20);
+                    uint baseID_encoder1 = axis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
                     // The raw sub-index value is scaled by gearInDegree. With the factor 108 from
                     // above, a raw value of 2 shows as 216. Encoder 1 uses sub-index 30 and
                     // encoder 4 uses sub-index 28.
@@ -416,19 +416,19 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // separator follows the system settings.
                     channel1EncoderHysteresis_label.Text = System.Math.Round(channel1EncoderHysteresis, 4).ToString();
 
-                    uint BaseID_encoder4 = axis.AxisParaID(0xB44);
+                    uint BaseID_encoder4 = axis.AxisParaID((uint)ParameterList.ENC_CH4_Settings);
                     double channel4EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(BaseID_encoder4)[28].DirectAsInt * gearInDegree;
                     channel4EncoderHysteresis_label.Text = System.Math.Round(channel4EncoderHysteresis, 4).ToString();
 
                     // The EtherCat entries use the fixed IDs 0x320, 0x322 and 0x324 rather than
                     // AxisParaID, and all three read sub-index 13.
-                    double etherCat1EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(0x320)[13].DirectAsInt * gearInDegree;
+                    double etherCat1EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC1_Settings)[13].DirectAsInt * gearInDegree;
                     etherCat1EncoderHysteresis_label.Text = System.Math.Round(etherCat1EncoderHysteresis, 4).ToString();
 
-                    double etherCat2EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(0x322)[13].DirectAsInt * gearInDegree;
+                    double etherCat2EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC2_Settings)[13].DirectAsInt * gearInDegree;
                     etherCat2EncoderHysteresis_label.Text = System.Math.Round(etherCat2EncoderHysteresis, 4).ToString();
 
-                    double etherCat3EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(0x324)[13].DirectAsInt * gearInDegree;
+                    double etherCat3EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC3_Settings)[13].DirectAsInt * gearInDegree;
                     etherCat3EncoderHysteresis_label.Text = System.Math.Round(etherCat3EncoderHysteresis, 4).ToString();
                 }
             }

@@ -477,7 +477,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // AxisParaID turns the parameter number into this axis's own parameter ID.
                 // Sub-index 1 holds the value, read as a number for the comparison and as a string
                 // for display.
-                uint p = axis.AxisParaID(3057);
+                uint p = axis.AxisParaID((uint)ParameterList.ENC_CH_Sel);
                 long encoderAssociation = ParaView.ParaSet.Parameter(p)[1].AsInt;
                 if (encoderAssociation != oldEncoderAssociation)
                 {
@@ -510,7 +510,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
              
                 // This is the same axis parameter and sub-index that SetEncoderAssociation reads,
                 // so the text in label1 and the visible panel always follow one value.
-                uint p = axis.AxisParaID(3057);
+                uint p = axis.AxisParaID((uint)ParameterList.ENC_CH_Sel);
                 long encoderChannel = ParaView.ParaSet.Parameter(p)[1].AsInt;
 
                 // The parameter value picks the panel: 0 shows channel 1, 3 shows EtherCAT 1, 4

@@ -454,7 +454,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
                 // AxisParaID turns the parameter number 3057 into the ID for this axis. Subindex 1
                 // holds the encoder association. SelectEncoderChannel reads the same parameter and
                 // subindex, so the two must be kept in step.
-                uint paraID = axis.AxisParaID(3057);
+                uint paraID = axis.AxisParaID((uint)ParameterList.ENC_CH_Sel);
                 long actualEncoderAssociation = ParaView.ParaSet.Parameter(paraID)[1u].AsInt;
                 // The label text is rebuilt only when the value differs from the last read. The
                 // string form is fetched only in that case.
@@ -480,7 +480,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
                 // below the label.
                 location.Y = (location.Y + 29);
 
-                uint paraID = axis.AxisParaID(3057);
+                uint paraID = axis.AxisParaID((uint)ParameterList.ENC_CH_Sel);
                 long actualEncoderAssociation = ParaView.ParaSet.Parameter(paraID)[1u].AsInt;
 
                 // The association value picks exactly one encoder panel: 0 channel 1, 1 channel 2,

@@ -29,7 +29,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 if (va != null)
                 {
-                    uint p = va.AxisParaID(2876);
+                    uint p = va.AxisParaID((uint)ParameterList.ENC_CH1_Backup);
                     long devFamily = ParaView.ParaSet.Parameter(p)[4].DirectAsInt;
 
                     subParaProviderPanel8.Visible = true;
@@ -67,7 +67,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
             if (va != null)
             {
-                uint p = va.AxisParaID(2876);
+                uint p = va.AxisParaID((uint)ParameterList.ENC_CH1_Backup);
                 long data = ParaView.ParaSet.Parameter(p)[2].DirectAsInt;
 
                 // The image is reassigned only when the value changed since the last poll. Any
@@ -86,7 +86,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 oldBackupDataValidChannel1 = data;
 
-                p = va.AxisParaID(2877);
+                p = va.AxisParaID((uint)ParameterList.ENC_CH2_Backup);
                 data = ParaView.ParaSet.Parameter(p)[2].DirectAsInt;
 
                 if (data != oldBackupDataValidChannel2)
@@ -103,7 +103,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 oldBackupDataValidChannel2 = data;
 
-                p = va.AxisParaID(2878);
+                p = va.AxisParaID((uint)ParameterList.ENC_CH3_Backup);
                 data = ParaView.ParaSet.Parameter(p)[2].DirectAsInt;
 
                 if (data != oldBackupDataValidChannel3)
@@ -122,7 +122,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 // The EtherCAT backup flags come from fixed parameters 806 to 808, not from
                 // AxisParaID.
-                var data_ethercat1 = ParaView.ParaSet.Parameter(806)[2].DirectAsInt;
+                var data_ethercat1 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC1_Backup)[2].DirectAsInt;
 
                 if (data_ethercat1 != oldBackupDataValidEtherCat1)
                 {
@@ -138,7 +138,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 oldBackupDataValidEtherCat1 = data_ethercat1;
 
-                var data_ethercat2 = ParaView.ParaSet.Parameter(807)[2].DirectAsInt;
+                var data_ethercat2 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC2_Backup)[2].DirectAsInt;
 
                 if (data_ethercat2 != oldBackupDataValidEtherCat2)
                 {
@@ -154,7 +154,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 oldBackupDataValidEtherCat2 = data_ethercat2;
 
-                var data_ethercat3 = ParaView.ParaSet.Parameter(808)[2].DirectAsInt;
+                var data_ethercat3 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC3_Backup)[2].DirectAsInt;
 
                 if (data_ethercat3 != oldBackupDataValidEtherCat3)
                 {
@@ -171,7 +171,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 oldBackupDataValidEtherCat3 = data_ethercat3;
 
                 // Channel 4
-                p = va.AxisParaID(2887);
+                p = va.AxisParaID((uint)ParameterList.ENC_CH4_Backup);
                 data = ParaView.ParaSet.Parameter(p)[2].DirectAsInt;
 
                 if (data != oldBackupDataValidChannel4)
@@ -201,7 +201,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
             if (va != null)
             {
-                uint p = va.AxisParaID(2318);
+                uint p = va.AxisParaID((uint)ParameterList.MPRO_OUTPUT_FS_MOTBRK);
                 // This reads AsInt, unlike the DirectAsInt reads elsewhere in this panel.
                 long data = ParaView.ParaSet.Parameter(p)[0].AsInt;
 
@@ -245,7 +245,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 if (va != null)
                 {
-                    uint p = va.AxisParaID(2257);
+                    uint p = va.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     // Writing 2 starts initialization. The tick reads this same element back and
                     // treats 0 as success and 1 as failure.
                     ParaView.ParaSet.Parameter(p)[0].DirectAsDouble = 2;
@@ -278,7 +278,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 if (va != null)
                 {
-                    uint p = va.AxisParaID(2257);
+                    uint p = va.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     long result = ParaView.ParaSet.Parameter(p)[0].DirectAsInt;
 
                     if (result == 0)
@@ -368,7 +368,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 bool limitSwitchesActive = false;
                 if (va != null)
                 {
-                    uint p = va.AxisParaID(2251);
+                    uint p = va.AxisParaID((uint)ParameterList.MPRO_DRVCOM_ControlWord);
                     long scaleMode = ParaView.ParaSet.Parameter(p)[0].DirectAsInt;
 
                     // Bit 0 of this value sets the limit switch state. When it is set, both
@@ -414,11 +414,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 if (va != null)
                 {
-                    uint p = va.AxisParaID(24719);
+                    uint p = va.AxisParaID((uint)ParameterList.PosEncRes);
                     long cih_nr_sp_rot = ParaView.ParaSet.Parameter(p)[1].DirectAsInt;
                     long cih_nr_ul_rot = ParaView.ParaSet.Parameter(p)[0].DirectAsInt;
 
-                    p = va.AxisParaID(24723);
+                    p = va.AxisParaID((uint)ParameterList.PosFactor);
                     long pts_nr_mech_rot = ParaView.ParaSet.Parameter(p)[0].DirectAsInt;
                     long pts_nr_mot_rot = ParaView.ParaSet.Parameter(p)[1].DirectAsInt;
 
@@ -430,38 +430,38 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     double dGeneralChannelFactor = (pts_nr_mech_rot * cih_nr_sp_rot * 360) / (double)(pts_nr_mot_rot * cih_nr_ul_rot);
 
                     // ch1
-                    p = va.AxisParaID(2848);
+                    p = va.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
                     // 10 counts * 0.087890625 = 0.87890625, shown as "0.8789". ToString uses the
                     // current culture's decimal separator.
                     double channel1 = ParaView.ParaSet.Parameter(p)[30].DirectAsInt * dGeneralChannelFactor;
                     this.channel1EncoderHysteresis_label.Text = Math.Round(channel1, 4).ToString();
 
                     // ch2
-                    p = va.AxisParaID(2868);
+                    p = va.AxisParaID((uint)ParameterList.ENC_CH2_Settings);
                     double channel2 = ParaView.ParaSet.Parameter(p)[30].DirectAsInt * dGeneralChannelFactor;
                     this.channel2EncoderHysteresis_label.Text = Math.Round(channel2, 4).ToString();
 
                     // ch3
-                    p = va.AxisParaID(2874);
+                    p = va.AxisParaID((uint)ParameterList.ENC_CH3_Settings);
                     // Channels 3 and 4 read element 28, while channels 1 and 2 read element 30.
                     double channel3 = ParaView.ParaSet.Parameter(p)[28].DirectAsInt * dGeneralChannelFactor;
                     this.channel3EncoderHysteresis_label.Text = Math.Round(channel3, 4).ToString();
 
                     //ch4
-                    p = va.AxisParaID(2884);
+                    p = va.AxisParaID((uint)ParameterList.ENC_CH4_Settings);
                     double channel4 = ParaView.ParaSet.Parameter(p)[28].DirectAsInt * dGeneralChannelFactor;
                     this.channel4EncoderHysteresis_label.Text = Math.Round(channel4, 4).ToString();
 
                     // etherCAT 1
-                    double etherCat1 = ParaView.ParaSet.Parameter(800)[13].DirectAsInt * dGeneralChannelFactor;
+                    double etherCat1 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC1_Settings)[13].DirectAsInt * dGeneralChannelFactor;
                     this.etherCat1EncoderHysteresis_label.Text = Math.Round(etherCat1, 4).ToString();
 
                     // etherCAT 2
-                    double etherCat2 = ParaView.ParaSet.Parameter(802)[13].DirectAsInt * dGeneralChannelFactor;
+                    double etherCat2 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC2_Settings)[13].DirectAsInt * dGeneralChannelFactor;
                     this.etherCat2EncoderHysteresis_label.Text = Math.Round(etherCat2, 4).ToString();
 
                     // etherCAT 3
-                    double etherCat3 = ParaView.ParaSet.Parameter(804)[13].DirectAsInt * dGeneralChannelFactor;
+                    double etherCat3 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC3_Settings)[13].DirectAsInt * dGeneralChannelFactor;
                     this.etherCat3EncoderHysteresis_label.Text = Math.Round(etherCat3, 4).ToString();
                 }
             }
