@@ -361,15 +361,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				// indices 1 and 2 the encoder types of the two channels. A combination is accepted
 				// only when all three are equal and in the range 0 to 6. Example: module values 1,
 				// 1, 1 with Ch2Type 0 and Ch4Type 3 are rejected.
-				uint paraIDModule   = paraAxis.AxisParaID(3057);		// Module-Parameter
+				uint paraIDModule   = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);		// Module-Parameter
 				long moduleType     = paraView.ParaSet.Parameter(paraIDModule)[0].DirectAsInt;
 				long ch1EncoderType = paraView.ParaSet.Parameter(paraIDModule)[1].DirectAsInt;
 				long ch2EncoderType = paraView.ParaSet.Parameter(paraIDModule)[2].DirectAsInt;
 				
-				uint paraIDCh2Type = paraAxis.AxisParaID(2848);			// Channel1Encoder_initCh2Type
+				uint paraIDCh2Type = paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);			// Channel1Encoder_initCh2Type
 				long ch2Type       = paraView.ParaSet.Parameter(paraIDCh2Type)[0].DirectAsInt;
 
-				uint paraIDCh4Type = paraAxis.AxisParaID(2884);			// Channel4Encoder_Ch4Type
+				uint paraIDCh4Type = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings);			// Channel4Encoder_Ch4Type
 				long ch4Type       = paraView.ParaSet.Parameter(paraIDCh4Type)[0].DirectAsInt;
 
 				// Prüfung, ob Auswahl des Feedback-Kanals sinnvoll ist
@@ -477,7 +477,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 					// initialisation. The button is disabled and polling begins only after that
 					// write returns, so a failed write leaves the button usable and no timer
 					// running. Without an axis nothing happens.
-					uint paraID = paraAxis.AxisParaID(0x8d1); // Encoder_InitState
+					uint paraID = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init); // Encoder_InitState
 					paraView.ParaSet.Parameter(paraID)[0].DirectAsDouble = (double)ModuleXXX.EncoderInitState.StartOfEncoderInitialization;
 
 					encoderInitializationStart_button.Enabled = false;
@@ -503,7 +503,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis paraAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if(paraAxis != null)
 				{
-					uint paraID = paraAxis.AxisParaID(0x8d1); // Encoder_InitState
+					uint paraID = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init); // Encoder_InitState
 					long encoderInitState = paraView.ParaSet.Parameter(paraID)[0].DirectAsInt;
 
 					// Any other value, including the StartOfEncoderInitialization value just
@@ -550,7 +550,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
 				if(paraAxis != null)
 				{
-					uint paraAvailableFeatures1AT3 = paraAxis.AxisParaID(0x8cb); // ??_Available_Features1
+					uint paraAvailableFeatures1AT3 = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_ControlWord); // ??_Available_Features1
 					long availableFeatures1AT3  = paraView.ParaSet.Parameter(paraAvailableFeatures1AT3)[0].DirectAsInt;
 					// Bit 0x10 of the feature word sets deviceOffline and bit 0x01 sets
 					// encoderInitializationInProgress. Example: 0x11 sets both, and the
@@ -720,7 +720,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				{
 					// 0x0bf1 is 3057, the same Module parameter read in
 					// CheckValidEncoderSelections; index 2 is read here.
-					uint paraIDModule = paraAxis.AxisParaID(0x00000bf1);		// Module-Parameter
+					uint paraIDModule = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);		// Module-Parameter
 					long channel1Encoder = paraView.ParaSet.Parameter(paraIDModule)[2].DirectAsInt;
 
 					switch (channel1Encoder)
@@ -728,10 +728,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SinCos:	
 							// A checked rotative button passes 0 and linear passes 1, always with
 							// 1 as the second argument.
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b20), 1, rotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, rotative_radioButton.Checked?0:1);
 							break;
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SerialDisplacementTransducer:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b44), 1, rotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, rotative_radioButton.Checked?0:1);
 							break;
 						default:
 							break;
@@ -777,16 +777,16 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				//--- set Channel2 linear/rotative in MMI 
 				if(paraAxis != null)
 				{
-					uint paraIDModule = paraAxis.AxisParaID(0x00000bf1);		// Module
+					uint paraIDModule = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);		// Module
 					long channel1Encoder = paraView.ParaSet.Parameter(paraIDModule)[2].DirectAsInt;
 
 					switch (channel1Encoder)
 					{
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SinCos:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b20), 1, rotative_channel2_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, rotative_channel2_radioButton.Checked?0:1);
 							break;
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SerialDisplacementTransducer:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b44), 1, rotative_channel2_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, rotative_channel2_radioButton.Checked?0:1);
 							break;
 						default:
 							break;
@@ -831,16 +831,16 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				//--- set Channel1 linear/rotative in MMI 
 				if(paraAxis != null)
 				{
-					uint paraIDModule = paraAxis.AxisParaID(0x00000bf1);		// Module
+					uint paraIDModule = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);		// Module
 					long channel1Encoder = paraView.ParaSet.Parameter(paraIDModule)[2].DirectAsInt;
 
 					switch (channel1Encoder)
 					{
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SinCos:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b20), 1, endatRotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, endatRotative_radioButton.Checked?0:1);
 							break;
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SerialDisplacementTransducer:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b44), 1, endatRotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, endatRotative_radioButton.Checked?0:1);
 							break;
 						default:
 							break;
@@ -881,16 +881,16 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				//--- set Channel1 linear/rotative in MMI 
 				if(paraAxis != null)
 				{
-					uint paraIDModule = paraAxis.AxisParaID(0x00000bf1);		// Module
+					uint paraIDModule = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);		// Module
 					long channel1Encoder = paraView.ParaSet.Parameter(paraIDModule)[2].DirectAsInt;
 
 					switch (channel1Encoder)
 					{
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SinCos:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b20), 1, sdRotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, sdRotative_radioButton.Checked?0:1);
 							break;
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SerialDisplacementTransducer:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b44), 1, sdRotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, sdRotative_radioButton.Checked?0:1);
 							break;
 						default:
 							break;
@@ -934,16 +934,16 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				//--- set Channel1 linear/rotative in MMI 
 				if(paraAxis != null)
 				{
-					uint paraIDModule = paraAxis.AxisParaID(0x00000bf1);		// Module
+					uint paraIDModule = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);		// Module
 					long channel1Encoder = paraView.ParaSet.Parameter(paraIDModule)[2].DirectAsInt;
 
 					switch (channel1Encoder)
 					{
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SinCos:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b20), 1, kalmanRotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, kalmanRotative_radioButton.Checked?0:1);
 							break;
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SerialDisplacementTransducer:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b44), 1, kalmanRotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, kalmanRotative_radioButton.Checked?0:1);
 							break;
 						default:
 							break;
@@ -970,13 +970,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				//--- set Channel1 linear/rotative in MMI 
 				if(paraAxis != null)
 				{
-					uint paraIDModule = paraAxis.AxisParaID(0x00000bf1);		// Module
+					uint paraIDModule = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);		// Module
 					long channel1Encoder = paraView.ParaSet.Parameter(paraIDModule)[2].DirectAsInt;
 
 					switch (channel1Encoder)
 					{
 						case (long)ModuleXXX.Channel1Encoder.Encoder_init_SinCos:	
-							setChannelSettingsToValue(paraAxis.AxisParaID(0x00000b20), 1, SSIRotative_radioButton.Checked?0:1);
+							setChannelSettingsToValue(paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, SSIRotative_radioButton.Checked?0:1);
 							break;
 						default:
 							break;

@@ -39,20 +39,20 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     //make sure the internal configuration has 'linear' BiSS Encoders
-                    uint linearEncoderIdx = paraAxis.AxisParaID(3057);
+                    uint linearEncoderIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);
                     // The configuration is read from element 2 of the parameter, not element 0.
                     long internalConfiguration = ((IParaGroup)ParaView.ParaSet).Parameter(linearEncoderIdx)[2].DirectAsInt;
                     switch (internalConfiguration)
                     {
                         case 6:  //channel-3 linear and rotative
                             {
-                                uint paraId = paraAxis.AxisParaID(2884);
+                                uint paraId = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings);
                                 setChannelSettingsToValue(paraId, 1, bissRotative_radioButton.Checked ? 0 : 1);
                                 break;
                             }
                         case 0:  //channel-2 linear and rotative
                             {
-                                uint paraId = paraAxis.AxisParaID(2848);
+                                uint paraId = paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
                                 setChannelSettingsToValue(paraId, 1, bissRotative_radioButton.Checked ? 0 : 1);
                                 break;
                             }
@@ -157,12 +157,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     //prevent the user from starting the command multiple times
-                    uint autoConfigurationIdx = paraAxis.AxisParaID(2897);
+                    uint autoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
                     ((IParaGroup)ParaView.ParaSet).Parameter(autoConfigurationIdx)[0].DirectAsInt = 1;  
 
                     // This command parameter is also the status the tick handler reads: 0 means
                     // success, 1 means failure, anything else means still running.
-                    uint idx = paraAxis.AxisParaID(2257);
+                    uint idx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 5;
                     // Stays disabled until the tick handler sees a final status of 0 or 1.
                     loadElectronicNameplate_button.Enabled = false;
@@ -188,7 +188,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // The four ETC-1 buttons write index 0 of this same parameter and differ only
                     // in the value: 1 initializing, 2 noise, 3 controlled, 4 managed.
-                    uint idx = paraAxis.AxisParaID(2900);
+                    uint idx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
                     ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 2;
                 }
             }
@@ -206,7 +206,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis paraAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (paraAxis != null)
                 {
-                    uint idx = paraAxis.AxisParaID(2900);
+                    uint idx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
                     ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 1;
                 }
             }
@@ -224,7 +224,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis paraAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (paraAxis != null)
                 {
-                    uint idx = paraAxis.AxisParaID(2900);
+                    uint idx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
                     ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 3;
                 }
             }
@@ -242,7 +242,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis paraAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (paraAxis != null)
                 {
-                    uint idx = paraAxis.AxisParaID(2900);
+                    uint idx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
                     ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 4;
                 }
             }
@@ -266,7 +266,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     //P-AXIS-00326
-                    uint paraId = paraAxis.AxisParaID(2886);
+                    uint paraId = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_SignalInjection);
                     // If no radio button is checked, 0 is written, the same as off.
                     long value = 0;
                     if (off_radioButton.Checked)
@@ -306,11 +306,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis parAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (parAxis != null)
                 {
-                    uint AChannelIdx = parAxis.AxisParaID(2964);
+                    uint AChannelIdx = parAxis.AxisParaID((uint)ParameterList.MOT_Type);
                     // Read with AsInt, unlike the DirectAsInt reads elsewhere on this page.
                     long AChannel = ((IParaGroup)ParaView.ParaSet).Parameter(AChannelIdx)[0].AsInt;
 
-                    uint LinearIdx = parAxis.AxisParaID(2990);
+                    uint LinearIdx = parAxis.AxisParaID((uint)ParameterList.MOT_IsLinear);
                     long Linear = ((IParaGroup)ParaView.ParaSet).Parameter(LinearIdx)[0].AsInt;
 
                     Point p1 = this.subParaFullTextBox61.Location;
@@ -383,7 +383,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // check if the encoder nameplate has been detected during the set time intervals
-                    uint encNamePlateDetectionIdx = paraAxis.AxisParaID(2257);
+                    uint encNamePlateDetectionIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     long encNamePlateDetectionBit = ((IParaGroup)ParaView.ParaSet).Parameter(encNamePlateDetectionIdx)[0].DirectAsInt;
 
                     // The button is re-enabled only on a final status of 0 or 1.
@@ -434,11 +434,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // enter in the user manual encoder reset command
-                    uint paraAutoConfigurationIdx = paraAxis.AxisParaID(2897);
+                    uint paraAutoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+0";
 
                     // Activate automatic configuration --> ETC-3 'Single-Turn' initialisation
-                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID(2257);
+                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
 
                     // A false flag keeps both reset buttons disabled through the user-level check
@@ -467,11 +467,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // enter in the user manual encoder reset command
-                    uint paraAutoConfigurationIdx = paraAxis.AxisParaID(2897);
+                    uint paraAutoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+2";
 
                     // Activate automatic configuration --> ETC-3 initialisation
-                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID(2257);
+                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
 
                     tamagawaResetButtonEnable = false;
@@ -504,7 +504,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // check if any fault has occured during the user-manual ETC-3 initialisation
-                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID(2257);
+                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     long paraAutoConfigurationStatus = ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsInt;
 
                     if (paraAutoConfigurationStatus == 0)
@@ -598,11 +598,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // enter in the user manual encoder reset command
-                    uint paraAutoConfigurationIdx = paraAxis.AxisParaID(2897);
+                    uint paraAutoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+0";
 
                     // Activate automatic configuration --> ETC-3 'Single-Turn' initialisation
-                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID(2257);
+                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
 
                     panasonicResetButtonEnable = false;
@@ -630,11 +630,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // enter in the user manual encoder reset command
-                    uint paraAutoConfigurationIdx = paraAxis.AxisParaID(2897);
+                    uint paraAutoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+2";
 
                     // Activate automatic configuration --> ETC-3 initialisation
-                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID(2257);
+                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
 
                     panasonicResetButtonEnable = false;
@@ -665,7 +665,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // check if any fault has occured during the user-manual ETC-3 initialisation
-                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID(2257);
+                    uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     long paraAutoConfigurationStatus = ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsInt;
 
                     if (paraAutoConfigurationStatus == 0)
@@ -734,13 +734,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // Control Transmission ON ? 
-                    uint paraCTLTransmissionONIdx = paraAxis.AxisParaID(2848);
+                    uint paraCTLTransmissionONIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
                     // Element 4 of this parameter; zero means transmission is off, and then the
                     // alarm button stays disabled.
                     long paraCTLTransmissionONStatus = ((IParaGroup)ParaView.ParaSet).Parameter(paraCTLTransmissionONIdx)[4].DirectAsInt;
 
                     // check battery alarm
-                    uint paraAPFEncoderStatusIdx = paraAxis.AxisParaID(2151);
+                    uint paraAPFEncoderStatusIdx = paraAxis.AxisParaID((uint)ParameterList.ERR_WRN_State);
                     long paraAPFEncoderStatus = ((IParaGroup)ParaView.ParaSet).Parameter(paraAPFEncoderStatusIdx)[0].DirectAsInt;
                     long colorCodingBattery = 0x400000;
                     // Both conditions are required: transmission on and at least one bit of the
@@ -773,7 +773,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     // clear battery alarm on encoder and AMP side
-                    uint paraIdx = paraAxis.AxisParaID(2882);
+                    uint paraIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Action);
                     ((IParaGroup)ParaView.ParaSet).Parameter(paraIdx)[2].DirectAsInt = 1;
                 }
             }

@@ -272,7 +272,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
             Int64 tempInt = 0;
 
             if (axis != null) {
-                uint motorTypeParaId = axis.AxisParaID(3057);
+                uint motorTypeParaId = axis.AxisParaID((uint)ParameterList.ENC_CH_Set);
                 long motorType = this.ParaView.ParaSet.Parameter(motorTypeParaId)[2].DirectAsInt;
                 uint motor2Type;
                 // Only motor types 0 and 6 read a linear flag, from subindex 1 of 2848 or 2884.
@@ -280,11 +280,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
                 // rotary.
                 switch (motorType) {
                     case 0: // Rotative
-                        motor2Type = axis.AxisParaID(2848);
+                        motor2Type = axis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
                         tempInt = this.ParaView.ParaSet.Parameter(motor2Type)[1].DirectAsInt; // 0=Rotative, 1=Linear
                         break;
                     case 6: // Resolver Switch 2
-                        motor2Type = axis.AxisParaID(2884);
+                        motor2Type = axis.AxisParaID((uint)ParameterList.ENC_CH4_Settings);
                         tempInt = this.ParaView.ParaSet.Parameter(motor2Type)[1].DirectAsInt; // 0=Rotative, 1=Linear
                         break;
                 }
@@ -350,7 +350,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
 
             if (axis != null) {
                 //signal injection for encoder diagnostic
-                UInt32 diagnosticAllowed = axis.AxisParaID(2886);
+                UInt32 diagnosticAllowed = axis.AxisParaID((uint)ParameterList.ENC_CH4_SignalInjection);
                 // Values outside 0 to 2 are shown as Off. Without an axis, none of the three
                 // buttons is changed.
                 long status = this.ParaView.ParaSet.Parameter(diagnosticAllowed)[0].DirectAsInt; // 0=Off, 1=Controlled, 2=Managed
@@ -448,10 +448,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
             IParaAxis axis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 
             if (axis != null) {
-                uint motorMainTypeParaId = axis.AxisParaID(3057); // MotorMainType, MotorType
+                uint motorMainTypeParaId = axis.AxisParaID((uint)ParameterList.ENC_CH_Set); // MotorMainType, MotorType
                 long motorMainType = this.ParaView.ParaSet.Parameter(motorMainTypeParaId)[2].DirectAsInt; // 0=Rotative, 1=Direct 2=Linear, 3=Torque, 4=Hollow, 5=Spindle, 6=Resolver Switch2
-                uint motor2TypeParaId = axis.AxisParaID(2848); // Motor2Type, Motor6Type
-                uint motor6TypeParaId = axis.AxisParaID(2884); // Motor2Type, Motor6Type
+                uint motor2TypeParaId = axis.AxisParaID((uint)ParameterList.ENC_CH1_Settings); // Motor2Type, Motor6Type
+                uint motor6TypeParaId = axis.AxisParaID((uint)ParameterList.ENC_CH4_Settings); // Motor2Type, Motor6Type
 
                 // Sets subindex 0 to 0 on each channel setting that the motor main type does not
                 // use. Type 0 clears 2884, type 6 clears 2848, and types 3 to 5 clear both. Types
@@ -519,15 +519,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
                 int encoder_idx = encoderChannel_subParaComboBoxCallback.SelectedIndex;
 
                 if (axis != null) {
-                    uint encChan1_ParaId = axis.AxisParaID(3057); // ActualEncoderChannel, CurrentEncoderChannel
+                    uint encChan1_ParaId = axis.AxisParaID((uint)ParameterList.ENC_CH_Set); // ActualEncoderChannel, CurrentEncoderChannel
                     // The same combo index goes into subindex 1 and then subindex 0 of the
                     // parameter whose subindex 2 holds the motor type.
                     setChannelSettingsToValue(encChan1_ParaId, 1, encoder_idx); // index of SelectedEncoderChannel
                     setChannelSettingsToValue(encChan1_ParaId, 0, encoder_idx); // selected parameter, ActualEncoderChannel
                 }
 
-                uint? encoder_chan2_ParaId = axis != null ? axis.AxisParaID(2848) : (uint?)null; // Chanel2 settings
-                uint? encoder_chan3_ParaId = axis != null ? axis.AxisParaID(2884) : (uint?)null; // Chanel3 settings
+                uint? encoder_chan2_ParaId = axis != null ? axis.AxisParaID((uint)ParameterList.ENC_CH1_Settings) : (uint?)null; // Chanel2 settings
+                uint? encoder_chan3_ParaId = axis != null ? axis.AxisParaID((uint)ParameterList.ENC_CH4_Settings) : (uint?)null; // Chanel3 settings
 
                 DeterminePanelPosition();
 
