@@ -642,23 +642,23 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             var axis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
             if (axis != null)
             {
-                uint id1 =axis.AxisParaID(3057);
+                uint id1 =axis.AxisParaID((uint)ParameterList.ENC_CH_Set);
                 // The same parameter is read at indices 0, 1 and 2, so it must hold at least three
                 // elements.
                 long encoder_HW_Channel = ParaView.ParaSet.Parameter(id1)[0].DirectAsInt;
                 long encoder_HW_Channel2 = ParaView.ParaSet.Parameter(id1)[1].DirectAsInt;
                 long encoder_HW_Channel3 = ParaView.ParaSet.Parameter(id1)[2].DirectAsInt;
 
-                uint id2 = axis.AxisParaID(2848);
+                uint id2 = axis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
                 long encoder_Channel1_type = ParaView.ParaSet.Parameter(id2)[0].DirectAsInt;
 
-                uint id3 = axis.AxisParaID(2868);
+                uint id3 = axis.AxisParaID((uint)ParameterList.ENC_CH2_Settings);
                 long encoder_Channel2_type = ParaView.ParaSet.Parameter(id3)[0].DirectAsInt;
 
-                uint id4 = axis.AxisParaID(2874);
+                uint id4 = axis.AxisParaID((uint)ParameterList.ENC_CH3_Settings);
                 long encoder_Channel3_type = ParaView.ParaSet.Parameter(id4)[0].DirectAsInt;
 
-                uint id5 = axis.AxisParaID(2884);
+                uint id5 = axis.AxisParaID((uint)ParameterList.ENC_CH4_Settings);
                 long encoder_Channel4_type = ParaView.ParaSet.Parameter(id5)[0].DirectAsInt;
 
                 // && binds tighter than ||, so the lines without their own parentheses still group
@@ -721,7 +721,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // Writing 2 to this parameter starts initialization on the drive. The tick
                     // handler later polls the same parameter for the result.
-                    uint id1 = axis.AxisParaID(2257);
+                    uint id1 = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     ParaView.ParaSet.Parameter(id1)[0].DirectAsDouble = 2d;
                     // The button is disabled before the timer starts, so a second click cannot
                     // write the start value again while a poll is pending.
@@ -752,7 +752,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 var axis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (axis != null)
                 {
-                    uint id1 = axis.AxisParaID(2257);
+                    uint id1 = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     long state = ParaView.ParaSet.Parameter(id1)[0].DirectAsInt;
 
                     // 0 is reported as success and 1 as failure. Any other value, including the 2
@@ -789,7 +789,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 Boolean hardwareFault = false;
                 if (axis != null)
                 {
-                    uint id1 = axis.AxisParaID(2251);
+                    uint id1 = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_ControlWord);
                     long supportedOptions = (ParaView.ParaSet.Parameter(id1)[0].DirectAsInt);
                     // Bit value 16 gates the offset detection buttons and bit value 1 blocks all
                     // detection actions. Example: 17 sets both flags, so everything except the

@@ -61,23 +61,23 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				{
 					// Only element 2 of the selector is read. The values 0, 1, 2 and 6 each map to
 					// their own channel-settings parameter.
-					uint encSelDevice1ParaNr = a.AxisParaID(3057);
+					uint encSelDevice1ParaNr = a.AxisParaID((uint)ParameterList.ENC_CH_Set);
 					long encSelDevice1 = ParaView.ParaSet.Parameter(encSelDevice1ParaNr)[2].DirectAsInt;
 					// Any other selector value writes nothing, yet the panels below still switch.
 					// The screen can then show a mode the drive did not receive.
 					switch (encSelDevice1)
 					{
 						case 0x00:
-							setChannelSettingsToValue(a.AxisParaID(2848), 1, (rotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, (rotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x01:
-							setChannelSettingsToValue(a.AxisParaID(2868), 1, (rotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH2_Settings), 1, (rotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x02:
-							setChannelSettingsToValue(a.AxisParaID(2874), 1, (rotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH3_Settings), 1, (rotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x06:
-							setChannelSettingsToValue(a.AxisParaID(2884), 1, (rotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, (rotative_radioButton.Checked) ? 0 : 1);
 							break;
 					}
 				}
@@ -133,21 +133,21 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				{
 					// The channel is chosen from the same selector element as in the other
 					// handlers.
-					uint encSelDevice1ParaNr = a.AxisParaID(3057);
+					uint encSelDevice1ParaNr = a.AxisParaID((uint)ParameterList.ENC_CH_Set);
 					long encSelDevice1 = ParaView.ParaSet.Parameter(encSelDevice1ParaNr)[2].DirectAsInt;
 					switch (encSelDevice1)
 					{
 						case 0x00:
-							setChannelSettingsToValue(a.AxisParaID(2848), 1, (rotative_channel2_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, (rotative_channel2_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x01:
-							setChannelSettingsToValue(a.AxisParaID(2868), 1, (rotative_channel2_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH2_Settings), 1, (rotative_channel2_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x02:
-							setChannelSettingsToValue(a.AxisParaID(2874), 1, (rotative_channel2_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH3_Settings), 1, (rotative_channel2_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x06:
-							setChannelSettingsToValue(a.AxisParaID(2884), 1, (rotative_channel2_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, (rotative_channel2_radioButton.Checked) ? 0 : 1);
 							break;
 					}
 				}
@@ -192,21 +192,21 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis a = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if (a != null)
 				{
-					uint encSelDevice1ParaNr = a.AxisParaID(3057);
+					uint encSelDevice1ParaNr = a.AxisParaID((uint)ParameterList.ENC_CH_Set);
 					long encSelDevice1 = ParaView.ParaSet.Parameter(encSelDevice1ParaNr)[2].DirectAsInt;
 					switch (encSelDevice1)
 					{
 						case 0x00:
-							setChannelSettingsToValue(a.AxisParaID(2848), 1, (endatRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, (endatRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x01:
-							setChannelSettingsToValue(a.AxisParaID(2868), 1, (endatRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH2_Settings), 1, (endatRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x02:
-							setChannelSettingsToValue(a.AxisParaID(2874), 1, (endatRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH3_Settings), 1, (endatRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x06:
-							setChannelSettingsToValue(a.AxisParaID(2884), 1, (endatRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, (endatRotative_radioButton.Checked) ? 0 : 1);
 							break;
 					}
 				}
@@ -249,21 +249,21 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis a = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if (a != null)
 				{
-					uint encSelDevice1ParaNr = a.AxisParaID(3057);
+					uint encSelDevice1ParaNr = a.AxisParaID((uint)ParameterList.ENC_CH_Set);
 					long encSelDevice1 = ParaView.ParaSet.Parameter(encSelDevice1ParaNr)[2].DirectAsInt;
 					switch (encSelDevice1)
 					{
 						case 0x00:
-							setChannelSettingsToValue(a.AxisParaID(2848), 1, (sdRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, (sdRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x01:
-							setChannelSettingsToValue(a.AxisParaID(2868), 1, (sdRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH2_Settings), 1, (sdRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x02:
-							setChannelSettingsToValue(a.AxisParaID(2874), 1, (sdRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH3_Settings), 1, (sdRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x06:
-							setChannelSettingsToValue(a.AxisParaID(2884), 1, (sdRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, (sdRotative_radioButton.Checked) ? 0 : 1);
 							break;
 					}
 				}
@@ -308,21 +308,21 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis a = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if (a != null)
 				{
-					uint encSelDevice1ParaNr = a.AxisParaID(3057);
+					uint encSelDevice1ParaNr = a.AxisParaID((uint)ParameterList.ENC_CH_Set);
 					long encSelDevice1 = ParaView.ParaSet.Parameter(encSelDevice1ParaNr)[2].DirectAsInt;
 					switch (encSelDevice1)
 					{
 						case 0x00:
-							setChannelSettingsToValue(a.AxisParaID(2848), 1, (kalmanRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, (kalmanRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x01:
-							setChannelSettingsToValue(a.AxisParaID(2868), 1, (kalmanRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH2_Settings), 1, (kalmanRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x02:
-							setChannelSettingsToValue(a.AxisParaID(2874), 1, (kalmanRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH3_Settings), 1, (kalmanRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x06:
-							setChannelSettingsToValue(a.AxisParaID(2884), 1, (kalmanRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, (kalmanRotative_radioButton.Checked) ? 0 : 1);
 							break;
 					}
 				}
@@ -348,14 +348,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis a = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if (a != null)
 				{
-					uint encSelDevice1ParaNr = a.AxisParaID(3057);
+					uint encSelDevice1ParaNr = a.AxisParaID((uint)ParameterList.ENC_CH_Set);
 					long encSelDevice1 = ParaView.ParaSet.Parameter(encSelDevice1ParaNr)[2].DirectAsInt;
 					// Only selector value 0 is handled for this encoder type. Every other value
 					// writes nothing, and only the panels switch.
 					switch (encSelDevice1)
 					{
 						case 0x00:
-							setChannelSettingsToValue(a.AxisParaID(2848), 1, (SSIRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, (SSIRotative_radioButton.Checked) ? 0 : 1);
 							break;
 					}
 				}
@@ -398,21 +398,21 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis a = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if (a != null)
 				{
-					uint encSelDevice1ParaNr = a.AxisParaID(3057);
+					uint encSelDevice1ParaNr = a.AxisParaID((uint)ParameterList.ENC_CH_Set);
 					long encSelDevice1 = ParaView.ParaSet.Parameter(encSelDevice1ParaNr)[2].DirectAsInt;
 					switch (encSelDevice1)
 					{
 						case 0x00:
-							setChannelSettingsToValue(a.AxisParaID(2848), 1, (bissRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH1_Settings), 1, (bissRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x01:
-							setChannelSettingsToValue(a.AxisParaID(2868), 1, (bissRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH2_Settings), 1, (bissRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x02:
-							setChannelSettingsToValue(a.AxisParaID(2874), 1, (bissRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH3_Settings), 1, (bissRotative_radioButton.Checked) ? 0 : 1);
 							break;
 						case 0x06:
-							setChannelSettingsToValue(a.AxisParaID(2884), 1, (bissRotative_radioButton.Checked) ? 0 : 1);
+							setChannelSettingsToValue(a.AxisParaID((uint)ParameterList.ENC_CH4_Settings), 1, (bissRotative_radioButton.Checked) ? 0 : 1);
 							break;
 					}
 				}
@@ -528,13 +528,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				if (a != null)
 				{
 					//start downloader
-					uint GNLCCommand = a.AxisParaID(2897);
+					uint GNLCCommand = a.AxisParaID((uint)ParameterList.ENC_ENP_Action);
 					// The command goes in first and the status write follows. The timer then polls
 					// the same status parameter until it changes to 0 or 1.
 					ParaView.ParaSet.Parameter(GNLCCommand)[0].DirectAsInt = 1;
 
 					//enforce calculation through copy&load
-					uint encoderNameplateLCStatus = a.AxisParaID(2257);
+					uint encoderNameplateLCStatus = a.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
 					ParaView.ParaSet.Parameter(encoderNameplateLCStatus)[0].DirectAsInt = 5;
 
 					//disable button
@@ -564,7 +564,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				if (a != null)
 				{
 					//set label
-					uint DLNCCommand = a.AxisParaID(2900);
+					uint DLNCCommand = a.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
 					// The command values on this parameter are 1 for initializing, 2 for noise, 3
 					// for controlled and 4 for managed.
 					ParaView.ParaSet.Parameter(DLNCCommand)[0].DirectAsInt = 2;
@@ -589,7 +589,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				if (a != null)
 				{
 					//set label
-					uint DLNCCommand = a.AxisParaID(2900);
+					uint DLNCCommand = a.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
 					ParaView.ParaSet.Parameter(DLNCCommand)[0].DirectAsInt = 1;
 				}
 			}
@@ -612,7 +612,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				if (a != null)
 				{
 					//set label
-					uint DLNCCommand = a.AxisParaID(2900);
+					uint DLNCCommand = a.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
 					ParaView.ParaSet.Parameter(DLNCCommand)[0].DirectAsInt = 3;
 				}
 			}
@@ -635,7 +635,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				if (a != null)
 				{
 					//set label
-					uint DLNCCommand = a.AxisParaID(2900);
+					uint DLNCCommand = a.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
 					ParaView.ParaSet.Parameter(DLNCCommand)[0].DirectAsInt = 4;
 				}
 			}
@@ -660,7 +660,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				{
 					// The radio buttons map to 0 for off, 1 for controlled and 2 for managed, all
 					// written to element 0 of the test-signal selection.
-					uint testSignalSelectionParaNr = a.AxisParaID(2886);
+					uint testSignalSelectionParaNr = a.AxisParaID((uint)ParameterList.ENC_CH4_SignalInjection);
 					// If none of the three radio buttons is checked, 0 is written, the same value
 					// as "off".
 					long testSignalSelection = 0;
@@ -697,10 +697,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis a = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if (a != null)
 				{
-					uint motorType = a.AxisParaID(2964);
+					uint motorType = a.AxisParaID((uint)ParameterList.MOT_Type);
 					long motor = ParaView.ParaSet.Parameter(motorType)[0].AsInt;
 
-					uint motorLinear = a.AxisParaID(2990);
+					uint motorLinear = a.AxisParaID((uint)ParameterList.MOT_IsLinear);
 					long linear = ParaView.ParaSet.Parameter(motorLinear)[0].AsInt;
 
 					// The shared button spot is 273 pixels left of and 74 pixels below the text
@@ -778,7 +778,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				// disabled.
 				if (a != null)
 				{
-					uint encoderNameplateLCStatus = a.AxisParaID(2257);
+					uint encoderNameplateLCStatus = a.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
 					long value = ParaView.ParaSet.Parameter(encoderNameplateLCStatus)[0].DirectAsInt;
 					// The status read here is the one set to 5 when the download started. 0 ends
 					// it as success and 1 as failure. Any other value, 5 included, keeps polling.
@@ -836,14 +836,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis a = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if (a != null)
 				{
-					uint DLncCommand = a.AxisParaID(2897);
+					uint DLncCommand = a.AxisParaID((uint)ParameterList.ENC_ENP_Action);
 					// The command text goes into element 2 of the same parameter that the
 					// nameplate load writes in element 0. The text must be in place before the
 					// status write below triggers the action.
 					ParaView.ParaSet.Parameter(DLncCommand)[2].DirectAsString = "#seT+0";
 
 					//then trigger start
-					uint encoderNameplateLCStatus = a.AxisParaID(2257);
+					uint encoderNameplateLCStatus = a.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
 					// Writing 2 to the status parameter triggers the action. tamagawaResetTimer,
 					// not encoderNamePlateTimer, follows it up.
 					ParaView.ParaSet.Parameter(encoderNameplateLCStatus)[0].DirectAsDouble = 2;
@@ -892,11 +892,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				IParaAxis a = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				if (a != null)
 				{
-					uint DLncCommand = a.AxisParaID(2897);
+					uint DLncCommand = a.AxisParaID((uint)ParameterList.ENC_ENP_Action);
 					ParaView.ParaSet.Parameter(DLncCommand)[2].DirectAsString = "#seT+2";
 
 					//then trigger start
-					uint encoderNameplateLCStatus = a.AxisParaID(2257);
+					uint encoderNameplateLCStatus = a.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
 					ParaView.ParaSet.Parameter(encoderNameplateLCStatus)[0].DirectAsDouble = 2;
 
 					//reset of singleturn and multiturn is done!

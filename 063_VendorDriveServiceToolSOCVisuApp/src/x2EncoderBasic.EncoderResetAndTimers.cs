@@ -47,7 +47,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // This is the same parameter the Panasonic reset buttons set to 2 and the
                     // Panasonic timer polls.
-                    uint uRresultTamagawaParaID = ParaAxis.AxisParaID(2257); // Sw_TamagawaReset_paraID: state of tamagawa reset
+                    uint uRresultTamagawaParaID = ParaAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init); // Sw_TamagawaReset_paraID: state of tamagawa reset
                     long uResult = ParaView.ParaSet.Parameter(uRresultTamagawaParaID)[0].DirectAsInt;
 
                     // 0 means success and 1 means failure. Any other value, including the 2
@@ -140,13 +140,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     IParaAxis ParaAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                     if (ParaAxis != null)
                     {
-                        uint uSw_ServoParameterWriteParaID = ParaAxis.AxisParaID(2897);
+                        uint uSw_ServoParameterWriteParaID = ParaAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
                         // The servo parameter is written before the reset is requested.
                         // Single-turn writes the "+0" form and multi-turn writes the "+2" form.
                         // The two handlers differ only here.
                         ParaView.ParaSet.Parameter(uSw_ServoParameterWriteParaID)[2].DirectAsString = "#seT+0"; // Sw_ServoParameterWrite as 0
 
-                        uint uSw_TamagawaReset_paraID = ParaAxis.AxisParaID(2257);
+                        uint uSw_TamagawaReset_paraID = ParaAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                         // Setting 2 starts the reset and also marks it as pending for the poll.
                         // The drive then replaces it with 0 or 1.
                         ParaView.ParaSet.Parameter(uSw_TamagawaReset_paraID)[0].DirectAsDouble = 2; // Sw_TamagawaReset as 2
@@ -180,10 +180,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     IParaAxis ParaAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                     if (ParaAxis != null)
                     {
-                        uint uSw_ServoParameterWriteParaID = ParaAxis.AxisParaID(2897);
+                        uint uSw_ServoParameterWriteParaID = ParaAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
                         ParaView.ParaSet.Parameter(uSw_ServoParameterWriteParaID)[2].DirectAsString = "#seT+2"; // Sw_ServoParameterWrite as 2
 
-                        uint uSw_TamagawaReset_paraID = ParaAxis.AxisParaID(2257);
+                        uint uSw_TamagawaReset_paraID = ParaAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                         ParaView.ParaSet.Parameter(uSw_TamagawaReset_paraID)[0].DirectAsDouble = 2; // Sw_TamagawaReset as 2
 
                         panasonicResetButtonEnable = false;
@@ -213,7 +213,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis ParaAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (ParaAxis != null)
                 {
-                    uint uSw_TamagawaReset_paraID = ParaAxis.AxisParaID(2257);
+                    uint uSw_TamagawaReset_paraID = ParaAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     long uResult = ParaView.ParaSet.Parameter(uSw_TamagawaReset_paraID)[0].DirectAsInt;
 
                     // 0 means success, 1 means failure, and any other value keeps polling.
@@ -284,9 +284,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis ParaAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (ParaAxis != null)
                 {
-                    uint uPXErrorCode_paraID = ParaAxis.AxisParaID(2848); // Sw_ParameterXCodeForError
+                    uint uPXErrorCode_paraID = ParaAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings); // Sw_ParameterXCodeForError
                     long uResultPXErrorCode = ParaView.ParaSet.Parameter(uPXErrorCode_paraID)[4].DirectAsInt;
-                    uint uEncoderStatus_paraID = ParaAxis.AxisParaID(2151); // Sw_ParameterX0ForError of Encoder
+                    uint uEncoderStatus_paraID = ParaAxis.AxisParaID((uint)ParameterList.ERR_WRN_State); // Sw_ParameterX0ForError of Encoder
                     long uResultEncoderStatus = ParaView.ParaSet.Parameter(uEncoderStatus_paraID)[0].DirectAsInt;
 
                     // Both conditions must hold: index 4 of the error code must be nonzero, and
@@ -319,7 +319,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis ParaAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (ParaAxis != null)
                 {
-                    uint uSw_ClearEncoderAlarm_paraID = ParaAxis.AxisParaID(2882); // Sw_ClearEncoderAlarm
+                    uint uSw_ClearEncoderAlarm_paraID = ParaAxis.AxisParaID((uint)ParameterList.ENC_CH_Action); // Sw_ClearEncoderAlarm
                     // Writing 1 requests the alarm clear. The button's state follows the drive
                     // status on the next check.
                     ParaView.ParaSet.Parameter(uSw_ClearEncoderAlarm_paraID)[2].DirectAsInt = 1;

@@ -239,7 +239,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             long intanceNumber = 0;
             if (parentAxis != null)
             {
-                uint ParaEncChannelArrayID = parentAxis.AxisParaID(3057);//EncoderChannelArray
+                uint ParaEncChannelArrayID = parentAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);//EncoderChannelArray
                 // Subindex 2 of parameter 3057 selects which channel parameter is read. Only types
                 // 0, 1, 2 and 6 have one; types 3 to 5 and any other value leave the number at 0,
                 // which selects rotary.
@@ -248,19 +248,19 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 switch (instanceType)
                 {
                     case 0:
-                        ParaChannelProcColID = parentAxis.AxisParaID(2848);//Encoder channel 1 proc data collection ID
+                        ParaChannelProcColID = parentAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);//Encoder channel 1 proc data collection ID
                         intanceNumber = ParaView.ParaSet.Parameter(ParaChannelProcColID)[1].DirectAsInt;
                         break;
                     case 1:
-                        ParaChannelProcColID = parentAxis.AxisParaID(2868);////Encoder channel 2 proc data collection ID
+                        ParaChannelProcColID = parentAxis.AxisParaID((uint)ParameterList.ENC_CH2_Settings);////Encoder channel 2 proc data collection ID
                         intanceNumber = ParaView.ParaSet.Parameter(ParaChannelProcColID)[1].DirectAsInt;
                         break;
                     case 2:
-                        ParaChannelProcColID = parentAxis.AxisParaID(2874);////Encoder channel 3 proc data collection ID
+                        ParaChannelProcColID = parentAxis.AxisParaID((uint)ParameterList.ENC_CH3_Settings);////Encoder channel 3 proc data collection ID
                         intanceNumber = ParaView.ParaSet.Parameter(ParaChannelProcColID)[1].DirectAsInt;
                         break;
                     case 6:
-                        ParaChannelProcColID = parentAxis.AxisParaID(2884);// Encoder channel 4 proc data collection ID
+                        ParaChannelProcColID = parentAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings);// Encoder channel 4 proc data collection ID
                         intanceNumber = ParaView.ParaSet.Parameter(ParaChannelProcColID)[1].DirectAsInt;
                         break;
                     default:
@@ -309,7 +309,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             ALVERO.Interfaces.IParaAxis parentAxis = LinkObject.SearchBackward(typeof(ALVERO.Interfaces.IParaAxis)) as ALVERO.Interfaces.IParaAxis;
             if (parentAxis != null)
             {
-                uint ParaEncTestSignalArrayID = parentAxis.AxisParaID(2886); //Encoder test signal array
+                uint ParaEncTestSignalArrayID = parentAxis.AxisParaID((uint)ParameterList.ENC_CH4_SignalInjection); //Encoder test signal array
                 // Subindex 0 of parameter 2886 maps 0 to off, 1 to controlled and 2 to managed.
                 // Any other value falls back to off. Without a parent axis, the radio buttons keep
                 // their current state.
@@ -427,13 +427,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             ALVERO.Interfaces.IParaAxis parentAxis = LinkObject.SearchBackward(typeof(ALVERO.Interfaces.IParaAxis)) as ALVERO.Interfaces.IParaAxis;
             if (parentAxis != null)
             {
-                uint ParaEncChannelArrayID = parentAxis.AxisParaID(3057);//EncoderChannelArray
+                uint ParaEncChannelArrayID = parentAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);//EncoderChannelArray
                 long instanceType = ParaView.ParaSet.Parameter(ParaEncChannelArrayID)[2].DirectAsInt;
 
-                uint ParaPECh1PosDataProcollD = parentAxis.AxisParaID(2848);//ParaPECh1PosDataProColID
-                uint ParaPECh2PosDataProcollD = parentAxis.AxisParaID(2868);//ParaPECh2PosDataProColID
-                uint ParaPECh3PosDataProcollD = parentAxis.AxisParaID(2874);//ParaPECh3PosDataProColID
-                uint ParaPECh4PosDataProcollD = parentAxis.AxisParaID(2884);//ParaPECh4PosDataProColID
+                uint ParaPECh1PosDataProcollD = parentAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);//ParaPECh1PosDataProColID
+                uint ParaPECh2PosDataProcollD = parentAxis.AxisParaID((uint)ParameterList.ENC_CH2_Settings);//ParaPECh2PosDataProColID
+                uint ParaPECh3PosDataProcollD = parentAxis.AxisParaID((uint)ParameterList.ENC_CH3_Settings);//ParaPECh3PosDataProColID
+                uint ParaPECh4PosDataProcollD = parentAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings);//ParaPECh4PosDataProColID
 
                 // For channel types 0, 1, 2 and 6, subindex 0 of the other three channel
                 // parameters is reset to 0 and the active one is kept. For types 3 to 5, all four
@@ -526,7 +526,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 if (parentAxis != null)
                 {
-                    uint ActualParaEncChannelArrayID = parentAxis.AxisParaID(3057);//EncoderChannelArray
+                    uint ActualParaEncChannelArrayID = parentAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);//EncoderChannelArray
                     // The combo box index is written to both subindex 1 and subindex 0 of
                     // parameter 3057, subindex 1 first. Other methods read subindex 2 of the same
                     // parameter as the active channel type, so the panels and radio buttons follow
@@ -537,10 +537,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 // All four channel parameter IDs are resolved up front, so each case can reset the
                 // channels it does not use.
-                uint ParaChannelProcColID = parentAxis != null ? parentAxis.AxisParaID(2848) : 0;//ParaPECh1PosDataProColID
-                uint ParaChannelProcColID2 = parentAxis != null ? parentAxis.AxisParaID(2868) : 0;////ParaPECh2PosDataProColID
-                uint ParaChannelProcColID3 = parentAxis != null ? parentAxis.AxisParaID(2874) : 0;////ParaPECh3PosDataProColID
-                uint ParaChannelProcColID4 = parentAxis != null ? parentAxis.AxisParaID(2884) : 0;////ParaPECh4PosDataProColID
+                uint ParaChannelProcColID = parentAxis != null ? parentAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings) : 0;//ParaPECh1PosDataProColID
+                uint ParaChannelProcColID2 = parentAxis != null ? parentAxis.AxisParaID((uint)ParameterList.ENC_CH2_Settings) : 0;////ParaPECh2PosDataProColID
+                uint ParaChannelProcColID3 = parentAxis != null ? parentAxis.AxisParaID((uint)ParameterList.ENC_CH3_Settings) : 0;////ParaPECh3PosDataProColID
+                uint ParaChannelProcColID4 = parentAxis != null ? parentAxis.AxisParaID((uint)ParameterList.ENC_CH4_Settings) : 0;////ParaPECh4PosDataProColID
 
                 DeterminePanelPosition();
                 // The index follows the channel combo box: 0 to 2 and 6 show one channel panel at
