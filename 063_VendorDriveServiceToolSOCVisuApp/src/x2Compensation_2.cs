@@ -282,7 +282,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // Tuning options ***
                 if (paraAxis != null)
                 {
-                    uint index1 = paraAxis.AxisParaID(3010);         
+                    uint index1 = paraAxis.AxisParaID((uint)ParameterList.CON_COMP_2_Tune);         
                     long currentOperationMode = ParaView.ParaSet.Parameter(index1)[(uint)CON_COMP_2_Tune_sub_indices.Operation].AsInt;
 
                     //---------------
@@ -330,7 +330,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                     //-------------------
                     // Settings options ***
-                    uint index2 = paraAxis.AxisParaID(3006);
+                    uint index2 = paraAxis.AxisParaID((uint)ParameterList.CON_COMP_2_Settings);
                     long settingsValue = ParaView.ParaSet.Parameter(index2)[(uint)CON_COMP_2_Settings_indices.EPSST].AsInt;
                     // Like the mode check, this toggles visibility only on change.
                     // settingsValueOld starts at -1, so the first read always applies it.
@@ -374,12 +374,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     //---------------                    
-                    uint index1 = paraAxis.AxisParaID(3010);
+                    uint index1 = paraAxis.AxisParaID((uint)ParameterList.CON_COMP_2_Tune);
                     // Mode TRACK sets the tracking title whatever the compensation type is. The
                     // type only picks the title in the other modes.
                     long operationMode = (long)ParaView.ParaSet.Parameter(index1)[(uint)CON_COMP_2_Tune_sub_indices.Operation].DirectAsInt;
 
-                    uint index2 = paraAxis.AxisParaID(3006);
+                    uint index2 = paraAxis.AxisParaID((uint)ParameterList.CON_COMP_2_Settings);
                     long compensationType = ParaView.ParaSet.Parameter(index2)[(uint)CON_COMP_2_Settings_indices.POS].DirectAsInt;                    
 
                     //---------------
@@ -459,7 +459,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis paraAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (paraAxis != null)
                 {
-                    uint indexAux1 = paraAxis.AxisParaID(2257);
+                    uint indexAux1 = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     // Writing 2 to sub index 0 of parameter 2257 starts the sequence that
                     // initTimer_Tick polls. The button stays disabled until that parameter reads
                     // back 0 or 1.
@@ -495,7 +495,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis paraAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (paraAxis != null)
                 {
-                    uint indexAux1 = paraAxis.AxisParaID(2257);
+                    uint indexAux1 = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
                     long copyStatus = ParaView.ParaSet.Parameter(indexAux1)[0].DirectAsInt;
 
                     // 0 reports success and 1 reports failure. Every other value is treated as
@@ -579,7 +579,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 if (paraAxis != null)
                 {
-                    uint controlIndex = paraAxis.AxisParaID(2251);
+                    uint controlIndex = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_ControlWord);
                     long currentControlWord = ParaView.ParaSet.Parameter(controlIndex)[0].DirectAsInt;
 
                     // In the control word, bit 0x0001 set means a local drive, and that disables
@@ -623,7 +623,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     IParaAxis paraAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                     if (paraAxis != null)
                     {
-                        uint indexAux1 = paraAxis.AxisParaID(3009);
+                        uint indexAux1 = paraAxis.AxisParaID((uint)ParameterList.CON_COMP_2_Action);
                         // The MEANVAL request goes to sub index 0 of parameter 3009. The checker
                         // then waits for the same sub index to return to READY or to turn FAIL.
                         ParaView.ParaSet.Parameter(indexAux1)[0].DirectAsInt = (long)CON_COMP_2_Action.MEANVAL;
@@ -684,7 +684,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis paraAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 if (paraAxis != null)
                 {
-                    uint controlIndex = paraAxis.AxisParaID(3009);
+                    uint controlIndex = paraAxis.AxisParaID((uint)ParameterList.CON_COMP_2_Action);
                     long currentControlWord = ParaView.ParaSet.Parameter(controlIndex)[0].DirectAsInt;
                     // READY after the request means the device has finished removing the mean
                     // value. The button and the default cursor are restored before the message is

@@ -107,7 +107,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             {
                 // 2998 is the control word (ParameterList.CON_VFC_Controlword). AxisParaID turns
                 // it into the ID used by this axis.
-                uint _retVal = thisAxis.AxisParaID(2998);
+                uint _retVal = thisAxis.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
                 long ParaValue = ((IParaGroup)this.ParaView.ParaSet).Parameter(_retVal)[0].DirectAsInt;
 
                 //(1<<2) == 0x04
@@ -140,7 +140,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
             if (thisAxis != null)
             {
-                uint idPara = thisAxis.AxisParaID(2998);
+                uint idPara = thisAxis.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
                 long para = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara)[0].DirectAsInt;
 
                 if ((para & 4 /*0x04*/) == 4) checkBox1.Checked = true;

@@ -224,7 +224,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
 				// Exactly one of the two panels is visible, and it is moved to the same spot so
 				// both share one place on the screen.
-				if (this.ParaView.ParaSet.Parameter(701)[0].DirectAsInt == 1) //FE: Supply connected
+				if (this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_Status)[0].DirectAsInt == 1) //FE: Supply connected
 				{
 					supply_panel.Location = new Point(3, 6);
 					supply_panel.Visible = true;
@@ -251,7 +251,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 			{
 				if (this.subParaComboBox3 == null) return;
 
-				Int64 type = this.ParaView.ParaSet.Parameter(713)[0].DirectAsInt;
+				Int64 type = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_BrakeChopperGlobal)[0].DirectAsInt;
 				
 				// Panels are only repositioned and re-enabled when the chopper type changes, so
 				// user focus is not disturbed on every tick; init resets the cache to -1 to force
@@ -374,7 +374,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
 				// Both voltage panels can only be edited while this value is 0; any other value
 				// disables them.
-				Int64 feType = this.ParaView.ParaSet.Parameter(602)[1].AsInt;
+				Int64 feType = this.ParaView.ParaSet.Parameter((uint)ParameterList.PST_VoltageSupply)[1].AsInt;
 
 				if (feType != oldVoltageSelection)
 				{
@@ -411,7 +411,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				bool changed = false;
 				
 				//Present state Software Loading
-				long state = this.ParaView.ParaSet.Parameter(700)[3].DirectAsInt;
+				long state = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_Control)[3].DirectAsInt;
 
 				// The cached state values start at -1 so the first call after init always counts
 				// as a change and fills the list view.
@@ -424,14 +424,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 					list.Add(Resource1.SoftwareLoadingCrossCommunication_Warning);
 				
 				//Bit 0-15: present state of congruence error 1
-				long errorValue = this.ParaView.ParaSet.Parameter(705)[2].DirectAsInt;
-				long showValue = this.ParaView.ParaSet.Parameter(703)[3].DirectAsInt;
+				long errorValue = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_WritePara)[2].DirectAsInt;
+				long showValue = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_FastPara)[3].DirectAsInt;
 				
 				// Only bits set both in the present error word and in the show mask become
 				// warnings; e.g. error 0x0005 with mask 0x0004 gives 0x0004, so only the text for
 				// bit 2 is listed.
 				long congruenceError1 = (errorValue & showValue);
-				string[] errorBits = this.ParaView.ParaSet.Parameter(703)[3].BitIntros;
+				string[] errorBits = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_FastPara)[3].BitIntros;
 
 				// Only the low 16 bits are scanned; BitIntros must hold at least 16 entries or an
 				// index past its end throws and the whole refresh ends in the catch below.
@@ -450,11 +450,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				}
 
 				//Bit 0-15: present state of congruence error 2
-				errorValue = this.ParaView.ParaSet.Parameter(705)[5].DirectAsInt;
-				showValue = this.ParaView.ParaSet.Parameter(703)[4].DirectAsInt;
+				errorValue = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_WritePara)[5].DirectAsInt;
+				showValue = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_FastPara)[4].DirectAsInt;
 
 				long congruenceError2 = (errorValue & showValue);
-				errorBits = this.ParaView.ParaSet.Parameter(703)[4].BitIntros;
+				errorBits = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_FastPara)[4].BitIntros;
 
 				for (int i = 0; i < 16; i++)
 				{
@@ -471,11 +471,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				}
 
 				//Bit 0-15: present state of congruence error 3
-				errorValue = this.ParaView.ParaSet.Parameter(705)[8].DirectAsInt;
-				showValue = this.ParaView.ParaSet.Parameter(703)[5].DirectAsInt;
+				errorValue = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_WritePara)[8].DirectAsInt;
+				showValue = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_FastPara)[5].DirectAsInt;
 
 				long congruenceError3 = (errorValue & showValue);
-				errorBits = this.ParaView.ParaSet.Parameter(703)[5].BitIntros;
+				errorBits = this.ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_FastPara)[5].BitIntros;
 
 				for (int i = 0; i < 16; i++)
 				{
