@@ -295,17 +295,17 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         {
             foreach (IParaAxis axis in (device as IParaMultiAxisDevice).Axis)
             {
-                uint currentID = axis.AxisParaID(2962);
+                uint currentID = axis.AxisParaID((uint)ParameterList.CON_CfgCon);
                 string tempControlMode = ParaView.ParaSet.Parameter(currentID)[0].DirectAsString;
 
-                currentID = axis.AxisParaID(24673);
+                currentID = axis.AxisParaID((uint)ParameterList.ModesOfOperationDisplay);
                 string tempOperationalMode = ParaView.ParaSet.Parameter(currentID)[0].DirectAsString;
 
-                currentID = axis.AxisParaID(2964);
+                currentID = axis.AxisParaID((uint)ParameterList.MOT_Para);
                 // Subindex 14 of the motor parameter holds the text shown as the motor.
                 string tempMotor = ParaView.ParaSet.Parameter(currentID)[14].DirectAsString;
 
-                currentID = axis.AxisParaID(3057);
+                currentID = axis.AxisParaID((uint)ParameterList.ENC_CH_Set);
                 // Within this parameter, subindex 0 is the speed encoder, 1 the position encoder
                 // and 2 the torque encoder. This is why the reads are not in index order.
                 string tempEncoderTorque = ParaView.ParaSet.Parameter(currentID)[2].DirectAsString;
@@ -350,7 +350,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         {
             // An empty string at subindex 0 means no firmware entry, so both controls are hidden.
             // This runs only at start-up and is not repeated on each tick.
-            if (ParaView.ParaSet.Parameter(702)[0].DirectAsString=="")
+            if (ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_Information)[0].DirectAsString=="")
             {
                 label_SupplyUnitFirmware.Visible = false;
                 subParaValueLabel_SupplyUnitFirmware.Visible = false;
@@ -367,8 +367,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             {
                 // Subindex 39 decides whether the panel is visible. Subindex 40 is also read so
                 // that a failure on either one hides the panel.
-                string temp1 = ParaView.ParaSet.Parameter(704)[39].AsString;
-                int temp2 = (int)ParaView.ParaSet.Parameter(704)[40].AsInt;
+                string temp1 = ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_SlowPara)[39].AsString;
+                int temp2 = (int)ParaView.ParaSet.Parameter((uint)ParameterList.SUPPLY_SlowPara)[40].AsInt;
 
                 if (temp1 == "")
                 {

@@ -169,10 +169,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             if (axis != null)
             {
                 //Read current parameter value
-                regler_conf3 = Convert.ToUInt32(this.ParaView.ParaSet.Parameter(axis.AxisParaID(3068))[1].DirectAsInt);
+                regler_conf3 = Convert.ToUInt32(this.ParaView.ParaSet.Parameter(axis.AxisParaID((uint)ParameterList.SCD_MotorIdent))[1].DirectAsInt);
                 //Clear bit 0
                 regler_conf3 = regler_conf3 & 0xfffe;
-                this.ParaView.ParaSet.Parameter(axis.AxisParaID(3068))[1].DirectAsInt = regler_conf3;
+                this.ParaView.ParaSet.Parameter(axis.AxisParaID((uint)ParameterList.SCD_MotorIdent))[1].DirectAsInt = regler_conf3;
             }
         }
 
@@ -188,7 +188,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             IParaAxis axis = this.LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis; uint autotune_data = 0;
             if (axis != null)
             {
-                autotune_data = Convert.ToUInt32(this.ParaView.ParaSet.Parameter(axis.AxisParaID(3068))[1].DirectAsInt);
+                autotune_data = Convert.ToUInt32(this.ParaView.ParaSet.Parameter(axis.AxisParaID((uint)ParameterList.SCD_MotorIdent))[1].DirectAsInt);
             }
             if( (autotune_data & 0x0002) == 0x0002)
             {
@@ -219,7 +219,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (axis != null)
                 {
                     //Read current parameter value
-                    autotune_data = Convert.ToUInt32(this.ParaView.ParaSet.Parameter(axis.AxisParaID(3068))[1].DirectAsInt);
+                    autotune_data = Convert.ToUInt32(this.ParaView.ParaSet.Parameter(axis.AxisParaID((uint)ParameterList.SCD_MotorIdent))[1].DirectAsInt);
                 }
                 RadioButton checkedButton = (RadioButton)obj;
                 if (checkedButton == this.radioButton1 && this.radioButton1.Checked == true)
@@ -245,7 +245,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (this.doInitialize != true)
                 {
                     //Write current parameter value back
-                    this.ParaView.ParaSet.Parameter(axis.AxisParaID(3068))[1].DirectAsInt = autotune_data;
+                    this.ParaView.ParaSet.Parameter(axis.AxisParaID((uint)ParameterList.SCD_MotorIdent))[1].DirectAsInt = autotune_data;
                 }
             }
             catch (Exception ex)
@@ -290,7 +290,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     AutomaticFunctionMessageBuffer.Clear();
                     firstTimerEvent = false;
 
-                    this.ParaView.ParaSet.Parameter(axis.AxisParaID(3068))[0].DirectAsInt = (int)x2AsMotor.SCD_MotorIdent_value.PARA_ASM;   //Start: cos calculation
+                    this.ParaView.ParaSet.Parameter(axis.AxisParaID((uint)ParameterList.SCD_MotorIdent))[0].DirectAsInt = (int)x2AsMotor.SCD_MotorIdent_value.PARA_ASM;   //Start: cos calculation
 
                     //Start checker
                     this.motorCalculationTimer.Start();
@@ -308,7 +308,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (axis != null)
                 {
                     ///Abort identification
-                    this.ParaView.ParaSet.Parameter(axis.AxisParaID(3068))[0].DirectAsDouble = (int)x2AsMotor.SCD_MotorIdent_value.STOP;       //-Abort           
+                    this.ParaView.ParaSet.Parameter(axis.AxisParaID((uint)ParameterList.SCD_MotorIdent))[0].DirectAsDouble = (int)x2AsMotor.SCD_MotorIdent_value.STOP;       //-Abort           
                 }
             }
             catch (Exception ex)
@@ -460,7 +460,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 IParaAxis axis = this.LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;// Parameter is updated, if the the calculation is finished
                 if (axis != null)
                 {
-                    uint tmp = axis.AxisParaID(3070);
+                    uint tmp = axis.AxisParaID((uint)ParameterList.SCD_State);
 
                     Int64 stateOfIdentification = 1;
                     //"load", one or two times, parameter

@@ -172,12 +172,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
             if (axis != null)
             {
-                uint subIndex3060 = axis.AxisParaID(3060);        // CON_SwitchFreq
+                uint subIndex3060 = axis.AxisParaID((uint)ParameterList.CON_SwitchFreq);        // CON_SwitchFreq
                 // arrayMask is only compared with 1 below; the bit test in the loop also uses it
                 // as a mask.
                 long arrayMask = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3060)[0].AsInt;
 
-                uint subIndex3061 = axis.AxisParaID(3061);        // CON_SwitchFreqMask
+                uint subIndex3061 = axis.AxisParaID((uint)ParameterList.CON_SwitchFreqMask);        // CON_SwitchFreqMask
                 long availableArrayMask = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3061)[0].AsInt;
 
                 uint subArrayNr = 0;
@@ -188,7 +188,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // sub-index 1 (Frequency).
                 if (arrayMask == 1)
                 {
-                    uint subIndex3062 = axis.AxisParaID(3062);    // CON_SwitchFreqMask_Sel
+                    uint subIndex3062 = axis.AxisParaID((uint)ParameterList.CON_SwitchFreqMask_Sel);    // CON_SwitchFreqMask_Sel
                     long availableArrayMask2 = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3062)[0].AsInt;
 
                     // The loop counts downwards and overwrites subArrayNr on every match, so the
@@ -212,7 +212,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // current from sub-index 20.
                 uint subStep = subArrayNr * 9;
 
-                uint subIndex2652 = axis.AxisParaID(2652);
+                uint subIndex2652 = axis.AxisParaID((uint)ParameterList.PST_AM_CurrentValues);
                 string irt = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 0].DirectAsString;
                 string irt_unit = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 0].Unit;
                 ratedCurrent_label.Text = string.Format("{0} {1}", irt, irt_unit);
@@ -268,7 +268,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 if (axis != null)
                 {
-                    uint subIndex3061 = axis.AxisParaID(3061);
+                    uint subIndex3061 = axis.AxisParaID((uint)ParameterList.CON_SwitchFreqMask);
                     long subIndex3061_value = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3061)[0].AsInt;
 
 
