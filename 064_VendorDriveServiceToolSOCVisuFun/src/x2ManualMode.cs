@@ -653,7 +653,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
       lvI.IParaAxis _axis = LinkObject.SearchBackward(typeof(lvI.IParaAxis)) as lvI.IParaAxis;
       if (_axis != null)
       {
-        UInt32 tID_OpMode = _axis.AxisParaID(2268);
+        UInt32 tID_OpMode = _axis.AxisParaID((uint)ParameterList.MPRO_PARA_CTRL);
         // Bit 17 (131072) of the motion control word selects which position radio button is shown
         // as checked.
         long temp = ParaView.ParaSet.Parameter(tID_OpMode)[0].DirectAsInt & 131072;
