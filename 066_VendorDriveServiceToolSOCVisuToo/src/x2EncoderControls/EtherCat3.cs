@@ -180,7 +180,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 this.GetParaSet();
                 this.GetActualDevice();
                 // Bit value 4 of parameter 200 (MPRO_DRVCOM_SystemState) is the connected flag.
-                connected = (this.ParaView.ParaSet.Parameter(200)[0].DirectAsInt & 4) == 4;
+                connected = (this.ParaView.ParaSet.Parameter((uint)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 4) == 4;
                 IParaAxis axis = this.LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                 bool drqpOn = false;
                 bool errorReset = false;

@@ -202,12 +202,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				if (axis != null)
 				{
 					//Reset
-					uint sel = axis.AxisParaID(2897);
+					uint sel = axis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
 					// The reset selector is written before the init command so the drive knows
 					// which counter to reset when the init starts.
 					ParaView.ParaSet.Parameter(sel)[2].DirectAsString = "#seT+0";
 					//Start Init
-					uint ini = axis.AxisParaID(2257);
+					uint ini = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
 					// Writing 2 to the init parameter starts the init; the reset timer then polls
 					// this same parameter for the result.
 					ParaView.ParaSet.Parameter(ini)[0].DirectAsDouble = 2;
@@ -240,11 +240,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				if (axis != null)
 				{
 					//Reset
-					uint sel = axis.AxisParaID(2897);
+					uint sel = axis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
 					// Same sequence as the single-turn reset, with a different selector string.
 					ParaView.ParaSet.Parameter(sel)[2].DirectAsString = "#seT+2";
 					//Start Init
-					uint ini = axis.AxisParaID(2257);
+					uint ini = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
 					ParaView.ParaSet.Parameter(ini)[0].DirectAsDouble = 2;
 					//Wait for Device
 					panasonicResetButtonEnable = false;
@@ -270,7 +270,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				{
 					// Writing 1 to sub-index 2 of the channel action parameter acknowledges the
 					// alarm. Nothing is written without an axis.
-					uint sel = axis.AxisParaID(2882);
+					uint sel = axis.AxisParaID((uint)ParameterList.ENC_CH_Action);
 					ParaView.ParaSet.Parameter(sel)[2].DirectAsInt = (1);
 				}
 			}

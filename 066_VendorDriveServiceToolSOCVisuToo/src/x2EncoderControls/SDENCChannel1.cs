@@ -169,7 +169,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 // 2848 is mapped to this axis's parameter ID, so the channel settings are read for
                 // the axis found above this control rather than for a fixed index. This is the
                 // same number as ParameterList.ENC_CH1_Settings.
-                uint curSelectIndex = curAxis.AxisParaID(2848);
+                uint curSelectIndex = curAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
 
                 StoredValue = ((IParaGroup)ParaView.ParaSet).Parameter(curSelectIndex)[(uint)ENC_CH1_Settings_indices.IsLinear].DirectAsInt;
             }
@@ -193,7 +193,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     //linear = 1 rotarive = 0
                     long curSelectValue = sdRotative_radioButton.Checked ? 0 : 1;
 
-                    uint curSelectIndex = curAxis.AxisParaID(2848);
+                    uint curSelectIndex = curAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
 
                     long curSelectStoredValue = ((IParaGroup)ParaView.ParaSet).Parameter(curSelectIndex)[(uint)ENC_CH1_Settings_indices.IsLinear].DirectAsInt;
 
