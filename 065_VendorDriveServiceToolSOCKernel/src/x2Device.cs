@@ -91,7 +91,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     {
                         try
                         {
-                            para = this[0].Parameter(0x10);
+                            para = this[0].Parameter((uint)DeviceIdentParameter.PN_DV_Bios);
                         }
                         catch
                         {
@@ -279,13 +279,13 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 // The error stack is one flat parameter with a fixed number of sub-entries per
                 // record, so records = children / entries per record. For example, 40 children
                 // with 4 entries each give 10 records.
-                int length = this[0].Parameter(100).ChildCount / Enum.GetValues(typeof(x2Error.SubPara_ERR_Stack)).Length;
+                int length = this[0].Parameter((uint)BaseParameter.ErrorStack).ChildCount / Enum.GetValues(typeof(x2Error.SubPara_ERR_Stack)).Length;
                 IMultiAxisDeviceError[] errorArray = new IMultiAxisDeviceError[length];
                 IMultiAxisDeviceError[] newestFirst = new IMultiAxisDeviceError[length];
-                IPara para = this[0].Parameter(0x69);
+                IPara para = this[0].Parameter((uint)BaseParameter.ErrorStackPtr);
                 for (int j = 0; j < length; j++)
                 {
-                    errorArray[j] = new x2Error(this[0].Parameter(100), this[0].Parameter(0x65), this[0].Parameter(0x66), j, base.cultureDictionary, true);
+                    errorArray[j] = new x2Error(this[0].Parameter((uint)BaseParameter.ErrorStack), this[0].Parameter((uint)BaseParameter.Error_Stack_SysState), this[0].Parameter((uint)BaseParameter.Error_Stack_AxisState), j, base.cultureDictionary, true);
                 }
                 // The stack pointer is the start index. The walk goes backwards and wraps from -1
                 // to the last slot, so the newest entry comes first. For example, with 10 records
@@ -342,10 +342,10 @@ namespace Vendor.DriveServiceTool.SOCKernel
             IPara axisState = null;
             try
             {
-                errorStack = this[0].Parameter(100);
-                stackPointer = this[0].Parameter(0x69);
-                sysState = this[0].Parameter(0x65);
-                axisState = this[0].Parameter(0x66);
+                errorStack = this[0].Parameter((uint)BaseParameter.ErrorStack);
+                stackPointer = this[0].Parameter((uint)BaseParameter.ErrorStackPtr);
+                sysState = this[0].Parameter((uint)BaseParameter.Error_Stack_SysState);
+                axisState = this[0].Parameter((uint)BaseParameter.Error_Stack_AxisState);
             }
             catch
             {
@@ -442,7 +442,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 (base.SearchBackward(typeof(ICom)) as ICom).ParameterChangesDetectionEnabled = false;
                 // Writing 2 to sub 0 of parameter 0x20D1 requests the restart. Change detection is
                 // off meanwhile, failures are swallowed, and detection is always restored.
-                ISubPara para = this.ParaSets[0].Parameter(0x20d1)[0];
+                ISubPara para = this.ParaSets[0].Parameter((uint)BaseParameter.RestartDevice)[0];
                 para.AsUnsigned = 2L;
                 para.BroadCastFlush(OnlineAccessPriority.HighFire);
             }
@@ -461,7 +461,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
             {
                 try
                 {
-                    ISubPara para = this.ParaSets[0].Parameter(0x20d1)[0];
+                    ISubPara para = this.ParaSets[0].Parameter((uint)BaseParameter.RestartDevice)[0];
                     // Restart is offered only if the parameter is online and writeable at the
                     // current global user level.
                     return (((para != null) && para.Online) && (para.Parent as IPara).IsWriteable(BService.Instance.GlobalUserLevel));
@@ -572,7 +572,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 IPara para = null;
                 try
                 {
-                    para = this[0].Parameter(0x5c4);
+                    para = this[0].Parameter((uint)BaseParameter.FieldBusType);
                 }
                 catch
                 {
@@ -602,7 +602,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 IPara para = null;
                 try
                 {
-                    para = this[0].Parameter(0x5c4);
+                    para = this[0].Parameter((uint)BaseParameter.FieldBusType);
                 }
                 catch
                 {
@@ -649,13 +649,13 @@ namespace Vendor.DriveServiceTool.SOCKernel
                             // channels.
                             if (base.com is x2TcpIpChannel)
                             {
-                                bufferSizePara = this[0].Parameter(0x87);
+                                bufferSizePara = this[0].Parameter((uint)OptionalBaseParameter.SB_TCPIP_BufferSize);
                             }
                             if (bufferSizePara != null)
                             {
                                 (base.com as ACom).ServiceBufferGrossSize = Convert.ToInt32(bufferSizePara[0].DirectAsInt);
                             }
-                            clockPara = this[0].Parameter(0x2f);
+                            clockPara = this[0].Parameter((uint)OptionalBaseParameter.MON_HostTime);
                             if (clockPara != null)
                             {
                                 base.com.ParameterChangesDetectionEnabled = false;
@@ -1183,7 +1183,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
         public override void Blink()
         {
             // Writes 7 to sub-index 1 of the blink parameter 0x13.
-            this[0].Parameter(0x13)[1].DirectAsUnsigned = 7L;
+            this[0].Parameter((uint)BaseParameter.Blink)[1].DirectAsUnsigned = 7L;
         }
 
         [XmlIgnore]
@@ -1194,7 +1194,7 @@ namespace Vendor.DriveServiceTool.SOCKernel
                 try
                 {
                     // Blinking is offered whenever parameter 0x13 exists.
-                    return (null != this[0].Parameter(0x13));
+                    return (null != this[0].Parameter((uint)BaseParameter.Blink));
                 }
                 catch
                 {
@@ -1511,11 +1511,11 @@ namespace Vendor.DriveServiceTool.SOCKernel
                     // Sub 0 selects the error group and sub 2 the entry within it. Sub 1 gives the
                     // entry count, and subs 3 and 4 return the texts for the current selection.
                     // The writes must come before the reads.
-                    ISubPara groupSub = this[0].Parameter(0x6c)[0];
-                    ISubPara countSub = this[0].Parameter(0x6c)[1];
-                    ISubPara entrySub = this[0].Parameter(0x6c)[2];
-                    ISubPara causeSub = this[0].Parameter(0x6c)[3];
-                    ISubPara remedySub = this[0].Parameter(0x6c)[4];
+                    ISubPara groupSub = this[0].Parameter((uint)BaseParameter.ERR_TextExport)[0];
+                    ISubPara countSub = this[0].Parameter((uint)BaseParameter.ERR_TextExport)[1];
+                    ISubPara entrySub = this[0].Parameter((uint)BaseParameter.ERR_TextExport)[2];
+                    ISubPara causeSub = this[0].Parameter((uint)BaseParameter.ERR_TextExport)[3];
+                    ISubPara remedySub = this[0].Parameter((uint)BaseParameter.ERR_TextExport)[4];
                     int lastGroup = Convert.ToInt32(groupSub.Max);
                     // Groups run from 0 to sub 0's Max inclusive. Keys look like
                     // "Error;0003;0012;;cause text".
