@@ -255,11 +255,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 
                 // The button is enabled only when every condition holds. Any exception leaves it
                 // in its previous state.
-                bool tmp = BService.Instance.Project.Online && device.Online
+                encoderOffsetDetection_resolver_button.Enabled = BService.Instance.Project.Online && device.Online
                         && !device.ControlMenuLocked && actualAxis != null && !actualAxis.ControlMenuLocked
                         && !error_state && state_enable && detection_started_yet;
-
-                encoderOffsetDetection_resolver_button.Enabled = tmp;
             }
             catch (Exception ex)
             {
