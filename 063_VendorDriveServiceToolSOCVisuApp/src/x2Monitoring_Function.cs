@@ -225,9 +225,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         {
             // *, /, \, [, ], ?
 
-            string actualString = givenString.Replace('*', '_').Replace('[', '_').Replace(']', '_').Replace('/', '_').Replace('\\', '_').Replace('?', '_');
-
-            return actualString;
+            return givenString.Replace('*', '_').Replace('[', '_').Replace(']', '_').Replace('/', '_').Replace('\\', '_').Replace('?', '_');
         }
 
         /// <summary>
