@@ -41,7 +41,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     //make sure the internal configuration has 'linear' BiSS Encoders
                     uint linearEncoderIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Set);
                     // The configuration is read from element 2 of the parameter, not element 0.
-                    long internalConfiguration = ((IParaGroup)ParaView.ParaSet).Parameter(linearEncoderIdx)[2].DirectAsInt;
+                    long internalConfiguration = ParaView.ParaSet.Parameter(linearEncoderIdx)[2].DirectAsInt;
                     switch (internalConfiguration)
                     {
                         case 6:  //channel-3 linear and rotative
@@ -158,12 +158,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     //prevent the user from starting the command multiple times
                     uint autoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(autoConfigurationIdx)[0].DirectAsInt = 1;  
+                    ParaView.ParaSet.Parameter(autoConfigurationIdx)[0].DirectAsInt = 1;  
 
                     // This command parameter is also the status the tick handler reads: 0 means
                     // success, 1 means failure, anything else means still running.
                     uint idx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 5;
+                    ParaView.ParaSet.Parameter(idx)[0].DirectAsInt = 5;
                     // Stays disabled until the tick handler sees a final status of 0 or 1.
                     loadElectronicNameplate_button.Enabled = false;
                     encoderNamePlateTimer.Start();
@@ -189,7 +189,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // The four ETC-1 buttons write index 0 of this same parameter and differ only
                     // in the value: 1 initializing, 2 noise, 3 controlled, 4 managed.
                     uint idx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 2;
+                    ParaView.ParaSet.Parameter(idx)[0].DirectAsInt = 2;
                 }
             }
             catch (Exception ex)
@@ -207,7 +207,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     uint idx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 1;
+                    ParaView.ParaSet.Parameter(idx)[0].DirectAsInt = 1;
                 }
             }
             catch (Exception ex)
@@ -225,7 +225,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     uint idx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 3;
+                    ParaView.ParaSet.Parameter(idx)[0].DirectAsInt = 3;
                 }
             }
             catch (Exception ex)
@@ -243,7 +243,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     uint idx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH4_Kalman_Ctrl);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(idx)[0].DirectAsInt = 4;
+                    ParaView.ParaSet.Parameter(idx)[0].DirectAsInt = 4;
                 }
             }
             catch (Exception ex)
@@ -282,7 +282,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                         value = 2;
                     }
 
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraId)[0].DirectAsInt = value;
+                    ParaView.ParaSet.Parameter(paraId)[0].DirectAsInt = value;
                 }
             }
             catch (Exception ex)
@@ -308,10 +308,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     uint AChannelIdx = parAxis.AxisParaID((uint)ParameterList.MOT_Type);
                     // Read with AsInt, unlike the DirectAsInt reads elsewhere on this page.
-                    long AChannel = ((IParaGroup)ParaView.ParaSet).Parameter(AChannelIdx)[0].AsInt;
+                    long AChannel = ParaView.ParaSet.Parameter(AChannelIdx)[0].AsInt;
 
                     uint LinearIdx = parAxis.AxisParaID((uint)ParameterList.MOT_IsLinear);
-                    long Linear = ((IParaGroup)ParaView.ParaSet).Parameter(LinearIdx)[0].AsInt;
+                    long Linear = ParaView.ParaSet.Parameter(LinearIdx)[0].AsInt;
 
                     Point p1 = this.subParaFullTextBox61.Location;
                     p1.Y += 74;
@@ -384,7 +384,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // check if the encoder nameplate has been detected during the set time intervals
                     uint encNamePlateDetectionIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    long encNamePlateDetectionBit = ((IParaGroup)ParaView.ParaSet).Parameter(encNamePlateDetectionIdx)[0].DirectAsInt;
+                    long encNamePlateDetectionBit = ParaView.ParaSet.Parameter(encNamePlateDetectionIdx)[0].DirectAsInt;
 
                     // The button is re-enabled only on a final status of 0 or 1.
                     if (encNamePlateDetectionBit == 0)
@@ -435,11 +435,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // enter in the user manual encoder reset command
                     uint paraAutoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+0";
+                    ParaView.ParaSet.Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+0";
 
                     // Activate automatic configuration --> ETC-3 'Single-Turn' initialisation
                     uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
+                    ParaView.ParaSet.Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
 
                     // A false flag keeps both reset buttons disabled through the user-level check
                     // below until the tick handler sets it back.
@@ -468,11 +468,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // enter in the user manual encoder reset command
                     uint paraAutoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+2";
+                    ParaView.ParaSet.Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+2";
 
                     // Activate automatic configuration --> ETC-3 initialisation
                     uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
+                    ParaView.ParaSet.Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
 
                     tamagawaResetButtonEnable = false;
                     tamagawaResetButtonEnable = false;
@@ -505,7 +505,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // check if any fault has occured during the user-manual ETC-3 initialisation
                     uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    long paraAutoConfigurationStatus = ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsInt;
+                    long paraAutoConfigurationStatus = ParaView.ParaSet.Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsInt;
 
                     if (paraAutoConfigurationStatus == 0)
                     {
@@ -599,11 +599,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // enter in the user manual encoder reset command
                     uint paraAutoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+0";
+                    ParaView.ParaSet.Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+0";
 
                     // Activate automatic configuration --> ETC-3 'Single-Turn' initialisation
                     uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
+                    ParaView.ParaSet.Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
 
                     panasonicResetButtonEnable = false;
                     panasonicResetButtonEnable = false;
@@ -631,11 +631,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // enter in the user manual encoder reset command
                     uint paraAutoConfigurationIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_ENP_Action);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+2";
+                    ParaView.ParaSet.Parameter(paraAutoConfigurationIdx)[2].DirectAsString = "#seT+2";
 
                     // Activate automatic configuration --> ETC-3 initialisation
                     uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
+                    ParaView.ParaSet.Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsDouble = 2;
 
                     panasonicResetButtonEnable = false;
                     panasonicResetButtonEnable = false;
@@ -666,7 +666,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // check if any fault has occured during the user-manual ETC-3 initialisation
                     uint paraAutoConfigurationCommandIdx = paraAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    long paraAutoConfigurationStatus = ((IParaGroup)ParaView.ParaSet).Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsInt;
+                    long paraAutoConfigurationStatus = ParaView.ParaSet.Parameter(paraAutoConfigurationCommandIdx)[0].DirectAsInt;
 
                     if (paraAutoConfigurationStatus == 0)
                     {
@@ -737,11 +737,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     uint paraCTLTransmissionONIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
                     // Element 4 of this parameter; zero means transmission is off, and then the
                     // alarm button stays disabled.
-                    long paraCTLTransmissionONStatus = ((IParaGroup)ParaView.ParaSet).Parameter(paraCTLTransmissionONIdx)[4].DirectAsInt;
+                    long paraCTLTransmissionONStatus = ParaView.ParaSet.Parameter(paraCTLTransmissionONIdx)[4].DirectAsInt;
 
                     // check battery alarm
                     uint paraAPFEncoderStatusIdx = paraAxis.AxisParaID((uint)ParameterList.ERR_WRN_State);
-                    long paraAPFEncoderStatus = ((IParaGroup)ParaView.ParaSet).Parameter(paraAPFEncoderStatusIdx)[0].DirectAsInt;
+                    long paraAPFEncoderStatus = ParaView.ParaSet.Parameter(paraAPFEncoderStatusIdx)[0].DirectAsInt;
                     long colorCodingBattery = 0x400000;
                     // Both conditions are required: transmission on and at least one bit of the
                     // mask set in the encoder status.
@@ -774,7 +774,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // clear battery alarm on encoder and AMP side
                     uint paraIdx = paraAxis.AxisParaID((uint)ParameterList.ENC_CH_Action);
-                    ((IParaGroup)ParaView.ParaSet).Parameter(paraIdx)[2].DirectAsInt = 1;
+                    ParaView.ParaSet.Parameter(paraIdx)[2].DirectAsInt = 1;
                 }
             }
 

@@ -32,7 +32,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // Reached only when reading sub-index 4 of parameter 2876 succeeds. Any
                     // exception there hides all seven panels instead. With no axis found, the
                     // panels keep their current visibility.
-                    long value = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[4].DirectAsInt;
+                    long value = ParaView.ParaSet.Parameter(baseID)[4].DirectAsInt;
                     subParaProviderPanel8.Visible = true;
                     subParaProviderPanel9.Visible = true;
                     subParaProviderPanel10.Visible = true;
@@ -73,7 +73,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             {
                 // 2876: Backup Data Valid Channel1
                 uint baseID = axis.AxisParaID((uint)ParameterList.ENC_CH1_Backup);
-                long value = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[2].DirectAsInt;
+                long value = ParaView.ParaSet.Parameter(baseID)[2].DirectAsInt;
 
                 // The image is reassigned only when the reading differs from the last tick. This
                 // avoids replacing the same image on every poll.
@@ -93,7 +93,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 oldBackupDataValidChannel1 = value;
 
                 // Backup Data Valid EtherCat 1
-                long value_valid_EtherCat1 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC1_Backup)[2].DirectAsInt;
+                long value_valid_EtherCat1 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC1_Backup)[2].DirectAsInt;
 
                 if (value_valid_EtherCat1 != oldBackupDataValidEtherCat1)
                 {
@@ -109,7 +109,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 oldBackupDataValidEtherCat1 = value_valid_EtherCat1;
 
                 // Backup Data Valid EtherCat 2
-                long value_valid_EtherCat2 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC2_Backup)[2].DirectAsInt;
+                long value_valid_EtherCat2 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC2_Backup)[2].DirectAsInt;
 
                 if (value_valid_EtherCat2 != oldBackupDataValidEtherCat2)
                 {
@@ -125,7 +125,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 oldBackupDataValidEtherCat2 = value_valid_EtherCat2;
 
                 // Backup Data Valid EtherCat 3
-                long value_valid_EtherCat3 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC3_Backup)[2].DirectAsInt;
+                long value_valid_EtherCat3 = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC3_Backup)[2].DirectAsInt;
 
                 if (value_valid_EtherCat3 != oldBackupDataValidEtherCat3)
                 {
@@ -142,7 +142,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 // 2887: Backup Data Valid Channel4
                 baseID = axis.AxisParaID((uint)ParameterList.ENC_CH4_Backup);
-                long value_channel4 = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[2].DirectAsInt;
+                long value_channel4 = ParaView.ParaSet.Parameter(baseID)[2].DirectAsInt;
 
                 if (value_channel4 != oldBackupDataValidChannel4)
                 {
@@ -177,7 +177,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // 2318: Motor brake control: Motor brake active
                 uint baseID = axis.AxisParaID((uint)ParameterList.MPRO_OUTPUT_FS_MOTBRK);
                 // This reads AsInt, while the other reads in this class use DirectAsInt.
-                long value = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].AsInt;
+                long value = ParaView.ParaSet.Parameter(baseID)[0].AsInt;
 
                 // As with the backup flags, the labels change only when the value differs from the
                 // last tick.
@@ -229,7 +229,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // 2257: Encoder Initialization Control
                     uint baseID = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsDouble = 2;
+                    ParaView.ParaSet.Parameter(baseID)[0].DirectAsDouble = 2;
                     // CheckButtonsEnabled also writes Enabled on every ActivateAllowedTimer tick,
                     // and keeps the button disabled while encoderInitTimer is running.
                     encoderInitialization_button.Enabled = false;
@@ -258,7 +258,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 {
                     // 2257: Encoder Initialization Control
                     uint baseID = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_Init);
-                    long posStaetimeout = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsInt;
+                    long posStaetimeout = ParaView.ParaSet.Parameter(baseID)[0].DirectAsInt;
 
                     // 0 means success and 1 means failure. Any other value counts as still
                     // running, so the timer is restarted to poll again.
@@ -360,7 +360,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (!(axis is null))
                 {
                     uint baseID = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_ControlWord);
-                    long value = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsInt;
+                    long value = ParaView.ParaSet.Parameter(baseID)[0].DirectAsInt;
                     // Only bit 0 counts. For example, 3 or 1 disables both buttons, while 2 or 0
                     // leaves the decision to the other conditions.
                     SignalAcquisitionEnabled = ((value & 0x01) == 0x01);
@@ -396,12 +396,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (!(axis is null))
                 {
                     uint baseID = axis.AxisParaID((uint)ParameterList.PosEncRes);
-                    long motorRevolutions = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[1].DirectAsInt;
-                    long drivingShaftRevolutions = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID)[0].DirectAsInt;
+                    long motorRevolutions = ParaView.ParaSet.Parameter(baseID)[1].DirectAsInt;
+                    long drivingShaftRevolutions = ParaView.ParaSet.Parameter(baseID)[0].DirectAsInt;
 
                     uint baseIDGear = axis.AxisParaID((uint)ParameterList.PosFactor);
-                    long gearDenominator = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseIDGear)[0].DirectAsInt;
-                    long gearNumerator = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseIDGear)[1].DirectAsInt;
+                    long gearDenominator = ParaView.ParaSet.Parameter(baseIDGear)[0].DirectAsInt;
+                    long gearNumerator = ParaView.ParaSet.Parameter(baseIDGear)[1].DirectAsInt;
 
                     // calculate the gear in degree
                     double gearInDegree = (double)(gearDenominator * motorRevolutions * 360) / (double)(gearNumerator * drivingShaftRevolutions);
@@ -411,24 +411,24 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // The raw sub-index value is scaled by gearInDegree. With the factor 108 from
                     // above, a raw value of 2 shows as 216. Encoder 1 uses sub-index 30 and
                     // encoder 4 uses sub-index 28.
-                    double channel1EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(baseID_encoder1)[30].DirectAsInt * gearInDegree;
+                    double channel1EncoderHysteresis = ParaView.ParaSet.Parameter(baseID_encoder1)[30].DirectAsInt * gearInDegree;
                     // Rounded to 4 decimals. ToString uses the current culture, so the decimal
                     // separator follows the system settings.
                     channel1EncoderHysteresis_label.Text = System.Math.Round(channel1EncoderHysteresis, 4).ToString();
 
                     uint BaseID_encoder4 = axis.AxisParaID((uint)ParameterList.ENC_CH4_Settings);
-                    double channel4EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter(BaseID_encoder4)[28].DirectAsInt * gearInDegree;
+                    double channel4EncoderHysteresis = ParaView.ParaSet.Parameter(BaseID_encoder4)[28].DirectAsInt * gearInDegree;
                     channel4EncoderHysteresis_label.Text = System.Math.Round(channel4EncoderHysteresis, 4).ToString();
 
                     // The EtherCat entries use the fixed IDs 0x320, 0x322 and 0x324 rather than
                     // AxisParaID, and all three read sub-index 13.
-                    double etherCat1EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC1_Settings)[13].DirectAsInt * gearInDegree;
+                    double etherCat1EncoderHysteresis = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC1_Settings)[13].DirectAsInt * gearInDegree;
                     etherCat1EncoderHysteresis_label.Text = System.Math.Round(etherCat1EncoderHysteresis, 4).ToString();
 
-                    double etherCat2EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC2_Settings)[13].DirectAsInt * gearInDegree;
+                    double etherCat2EncoderHysteresis = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC2_Settings)[13].DirectAsInt * gearInDegree;
                     etherCat2EncoderHysteresis_label.Text = System.Math.Round(etherCat2EncoderHysteresis, 4).ToString();
 
-                    double etherCat3EncoderHysteresis = (ParaView.ParaSet as Interfaces.IParaGroup).Parameter((uint)ParameterList.ENC_EC3_Settings)[13].DirectAsInt * gearInDegree;
+                    double etherCat3EncoderHysteresis = ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC3_Settings)[13].DirectAsInt * gearInDegree;
                     etherCat3EncoderHysteresis_label.Text = System.Math.Round(etherCat3EncoderHysteresis, 4).ToString();
                 }
             }

@@ -213,15 +213,15 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 					
 					//Read Brake-Lock parameter
 					uint paraID_FBLM = axis.AxisParaID((uint)ParameterList.MPRO_BRK_Lock);
-					string readelement_MPRO_BRK = ((IParaGroup)this.ParaView.ParaSet).Parameter(paraID_FBLM)[0].DirectAsString;
+					string readelement_MPRO_BRK = this.ParaView.ParaSet.Parameter(paraID_FBLM)[0].DirectAsString;
 					
 					//Read Brake-Output paramater
 					uint paraID_MPRO_OUTPUT_FS_MOTBRK = axis.AxisParaID((uint)ParameterList.MPRO_OUTPUT_FS_MOTBRK);
-					string readelement_MPRO_OUTPUT_FS_MOTBRK = ((IParaGroup)this.ParaView.ParaSet).Parameter(paraID_MPRO_OUTPUT_FS_MOTBRK)[0].DirectAsString;
+					string readelement_MPRO_OUTPUT_FS_MOTBRK = this.ParaView.ParaSet.Parameter(paraID_MPRO_OUTPUT_FS_MOTBRK)[0].DirectAsString;
 					
 					//Read Brake Status
 					uint paraID_MPRO_BRK_Status = axis.AxisParaID((uint)ParameterList.MPRO_BRK_Status);
-					int readelement_MPRO_BRK_Status = Convert.ToInt32(((IParaGroup)this.ParaView.ParaSet).Parameter(paraID_MPRO_BRK_Status)[0].DirectAsInt);
+					int readelement_MPRO_BRK_Status = Convert.ToInt32(this.ParaView.ParaSet.Parameter(paraID_MPRO_BRK_Status)[0].DirectAsInt);
 					
 					// Only axis ids 0, 1 and 2 have controls; axes with any other id are read but
 					// not shown.
@@ -273,63 +273,63 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				//ERROR-Ausgabe
 				//Channel 1
 				
-				string[] SignalList1 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[0].RangeIntroAsList;
+				string[] SignalList1 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[0].RangeIntroAsList;
 				
 				// The raw value is used directly as an index into the parameter's range text list.
 				// A value outside that list throws; the catch below logs a warning, and every
 				// later box keeps its previous text for this cycle.
-				long translate_int1 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[0].DirectAsInt;
+				long translate_int1 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[0].DirectAsInt;
 				STO1_Channel1_state_textbox.Text = SignalList1[translate_int1];
 
 				//Channel 2
-				string[] SignalList2 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[0].RangeIntroAsList;
-				long translate_int2 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[0].DirectAsInt;
+				string[] SignalList2 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[0].RangeIntroAsList;
+				long translate_int2 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[0].DirectAsInt;
 				STO1_Channel2_state_textbox.Text = SignalList2[translate_int2];
 
 				//#### 2ter Kanal der SD0-Box
-				string[] SD0_SignalList1 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[1].RangeIntroAsList;
-				long SD0_translate_int1 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[1].DirectAsInt;
+				string[] SD0_SignalList1 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[1].RangeIntroAsList;
+				long SD0_translate_int1 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[1].DirectAsInt;
 				STO2_Channel1_state_textbox.Text = SD0_SignalList1[SD0_translate_int1];
-				string[] SD0_SignalList2 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[1].RangeIntroAsList;
-				long SD0_translate_int2 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[1].DirectAsInt;
+				string[] SD0_SignalList2 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[1].RangeIntroAsList;
+				long SD0_translate_int2 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[1].DirectAsInt;
 				STO2_Channel2_state_textbox.Text = SD0_SignalList2[SD0_translate_int2];
 
 				//#### 1ter Kanal der SSR
-				string[] SSR0_SignalList1 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[2].RangeIntroAsList;
-				long SSR0_translate_int1 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[2].DirectAsInt;
+				string[] SSR0_SignalList1 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[2].RangeIntroAsList;
+				long SSR0_translate_int1 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[2].DirectAsInt;
 				SBC_Channel1_state_textbox.Text = SSR0_SignalList1[SSR0_translate_int1];
-				string[] SSR0_SignalList2 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[2].RangeIntroAsList;
-				long SSR0_translate_int2 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[2].DirectAsInt;
+				string[] SSR0_SignalList2 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[2].RangeIntroAsList;
+				long SSR0_translate_int2 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[2].DirectAsInt;
 				SBC_Channel2_state_textbox.Text = SSR0_SignalList2[SSR0_translate_int2];
 				
 				
 				//FEHLERGRÜNDE-Ausgabe
 				//Channel 1
-				string[] SignalList3 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[3].RangeIntroAsList;
-				long translate_int3 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[3].DirectAsInt;
+				string[] SignalList3 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[3].RangeIntroAsList;
+				long translate_int3 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[3].DirectAsInt;
 				STO1_Channel1_textbox.Text = SignalList3[translate_int3];
 
 				//Channel 2
-				string[] SignalList4 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[3].RangeIntroAsList;
-				long translate_int4 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[3].DirectAsInt;
+				string[] SignalList4 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[3].RangeIntroAsList;
+				long translate_int4 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[3].DirectAsInt;
 				STO1_Channel2_textbox.Text = SignalList4[translate_int4];
 
 				//2ter Kanal der SD0-Box
-				string[] SD0_SignalList3 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[4].RangeIntroAsList;
-				long SD0_translate_int3 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[4].DirectAsInt;
+				string[] SD0_SignalList3 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[4].RangeIntroAsList;
+				long SD0_translate_int3 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[4].DirectAsInt;
 				STO2_Channel1_textbox.Text = SD0_SignalList3[SD0_translate_int3];
 
-				string[] SD0_SignalList4 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[4].RangeIntroAsList;
-				long SD0_translate_int4 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[4].DirectAsInt;
+				string[] SD0_SignalList4 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[4].RangeIntroAsList;
+				long SD0_translate_int4 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[4].DirectAsInt;
 				STO2_Channel2_textbox.Text = SD0_SignalList4[SD0_translate_int4];
 
 				//1ter Kanal der SSR
-				string[] SSR0_SignalList3 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[5].RangeIntroAsList;
-				long SSR0_translate_int3 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel1)[5].DirectAsInt;
+				string[] SSR0_SignalList3 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[5].RangeIntroAsList;
+				long SSR0_translate_int3 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel1)[5].DirectAsInt;
 				SBC_Channel1_textbox.Text = SSR0_SignalList3[SSR0_translate_int3];
 
-				string[] SSR0_SignalList4 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[5].RangeIntroAsList;
-				long SSR0_translate_int4 = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_SAFETY_Channel2)[5].DirectAsInt;
+				string[] SSR0_SignalList4 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[5].RangeIntroAsList;
+				long SSR0_translate_int4 = ParaView.ParaSet.Parameter((uint)ParameterList.DV_SAFETY_Channel2)[5].DirectAsInt;
 				SBC_Channel2_textbox.Text = SSR0_SignalList4[SSR0_translate_int4];
 			} catch (Exception err) {
 				BService.Instance.MessageCollection.AddWarning(err);

@@ -167,7 +167,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // Sub-index 1 of CON_ICOM is the method selector (CON_ICOM_indices.Mode). It is
                 // the same sub-parameter that subParaComboBox1 edits, so a change made in the
                 // combo box shows up here on the next tick.
-                Int64 Mode = ((IParaGroup)this.ParaView.ParaSet).Parameter(CON_ICOM_ID)[1].DirectAsInt;
+                Int64 Mode = this.ParaView.ParaSet.Parameter(CON_ICOM_ID)[1].DirectAsInt;
 
                 // oldMode starts at -1, which no valid mode uses, so the first pass always applies
                 // a layout. After that, panels are only touched when the mode parameter really
@@ -279,7 +279,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // must also move the upper bound.
                     for (uint i = (uint)CON_ICOM_indices.KpScale; i <= (uint)CON_ICOM_indices.Frequency; i++)
                     {
-                        ((IParaGroup)this.ParaView.ParaSet).Parameter(con_icom_id)[(uint)i].DirectAsInt = 0;
+                        this.ParaView.ParaSet.Parameter(con_icom_id)[(uint)i].DirectAsInt = 0;
                     }
                 }
             } catch (Exception ex) {

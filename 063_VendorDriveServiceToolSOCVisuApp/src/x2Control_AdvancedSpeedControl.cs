@@ -151,7 +151,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // Element 0 of the axis-specific copy of parameter 2977 holds the selected
                     // method. The value is compared against MethodSel_value as a long, so enum
                     // order must match the drive's numbering: FILTER = 0, OBS1 = 1.
-                    long method = ((IParaGroup)this.ParaView.ParaSet).Parameter(id_meth)[0].AsInt;
+                    long method = this.ParaView.ParaSet.Parameter(id_meth)[0].AsInt;
                     // Visibility is rebuilt only when the method value changes. Without this check
                     // every 500 ms tick would pay the four 200 ms sleeps, about 800 ms in all.
                     if (oldMethod != method)

@@ -196,7 +196,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				GetParaSet();
 				// Bit value 4 of the system state must be set for the inertia test. This parameter
 				// ID is used as is, while the control word ID is mapped through the axis first.
-				bool controlTypeAllowed = (((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 4) == 4;
+				bool controlTypeAllowed = (ParaView.ParaSet.Parameter((uint)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 4) == 4;
 
 				IParaAxis axis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 
@@ -206,7 +206,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				if (axis != null)
 				{
 					uint mpro_drvcom_ControlWord = axis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_ControlWord);
-					long ctrlWord = ((IParaGroup)ParaView.ParaSet).Parameter(mpro_drvcom_ControlWord)[0].DirectAsInt;
+					long ctrlWord = ParaView.ParaSet.Parameter(mpro_drvcom_ControlWord)[0].DirectAsInt;
 					// Bit 0x0010 of the control word marks the speed loop as active, and bit
 					// 0x0001 marks the servo as locked. If no axis is found, both stay false, so
 					// the test remains disabled.
@@ -243,7 +243,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				if (axis != null)
 				{
 					uint Mot_isLinear_MICE_ParaID = axis.AxisParaID((uint)ParameterList.Mot_isLinear);
-					long Mot_isLinear = ((IParaGroup)ParaView.ParaSet).Parameter(Mot_isLinear_MICE_ParaID)[0].AsInt;
+					long Mot_isLinear = ParaView.ParaSet.Parameter(Mot_isLinear_MICE_ParaID)[0].AsInt;
 					if (Mot_isLinear == 1)
 					{
 						// Only whether this read succeeds decides the layout. If the parameter can
@@ -252,7 +252,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 						try
 						{
 							uint SConHysLinSpeed_MICE_ParaID = axis.AxisParaID((uint)ParameterList.SConHysLinSpeed);
-							Double SConHysLinSpeed = ((IParaGroup)ParaView.ParaSet).Parameter(SConHysLinSpeed_MICE_ParaID)[0].DirectAsDouble;
+							Double SConHysLinSpeed = ParaView.ParaSet.Parameter(SConHysLinSpeed_MICE_ParaID)[0].DirectAsDouble;
 							linear_panel.Visible = true;
 							linearOld_panel.Visible = false;
 							rotative_panel.Visible = false;

@@ -192,7 +192,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
 
         long actValue;
         // Subindex 0 of the parameter holds the whole control word.
-        actValue = ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt;
+        actValue = ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt;
 
         if (checkBox1.Checked)
         {
@@ -205,7 +205,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
           actValue = actValue & (~0x200);
         }
 
-        ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt = actValue;
+        ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt = actValue;
       }
     }
 
@@ -220,7 +220,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
         uint paraID = device.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
 
         long actValue;
-        actValue = ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt;
+        actValue = ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt;
 
         if ((actValue & 0x200) != 0)
           checkBox1.Checked = true;
@@ -240,7 +240,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
         uint paraID = device.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
 
         long actValue;
-        actValue = ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt;
+        actValue = ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt;
 
         if (checkBox2.Checked)
         {
@@ -253,7 +253,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
           actValue = actValue & (~0x400);
         }
 
-        ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt = actValue;
+        ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt = actValue;
       }
     }
 
@@ -268,7 +268,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
         uint paraID = device.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
 
         long actValue;
-        actValue = ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt;
+        actValue = ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt;
 
         if ((actValue & 0x400) != 0)
           checkBox2.Checked = true;
@@ -288,7 +288,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
         uint paraID = device.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
 
         long actValue;
-        actValue = ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt;
+        actValue = ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt;
 
         if (checkBox3.Checked)
         {
@@ -301,7 +301,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
           actValue = actValue & (~0x800);
         }
 
-        ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt = actValue;
+        ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt = actValue;
       }
     }
 
@@ -316,7 +316,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
         uint paraID = device.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
 
         long actValue;
-        actValue = ((IParaGroup)ParaView.ParaSet).Parameter(paraID)[0].DirectAsInt;
+        actValue = ParaView.ParaSet.Parameter(paraID)[0].DirectAsInt;
 
         if ((actValue & 0x800) != 0)
           checkBox3.Checked = true;

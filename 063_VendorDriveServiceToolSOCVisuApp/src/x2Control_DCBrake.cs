@@ -108,7 +108,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // 2998 is the control word (ParameterList.CON_VFC_Controlword). AxisParaID turns
                 // it into the ID used by this axis.
                 uint _retVal = thisAxis.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
-                long ParaValue = ((IParaGroup)this.ParaView.ParaSet).Parameter(_retVal)[0].DirectAsInt;
+                long ParaValue = this.ParaView.ParaSet.Parameter(_retVal)[0].DirectAsInt;
 
                 //(1<<2) == 0x04
                 if (checkBox1.Checked)
@@ -122,7 +122,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // Example: 0x0F & ~0x04 = 0x0B. The long mask clears only bit 2.
                     ParaValue = ParaValue & ~0x04;
                 }
-                ((IParaGroup)this.ParaView.ParaSet).Parameter(_retVal)[0].DirectAsInt = ParaValue;
+                this.ParaView.ParaSet.Parameter(_retVal)[0].DirectAsInt = ParaValue;
             }
         }
         #endregion ...SwitchOnOffDCBrake...
@@ -141,7 +141,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             if (thisAxis != null)
             {
                 uint idPara = thisAxis.AxisParaID((uint)ParameterList.CON_VFC_Controlword);
-                long para = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara)[0].DirectAsInt;
+                long para = this.ParaView.ParaSet.Parameter(idPara)[0].DirectAsInt;
 
                 if ((para & 4 /*0x04*/) == 4) checkBox1.Checked = true;
                 else checkBox1.Checked = false;

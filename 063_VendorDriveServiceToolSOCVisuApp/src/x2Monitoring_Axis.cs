@@ -347,7 +347,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     uint idPara_MON_Load_Axis = paraAxis.AxisParaID((uint)ParameterList.MON_Load_Axis);
                     // The value is read only as a probe. If the drive lacks this parameter the
                     // access throws and the not-available panel is shown instead.
-                    double temp1 = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load_Axis)[9].DirectAsDouble;
+                    double temp1 = this.ParaView.ParaSet.Parameter(idPara_MON_Load_Axis)[9].DirectAsDouble;
 
                     available_panel.Location = controllerOffset;
                     available_panel.Visible = true;
@@ -377,28 +377,28 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     uint idPara_MON_Load = paraAxis.AxisParaID((uint)ParameterList.MON_Load_Axis);
-                    double t_Peak = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[9].DirectAsDouble;
-                    string unitTorque = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[9].Unit;
-                    double t_Standstill = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[12].DirectAsDouble;
-                    double t_Eff = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[6].DirectAsDouble;
-                    double n_Mav = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[7].DirectAsDouble;
-                    double n_Peak = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[10].DirectAsDouble;
-                    string unitMotorSpeed = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[10].Unit;
-                    double tp_at_nPk = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[14].DirectAsDouble;
-                    double np_at_tPk = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[15].DirectAsDouble;
-                    double t_MaxMotor = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_Load)[13].DirectAsDouble;
+                    double t_Peak = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[9].DirectAsDouble;
+                    string unitTorque = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[9].Unit;
+                    double t_Standstill = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[12].DirectAsDouble;
+                    double t_Eff = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[6].DirectAsDouble;
+                    double n_Mav = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[7].DirectAsDouble;
+                    double n_Peak = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[10].DirectAsDouble;
+                    string unitMotorSpeed = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[10].Unit;
+                    double tp_at_nPk = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[14].DirectAsDouble;
+                    double np_at_tPk = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[15].DirectAsDouble;
+                    double t_MaxMotor = this.ParaView.ParaSet.Parameter(idPara_MON_Load)[13].DirectAsDouble;
 
                     uint idPara_MON_LoadSettings = paraAxis.AxisParaID((uint)ParameterList.MON_Load_Axis_Settings);
-                    double s_max_at_0Nm = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_LoadSettings)[0].DirectAsDouble;
-                    double s_max_at_t_max = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MON_LoadSettings)[1].DirectAsDouble;
+                    double s_max_at_0Nm = this.ParaView.ParaSet.Parameter(idPara_MON_LoadSettings)[0].DirectAsDouble;
+                    double s_max_at_t_max = this.ParaView.ParaSet.Parameter(idPara_MON_LoadSettings)[1].DirectAsDouble;
 
                     uint idPara_MaxSpeed = paraAxis.AxisParaID((uint)ParameterList.CON_SCON_ActMax);
-                    double absoluteMaxSpeed = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MaxSpeed)[0].DirectAsDouble;
-                    double absoluteMaxTorque = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MaxSpeed)[2].DirectAsDouble;
+                    double absoluteMaxSpeed = this.ParaView.ParaSet.Parameter(idPara_MaxSpeed)[0].DirectAsDouble;
+                    double absoluteMaxTorque = this.ParaView.ParaSet.Parameter(idPara_MaxSpeed)[2].DirectAsDouble;
 
                     uint idPara_MotorType = paraAxis.AxisParaID((uint)ParameterList.MOT_Type);
-                    double MOT_Snom = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MotorType)[2].DirectAsDouble;
-                    double MOT_Tnom = ((IParaGroup)this.ParaView.ParaSet).Parameter(idPara_MotorType)[4].DirectAsDouble;
+                    double MOT_Snom = this.ParaView.ParaSet.Parameter(idPara_MotorType)[2].DirectAsDouble;
+                    double MOT_Tnom = this.ParaView.ParaSet.Parameter(idPara_MotorType)[4].DirectAsDouble;
 
                     // Redraw only when a monitored or limit value changed since the last draw, or
                     // when a paint asked for it. The fields hold -1 from init, so the first tick
@@ -891,7 +891,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (paraAxis != null)
                 {
                     uint id = paraAxis.AxisParaID((uint)ParameterList.MON_Load_Axis);
-                    double inertiaRatio = ((IParaGroup)this.ParaView.ParaSet).Parameter(id)[16].DirectAsDouble;
+                    double inertiaRatio = this.ParaView.ParaSet.Parameter(id)[16].DirectAsDouble;
                     string s = "";
                     // Exactly zero and values above 0.01 are shown with two decimals. Smaller and
                     // negative values switch to exponent form, so a tiny ratio does not display as

@@ -161,7 +161,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         {
             try
             {
-                ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.MON_Load_Device_Control)[0U].DirectAsInt = (long)1;
+                ParaView.ParaSet.Parameter((uint)ParameterList.MON_Load_Device_Control)[0U].DirectAsInt = (long)1;
 
                 start_button.Enabled = false;
                 stop_button.Enabled = true;
@@ -177,7 +177,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         {
             try
             {
-                ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.MON_Load_Device_Control)[0U].DirectAsInt = (long)0;
+                ParaView.ParaSet.Parameter((uint)ParameterList.MON_Load_Device_Control)[0U].DirectAsInt = (long)0;
 
                 start_button.Enabled = true;
                 stop_button.Enabled = false;
@@ -200,7 +200,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 
                 try
                 {
-                    long state = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.MON_Load_Device_Control)[0U].DirectAsInt;
+                    long state = ParaView.ParaSet.Parameter((uint)ParameterList.MON_Load_Device_Control)[0U].DirectAsInt;
 
                     // Button states are only rewritten when the value changes, so a manual enable
                     // by CheckPowerSupply survives until the device reports a different monitoring
@@ -251,7 +251,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             {
                 // 0xE is 14, DV_AxisCount; one axis button is shown per axis up to three, and a
                 // count of 0 or above 3 hides all of them.
-                long count = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.DV_AxisCount)[0U].DirectAsInt;
+                long count = ParaView.ParaSet.Parameter((uint)ParameterList.DV_AxisCount)[0U].DirectAsInt;
 
                 switch (count)
                 {
@@ -294,7 +294,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             try
             {
                 // 0x2BD is 701, Supply_Status_Connected.
-                long state = ((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.Supply_Status_Connected)[0U].DirectAsInt;
+                long state = ParaView.ParaSet.Parameter((uint)ParameterList.Supply_Status_Connected)[0U].DirectAsInt;
 
                 // Only the value 1 counts as connected; every other value, including a read
                 // failure, leaves IsMaster unchanged only when an exception is thrown before the

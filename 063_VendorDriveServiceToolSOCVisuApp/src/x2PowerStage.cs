@@ -175,10 +175,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 uint subIndex3060 = axis.AxisParaID((uint)ParameterList.CON_SwitchFreq);        // CON_SwitchFreq
                 // arrayMask is only compared with 1 below; the bit test in the loop also uses it
                 // as a mask.
-                long arrayMask = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3060)[0].AsInt;
+                long arrayMask = this.ParaView.ParaSet.Parameter(subIndex3060)[0].AsInt;
 
                 uint subIndex3061 = axis.AxisParaID((uint)ParameterList.CON_SwitchFreqMask);        // CON_SwitchFreqMask
-                long availableArrayMask = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3061)[0].AsInt;
+                long availableArrayMask = this.ParaView.ParaSet.Parameter(subIndex3061)[0].AsInt;
 
                 uint subArrayNr = 0;
 
@@ -189,7 +189,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (arrayMask == 1)
                 {
                     uint subIndex3062 = axis.AxisParaID((uint)ParameterList.CON_SwitchFreqMask_Sel);    // CON_SwitchFreqMask_Sel
-                    long availableArrayMask2 = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3062)[0].AsInt;
+                    long availableArrayMask2 = this.ParaView.ParaSet.Parameter(subIndex3062)[0].AsInt;
 
                     // The loop counts downwards and overwrites subArrayNr on every match, so the
                     // lowest bit set in both masks wins. With no common bit set, subArrayNr stays
@@ -204,7 +204,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     }
                 }
                 else
-                    subArrayNr = Convert.ToUInt32(((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3060)[(uint)CON_SwitchFreq_sub_indices.Frequency].DirectAsInt);
+                    subArrayNr = Convert.ToUInt32(this.ParaView.ParaSet.Parameter(subIndex3060)[(uint)CON_SwitchFreq_sub_indices.Frequency].DirectAsInt);
 
                 // Each switching frequency owns a block of 9 consecutive sub-indices of parameter
                 // 2652, laid out as PST_AM_CurrentValues_sub_indices. Example: subArrayNr 2 gives
@@ -213,27 +213,27 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 uint subStep = subArrayNr * 9;
 
                 uint subIndex2652 = axis.AxisParaID((uint)ParameterList.PST_AM_CurrentValues);
-                string irt = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 0].DirectAsString;
-                string irt_unit = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 0].Unit;
+                string irt = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 0].DirectAsString;
+                string irt_unit = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 0].Unit;
                 ratedCurrent_label.Text = string.Format("{0} {1}", irt, irt_unit);
 
-                string imax = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 2].DirectAsString;
-                string imax_unit = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 2].Unit;
+                string imax = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 2].DirectAsString;
+                string imax_unit = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 2].Unit;
                 maximalCurrent_label.Text = string.Format("{0} {1}", imax, imax_unit);
 
-                string slow_imax = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 4].DirectAsString;
-                string slow_imax_unit = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 4].Unit;
+                string slow_imax = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 4].DirectAsString;
+                string slow_imax_unit = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 4].Unit;
 
-                string slow_tthermalContant = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 5].DirectAsString;
-                string slow_tthermalContant_unit = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 5].Unit;
+                string slow_tthermalContant = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 5].DirectAsString;
+                string slow_tthermalContant_unit = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 5].Unit;
 
                 slowProtection_label.Text = string.Format("{0} {1}  {2}  {3} {4}", slow_imax, slow_imax_unit, Vendor.DriveServiceTool.GeneralRessources.Text.For_Text, slow_tthermalContant, slow_tthermalContant_unit);
 
-                double fast_imax = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 6].DirectAsDouble;
-                string fast_imax_unit = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 6].Unit;
+                double fast_imax = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 6].DirectAsDouble;
+                string fast_imax_unit = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 6].Unit;
 
-                string fast_tthermalContant = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 8].DirectAsString;
-                string fast_tthermalContant_unit = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex2652)[subStep + 8].Unit;
+                string fast_tthermalContant = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 8].DirectAsString;
+                string fast_tthermalContant_unit = this.ParaView.ParaSet.Parameter(subIndex2652)[subStep + 8].Unit;
                 string fast_protection = "";
                 // A fast-protection current of 0 hides the fast protection row and its caption, so
                 // a zero value is never shown as a limit.
@@ -269,7 +269,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 if (axis != null)
                 {
                     uint subIndex3061 = axis.AxisParaID((uint)ParameterList.CON_SwitchFreqMask);
-                    long subIndex3061_value = ((IParaGroup)this.ParaView.ParaSet).Parameter(subIndex3061)[0].AsInt;
+                    long subIndex3061_value = this.ParaView.ParaSet.Parameter(subIndex3061)[0].AsInt;
 
 
                     // Each bit of the available-frequency mask 3061 enables one checkbox. Bits 0

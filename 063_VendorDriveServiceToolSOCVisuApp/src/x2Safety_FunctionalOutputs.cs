@@ -128,7 +128,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 				// Subindices 1 to 6 of parameter 181 are the six status bytes, the same ones the
 				// value labels show (IdSubPara 1 to 6, refreshed every 3000 ms). Subindex 0 feeds
 				// the LED panel instead.
-				ISubPara subPara = ((IParaGroup) ParaView.ParaSet).Parameter((uint)ParameterList.FunctionalOutputs)[1];
+				ISubPara subPara = ParaView.ParaSet.Parameter((uint)ParameterList.FunctionalOutputs)[1];
 				ShowStatusPopup(subPara);
 			} catch(Exception exc) {
 				BService.Instance.MessageCollection.AddWarning(exc);
@@ -138,7 +138,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 		private void statusByte2_button_Click_1(object sender, EventArgs e)
 		{
 			try {
-				ISubPara subPara = ((IParaGroup) ParaView.ParaSet).Parameter((uint)ParameterList.FunctionalOutputs)[2];
+				ISubPara subPara = ParaView.ParaSet.Parameter((uint)ParameterList.FunctionalOutputs)[2];
 				ShowStatusPopup(subPara);
 			} catch(Exception exc) {
 				BService.Instance.MessageCollection.AddWarning(exc);
@@ -148,7 +148,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 		private void statusByte3_button_Click_1(object sender, EventArgs e)
 		{
 			try {
-				ISubPara subPara = ((IParaGroup) ParaView.ParaSet).Parameter((uint)ParameterList.FunctionalOutputs)[3];
+				ISubPara subPara = ParaView.ParaSet.Parameter((uint)ParameterList.FunctionalOutputs)[3];
 				ShowStatusPopup(subPara);
 			} catch(Exception exc) {
 				BService.Instance.MessageCollection.AddWarning(exc);
@@ -158,7 +158,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 		private void statusByte4_button_Click(object sender, EventArgs e)
 		{
 			try {
-				ISubPara subPara = ((IParaGroup) ParaView.ParaSet).Parameter((uint)ParameterList.FunctionalOutputs)[4];
+				ISubPara subPara = ParaView.ParaSet.Parameter((uint)ParameterList.FunctionalOutputs)[4];
 				ShowStatusPopup(subPara);
 			} catch(Exception exc) {
 				BService.Instance.MessageCollection.AddWarning(exc);
@@ -168,7 +168,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 		private void statusByte5_button_Click(object sender, EventArgs e)
 		{
 			try {
-				ISubPara subPara = ((IParaGroup) ParaView.ParaSet).Parameter((uint)ParameterList.FunctionalOutputs)[5];
+				ISubPara subPara = ParaView.ParaSet.Parameter((uint)ParameterList.FunctionalOutputs)[5];
 				ShowStatusPopup(subPara);
 			} catch(Exception exc) {
 				BService.Instance.MessageCollection.AddWarning(exc);
@@ -178,7 +178,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
 		private void statusByte6_button_Click(object sender, EventArgs e)
 		{
 			try {
-				ISubPara subPara = ((IParaGroup) ParaView.ParaSet).Parameter((uint)ParameterList.FunctionalOutputs)[6];
+				ISubPara subPara = ParaView.ParaSet.Parameter((uint)ParameterList.FunctionalOutputs)[6];
 				ShowStatusPopup(subPara);
 			} catch(Exception exc) {
 				BService.Instance.MessageCollection.AddWarning(exc);
