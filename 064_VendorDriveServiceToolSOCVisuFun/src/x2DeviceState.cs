@@ -161,7 +161,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
         {
             try
             {
-                IPara fieldBusType = ((IParaGroup)ParaView.ParaSet).Parameter((UInt32)ParameterList.FieldBusType);
+                IPara fieldBusType = ParaView.ParaSet.Parameter((UInt32)ParameterList.FieldBusType);
                 if (fieldBusType == null)
                 {
                     EthernetServiceState_LED.State = false;
