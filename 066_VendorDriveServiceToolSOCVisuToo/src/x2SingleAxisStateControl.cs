@@ -123,7 +123,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                 // The brake mode is read from parameter 2318, subindex 0. NONE and any value not
                 // listed in the enum leave the result false, so the LED shows grey with the "brake
                 // activated" text.
-                long IndMode = Convert.ToInt32(((IParaGroup)ParaView.ParaSet).Parameter(axis.AxisParaID((uint)ParameterList.MPRO_OUTPUT_FS_MOTBRK))[0].DirectAsInt);
+                long IndMode = Convert.ToInt32(ParaView.ParaSet.Parameter(axis.AxisParaID((uint)ParameterList.MPRO_OUTPUT_FS_MOTBRK))[0].DirectAsInt);
                 switch (IndMode)
                 {
                     case (int)MPRO_OUTPUT_FS_MOTBRK_value.NONE:
@@ -133,7 +133,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                         uint BrkStatusId = axis.AxisParaID((uint)ParameterList.MPRO_BRK_Status);
                         // 0x0400 is bit 10 of the brake status. For example, a status of 0x0C00
                         // gives 0x0C00 & 0x0400 = 0x0400, so the brake counts as released.
-                        if ((Convert.ToInt32(((IParaGroup)ParaView.ParaSet).Parameter(BrkStatusId)[0].DirectAsInt) & 0x0400) == 0x0400)
+                        if ((Convert.ToInt32(ParaView.ParaSet.Parameter(BrkStatusId)[0].DirectAsInt) & 0x0400) == 0x0400)
                         {
                             value = true; 
                         }
@@ -142,7 +142,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                         // In this mode the brake state comes from bit 7 (0x0080) of parameter
                         // 2332.
                         uint ControlWordID = axis.AxisParaID((uint)ParameterList.MPRO_INPUT_StatusWord);
-                        long ControlWord = Convert.ToInt32(((IParaGroup)ParaView.ParaSet).Parameter(ControlWordID)[0].DirectAsInt);
+                        long ControlWord = Convert.ToInt32(ParaView.ParaSet.Parameter(ControlWordID)[0].DirectAsInt);
                         if ((ControlWord & 0x0080) == 0x0080)
                         {
                             value = true; 
@@ -152,7 +152,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                         // In this mode the brake state comes from bit 7 (0x0080) of parameter
                         // 2333.
                         uint feedbackWordID = axis.AxisParaID((uint)ParameterList.MPRO_INPUT_ControlWord);
-                        long feedbackWord = Convert.ToInt32(((IParaGroup)ParaView.ParaSet).Parameter(feedbackWordID)[0].DirectAsInt);
+                        long feedbackWord = Convert.ToInt32(ParaView.ParaSet.Parameter(feedbackWordID)[0].DirectAsInt);
                         if ((feedbackWord & 0x0080) == 0x0080)
                         {
                             value = true; 
@@ -160,9 +160,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                         break;
                     case (int)MPRO_OUTPUT_FS_MOTBRK_value.INT_FEEDB:                        
                         BrkStatusId = axis.AxisParaID((uint)ParameterList.MPRO_BRK_Status);
-                        long BrkStatus = Convert.ToInt32(((IParaGroup)ParaView.ParaSet).Parameter(BrkStatusId)[0].DirectAsInt);
+                        long BrkStatus = Convert.ToInt32(ParaView.ParaSet.Parameter(BrkStatusId)[0].DirectAsInt);
                         feedbackWordID = axis.AxisParaID((uint)ParameterList.MPRO_INPUT_ControlWord);
-                        feedbackWord = Convert.ToInt32(((IParaGroup)ParaView.ParaSet).Parameter(feedbackWordID)[0].DirectAsInt);
+                        feedbackWord = Convert.ToInt32(ParaView.ParaSet.Parameter(feedbackWordID)[0].DirectAsInt);
                         // Both conditions must hold: bit 10 of the brake status and bit 7 of
                         // parameter 2333.
                         if ((BrkStatus & 0x0400) == 0x0400 &&  (feedbackWord & 0x0080) == 0x0080)
@@ -172,7 +172,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
                         break;
                     case (int)MPRO_OUTPUT_FS_MOTBRK_value.SDC:
                         BrkStatusId = axis.AxisParaID((uint)ParameterList.MPRO_BRK_Status);
-                        if ((Convert.ToInt32(((IParaGroup)ParaView.ParaSet).Parameter(BrkStatusId)[0].DirectAsInt) & 0x0400) == 0x0400)
+                        if ((Convert.ToInt32(ParaView.ParaSet.Parameter(BrkStatusId)[0].DirectAsInt) & 0x0400) == 0x0400)
                         {
                             value = true;
                         }

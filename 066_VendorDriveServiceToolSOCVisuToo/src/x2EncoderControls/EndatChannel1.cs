@@ -149,7 +149,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                     // InitRotativeLinearRadioButtons.
                     long settingToBe = endatRotative_radioButton.Checked == true ? (long)0 : (long)1;
                     uint id_encoderSettings = axis.AxisParaID((uint)EndatChannel1.ParameterList.ENC_CH1_Settings);
-                    long encoderSetting = ((IParaGroup)ParaView.ParaSet).Parameter(id_encoderSettings)[(uint)EndatChannel1.ENC_CH1_Settings_indices.IsLinear].DirectAsInt;
+                    long encoderSetting = ParaView.ParaSet.Parameter(id_encoderSettings)[(uint)EndatChannel1.ENC_CH1_Settings_indices.IsLinear].DirectAsInt;
                     // Writing only on change keeps a repeated click on the same button from
                     // sending the value again.
                     if (settingToBe != encoderSetting) {
@@ -236,14 +236,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                 GetActualDevice();
                 // The system state is read by its plain number, while the control word goes
                 // through AxisParaID.
-                long readOut = ((IParaGroup)ParaView.ParaSet).Parameter((uint)EndatChannel1.ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt;
+                long readOut = ParaView.ParaSet.Parameter((uint)EndatChannel1.ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt;
                 bool modeOk = (readOut & 0x0004) == 0x0004;
                 IParaAxis axis = LinkObject.SearchBackward(typeof(Core.Interfaces.IParaAxis)) as IParaAxis;
                 bool maySet = false;
                 bool bit3_controlword_SV = false;
                 if (axis != null) {
                     uint id_controlword = axis.AxisParaID((uint)EndatChannel1.ParameterList.MPRO_DRVCOM_ControlWord);
-                    long controlword = ((IParaGroup)ParaView.ParaSet).Parameter(id_controlword)[0].DirectAsInt;
+                    long controlword = ParaView.ParaSet.Parameter(id_controlword)[0].DirectAsInt;
                     // Example: control word 0x0010 passes both tests. 0x0011 is blocked by bit 0,
                     // and 0x0001 fails here.
                     maySet = (0x0010 & (controlword)) != 0;

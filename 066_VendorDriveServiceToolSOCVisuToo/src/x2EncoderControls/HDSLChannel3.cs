@@ -167,12 +167,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 					uint id = axis.AxisParaID((uint)HDSLChannel3.ParameterList.ENC_ENP_Action);
 
 					// write ElectronicNamePlate = ON to drive
-					(this.ParaView.ParaSet as IParaGroup).Parameter(id)[0].DirectAsInt = (long)HDSLChannel3.ENC_ENP_Action_value.ON;
+					this.ParaView.ParaSet.Parameter(id)[0].DirectAsInt = (long)HDSLChannel3.ENC_ENP_Action_value.ON;
         
 					// write MPRO_DRVCOM_Init = ERRQUIT to drive
 					id = axis.AxisParaID((uint)HDSLChannel3.ParameterList.MPRO_DRVCOM_Init);
 
-					(this.ParaView.ParaSet as IParaGroup).Parameter(id)[0].DirectAsInt = (long)HDSLChannel3.MPRO_DRVCOM_Init_value.ERRQUIT;
+					this.ParaView.ParaSet.Parameter(id)[0].DirectAsInt = (long)HDSLChannel3.MPRO_DRVCOM_Init_value.ERRQUIT;
 
 					// This stays disabled until success or failure is reported. If polling ends
 					// any other way, it is not re-enabled.
@@ -221,7 +221,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				
                 // SystemState is addressed by its raw number, not through AxisParaID like the
                 // other parameters. Bit 0x4 must be set.
-                bool driveStateIsValid = (((ParaView.ParaSet as IParaGroup).Parameter((uint)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 0x4L) == 4);
+                bool driveStateIsValid = ((ParaView.ParaSet.Parameter((uint)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 0x4L) == 4);
 				
 				IParaAxis axis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 				bool isMastercontrolAvailable = false;
@@ -229,7 +229,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				if (axis != null)
 				{
 					uint id = axis.AxisParaID((uint)HDSLChannel3.ParameterList.MPRO_DRVCOM_ControlWord);
-					long val = (ParaView.ParaSet as IParaGroup).Parameter(id)[0].DirectAsInt;
+					long val = ParaView.ParaSet.Parameter(id)[0].DirectAsInt;
 					// Bit 0x10 must be set and bit 0x1 clear for detection to be offered.
 					isMastercontrolAvailable  = (0x10 & val) != 0;
 					isCommutationFinished   = (0x1 & val) != 0;
@@ -278,7 +278,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 				if (axis != null)
 				{
 					uint id = axis.AxisParaID((uint)HDSLChannel3.ParameterList.MPRO_DRVCOM_Init);
-					long val = (ParaView.ParaSet as IParaGroup).Parameter(id)[0].DirectAsInt;
+					long val = ParaView.ParaSet.Parameter(id)[0].DirectAsInt;
 
 					// firstTimerEvent is shared by the READY and ERROR branches, so a value that
 					// changes after the deadline is armed is judged against that same deadline.

@@ -171,7 +171,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 // same number as ParameterList.ENC_CH1_Settings.
                 uint curSelectIndex = curAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
 
-                StoredValue = ((IParaGroup)ParaView.ParaSet).Parameter(curSelectIndex)[(uint)ENC_CH1_Settings_indices.IsLinear].DirectAsInt;
+                StoredValue = ParaView.ParaSet.Parameter(curSelectIndex)[(uint)ENC_CH1_Settings_indices.IsLinear].DirectAsInt;
             }
             sdLinear_radioButton.Checked = (StoredValue == 1);
             sdRotative_radioButton.Checked = !sdLinear_radioButton.Checked;
@@ -195,14 +195,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
 
                     uint curSelectIndex = curAxis.AxisParaID((uint)ParameterList.ENC_CH1_Settings);
 
-                    long curSelectStoredValue = ((IParaGroup)ParaView.ParaSet).Parameter(curSelectIndex)[(uint)ENC_CH1_Settings_indices.IsLinear].DirectAsInt;
+                    long curSelectStoredValue = ParaView.ParaSet.Parameter(curSelectIndex)[(uint)ENC_CH1_Settings_indices.IsLinear].DirectAsInt;
 
                     // The parameter is written only when the selection differs from the stored
                     // value, so a click on the already selected button, and the call from
                     // InitRotativeLinearRadioButtons, sends nothing to the parameter set.
                     if (curSelectValue != curSelectStoredValue)
                     {
-                        ((IParaGroup)ParaView.ParaSet).Parameter(curSelectIndex)[(uint)ENC_CH1_Settings_indices.IsLinear].DirectAsInt = curSelectValue;
+                        ParaView.ParaSet.Parameter(curSelectIndex)[(uint)ENC_CH1_Settings_indices.IsLinear].DirectAsInt = curSelectValue;
                     }
                 }
 
@@ -287,7 +287,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 // Operation enabled is bit 2 of the system state word, checked by mask 4. For
                 // example, a state of 0x07 gives 7 & 4 = 4, which counts as enabled, while 0x03
                 // does not.
-                bool curOperationEnabled = (((IParaGroup)ParaView.ParaSet).Parameter((uint)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 4) == 4;
+                bool curOperationEnabled = (ParaView.ParaSet.Parameter((uint)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 4) == 4;
                 IParaAxis curAxis = LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
 
                 bool curCtrlWordRequestSystemRepresentation = false;
@@ -295,7 +295,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 if (curAxis != null)
                 {
                     uint AxisParaIndex = curAxis.AxisParaID((uint)ParameterList.MPRO_DRVCOM_ControlWord);
-                    long curAxisDSControlWord = ((IParaGroup)ParaView.ParaSet).Parameter(AxisParaIndex)[0].DirectAsInt;
+                    long curAxisDSControlWord = ParaView.ParaSet.Parameter(AxisParaIndex)[0].DirectAsInt;
                     // Bit 4 (mask 0x10) of the axis control word must be set and bit 0 (mask 1)
                     // must be clear. For example, 0x10 enables the button and 0x11 disables it.
                     curCtrlWordRequestSystemRepresentation = ((curAxisDSControlWord & 0x10) != 0);

@@ -215,12 +215,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                     //ENC_ENP_Action 
                     uint id_ENC_ENP_Action = theAxis.AxisParaID((ushort)ParameterList.ENC_ENP_Action);
                     //Set bits to 0
-                    ((IParaGroup)ParaView.ParaSet).Parameter(id_ENC_ENP_Action)[2].DirectAsString = "#seT+0";
+                    ParaView.ParaSet.Parameter(id_ENC_ENP_Action)[2].DirectAsString = "#seT+0";
 
                     //MPRO_DRVCOM_Init
                     uint id_MPRO_DRVCOM_Init = theAxis.AxisParaID((ushort)ParameterList.MPRO_DRVCOM_Init);
                     //Set parameter to value "2" (starts reset)
-                    ((IParaGroup)ParaView.ParaSet).Parameter(id_MPRO_DRVCOM_Init)[0].DirectAsDouble = 2;
+                    ParaView.ParaSet.Parameter(id_MPRO_DRVCOM_Init)[0].DirectAsDouble = 2;
 
                     //Prevent clicking on the reset buttons
                     tamagawaResetButtonEnable = false;
@@ -269,12 +269,12 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                     //ENC_ENP_Action 
                     uint id_ENC_ENP_Action = theAxis.AxisParaID((ushort)ParameterList.ENC_ENP_Action);
                     //Set bits to 2 (starts multiturn reset)
-                    ((IParaGroup)ParaView.ParaSet).Parameter(id_ENC_ENP_Action)[2].DirectAsString = "#seT+2";
+                    ParaView.ParaSet.Parameter(id_ENC_ENP_Action)[2].DirectAsString = "#seT+2";
 
                     //MPRO_DRVCOM_Init
                     uint id_MPRO_DRVCOM_Init = theAxis.AxisParaID((ushort)ParameterList.MPRO_DRVCOM_Init);
                     //Set parameter to value "2" (starts reset)
-                    ((IParaGroup)ParaView.ParaSet).Parameter(id_MPRO_DRVCOM_Init)[0].DirectAsDouble = 2;
+                    ParaView.ParaSet.Parameter(id_MPRO_DRVCOM_Init)[0].DirectAsDouble = 2;
 
                     //Prevent clicking on the reset buttons
                     tamagawaResetButtonEnable = false;
@@ -331,14 +331,14 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
 
                 // Bit 2 (value 4) of the system state must be set for the drive to count as ready;
                 // for example a state of 6 gives ready, a state of 3 does not.
-                bool ready0 = (( (((IParaGroup)ParaView.ParaSet).Parameter((ushort)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 4) == 4) ? true : false);
+                bool ready0 = (( (ParaView.ParaSet.Parameter((ushort)ParameterList.MPRO_DRVCOM_SystemState)[0].DirectAsInt & 4) == 4) ? true : false);
                 IParaAxis theAxis = this.LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis; //axis control
                 bool stateChangeAccepted = false; 
                 bool isInTestMode = false; 
                 if (theAxis != null)
                 {
                     uint id_MPRO_DRVCOM_ControlWord = theAxis.AxisParaID((ushort)ParameterList.MPRO_DRVCOM_ControlWord);
-                    long controlWord = ((IParaGroup)ParaView.ParaSet).Parameter(id_MPRO_DRVCOM_ControlWord)[0].DirectAsInt;
+                    long controlWord = ParaView.ParaSet.Parameter(id_MPRO_DRVCOM_ControlWord)[0].DirectAsInt;
                     // Bit 4 (value 16) of the control word marks that a state change is accepted,
                     // and bit 0 (value 1) marks test mode; the detection button needs the first
                     // set and the second clear.
@@ -417,7 +417,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls {
                 if (theAxis != null)
                 {
                     uint id_resetStatus = theAxis.AxisParaID((ushort)ParameterList.MPRO_DRVCOM_Init);
-                    long resetStatus = ((IParaGroup)ParaView.ParaSet).Parameter(id_resetStatus)[0].DirectAsInt;
+                    long resetStatus = ParaView.ParaSet.Parameter(id_resetStatus)[0].DirectAsInt;
                     // On status 0 the reset counts as done, the reset buttons are unlocked again
                     // and the device is restarted; status 1 reports failure without a restart; any
                     // other value means still running.

@@ -77,7 +77,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                 uint paraLinearRotativeID = axis.AxisParaID((int)ParameterList.ENC_CH2_Settings);
                 // Reads subindex IsLinear of the axis-specific copy of parameter 2868; AxisParaID
                 // maps the base number to the current axis.
-                linearOrRotativeVar = (ParaView.ParaSet as IParaGroup).Parameter(paraLinearRotativeID)[(uint)ENC_CH2_Settings_indices.IsLinear].DirectAsInt;
+                linearOrRotativeVar = ParaView.ParaSet.Parameter(paraLinearRotativeID)[(uint)ENC_CH2_Settings_indices.IsLinear].DirectAsInt;
             }
             //Set the radioButtonLinear to checked if the encoder is a linear encoder (value = 1)
             ttlLinear_radioButton.Checked = (linearOrRotativeVar == 1);
@@ -107,11 +107,11 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools.x2EncoderControls
                     // the view is initialised.
                     long radioButtonLinear = ttlRotative_radioButton.Checked ? 0 : 1;
                     uint paraLinearRotativeID = axis.AxisParaID((int)ParameterList.ENC_CH2_Settings);
-                    long linearOrRotativeVar = (ParaView.ParaSet as IParaGroup).Parameter(paraLinearRotativeID)[(uint)ENC_CH2_Settings_indices.IsLinear].DirectAsInt;
+                    long linearOrRotativeVar = ParaView.ParaSet.Parameter(paraLinearRotativeID)[(uint)ENC_CH2_Settings_indices.IsLinear].DirectAsInt;
                     //Only write in memory if the value is changed
                     if (radioButtonLinear != linearOrRotativeVar)
                     {
-                        (ParaView.ParaSet as IParaGroup).Parameter(paraLinearRotativeID)[(uint)ENC_CH2_Settings_indices.IsLinear].DirectAsInt = radioButtonLinear;
+                        ParaView.ParaSet.Parameter(paraLinearRotativeID)[(uint)ENC_CH2_Settings_indices.IsLinear].DirectAsInt = radioButtonLinear;
                     }
                 }
 
