@@ -273,7 +273,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                 // AxisParaID turns the base number into the parameter id for this axis. Every
                 // per-axis read below must go through it, or all axes would show the first axis's
                 // values.
-                uint currentID = axis.AxisParaID(3064u);
+                uint currentID = axis.AxisParaID((uint)ParameterList.MON_OperationEnTime);
                 time = TimeSpan.FromSeconds(Convert.ToInt32(ParaView.ParaSet.Parameter(currentID)[0].DirectAsInt));
                 switch (axis.Id)
                 {

@@ -67,7 +67,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
 				doInitialize = true;
 				// Any value other than 1, including 0, selects the rotary button; only 1 counts as
 				// linear.
-				if (ParaView.ParaSet.Parameter(800u)[0u].DirectAsInt == 1) {
+				if (ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC1_Settings)[0u].DirectAsInt == 1) {
 					linear_radioButton.Checked = true;
 				}
 				else {
@@ -92,10 +92,10 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications {
 			try {
 				if (!doInitialize) {
 					if (linear_radioButton.Checked) {
-						ParaView.ParaSet.Parameter(800u)[0u].DirectAsInt = 1;
+						ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC1_Settings)[0u].DirectAsInt = 1;
 					}
 					else {
-						ParaView.ParaSet.Parameter(800u)[0u].DirectAsInt = 0;
+						ParaView.ParaSet.Parameter((uint)ParameterList.ENC_EC1_Settings)[0u].DirectAsInt = 0;
 					}
 				}
 			}

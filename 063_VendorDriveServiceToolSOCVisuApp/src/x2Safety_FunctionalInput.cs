@@ -205,7 +205,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         // This is sub-parameter 2 of parameter 180, the value shown by subParaValueLabel61. A null
         // ParaSet, a ParaSet that is not an IParaGroup, or a missing sub-parameter throws. The
         // catch turns that into a warning instead of a crash.
-        ISubPara subp = ParaView.ParaSet.Parameter(180u)[2u];
+        ISubPara subp = ParaView.ParaSet.Parameter((uint)ParameterList.FunctionalInputs)[2u];
         app.SubPara = subp;
 
         // The bit view opens as its own floating window, registered with the service under the
@@ -227,7 +227,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         ParaBitStatusAppli app = new ParaBitStatusAppli();
         // This is sub-parameter 3 of parameter 180, the value shown by subParaValueLabel1.
         // Failures go to the warning list the same way as for byte 2.
-        ISubPara subp = ParaView.ParaSet.Parameter(180u)[3u];
+        ISubPara subp = ParaView.ParaSet.Parameter((uint)ParameterList.FunctionalInputs)[3u];
         app.SubPara = subp;
 
         app.OpenFloating = true;
