@@ -156,7 +156,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
                     IParaAxis TempAxis = this.LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                     if ( TempAxis != null)
                     {
-                        uint tempPara = TempAxis.AxisParaID(2268u);
+                        uint tempPara = TempAxis.AxisParaID((uint)ParameterList.MPRO_PARA_CTRL);
                         Int64 tempDVWord = this.ParaView.ParaSet.Parameter(tempPara)[0].DirectAsInt;
                         // Sets bit 17 (0x20000) of control word 1, the resolution bit; other bits
                         // are kept from the current value.
@@ -164,7 +164,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
                         this.ParaView.ParaSet.Parameter(tempPara)[0].DirectAsInt = tempDVWord;
                         // Writes the changed word to the drive; without the flush only the local
                         // parameter set holds the new bit.
-                        TempAxis.RelocatedParameter(2268u)[0].Flush(OnlineAccessPriority.Web);
+                        TempAxis.RelocatedParameter((uint)ParameterList.MPRO_PARA_CTRL)[0].Flush(OnlineAccessPriority.Web);
                         // The text box and its label are disabled while bit 17 is set and enabled
                         // again when it is cleared.
                         label47.Enabled = false;
@@ -192,13 +192,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
                     IParaAxis TempAxis = this.LinkObject.SearchBackward(typeof(IParaAxis)) as IParaAxis;
                     if (TempAxis != null)
                     {
-                        uint tempPara = TempAxis.AxisParaID(2268u);
+                        uint tempPara = TempAxis.AxisParaID((uint)ParameterList.MPRO_PARA_CTRL);
                         Int64 tempData = this.ParaView.ParaSet.Parameter(tempPara)[0].DirectAsInt;
                         // Clears only bit 17; the mask is the complement of 0x20000 in 64 bits, so
                         // all other bits, including the high ones, stay as they are.
                         tempData = tempData & unchecked((Int64)0xFFFFFFFFFFFDFFFF);
                         this.ParaView.ParaSet.Parameter(tempPara)[0].DirectAsInt = tempData;
-                        TempAxis.RelocatedParameter(2268u)[0].Flush(OnlineAccessPriority.Web);
+                        TempAxis.RelocatedParameter((uint)ParameterList.MPRO_PARA_CTRL)[0].Flush(OnlineAccessPriority.Web);
                         label47.Enabled = true;
                         this.subParaFullTextBox26.Enabled = true;
                     }
