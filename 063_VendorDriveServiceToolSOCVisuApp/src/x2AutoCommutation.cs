@@ -279,7 +279,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
                     // must also move the upper bound.
                     for (uint i = (uint)CON_ICOM_indices.KpScale; i <= (uint)CON_ICOM_indices.Frequency; i++)
                     {
-                        this.ParaView.ParaSet.Parameter(con_icom_id)[(uint)i].DirectAsInt = 0;
+                        this.ParaView.ParaSet.Parameter(con_icom_id)[i].DirectAsInt = 0;
                     }
                 }
             } catch (Exception ex) {
