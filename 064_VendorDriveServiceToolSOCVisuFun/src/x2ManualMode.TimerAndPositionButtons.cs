@@ -160,7 +160,7 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
                         Int64 tempDVWord = this.ParaView.ParaSet.Parameter(tempPara)[0].DirectAsInt;
                         // Sets bit 17 (0x20000) of control word 1, the resolution bit; other bits
                         // are kept from the current value.
-                        tempDVWord = (Int64)( tempDVWord | 0x20000L);
+                        tempDVWord = tempDVWord | 0x20000L;
                         this.ParaView.ParaSet.Parameter(tempPara)[0].DirectAsInt = tempDVWord;
                         // Writes the changed word to the drive; without the flush only the local
                         // parameter set holds the new bit.
