@@ -7,10 +7,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuFunctions
     public partial class x2ManualMode : SingedSimpleAppli
     {
         /// <summary>
-        /// Parameter numbers whose current values are saved before manual mode changes them; they
-        /// match CON_Cfcon, MPRO_CTRL_SEL, MPRO_REF_SEL and CON_REF_Mode in ParameterList.
+        /// Parameter numbers whose current values are saved before manual mode changes them.
         /// </summary>
-        public static uint[] BackupParameter = {2962, 2288, 2289, 2963 };
+        public static uint[] BackupParameter = {(uint)ParameterList.CON_Cfcon, (uint)ParameterList.MPRO_CTRL_SEL, (uint)ParameterList.MPRO_REF_SEL, (uint)ParameterList.CON_REF_Mode };
 
         #region ParameterList
         /// <summary>
