@@ -385,7 +385,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             }
         }
 
-#if PART7_HOLDS_GETMYRESOURCESWITHCONNECTORS // built once: the fuller copy is in LogicalElementVM.7.cs
+#if RESOURCEDEPENDENCIES_HOLDS_GETMYRESOURCESWITHCONNECTORS // built once: the fuller copy is in LogicalElementVM.ResourceDependencies.cs
         public IEnumerable<LibraryResource> GetMyResourcesWithConnectors(LogicalDeviceM masterOrComplexDev, bool includeChildrenResources = false)
         {
             // Return resource along with free position of this element
