@@ -856,8 +856,8 @@ namespace SafePLC.Core.Observers
                 }
             }
 
-            var obj2 = obj as VisualElementVM;
-            var parentSheetVM = obj2 != null ? obj2.ParentSheetVM : null;
+            var visualElement = obj as VisualElementVM;
+            var parentSheetVM = visualElement != null ? visualElement.ParentSheetVM : null;
 
             // Remembers each sheet of a tracked scheme type where a removal happened, so it is
             // rearranged and, if it is an empty wiring sheet, deleted.

@@ -355,18 +355,18 @@ namespace SafePLC.MVVM.Model
 
 			foreach (BaseCode code in Codes)
 			{
-				object obj = code.Evaluate(inputs, ref error);
-				if (obj is bool)
+				object result = code.Evaluate(inputs, ref error);
+				if (result is bool)
 				{
-					if ((bool)obj == true)
+					if ((bool)result == true)
 						return true;
 				}
 				else
 				{
-					if (obj == null)
+					if (result == null)
 						AddErrorLine(ref error, "Part of Or code return null result.");
 					else
-						AddErrorLine(ref error, "Part of Or code return not bool result. Returned type: " + obj.GetType() + ".");
+						AddErrorLine(ref error, "Part of Or code return not bool result. Returned type: " + result.GetType() + ".");
 
 					return null;
 				}

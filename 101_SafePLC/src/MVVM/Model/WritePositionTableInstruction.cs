@@ -136,10 +136,10 @@ namespace SafePLC.MVVM.Model
 				{
 					for(int c = 0; c < columnCount; c++)
 					{
-						object obj = table.GetSMFCellData(r, c, tableColumnCount);
+						object cellData = table.GetSMFCellData(r, c, tableColumnCount);
 						int val = 0;
-						if (obj is byte)
-							val = (byte)obj;
+						if (cellData is byte)
+							val = (byte)cellData;
 						if (val != 0)
 							((ConfigurationMapping)cm).SetPropertyValue(confData, path + "[" + r + "][" + c + "]", val, ref error);
 					}

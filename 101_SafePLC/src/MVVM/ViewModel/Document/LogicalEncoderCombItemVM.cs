@@ -127,19 +127,19 @@ namespace SafePLC.MVVM.ViewModel.Document
                 if (splitIndex > 0)
                 {
                     Guid devId;
-                    int num;
+                    int axisNumber;
                     if (Guid.TryParse(newValue.Substring(0, splitIndex), out devId) &&
-                        MathUtils.TryParseIntegerOrHexNumber(newValue.Substring(splitIndex + 1), out num) == true)
+                        MathUtils.TryParseIntegerOrHexNumber(newValue.Substring(splitIndex + 1), out axisNumber) == true)
                     {
                         var parent = RootDocument.LogicalTreeVM.GetFirstDescendant(obj => obj.Id == devId) as LogicalDeviceVM;
                         if (parent != null)
                         {
-                            LogicalEncoderCombItemVM current = parent.GetCurrentEncoderCombinationForAxis(num);
+                            LogicalEncoderCombItemVM current = parent.GetCurrentEncoderCombinationForAxis(axisNumber);
                             // If the chosen axis is already held by this item, nothing changes,
                             // and the resource checker refresh is skipped too.
                             if (current != this)
                             {
-                                ConnectEncoderCombination(parent, num);
+                                ConnectEncoderCombination(parent, axisNumber);
                             }
                             else
                             {

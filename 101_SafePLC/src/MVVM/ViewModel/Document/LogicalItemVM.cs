@@ -58,18 +58,18 @@ namespace SafePLC.MVVM.ViewModel.Document
                     : Regex.Match(value, @"\d$", RegexOptions.IgnoreCase);
                 if (match.Success)
                 {
-                    int num;
+                    int defaultNumber;
                     var sNum = HasDefaultNameNumberInBrackets ? match.Groups[1].Value : match.Value;
                     // The typed name is treated as default only when it equals exactly what
                     // GetDefaultName builds for that number and no other item in the device
                     // already uses it. In that case it is stored as a number, not as a user name,
                     // so it stays in step with localisation.
-                    if (int.TryParse(sNum, out num) && value == GetDefaultName(num.ToString()) && CanHaveNewName(value, out _))
+                    if (int.TryParse(sNum, out defaultNumber) && value == GetDefaultName(defaultNumber.ToString()) && CanHaveNewName(value, out _))
                     {
                         // Passing null to base.Name clears the user name and so switches the item
                         // back to its default name.
                         valToSet = null;
-                        DefaultNameNumber = num;
+                        DefaultNameNumber = defaultNumber;
                     }
                 }
                 base.Name = valToSet;
@@ -332,10 +332,10 @@ namespace SafePLC.MVVM.ViewModel.Document
                     // example, "Valve3" taken gives "Valve4", "Valve5" and so on. Only the last
                     // digit is replaced, so "Valve19" becomes "Valve110".
                     var match = Regex.Match(UserName, @"\d$", RegexOptions.IgnoreCase);
-                    int num;
-                    if (match.Success && int.TryParse(match.Value, out num))
+                    int lastDigit;
+                    if (match.Success && int.TryParse(match.Value, out lastDigit))
                     {
-                        for (int i = num + 1; i < int.MaxValue; i++)
+                        for (int i = lastDigit + 1; i < int.MaxValue; i++)
                         {
                             var newName = UserName.Substring(0, match.Index) + i;
                             if (!otherItemsNames.Contains(newName))

@@ -339,20 +339,20 @@ namespace SafePLC.MVVM.ViewModel.Document
     {
       if (propertyName == "IDP_Width")
       {
-        double num1 = (double) newValue;
-        // num1 is read from newValue itself, so the difference is always zero and the else branch
+        double width = (double) newValue;
+        // width is read from newValue itself, so the difference is always zero and the else branch
         // always runs.
-        if (Math.Abs(num1 - (double) newValue) > 1E-05)
+        if (Math.Abs(width - (double) newValue) > 1E-05)
         {
-          newValue = num1;
+          newValue = width;
         }
         else
         {
-          double num2 = (double) newValue;
+          double requestedWidth = (double) newValue;
           double? minimumCache = ((PropertyFloat) GetDynamicProperty("IDP_Width")).MinimumCache;
           // A width below the property's cached minimum is replaced by that minimum. Without a
           // cached minimum the value is left as is.
-          if (!(minimumCache.HasValue && num2 < minimumCache.Value))
+          if (!(minimumCache.HasValue && requestedWidth < minimumCache.Value))
             return;
           newValue = ((PropertyFloat) GetDynamicProperty("IDP_Width")).MinimumCache;
         }
@@ -361,16 +361,16 @@ namespace SafePLC.MVVM.ViewModel.Document
       {
         if (!(propertyName == "IDP_Height"))
           return;
-        double num1 = (double) newValue;
-        if (Math.Abs(num1 - (double) newValue) > 1E-05)
+        double height = (double) newValue;
+        if (Math.Abs(height - (double) newValue) > 1E-05)
         {
-          newValue = num1;
+          newValue = height;
         }
         else
         {
-          double num2 = (double) newValue;
+          double requestedHeight = (double) newValue;
           double? minimumCache = ((PropertyFloat) GetDynamicProperty("IDP_Height")).MinimumCache;
-          if (!(minimumCache.HasValue && num2 < minimumCache.Value))
+          if (!(minimumCache.HasValue && requestedHeight < minimumCache.Value))
             return;
           newValue = ((PropertyFloat) GetDynamicProperty("IDP_Height")).MinimumCache;
         }
@@ -438,17 +438,17 @@ namespace SafePLC.MVVM.ViewModel.Document
       if (indexFromPoint == -1)
         return;
 
-      double num1 = target.GetRectFromCharacterIndex(indexFromPoint).Right;
+      double charRight = target.GetRectFromCharacterIndex(indexFromPoint).Right;
       int index = indexFromPoint + 1;
       if (index < target.Text.Length)
       {
-        double num2 = target.GetRectFromCharacterIndex(index).Right;
+        double nextCharRight = target.GetRectFromCharacterIndex(index).Right;
         // The caret goes after whichever of the two character edges lies nearer to the mouse X
         // position.
-        if (Math.Abs(num2 - position.X) < Math.Abs(num1 - position.X))
+        if (Math.Abs(nextCharRight - position.X) < Math.Abs(charRight - position.X))
           indexFromPoint = index;
       }
-      else if (Math.Abs(target.ActualWidth - position.X) < Math.Abs(num1 - position.X))
+      else if (Math.Abs(target.ActualWidth - position.X) < Math.Abs(charRight - position.X))
         indexFromPoint = target.Text.Length;
       target.SelectionStart = indexFromPoint;
       target.SelectionLength = 0;
