@@ -170,8 +170,7 @@ namespace SafePLC.Core
             // The pattern is prefix*.extension, e.g. prefix "io" and extension "xml" give
             // "io*.xml". Only file names are returned. A three-character extension pattern also
             // matches longer extensions that start with it.
-            var result = di.EnumerateFiles(string.Format("{0}*.{1}", fileNamePrefix, extension)).Select(fi => fi.Name).ToList();
-            return result;
+            return di.EnumerateFiles(string.Format("{0}*.{1}", fileNamePrefix, extension)).Select(fi => fi.Name).ToList();
         }
 
         public override List<string> EnumerateFilesRecursive(string directoryRelPath, string fileNamePrefix, string extension)
@@ -185,8 +184,7 @@ namespace SafePLC.Core
 
             string searchPattern = string.Format("{0}*.{1}", fileNamePrefix, extension);
             // Unlike EnumerateFiles, this searches subdirectories too and returns full paths.
-            var result = Directory.EnumerateFiles(path, searchPattern, SearchOption.AllDirectories).ToList();
-            return result;
+            return Directory.EnumerateFiles(path, searchPattern, SearchOption.AllDirectories).ToList();
         }
         /// <summary>
         /// Enumerates all directories in the specified path
@@ -203,8 +201,7 @@ namespace SafePLC.Core
 
             var di = new DirectoryInfo(path);
             // Returns only top-level directory names, without paths.
-            var result = di.EnumerateDirectories().Select(di2 => di2.Name).ToList();
-            return result;
+            return di.EnumerateDirectories().Select(di2 => di2.Name).ToList();
         }
 
         /// <summary>
@@ -251,8 +248,7 @@ namespace SafePLC.Core
                  throw new DirectoryNotFoundException();
             }
             var di = new DirectoryInfo(absPath);
-            var result = di.EnumerateFiles(string.Format("{0}*.{1}", fileNamePrefix, extension)).Select(fi => fi.Name).ToList();
-            return result;
+            return di.EnumerateFiles(string.Format("{0}*.{1}", fileNamePrefix, extension)).Select(fi => fi.Name).ToList();
         }
 
         /// <summary>
@@ -276,8 +272,7 @@ namespace SafePLC.Core
             }
 
             var di = new DirectoryInfo(dirPath);
-            var result = di.EnumerateDirectories().Select(di2 => di2.Name).ToList();
-            return result;
+            return di.EnumerateDirectories().Select(di2 => di2.Name).ToList();
         }
 
         /// <summary>
@@ -328,8 +323,7 @@ namespace SafePLC.Core
             try
             {
                 FileInfo fi = new FileInfo(path);
-                var reader = fi.OpenRead();
-                return reader;
+                return fi.OpenRead();
             }
             catch (Exception exception)
             {

@@ -25,8 +25,7 @@ namespace DiagnosisScripts
 		{
             // Command codes are resolved per device through DynEnums, so the same script serves
             // devices with different code tables.
-            Byte[] data = connectClass.GetDiagData(DynEnums.ValueOf("Command_Code.FL_PASS1_PICENCODER", connectClass.DeviceId), 60);
-			return data;
+            return connectClass.GetDiagData(DynEnums.ValueOf("Command_Code.FL_PASS1_PICENCODER", connectClass.DeviceId), 60);
 		}
 	}
 
@@ -55,8 +54,7 @@ namespace DiagnosisScripts
     {
         public static Byte[] GetData(Object viewModel, ConnectClass connectClass)
         {
-            Byte[] data = connectClass.GetDiagData(DynEnums.ValueOf("Command_Code.DS_DATADNLOAD_FRAM", connectClass.DeviceId), 60);
-            return data;
+            return connectClass.GetDiagData(DynEnums.ValueOf("Command_Code.DS_DATADNLOAD_FRAM", connectClass.DeviceId), 60);
         }
     }
 }

@@ -334,15 +334,13 @@ namespace SafePLC.Core.Utilities
             {
                 // A byte has no BitConverter overload, so it is wrapped into a one-byte array by
                 // hand.
-                byte[] ret = new byte[1] { (byte)variable };
-                return ret;
+                return new byte[1] { (byte)variable };
             }
             if (type == typeof(sbyte))
             {
                 var b = ((sbyte)variable);
                 // The sbyte is reinterpreted bit for bit, so -1 becomes 0xFF.
-                byte[] ret = new byte[1] { (byte)b };
-                return ret;
+                return new byte[1] { (byte)b };
             }
             if (type == typeof(Int64))
             {

@@ -22,8 +22,7 @@ namespace SafePLC.MVVM.Converters
             if (value is string)
             {
                 var converter = new BrushConverter();
-                var brush = converter.ConvertFrom(value);
-                return brush;
+                return converter.ConvertFrom(value);
             }
             else
             {

@@ -87,8 +87,7 @@ namespace SafePLC.MVVM.Converters
 				selectedFilters.Remove(allFilters.First(v => v.Id == _filterId));
 			}
 
-			var result = new object[2];
-			return result;
+			return new object[2];
 		}
 	}
 }

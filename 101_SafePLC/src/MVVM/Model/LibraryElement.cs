@@ -321,8 +321,7 @@ namespace SafePLC.MVVM.Model
             string parsingError = "";
             // Any parsing error is dropped here; a failed parse shows up only through the returned
             // value.
-            FrameworkElement fwElement = ls.ParseXaml<FrameworkElement>(xamlContent, ref parsingError);
-            return fwElement;
+            return ls.ParseXaml<FrameworkElement>(xamlContent, ref parsingError);
         }
     }
 }

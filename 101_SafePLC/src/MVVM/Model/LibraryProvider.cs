@@ -121,8 +121,7 @@ namespace SafePLC.MVVM.Model
                     designFilePath = libObjectAsLibraryElement.DesignXaml;
                 }
 
-                var fe = LibrarySystem.ParseXaml<FrameworkElement>(designFilePath, ref logStr);
-                return fe;
+                return LibrarySystem.ParseXaml<FrameworkElement>(designFilePath, ref logStr);
             }
 
             // Thrown for any fully parsed non-element object, not only for an unknown id.
@@ -147,8 +146,7 @@ namespace SafePLC.MVVM.Model
                     }
                     if (LibrarySystem.FileExists(uri))
                     {
-                        var fe = LibrarySystem.ParseXaml<FrameworkElement>(uri, ref error);
-                        return fe;
+                        return LibrarySystem.ParseXaml<FrameworkElement>(uri, ref error);
                     }
                 }
                 // otherwise return default tooltip

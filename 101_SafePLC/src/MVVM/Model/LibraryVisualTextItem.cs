@@ -16,8 +16,7 @@ namespace SafePLC.MVVM.Model
     {
         protected override ObjectM CreateInstance(VisualData visualData, ElementData elementData, ObjectM logicalParent, LogicalDeviceVM activeMaster)
         {
-            VisualTextItemM result = new VisualTextItemM(Version, elementData, visualData);
-            return result;
+            return new VisualTextItemM(Version, elementData, visualData);
         }
 
         public override IEnumerable<ObjectM> CreateInstances(LibraryProvider library, Point insertPoint, SchemeTypeM requestTo, bool preview, ObjectM logicalParent, ObjectM visualParent, ChildCategory childCat, LogicalDeviceVM activeMaster)

@@ -12,8 +12,7 @@ namespace SafePLC.MVVM.Model
     /// </summary>
     public override Core.ICloneableObj Clone(Core.CloneMgr mgr)
     {
-      var ret = (LockedObjAttribute)base.Clone(mgr);
-      return ret;
+      return (LockedObjAttribute)base.Clone(mgr);
     }
 
     #endregion Methods

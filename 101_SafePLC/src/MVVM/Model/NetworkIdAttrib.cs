@@ -44,8 +44,7 @@ namespace SafePLC.MVVM.Model
 		public override ICloneableObj Clone(CloneMgr mgr)
 		{
 			// Only the base clone is needed because the single field is an immutable Guid value.
-			var cl = (NetworkIdAttrib)base.Clone(mgr);
-			return cl;
+			return (NetworkIdAttrib)base.Clone(mgr);
 		}
 		#endregion
 	}

@@ -274,8 +274,7 @@ namespace SafePLC.MVVM.Model
                 return false;
             }
 
-            bool removed = ChildrenM.Remove(childM);
-            return removed;
+            return ChildrenM.Remove(childM);
         }
 
         /// <summary>

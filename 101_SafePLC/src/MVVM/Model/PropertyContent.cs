@@ -80,8 +80,7 @@ namespace SafePLC.MVVM.Model
                 if (LibrarySystem == null)
                     return null;
 
-                FrameworkElement frameworkElement = LibrarySystem.ParseXaml<FrameworkElement>( fullPath, ref report );
-                return frameworkElement;
+                return LibrarySystem.ParseXaml<FrameworkElement>( fullPath, ref report );
             }
         }
 

@@ -25,8 +25,7 @@ namespace SafePLC.MVVM.Model
 
         public override ICloneableObj Clone(CloneMgr mgr)
         {
-            VisualItemM item = (VisualItemM)base.Clone(mgr);
-            return item;
+            return (VisualItemM)base.Clone(mgr);
         }
 
         public IEnumerable<VisualConnectorM> GetAllVisualConnectors()

@@ -143,8 +143,7 @@ namespace SafePLC.MVVM.ViewModel
             {
                 // A ViewModelLocator is created on each access; whether that yields a shared
                 // instance depends on the locator.
-                var singleton = new ViewModelLocator().MainVM;
-                return singleton;
+                return new ViewModelLocator().MainVM;
             }
         }
 

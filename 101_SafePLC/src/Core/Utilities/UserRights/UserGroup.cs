@@ -121,8 +121,7 @@ namespace SafePLC.Core.Utilities.UserRights
 
         public override int GetHashCode()
         {
-            int hashName = Name == null ? 0 : Name.GetHashCode();
-            return hashName;
+            return Name == null ? 0 : Name.GetHashCode();
         }
 
         public override string ToString()

@@ -159,8 +159,7 @@ namespace SafePLC.MVVM.View.Canvas
         {
             // A found canvas is cached. A null result is not cached, so the search is repeated on
             // the next call.
-            var canvasV = _canvasV ?? (_canvasV = this.FindParentByType<CanvasV>(true));
-            return canvasV;
+            return _canvasV ?? (_canvasV = this.FindParentByType<CanvasV>(true));
         }
 
 

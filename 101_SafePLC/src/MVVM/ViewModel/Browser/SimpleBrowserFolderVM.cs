@@ -256,8 +256,7 @@ namespace SafePLC.MVVM.ViewModel.Browser {
             get {
                 // Each call builds a new view over the same composite collection, so views taken
                 // from separate calls do not share filter or currency state.
-                var collectionView = new CollectionViewSource { Source = _childrenForBrowser }.View;
-                return collectionView;
+                return new CollectionViewSource { Source = _childrenForBrowser }.View;
             }
         }
 

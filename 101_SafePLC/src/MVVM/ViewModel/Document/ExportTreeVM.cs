@@ -44,8 +44,7 @@ namespace SafePLC.MVVM.ViewModel.Document
 		{
 			get
 			{
-				var result = new CollectionViewSource { Source = BrowserChildren }.View;
-				return result;
+				return new CollectionViewSource { Source = BrowserChildren }.View;
 			}
 		}
 

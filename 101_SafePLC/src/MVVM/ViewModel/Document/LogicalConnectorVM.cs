@@ -845,8 +845,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             if (this.ParentVM == null || !(this.ParentVM is LogicalElementVM)) return null;
             var parentLogElVM = this.ParentVM as LogicalElementVM;
             //Only master connector contains as his corresponding redundant connector this slave connector
-            var redunCorrespDevLogConVM = parentLogElVM.LogicalConnectorsVM.FirstOrDefault(con => con.CorrespRedundantConnectorId == this.LibraryId);
-            return redunCorrespDevLogConVM;
+            return parentLogElVM.LogicalConnectorsVM.FirstOrDefault(con => con.CorrespRedundantConnectorId == this.LibraryId);
         }
 
         /// <summary>

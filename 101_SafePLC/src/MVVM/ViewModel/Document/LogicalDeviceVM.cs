@@ -192,8 +192,7 @@ namespace SafePLC.MVVM.ViewModel.Document
             {
                 // A new view is created on each read, so sorting or filtering applied to one view
                 // does not carry over to the next.
-                var collectionView = new CollectionViewSource { Source = BrowserChildren }.View;
-                return collectionView;
+                return new CollectionViewSource { Source = BrowserChildren }.View;
             }
         }
 

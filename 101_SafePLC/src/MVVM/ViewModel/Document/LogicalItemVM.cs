@@ -879,8 +879,7 @@ namespace SafePLC.MVVM.ViewModel.Document
         {
             // The search includes this item itself and climbs up to the first item that is not a
             // logical child.
-            var visualItem = this.GetFirstAncestorAs<LogicalItemVM>(true, logItem => !logItem.IsLogicalChild);
-            return visualItem;
+            return this.GetFirstAncestorAs<LogicalItemVM>(true, logItem => !logItem.IsLogicalChild);
         }
 
         private bool AutoConnectAllLogConnectors(LogicalDeviceVM deviceToConnect)

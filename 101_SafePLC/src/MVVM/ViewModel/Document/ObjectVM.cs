@@ -282,8 +282,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                 // stays empty.
                 if (HasDefaultName)
                 {
-                    string localizedNewName = LocalizationMgr.GetString(this.DefaultNameIDS, true);
-                    return localizedNewName;
+                    return LocalizationMgr.GetString(this.DefaultNameIDS, true);
                 }
                 return this.Model.Name;
             }
@@ -994,8 +993,7 @@ namespace SafePLC.MVVM.ViewModel.Document
 
         public int GetIndexOfChild(ObjectVM child)
         {
-            var cmdIndex = ChildrenVM.IndexOf(child);
-            return cmdIndex;
+            return ChildrenVM.IndexOf(child);
         }
         #endregion
         #region Tree structure, access to items

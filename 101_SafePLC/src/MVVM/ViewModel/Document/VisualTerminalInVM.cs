@@ -58,8 +58,7 @@ namespace SafePLC.MVVM.ViewModel.Document
                     if (terminalOutLibObject != null) // If there is an input/output pair, use the output's logical element's ToolTip.
                     {
                         var terminalOutLibraryVM = new LibraryObjectVM(terminalOutLibObject, null);
-                        var toolTip = terminalOutLibraryVM.PreviewObjectForDragTemplate;
-                        return toolTip;
+                        return terminalOutLibraryVM.PreviewObjectForDragTemplate;
                     }
                 }
                 return base.PreviewObjectForDragTemplate;

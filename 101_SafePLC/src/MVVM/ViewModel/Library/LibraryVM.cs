@@ -233,8 +233,7 @@ namespace SafePLC.MVVM.ViewModel.Library
             // The connector type property is assumed to be an enum property; any other type throws
             // here.
             var enumProp = (PropertyEnum)prop;
-            var res =  enumProp.GetAllListedValues();
-            return res;
+            return enumProp.GetAllListedValues();
         }
 
         public void SetDescriptionContent(FrameworkElement content, bool clearSelSet = false)
@@ -266,8 +265,7 @@ namespace SafePLC.MVVM.ViewModel.Library
             {
                 // A new detached view model is made with no parent each call, not taken from the
                 // tree.
-                var libObjVM = new LibraryObjectVM(libObj, null);
-                return libObjVM;
+                return new LibraryObjectVM(libObj, null);
             }
             return null;
         }

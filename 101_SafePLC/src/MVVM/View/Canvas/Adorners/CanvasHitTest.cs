@@ -247,8 +247,7 @@ namespace SafePLC.MVVM.View.Canvas.Adorners
             // Hit-tests with a circle of radius sensitivity around the point, which makes thin
             // lines easier to hit.
             EllipseGeometry geometry = new EllipseGeometry(pnt, _sensitivity, _sensitivity);
-            HitTestParameters parameters = new GeometryHitTestParameters(geometry);
-            return parameters;
+            return new GeometryHitTestParameters(geometry);
         }
 
         protected override bool OnObjectHit(DependencyObject o, IntersectionDetail detail)
