@@ -123,8 +123,7 @@ namespace SafePLCApp.Core
                 containerWidth = container.ActualWidth;
 
             // Margins are subtracted, so the result can go negative and forces maximum trimming.
-            var result = containerWidth - this.Margin.Left - this.Margin.Right;
-            return result;
+            return containerWidth - this.Margin.Left - this.Margin.Right;
         }
 
 

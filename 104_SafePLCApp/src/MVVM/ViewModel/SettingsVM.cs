@@ -268,8 +268,7 @@ namespace SafePLCApp.MVVM.ViewModel {
       dlg.FileName = fileName;
       var result = dlg.ShowDialog();
       if (result == false) return null;
-      var filePath = dlg.FileName;
-      return filePath;
+      return dlg.FileName;
     }
 
     System.Windows.FrameworkElement GetLibraryDescriptionContent(string fileFullPath) {
