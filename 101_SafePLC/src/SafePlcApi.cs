@@ -122,7 +122,7 @@ namespace SafePLC
 			{
 				var item = DeviceGroupDefinitions.Keys.GetEnumerator();
 				if (item.MoveNext())
-					LocalizationMgr.ReloadLanguage(item.Current as string);  // load default language
+					LocalizationMgr.ReloadLanguage(item.Current);  // load default language
 			}
 
 			// Init Library Sizes - apply before the view is rendered!

@@ -169,7 +169,7 @@ namespace SafePLC.Core
             string path = Branding.GetAbsPathForResourceFolderByBrandingAndDeviceGroup(true, "Help");
             string deviceGroup = PropertiesProvider.DeviceGroupSetting;
             // The open document's device group overrides the stored setting.
-            var mainVM = new ViewModelLocator().MainVmOrDefault as MainVM;
+            var mainVM = new ViewModelLocator().MainVmOrDefault;
             if (mainVM != null)
                 deviceGroup = mainVM.Document.DeviceGroupId;
             string fileName = Path.Combine(path, deviceGroup + "_" + AppInfo.AssemblyName + "." + SafePlcApi.Current.LocalizationMgr.CurrentCultureName + ".chm");

@@ -219,7 +219,7 @@ namespace SafePLC.Core
         {
           // The cast result is not checked for null, so the canvas item must be a
           // VisualCanvasItemVM.
-          var item = visualElement.MyCanvasItemVM as VisualCanvasItemVM;
+          var item = visualElement.MyCanvasItemVM;
           if (isDragComplete)
             item.SetFinalPosition(v);
           else

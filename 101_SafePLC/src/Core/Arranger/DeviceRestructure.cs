@@ -92,7 +92,7 @@ internal class DeviceRestructure {
 					if (otherCon == items1st) {
 						return -1;
 					}
-					item1Search = otherCon.ParentVisualItemVM as VisualItemVM;
+					item1Search = otherCon.ParentVisualItemVM;
 				}
 				// item2 was not found downstream, so item1 sorts after it.
 				return 1;

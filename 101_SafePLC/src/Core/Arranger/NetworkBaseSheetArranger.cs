@@ -120,7 +120,7 @@ namespace SafePLC.Core.Arranger
 
       // Assumes at least one non-helper set on the same net and attribute; FirstOrDefault
       // returning null would throw here.
-      var id = ((NetworkBusConnectorSet)remaining.OfType<NetworkBusConnectorSet>().FirstOrDefault()).NetID;
+      var id = remaining.OfType<NetworkBusConnectorSet>().FirstOrDefault().NetID;
 
       // Create Builder
       var busBuilder = new BusConnectionBuilder(fieldBusType, true, SheetVM)

@@ -200,7 +200,7 @@ namespace SafePLC.Core.Commands
                     // anything.
                     if (IDFString != "")
                     {
-                        ExportData = (byte[])package.GetFileContent("Export.dat");
+                        ExportData = package.GetFileContent("Export.dat");
 
                         ProfileGeneratorClass ProfileGenerator = new ProfileGeneratorClass();
 
@@ -218,7 +218,7 @@ namespace SafePLC.Core.Commands
                         {
                             ProfileGenerator.GetExportData(ExportData);
                             // Only SDC packages read CRC.dat.
-                            CRCData = (byte[])package.GetFileContent("CRC.dat");
+                            CRCData = package.GetFileContent("CRC.dat");
                             ProfileGenerator.GetCRCData(CRCData);
                         }
 

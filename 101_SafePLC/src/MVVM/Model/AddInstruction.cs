@@ -45,7 +45,7 @@ namespace SafePLC.MVVM.Model
                     }
                     else
                     {
-                        inputs[_targetVariable] = (string)target + (string)strRes;
+                        inputs[_targetVariable] = (string)target + strRes;
                     }
                 }
                 else if (target.GetType() == typeof(bool))

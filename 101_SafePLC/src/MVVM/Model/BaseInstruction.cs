@@ -43,7 +43,7 @@ namespace SafePLC.MVVM.Model
 					return (UInt16)0;
 				case "Int":
 				case "Int32":
-					return (Int32)0;
+					return 0;
 				case "UInt":
 				case "UInt32":
 					return (UInt32)0;
@@ -113,7 +113,7 @@ namespace SafePLC.MVVM.Model
 
 			if (parentNode.Attribute("Old") != null)
 			{
-				my._oldString = (string)parentNode.Attribute("Old").Value;
+				my._oldString = parentNode.Attribute("Old").Value;
 			}
 
 			// Old must be non-empty because string.Replace throws on an empty old value. New may
@@ -126,7 +126,7 @@ namespace SafePLC.MVVM.Model
 
 			if (parentNode.Attribute("New") != null)
 			{
-				my._newString = (string)parentNode.Attribute("New").Value;
+				my._newString = parentNode.Attribute("New").Value;
 			}
 
 			if (my._newString == null)

@@ -194,8 +194,8 @@ namespace SafePLC.MVVM.Model
             if (conM == null)
                 conM = new ConnectionM(this);
 
-            OffsetPointM conPnt1 = con1.GetOffsetPointM(conM) as OffsetPointM;
-            OffsetPointM conPnt2 = con2.GetOffsetPointM(conM) as OffsetPointM;
+            OffsetPointM conPnt1 = con1.GetOffsetPointM(conM);
+            OffsetPointM conPnt2 = con2.GetOffsetPointM(conM);
             var middlePnt = points.Select(p => new ConPointM(p)).ToList();
             middlePnt.Insert(0, conPnt1);
             middlePnt.Add(conPnt2);

@@ -205,7 +205,7 @@ namespace SafePLC.MVVM.Model
                 }
                 else if (targetType == typeof(Double))
                 {
-                    inputs[_targetVariable] = (Double)toStore.Value;
+                    inputs[_targetVariable] = toStore.Value;
                 }
             }
             else

@@ -378,7 +378,7 @@ namespace SafePLC.MVVM.Model
                     // replaced with the adapted one.
                     if (libProperty.AdaptationFunction.Inputs["Description"] != null && !string.IsNullOrEmpty((string)libProperty.AdaptationFunction.Inputs["Description"]))
                     {
-                        value = (double)evalValue;
+                        value = evalValue;
                         return (string)libProperty.AdaptationFunction.Inputs["Description"];
                     }
 

@@ -178,7 +178,7 @@ namespace SafePLC.MVVM.Model
 
 		public override object DefaultDefaultValue()
 		{
-			return (int)0;
+			return 0;
 		}
 
 		/// <summary>

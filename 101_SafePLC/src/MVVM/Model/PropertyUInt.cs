@@ -61,7 +61,7 @@ namespace SafePLC.MVVM.Model
             UInt32 uintValue;
             if ((value is String) && (GetUIntValueFromString((String)value, out uintValue)))
             {
-                value = (UInt32)uintValue;
+                value = uintValue;
             }
             
             if (value is UInt32)
@@ -90,7 +90,7 @@ namespace SafePLC.MVVM.Model
                 {
                     if ((libraryPropertyInt.AdaptationFunction.Inputs["Description"] != null) && (!string.IsNullOrEmpty((string)libraryPropertyInt.AdaptationFunction.Inputs["Description"])))
                     {
-                        value = (UInt32)returnValue;
+                        value = returnValue;
                         return (string)libraryPropertyInt.AdaptationFunction.Inputs["Description"];
                     }
                     else
@@ -102,7 +102,7 @@ namespace SafePLC.MVVM.Model
                         else
                             newMessage = LocalizationMgr.GetStringFormat("IDS_Value_0_was_adapted_to_1", ValueToLocalizedValue((UInt32)value),
                                                                                 ValueToLocalizedValue(returnValue));
-                        value = (UInt32)returnValue;
+                        value = returnValue;
                         
                         return newMessage;
                     }

@@ -54,7 +54,7 @@ namespace SafePLC.MVVM.Model
 					}
 					else if (retCasting.GetType() == typeof(double))
 					{
-						return (double)retValue.Value;
+						return retValue.Value;
 					}
 				}
 			}

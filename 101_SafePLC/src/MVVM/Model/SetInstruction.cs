@@ -110,7 +110,7 @@ namespace SafePLC.MVVM.Model
                     }
                     else if (targetType == typeof(double))
                     {
-                        targetOwner[targetProp.Id] = (double)((double?)retValue).Value;
+                        targetOwner[targetProp.Id] = ((double?)retValue).Value;
                     }
                     else
                     {
@@ -177,7 +177,7 @@ namespace SafePLC.MVVM.Model
 					}
 					else if (varType == typeof(double))
 					{
-						inputs[_targetVariable] = (double)((double?)retValue).Value;
+						inputs[_targetVariable] = ((double?)retValue).Value;
 					}
 					else
 					{

@@ -157,7 +157,7 @@ namespace SafePLC.MVVM.Model
                         // being recomputed, so the connector's center shift cancels out. A
                         // connector at (124, 63) set to (130, 63) gets its offset increased by (6,
                         // 0). Children whose parent is not a VisualElementM ignore the value.
-                        Vector pos = (Vector)(value - AbsPos);
+                        Vector pos = value - AbsPos;
                         AbsPosInParent += pos;
                     }
                 }

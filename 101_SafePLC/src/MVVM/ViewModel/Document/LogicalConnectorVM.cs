@@ -794,8 +794,8 @@ namespace SafePLC.MVVM.ViewModel.Document
 
                 foreach (Match nameref in emailMatches)
                 {
-                    string full = (string)nameref.Value;  // e.g. {MyStr}
-                    string inner = (string)nameref.Groups["inner"].Value;  // e.g. MyStr
+                    string full = nameref.Value;  // e.g. {MyStr}
+                    string inner = nameref.Groups["inner"].Value;  // e.g. MyStr
 
                     string changedPart = inner;
                     if (parentLogVM.HasDynamicProperty(inner))

@@ -23,7 +23,7 @@ namespace SafePLC.MVVM.ViewModel.Document
 		{
 			if (isPreview)
 				return;
-			LogicalSDBusGroupM logicalSDBusElementM = model as LogicalSDBusGroupM;
+			LogicalSDBusGroupM logicalSDBusElementM = model;
 			// The existing sheet view model is reused from the map when present, so it is not
 			// created twice.
 			_sheet = modelToViewModelMap != null && modelToViewModelMap.ContainsKey(logicalSDBusElementM.SheetM) ? modelToViewModelMap[logicalSDBusElementM.SheetM] as SheetVM : CreateInstance(logicalSDBusElementM.SheetM, this, modelToViewModelMap) as SheetVM;

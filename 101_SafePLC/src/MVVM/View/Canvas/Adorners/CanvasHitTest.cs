@@ -208,7 +208,7 @@ namespace SafePLC.MVVM.View.Canvas.Adorners
         /// <returns>Comparision result.</returns>
         protected int CompareByZIndex(Shape shape1, Shape shape2)
         {
-            DependencyObject parent = (DependencyObject)shape1.FindCommonVisualAncestor(shape2);
+            DependencyObject parent = shape1.FindCommonVisualAncestor(shape2);
             int index1 = GetZIndexOf(shape1, parent);
             int index2 = GetZIndexOf(shape2, parent);
             // Returns 0 (a tie) when either shape is not under the common ancestor, so the later

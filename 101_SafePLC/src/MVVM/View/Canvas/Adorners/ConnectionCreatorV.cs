@@ -112,7 +112,7 @@ namespace SafePLC.MVVM.View.Canvas.Adorners
       //If started from connector.
       if (connector != null)
       {
-        connectorV = (ConnectorV)connector;
+        connectorV = connector;
         // A connector whose connection starts with a read-only item cannot start a new drawing.
         if (connectorV.ConnectorVM.ConnectionVM != null)
         {

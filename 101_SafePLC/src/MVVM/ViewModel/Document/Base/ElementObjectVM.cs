@@ -409,7 +409,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
             // Notifications whose target element is no longer alive are collected during the loop
             // and removed afterwards. Removing them inside the foreach would modify the collection
             // being enumerated.
-            if (_propertyNofitications.TryGetValue((string)prop.Id, out listOfNotifications))
+            if (_propertyNofitications.TryGetValue(prop.Id, out listOfNotifications))
             {
                 List<PropertyNotificationVM> listOfNotificationsToRemove = new List<PropertyNotificationVM>();
                 // Iterate over the dependences
@@ -441,7 +441,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
 
                 // Remove the decoration if is empty.
                 if (listOfNotifications.Count() == 0)
-                    _propertyNofitications.Remove((string)prop.Id);
+                    _propertyNofitications.Remove(prop.Id);
 
                 // Run the evaluator
                 PropertyEvaluator.Current.EvaluateRunFromFirst();
@@ -1873,7 +1873,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Base
                 // The parse result is not checked, so unparsable text leaves intValue at 0, which
                 // is then written as the value.
                 Core.Utilities.MathUtils.TryParseIntegerOrHexNumber(newValue.ToString(), out intValue);
-                owner[destinationProp.Id] = (int)intValue;
+                owner[destinationProp.Id] = intValue;
             }
             else if (destinationProp is PropertyFloat)
             {

@@ -196,7 +196,7 @@ namespace SafePLC.MVVM.ViewModel.Document.Export
             {
                 owner = null;
                 dynamicPropertyName = null;
-                return ModelAsExportElementM.ConfigurationCache[path] as object;
+                return ModelAsExportElementM.ConfigurationCache[path];
             }
             return base.GetValueFromPropertyPath(path, out owner, out dynamicPropertyName, showAssert);
         }
