@@ -110,9 +110,7 @@ namespace SafePLC.Core
             {
                 FileInfo fi = new FileInfo(filepath);
                 // The caller owns the returned stream and must dispose it.
-                var reader = fi.OpenRead();
-                
-                return reader;
+                return fi.OpenRead();
             }
             catch (Exception exception)
             {

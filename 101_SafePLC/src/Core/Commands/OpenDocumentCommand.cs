@@ -120,9 +120,7 @@ namespace SafePLC.Core.Commands
                 return null;
             }
 
-            string filename = openFileDialog.FileName;
-            
-            return filename;
+            return openFileDialog.FileName;
         }
 
         protected override void WriteCommnadToScript(object parameter)

@@ -38,9 +38,7 @@ namespace SafePLC.MVVM.Converters
         {
 
             // Only Left is read back; a non-Thickness value gives 0.
-            var width = ((value is Thickness) ? (Thickness)value : new Thickness()).Left;
-
-            return width;
+            return ((value is Thickness) ? (Thickness)value : new Thickness()).Left;
         }
 
         #endregion

@@ -420,9 +420,7 @@ namespace SafePLC.MVVM.Model
 			{
 				String inputName = input.Substring(1, input.Length - 2);
 
-				Object obj = inputs[inputName];
-
-				return obj;
+				return inputs[inputName];
 			}
 
 			return null;

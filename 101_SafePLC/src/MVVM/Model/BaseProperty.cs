@@ -232,22 +232,16 @@ namespace SafePLC.MVVM.Model{
     }
 
     public Boolean Visible(){
-      bool val= !_visibleCache.HasValue || _visibleCache.Value;
-
-      return val;
+      return !_visibleCache.HasValue || _visibleCache.Value;
     }
     
     public Boolean Enable(){
-      bool val= !_enableCache.HasValue || _enableCache.Value;
-
-      return val;
+      return !_enableCache.HasValue || _enableCache.Value;
     }
 
     public Boolean ValueValidation()
     {
-      bool val = !_valueValidationCache.HasValue || _valueValidationCache.Value;
-
-      return val;
+      return !_valueValidationCache.HasValue || _valueValidationCache.Value;
     }
 
     public String Tooltip(){

@@ -110,9 +110,7 @@ namespace SafePLC.MVVM.Model {
 
     public override AttributeCollection Attributes{
       get{
-        AttributeCollection tmpCollection= new AttributeCollection(_attributeArray);
-
-        return tmpCollection;
+        return new AttributeCollection(_attributeArray);
       }
     }
 
@@ -253,27 +251,19 @@ namespace SafePLC.MVVM.Model {
     }
 
     public PropertyDescriptorCollection GetChildProperties(){
-      var propertyDescriptorCollection = new PropertyDescriptorCollection(null);
-
-      return propertyDescriptorCollection;
+      return new PropertyDescriptorCollection(null);
     }
 
     public PropertyDescriptorCollection GetChildProperties(Attribute[] filter){
-      var propertyDescriptorCollection = new PropertyDescriptorCollection(null);
-
-      return propertyDescriptorCollection;
+      return new PropertyDescriptorCollection(null);
     }
 
     public PropertyDescriptorCollection GetChildProperties(object instance){
-      var propertyDescriptorCollection= new PropertyDescriptorCollection(null);
-
-      return propertyDescriptorCollection;
+      return new PropertyDescriptorCollection(null);
     }
 
     public override PropertyDescriptorCollection GetChildProperties(object instance, Attribute[] filter){
-      var propertyDescriptorCollection = new PropertyDescriptorCollection(null);
-
-      return propertyDescriptorCollection;
+      return new PropertyDescriptorCollection(null);
     }
 
     protected Type GetTypeFromName(string typeName){

@@ -110,9 +110,7 @@ namespace SafePLC.MVVM.Model{
     }
 
     public override Boolean IsEqualValue(Object left){
-      bool val= left is String && ((String)left).Equals(ValueString);
-
-      return val;
+      return left is String && ((String)left).Equals(ValueString);
     }
 
     /// <summary>

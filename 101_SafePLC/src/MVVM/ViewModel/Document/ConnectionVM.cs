@@ -551,9 +551,7 @@ namespace SafePLC.MVVM.ViewModel.Document
 
         public ConSegmentVM GetOffsetSegmentOf(VisualConnectorVM connector)
         {
-            ConSegmentVM segment = ChildrenVM.OfType<ConSegmentVM>().FirstOrDefault(obj => obj.Model == connector.ModelAsConnector.Segment);
-
-            return segment;
+            return ChildrenVM.OfType<ConSegmentVM>().FirstOrDefault(obj => obj.Model == connector.ModelAsConnector.Segment);
         }
 
         public List<ConSegmentVM> GetSegmentsOf(ConJunctionVM junction)

@@ -47,9 +47,7 @@ namespace SafePLC.MVVM.Model.Library.LibraryObjects
             // becomes a null entry under its key rather than being dropped.
             Dictionary<string, TableViewCategory> categories = LibraryElementData.Categories.ToDictionary(pair => pair.Key, pair => pair.Value as TableViewCategory);
 
-            DiagnosisTabM diagnosisTabM = new DiagnosisTabM(ProtocolXml, elementData, categories);
-
-            return diagnosisTabM;
+            return new DiagnosisTabM(ProtocolXml, elementData, categories);
         }
 
         /// <summary>
