@@ -244,11 +244,11 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
     private short GetBitValue(object obj, int index)//get bits instead of bytes
     {
       int size = Marshal.SizeOf(obj);
-      byte[] array = new byte[size];
+      byte[] bytes = new byte[size];
 
       IntPtr ptr = Marshal.AllocHGlobal(size);
       Marshal.StructureToPtr(obj, ptr, true);
-      Marshal.Copy(ptr, array, 0, size);
+      Marshal.Copy(ptr, bytes, 0, size);
       Marshal.FreeHGlobal(ptr);
 
       short valueRead = -1;
@@ -263,7 +263,7 @@ namespace SafePLC.MVVM.ViewModel.DeviceInterface.Diagnosis
 
       valueRead = 0;
 
-      if (0 != (array[index / 8] & valueMask))
+      if (0 != (bytes[index / 8] & valueMask))
       {
         valueRead = 1;
       }
