@@ -154,7 +154,7 @@ namespace SafePLC.Core
         if (_sheetVM.SelectedVisualElements.OfType<VisualItemVM>().Any(i => i.IsDevice))
           deltaY = 0;
 
-      if (Math.Abs(deltaX) < 0.00001 && Math.Abs(deltaY) < 0.00001)
+      if (Math.Abs(deltaX) < Constants.Epsilon && Math.Abs(deltaY) < Constants.Epsilon)
         return false;
 
       if (deltaX < 0)
@@ -189,7 +189,7 @@ namespace SafePLC.Core
         }
 
       // The clamping can reduce the delta to zero, so this check has to be repeated.
-      if (Math.Abs(deltaX - 0) < 0.00001 && Math.Abs(deltaY - 0) < 0.00001)
+      if (Math.Abs(deltaX - 0) < Constants.Epsilon && Math.Abs(deltaY - 0) < Constants.Epsilon)
         return false;
 
 

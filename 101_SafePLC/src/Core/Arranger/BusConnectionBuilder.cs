@@ -66,8 +66,8 @@ namespace SafePLC.Core.Arranger
             {
                 var consegs = connection.Segments;
                 // Segments are searched again on each pass because every split changes the segment
-                // list. The 0.00001 tolerance covers rounding left by the projection.
-                var seg = consegs.FirstOrDefault(obj => obj.IsPointOn(iterPair.Value, 0.00001));
+                // list. The Constants.Epsilon tolerance covers rounding left by the projection.
+                var seg = consegs.FirstOrDefault(obj => obj.IsPointOn(iterPair.Value, Constants.Epsilon));
 
                 if (seg != null)
                 {

@@ -67,9 +67,9 @@ namespace SafePLC.MVVM.Model
                 IConPoint neighborCPM = segM.NextPoint(selectedCPM);
 
                 bool createdHelper = HVConSegmentMoveHandler.CreateHelperIfNeeded(segM, neighborCPM);
-                // Counts as horizontal when the Y direction is under 0.00001; snapping back to the
+                // Counts as horizontal when the Y direction is under Constants.Epsilon; snapping back to the
                 // start then applies on the axis opposite the segment whose helper was created.
-                bool isHorizSeg = Math.Abs(segM.Direction.Y) < 0.00001;
+                bool isHorizSeg = Math.Abs(segM.Direction.Y) < Constants.Epsilon;
                 if (isHorizSeg)
                 {
                     _useSnapY |= createdHelper;
