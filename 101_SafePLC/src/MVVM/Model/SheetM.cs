@@ -24,7 +24,7 @@ namespace SafePLC.MVVM.Model
         /// New sheets start at 75 percent zoom.
         /// </summary>
         [DataMember]
-        private double _zoom = 0.75;
+        private double _zoom = Constants.DefaultZoom;
         [DataMember]
         private double _scrollX;
         [DataMember]

@@ -151,10 +151,10 @@ namespace SafePLC.MVVM.Model
       Vector offset;
       switch (Orientation)
       {
-        case Orientation.Top: offset = new Vector(0, -18.5); break;
-        case Orientation.Bottom: offset = new Vector(0, 18.5); break;
-        case Orientation.Left: offset = new Vector(-18.5, 0); break;
-        case Orientation.Right: offset = new Vector(18.5, 0); break;
+        case Orientation.Top: offset = new Vector(0, -Constants.OffsetDistance); break;
+        case Orientation.Bottom: offset = new Vector(0, Constants.OffsetDistance); break;
+        case Orientation.Left: offset = new Vector(-Constants.OffsetDistance, 0); break;
+        case Orientation.Right: offset = new Vector(Constants.OffsetDistance, 0); break;
         default: offset = new Vector(0, 0); break;
       }
 
