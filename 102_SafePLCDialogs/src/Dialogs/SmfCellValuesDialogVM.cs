@@ -15,8 +15,7 @@ namespace SafePLCDialogs.Dialogs
     {
         protected override ContentControl GetContent()
         {
-            var obj = SafePlcDialogsAdapter.GetResource("smf_cell_values_dialog");
-            var element = obj as FrameworkElement;
+            var element = SafePlcDialogsAdapter.GetResource("smf_cell_values_dialog") as FrameworkElement;
             if (element == null)
             {
                 throw new System.NullReferenceException("Element must not be null!");
