@@ -100,8 +100,7 @@ namespace SafePLCApp.MVVM.View
             var assembly = Assembly.GetEntryAssembly();
             AssemblyName name = assembly.GetName();
             Version version = name.Version;
-            string str = $"{name.Name}, {"Version"} {version}";
-            Footer_Text.Text = str;
+            Footer_Text.Text = $"{name.Name}, {"Version"} {version}";
         }
         #endregion Private Methods
 
