@@ -1,4 +1,4 @@
-// Stand-in for the ComponentOne zip library (assembly C1.C1Zip), used by 074_StartProductSetup, 085_InstallerBase and 079.
+// Stand-in for the ComponentOne zip library (assembly C1.C1Zip), used by StartProductSetup, InstallerBase/SecondCopy and 079.
 // It reads and writes zip archives with System.IO.Compression: entries, their content, extraction into a
 // folder with a progress event per file, and new archives written entry by entry.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the setup windows' control library (assembly Customized_WpfControlLibrary), used by
-// 091_GlobalSetupManager: a title banner that moves its window, a system menu raising minimize /
+// GlobalSetupManager: a title banner that moves its window, a system menu raising minimize /
 // maximize / close, and a text button. Plain WPF controls; they compile here and run only on Windows.
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 // Stand-in for the Vcl component runtime: the font and pen values that forms set on Vcl controls
-// (used by 105_Scope's designer code).
+// (used by Scope's designer code).
 using System;
 using System.Drawing;
 

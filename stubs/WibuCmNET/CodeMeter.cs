@@ -1,4 +1,4 @@
-// Stand-in for the CodeMeter licence runtime's .NET API (assembly WibuCmNET), used by 095_TaltetoLicensing.
+// Stand-in for the CodeMeter licence runtime's .NET API (assembly WibuCmNET), used by _Talteto.Licensing.
 // No licence server or dongle is reachable here: every access is refused (no entry handle, no crypt, no info),
 // so every licence check of the callers stays in force and fails.
 using System;

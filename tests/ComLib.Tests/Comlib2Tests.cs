@@ -18,7 +18,7 @@ namespace ComLib.Tests
     {
         private static int RunLoader(string arguments, out string output)
         {
-            string folder = SamplesEndToEndTests.BuildFolder("111_xloadercli");
+            string folder = SamplesEndToEndTests.BuildFolder("xloadercli");
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "xloadercli.exe") + "\" " + arguments)
             {
                 UseShellExecute = false,
@@ -79,7 +79,7 @@ namespace ComLib.Tests
         {
             // The library loads the plug-in folder beside the program (the domain's base folder): the test host is
             // not the program, so the window runs in a domain on the sample's build folder.
-            AppDomain domain = AppDomain.CreateDomain("forms sample", null, new AppDomainSetup { ApplicationBase = SamplesEndToEndTests.BuildFolder("093_FormsSample") });
+            AppDomain domain = AppDomain.CreateDomain("forms sample", null, new AppDomainSetup { ApplicationBase = SamplesEndToEndTests.BuildFolder("FormsSample") });
             try
             {
                 using (SamplesEndToEndTests.Drive())

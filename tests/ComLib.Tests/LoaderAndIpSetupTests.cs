@@ -99,7 +99,7 @@ namespace ComLib.Tests
             DirectoryInfo work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Loader-" + Guid.NewGuid().ToString("N")));
             File.WriteAllBytes(Path.Combine(work.CreateSubdirectory("Folder").FullName, "Archive.comdvarc"), new byte[0]);
             string log = Path.Combine(work.FullName, "Loader.log");
-            string exe = Path.Combine(SamplesEndToEndTests.BuildFolder("110_VendorDriveServiceToolxloaderApp"), "Vendor.DriveServiceTool.xloaderApplication.exe");
+            string exe = Path.Combine(SamplesEndToEndTests.BuildFolder("Vendor.DriveServiceTool.xloaderApplication"), "Vendor.DriveServiceTool.xloaderApplication.exe");
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" -c127.0.0.3 \"-ld" + work.FullName + "\" -lfLoader.log Folder/Archive.comdvarc")
             {
                 UseShellExecute = false,

@@ -103,7 +103,7 @@ namespace ComLib.Tests
         public void ConsoleSample_IdentifiesTheDeviceOutsideAProject()
         {
             using (Drive())
-            using (Sample sample = new Sample("004_ConsoleSample", "ConsoleSample.exe", DeviceAddress))
+            using (Sample sample = new Sample("ConsoleSample", "ConsoleSample.exe", DeviceAddress))
             {
                 sample.Answer("Do you want to continue (y/n)?", 'y');
                 sample.Answer("*** ready ***", 'x');
@@ -118,7 +118,7 @@ namespace ComLib.Tests
         public void ConsoleSample1_ScanFindsTheDriveInTheTcpRange_AndEndsAfterEveryInterface()
         {
             using (Drive())
-            using (Sample sample = new Sample("005_ConsoleSample1", "ConsoleSample1.exe", DeviceAddress + " " + DeviceAddress))
+            using (Sample sample = new Sample("ConsoleSample1", "ConsoleSample1.exe", DeviceAddress + " " + DeviceAddress))
             {
                 sample.Answer("Do you want to continue (y/n)?", 'y');
                 sample.Answer("*** ready ***", 'x');
@@ -134,7 +134,7 @@ namespace ComLib.Tests
         public void ConsoleSample4_BuildsTheProjectAndReadsTheDeviceState()
         {
             using (Drive())
-            using (Sample sample = new Sample("006_ConsoleSample4", "ConsoleSample4.exe", DeviceAddress))
+            using (Sample sample = new Sample("ConsoleSample4", "ConsoleSample4.exe", DeviceAddress))
             {
                 sample.Answer("Do you want to continue (y/n)?", 'y');
                 sample.Answer("*** ready ***", 'x');
@@ -164,7 +164,7 @@ namespace ComLib.Tests
             try
             {
                 using (new BelsabexDeviceStandIn(IPAddress.Parse(DeviceAddress), KernelTcpPort, KernelUdpPort, deviceType, "sample drive", "2.5"))
-                using (Sample sample = new Sample("007_ConsoleSample5", "ConsoleSample5.exe", DeviceAddress, home))
+                using (Sample sample = new Sample("ConsoleSample5", "ConsoleSample5.exe", DeviceAddress, home))
                 {
                     sample.Answer("Do you want to continue (y/n)?", 'y');
                     sample.Answer("Continue showing samples? (y/n)", 'n');
@@ -210,7 +210,7 @@ namespace ComLib.Tests
                 File.WriteAllText(csv, "# motor of the test\r\nP457;12\r\nP458[0];3000\r\n");
                 using (BelsabexDeviceStandIn drive = Drive())
                 {
-                    using (Sample sample = new Sample("009_ConsoleSample7", "ConsoleSample7.exe", "-I" + DeviceAddress + " -c '" + csv + "'"))
+                    using (Sample sample = new Sample("ConsoleSample7", "ConsoleSample7.exe", "-I" + DeviceAddress + " -c '" + csv + "'"))
                         sample.WaitFor("Writing axis motor data set");
                     XDocument dataSet = XDocument.Load(Path.Combine(folder, "motor.DmAxMotDat"));
                     Dictionary<uint, string> values = dataSet.Descendants("TB_Parameter").ToDictionary(p => (uint)p.Element("Id"), p => (string)p.Descendants("Value").First());
@@ -237,7 +237,7 @@ namespace ComLib.Tests
                 string csv = Path.Combine(folder, "motor.csv");
                 File.WriteAllText(csv, "P457;12\r\n");
                 using (Drive())
-                using (Sample sample = new Sample("009_ConsoleSample7", "ConsoleSample7.exe", "-I" + DeviceAddress + " -c '-d" + output + "' '" + csv + "'"))
+                using (Sample sample = new Sample("ConsoleSample7", "ConsoleSample7.exe", "-I" + DeviceAddress + " -c '-d" + output + "' '" + csv + "'"))
                     sample.WaitFor("Writing axis motor data set");
                 Assert.True(File.Exists(Path.Combine(output, "motor.DmAxMotDat")));
                 Assert.False(File.Exists(Path.Combine(folder, "motor.DmAxMotDat")));
@@ -259,7 +259,7 @@ namespace ComLib.Tests
                 {
                     drive.AddFile(@"\Settings\DV_MO\DeviceSetting\Backup\Axis1\setting.txt", Encoding.ASCII.GetBytes("axis setting"));
                     drive.AddFile(@"\Software update\DV_MO\ServoBaseSoft\Power_Stage\stage.bin", Encoding.ASCII.GetBytes("power stage"));
-                    using (Sample sample = new Sample("008_ConsoleSample6", "ConsoleSample6.exe", DeviceAddress, home))
+                    using (Sample sample = new Sample("ConsoleSample6", "ConsoleSample6.exe", DeviceAddress, home))
                     {
                         sample.Answer("Do you want to continue (y/n)?", 'y');
                         // the drive is a ServoOne, not the ServoOne CM whose folders the sample names
@@ -282,7 +282,7 @@ namespace ComLib.Tests
         [Fact]
         public void ConsoleSample8_RefusesTheDeviceTypeItIsSetTo()
         {
-            using (Sample sample = new Sample("010_ConsoleSample8", "ConsoleSample8.exe", DeviceAddress))
+            using (Sample sample = new Sample("ConsoleSample8", "ConsoleSample8.exe", DeviceAddress))
             {
                 sample.Answer("Do you want to continue (y/n)?", 'y');
                 sample.WaitFor("Sorry, devices of type 12000 are not supported by this sample.");
@@ -305,7 +305,7 @@ namespace ComLib.Tests
                 {
                     ClineDrive.Describe(drive, 13000);
                     drive.Set(74, "FF");
-                    using (Sample sample = new Sample("096_ConsoleSample2", "ConsoleSample2.exe", "", null, folder))
+                    using (Sample sample = new Sample("ConsoleSample2", "ConsoleSample2.exe", "", null, folder))
                     {
                         sample.Answer("Do you want to continue (y/n)?", 'y');
                         sample.Answer("Do you want to continue (y/n)?", 'n');

@@ -42,7 +42,7 @@ namespace ComLib.Tests
                 {
                     drive.AddFile(@"\FLASH\fw\old.bin", new byte[1]);
                     string output;
-                    using (SamplesEndToEndTests.Sample sample = new SamplesEndToEndTests.Sample("006_ConsoleSample4", "ConsoleSample4.exe", SamplesEndToEndTests.DeviceAddress, folder, folder))
+                    using (SamplesEndToEndTests.Sample sample = new SamplesEndToEndTests.Sample("ConsoleSample4", "ConsoleSample4.exe", SamplesEndToEndTests.DeviceAddress, folder, folder))
                     {
                         sample.Answer("Do you want to continue (y/n)?", 'y');
                         sample.Answer("Do you want to continue (y/n)?", 'y');

@@ -66,7 +66,7 @@ namespace ComLib.Tests
                     drive.Set(49, 0, BitConverter.GetBytes(1u));
                     drive.AddFile(@"\FLASH\fw\app.bin", Encoding.ASCII.GetBytes("firmware image 1.0"));
                     string output;
-                    Assert.True(Run("-A" + SamplesEndToEndTests.DeviceAddress + " -T20001 -nu \"" + archive + "\"", out output, SamplesEndToEndTests.BuildFolder("111_xloadercli")) == 0, output);
+                    Assert.True(Run("-A" + SamplesEndToEndTests.DeviceAddress + " -T20001 -nu \"" + archive + "\"", out output, SamplesEndToEndTests.BuildFolder("xloadercli")) == 0, output);
                     Assert.Equal(firmware, drive.GetFile(@"\FLASH\fw\app.bin"));
                     Assert.Equal(rootFile, drive.GetFile(@"\FLASH\x.bin"));
                 }

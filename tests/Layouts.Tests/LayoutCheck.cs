@@ -136,9 +136,9 @@ namespace Layouts.Tests
             if (viewGroupGuids == null)
             {
                 string root = AppDomain.CurrentDomain.BaseDirectory;
-                while (!System.IO.Directory.Exists(System.IO.Path.Combine(root, "013_VendorDriveServiceToolVersion5")))
+                while (!System.IO.Directory.Exists(System.IO.Path.Combine(root, "DriveService")))
                     root = System.IO.Path.GetDirectoryName(root.TrimEnd('/', '\\'));
-                viewGroupGuids = new HashSet<string>(System.IO.Directory.GetFiles(System.IO.Path.Combine(root, "013_VendorDriveServiceToolVersion5", "added", "plug-in", "firmdata", "ParaViews"), "*.dmpview", System.IO.SearchOption.AllDirectories)
+                viewGroupGuids = new HashSet<string>(System.IO.Directory.GetFiles(System.IO.Path.Combine(root, "DriveService", "added", "plug-in", "firmdata", "ParaViews"), "*.dmpview", System.IO.SearchOption.AllDirectories)
                     .SelectMany(f => System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(f), "<Guid>([^<]+)</Guid>").Cast<System.Text.RegularExpressions.Match>())
                     .Select(m => m.Groups[1].Value.Trim().ToLowerInvariant()));
             }

@@ -32,7 +32,7 @@ namespace Main.Tests
         }
 
         private static readonly string PlugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(DeviceViewsTests).Assembly.CodeBase).LocalPath),
-            "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+            "..", "..", "..", "..", "..", "DriveService", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
 
         private static string Setting(string key)
         {

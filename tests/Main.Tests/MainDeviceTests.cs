@@ -122,7 +122,7 @@ namespace Main.Tests
         }
 
         private static string PlugIn => Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainDeviceTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
-            "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
+            "DriveService", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
 
         /// <summary>Opens an object of the project tree as its double click does.</summary>
         internal void DoubleClick(IDmObject obj)

@@ -78,11 +78,11 @@ namespace Main.Tests
         private static string RunLoader(string file)
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
-            string exe = Path.Combine(root, "110_VendorDriveServiceToolxloaderApp", "bin", "Debug", "net48", "Vendor.DriveServiceTool.xloaderApplication.exe");
+            string exe = Path.Combine(root, "Vendor.DriveServiceTool.xloaderApplication", "bin", "Debug", "net48", "Vendor.DriveServiceTool.xloaderApplication.exe");
             FileInfo repository = new FileInfo(Path.Combine(Vendor.DriveServiceTool.Abstracts.APlugInManager.StaticDefaultRepositoryDirectory.FullName, "PackageRepository.xml"));
             string before = repository.Exists ? File.ReadAllText(repository.FullName) : null;
             var plugIns = new Vendor.DriveServiceTool.PlugInManager.PlugInManager();
-            plugIns.RegisterPackage(Path.Combine(root, "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool", "DriveServiceTool.package.xml"), false);
+            plugIns.RegisterPackage(Path.Combine(root, "DriveService", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool", "DriveServiceTool.package.xml"), false);
             plugIns.SaveRepository(repository);
             string log = file + ".log";
             var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\" \"-ld" + Path.GetDirectoryName(log) + "\" \"-lf" + Path.GetFileName(log) + "\" \"" + file + "\"")

@@ -513,7 +513,7 @@ namespace Main.Tests
             // The plug-in's device help books: the program's own help book with a Book.mchelp, in firmdata/Help/en and firmdata/Help/de.
             MainDeviceTests.AddPlugIn();
             string book = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainJobsTests).Assembly.CodeBase).LocalPath),
-                "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "added", "Help", "en");
+                "..", "..", "..", "..", "..", "DriveService", "added", "Help", "en");
             var made = new List<string>();
             foreach (IPlugInDefinition plugIn in BService.Instance.PlugInManager.GetPluginDefinitions(20001u, true, false))
             {
@@ -560,7 +560,7 @@ namespace Main.Tests
             // What the plug-in manager does on a first start (no dialog cache): a dialog manager filled from each view
             // assembly of the plug-in that the build ships beside the program; an error would show as a window.
             string program = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainJobsTests).Assembly.CodeBase).LocalPath),
-                "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48");
+                "..", "..", "..", "..", "..", "DriveService", "bin", "Debug", "net48");
             APlugInDefinition plugIn = new APlugInDefinition(Path.Combine(program, "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool", "DriveServiceTool.package.xml"));
             ADialogManager dialogs = new ADialogManager();
             List<string> shown = MainUser.Run(() =>
@@ -576,7 +576,7 @@ namespace Main.Tests
         public void The_plug_in_folder_beside_the_program_holds_the_kernels_and_views_it_lists()
         {
             string program = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainJobsTests).Assembly.CodeBase).LocalPath),
-                "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48");
+                "..", "..", "..", "..", "..", "DriveService", "bin", "Debug", "net48");
             string folder = Path.Combine(program, "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool");
             APlugInDefinition plugIn = new APlugInDefinition(Path.Combine(folder, "DriveServiceTool.package.xml"));
             Assert.True(new Vendor.DriveServiceTool.PlugInManager.PlugInManager().IsPlugInComaptible(plugIn));

@@ -38,7 +38,7 @@ namespace Main.Tests
 
         /// <summary>The view file of the servo drive 20001 in the plug-in that the program's build ships beside it.</summary>
         private static readonly string ViewFile = Path.Combine(Path.GetDirectoryName(new Uri(typeof(MainLayoutTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "..", "..",
-            "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool", "firmdata", "ParaViews", "20001", "ServoOne_AC.dmpview");
+            "DriveService", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in", "DriveServiceTool", "firmdata", "ParaViews", "20001", "ServoOne_AC.dmpview");
 
         private ToolStripItem ToolBarItem(string name)
         {

@@ -30,7 +30,7 @@ namespace Main.Tests
     {
         public readonly Form1 Form;
         public static readonly string PlugIn = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SocFormFixture).Assembly.CodeBase).LocalPath),
-            "..", "..", "..", "..", "..", "013_VendorDriveServiceToolVersion5", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in",
+            "..", "..", "..", "..", "..", "DriveService", "bin", "Debug", "net48", "1Kernel", "3PlugInManager", "install", "plug-in",
             "DriveServiceTool", "DriveServiceTool.package.xml");
 
         public SocFormFixture()

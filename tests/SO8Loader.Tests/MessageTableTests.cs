@@ -18,11 +18,11 @@ namespace SO8Loader.Tests
         {
             HexFileTests.UseMessageTable();
             string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "051_VendorDriveServiceToolSO8HexLoad")))
+            while (!Directory.Exists(Path.Combine(root, "Vendor.DriveServiceTool.SO8HexLoader.BootP")))
                 root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
             var missing = new List<string>();
             int calls = 0;
-            foreach (string file in Directory.GetFiles(Path.Combine(root, "051_VendorDriveServiceToolSO8HexLoad"), "*.cs", SearchOption.AllDirectories))
+            foreach (string file in Directory.GetFiles(Path.Combine(root, "Vendor.DriveServiceTool.SO8HexLoader.BootP"), "*.cs", SearchOption.AllDirectories))
                 foreach (Match m in Regex.Matches(File.ReadAllText(file),
                     @"LC_Msg\.(?:WriteStatusMsg|ShowError|ShowMsg|GetStatusMessage)\(\s*(?:null\s*,\s*)?(?:\(ushort\)\s*)?(\d+)\s*(?:,\s*LC_Msg\.MSG_TYPE\.\w+\s*(,))?"))
                 {
