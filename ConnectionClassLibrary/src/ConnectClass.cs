@@ -743,8 +743,8 @@ namespace ConnectionClassLibrary
         /// Runs one RPC read. The expected length comes from the device type: 32 bytes for Compact
         /// and EncoderBox, 140 for the modular types and SCP. While the type is still Unknown, a
         /// native library first reads a 32-byte header. When TotalBytes reports more, the buffer
-        /// grows to TotalBytes and keeps the first 32 bytes. A nonzero return with TotalBytes above
-        /// 0 passes the packet to Receive_Packet.
+        /// grows to TotalBytes, keeps the first 32 bytes and reads the rest after them. A nonzero
+        /// return with TotalBytes above 0 passes the packet to Receive_Packet.
         /// </summary>
         private void RPC_DataReceivedProc()
         {
@@ -793,6 +793,11 @@ namespace ConnectionClassLibrary
                                 PacketHeader = new byte[Length];
                                 Buffer.BlockCopy(RawData, 0, PacketHeader, 0, 32);
                                 RawData = new byte[Length - 32];
+                                ushort RestBytes = 0;
+                                if (ExtendedReadWriteRPC)
+                                    bSuccess = (0 != readdataEx.Invoke(RPCAddress, (ushort)RawData.Length, RawData, ref RestBytes));
+                                else
+                                    bSuccess = (0 != readdata.Invoke((ushort)RawData.Length, RawData, ref RestBytes));
                                 if (TotalBytes > RawData.Length)
                                     Buffer.BlockCopy(RawData, 0, PacketHeader, 32, Length - 32);
                             }

@@ -128,6 +128,37 @@ namespace Smx.Tests
         }
 
         [Fact]
+        public void RpcRead_NativeLibraryOnAnUnknownDevice_ReadsTheWholeModularPacket()
+        {
+            // a native RPC library that hands out one 140-byte reply in the pieces asked for
+            byte[] reply = new byte[140];
+            for (int i = 0; i < reply.Length; i++) reply[i] = (byte)(i + 1);
+            int served = 0;
+            ConnectClass cc = new ConnectClass(null, false);
+            try
+            {
+                cc.readdata = (ushort length, byte[] data, ref ushort totalBytes) =>
+                {
+                    int n = System.Math.Min(length, reply.Length - served);
+                    System.Array.Copy(reply, served, data, 0, n);
+                    served += n;
+                    totalBytes = (ushort)reply.Length;
+                    return 1;
+                };
+                cc.Commands.Add(new ConnectionConfig.Command(cc.ConnectedDeviceType, DynEnums.ValueOf("Command_Code.Any", null), 0, cc.CurrentSendMode, null));
+                typeof(ConnectClass).GetMethod("RPC_DataReceivedProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cc, null);
+
+                Assert.Equal(DynEnums.ValueOf("Connected_Device_Type.Modular", null), cc.ConnectedDeviceType);
+                Assert.Equal(reply.Skip(12).ToArray(), cc.Packet.Data);
+            }
+            finally
+            {
+                cc.Commands.Clear();
+                cc.Dispose();
+            }
+        }
+
+        [Fact]
         public void Connect_RefusesAnAddressWhereNothingListens()
         {
             ConnectClass cc = new ConnectClass(null, false);
