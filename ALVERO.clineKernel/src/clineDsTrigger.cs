@@ -371,8 +371,8 @@ namespace Vendor.DriveServiceTool.cline
 			set
 			{
 				checkDevice();
-				ParameterChangesDetectionDisable();
 				scope.CheckForSettingChangeAllowed();
+				ParameterChangesDetectionDisable();
 				try
 				{
 					dsprt.DirectAsDouble = value;
