@@ -115,10 +115,9 @@ namespace Vendor.DriveServiceTool.cline
 
 		public clineError(UInt32 ErrorStruct)
 		{
-			// Fields overlap: id takes bits 0-23, subId takes bits 8-31, and timeStamp takes bits
-			// 16-31.
-			id = ErrorStruct & 0x00ffffff;
-			subId = (ErrorStruct >> 8) & 0x00ffffff;
+			// id takes bits 0-7, subId bits 8-15 and timeStamp bits 16-31.
+			id = ErrorStruct & 0x000000ff;
+			subId = (ErrorStruct >> 8) & 0x000000ff;
 			timeStamp = ErrorStruct >> 16;
 		}
 

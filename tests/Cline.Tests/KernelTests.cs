@@ -50,5 +50,18 @@ namespace Cline.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// An error built from the drive's packed error entry (error number in bits 0-7, location in bits 8-15, operating
+        /// time in bits 16-31) takes its number and location from their own byte: error 12 at location 3, at 258 h.
+        /// </summary>
+        [Fact]
+        public void An_error_from_its_packed_entry_has_the_number_and_location_of_their_own_bytes()
+        {
+            IDeviceError error = (IDeviceError)Activator.CreateInstance(typeof(BaseClineDevice).Assembly.GetType("Vendor.DriveServiceTool.cline.clineError"), 0x0102030Cu);
+            Assert.Equal(12u, error.Id);
+            Assert.Equal(3u, error.SubId);
+            Assert.Equal("258h", error.Time);
+        }
     }
 }
