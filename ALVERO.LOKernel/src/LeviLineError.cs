@@ -40,7 +40,7 @@ namespace Vendor.DriveServiceTool.LO.Kernel
             get
             {
                 if (res == null)
-                    res = new ResourceManager("Vendor.DriveServiceTool.belsabex.LeviResources", this.GetType().Assembly);
+                    res = new ResourceManager("Vendor.DriveServiceTool.LO.Kernel.LeviResources", this.GetType().Assembly);
                 return res;
             }
         }

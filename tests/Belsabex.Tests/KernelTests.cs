@@ -91,5 +91,19 @@ namespace Belsabex.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A LeviLine error (error 1 at location 2) looks its cause and remedy up in the LO kernel's own resources: the
+        /// lookup finds them, and with no text for the error there it shows the numbers.
+        /// </summary>
+        [Fact]
+        public void A_LeviLine_error_looks_its_texts_up_in_the_LO_kernels_resources()
+        {
+            var error = Vendor.DriveServiceTool.LO.Kernel.LeviLineError.GenerateErrorInfo(0x00120201u);
+            var resources = (System.Resources.ResourceManager)error.GetType()
+                .GetProperty("resourceManager", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(error);
+            Assert.Null(resources.GetString("Cause_Err1"));
+            Assert.Equal("Error 1, Location 2", error.Text);
+        }
     }
 }
