@@ -188,7 +188,7 @@ namespace Vendor.DriveServiceTool.Sub_Signals
             int o;
             // Example with equal steps of 1: A at times 0,1,2,3 and B at times 2,3,4,5 give an
             // axis of 0..5. Times 0 and 1 give A, times 2 and 3 give A-B, and times 4 and 5 give
-            // the value of B.
+            // 0-B.
             for (o = 0; o < t_ges.Length; o++)
             {
                 if (val_from[o] == 0)
@@ -217,7 +217,7 @@ namespace Vendor.DriveServiceTool.Sub_Signals
                             num_B = iter;
                         }
                     }
-                    val_ges[o] = val_B[num_B] - 0;
+                    val_ges[o] = 0 - val_B[num_B];
                 }
                 else if (val_from[o] == 3)
                 {

@@ -172,6 +172,17 @@ namespace MathScope.Tests
         }
 
         [Fact]
+        public void Sub_WhereOnlyTheSecondSignalHasSamples_GivesItsNegativeValue()
+        {
+            // A at t = 0..3, B at t = 2..5; after A ends the result is 0 - B.
+            double[] b = { 1, 2, 3, 4 };
+            var sub = new MathSubOperation();
+            Run(sub, Signal("A", i => i, i => 10, 4), Signal("B", i => i + 2, i => b[i], 4));
+
+            Assert.Equal(new double[] { 10, 10, 9, 8, -3, -4 }, Curve(sub, 0).Select(p => p.Y).ToArray());
+        }
+
+        [Fact]
         public void Sub_OfThreeSignals_GivesZeroWhereNeitherTheFirstNorTheSecondHasSamples()
         {
             // Only the first two signals are subtracted; a third one only adds its times.
