@@ -230,7 +230,7 @@ namespace Vendor.DriveServiceTool.PLCC {
                                     break;
                                     case 0x09: case 0x0a:
                                     float vf;
-                                    if(!LineHelper.ReadDecimalNumber<float>(scpy, ref npos, out vf, 0, 127)) {
+                                    if(!LineHelper.ReadDecimalNumber<float>(scpy, ref npos, out vf, 0, 0)) {
                                         return PLCerr.ErrorCode.ERR_JMPVALUE;
                                     }
                                     lparm = (UInt32)SwapWords(vf);

@@ -7,7 +7,7 @@ namespace Cline.Tests
 {
     public class PlcCompilerTests
     {
-        private static PLCerr.ErrorCode Compile(PLCCmd_V3 plc, string[] program, out uint errorLine)
+        private static PLCerr.ErrorCode Compile(IPLCCmdAscii plc, string[] program, out uint errorLine)
         {
             errorLine = 0;
             for (uint i = 0; i < program.Length; i++)
@@ -115,6 +115,15 @@ namespace Cline.Tests
 
             Assert.Equal(PLCerr.ErrorCode.LABEL_NOT_FOUND, Compile(plc, program, out uint errorLine));
             Assert.Equal(3u, errorLine);
+        }
+
+        [Fact]
+        public void Compiler_refuses_a_float_jump_that_compares_with_a_value_other_than_zero()
+        {
+            // the jump's record holds no compare value: it tests the F variable against 0
+            Assert.Equal(PLCerr.ErrorCode.ERR_JMPVALUE, Compile(new PLCCmd_V3(), new[] { "%P00", "N010 JMP (F001 = 5) N010", "END" }, out uint errorLine));
+            Assert.Equal(2u, errorLine);
+            Assert.Equal(PLCerr.ErrorCode.NO_ERROR, Compile(new PLCCmd_V3(), new[] { "%P00", "N010 JMP (F001 != 0.0) N010", "END" }, out errorLine));
         }
 
         [Fact]
