@@ -255,7 +255,7 @@ namespace Vendor.DriveServiceTool.PLCC
                                 case 9:
                                 case 10:
                                     {
-                                        if (!LineHelper.ReadDecimalNumber<float>(CompStr, ref NameLength, out fValue32, 0f, 127f))
+                                        if (!LineHelper.ReadDecimalNumber<float>(CompStr, ref NameLength, out fValue32, 0f, 0f))
                                             return PLCerr.ErrorCode.ERR_JMPVALUE;
                                         iValue32 = SwapWords(fValue32);
                                         jValue8 = 0;

@@ -124,6 +124,8 @@ namespace Cline.Tests
             Assert.Equal(PLCerr.ErrorCode.ERR_JMPVALUE, Compile(new PLCCmd_V3(), new[] { "%P00", "N010 JMP (F001 = 5) N010", "END" }, out uint errorLine));
             Assert.Equal(2u, errorLine);
             Assert.Equal(PLCerr.ErrorCode.NO_ERROR, Compile(new PLCCmd_V3(), new[] { "%P00", "N010 JMP (F001 != 0.0) N010", "END" }, out errorLine));
+            Assert.Equal(PLCerr.ErrorCode.ERR_JMPVALUE, Compile(new PLCCmd_V1(512), new[] { "%P00", "N010 JMP (F001 = 5) N010", "END" }, out errorLine));
+            Assert.Equal(PLCerr.ErrorCode.NO_ERROR, Compile(new PLCCmd_V1(512), new[] { "%P00", "N010 JMP (F001 != 0.0) N010", "END" }, out errorLine));
         }
 
         [Fact]
