@@ -311,13 +311,15 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             try
                 {
                 IParaDevice drive = this.LinkObject.SearchBackward(typeof(IParaDevice)) as IParaDevice;
-                // The drive is reset before the converted data set is copied. Any exception from
-                // the reset, the conversion or the copy, including a null _SelectedDataSet, is
-                // reported only as a warning. A failure after the reset leaves the drive in its
-                // reset state.
+                // The data set file is read before the drive is reset, so a null _SelectedDataSet
+                // or a missing file leaves the drive as it is. The drive is reset before the
+                // converted data set is copied. Any exception from the reset, the conversion or the
+                // copy is reported only as a warning. A failure after the reset leaves the drive in
+                // its reset state.
+                string[] csvLines = File.ReadAllLines(_SelectedDataSet.FullName);
                 new DeviceActionSequences(drive).ResetDeviceSetting();
                 // A null TextWriter is passed as the conversion log target.
-                Vendor.DriveServiceTool.Tools.CopyFromFile copyFromfile = new Vendor.DriveServiceTool.Tools.CopyFromFile(CsvToDeviceSetting.ConvertCsv(_SelectedDataSet.FullName, drive, (TextWriter)null), drive);
+                Vendor.DriveServiceTool.Tools.CopyFromFile copyFromfile = new Vendor.DriveServiceTool.Tools.CopyFromFile(CsvToDeviceSetting.ConvertCsv(csvLines, drive, (TextWriter)null), drive);
                 copyFromfile.CopyWithoutDialog();
                 }
             catch (Exception ex)

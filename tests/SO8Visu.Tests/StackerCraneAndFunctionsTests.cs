@@ -555,6 +555,33 @@ namespace SO8Visu.Tests
                     }
                 });
         }
+
+        /// <summary>
+        /// Set default with a name that no data set file has (typed over a listed file's selection, which
+        /// enabled the button) leaves the drive's setting as it is: the drive is not reset, which brings
+        /// back the value the tool wrote before.
+        /// </summary>
+        [Fact]
+        public void DefaultSettings_WithoutADataSetFile_DoesNotResetTheDrive()
+        {
+            TopViewTests.OnSet(SO8, 20001u, new uint[] { 11, 2242 }, drive => Set(drive, 2242, 12),
+                (drive, set) =>
+                {
+                    set.Parameter(2242)[0].DirectAsInt = 34;
+                    using (Form form = new Form())
+                    {
+                        DefaultSettings view = new DefaultSettings((IDmObject)set);
+                        form.Controls.Add(view);
+                        form.Show();
+                        HfViewTests.Find<ComboBox>(view, c => c.Name == "encoder_comboBox").Text = "no such data set";
+                        Button setDefault = HfViewTests.Find<Button>(view, b => b.Name == "setDefault_button");
+                        setDefault.Enabled = true;
+                        setDefault.PerformClick();
+                        view.Close();
+                    }
+                    Assert.Equal(34u, Get(drive, 2242));
+                });
+        }
     }
 
     /// <summary>
