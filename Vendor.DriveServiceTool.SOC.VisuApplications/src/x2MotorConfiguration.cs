@@ -188,8 +188,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
             panel3.BackgroundImage = Resource1.motor_none;
           }
         }
-        // Both values are stored even when unchanged; a failed read jumps to the catch and leaves
-        // the previous values, so the next successful read that differs triggers a rebuild.
+        // Both values are stored even when unchanged; a failed read jumps to the catch, which
+        // clears them, so the next successful read rebuilds the buttons.
         iMotorTypeOld = MotorTempData;
         IsLinearOld = isLinearTempData;
       }
@@ -200,6 +200,8 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
         callParaAppli_Button3.Enabled = false;
         callParaAppli_Button4.Guid = null;
         callParaAppli_Button4.Enabled = false;
+        iMotorTypeOld = -1;
+        IsLinearOld = -1;
       }
     }
 

@@ -134,5 +134,56 @@ namespace Soc.Tests
                 Assert.Empty(service.Shown);
             }
         }
+
+        /// <summary>
+        /// A read of the motor type that fails once (the drive answers it with no value) disables the
+        /// motor configuration view's buttons; the next read of the same motor offers its data
+        /// identification again.
+        /// </summary>
+        [Fact]
+        public void MotorConfigurationView_OffersTheIdentificationAgain_AfterAFailedRead()
+        {
+            TestService service = TestService.Use();
+            byte[] motorPara = Enumerable.Range(0, 16).Select(i => i == 14 ? (byte)9 : (byte)3).ToArray();
+            using (SocDrive d = new SocDrive(service, x =>
+            {
+                x.Complex(2964, "MOT_Para", motorPara, 1);
+                x.Para(2990, "MOT_IsLinear", 3, 1, 0);
+                x.Para(2251, "MPRO_DRVCOM_ControlWord", 3, 1, 0);
+            }))
+            {
+                for (uint sub = 0; sub < 16; sub++)
+                    if (sub == 14) d.SetText(2964, sub, "Motor A");
+                    else d.Drive.Set(2964, sub, BitConverter.GetBytes(sub == 0 ? 1u : 0u));   // PSM
+                d.Drive.Set(2990, 0, BitConverter.GetBytes(0u));
+                d.Drive.Set(2251, 0, BitConverter.GetBytes(0u));
+                d.Device.Online = true;
+                using (Form form = new Form())
+                {
+                    x2MotorConfiguration view = new x2MotorConfiguration(AxisGroup(d.Device));
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show();
+                    CallParaAppli_Button identification = ViewTests.Find<CallParaAppli_Button>(view, b => b.Name == "callParaAppli_Button4");
+                    Func<Func<bool>, bool> within10s = done =>
+                    {
+                        DateTime end = DateTime.Now.AddSeconds(10);
+                        while (!done() && DateTime.Now < end)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(20);
+                        }
+                        return done();
+                    };
+                    Assert.True(within10s(() => identification.Enabled));
+                    d.Drive.Set(2964, 0, null);   // the motor type read fails
+                    Assert.True(within10s(() => !identification.Enabled));
+                    d.Drive.Set(2964, 0, BitConverter.GetBytes(1u));   // the same PSM again
+                    Assert.True(within10s(() => identification.Enabled));
+                    Assert.Equal("66e3b30e-6888-4054-80d5-95b09d4800ef", identification.Guid);
+                    view.Close();
+                }
+            }
+        }
     }
 }
