@@ -94,12 +94,13 @@ namespace Vendor.DriveServiceTool.SOC.VisuTools
 
         public override void ShowValue(bool forceUpdate)
         {
-            this.Value = (base.SubPara.AsDouble / this.MaxTorque) * 100.0;
             base.isDirty = false;
             this.Min = base.ParaSet.Parameter((ushort) 330)[0].DirectAsDouble * -1.0;
             // Max is assigned after Min so that FormatTrackBar, which the Min setter never calls,
             // sees the new range.
             this.Max = base.ParaSet.Parameter((ushort) 0x14b)[0].DirectAsDouble;
+            // The value is clamped to the new range, so it is set after Min and Max.
+            this.Value = (base.SubPara.AsDouble / this.MaxTorque) * 100.0;
         }
 
         private void trackBar1_Scroll(object sender, EventArgs e)

@@ -557,6 +557,25 @@ namespace SO8Visu.Tests
         }
 
         /// <summary>
+        /// The manual mode's torque slider (066's TorqueTrackBar) shows the drive's torque (234) as a
+        /// share of the maximum torque (460 * 329 / 100) within the drive's limits (330, 331): a torque
+        /// of 8 of 10 reads 80 %.
+        /// </summary>
+        [Fact]
+        public void ManualModeTorqueSlider_ShowsTheTorqueAsAShareOfTheMaximum()
+        {
+            TopViewTests.OnSet(SO8, 20001u, new uint[] { 234, 329, 330, 331, 460 },
+                drive => { Set(drive, 234, 8); Set(drive, 460, 10); Set(drive, 329, 100); Set(drive, 330, 100); Set(drive, 331, 100); },
+                (drive, set) =>
+                {
+                    var slider = new Vendor.DriveServiceTool.SOC.VisuTools.TorqueTrackBar { ParaSet = set };
+                    slider.UpdateValue(OnlineAccessPriority.High);
+                    slider.ShowValue(true);
+                    Assert.Equal(80, slider.TrackBar.Value);
+                });
+        }
+
+        /// <summary>
         /// Set default with a name that no data set file has (typed over a listed file's selection, which
         /// enabled the button) leaves the drive's setting as it is: the drive is not reset, which brings
         /// back the value the tool wrote before.
