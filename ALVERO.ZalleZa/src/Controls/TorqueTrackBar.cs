@@ -148,12 +148,13 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 
 		public override void ShowValue(bool forceUpdate)
 		{
-			Value = (SubPara.AsDouble/MaxTorque)*100d;
 			this.isDirty = false;
 
 			// The lower limit is stored as a positive number and negated here: 150 becomes -150.
 			Min = ParaSet.Parameter(330)[0].DirectAsDouble * (-1);
 			Max = ParaSet.Parameter(331)[0].DirectAsDouble;
+			// The value is clamped to the new range, so it is set after Min and Max.
+			Value = (SubPara.AsDouble/MaxTorque)*100d;
 		}
 
 		#endregion
