@@ -152,6 +152,24 @@ namespace SmartEnergy.Tests
                     (view, set) => Assert.True(Find<CheckBox>(view, c => c.Name == "checkBoxUserDefined").Checked), device);
         }
 
+        /// <summary>The LVRT page writes an edited limit (P429[0], in %) on Enter, also after the mouse has left the box.</summary>
+        [Fact]
+        public void GridLvrt_WritesAnEditedLimitOnEnter_AfterTheMouseLeftTheBox()
+        {
+            using (BelsabexDeviceStandIn device = SmartEnergyKernelTests.StartDevice(30001u))
+                OnDevice(new uint[] { 400, 401, 427, 429, 430, 450, 453, 1542 }, d => { d.Set(400, 0, BitConverter.GetBytes(1u)); d.Set(429, 0, BitConverter.GetBytes(80u)); }, g => new Grid_Lvrt(g), (view, set) =>
+                {
+                    Find<SESubParaBitCheckBox>(view, c => c.Name == "checkBoxV1").Checked = true;
+                    NumericTextBox box = Find<NumericTextBox>(view, b => b.Name == "textBoxV1");
+                    Assert.Equal("80", box.Text);
+                    box.Focus();
+                    box.Text = "70";
+                    typeof(Control).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+                    typeof(NumericTextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+                    Assert.Equal(70u, BitConverter.ToUInt32(device.Get(429, 0), 0));
+                }, device);
+        }
+
         /// <summary>
         /// The data-set converter shows the parameter connections kept for a device in its settings file
         /// and saves an edited connection back into that file.

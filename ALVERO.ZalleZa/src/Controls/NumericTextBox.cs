@@ -19,7 +19,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 
 		/// <summary>
 		/// Set by every text change, including changes made in code. Cleared by Enter or by the
-		/// mouse leaving.
+		/// mouse leaving while the box has no focus.
 		/// </summary>
 		bool isDirty;
 
@@ -59,12 +59,12 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.Controls
 
 
 		/// <summary>
-		/// Leaving with the mouse drops the pending change, so a later Enter without further edits
-		/// raises no WriteValue.
+		/// Leaving with the mouse drops a pending change of a box without focus, so a later Enter
+		/// without further edits raises no WriteValue; a change typed in the focused box stays.
 		/// </summary>
 		private void textBox1_MouseLeave(object sender, EventArgs e)
 		{
-			if (isDirty)
+			if (isDirty && !this.Focused)
 			{
 				isDirty = false;
 			}
