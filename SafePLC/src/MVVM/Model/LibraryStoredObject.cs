@@ -407,7 +407,7 @@ namespace SafePLC.MVVM.Model
                         // reading side.
                         byte[] bytes = encoding.GetBytes(sb.ToString());
 
-                        using (var fs = File.OpenWrite(pathToZipFile))
+                        using (var fs = File.Create(pathToZipFile))
                         using (var stream = new GZipStream(fs, CompressionMode.Compress))
                             stream.Write(bytes, 0, bytes.Length);
 
