@@ -244,9 +244,9 @@ namespace SafePLC.MVVM.View.Canvas.Adorners
     {
       if (this._conCreator != null)
       {
-        // Abort is always set, even for a finished link, so the creator's Dispose does not depend
-        // on the abort argument.
-        this._conCreator.Abort = true;
+        // An aborted drawing lets the creator's Dispose remove the unfinished line; a finished
+        // link is kept.
+        this._conCreator.Abort = abort;
         this._conCreator.Dispose();
         this._conCreator = null;
       }
