@@ -83,8 +83,8 @@ namespace SafePLC.Core
             // The DLL function must be static and take one Dictionary<string, object> argument.
             objResult = MethodInfo.Invoke(null, new object[] { ProvidedData });
 
-            // A boxed bool? is either null or bool; null fails this check and throws.
-            if (!(objResult is bool?))
+            // A boxed bool? is either null or bool; null means cancel, as false does.
+            if (objResult != null && !(objResult is bool?))
             {
                 throw new NotSupportedException("Method from dll must return Nullable<bool> type!");
             }
