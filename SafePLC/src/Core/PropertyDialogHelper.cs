@@ -71,11 +71,11 @@ namespace SafePLC.Core
 
         public void ShowDialog()
         {
-            // The batch is opened before the method check, so an early return leaves it open
-            // without a matching EndCommandBatch.
+            // The batch is opened before the method check, so the early return closes it again.
             DialogOnOpened();
             if (MethodInfo == null)
             {
+                Undo.EndCommandBatch();
                 return;
             }
 
