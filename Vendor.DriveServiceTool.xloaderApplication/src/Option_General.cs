@@ -5,8 +5,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
     using System.Windows.Forms;
 
     /// <summary>
-    /// Page "General". Only the two go-online boxes are loaded from and saved to the settings; the
-    /// other boxes only raise IsDirty.
+    /// Page "General". Its boxes are loaded from and saved to the settings.
     /// </summary>
     internal class Option_General : UserControl, IOption
     {
@@ -82,6 +81,9 @@ namespace Vendor.DriveServiceTool.xloaderApplication
             // Assigning Checked raises the handler only when the value actually changes.
             this.GoOnlineWithOpenedProject_checkBox.Checked = setting.AfterProjectOpen_GoOnline;
             this.QueryForGoingOlineWithOpenedProject_checkBox.Checked = setting.AfterProjectOpen_QueryGoOnline;
+            this.UpdateBeforSavingProject_checkBox.Checked = setting.UpdateBeforeSaveProject;
+            this.ActualDeviceTakeLayout_checkBox.Checked = setting.ActualDevice_TakeLayout;
+            this.ActualDevice_QueryTakeLayout_checkBox1.Checked = setting.ActualDevice_QueryTakeLayout;
         }
 
         public void SaveOptions(xloaderApplication.Properties.Settings setting)
@@ -89,6 +91,9 @@ namespace Vendor.DriveServiceTool.xloaderApplication
             // This only assigns the values; the settings are not saved here.
             setting.AfterProjectOpen_GoOnline = this.GoOnlineWithOpenedProject_checkBox.Checked;
             setting.AfterProjectOpen_QueryGoOnline = this.QueryForGoingOlineWithOpenedProject_checkBox.Checked;
+            setting.UpdateBeforeSaveProject = this.UpdateBeforSavingProject_checkBox.Checked;
+            setting.ActualDevice_TakeLayout = this.ActualDeviceTakeLayout_checkBox.Checked;
+            setting.ActualDevice_QueryTakeLayout = this.ActualDevice_QueryTakeLayout_checkBox1.Checked;
         }
 
         public event DirtyOptionHandler IsDirty;

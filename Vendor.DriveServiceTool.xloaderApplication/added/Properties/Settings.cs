@@ -72,6 +72,15 @@ namespace Vendor.DriveServiceTool.xloaderApplication.Properties
         [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool AfterProjectOpen_QueryGoOnline { get { return ((bool)(this["AfterProjectOpen_QueryGoOnline"])); } set { this["AfterProjectOpen_QueryGoOnline"] = value; } }
 
+        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool UpdateBeforeSaveProject { get { return ((bool)(this["UpdateBeforeSaveProject"])); } set { this["UpdateBeforeSaveProject"] = value; } }
+
+        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool ActualDevice_TakeLayout { get { return ((bool)(this["ActualDevice_TakeLayout"])); } set { this["ActualDevice_TakeLayout"] = value; } }
+
+        [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool ActualDevice_QueryTakeLayout { get { return ((bool)(this["ActualDevice_QueryTakeLayout"])); } set { this["ActualDevice_QueryTakeLayout"] = value; } }
+
         [global::System.Configuration.UserScopedSettingAttribute()] [global::System.Configuration.DefaultSettingValueAttribute("")]
         public global::System.Globalization.CultureInfo Language { get { return ((global::System.Globalization.CultureInfo)(this["Language"])); } set { this["Language"] = value; } }
 
