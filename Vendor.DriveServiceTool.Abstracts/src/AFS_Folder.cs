@@ -19,6 +19,14 @@ namespace Vendor.DriveServiceTool.Abstracts
 		/// </summary>
 		public override event IFS_File_Handler AskForOverwrite;
 		/// <summary>
+		/// Removes event call backs, the subscribers of this folder's own AskForOverwrite as well.
+		/// </summary>
+		public override void RemoveEventCallBacks()
+		{
+			base.RemoveEventCallBacks();
+			AskForOverwrite = null;
+		}
+		/// <summary>
 		/// Standard constructor.
 		/// </summary>
 		public AFS_Folder()

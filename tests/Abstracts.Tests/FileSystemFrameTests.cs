@@ -100,5 +100,21 @@ namespace Abstracts.Tests
             var ex = Assert.ThrowsAny<Exception>(() => frame.WriteFile(host, "Flash:/nowhere/a.txt", null));
             Assert.Contains("Flash:/nowhere/a.txt", ex.Message);
         }
+
+        [Fact]
+        public void RemovingTheEventCallBacksReleasesTheOverwriteSubscribersOfAFolder()
+        {
+            MemFileSystem fs = DeviceFileSystem();
+            FileSystemFrame frame = new FileSystemFrame(fs);
+            FileInfo setting = HostFile("setting.txt", "P100[0];500");
+            Assert.True(frame.WriteFile(setting, "Flash:/config/setting.txt", null));
+            AFS_Folder config = (AFS_Folder)frame.GetAbsolutDir("Flash:/config");
+            config.AskForOverwrite += file => false;
+            Assert.False(config.CanOverwritePossiblyExistingFile(setting.FullName));
+
+            fs.RemoveEventCallBacks();
+
+            Assert.True(config.CanOverwritePossiblyExistingFile(setting.FullName));
+        }
     }
 }
