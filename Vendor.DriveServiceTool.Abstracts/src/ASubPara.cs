@@ -997,8 +997,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     catch (Exception e)
                     {
                         // If translation fails part way, the slots already filled are kept and the
-                        // rest stay null. GetBitNames compares names with Equals(""), so a null
-                        // slot in translatedBitNames would throw there.
+                        // rest stay null. GetBitNames skips a null slot in translatedBitNames.
                         BService.Instance.MessageCollection.AddWarning("Error while translation of bit names", e.Message, this);
                     }
                     this.translatedBitNames = tbn;
@@ -1341,7 +1340,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                 // A non-empty translation wins, unless invariant is requested. Otherwise a
                 // non-empty custom name is used, and if neither exists the "Bit n" default
                 // remains.
-                if (!invariant && this.translatedBitNames != null && !this.translatedBitNames[i].Equals(""))
+                if (!invariant && this.translatedBitNames != null && this.translatedBitNames[i] != null && !this.translatedBitNames[i].Equals(""))
                 {
                     bitNames[i] = this.translatedBitNames[i];
                 }
@@ -1428,8 +1427,7 @@ namespace Vendor.DriveServiceTool.Abstracts
             }
             for (int i = 0; i < max && i < bitIntros.Count; i++)
             {
-                // Unlike GetBitNames, null entries are skipped here, so partially filled arrays
-                // are tolerated.
+                // Null entries are skipped here, so partially filled arrays are tolerated.
                 if (!invariant && this.translatedBitIntros != null && this.translatedBitIntros[i] != null && !this.translatedBitIntros[i].Equals(""))
                 {
                     bitIntros[i] = this.translatedBitIntros[i];

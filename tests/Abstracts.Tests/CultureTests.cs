@@ -1,8 +1,10 @@
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using C1.C1Excel;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.ImportFilter;
+using Vendor.DriveServiceTool.Interfaces;
 using Xunit;
 
 namespace Abstracts.Tests
@@ -41,6 +43,24 @@ namespace Abstracts.Tests
             fr.Add("Speed", "Vitesse", "");
             Assert.ThrowsAny<System.Exception>(() => de.Add(fr));
             Assert.Equal("Speed", de.Translate("Speed"));
+        }
+
+        [Fact]
+        public void BitNamesStayReadableWhenTheTranslationOfOneFails()
+        {
+            BDictionary de = new BDictionary(new CultureInfo("de"));
+            de.Add("Ready", null, "no text yet");
+            TestDevice device = new TestDevice();
+            BSubParaUInt32 status = new BSubParaUInt32(0u, "Status[0]", ShowTypes.Binary, 0u, 255u, 0u);
+            status.BitNames = new[] { "Ready", "Fault" };
+            APara para = new TestPara(300u, "Status");
+            para.Add(status);
+            ((AParaSet)device[0u]).Add(para);
+
+            BCultureDictionaryManager.TranslateObject(device, de);
+
+            Assert.True(status.IsBitText);
+            Assert.Equal(new[] { "Ready", "Fault" }, status.BitNames.Take(2));
         }
 
         [Fact]
