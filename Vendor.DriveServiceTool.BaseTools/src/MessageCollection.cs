@@ -100,7 +100,7 @@ namespace Vendor.DriveServiceTool.BaseTools
 		/// </summary>
 		public void ReadFrom(string FileName)
 		{
-			lock(this)
+			lock(MessageArray)
 			{
 				Messages eMs = new Messages();
 				eMs.ReadXml(FileName);

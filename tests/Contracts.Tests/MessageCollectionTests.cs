@@ -55,6 +55,29 @@ namespace Contracts.Tests
         }
 
         [Fact]
+        public void MessagesAddedWhileAFileIsReadAreAllKept()
+        {
+            using (var dir = new TempDir())
+            {
+                string file = dir.File("messages.xml");
+                var saved = new MessageCollection(file);
+                for (int i = 0; i < 1000; i++) saved.AddLog("read", "obj", "pos");
+                saved.Save(true);
+
+                var log = new MessageCollection(file);
+                bool reading = true;
+                int added = 0;
+                var adder = new System.Threading.Thread(() => { while (System.Threading.Volatile.Read(ref reading)) { log.AddLog("added", "obj", "pos"); added++; } });
+                adder.Start();
+                for (int i = 0; i < 10; i++) log.Read();
+                System.Threading.Volatile.Write(ref reading, false);
+                adder.Join();
+
+                Assert.Equal(10000 + added, log.Count);
+            }
+        }
+
+        [Fact]
         public void ClearBySeverityRemovesOnlyThatSeverity()
         {
             var log = new MessageCollection("unused.xml");
