@@ -583,8 +583,8 @@ namespace Vendor.DriveServiceTool.cline
 		/// <param name="_textList">Reference to the list which collects the object strings</param>
 		public override void GetTriggerParameterList(ref System.Collections.Generic.List<string> _textList)
 		{
-			// Format P<group>[<id>];"<value>". These calls need the Device setter to have run
-			// first, because the parameter fields are unset until then.
+			// Format P<group>[<id>];"<value>".
+			checkDevice();
 			_textList.Add(string.Format("P{0}[{1}];\"{2}\"", dstch.Parent.Id, dstch.Id, dstch.AsString));
 			_textList.Add(string.Format("P{0}[{1}];\"{2}\"", dstlv.Parent.Id, dstlv.Id, dstlv.AsString));
 			_textList.Add(string.Format("P{0}[{1}];\"{2}\"", dstm.Parent.Id, dstm.Id, dstm.AsString));

@@ -456,6 +456,24 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>The drive's scope trigger written to a project file and read back from it lists the drive's trigger parameters.</summary>
+        [Fact]
+        public void The_scope_trigger_read_back_from_a_project_file_lists_its_parameters()
+        {
+            List<string> shown = OnDrive(null, (drive, device, errors) =>
+            {
+                ADmObject scope = (ADmObject)(device as IDmObject).SearchFirst<IDigitalScope>();
+                ADmObject trigger = (ADmObject)((IDigitalScope)scope).Trigger;
+                var file = new StringWriter();
+                using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(file)) trigger.SerializeInnerObject(w);
+                IDsTrigger read = (IDsTrigger)ADmObject.Deserialize(System.Xml.XmlReader.Create(new StringReader(file.ToString())), trigger.GetType(), scope, trigger.GetType().Assembly);
+                var list = new List<string>();
+                read.GetTriggerParameterList(ref list);
+                Assert.Equal(4, list.Count);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>
         /// The drive's Digital Scope opened from the tree, its time since power on (TSYS, 32 bits) on channel 0 and its status
         /// (STAT) on channel 1, Start on the Control tab: the record read when the drive's scope is done opens in a plot container.
