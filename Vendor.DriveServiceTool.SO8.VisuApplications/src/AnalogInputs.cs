@@ -91,8 +91,14 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 			this.ActivateAllowedTimer = BService.Instance.GetTimerController(this.timer_ActivateAllowedChecker, this);
 			this.ActivateAllowedTimer.Start();
 			// Checked once here so the panel is right before the first tick, one second later.
-			// Exceptions here are not caught.
-			CheckTeckOptions();
+			// A failing check closes the timer again before the error is passed on.
+			try {
+				CheckTeckOptions();
+			} catch {
+				this.ActivateAllowedTimer.Close();
+				this.ActivateAllowedTimer = null;
+				throw;
+			}
 		}
 		#endregion
 

@@ -105,6 +105,36 @@ namespace SO8Visu.Tests
         }
 
         /// <summary>
+        /// The analog-inputs view (060) on a drive that holds no hardware option parameter (53) fails to
+        /// open, and leaves no timer behind that reports the failed read again each second.
+        /// </summary>
+        [Fact]
+        public void AnalogInputsView_ThatCannotReadTheHardwareOption_LeavesNoTimerReportingIt()
+        {
+            OnSet(new uint[] { 109, 110, 405, 406 }, drive => { }, (drive, set) =>
+            {
+                Assert.ThrowsAny<Exception>(() => new Vendor.DriveServiceTool.SO8.VisuApplications.AnalogInputs(set));
+                var errors = new System.Collections.Generic.List<string>();
+                MessageCollectionAddHandler noted = m => errors.Add(m.Description);
+                BService.Instance.MessageCollection.MessageAdded += noted;
+                try
+                {
+                    Stopwatch watch = Stopwatch.StartNew();
+                    while (watch.ElapsedMilliseconds < 2500)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                }
+                finally
+                {
+                    BService.Instance.MessageCollection.MessageAdded -= noted;
+                }
+                Assert.Empty(errors);
+            });
+        }
+
+        /// <summary>
         /// The polarity page of the Sercos wizard shows the drive's polarities; while position,
         /// velocity and torque polarity differ it locks the wizard's buttons and shows the warning;
         /// the polarity the user picks is applied to the drive and unlocks the wizard.
