@@ -249,10 +249,11 @@ namespace Vendor.DriveServiceTool.clineDevice
         /// <summary>
         /// Polls the drive every 500 ms while a reset runs. The timer is stopped first so that the
         /// modal success dialog cannot let further ticks re-enter this handler. Polling ends once
-        /// subindex 7 of parameter 485 reads 0; any other value re-arms the timer.
+        /// subindex 7 of parameter 485 reads 0; any other value, or a failed read, re-arms the timer.
         /// </summary>
         private void timer_SmartAbsResetChecker_Tick(object sender, EventArgs e)
         {
+            bool resetDone = false;
             try
             {
                 if (SmartAbsResetTimer != null)
@@ -262,6 +263,7 @@ namespace Vendor.DriveServiceTool.clineDevice
 
                 if (ParaView.ParaSet.Parameter(485)[7].DirectAsInt == 0)
                 {
+                    resetDone = true;
                     SmartAbsResetSuccessEvent(sender, new EventArgs());
                     singleturn_button.Enabled = true;
                     multiturn_button.Enabled = true;
@@ -282,6 +284,10 @@ namespace Vendor.DriveServiceTool.clineDevice
             catch (Exception ex)
             {
                 BService.Instance.MessageCollection.AddWarning(ex);
+                if (!resetDone && SmartAbsResetTimer != null)
+                {
+                    SmartAbsResetTimer.Start();
+                }
             }
         }
 

@@ -82,6 +82,52 @@ namespace ClineDevice.Tests
             }
         }
 
+        /// <summary>
+        /// The SmartAbs encoder view's reset, whose first polls of the reset state (HIPST[7]) the drive
+        /// answers with no value, is confirmed once the drive answers it again: the reset buttons are
+        /// enabled again.
+        /// </summary>
+        [Fact]
+        public void ServoASmartAbs_ConfirmsTheReset_AfterItsPollFailed()
+        {
+            new TestFrame();
+            using (var bench = new ClineBench())
+            {
+                bench.AddUInt16(447);
+                bench.AddUInt16(448);
+                bench.AddUInt16(485, 11);                                       // HIPST
+                bench.Device.Online = true;
+
+                var view = new ServoA_Encoder_X4_SmartAbs(bench.Set);
+                using (Show(view))
+                using (var user = new Timer { Interval = 50 })
+                {
+                    // the user agrees to the reset note and confirms the success note
+                    user.Tick += (s, e) =>
+                    {
+                        foreach (Form note in Application.OpenForms.OfType<Vendor.DriveServiceTool.GeneralRessources.SecurityNoteEmpty>().ToArray())
+                        {
+                            Find<CheckBox>(note, "agree_checkBox").Checked = true;
+                            Find<Button>(note, "Continue_button").PerformClick();
+                        }
+                        foreach (Form done in Application.OpenForms.OfType<Vendor.DriveServiceTool.GeneralRessources.OKCancelDialog>().ToArray())
+                            done.DialogResult = DialogResult.OK;
+                    };
+                    user.Start();
+                    bench.Drive.Set(485, 7, null);                              // the drive does not answer the reset state
+                    Find<Button>(view, "singleturn_button").PerformClick();
+                    Assert.Equal(2, Convert.ToInt32(bench.Drive.Get(485, 10), 16));
+                    Button multiturn = Find<Button>(view, "multiturn_button");
+                    Assert.False(multiturn.Enabled);
+
+                    for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; ) Application.DoEvents();
+                    bench.Drive.Set(485, 7, "0000");                            // it answers again: the reset is done
+                    for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end && !multiturn.Enabled; ) Application.DoEvents();
+                    Assert.True(multiturn.Enabled);
+                }
+            }
+        }
+
         [Fact]
         public void ServoCFieldbus_OnACanOpenDrive_ShowsTheCanButton()
         {
