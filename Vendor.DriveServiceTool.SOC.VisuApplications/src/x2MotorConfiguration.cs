@@ -250,9 +250,9 @@ namespace Vendor.DriveServiceTool.SOC.VisuApplications
           // set selection stays disabled.
           readyToSwitchOn = ((ControlWord & 1) != 0);
         }
-        // The button is enabled only when neither device nor axis locks the control menu and bit 0
-        // is clear.
-        selectMotor_button.Enabled = !device.ControlMenuLocked && !Axis.ControlMenuLocked && !readyToSwitchOn;
+        // The button is enabled only on an axis, when neither device nor axis locks the control menu
+        // and bit 0 is clear.
+        selectMotor_button.Enabled = !device.ControlMenuLocked && Axis != null && !Axis.ControlMenuLocked && !readyToSwitchOn;
       }
       catch (System.Exception ex)
       {

@@ -136,6 +136,48 @@ namespace Soc.Tests
         }
 
         /// <summary>
+        /// The motor configuration view, opened on the drive's axis-independent parameters (no axis),
+        /// keeps its motor selection disabled and reports nothing on its timer's ticks.
+        /// </summary>
+        [Fact]
+        public void MotorConfigurationView_WithoutAnAxis_ReportsNoWarningOnItsTicks()
+        {
+            TestService service = TestService.Use();
+            service.Shown.Clear();
+            using (SocDrive d = new SocDrive(service, x => x.Para(2251, "MPRO_DRVCOM_ControlWord", 3, 1, 0)))
+            {
+                d.Drive.Set(2251, 0, BitConverter.GetBytes(0u));
+                d.Device.Online = true;
+                var warnings = new System.Collections.Generic.List<string>();
+                MessageCollectionAddHandler noted = m => warnings.Add(m.Description);
+                Vendor.DriveServiceTool.Abstracts.BService.Instance.MessageCollection.MessageAdded += noted;
+                try
+                {
+                    using (Form form = new Form())
+                    {
+                        x2MotorConfiguration view = new x2MotorConfiguration(ViewTests.SystemGroup(d.Device));
+                        view.Dock = DockStyle.Fill;
+                        form.Controls.Add(view);
+                        form.Show();
+                        for (DateTime end = DateTime.Now.AddSeconds(2.5); DateTime.Now < end; )
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(20);
+                        }
+                        Assert.False(ViewTests.Find<Button>(view, b => b.Name == "selectMotor_button").Enabled);
+                        view.Close();
+                    }
+                }
+                finally
+                {
+                    Vendor.DriveServiceTool.Abstracts.BService.Instance.MessageCollection.MessageAdded -= noted;
+                }
+                Assert.Empty(warnings);
+                Assert.Empty(service.Shown);
+            }
+        }
+
+        /// <summary>
         /// A read of the motor type that fails once (the drive answers it with no value) disables the
         /// motor configuration view's buttons; the next read of the same motor offers its data
         /// identification again.
