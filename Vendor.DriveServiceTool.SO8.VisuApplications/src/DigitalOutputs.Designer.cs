@@ -139,7 +139,17 @@ namespace Vendor.DriveServiceTool.SO8.VisuApplications
 
 			ActivateAllowedTimer = Abstracts.BService.Instance.GetTimerController(timer_ActivateAllowedChecker, this);
 			ActivateAllowedTimer.Start();
-			CheckTeckOptions();
+			// A failing first check closes the timer again before the error is passed on.
+			try
+			{
+				CheckTeckOptions();
+			}
+			catch
+			{
+				ActivateAllowedTimer.Close();
+				ActivateAllowedTimer = null;
+				throw;
+			}
 		}
 
 		void paraView1_AfterShutDown(IFrame.IParaView view)

@@ -134,6 +134,33 @@ namespace SO8Visu.Tests
             });
         }
 
+        /// <summary>The digital-outputs view (060), which reads the same hardware option at opening, does the same.</summary>
+        [Fact]
+        public void DigitalOutputsView_ThatCannotReadTheHardwareOption_LeavesNoTimerReportingIt()
+        {
+            OnSet(new uint[] { 122, 123, 124, 126, 135, 142 }, drive => { }, (drive, set) =>
+            {
+                Assert.ThrowsAny<Exception>(() => new Vendor.DriveServiceTool.SO8.VisuApplications.DigitalOutputs(set));
+                var errors = new System.Collections.Generic.List<string>();
+                MessageCollectionAddHandler noted = m => errors.Add(m.Description);
+                BService.Instance.MessageCollection.MessageAdded += noted;
+                try
+                {
+                    Stopwatch watch = Stopwatch.StartNew();
+                    while (watch.ElapsedMilliseconds < 2500)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                }
+                finally
+                {
+                    BService.Instance.MessageCollection.MessageAdded -= noted;
+                }
+                Assert.Empty(errors);
+            });
+        }
+
         /// <summary>
         /// The polarity page of the Sercos wizard shows the drive's polarities; while position,
         /// velocity and torque polarity differ it locks the wizard's buttons and shows the warning;
