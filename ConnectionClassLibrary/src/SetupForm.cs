@@ -189,11 +189,13 @@ namespace ConnectionClassLibrary
         }
 
         /// <summary>
-        /// This runs on every close, including after OK, so the parent always ends up Disconnected.
+        /// OK has already set the parent back to Disconnected and keeps its result; every other
+        /// close cancels, so the parent always ends up Disconnected.
         /// </summary>
         private void SetupForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Cancelbutton_Click(sender, null);
+            if (DialogResult != DialogResult.OK)
+                Cancelbutton_Click(sender, null);
         }
 
         private void SetupForm_KeyDown(object sender, KeyEventArgs e)

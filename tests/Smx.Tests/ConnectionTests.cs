@@ -128,6 +128,38 @@ namespace Smx.Tests
         }
 
         [Fact]
+        public void Setup_EnterWithAValidAddressClosesTheDialogWithOk()
+        {
+            SetupForm shown = null;
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += (s, e) =>
+            {
+                // the user types a valid address and presses Enter
+                SetupForm form = Application.OpenForms.OfType<SetupForm>().FirstOrDefault(f => f.Visible);
+                if (form == null || shown != null) return;
+                shown = form;
+                form.Controls.Find("IPmaskedTextBox", true)[0].Text = "127.0.0.1";
+                typeof(SetupForm).GetMethod("SetupForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new KeyEventArgs(Keys.Enter) });
+            };
+            ConnectClass cc = new ConnectClass(null, false);
+            try
+            {
+                cc.Connection_Media = DynEnums.ValueOf("Connect_Media.TCP", null);
+                cc.IP = "";
+                user.Start();
+                cc.ShowSetting();
+                Assert.Equal("127.0.0.1", cc.IP);
+                Assert.Equal(DialogResult.OK, shown.DialogResult);
+                Assert.Equal(DynEnums.ValueOf("Connect_State.Disconnected", null), cc.Connection_State);
+            }
+            finally
+            {
+                user.Dispose();
+                cc.Dispose();
+            }
+        }
+
+        [Fact]
         public void RpcRead_NativeLibraryOnAnUnknownDevice_ReadsTheWholeModularPacket()
         {
             // a native RPC library that hands out one 140-byte reply in the pieces asked for
