@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
+using BelsabexDevice;
+using Vendor.DriveServiceTool.belsabex;
 using Vendor.DriveServiceTool.SafetyCom.Service;
 using Xunit;
 
@@ -89,6 +92,30 @@ namespace SmartEnergy.Tests
             }
 
             Assert.False(File.Exists(file));
+        }
+
+        [Fact]
+        public void ServiceOpensItsChannelAgainAfterAClose()
+        {
+            // the drive at the channel's own port, on an address that its ping does not refuse as the PC's own
+            string address = "127.0.0.4";
+            using (Vendor.DriveServiceTool.Apps.SafetyCom.Service.DmEnvironment env = new Vendor.DriveServiceTool.Apps.SafetyCom.Service.DmEnvironment())
+            using (BelsabexDeviceStandIn drive = new BelsabexDeviceStandIn(IPAddress.Parse(address), TcpManager.UPA_SERVER_PORT, SB_UdpManager.const_UDP_SERVER_PORT, 20001u))
+            {
+                Vendor.DriveServiceTool.Apps.SafetyCom.Service.OptionSettings options = new Vendor.DriveServiceTool.Apps.SafetyCom.Service.OptionSettings();
+                options.EnableTcpIp = true;
+                options.TcpIpAddress = address;
+                options.ShowErrorMessageBox = false;
+                options.Save();
+
+                // the client opens, closes and opens again: the drive is told of the new session
+                Assert.True(env.Open());
+                Assert.True(env.Close());
+                Assert.Equal(0u, BitConverter.ToUInt32(drive.Get(89, 0), 0));
+                Assert.True(env.Open());
+                Assert.Equal(1u, BitConverter.ToUInt32(drive.Get(89, 0), 0));
+                Assert.True(env.Close());
+            }
         }
 
         [Fact]

@@ -342,13 +342,16 @@ namespace Vendor.DriveServiceTool.SafetyCom.Service
             {
                 LogEntry("Open entered");
 
-                // An existing project is put back online, but false is returned and no channel is
-                // assigned, so Read and Write fail until a fresh Open.
+                // An existing project is put back online, and the channel that Close dropped is
+                // taken again from its manager.
                 if (BService.Instance.Project != null)
                 {
                     LogSubEntry("Project already exists");
                     BService.Instance.Project.Online = true;
-                    return false;
+                    this.com = BService.Instance.Project.ChildAt(0).ChildAt(0) as belsaBexChannel;
+                    this.com.WriteParaStreamSync(-1, PN_SAF_Connect, 0, BitConverter.GetBytes((UInt32)1));
+                    LogSubEntry("Open leaved");
+                    return true;
                 }
 
                 LogSubEntry("Building new project");

@@ -133,6 +133,12 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
         {
           LogSubEntry("Project already exists");
           BService.Instance.Project.Online = true;
+          // Close dropped the channel: it is taken again from the project's manager, and the
+          // drive is told of the new session.
+          com = BService.Instance.Project.ChildAt(0).ChildAt(0) as belsaBexChannel;
+          com.WriteParaStreamSync((int) Interfaces.NodeAddress.NA_MASTER, PN_SAF_Connect, 0, BitConverter.GetBytes((uint) 1));
+          LogSubEntry("Open leaved");
+          return true;
         }
         else
         {
