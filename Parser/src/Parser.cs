@@ -484,8 +484,9 @@ namespace Parser
 
             var isVariable = false;
 			// The capturing group keeps the marks in the output. Text between a start and an end
-			// mark becomes one token verbatim, spaces and operator characters included.
-			foreach (var variableSplits in System.Text.RegularExpressions.Regex.Split (expression, variablePattern))
+			// mark becomes one token verbatim, spaces and operator characters included. Without
+			// both marks (an empty one would match everywhere) the expression is not split.
+			foreach (var variableSplits in string.IsNullOrEmpty(_variableMarks[0]) || string.IsNullOrEmpty(_variableMarks[1]) ? new[] { expression } : System.Text.RegularExpressions.Regex.Split (expression, variablePattern))
 			{
                 if (variableSplits == _variableMarks[0])
                 {

@@ -35,6 +35,12 @@ namespace Build.Tests
         }
 
         [Fact]
+        public void Parse_WithoutVariableMarks_ReadsNumbersAndSpaces()
+        {
+            Assert.Equal(15.0, new ExprParser().Parse("12 + 3"));
+        }
+
+        [Fact]
         public void Parse_RejectsBadExpressions()
         {
             var parser = NewParser(new Dictionary<string, double>());
