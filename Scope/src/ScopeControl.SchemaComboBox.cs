@@ -66,6 +66,7 @@ namespace Scope
 		{
 			// init Datasource
 			SchemacomboBox.Items.Clear();
+			AnalogFunctions = bAnalogFunctions;
 			
 			if (Device_Type == DynEnums.ValueOf("Connected_Device_Type.Compact", DeviceId)) {
 				SchemacomboBox.Items.Add(new SchemaComboboxItem(ScopeType.eEncoder, FastTranslate.Translate("Encoder Data", CLanguageID)));
@@ -81,8 +82,8 @@ namespace Scope
 				SchemacomboBox.Items.Add(new SchemaComboboxItem(ScopeType.eEncoderPosition, FastTranslate.Translate("Encoder Position", CLanguageID)));
 				SchemacomboBox.Items.Add(new SchemaComboboxItem(ScopeType.eSLA, FastTranslate.Translate("SLA", CLanguageID)));
 				
-				// Reads the AnalogFunctions field, not the bAnalogFunctions parameter, so the
-				// field must be set before calling.
+				// The AnalogFunctions field, set from bAnalogFunctions above, is what the
+				// LanguageID setter reads too.
 				if (AnalogFunctions) {
 					SchemacomboBox.Items.Add(new SchemaComboboxItem(ScopeType.eAnalogFilter, FastTranslate.Translate("Analog Filter", CLanguageID)));
 					SchemacomboBox.Items.Add(new SchemaComboboxItem(ScopeType.eAnalogAdder, FastTranslate.Translate("Analog Adder", CLanguageID)));

@@ -86,6 +86,24 @@ namespace Smx.Tests
         }
 
         [Fact]
+        public void InitSchemaComboBox_AskedWithoutAnalogFunctions_OffersNoAnalogSchema()
+        {
+            RunOnUiThread(() =>
+            {
+                // as the safety-PLC editor's scope window: the control made with its defaults, the list filled without them
+                using (ScopeControl scope = new ScopeControl())
+                {
+                    scope.Device_Type = DynEnums.ValueOf("Connected_Device_Type.Compact", null);
+                    scope.InitSchemaComboBox(false);
+                    scope.LanguageID = 1;
+                    ComboBox schemas = Find<ComboBox>(scope, "SchemacomboBox");
+                    Assert.Equal(12, schemas.Items.Count);
+                    Assert.DoesNotContain(schemas.Items.Cast<ScopeControl.SchemaComboboxItem>(), item => item.Schema == ScopeControl.ScopeType.eAnalogFilter);
+                }
+            });
+        }
+
+        [Fact]
         public void Cursor_ShowsItsTimeInTheTimeColumn()
         {
             RunOnUiThread(() =>
