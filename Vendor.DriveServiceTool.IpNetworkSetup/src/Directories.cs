@@ -56,7 +56,7 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
             return dir;
 
         }
-        private string ForceExistingDir(string dir)
+        private string ForceExistingDir(string dir, string fallbackDir = null)
         {
             if (!Directory.Exists(dir))
             {
@@ -67,7 +67,7 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                 catch (Exception e)
                 {
                     BService.Instance.ShowException(e, this);
-                    return DefaultDirDocuments;
+                    return fallbackDir ?? DefaultDirDocuments;
                 }
             }
             return dir;
@@ -130,7 +130,8 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                 if (IsProjectStruct) return DirProjects + Path.DirectorySeparatorChar + BService.Instance.Project.TextId;
                 string name = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), OEM_Resources.OEM.VendorKeyName);
                 name = Path.Combine(name, (BService.Instance as IpNetSetupEnvironment).MainForm.Text);
-                return ForceExistingDir(name);
+                // The documents folder is the fallback of the others; one that cannot be created falls back to Personal.
+                return ForceExistingDir(name, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             }
 
         }

@@ -48,6 +48,33 @@ namespace ComLib.Tests
             }
         }
 
+        [Fact]
+        public void IpSetupDocumentsFolder_ThatCannotBeCreated_IsReportedAndThePersonalFolderTakesItsPlace()
+        {
+            string personal = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            using (Vendor.DriveServiceTool.IpNetworkSetup.Form1 form = new Vendor.DriveServiceTool.IpNetworkSetup.Form1())
+            using (Timer closer = new Timer { Interval = 100 })
+            {
+                // the documents folder is Personal\<vendor>\<window title>; a file of that name stands in its place
+                form.Text = "IP network setup " + Guid.NewGuid().ToString("N");
+                form.settings.Dir_Documents_UseDefault = true;
+                string blocker = Path.Combine(Directory.CreateDirectory(Path.Combine(personal, Vendor.DriveServiceTool.OEM_Resources.OEM.VendorKeyName)).FullName, form.Text);
+                File.WriteAllText(blocker, "");
+                int reports = 0;
+                closer.Tick += (sender, e) => { foreach (Form dialog in Application.OpenForms.OfType<Vendor.DriveServiceTool.IpNetworkSetup.ExceptionDialog>().ToArray()) { reports++; dialog.Close(); } };
+                closer.Start();
+                try
+                {
+                    Assert.Equal(personal, form.Environment.Directories.DirDocuments);
+                    Assert.Equal(1, reports);
+                }
+                finally
+                {
+                    File.Delete(blocker);
+                }
+            }
+        }
+
         private static Form_DeviceLoader DeviceLoader(string file)
         {
             // No -c on the command line: the loader takes the device address from its settings (127.0.0.1).
