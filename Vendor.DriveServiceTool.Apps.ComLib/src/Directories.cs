@@ -63,16 +63,16 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
 		}
 		
 		/// <summary>
-		/// Creates dir when absent; if creation throws, the exception is shown and DirDocuments is
-		/// returned instead, so callers must not assume the returned path equals dir.
+		/// Creates dir when absent; if creation throws, the exception is shown and fallbackDir, else
+		/// DirDocuments, is returned instead, so callers must not assume the returned path equals dir.
 		/// </summary>
-		private string ForceExistingDir(string dir)
+		private string ForceExistingDir(string dir, string fallbackDir = null)
 		{
 	        if (!Directory.Exists(dir)){
 	            try { Directory.CreateDirectory(dir); }
 	            catch (Exception ex) {
 	            	((IBaseService)BService.Instance).ShowException(ex, this);
-	                return DirDocuments;
+	                return fallbackDir ?? DirDocuments;
 	            }
 	        }
 	        return dir;
@@ -87,7 +87,8 @@ namespace Vendor.DriveServiceTool.Apps.ComLib
 		public override string MyDocumentsOEMFolder
 		{
 			set { myDocumentsOEMFolder = value; }
-			get { return ForceExistingDir(myDocumentsOEMFolder); }
+			// DirDocuments rests on this folder, so one that cannot be created falls back to Personal.
+			get { return ForceExistingDir(myDocumentsOEMFolder, Environment.GetFolderPath(Environment.SpecialFolder.Personal)); }
 		}
 		
 		private string stripLast(string path)

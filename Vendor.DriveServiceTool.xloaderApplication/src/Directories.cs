@@ -81,7 +81,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
         /// A path that already exists is returned unchanged; nothing is checked beyond its
         /// existence.
         /// </summary>
-        String ForceExistingDir(String dir)
+        String ForceExistingDir(String dir, String fallbackDir = null)
         {
             if (!Directory.Exists(dir))
             {
@@ -92,7 +92,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
                 catch (Exception e)
                 {
                     ((IBaseService)Vendor.DriveServiceTool.Abstracts.BService.Instance).ShowException(e, this);
-                    return DefaultDirDocuments;
+                    return fallbackDir ?? DefaultDirDocuments;
                 }
             }
             return dir;
@@ -174,7 +174,8 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 
                 String dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), OEM_Resources.OEM.VendorKeyName);
                 dir = Path.Combine(dir, LoaderOEM.LoaderName);
-                return ForceExistingDir(dir);
+                // The documents folder is the fallback of the others; one that cannot be created falls back to Personal.
+                return ForceExistingDir(dir, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             }
         }
 

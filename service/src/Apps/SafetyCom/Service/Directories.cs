@@ -72,10 +72,10 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
     }
 
     /// <summary>
-    /// Creates the folder if it is missing. If creation fails, the error is shown and DirDocuments
-    /// is returned, so callers still get a usable path.
+    /// Creates the folder if it is missing. If creation fails, the error is shown and fallbackDir,
+    /// else DirDocuments, is returned, so callers still get a usable path.
     /// </summary>
-    private string ForceExistingDir(string dir)
+    private string ForceExistingDir(string dir, string fallbackDir = null)
     {
       if ( false == System.IO.Directory.Exists(dir) )
       {
@@ -86,7 +86,7 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
         catch(Exception ex)
         {
           BService.Instance.ShowException(ex, this);
-          return DirDocuments;
+          return fallbackDir ?? DirDocuments;
         }
       }
       return dir;
@@ -99,7 +99,8 @@ namespace Vendor.DriveServiceTool.Apps.SafetyCom.Service
 
     public override string MyDocumentsOEMFolder 
     {
-      get { return ForceExistingDir(myDocumentsOEMFolder); } 
+      // DirDocuments rests on this folder, so one that cannot be created falls back to Personal.
+      get { return ForceExistingDir(myDocumentsOEMFolder, Environment.GetFolderPath(Environment.SpecialFolder.Personal)); } 
       set { myDocumentsOEMFolder = value; }
     } // MyDocumentsOEMFolder
 
