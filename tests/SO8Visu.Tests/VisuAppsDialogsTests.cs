@@ -104,6 +104,28 @@ namespace SO8Visu.Tests
             });
         }
 
+        /// <summary>What the message log is given while the timers run for two and a half seconds.</summary>
+        private static System.Collections.Generic.List<string> ReportedWhileTimersRun()
+        {
+            var errors = new System.Collections.Generic.List<string>();
+            MessageCollectionAddHandler noted = m => errors.Add(m.Description);
+            BService.Instance.MessageCollection.MessageAdded += noted;
+            try
+            {
+                Stopwatch watch = Stopwatch.StartNew();
+                while (watch.ElapsedMilliseconds < 2500)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+            finally
+            {
+                BService.Instance.MessageCollection.MessageAdded -= noted;
+            }
+            return errors;
+        }
+
         /// <summary>
         /// The analog-inputs view (060) on a drive that holds no hardware option parameter (53) fails to
         /// open, and leaves no timer behind that reports the failed read again each second.
@@ -114,23 +136,7 @@ namespace SO8Visu.Tests
             OnSet(new uint[] { 109, 110, 405, 406 }, drive => { }, (drive, set) =>
             {
                 Assert.ThrowsAny<Exception>(() => new Vendor.DriveServiceTool.SO8.VisuApplications.AnalogInputs(set));
-                var errors = new System.Collections.Generic.List<string>();
-                MessageCollectionAddHandler noted = m => errors.Add(m.Description);
-                BService.Instance.MessageCollection.MessageAdded += noted;
-                try
-                {
-                    Stopwatch watch = Stopwatch.StartNew();
-                    while (watch.ElapsedMilliseconds < 2500)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                    }
-                }
-                finally
-                {
-                    BService.Instance.MessageCollection.MessageAdded -= noted;
-                }
-                Assert.Empty(errors);
+                Assert.Empty(ReportedWhileTimersRun());
             });
         }
 
@@ -141,23 +147,7 @@ namespace SO8Visu.Tests
             OnSet(new uint[] { 122, 123, 124, 126, 135, 142 }, drive => { }, (drive, set) =>
             {
                 Assert.ThrowsAny<Exception>(() => new Vendor.DriveServiceTool.SO8.VisuApplications.DigitalOutputs(set));
-                var errors = new System.Collections.Generic.List<string>();
-                MessageCollectionAddHandler noted = m => errors.Add(m.Description);
-                BService.Instance.MessageCollection.MessageAdded += noted;
-                try
-                {
-                    Stopwatch watch = Stopwatch.StartNew();
-                    while (watch.ElapsedMilliseconds < 2500)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                    }
-                }
-                finally
-                {
-                    BService.Instance.MessageCollection.MessageAdded -= noted;
-                }
-                Assert.Empty(errors);
+                Assert.Empty(ReportedWhileTimersRun());
             });
         }
 
