@@ -1,7 +1,10 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Text;
 using BelsabexDevice;
+using Vendor.DriveServiceTool.Abstracts;
+using Vendor.DriveServiceTool.IFrame;
 using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.SmartEnergyKernel;
 using Xunit;
@@ -66,6 +69,41 @@ namespace SmartEnergy.Tests
                 }
             }
             Assert.Null(service.Devices.Entry(30099u));
+        }
+
+        /// <summary>
+        /// A software update whose PDSDB folder holds only the auto-load file of another device: the
+        /// loader removes the file, stops the update and reports it as failed, not as done.
+        /// </summary>
+        [Fact]
+        public void UpdateWithAnotherDevicesAutoLoadFileReportsAnError()
+        {
+            TestService service = TestService.Use();
+            service.Devices.Add(typeof(Vendor.DriveServiceTool.SmartEnergyKernel.SmartEnergy).Assembly);
+            DirectoryInfo dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "seupdate-" + Guid.NewGuid().ToString("N")));
+            string pdi = Path.Combine(dir.CreateSubdirectory("PDSDB").FullName, "9-9-9-9-9-9-09-00-00-9.pdi");
+            File.WriteAllBytes(pdi, new byte[16]);
+            using (BelsabexDeviceStandIn device = StartDevice(30001u))
+            {
+                device.Set(950, 0, Encoding.ASCII.GetBytes("/\0"));
+                device.Describe(12, "P12", StandInParameters.UInt32, 4);
+                ICom com = service.Devices.CreateIpChannelInstance(30001u, TestSettings.DeviceAddress, TestSettings.SeUdpPort, null, true);
+                new SmartEnergy_UdpManager(true).Add(com);
+                try
+                {
+                    IParaDevice dev = ((ACom)com).CreateParaDeviceFrame(true, new uint[] { 950, 12 });
+                    service.SetProject(new BProject());
+                    LoaderReturnCode result = new SmartEnergyLoader(dev).Load(dir, null, new BProgressMessage(), new BProgressMessage());
+                    Assert.False(File.Exists(pdi));
+                    Assert.Equal(LoaderReturnCode.uploadError, result);
+                }
+                finally
+                {
+                    service.SetProject(null);
+                    ((ACom)com).Close();
+                    dir.Delete(true);
+                }
+            }
         }
     }
 }

@@ -437,11 +437,12 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
             }
             catch (Exception ex)
             {
-                // It is not really an error, this is caused by the possibility
+                // It can be caused by the possibility
                 // (if the logger installation is to old) that the Smart Energy
                 // kernel can reset the transmitted data by software update.
                 errorSend = true;
                 BService.Instance.MessageCollection.AddError(ex);
+                return LoaderReturnCode.uploadError;
             }
             finally
             {
@@ -489,8 +490,8 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                 }
             }
 
-            // Exceptions caught by the outer catch also end here with noError. Only the explicit
-            // returns above carry an error code.
+            // Exceptions caught by the outer catch return uploadError. Only an update wait that
+            // ends without a final state reaches this point.
             return LoaderReturnCode.noError;
         }
 
