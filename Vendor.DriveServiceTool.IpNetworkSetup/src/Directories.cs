@@ -24,10 +24,10 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                 IsProjectStruct = true;
             }
         }
-        private string ForceExistingDirIfIsProject(string dir)
+        private string ForceExistingDirIfIsProject(string dir, string fallbackDir = null)
         {
 
-            if (!settings.Dir_ProjectWorkSpace_Use) return ForceExistingDir(dir);
+            if (!settings.Dir_ProjectWorkSpace_Use) return ForceExistingDir(dir, fallbackDir);
             // Once past the early return the workspace setting is on, so the loop creates the
             // folder at most once and leaves through the break or the catch.
             while (!Directory.Exists(dir))
@@ -40,10 +40,10 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                     }
                     catch (Exception e)
                     {
-                        // A folder that cannot be created is reported, and the documents default
-                        // is returned instead, so callers always get a path string back.
+                        // A folder that cannot be created is reported, and fallbackDir, else the
+                        // documents default, is returned instead, so callers always get a path string back.
                         BService.Instance.ShowException(e, this);
-                        return DefaultDirDocuments;
+                        return fallbackDir ?? DefaultDirDocuments;
                     }
                     break;
                 }
@@ -87,14 +87,15 @@ namespace Vendor.DriveServiceTool.IpNetworkSetup
                     x = settings.Dir_ProjectWorkSpace_Directory;
                 }
 
-                return ForceExistingDirIfIsProject(x);
+                // In the project structure the documents default rests on this folder, so one that cannot be created falls back to Personal.
+                return ForceExistingDirIfIsProject(x, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             }
         }
         public string DefaultDirProject
         {
             get
             {
-                return ForceExistingDirIfIsProject(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar + OEM_Resources.OEM.ProgramName + Path.DirectorySeparatorChar + Properties.Resources.NameOfProjectDocumentsFolder);
+                return ForceExistingDirIfIsProject(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar + OEM_Resources.OEM.ProgramName + Path.DirectorySeparatorChar + Properties.Resources.NameOfProjectDocumentsFolder, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             }
         }
         private string ProjectDir
