@@ -665,9 +665,12 @@ namespace Parser
 				else
 				{
                     // No input is left: reduce the remaining binary operator. A dangling operator
-                    // such as "2+" leaves one argument and throws.
+                    // such as "2+" leaves one argument and throws, as does a second pending
+                    // operator such as the "-" of "2*-3".
                     if (tokens.Count == 0)
                     {
+                        if (oper2 != null)
+                            throw new ArithmeticException("Invalid number of arguments");
                         if (oper1 != null)
                         {
                             if (args.Count != 2)

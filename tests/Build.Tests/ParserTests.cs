@@ -54,6 +54,14 @@ namespace Build.Tests
         }
 
         [Fact]
+        public void Parse_RejectsTwoOperatorsInARowInsteadOfHanging()
+        {
+            var parser = NewParser(new Dictionary<string, double>());
+            var parse = System.Threading.Tasks.Task.Run(() => Assert.Throws<ArithmeticException>(() => parser.Parse("2*-3")));
+            Assert.True(parse.Wait(10000), "the parser does not end");
+        }
+
+        [Fact]
         public void ExtractVariables_ListsNamesWithoutEvaluating()
         {
             var parser = new ExprParser();
