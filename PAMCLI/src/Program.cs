@@ -1156,7 +1156,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
             //attempt to match against the reg exp that checks for reserved words.  Note that this string
             //should be split across lines if viewing this in source.  This reg expression also checks for invalid path
             //chars and invalid file name chars.
-            Regex containsABadName = new Regex(@"(^(PRN|AUX|NUL|CON|COM[1-9] |LPT[1-9]|(\.+)$)(\..*)?$)|(([\x00-\x1f\\?*:"";|/<>])+)|([\. ]+)",
+            Regex containsABadName = new Regex(@"(^(PRN|AUX|NUL|CON|COM[1-9]|LPT[1-9]|(\.+)$)(\..*)?$)|(([\x00-\x1f\\?*:"";|/<>])+)|([\. ]+$)",
                                               RegexOptions.IgnoreCase);
             // Only subfolders are checked here, not folder itself; files follow in the next loop.
             foreach(DirectoryInfo fi in new DirectoryInfo(folder).GetDirectories("*.*", SearchOption.AllDirectories))
@@ -1293,7 +1293,7 @@ namespace Vendor.DriveServiceTool.PAMCLI
                             throw new Exception(string.Format(@"Path of file ""{0}"" contains invalid characters!", fi.Name));
                         }
 
-                        if(containsABadName.IsMatch(fi.Name) == false)
+                        if(containsABadName.IsMatch(fi.Name))
                         {
                             Log(string.Format(@"Path of file ""{0}"" contains invalid characters!", fi.Name));
                         }

@@ -174,6 +174,20 @@ namespace Framework.Services.Tests
             Assert.Equal(1, RunPackageCli("-buildpackage", Path.Combine(build.FullName, "PlugIn", KernelId + ".package.xml")));
         }
 
+        /// <summary>A file without an extension is packed; one named as a reserved device refuses the build.</summary>
+        [Fact]
+        public void PackageCommandLinePacksAFileWithoutExtensionAndRefusesAReservedDeviceName()
+        {
+            Package("IpKernel", KernelId, "6.0", Guid.Empty, PlugInType.Full, true).Delete();
+            DirectoryInfo build = new DirectoryInfo(Path.Combine(root.FullName, "build", "IpKernel6.0"));
+            string definition = Path.Combine(build.FullName, "PlugIn", KernelId + ".package.xml");
+            File.WriteAllText(Path.Combine(build.FullName, "PlugIn", "README"), "");
+            Assert.Equal(0, RunPackageCli("-buildpackage", definition));
+
+            File.WriteAllText(Path.Combine(build.FullName, "PlugIn", "assemblies", "COM1.txt"), "");
+            Assert.Equal(1, RunPackageCli("-buildpackage", definition));
+        }
+
         /// <summary>Runs the package command line (099) in its own process; its exit code is the answer.</summary>
         static int RunPackageCli(params string[] args)
         {
