@@ -38,15 +38,15 @@ namespace Vendor.DriveServiceTool.xloaderApplication
 
         /// <summary>
         /// In workspace mode a missing directory is created and returned. Otherwise the plain
-        /// ForceExistingDir rules apply. A creation failure is shown to the user and
-        /// DefaultDirDocuments is returned instead, so callers get a usable path rather than an
+        /// ForceExistingDir rules apply. A creation failure is shown to the user and fallbackDir,
+        /// else DefaultDirDocuments, is returned instead, so callers get a usable path rather than an
         /// exception.
         /// </summary>
-        String ForceExistingDirIfIsProject(String dir)
+        String ForceExistingDirIfIsProject(String dir, String fallbackDir = null)
         {
             if (settings.Dir_ProjectWorkSpace_Use == false)
             {
-                return ForceExistingDir(dir);
+                return ForceExistingDir(dir, fallbackDir);
             }
 
             // The loop ends after one successful creation. The stripLast step walks up one level
@@ -62,7 +62,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
                     catch (Exception e)
                     {
                         ((IBaseService)Vendor.DriveServiceTool.Abstracts.BService.Instance).ShowException(e, this);
-                        return DefaultDirDocuments;
+                        return fallbackDir ?? DefaultDirDocuments;
                     }
 
                     break;
@@ -110,7 +110,8 @@ namespace Vendor.DriveServiceTool.xloaderApplication
                 {
                     str = settings.Dir_ProjectWorkSpace_Directory;
                 }
-                return ForceExistingDirIfIsProject(str);
+                // In the project structure the documents default rests on this folder, so one that cannot be created falls back to Personal.
+                return ForceExistingDirIfIsProject(str, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             }
         }
 
@@ -120,7 +121,7 @@ namespace Vendor.DriveServiceTool.xloaderApplication
             {
                 return ForceExistingDirIfIsProject(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar
                                                     + OEM_Resources.OEM.ProgramName + Path.DirectorySeparatorChar
-                                                    + Resources.NameOfProjectDocumentsFolder);
+                                                    + Resources.NameOfProjectDocumentsFolder, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             }
         }
 

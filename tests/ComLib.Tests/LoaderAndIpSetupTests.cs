@@ -112,6 +112,44 @@ namespace ComLib.Tests
             }
         }
 
+        [Fact]
+        public void LoaderProjectWorkspace_ThatCannotBeCreated_IsReportedOnceAndThePersonalFolderTakesItsPlace()
+        {
+            string personal = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            string blocker = Path.GetTempFileName();    // a file where the workspace folder should be
+            using (Vendor.DriveServiceTool.xloaderApplication.BaseForm main = new Vendor.DriveServiceTool.xloaderApplication.BaseForm())
+            using (Timer closer = new Timer { Interval = 100 })
+            {
+                Vendor.DriveServiceTool.xloaderApplication.LoaderEnvironment environment = new Vendor.DriveServiceTool.xloaderApplication.LoaderEnvironment(main);
+                Vendor.DriveServiceTool.xloaderApplication.Properties.Settings settings = main.settings;
+                bool use = settings.Dir_ProjectWorkSpace_Use, useDefault = settings.Dir_ProjectWorkSpace_UsedDefaultDirectory;
+                string workspace = settings.Dir_ProjectWorkSpace_Directory;
+                settings.Dir_ProjectWorkSpace_Use = true;
+                settings.Dir_ProjectWorkSpace_UsedDefaultDirectory = false;
+                settings.Dir_ProjectWorkSpace_Directory = blocker;
+                ((Vendor.DriveServiceTool.Abstracts.BDirectories)environment.Directories).IsProjectStruct = true;
+                environment.NewProject(new Vendor.DriveServiceTool.Abstracts.BProject("Bench line"));
+                int reports = 0;
+                // a third report means the lookup went round again: the workspace may then be created, so that it ends
+                closer.Tick += (sender, e) => { foreach (Form dialog in Application.OpenForms.OfType<Vendor.DriveServiceTool.xloaderApplication.ExceptionDialog>().ToArray()) { if (++reports == 3) File.Delete(blocker); dialog.Close(); } };
+                closer.Start();
+                try
+                {
+                    Assert.Equal(personal, environment.Directories.DirProjects);
+                    Assert.Equal(1, reports);
+                }
+                finally
+                {
+                    environment.ReleaseProject();
+                    settings.Dir_ProjectWorkSpace_Use = use;
+                    settings.Dir_ProjectWorkSpace_UsedDefaultDirectory = useDefault;
+                    settings.Dir_ProjectWorkSpace_Directory = workspace;
+                    if (Directory.Exists(blocker)) Directory.Delete(blocker, true);
+                    File.Delete(blocker);
+                }
+            }
+        }
+
         private static Form_DeviceLoader DeviceLoader(string file)
         {
             // No -c on the command line: the loader takes the device address from its settings (127.0.0.1).
