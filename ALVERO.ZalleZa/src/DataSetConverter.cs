@@ -109,7 +109,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
         private void InitializeData()
         {
-
+            // The grid still shows a device of the list held before the load, so selecting the
+            // first device below stores nothing from it into the newly loaded list.
+            _lastIndex = -1;
             comboBoxDevice.Items.Clear();
             for (int i = 0; i < _converter.Converter.Devices.Count; i++)
             {

@@ -203,6 +203,42 @@ namespace SmartEnergy.Tests
         }
 
         /// <summary>
+        /// A settings file loaded while the converter shows its second device keeps the connections that the file
+        /// gives its own second device.
+        /// </summary>
+        [Fact]
+        public void DataSetConverter_LoadedFileKeepsItsSecondDevice_WhileTheSecondDeviceWasShown()
+        {
+            Func<uint, DataSetConverterHelper> settings = id =>
+            {
+                var kept = new DataSetConverterHelper();
+                foreach (uint first in new[] { id, id + 10 })
+                {
+                    var dev = new ConverterDeviceSettings { Device = "PVmaster " + first };
+                    dev.Connections.Add(new ConverterConnections { OriginalParameterId = first, OriginalParameterSubId = 0, DestParameterId = first + 1, DestParameterSubId = 0 });
+                    kept.Converter.Devices.Add(dev);
+                }
+                return kept;
+            };
+            using (BelsabexDeviceStandIn device = SmartEnergyKernelTests.StartDevice(30001u))
+                OnDevice(new uint[0], d => { }, g =>
+                {
+                    string file = new DataSetConverter().File;
+                    settings(411).Save(file);
+                    settings(431).Save(Path.Combine(Path.GetDirectoryName(file), "OtherConvertSettings.xml"));
+                    return new DataSetConverter(g);
+                }, (view, set) =>
+                {
+                    ComboBox devices = Find<ComboBox>(view, c => c.Name == "comboBoxDevice");
+                    devices.SelectedIndex = 1;
+                    using (UserPicks(Path.Combine(Path.GetDirectoryName(((DataSetConverter)view).File), "OtherConvertSettings.xml")))
+                        Find<Button>(view, b => b.Name == "buttonLoad").PerformClick();
+                    devices.SelectedIndex = 1;
+                    Assert.Equal(441u, Find<C1FlexGrid>(view, g => g.Name == "c1FlexGridDevice")[1, 1]);
+                }, device);
+        }
+
+        /// <summary>
         /// The protected calibration page shows its grid-voltage and DC-link steps only after the device's
         /// password (P972, kept as the Base64 of its MD5) is given in the password prompt.
         /// </summary>
