@@ -292,6 +292,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
         private void buttonConvert_Click(object sender, EventArgs e)
         {
+            // With no device in the list there is nothing to convert by.
+            if (comboBoxDevice.SelectedIndex < 0)
+                return;
             SaveDataToConverter(comboBoxDevice.SelectedIndex);
             OpenFileDialog fileOpenDialog = new OpenFileDialog();
             fileOpenDialog.Filter = "Device adjustment files (*.dmdvadj)|*.dmdvadj|All files (*.*)|*.*";
@@ -309,8 +312,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                 {
                     string saveFileName = fileSaveDialog.FileName;
                     // The converter table was first written back from the grid so the current edits
-                    // are used. A device added is selected; with none in the list, SelectedIndex is
-                    // -1 and the indexer throws.
+                    // are used. A device added is selected, so SelectedIndex names one.
                     string res = _converter.Convert(_dic, _device, _converter.Converter.Devices[comboBoxDevice.SelectedIndex], originalFile, saveFileName);
                     if (!string.IsNullOrEmpty(res))
                     {

@@ -56,11 +56,12 @@ namespace SmartEnergy.Tests
         }
 
         /// <summary>
-        /// The user at the dialogs a view opens while it starts: picks the file in the open-file dialog and
-        /// closes the message box that follows.
+        /// The user at the dialogs a view opens: picks the files in the open- and save-file dialogs, one a dialog,
+        /// and closes the message boxes that follow.
         /// </summary>
-        private static Timer UserPicks(string file)
+        private static Timer UserPicks(params string[] files)
         {
+            int picked = 0;
             Timer user = new Timer { Interval = 100 };
             user.Tick += (s, e) =>
             {
@@ -69,8 +70,8 @@ namespace SmartEnergy.Tests
                     if (f.GetType().FullName.Contains("MessageBox")) f.Close();
                     else if (f.GetType().FullName.Contains("CommonDialog"))
                     {
-                        Find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
-                        Find<Button>(f, b => b.Text == "Open").PerformClick();
+                        Find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = files[picked++];
+                        Find<Button>(f, b => b.Text == "Open" || b.Text == "Save").PerformClick();
                     }
                 }
             };
@@ -235,6 +236,27 @@ namespace SmartEnergy.Tests
                         Find<Button>(view, b => b.Name == "buttonLoad").PerformClick();
                     devices.SelectedIndex = 1;
                     Assert.Equal(441u, Find<C1FlexGrid>(view, g => g.Name == "c1FlexGridDevice")[1, 1]);
+                }, device);
+        }
+
+        /// <summary>Convert with no device in the settings takes no file and does not fail.</summary>
+        [Fact]
+        public void DataSetConverter_ConvertWithNoDevice_DoesNotFail()
+        {
+            using (BelsabexDeviceStandIn device = SmartEnergyKernelTests.StartDevice(30001u))
+                OnDevice(new uint[0], d => { }, g =>
+                {
+                    new DataSetConverterHelper().Save(new DataSetConverter().File);
+                    return new DataSetConverter(g);
+                }, (view, set) =>
+                {
+                    string folder = Path.GetDirectoryName(((DataSetConverter)view).File);
+                    string source = Path.Combine(folder, "Source.dmdvadj"), converted = Path.Combine(folder, "Converted.dmdvadj");
+                    File.WriteAllText(source, "<DeviceSetting />");
+                    File.Delete(converted);
+                    using (UserPicks(source, converted))
+                        Find<Button>(view, b => b.Name == "buttonConvert").PerformClick();
+                    Assert.False(File.Exists(converted));
                 }, device);
         }
 
