@@ -51,11 +51,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
 
             )
         {
-            Init();
         }
         /// <summary>
         /// Shared by every constructor; it calls InitializeComponent. The string[] constructor runs
-        /// Init through the IDmObject constructor and then once more.
+        /// Init through the IDmObject constructor.
         /// </summary>
         private void Init()
         {

@@ -112,6 +112,20 @@ namespace SmartEnergy.Tests
             });
         }
 
+        /// <summary>The voltage settings page opened by its group's id path in the project, as the frame opens it, holds its controls once.</summary>
+        [Fact]
+        public void GridSettingsVoltage_OpenedByItsPathInTheProject_HoldsItsControlsOnce()
+        {
+            OnDevice(new uint[] { 480 }, d => { }, g =>
+            {
+                var project = new BProject();
+                project.Add(g.Root);
+                TestService.Use().SetProject(project);
+                try { return new Grid_Settings_Voltage(new[] { g.IdRootPath }); }
+                finally { TestService.Use().SetProject(null); }
+            }, (view, device) => Assert.Equal(2, view.Controls.Count));
+        }
+
         /// <summary>The limit page lights its limit-active lamp on bit 0 of status word 3 (P802), whatever its other bits hold.</summary>
         [Fact]
         public void GridLimit_LightsTheLimitActiveLamp_OnBit0OfStatusWord3()
