@@ -110,7 +110,7 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
             MOTMPRO_DRVCOM_ActState     = 1365,
             MOTMPRO_CTRL_SEL            = 1350,
             MOTMPRO_REF_SEL             = 0,
-            MOTMPRO_PARA_CTRL           = 0,
+            MOTMPRO_PARA_CTRL           = 1351,
             MOTCON_CfgCon               = 1201,
             MOT_CNom                    = 1295,
             MOT_SNom                    = 1296,
@@ -649,8 +649,8 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa
                if (!cancelled)
                {
                    _paraSet.Parameter((uint)ParameterList.MOTMPRO_ControlWord)[0].DirectAsDouble = Convert.ToDouble(0);
-                   // MOTMPRO_PARA_CTRL has the same enum value 0 as MOTMPRO_REF_SEL, so this write
-                   // and the REF_SEL write in CleanupSomeThings go to parameter 0.
+                   // MOTMPRO_PARA_CTRL is the control word's parameter (1351). MOTMPRO_REF_SEL has the
+                   // enum value 0, so the REF_SEL write in CleanupSomeThings goes to parameter 0.
                    _paraSet.Parameter((uint)ParameterList.MOTMPRO_PARA_CTRL)[0].DirectAsDouble = Convert.ToDouble(0);
 
                    // CleanupSomeThings also calls the enable that balances the disable at the
