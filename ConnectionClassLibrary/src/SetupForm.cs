@@ -190,11 +190,12 @@ namespace ConnectionClassLibrary
 
         /// <summary>
         /// OK has already set the parent back to Disconnected and keeps its result; every other
-        /// close cancels, so the parent always ends up Disconnected.
+        /// close of a dialog that put the parent in Configure cancels, so the parent ends up
+        /// Disconnected. A dialog refused while connected leaves the parent's state alone.
         /// </summary>
         private void SetupForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (DialogResult != DialogResult.OK)
+            if (DialogResult != DialogResult.OK && MyParentClass.Connection_State == DynEnums.ValueOf("Connect_State.Configure", DeviceId))
                 Cancelbutton_Click(sender, null);
         }
 

@@ -160,6 +160,25 @@ namespace Smx.Tests
         }
 
         [Fact]
+        public void Setup_OpenedWhileConnectedLeavesTheConnectionConnected()
+        {
+            ConnectClass cc = new ConnectClass(null, false);
+            DiMessageHelper.Initialize(true);
+            try
+            {
+                cc.Connection_State = DynEnums.ValueOf("Connect_State.Connected", null);
+                using (SetupForm form = new SetupForm(cc))
+                    form.ShowDialog();
+                Assert.Equal(DynEnums.ValueOf("Connect_State.Connected", null), cc.Connection_State);
+            }
+            finally
+            {
+                cc.Connection_State = DynEnums.ValueOf("Connect_State.Disconnected", null);
+                cc.Dispose();
+            }
+        }
+
+        [Fact]
         public void RpcRead_NativeLibraryOnAnUnknownDevice_ReadsTheWholeModularPacket()
         {
             // a native RPC library that hands out one 140-byte reply in the pieces asked for
