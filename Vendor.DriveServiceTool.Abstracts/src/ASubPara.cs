@@ -977,7 +977,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     int i = 0;
                     try
                     {
-                        foreach (String bn in this.BitNames)
+                        foreach (String bn in this.GetBitNames(true))
                         {
                             tbn[i] = "";
                             // Placeholder names such as "Bit 3" are never translated. An empty

@@ -64,6 +64,26 @@ namespace Abstracts.Tests
         }
 
         [Fact]
+        public void BitNamesFollowASecondCultureSwitch()
+        {
+            BDictionary de = new BDictionary(new CultureInfo("de"));
+            de.Add("Ready", "Bereit", "");
+            BDictionary fr = new BDictionary(new CultureInfo("fr"));
+            fr.Add("Ready", "Pret", "");
+            TestDevice device = new TestDevice();
+            BSubParaUInt32 status = new BSubParaUInt32(0u, "Status[0]", ShowTypes.Binary, 0u, 255u, 0u);
+            status.BitNames = new[] { "Ready", "Fault" };
+            APara para = new TestPara(300u, "Status");
+            para.Add(status);
+            ((AParaSet)device[0u]).Add(para);
+
+            BCultureDictionaryManager.TranslateObject(device, de);
+            BCultureDictionaryManager.TranslateObject(device, fr);
+
+            Assert.Equal(new[] { "Pret", "Fault" }, status.BitNames.Take(2));
+        }
+
+        [Fact]
         public void ExcelSheetsBecomeCultureDictionaries()
         {
             string file = TempFile(".xlsx");
