@@ -1006,7 +1006,7 @@ namespace Vendor.DriveServiceTool.Abstracts
                     i = 0;
                     try
                     {
-                        foreach (String bi in this.BitIntros)
+                        foreach (String bi in this.GetBitIntros(true))
                         {
                             tbi[i] = "";
                             if (!bi.Equals(this.StandardBitIntro(i)))

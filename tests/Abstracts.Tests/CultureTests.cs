@@ -84,6 +84,27 @@ namespace Abstracts.Tests
         }
 
         [Fact]
+        public void BitIntroductionsFollowASecondCultureSwitch()
+        {
+            BDictionary de = new BDictionary(new CultureInfo("de"));
+            de.Add("Drive ready", "Antrieb bereit", "");
+            BDictionary fr = new BDictionary(new CultureInfo("fr"));
+            fr.Add("Drive ready", "Variateur pret", "");
+            TestDevice device = new TestDevice();
+            BSubParaUInt32 status = new BSubParaUInt32(0u, "Status[0]", ShowTypes.Binary, 0u, 255u, 0u);
+            status.BitNames = new[] { "Ready" };
+            status.BitIntros = new[] { "Drive ready" };
+            APara para = new TestPara(300u, "Status");
+            para.Add(status);
+            ((AParaSet)device[0u]).Add(para);
+
+            BCultureDictionaryManager.TranslateObject(device, de);
+            BCultureDictionaryManager.TranslateObject(device, fr);
+
+            Assert.Equal("Variateur pret", status.BitIntros[0]);
+        }
+
+        [Fact]
         public void ExcelSheetsBecomeCultureDictionaries()
         {
             string file = TempFile(".xlsx");
