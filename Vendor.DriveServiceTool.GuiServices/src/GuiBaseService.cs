@@ -446,8 +446,8 @@ namespace Vendor.DriveServiceTool.GuiServices {
       Vendor.DriveServiceTool.Interfaces.IWaitMessage wait = null;
 
       // A wait message is only shown on the UI thread; from another thread InvokeRequired is true
-      // and no overlay is opened.
-      if (!(MainForm.InvokeRequired) && showMessage) {
+      // and no overlay is opened, nor without a main form, whose thread is unknown.
+      if (MainForm != null && !(MainForm.InvokeRequired) && showMessage) {
         wait = BService.Instance.WaitMessage; // MUST be closed somewhere below
       }
 

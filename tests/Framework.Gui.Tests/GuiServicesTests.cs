@@ -31,6 +31,19 @@ namespace Framework.Gui.Tests
         public uint Repetitions { get { return 1; } }
     }
 
+    /// <summary>A channel of the tests that goes online at once, with no drive behind it.</summary>
+    public class TestCom : ACom
+    {
+        public TestCom() : base(1u, "COM1") { }
+        public override bool Online { get; set; }
+        public override uint GetDeviceTypeID(uint paraID_DeviceType = 1u) { return 0u; }
+        public override string DeviceInfo => "test channel";
+        public override IParaDevice CreateParaDevice(bool silent, bool extendedCompatibilityMode, ICachedDeviceTypeSignature sig) { return null; }
+        public override int ReadParaStreamSync(int DataSet, uint id, uint subId, uint size, ref byte[] ba) { throw new NotSupportedException(); }
+        public override void WriteParaStreamSync(int DataSet, uint id, uint subId, byte[] ba) { throw new NotSupportedException(); }
+        public override void BroadCastWriteParaStreamSync(int DataSet, uint id, uint subId, byte[] ba) { throw new NotSupportedException(); }
+    }
+
     [Collection("Gui")]
     public class GuiServicesTests
     {
@@ -188,6 +201,21 @@ namespace Framework.Gui.Tests
             WhenShown<ObjectTreeNodeErrorDialog>(dlg => ButtonOf(dlg, "Rebuilding the device node").PerformClick());
             service.ShowException(new AException(ExceptionClassification.corruptedDeviceTree, device, "Tree broken", null), null, out result, false);
             Assert.Equal(ShowExceptionReaction.RebuildDeviceNode, result);
+        }
+
+        [Fact]
+        public void Try_connect_of_a_service_without_main_form_takes_the_channel_online()
+        {
+            var service = new GuiService();
+            var com = new TestCom();
+            var device = new TestDevice();
+            com.Add(device);
+            ShowExceptionReaction result;
+
+            WhenShown<NoDeviceErrorDialog>(dlg => ButtonOf(dlg, "Connecting the device").PerformClick());
+            service.ShowException(new AException(ExceptionClassification.noDevice, device, "Drive does not answer", null), null, out result, true);
+            Assert.Equal(ShowExceptionReaction.TryConnect, result);
+            Assert.True(com.Online);
         }
     }
 }
