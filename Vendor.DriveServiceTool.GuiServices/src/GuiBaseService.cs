@@ -918,7 +918,7 @@ namespace Vendor.DriveServiceTool.GuiServices {
 
 
       Vendor.DriveServiceTool.Interfaces.IWaitMessage wait = null;
-      if ( !(MainForm.InvokeRequired) && showMessage ) {
+      if ( MainForm != null && !(MainForm.InvokeRequired) && showMessage ) {
         wait = BService.Instance.WaitMessage; // MUST be closed somewhere below
       }
 
@@ -992,7 +992,7 @@ namespace Vendor.DriveServiceTool.GuiServices {
       if ( com == null || device == null ) { return; }
 
       Vendor.DriveServiceTool.Interfaces.IWaitMessage wait = null;
-      if ( !(MainForm.InvokeRequired) && showMessage ) {
+      if ( MainForm != null && !(MainForm.InvokeRequired) && showMessage ) {
         wait = BService.Instance.WaitMessage; // MUST be closed somewhere below
       }
 

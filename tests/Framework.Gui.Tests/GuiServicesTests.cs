@@ -217,5 +217,23 @@ namespace Framework.Gui.Tests
             Assert.Equal(ShowExceptionReaction.TryConnect, result);
             Assert.True(com.Online);
         }
+
+        [Fact]
+        public void Rebuild_and_update_reactions_of_a_service_without_main_form_run()
+        {
+            var service = new GuiService();
+            var com = new TestCom();
+            var device = new TestDevice();
+            com.Add(device);
+            ShowExceptionReaction result;
+
+            WhenShown<ObjectTreeNodeErrorDialog>(dlg => ButtonOf(dlg, "Rebuilding the device node").PerformClick());
+            service.ShowException(new AException(ExceptionClassification.corruptedDeviceTree, device, "Tree broken", null), null, out result, true);
+            Assert.Equal(ShowExceptionReaction.RebuildDeviceNode, result);
+
+            WhenShown<ParameterBaseErrorDialog>(dlg => ButtonOf(dlg, "Updating the parameter description").PerformClick());
+            service.ShowException(new AException(ExceptionClassification.invalidScript, device, "Description broken", null), null, out result, true);
+            Assert.Equal(ShowExceptionReaction.UpdateParameterDescription, result);
+        }
     }
 }
