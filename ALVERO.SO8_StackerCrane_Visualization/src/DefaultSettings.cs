@@ -216,11 +216,11 @@ namespace Vendor.DriveServiceTool.SO8.VisuStackerCrane
             {
             get
                 {
-                // The lookup checks the typed Text but reads by SelectedItem. If the text is not a
+                // The lookup checks and reads by the typed Text. If the text is not a
                 // known key, it is tried as a file path. The result is null when neither exists.
                 if (encoder_comboBox.SelectedItem != null && FileList.ContainsKey(encoder_comboBox.Text))
                     {
-                    return FileList[(encoder_comboBox.SelectedItem.ToString())];
+                    return FileList[encoder_comboBox.Text];
                     }
                 FileInfo result = new FileInfo(encoder_comboBox.Text);
                 if (result.Exists)

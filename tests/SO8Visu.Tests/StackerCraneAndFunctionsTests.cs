@@ -601,6 +601,39 @@ namespace SO8Visu.Tests
                     Assert.Equal(34u, Get(drive, 2242));
                 });
         }
+
+        /// <summary>
+        /// A listed data set picked, then another listed name typed into the box: the typed one is the
+        /// data set the view loads.
+        /// </summary>
+        [Fact]
+        public void DefaultSettings_TypedDataSetNameOverAPickedOne_SelectsTheTypedFile()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "A_motdata.csv"), "");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "B_motdata.csv"), "");
+            TopViewTests.OnSet(SO8, 20001u, new uint[] { 11 }, drive => { },
+                (drive, set) =>
+                {
+                    using (Form form = new Form())
+                    {
+                        DefaultSettings view = new DefaultSettings((IDmObject)set);
+                        form.Controls.Add(view);
+                        form.Show();
+                        view._Directories = new[] { dir };
+                        view.Scan();
+                        ComboBox box = HfViewTests.Find<ComboBox>(view, c => c.Name == "encoder_comboBox");
+                        box.SelectedItem = "A";
+                        // the user types into the box's text field
+                        ((TextBox)typeof(ComboBox).GetField("textbox_ctrl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box)).Text = "B";
+                        Assert.Equal("B", box.Text);
+                        Assert.Equal("B_motdata.csv", view._SelectedDataSet.Name);
+                        view.Close();
+                    }
+                });
+            System.IO.Directory.Delete(dir, true);
+        }
     }
 
     /// <summary>
