@@ -466,7 +466,7 @@ namespace Vendor.DriveServiceTool.Controls
                     return null;
                 }
 
-                return this.FileList[this.comboBox1.SelectedItem.ToString()];
+                return this.FileList[this.comboBox1.Text];
             }
         }
 

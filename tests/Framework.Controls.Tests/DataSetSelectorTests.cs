@@ -42,5 +42,25 @@ namespace Framework.Controls.Tests
                 Assert.Equal("OK", form.Controls.Find("button_Ok", true).Single().Text);
             }
         }
+
+        [Fact]
+        public void TypedDataSetNameOverAPickedOneSelectsTheTypedFile()
+        {
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "A.csv"), "x");
+            File.WriteAllText(Path.Combine(dir, "B.csv"), "x");
+            using (var form = new Form_DataSetSelector())
+            {
+                form._Directories = new[] { dir };
+                form._FileExtension = "csv";
+                form.Scan();
+                form.Show();
+                var box = form.Controls.Find("comboBox1", true).OfType<ComboBox>().Single();
+                box.SelectedItem = "A";
+                // the user types into the box's text field
+                ((TextBox)typeof(ComboBox).GetField("textbox_ctrl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box)).Text = "B";
+                Assert.Equal("B.csv", form._SelectedDataSet.Name);
+            }
+        }
     }
 }
