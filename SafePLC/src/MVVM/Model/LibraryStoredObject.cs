@@ -281,7 +281,7 @@ namespace SafePLC.MVVM.Model
         /// <summary>
         /// Writes the model as a GZip XML file plus a def_ description file into a subfolder named
         /// after the item. Returns true after a save, false when the library is missing, the folder
-        /// cannot be created or the user cancels.
+        /// cannot be created, the user cancels or an overriding save fails.
         /// </summary>
         protected static bool ExportToLibrary(ILibExportableObjectM model,
             Predicate<ICloneableObj> cloneFilter,
@@ -317,8 +317,8 @@ namespace SafePLC.MVVM.Model
                 string name = model.Name ?? LocalizationMgr.GetString(idsDefaultName);
 
                 // Repeats until the save succeeds or the user cancels the name box; with
-                // overrideExisting no box is shown and the name stays fixed.
-                while (true)
+                // overrideExisting no box is shown, so a refused name or a failed save ends it.
+                do
                 {
 					if (!overrideExisting)
 					{
@@ -475,7 +475,7 @@ namespace SafePLC.MVVM.Model
                         continue;
                     }
                     return true;
-                }
+                } while (!overrideExisting);
             }
             return false;
         }
