@@ -367,8 +367,8 @@ namespace SafePLC.MVVM.Model
                         string iconFileName = name + ".png";
 
                         // On override the existing custom icon file name is kept instead of the
-                        // name-based one.
-                        if (overrideExisting)
+                        // name-based one; without a custom icon the name-based one is used.
+                        if (overrideExisting && model.CustomIconName != null)
                         {
                             iconFileName = model.CustomIconName;
                         }
