@@ -210,6 +210,8 @@ namespace SafePLC.MVVM.View.Canvas.Adorners
       {
         //Clear empty batch.
         Undo.EndCommandBatch();
+        this._ctrlV = null;
+        this._sheetVM = null;
         return false;
       }
 
