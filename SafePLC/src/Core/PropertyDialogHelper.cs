@@ -81,7 +81,16 @@ namespace SafePLC.Core
 
             object objResult;
             // The DLL function must be static and take one Dictionary<string, object> argument.
-            objResult = MethodInfo.Invoke(null, new object[] { ProvidedData });
+            // When it throws, the batch is closed before the exception goes on.
+            try
+            {
+                objResult = MethodInfo.Invoke(null, new object[] { ProvidedData });
+            }
+            catch
+            {
+                Undo.EndCommandBatch();
+                throw;
+            }
 
             // A boxed bool? is either null or bool; null means cancel, as false does.
             if (objResult != null && !(objResult is bool?))
