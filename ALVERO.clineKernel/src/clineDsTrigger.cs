@@ -184,10 +184,11 @@ namespace Vendor.DriveServiceTool.cline
 				{
 					return triggerMode;
 				}
-				catch (Exception e)
+				catch (Exception e) when (!(e is IException))
 				{
 					// A code that cannot be mapped is reported as a warning and written back to
-					// the device as Auto, so a plain read can change the device setting.
+					// the device as Auto, so a plain read can change the device setting. A failed
+					// read is passed on.
 					BService.Instance.MessageCollection.AddWarning("Setting unknown trigger mode id to automatic mode", e.Message, this);
 					Mode = DsTriggerModes.automatic;
 					return DsTriggerModes.automatic;

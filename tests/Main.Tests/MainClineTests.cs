@@ -474,6 +474,22 @@ namespace Main.Tests
             Assert.Empty(shown);
         }
 
+        /// <summary>The trigger mode (DSTM, 65) read while the drive refuses that read once: the read fails and the drive keeps its mode (read again).</summary>
+        [Fact]
+        public void A_failed_read_of_the_trigger_mode_leaves_the_drives_mode()
+        {
+            List<string> shown = OnDrive(drive => drive.SetUInt16(65, 2), (drive, device, errors) =>
+            {
+                IDsTrigger trigger = ((device as IDmObject).SearchFirst<IDigitalScope>()).Trigger;
+                Assert.Equal(DsTriggerModes.rising, trigger.Mode);
+                int refused = 0;
+                drive.Reading += id => { if (id == 65) drive.Set(65, refused++ == 0 ? null : "0002"); };
+                Assert.ThrowsAny<Exception>(() => trigger.Mode);
+                Assert.Equal(DsTriggerModes.rising, trigger.Mode);
+            });
+            Assert.Empty(shown);
+        }
+
         /// <summary>
         /// The drive's Digital Scope opened from the tree, its time since power on (TSYS, 32 bits) on channel 0 and its status
         /// (STAT) on channel 1, Start on the Control tab: the record read when the drive's scope is done opens in a plot container.
