@@ -1249,13 +1249,14 @@ namespace Vendor.DriveServiceTool.Abstracts
         }
 
         /// <summary>
-        /// EndWrite only releases the write slot. It does not call EndInvoke, so an exception
-        /// thrown by the background Flush never reaches the caller.
+        /// EndWrite waits for the background Flush, rethrows its exception and releases the
+        /// write slot.
         /// </summary>
         public void EndWrite(IAsyncResult ar)
         {
             try
             {
+                this.flushHd.EndInvoke(ar);
             }
             finally
             {

@@ -1,11 +1,12 @@
 using System;
+using System.IO;
 using Vendor.DriveServiceTool.Abstracts;
 using Vendor.DriveServiceTool.Interfaces;
 using Xunit;
 
 namespace Abstracts.Tests
 {
-    /// <summary>The binary text of 64-bit sub parameters: shown as the value's bits, and read back to the same value.</summary>
+    /// <summary>The binary text of 64-bit sub parameters: shown as the value's bits, and read back to the same value; an asynchronous access ends with the device's error.</summary>
     public class SubParaFormatTests
     {
         [Fact]
@@ -30,6 +31,32 @@ namespace Abstracts.Tests
 
             Assert.Equal(new string('0', 30) + "101" + new string('0', 28) + "101b", text);
             Assert.Equal(value, Convert.ToInt64(sub.StringToObject(text)));
+        }
+
+        /// <summary>A parameter whose device refuses every write.</summary>
+        class RefusingPara : APara
+        {
+            class RefusingStream : AParaStream
+            {
+                public RefusingStream(IPara para) : base(para) { }
+                protected override void flushPara(int subId, int subParaCount, OnlineAccessPriority prio) { throw new IOException("write refused"); }
+            }
+
+            public RefusingPara() : base(300u, "P300", 0u, 0u, new[] { true }) { }
+            public override IParaStream CreateParaStream() { return new RefusingStream(this); }
+        }
+
+        [Fact]
+        public void Asynchronous_write_that_the_device_refuses_ends_with_its_error()
+        {
+            var sub = new BSubParaUInt32(0u, "P300[0]", ShowTypes.Normal, 0u, 1000u, 0u);
+            new RefusingPara().Add(sub);
+            sub.Dirty = true; // as the device's channel marks a written value
+
+            IAsyncResult ar = sub.BeginWrite(5ul, null);
+            ar.AsyncWaitHandle.WaitOne();
+
+            Assert.Equal("write refused", Assert.Throws<IOException>(() => sub.EndWrite(ar)).Message);
         }
     }
 }
