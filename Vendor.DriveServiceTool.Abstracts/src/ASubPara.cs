@@ -1111,6 +1111,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             try
             {
+                this.updateHd.EndInvoke(ar);
                 // After the Update has finished, the value is returned boxed in its native form:
                 // long, double or ulong. String and None types are returned as text.
                 switch (this.DataType)
@@ -1134,6 +1135,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             try
             {
+                this.updateHd.EndInvoke(ar);
                 return this.AsString;
             }
             finally
@@ -1146,6 +1148,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             try
             {
+                this.updateHd.EndInvoke(ar);
                 return this.AsDouble;
             }
             finally
@@ -1158,6 +1161,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             try
             {
+                this.updateHd.EndInvoke(ar);
                 return this.AsUnsigned;
             }
             finally
@@ -1170,6 +1174,7 @@ namespace Vendor.DriveServiceTool.Abstracts
         {
             try
             {
+                this.updateHd.EndInvoke(ar);
                 return this.AsInt;
             }
             finally

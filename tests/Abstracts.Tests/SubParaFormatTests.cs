@@ -33,12 +33,13 @@ namespace Abstracts.Tests
             Assert.Equal(value, Convert.ToInt64(sub.StringToObject(text)));
         }
 
-        /// <summary>A parameter whose device refuses every write.</summary>
+        /// <summary>A parameter whose device refuses every read and write.</summary>
         class RefusingPara : APara
         {
             class RefusingStream : AParaStream
             {
                 public RefusingStream(IPara para) : base(para) { }
+                protected override void updatePara(int subId, int subParaCount, OnlineAccessPriority prio, bool rearrange) { throw new IOException("read refused"); }
                 protected override void flushPara(int subId, int subParaCount, OnlineAccessPriority prio) { throw new IOException("write refused"); }
             }
 
@@ -57,6 +58,18 @@ namespace Abstracts.Tests
             ar.AsyncWaitHandle.WaitOne();
 
             Assert.Equal("write refused", Assert.Throws<IOException>(() => sub.EndWrite(ar)).Message);
+        }
+
+        [Fact]
+        public void Asynchronous_read_that_the_device_refuses_ends_with_its_error()
+        {
+            var sub = new BSubParaUInt32(0u, "P300[0]", ShowTypes.Normal, 0u, 1000u, 0u);
+            new RefusingPara().Add(sub);
+
+            IAsyncResult ar = sub.BeginRead(null);
+            ar.AsyncWaitHandle.WaitOne();
+
+            Assert.Equal("read refused", Assert.Throws<IOException>(() => sub.EndRead(ar)).Message);
         }
     }
 }
