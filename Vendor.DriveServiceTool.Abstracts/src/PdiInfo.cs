@@ -214,17 +214,9 @@ namespace Vendor.DriveServiceTool.Abstracts
                                 }
                                 else
                                 {
-                                    object inst = null;
-                                    try
-                                    {
-                                        // The current value is parsed into the converter's
-                                        // argument type. If parsing fails, inst stays null and
-                                        // Invoke receives null.
-                                        inst = TypeDescriptor.GetConverter(ParaTypeConverter[sp.GetType()].GetParameters()[0].ParameterType).ConvertFromString(sp.AsObject.ToString()); ;
-                                    }
-                                    catch
-                                    {
-                                    }
+                                    // The current value is converted to the converter's
+                                    // argument type; a value that does not convert throws.
+                                    object inst = Convert.ChangeType(sp.AsObject, ParaTypeConverter[sp.GetType()].GetParameters()[0].ParameterType);
                                     if (inst is byte)
                                         ba = new Byte[] { Convert.ToByte((Byte)inst) };
                                     else if (inst is sbyte)

@@ -62,5 +62,28 @@ namespace Abstracts.Tests
             // the last record is Current's: its value's two bytes end the file
             Assert.Equal(40000, BitConverter.ToUInt16(pdi, pdi.Length - 2));
         }
+
+        [Fact]
+        public void ParameterFile_KeepsASetFlag()
+        {
+            TestDevice device = new TestDevice();
+            AParaSet set = (AParaSet)device.ParaSets[0];
+            foreach (uint id in new[] { 1u, 6u })
+            {
+                APara header = new TestPara(id, "P" + id);
+                header.Add(new BSubParaUInt32(0u, "P" + id + "[0]", ShowTypes.Normal, 0u, 10u, 1u));
+                set.Add(header);
+            }
+            APara enable = new TestPara(300u, "Enable");
+            BSubParaBool32 flag = new BSubParaBool32(0u, "Enable[0]", false);
+            enable.Add(flag);
+            set.Add(enable);
+            flag.AsUnsigned = 1;
+
+            byte[] pdi = new PdiInfo(device).CreateNewPdiFile();
+
+            // the last record is Enable's: its value's byte ends the file
+            Assert.Equal(1, pdi[pdi.Length - 1]);
+        }
     }
 }
