@@ -98,6 +98,38 @@ namespace SmartEnergy.Tests
         }
 
         /// <summary>
+        /// The data-set file (PDI) that the flow view creates from a smart-energy device holds each parameter's
+        /// current value: a set flag (a 32-bit flag parameter, as the drive describes it) is written as set.
+        /// </summary>
+        [Fact]
+        public void DataSetFile_KeepsASetFlagOfTheDevice()
+        {
+            TestService service = TestService.Use();
+            service.Devices.Add(typeof(Vendor.DriveServiceTool.SmartEnergyKernel.SmartEnergy).Assembly);
+            using (BelsabexDeviceStandIn device = SmartEnergyKernelTests.StartDevice(30001u))
+            {
+                device.Describe(1200, "Enable", 8, 1);
+                device.Set(1200, 0, BitConverter.GetBytes(1u));
+                ICom com = service.Devices.CreateIpChannelInstance(30001u, TestSettings.DeviceAddress, TestSettings.SeUdpPort, null, true);
+                new SmartEnergy_UdpManager(true).Add(com);
+                try
+                {
+                    IParaDevice dev = ((ACom)com).CreateParaDeviceFrame(true, new uint[] { 1, 6, 1200 });
+                    ((IDmObject)dev).Online = true;
+
+                    byte[] pdi = new Vendor.DriveServiceTool.SmartEnergyKernel.PdiInfo(dev).CreateNewPdiFile();
+
+                    // the last record is P1200's: its value's byte ends the file
+                    Assert.Equal(1, pdi[pdi.Length - 1]);
+                }
+                finally
+                {
+                    ((ACom)com).Close();
+                }
+            }
+        }
+
+        /// <summary>
         /// The SE firmware archive keeps an update flow (UPDATE.flo), the data binaries of its steps and the data
         /// set files in a .comfwarc zip, and reads the flow back from it.
         /// </summary>

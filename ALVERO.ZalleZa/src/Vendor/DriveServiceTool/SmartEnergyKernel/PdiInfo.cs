@@ -224,19 +224,9 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                                 }
                                 else
                                 {
-                                    object parVal = null;
-
-                                    try
-                                    {
-                                        // The current value is parsed using the converter's
-                                        // argument type. If parsing fails, parVal stays null and
-                                        // is passed to the converter as it is.
-                                        parVal = TypeDescriptor.GetConverter(typeConvertMapping[subpara.GetType()].GetParameters()[0].ParameterType)
-                                            .ConvertFromString(subpara.AsObject.ToString());
-                                    }
-                                    catch
-                                    {
-                                    }
+                                    // The current value is converted to the converter's
+                                    // argument type; a value that does not convert throws.
+                                    object parVal = Convert.ChangeType(subpara.AsObject, typeConvertMapping[subpara.GetType()].GetParameters()[0].ParameterType);
 
                                     // Byte and SByte are handled directly because their mapped
                                     // methods return a number, not a byte array.
