@@ -105,5 +105,41 @@ namespace SmartEnergy.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A software update whose file the device refuses to write (its write reply carries 7, access denied),
+        /// while its last update state reads OK: the loader stops there and reports the update as failed,
+        /// without asking the device to apply the files.
+        /// </summary>
+        [Fact]
+        public void UpdateWhoseFileWriteFailsReportsAnError()
+        {
+            TestService service = TestService.Use();
+            service.Devices.Add(typeof(Vendor.DriveServiceTool.SmartEnergyKernel.SmartEnergy).Assembly);
+            DirectoryInfo dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "seupdate-" + Guid.NewGuid().ToString("N")));
+            File.WriteAllBytes(Path.Combine(dir.FullName, "a.bin"), new byte[] { 7, 0, 0, 0, 1, 2, 3, 4 });
+            using (BelsabexDeviceStandIn device = StartDevice(30001u))
+            {
+                device.Set(950, 0, Encoding.ASCII.GetBytes("/\0"));
+                device.Describe(12, "P12", StandInParameters.UInt32, 4);
+                device.Set(986, 0, BitConverter.GetBytes(1u));
+                device.Set(985, 0, BitConverter.GetBytes(2u));
+                ICom com = service.Devices.CreateIpChannelInstance(30001u, TestSettings.DeviceAddress, TestSettings.SeUdpPort, null, true);
+                new SmartEnergy_UdpManager(true).Add(com);
+                try
+                {
+                    IParaDevice dev = ((ACom)com).CreateParaDeviceFrame(true, new uint[] { 950, 12 });
+                    service.SetProject(new BProject());
+                    LoaderReturnCode result = new SmartEnergyLoader(dev).Load(dir, null, new BProgressMessage(), new BProgressMessage());
+                    Assert.Equal(LoaderReturnCode.uploadError, result);
+                    Assert.Null(device.Get(982, 0));
+                }
+                finally
+                {
+                    service.SetProject(null);
+                    ((ACom)com).Close();
+                }
+            }
+        }
     }
 }

@@ -315,6 +315,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                 {
                     errorSend = true;
                     BService.Instance.MessageCollection.AddError(e);
+                    return LoaderReturnCode.uploadError;
                 }
                 finally
                 {
