@@ -72,6 +72,20 @@ namespace SmartEnergy.Tests
         }
 
         /// <summary>
+        /// The helper's type map, as the calibration view and the debug window use it for a parameter's
+        /// data type name: uint8 is an unsigned byte, int8 a signed one.
+        /// </summary>
+        [Fact]
+        public void HelperMapsUInt8ToByteAndInt8ToSByte()
+        {
+            string type, zero;
+            Assert.True(SmartEnergyHelper.GetType(out type, out zero, "uint8"));
+            Assert.Equal(typeof(byte).FullName, type);
+            Assert.True(SmartEnergyHelper.GetType(out type, out zero, "int8"));
+            Assert.Equal(typeof(sbyte).FullName, type);
+        }
+
+        /// <summary>
         /// A software update whose PDSDB folder holds only the auto-load file of another device: the
         /// loader removes the file, stops the update and reports it as failed, not as done.
         /// </summary>

@@ -476,12 +476,12 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 		{                  // LCNotation   Hungarian Notation
 			switch (type_ANSI) {
 			case "unsigned char":    //INT8  cUint8
-			case "int8":
+			case "uint8":
 				baseType = typeof(Byte).FullName;
 				valHEX = "0x00";
 				break;
 			case "char":   // CHAR  cUint8
-			case "uint8":
+			case "int8":
 				baseType = typeof(SByte).FullName;
 				valHEX = "0x00";
 				break;
