@@ -707,8 +707,7 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
                     BService.Instance.WaitMessage.ShowMessage("Updating device");
                     ((IDmObject)this.device).Online = false;
 
-                    // dirIfo now points at "Software update". Both the hex load and the update
-                    // step below build their paths on it.
+                    // dirIfo now points at "Software update", where the hex load looks.
                     dirIfo = new DirectoryInfo(Path.Combine(dirIfo.FullName, "Software update"));
                     retCode = this.Load(dirIfo, password, progressDevice, detailsProgress, oneFilePercent * dirIfo.GetFiles("*.*", SearchOption.AllDirectories).Length);
                     // the hex file is not found so the device maybe not needs a firmware update
@@ -727,9 +726,9 @@ namespace Vendor.DriveServiceTool.SmartEnergyKernel
 
                 if (deviceNeedsUpdateFile)
                 {
-                    // This path is combined from the current dirIfo, which the hex step above may
-                    // already have moved into "Software update".
-                    dirIfo = new DirectoryInfo(Path.Combine(dirIfo.FullName, "firmwarearchive", "Software Update"));
+                    // This path is combined from the temp directory, not from dirIfo, which the hex
+                    // step above may already have moved into "Software update".
+                    dirIfo = new DirectoryInfo(Path.Combine(zipTmpFile, "firmwarearchive", "Software Update"));
                     retCode = this.Load(dirIfo, password, progressDevice, detailsProgress);
                     // the sbi file is not found so the device maybe not needs a firmware update
                     switch (retCode)
