@@ -111,6 +111,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
             _gdbProcess.StartInfo = info;
 
             _gdbProcess.Start();
+            // gdb writes its errors to stderr; they are read off and dropped so the pipe never
+            // fills and stalls gdb.
+            _gdbProcess.BeginErrorReadLine();
 
             // Remove gdb header
             for (int i = 0; i <= 8; i++)
@@ -289,8 +292,9 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
         /// <returns></returns>
         public bool CheckMap(LC_Map map, bool add)
         {
-            // Returns false for rejected types: structs, pointers, arrays, multi-line names and
-            // unknown base types. Exceptions are logged as warnings and still return true.
+            // Returns false for rejected types: structs, pointers, arrays, multi-line names, names
+            // gdb cannot resolve and unknown base types. Exceptions are logged as warnings and
+            // still return true.
             try
             {
                 UInt32 countElements = 1;
@@ -299,7 +303,11 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                 if (map.Name != null && map.Name.IndexOfAny(new char[] { '\r', '\n' }) >= 0)
                     return false;
                 _gdbProcess.StandardInput.WriteLine("ptype " + map.Name);
+                // A name gdb cannot resolve gets its error on stderr and no line on stdout; the
+                // echo after it always ends a line, which is read after the ptype reply.
+                _gdbProcess.StandardInput.WriteLine("echo \\n");
                 var tmp = _gdbProcess.StandardOutput.ReadLine();
+                if (tmp.IndexOf("type =") < 0) return false;
 
                 // A brace means a struct or union; its body is read through to the closing brace
                 // so the next reply is not out of step.
@@ -312,8 +320,10 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                         line = _gdbProcess.StandardOutput.ReadLine();
                         depth += line.Count(c => c == '{') - line.Count(c => c == '}');
                     } while (depth > 0);
+                    _gdbProcess.StandardOutput.ReadLine(); // echo
                     return false;
                 }
+                _gdbProcess.StandardOutput.ReadLine(); // echo
                 if (tmp.IndexOf("*") > 0)
                 {
                     // ptr
