@@ -309,17 +309,17 @@ namespace Vendor.DriveServiceTool.SE.ZalleZa.HelperClasses
                 var tmp = _gdbProcess.StandardOutput.ReadLine();
                 if (tmp.IndexOf("type =") < 0) return false;
 
-                // A brace means a struct or union; its body is read through to the closing brace
-                // so the next reply is not out of step.
+                // A brace means a struct, union or enum; a body spread over lines is read through
+                // to the closing brace so the next reply is not out of step.
                 if (tmp.IndexOf("{") > 0)
                 {
                     string line;
-                    int depth = 1;
-                    do
+                    int depth = tmp.Count(c => c == '{') - tmp.Count(c => c == '}');
+                    while (depth > 0)
                     {
                         line = _gdbProcess.StandardOutput.ReadLine();
                         depth += line.Count(c => c == '{') - line.Count(c => c == '}');
-                    } while (depth > 0);
+                    }
                     _gdbProcess.StandardOutput.ReadLine(); // echo
                     return false;
                 }
