@@ -252,8 +252,8 @@ namespace SafePLC.MVVM.View.DeviceInterface
     /// <param name="dialogForm">The dialog form.</param>
     public void Initialize(ConnectionClassLibrary.ConnectClass connectClass, LorbeRex.DialogForm dialogForm)
     {
-      // Call before the form is shown or closed. OnClosing and the device and axis handlers read
-      // _connectClass without a null check.
+      // Call before the form is shown or closed. The device and axis handlers read _connectClass
+      // without a null check.
       _connectClass = connectClass;
       _dialogForm = dialogForm;
 
@@ -268,7 +268,8 @@ namespace SafePLC.MVVM.View.DeviceInterface
 		protected override void OnClosing(CancelEventArgs e)
 		{
 			// Puts the device back to idle transmission when the scope is closed.
-			_connectClass.Transmit_State = AlneZo.DynEnums.ValueOf("Transmit_State.Idle", _connectClass.DeviceId);
+			if (_connectClass != null)
+				_connectClass.Transmit_State = AlneZo.DynEnums.ValueOf("Transmit_State.Idle", _connectClass.DeviceId);
 
 			// Closing only hides the form, so this instance and its scope control are reused. Hide
 			// triggers OnVisibleChanged, which calls StopUpdating.
