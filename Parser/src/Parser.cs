@@ -734,8 +734,9 @@ namespace Parser
 						}
 						else
 						{
-							// ignore all last unknown tokens (include the floating point token)
-                            if (tokens [0].Token != null && _ignoreLastUnknownToken && tokens.Count == 1)
+							// ignore all last unknown tokens (include the floating point token), except while
+							// extracting variables, where the last unknown name is listed too
+                            if (tokens [0].Token != null && _ignoreLastUnknownToken && tokens.Count == 1 && retVars == null)
                             {
                                 tokens.RemoveAt(0);
                             }

@@ -69,5 +69,13 @@ namespace Build.Tests
             parser.IgnoreLastUnknownToken = false;
             Assert.Equal(new List<string> { "PI", "a", "b" }, parser.ExtractVariables("PI*{a}/{b}"));
         }
+
+        [Fact]
+        public void ExtractVariables_ListsTheLastUnknownNameWithTheDefaultIgnoreSetting()
+        {
+            var parser = new ExprParser();
+            parser.AddVariableMarks("{", "}");
+            Assert.Equal(new List<string> { "a", "b" }, parser.ExtractVariables("{a}+{b}"));
+        }
     }
 }
