@@ -34,6 +34,13 @@ namespace Vendor.DriveServiceTool.LO.Visualization
 		private int captionXPos = 10;
 		private int descriptionXPos = 10;
 		private int textXPos = 20;
+		/// <summary>
+		/// This popup's own caption and paragraphs, taken from its static Show call, so that it
+		/// paints them even after another popup has been shown.
+		/// </summary>
+		private bool ownShowCaption;
+		private string ownCaption = "";
+		private List<additionalParameterInfo2_t> ownInfoList = new List<additionalParameterInfo2_t>();
 
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Timer MouseCheckTimer;
@@ -90,8 +97,8 @@ namespace Vendor.DriveServiceTool.LO.Visualization
         }
 
         /// <summary>
-        /// Static like the caption text, so every instance paints with the values from the latest
-        /// static Show call.
+        /// Static like the caption text, so the sizing reads the values from the latest static
+        /// Show call; each instance paints its own copy of them.
         /// </summary>
         private static bool ShowCaption
         {
@@ -172,6 +179,9 @@ namespace Vendor.DriveServiceTool.LO.Visualization
             ShowCaption = showCaption;
             DialogCaption = caption;
             infoList = additionalInfoList;
+            popDialog.ownShowCaption = showCaption;
+            popDialog.ownCaption = caption;
+            popDialog.ownInfoList = additionalInfoList;
 			
             popDialog.Animation = animation;
             popDialog.AutoClose = autoClose;
@@ -215,23 +225,23 @@ namespace Vendor.DriveServiceTool.LO.Visualization
                     return;
 
                 int _y = 10;
-                if (ShowCaption)
+                if (ownShowCaption)
                 {
                     Label label = new Label();
-                    Size size = TextRenderer.MeasureText(DialogCaption, CaptionFont);
+                    Size size = TextRenderer.MeasureText(ownCaption, CaptionFont);
                     label.Font = CaptionFont;
                     label.AutoSize = true;
                     label.Location = new Point(captionXPos, _y);
                     label.ForeColor = Color.White;
                     label.BackColor = Color.Transparent;
-                    label.Text = DialogCaption;
+                    label.Text = ownCaption;
                     this.Controls.Add(label);
                     _y += size.Height;
                 }
 
                 _y += paragraphGap;
                 
-                foreach (additionalParameterInfo2_t info in infoList)
+                foreach (additionalParameterInfo2_t info in ownInfoList)
                 {
                     Label descriptionLabel = new Label();
                     Size descSize = TextRenderer.MeasureText(info.description, DescriptionFont);
