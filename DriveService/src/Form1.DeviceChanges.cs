@@ -174,10 +174,9 @@ namespace Vendor.DriveServiceTool.Version5
                             // The overload flags are reset right after they are read, so each tick
                             // judges only the overload seen since the previous tick.
                             dev.ResetOverloadCheck();
-                            // Integer cast truncates: Timer_Boost 0 gives 0.3 → 0 seconds, and the
-                            // cycle only reaches 1 second once Timer_Boost is 35 or more (0.3 + 35
-                            // * 0.02 = 1.0).
-                            dev.OverloadCheckCycle = new TimeSpan(0, 0, (int)(0.3 + (Service as BService).Timer_Boost * 0.02));
+                            // The cycle keeps its fraction of a second: Timer_Boost 10 gives 0.3 +
+                            // 10 * 0.02 = 0.5 seconds.
+                            dev.OverloadCheckCycle = TimeSpan.FromSeconds(0.3 + (Service as BService).Timer_Boost * 0.02);
 
                         }
                     }

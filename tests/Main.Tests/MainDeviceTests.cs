@@ -180,6 +180,21 @@ namespace Main.Tests
         }
 
         [Fact]
+        public void The_main_windows_timer_sets_the_overload_check_cycle_of_the_drives_channel_to_the_boost_settings_fraction_of_a_second()
+        {
+            WithDriveOnline((device, drive, shown) =>
+            {
+                ServiceEnv service = (ServiceEnv)BService.Instance;
+                int boost = service.Timer_Boost;
+                service.Timer_Boost = 10;
+                try { Member("timer1_Tick", null, EventArgs.Empty); }
+                finally { service.Timer_Boost = boost; }
+                ICom com = service.Project.SearchBranch<ICom>().Single(c => c.Online);
+                Assert.Equal(TimeSpan.FromSeconds(0.5), com.OverloadCheckCycle);
+            });
+        }
+
+        [Fact]
         public void The_test_bench_offers_the_topic_test_only_while_topics_of_the_drive_are_checked()
         {
             WithDriveOnline((device, drive, shown) =>
