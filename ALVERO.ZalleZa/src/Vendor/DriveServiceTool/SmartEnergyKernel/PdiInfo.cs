@@ -7,7 +7,6 @@ using Vendor.DriveServiceTool.Interfaces;
 using Vendor.DriveServiceTool.Abstracts;
 using System.Windows.Forms;
 using System.Reflection;
-using System.ComponentModel;
 using System.IO;
 
 namespace Vendor.DriveServiceTool.SmartEnergyKernel
